@@ -1,0 +1,87 @@
+using System.Windows;
+using COP.ViewModel;
+
+namespace COP.View
+{
+	public partial class ManageJointConfigsWindow
+	{
+	    private readonly MainWindowViewModel _mainWindowVM;
+
+		public ManageJointConfigsWindow(MainWindowViewModel mainWindowVM)
+		{
+		    InitializeComponent();
+		    Loaded += ManageJointConfigsWindow_Loaded;
+		    Activated += ManageJointConfigsWindow_Activated;
+		    ((ManageJointCfgsViewModel)DataContext).MainWindow = mainWindowVM;
+		    _mainWindowVM = mainWindowVM;
+		}
+
+	    private void ManageJointConfigsWindow_Loaded(object sender, RoutedEventArgs e)
+	    {
+	        // This runs on Loaded, so the window template's Help button can be found.
+	        var btnHelp = GetTemplateButton(DevExpress.Xpf.Core.DXWindow.ButtonParts.Help.ToString());
+            btnHelp.Visibility = Visibility.Visible;
+            btnHelp.IsEnabled = true;
+        }
+
+        private void ManageJointConfigsWindow_Activated(object sender, System.EventArgs e)
+        {
+            // Each activation puts keyboard focus back on the list. The result is unused.
+            bool focus = ListBoxJointConfigs.Focus();
+        }
+
+        private void BtnOK_Click(object sender, RoutedEventArgs e)
+		{
+            Close();
+		}
+
+        private void BtnDuplicate_Click(object sender, RoutedEventArgs e)
+        {
+            RestoreAfterFormattingOperation();
+        }
+
+        private void BtnDelete_Click(object sender, RoutedEventArgs e)
+        {
+            RestoreAfterFormattingOperation();
+        }
+
+        private void BtnUndo_Click(object sender, RoutedEventArgs e)
+        {
+            RestoreAfterFormattingOperation();
+        }
+
+        private void BtnRedo_Click(object sender, RoutedEventArgs e)
+        {
+            RestoreAfterFormattingOperation();
+        }
+
+        private void ListBoxJointConfigs_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
+        {
+            // Without a project, even the focus restore below is skipped.
+            if (_mainWindowVM == null ||
+                _mainWindowVM.CurrentProject == null)
+                return;
+
+            // F2 enters edit mode and Enter leaves it. Any other key only restores focus.
+            if (e.Key == System.Windows.Input.Key.F2)
+            {
+                _mainWindowVM.CurrentProject.SwitchIntoEditMode();
+            }
+            else if (e.Key == System.Windows.Input.Key.Enter)
+            {
+                _mainWindowVM.SwitchOutOfEditMode();
+            }
+
+            RestoreAfterFormattingOperation();
+        }
+
+        private void RestoreAfterFormattingOperation()
+        {
+            // Background priority runs after pending layout, render and input work. This lets
+            // focus return to the list once the clicked button has taken it.
+            Application.Current.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background, (System.Action)(() => {
+                bool focus = ListBoxJointConfigs.Focus();
+            }));
+        }
+    }
+}

@@ -1,0 +1,127 @@
+namespace COP.Calculation
+{
+	using RALDATIA.Eurocode.ECModel;
+	using System.Collections.Generic;
+    using System.Drawing;
+
+    public abstract class CCalc_EPJoint : CCalc_FrameJoint
+    {
+        public Dictionary<int, double> a_f_req { get; protected set; }		// bolt order -> a_f_req;
+        public Dictionary<int, double> a_w_req { get; protected set; }		// bolt order -> a_w_req;
+
+        /// <summary>
+        /// These are the same maps as above, for the second end plate.
+        /// </summary>
+        public Dictionary<int, double> a_f_req__beam2 { get; protected set; }		// bolt order -> a_f_req;
+        public Dictionary<int, double> a_w_req__beam2 { get; protected set; }		// bolt order -> a_w_req;
+
+		#region set1
+		// Input
+		protected Bitmap EPBitmap;
+
+        protected CRect_Section Plate_Section__EP2;
+        protected double PlateWidth2, PlateHeight2, PlateYieldStrength2, PlateUltimateStrength2, PlateEdgeDistance2;
+
+        protected double[] BoltPitches;
+        protected double Area, TensileStressArea, BoltRowStiffness, BoltMomentArm, WebHeight;
+        protected double n_Washer;
+        protected CBoltRow.EBoltRowColCount BoltCount;
+
+        protected double[] RowPositions1;
+        protected double[] RowPositions2;
+        /// <summary>
+        /// SetData_EndPlate also sets this image, so whichever of the two is called last wins.
+        /// </summary>
+        public void SetData_ConnectionImage(Bitmap connectionImage)
+        {
+            EPBitmap = connectionImage;
+        }
+        public void SetData_EndPlate(CRect_Section aSection, double L, double e_pl, Bitmap aEPBitmap, bool alternativeMethod)
+        {
+            Plate_Section = aSection;
+            EPBitmap = aEPBitmap;
+            // The plate width comes from L, while height, thickness and strengths come from the
+            // section.
+            b_pl = L;
+            h_pl = aSection.dblDim_H;
+            t_pl = aSection.dblDim_T;
+            f_y_pl = aSection.dblFy;
+            f_u_pl = aSection.dblFuMax;
+            this.e_pl = e_pl;
+
+            this.alternativeMethod = alternativeMethod;
+        }
+        public virtual void SetData_BoltPattern(CBoltPattern aBoltPattern, double e_bp, bool isReverse = false)
+        {
+            // Both row position arrays are reset to empty on every new bolt pattern, so positions
+            // from an earlier pattern are never carried over.
+            RowPositions1 = RowPositions2 = new double[] { };
+
+            IsReverse = isReverse;
+            BoltPattern = aBoltPattern;
+            this.e_bp = e_bp;
+
+            BoltPitches = BoltPattern.p1;
+            // A single gage is stored as p3 with p2 set to 0. Gage counts other than one or two
+            // leave p2, p3 and BoltCount unchanged.
+            if(BoltPattern.Gages.Length == 1)
+            {
+                p2 = 0;
+                p3 = BoltPattern.Gages[0];
+                BoltCount = CBoltRow.EBoltRowColCount.Four;
+            }
+            else if(BoltPattern.Gages.Length == 2)
+            {
+                p2 = BoltPattern.Gages[0];
+                p3 = BoltPattern.Gages[1];
+                BoltCount = CBoltRow.EBoltRowColCount.Four;
+
+                // With two unequal gages the method stops here, so the bolt and hole diameters,
+                // areas, stiffness, moment arm, web height and washer count keep the values from
+                // any earlier call.
+                if(BoltPattern.Gages[0] != BoltPattern.Gages[1])
+                {
+                    return;
+                }
+            }
+
+            d = BoltPattern.Bolt.GetDiameter(CalcRess.Value);
+            d_0 = BoltPattern.Bolt.GetHoleDiameter(CalcRess.Value);
+            Area = BoltPattern.A;
+            TensileStressArea = BoltPattern.A_s;
+            BoltRowStiffness = BoltPattern.k_b;
+            BoltMomentArm = BoltPattern.m_n;
+
+            WebHeight = BoltPattern.h_w;
+            n_Washer = BoltPattern.n_Washer;
+        }
+        public void SetData_Welds(CWeld FlangeWeld, CWeld WebWeld, bool CompBearing)
+        {
+            this.FlangeWeld = FlangeWeld;
+            this.WebWeld = WebWeld;
+            this.CompBearing = CompBearing;
+        }
+        #endregion
+        #region set2
+        /// <summary>
+        /// The second plate is stored in separate fields and does not overwrite the first plate's
+        /// data.
+        /// </summary>
+        public void SetData_EndPlate2(CRect_Section aSection, double L, double e_pl)
+        {
+            Plate_Section__EP2 = aSection;
+            PlateWidth2 = L;
+            PlateHeight2 = aSection.dblDim_H;
+            t_pl__EP2 = aSection.dblDim_T;
+            PlateYieldStrength2 = aSection.dblFy;
+            PlateUltimateStrength2 = aSection.dblFuMax;
+            this.PlateEdgeDistance2 = e_pl;
+        }
+        public void SetData_Welds2(CWeld FlangeWeld2, CWeld WebWeld2)
+        {
+            this.FlangeWeld2 = FlangeWeld2;
+            this.WebWeld2 = WebWeld2;
+        }
+        #endregion
+    }
+}

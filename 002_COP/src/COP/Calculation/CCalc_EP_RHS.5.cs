@@ -1,0 +1,257 @@
+using FW;
+using RALDATIA.Library;
+using RALDATIA.Library.Messages;
+using RALDATIA.Library.Helper;
+using RALDATIA.Library.Eurocode;
+using RALDATIA.Library.Language;
+using System.Linq;
+using static RALDATIA.Library.Language.CLng;
+using App.Joints;
+
+using System;
+using System.Collections.Generic;
+
+namespace COP.Calculation
+{
+    public partial class CCalc_EP_RHS : CCalc_FrameJoint
+    {
+        /// <summary>
+        /// Per-weld utilisation ratios, set only through the constructor; util_Max is the governing
+        /// value among the four.
+        /// </summary>
+        public class Utils
+        {
+            public Utils(Boolean isTension, Double utilN, Double utilV, Double utilM, Double utilMN)
+            {
+                IsTension = isTension;
+                util_N = utilN;
+                util_V = utilV;
+                util_M = utilM;
+                util_MN = utilMN;
+            }
+            private bool tension;
+            private double utilizationN, utilizationV, utilizationM, utilizationMN;
+
+            public bool IsTension
+            {
+                get { return tension; }
+                private set { tension = value; }
+            }
+
+            public double util_N
+            {
+                get { return utilizationN; }
+                private set { utilizationN = value; }
+            }
+
+            public double util_V
+            {
+                get { return utilizationV; }
+                private set { utilizationV = value; }
+            }
+
+            public double util_M
+            {
+                get { return utilizationM; }
+                private set { utilizationM = value; }
+            }
+
+            public double util_MN
+            {
+                get { return utilizationMN; }
+                private set { utilizationMN = value; }
+            }
+
+            public double util_Max => Math.Max(util_N, Math.Max(util_V, Math.Max(util_M, util_MN)));
+        }
+
+        public enum EFailureAsGroupOrIndividuel { None = 0, Group, Individuel};
+
+        protected override void DoAfterCalculation()
+        {
+            base.DoAfterCalculation();
+
+            //Result
+            this.fillResultImages(this.TheJointSetting.TheWeld);
+
+            //Check welds
+            foreach (int weldId in this.TheProfile.Keys)
+            {
+                Double beta;
+                Boolean isTension;
+
+                // The sign of the normal force picks the denominator: from DELTA upward the weld
+                // counts as in tension and uses betaLocalRow, otherwise the resistance by index is
+                // used.
+                if (this.resultForceNormal[weldId] >= CCalc_EP_RHS.DELTA)
+                {
+                    isTension = true;
+                    beta = betaLocalRow[weldId];
+                }
+                else
+                {
+                    isTension = false;
+                    beta = ResistanceByIndex[weldId];
+                }
+
+                // Each ratio below divides by beta, ScaleN or PlasticMoment, so a value under
+                // DELTA stops the calculation instead of producing an infinite or meaningless
+                // ratio.
+                if (beta < CCalc_EP_RHS.DELTA || ScaleN < CCalc_EP_RHS.DELTA || PlasticMoment < CCalc_EP_RHS.DELTA)
+                {
+                    throw new CErrorFatalInputValue(Translation.E(ELabel.LNotDoneProblemDuringCalculation, ELabel.L_beta));
+                }
+
+                double utilN_local = Math.Abs(this.resultForceNormal[weldId]) / beta;
+                double utilV_local = Math.Abs(this.resultForceShearNbreak[weldId]) / ScaleN;
+                double utilM_local = Math.Abs(this.resultForceM[weldId]) / PlasticMoment;
+                // Normal and moment ratios are added linearly for the combined check, e.g. 0.4 and
+                // 0.5 give 0.9.
+                double utiMN_local = utilN_local + utilM_local;
+
+                CCalc_EP_RHS.Utils tabLocalUtil = new CCalc_EP_RHS.Utils(isTension, utilN_local, utilV_local, utilM_local, utiMN_local);
+
+                // One entry is added per weld in TheProfile key order, so the list position later
+                // stands for the weld index.
+                this.ResultFrameJointTypeRHSLocalUtil.Add(tabLocalUtil);
+
+                // Warns when any single ratio exceeds 1; the values are still stored so the
+                // governing weld can be found.
+                if (tabLocalUtil.util_Max > 1)
+                {
+                    this.Messages.AddMessage(Translation.EMsgLocalKo.ToMsgType(), EDataMsgOrigin.Calculation, null,
+                       Translation.MsgKoTopWeld, new object[] { Translation.WeldNameQuote + this.TheProfile[weldId].Name + Translation.WeldNameQuote });
+                }
+
+                // Gap check per weld against the joint-wide g_w1 and g_w2.
+                if (MomentByIndex[weldId] > this.g_w1 || ShearByIndex[weldId] > this.g_w2)
+                {
+                    this.Messages.AddMessage(Translation.EMsgEffectiveRowKo.ToMsgType(), EDataMsgOrigin.Calculation, null,
+                       Translation.MsgKoTooWeld, new object[] { Translation.WeldNameQuote + this.TheProfile[weldId].Name + Translation.WeldNameQuote });
+                }
+            }
+
+            //Find weld with max value
+            Pair<int, CCalc_EP_RHS.Utils> resultsOfUtilMax = this.ResultFrameJointTypeRHSLocalUtil.Select((x, i) => new Pair<int, CCalc_EP_RHS.Utils> (i, x)).WhereMax(y => y.Item2.util_Max).First();
+
+            this.ResultFrameJointTypeRHSMax = resultsOfUtilMax.Item2;
+            this.ResultFrameJointTypeRHSWeldMax = resultsOfUtilMax.Item1;
+
+            //anomalie si g'w1 ou g'w2 > limite
+            if ( this.g_w1 > LimitA 
+                || this.g_w2 > ElasticLimit)
+            {
+                this.Messages.AddMessage(Translation.EMsgLimit.ToMsgType(), EDataMsgOrigin.Calculation, null,
+                       Translation.MsgLimitWeld, new object[] { "" });
+            }
+        }
+
+        private string FormatMessageOne(int index)
+        {
+            // Weld numbers are shown from 1, while index is zero-based and also used to look up
+            // the profile.
+            return String.Format(Translation.MsgWeldNumberNameFormat, CLng.Text(EDest.Document, Translation.LabelWeld), (object)(index + 1), this.TheProfile[index].Name);
+        }
+
+        private string FormatMessageTwo(int index)
+        {
+            return String.Format(Translation.MsgWeldNumberFormat, CLng.Text(EDest.Document, Translation.LabelWeldNumber), (object)(index + 1));
+        }
+
+        internal static string GetFailureModeText(EFailureMode failureMode)
+        {
+            // The switch is on the offset from RowCrackingNs, so the cases rely on the failure
+            // modes following it in this exact order; any mode before it gives a negative offset
+            // and falls to the generic text, as does anything past offset 18.
+            switch ((int)failureMode - (int)EFailureMode.RowCrackingNs)
+            {
+                case 0:
+                    return Translation.L4;
+                case 1:
+                    return Translation.L5;
+                case 2:
+                    return Translation.MLRowCrackingDirChsLeftpThkLeKo;
+                case 3:
+                    return Translation.MLDirRowCrackOnLeftpThkGeKo;
+                case 4:
+                    return Translation.MLRowCrackingDirChsRightpThkLeKo;
+                case 5:
+                    return Translation.MLRowCrackingDirChsLeftpThkLeKo;
+                case 6:
+                    return Translation.MLDirRowCrackOnLeftpThkGeKo;
+                case 7:
+                    return Translation.MLRowCrackingDirChsRightpThkLeKo;
+                case 8:
+                    return Translation.MLShearRowCrackOnpWeldThkLeKo;
+                case 9:
+                    return Translation.MLDirMainChsRowNetThkGeKo;
+                case 10:
+                    return Translation.MLMainChsNetThkLeKo;
+                case 11:
+                    return Translation.MLDirMainChsRowEffThkLeKo;
+                case 12:
+                    return Translation.MLDirMainChsRowEffThkLeKo;
+                case 13:
+                    return Translation.MLMainChsNetThkLeKo;
+                case 14:
+                    return Translation.MLDirMainChsRowBlockThkLeKo;
+                case 15:
+                    return Translation.MLDirRowBraceLeftpThkLeKo;
+                case 16:
+                    return Translation.MLDirRowBraceLeftpThkLeKo;
+                case 17:
+                    return Translation.MLDirRowBraceCenterpThkLeKo;
+                case 18:
+                    return Translation.MLDirRowBraceRightpThkLeKo;
+                default:
+                    return Translation.MLFailureModeOther;
+            }
+        }
+
+        /// <summary>
+        /// Calcule les positions successives à partir de valueStarting
+        /// </summary>
+        private static Double[] BuildSequence(Double valueStarting, Double min, Double max, Double dlb, Double thickness, Double[] listDlbExcepted, Boolean addMinAndMaxToReturnedArray)
+        {
+            List<Double> returnedList = new List<Double>();
+
+            Double intervalEntreMinMax;
+
+            if (addMinAndMaxToReturnedArray)
+            {
+                // With the flag set, the array begins with valueStarting minus half the thickness
+                // plus min, e.g. 100 - 5 + 8 = 103, ahead of the first dlb step.
+                intervalEntreMinMax = valueStarting - thickness / 2 + min;
+                returnedList.Add(intervalEntreMinMax);
+            }
+
+            // The first position sits dlb plus half the thickness below valueStarting, e.g. start
+            // 100, dlb 30, thickness 10 gives 65; each later position subtracts the next value of
+            // listDlbExcepted.
+            intervalEntreMinMax = valueStarting - dlb - thickness / 2;
+            returnedList.Add(intervalEntreMinMax);
+
+            int d = 2;
+            // At most one extra position per entry in listDlbExcepted, so an empty array yields
+            // only the leading positions.
+            while (d < listDlbExcepted.Length + 2)
+            {
+                intervalEntreMinMax -= listDlbExcepted[d - 2];
+
+                // The check reads returnedList[d - 2] before any position in the loop is added, so
+                // with addMinAndMaxToReturnedArray set it tests the min entry rather than the
+                // latest one; the loop stops as soon as that entry minus the next spacing is no
+                // longer positive.
+                if (returnedList.Count <= 0 || !(returnedList[d - 2] - listDlbExcepted[d - 2] > 0))
+                    break;
+                
+                returnedList.Add(intervalEntreMinMax);
+                d += 1;
+            }
+
+            return returnedList.ToArray();
+        }
+
+
+    }
+}

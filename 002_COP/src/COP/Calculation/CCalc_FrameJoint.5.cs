@@ -1,0 +1,307 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using RALDATIA.Eurocode;
+using RALDATIA.Eurocode.ECModel;
+using COP.MemberProp;
+using RALDATIA.Eurocode.EN1993_1_1EX.Sec;
+using RALDATIA.Helper;
+using RALDATIA.Library.Profile;
+using FW.CodelinkConnector;
+using FW.Math;
+using FW.Drawing;
+using RALDATIA.Eurocode.EN1993_1_8;
+using FW.DataPresenter;
+using RALDATIA.Eurocode.EN1993_1_1.Elastic.SecondOrder;
+using RALDATIA.Library.Vector;
+using RALDATIA.Eurocode.EN1993_1_8.Frame;
+using FW.Translation;
+using FW.Members.Resistance;
+using FW.Members;
+using RALDATIA.Eurocode.Graphics;
+using FW.Report;
+using RALDATIA.Helper.Document;
+using RALDATIA.Helper.Translator;
+
+namespace COP.Calculation
+{
+    public abstract partial class CCalc_FrameJoint : CCalc_Joint
+    {
+        public double beta(int aLc)
+        {
+            // A set beta2 takes precedence over the value derived from the moments.
+            if (!double.IsNaN(beta2))
+            {
+                return beta_();
+            }
+
+            // When there is no resisting moment on the other side, or either moment is zero, the
+            // joint counts as one-sided and the factor is 1.0.
+            if (!fIsOtherSideMresist || Get_MForConnected(aLc) == 0.0 || Get_MForConnectedWeb(aLc) == 0.0) // when calculate one side
+            {
+                return 1.0;
+            }
+            else
+            {
+                double min = Math.Min(Math.Abs(Get_MForConnected(aLc)), Math.Abs(Get_MForConnectedWeb(aLc)));
+                double max = Math.Max(Math.Abs(Get_MForConnected(aLc)), Math.Abs(Get_MForConnectedWeb(aLc)));
+                // The sign product turns the ratio into 1 + min/max for moments of opposite sign
+                // and 1 - min/max for moments of the same sign. For example, 100 and -60 give |1 +
+                // 0.6| = 1.6, while 100 and 60 give 0.4.
+                return Math.Abs(1.0 - min / max * Math.Sign(Get_MForConnected(aLc)) * Math.Sign(Get_MForConnectedWeb(aLc)));
+            }
+        }
+        /// <summary>
+        /// Divides the largest matched Item2 by the sum of the matched Item3 values. For example,
+        /// matches (0.3, 0.2) and (0.5, 0.3) give 0.5 / 0.5 = 1.0.
+        /// </summary>
+        internal double CalculateWeightedRatio(int aLc, List<double> points)
+        {
+            double m_Sum = 0.0;
+            double p_Sum = 0.0;
+            foreach (double p in points)
+            {
+                var matcher = new TupleToleranceMatcher();
+                matcher.TargetValue = p;
+                if (interactionPoints != null)
+                {
+                    if (interactionPoints.ContainsKey(aLc))
+                    {
+                        Tuple<double, double, double> point = interactionPoints[aLc].Find(matcher.MatchesTolerance);
+                        m_Sum = Math.Max(m_Sum, point.Item2);
+                        p_Sum += point.Item3;
+                    }
+                }
+            }
+            // If nothing matched, including when the list is empty or the load case has no points,
+            // both sums stay zero and the result is 1.0.
+            if (p_Sum != 0) { return m_Sum / p_Sum; }
+            // A nonzero moment sum with a zero axial sum gives 0.0.
+            if (m_Sum != 0) { return 0.0; }
+            return 1.0;
+        }
+        /// <summary>
+        /// True as soon as any stored load case has a negative moment.
+        /// </summary>
+        protected bool negMoment()
+        {
+            bool retValue = false;
+            foreach (int lc in LoadCases.Keys)
+            {
+                if (isNegMoment(lc))
+                {
+                    retValue = true;
+                    break;
+                }
+            }
+            return retValue;
+        }
+
+        protected bool posMoment()
+        {
+            bool retValue = false;
+            foreach (int lc in LoadCases.Keys)
+            {
+                if (isPosMoment(lc))
+                {
+                    retValue = true;
+                    break;
+                }
+            }
+            return retValue;
+        }
+
+        protected bool isNegMoment(int aLc)
+        {
+            // IsReverse flips the sign convention, so a positive moment counts as negative.
+            if (!IsReverse)
+            {
+                return Get_MForConnected(aLc) < 0.0;
+            }
+            return Get_MForConnected(aLc) > 0.0;
+        }
+
+        /// <summary>
+        /// Zero counts as positive, and the sign is taken without the IsReverse flip.
+        /// </summary>
+        protected bool isPosMoment(int aLc)
+        {
+            return Get_MForConnected(aLc) >= 0.0;
+        }
+        internal double ComputeLimitRotation(double c_w, double m, CIH_Section iH)
+        {
+            var a = m / iH.b + Math.Abs(c_w / iH.GetSectionArea * iH.W_z / 2.0);
+            var c = m / iH.b + Math.Abs(c_w) / iH.GetSectionArea * (iH.W_z / 2.0 - Math.Min(iH.t_w, iH.t_f));
+            double retValue;
+            // The S_z based value is used only while both ratios stay below their section limits.
+            // Otherwise LimitRatio_c is used.
+            if (a < iH.LimitRatio_a && c < iH.LimitRatio_c)
+            {
+                retValue = m / iH.b + Math.Abs(c_w) / iH.GetSectionArea * iH.S_z / 2.0;
+            }
+            else
+            {
+                retValue = iH.LimitRatio_c;
+            }
+            // The limit rotation is never negative.
+            if (retValue < 0)
+            {
+                retValue = 0;
+            }
+            return retValue;
+        }
+
+        public void SetLoading(string aName, int aLc, bool aIsConstr, double N_b, double N_other, double V_b, double V_other, double M_b, double M_other, double N_c1, double M_c1, double V_c1)
+        {
+            // The load case is registered first so that GetVectorForLC has a vector to fill.
+            base.SetLoadCase(aName, aLc, aIsConstr);
+            var cv = GetVectorForLC(aLc);
+            cv.Set(EResult.V_b, V_b);
+            cv.Set(EResult.V_other, V_other);
+            cv.Set(EResult.M_b, M_b);
+            cv.Set(EResult.M_other, M_other);
+            cv.Set(EResult.N_c1, N_c1);
+            cv.Set(EResult.M_c1, M_c1);
+            cv.Set(EResult.V_c1, V_c1);
+            cv.Set(EResult.N_b, N_b);
+            cv.Set(EResult.N_other, N_other);
+        }
+        /// <summary>
+        /// Clears every per-load-case result before a run so that nothing from an earlier run
+        /// remains. Classifications restart as Calculated rather than being removed.
+        /// </summary>
+        protected override void DoCalculate(List<Message> messages, int aLc)
+        {
+            SetDictionary(V_Rd, aLc);
+            SetDictionary(M_el_Rd, aLc);
+            SetDictionary(M_pl_Rd, aLc);
+            SetDictionary(M_Rd, aLc);
+            // Each entry is overwritten if present and added if not, so repeated runs on the same
+            // load case do not throw on a duplicate key.
+            if (stressConcentration.ContainsKey(aLc))
+            {
+                stressConcentration[aLc] = EFailureMode.None;
+            }
+            else
+            {
+                stressConcentration.Add(aLc, EFailureMode.None);
+            }
+            if (StrengthClassification.ContainsKey(aLc))
+            {
+                StrengthClassification[aLc] = EStrengthClassification.Calculated;
+            }
+            else
+            {
+                StrengthClassification.Add(aLc, EStrengthClassification.Calculated);
+            }
+            if (StiffnessClassification.ContainsKey(aLc))
+            {
+                StiffnessClassification[aLc] = EStiffnessClassification.Calculated;
+            }
+            else
+            {
+                StiffnessClassification.Add(aLc, EStiffnessClassification.Calculated);
+            }
+            SetDictionary(S_j_ini, aLc);
+            SetDictionary(Eta, aLc);
+            SetDictionary(S_j, aLc);
+            SetDictionary(S_j_pl, aLc);
+            SetDictionary(S_lim_rigid, aLc);
+            SetDictionary(S_lim_pinned, aLc);
+            ResetPointSeries(M_phi_bilin, aLc);
+            ResetPointSeries(M_phi_trilin, aLc);
+            ResetPointSeries(M_phi_nonlin, aLc);
+            ResetPointSeries(M_phi_el, aLc);
+            ResetPointSeries(BoundRigid, aLc);
+            ResetPointSeries(BoundPinned, aLc);
+        }
+        /// <summary>
+        /// Returns 0.0 when no resistance is stored for the load case.
+        /// </summary>
+        public double Get_M_Rd(int aLc)
+        {
+            if (M_Rd != null && M_Rd.ContainsKey(aLc))
+            {
+                return M_Rd[aLc];
+            }
+            return 0.0;
+        }
+
+        public double Get_V_Rd(int aLc)
+        {
+            if (V_Rd != null && V_Rd.ContainsKey(aLc))
+            {
+                return V_Rd[aLc];
+            }
+            return 0.0;
+        }
+
+        public double Get_N_Rd(int aLc)
+        {
+            if (axialResistance != null && axialResistance.ContainsKey(aLc))
+            {
+                return axialResistance[aLc];
+            }
+            return 0.0;
+        }
+
+        public double Get_S_j_ini(int aLc)
+        {
+            if (S_j_ini != null && S_j_ini.ContainsKey(aLc))
+            {
+                return S_j_ini[aLc];
+            }
+            return 0.0;
+        }
+        /// <summary>
+        /// NotApplicable is returned when no classification is stored for the load case.
+        /// </summary>
+        public EStiffnessClassification Get_StiffnessClassification(int aLc)
+        {
+            if (StiffnessClassification != null && StiffnessClassification.ContainsKey(aLc))
+            {
+                return StiffnessClassification[aLc];
+            }
+            return EStiffnessClassification.NotApplicable;
+        }
+        
+        internal EStrengthClassification GetStrengthClass(int aLc)
+        {
+            if (StrengthClassification != null && StrengthClassification.ContainsKey(aLc))
+            {
+                return StrengthClassification[aLc];
+            }
+            return EStrengthClassification.NotApplicable;
+        }
+
+        /// <summary>
+        /// Returns 0.0 when no rotation capacity is stored for the load case.
+        /// </summary>
+        internal double GetRotationLimit(int aLc)
+        {
+            if (RotationCapacity != null && RotationCapacity.ContainsKey(aLc))
+            {
+                return RotationCapacity[aLc];
+            }
+            return 0.0;
+        }
+
+        internal double GetLimitRigid(int aLc)
+        {
+            if (StiffnessLimitRigid != null && StiffnessLimitRigid.ContainsKey(aLc))
+            {
+                return StiffnessLimitRigid[aLc];
+            }
+            return 0.0;
+        }
+
+        internal double GetLimitPinned(int aLc)
+        {
+            if (StiffnessLimitPinned != null && StiffnessLimitPinned.ContainsKey(aLc))
+            {
+                return StiffnessLimitPinned[aLc];
+            }
+            return 0.0;
+        }
+    }
+}

@@ -1,0 +1,119 @@
+using System;
+using RALDATIA.Eurocode.LogFile;
+using RALDATIA.Eurocode.ECModel;
+using RALDATIA.Eurocode.EN1993_1_8;
+using RALDATIA.Eurocode.EN1993_1_1;
+using RALDATIA.Eurocode.Data;
+using RALDATIA.Eurocode.Components;
+using COP.Components.Primitiv;
+using HelperLib.Serialization_old;
+using RALDATIA.Eurocode;
+
+namespace COP.Calculation
+{
+    public abstract partial class CCalc_FrameJoint : CCalc_Joint
+    {
+        #region Methods
+        protected override void DoAfterCalculation()
+        {
+            axialResistance = CollectValues("l_eff");
+            crossLengths = CollectValues("S_j_ini");
+            // Falls back to the second-joint key only when no component reported S_j_ini.
+            if (crossLengths.Count == 0)
+            {
+                crossLengths = CollectValues("S_j_ini__joint2");
+            }
+
+            // Joint check data is prepared before any classification, so the loops below run after
+            // it.
+            CCalc_FrameJoint_JointCheck.PrepareData(this, CollectValues("k_eff"));
+
+            foreach (int xComponentNumber in M_Rd.Keys)
+            {
+                // double.MaxValue marks a component with no usable resistance; it is skipped for
+                // both strength and rotation capacity.
+                if (M_Rd[xComponentNumber] != double.MaxValue)
+                {
+                    ClassifyStrength(xComponentNumber, M_Rd[xComponentNumber]);
+                    ClassifyRotationCapacity(xComponentNumber);
+                }
+            }
+
+            foreach (int xComponentNumber in S_j_ini.Keys)
+            {
+                // Components without a finite initial stiffness get neither a classification nor a
+                // stiffness check.
+                if (S_j_ini[xComponentNumber] != double.MaxValue)
+                {
+                    ClassifyStiffness(xComponentNumber, S_j_ini[xComponentNumber]);
+
+                    CommCalc_StiffnessCheck.Check(this, xComponentNumber);
+                }
+            }
+        }
+
+		#region Calculate Stiffness
+        private void ClassifyStiffness(int xComponentNumber, double S_j_ini)
+		{
+            EI_b = CJoint.aKey.YoungsModule * CalcMisc.CalcDict_GetCurValue(Beam_Section);
+            double S_lim_rigid;
+            double S_lim_pinned;
+            if (S_j_ini != double.MaxValue)
+            {
+                // A fresh result record is added per component before classifying, and the
+                // classifier writes into that record.
+                CalcRess_Stiff.Vervollständigen(xComponentNumber, (new RALDATIA.Eurocode.CCalcRess(fLog, C4Key.GetStr(this))));
+                StiffnessClassification.Vervollständigen(xComponentNumber,
+                    FrameJoint_Stiffness.FromInitial(
+                    S_j_ini, EI_b, L_b, YoungsModule, NModelJoint.JointSways(this), CalcRess_Stiff[xComponentNumber],
+                    out S_lim_rigid, out S_lim_pinned));
+                // The limits come back through out parameters and are stored per component,
+                // replacing earlier values.
+                Overwrite(this.S_lim_rigid, xComponentNumber, S_lim_rigid);
+                Overwrite(this.S_lim_pinned, xComponentNumber, S_lim_pinned);
+            }
+		}
+		#endregion
+        #region CalcStrength
+        private void ClassifyStrength(int xComponentNumber, double forceCapacity)
+        {
+            M_pl_b = CSectionCalc.CalcPlasticModulus(Beam_Section) * f_y_f_b;
+            // For L6I the second capacity uses Section_m with FlangeYieldStrength; every other
+            // configuration uses the second beam.
+            double f_y_f_c = JointConfig == EJointConfig2.L6I ? CSectionCalc.CalcPlasticModulus(Section_m) * FlangeYieldStrength : 
+                CSectionCalc.CalcPlasticModulus(Beam_Section__beam2) * f_y_f_b__beam2;
+
+            if (forceCapacity != double.MaxValue)
+            {
+                CalcRess_Strength.Vervollständigen(xComponentNumber,
+                    new RALDATIA.Eurocode.CCalcRess(fLog, C4Key.GetStr(this)));
+                    StrengthClassification.Vervollständigen(xComponentNumber,
+                    EvaluationEN1993_1_8Strength.Calculate(
+                    forceCapacity, M_pl_b, f_y_f_c, DontOmit_1MTS_fySlabcUnder1p5Rad, CalcRess_Strength[xComponentNumber]));
+            }
+        }
+        #endregion
+        #region CalcRotCap
+        private void ClassifyRotationCapacity(int xComponentNumber)
+        {
+            CalcRess_RotCap.Vervollständigen(xComponentNumber, new RALDATIA.Eurocode.CCalcRess(fLog, C4Key.GetStr(this)));
+            // The rotation capacity is the same for every component, since only Get_phi_Cd() feeds
+            // it; only the result record differs.
+            RotationCapacity.Overwrite(xComponentNumber,
+                FrameJoint_RotCap.Calc(
+                    Get_phi_Cd(), CalcRess_RotCap[xComponentNumber]));
+        }
+        #endregion
+
+        private static double ComputeStiffnessRatio(double z_eq_1, double Zusammendrückung, double g_M0, double g_M1)
+        {
+            // Below 1.5 times Zusammendrückung the factor stays 1.0; at or above it grows as the
+            // ratio raised to g_M1, e.g. ratio 2 with g_M1 = 0.5 gives about 1.414.
+            double gamma_M = z_eq_1 < 1.5 * Zusammendrückung ? 1.0 : Math.Pow(z_eq_1 / Zusammendrückung, g_M1);
+            // Dividing by (g_M0 / gamma_M) equals z_eq_1 * gamma_M / g_M0, so g_M0 must not be
+            // zero.
+            return z_eq_1 / (g_M0 / gamma_M);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using RALDATIA.Helper;
+using RALDATIA.Library.Messages;
+using RALDATIA.Eurocode;
+using RALDATIA.Eurocode.Components;
+using RALDATIA.Eurocode.ECModel;
+using System.Drawing;
+
+namespace COP.Calculation
+{
+    /// <summary>
+    /// Keeps the header plate, bolt pattern and web weld inputs for the joint calculation. The
+    /// SetData methods fill them before preparation.
+    /// </summary>
+    public class CCalc_HP : CCalc_FrameJoint
+    {
+        private double mAdjSymbol = 48;
+        private  double mStandardWeldSymbol = 8.0;
+        CWeld mWebWeld;
+        double fw_comp_h;
+        CRect_Section mHeaderPlateSection;
+        Bitmap mHPBitmap;
+        double mHPLength;
+        double mHPht;
+        double mHPb;
+        double mHPthk;
+        double mHPe;
+        double mHPeccentricity;
+        CBoltPattern mBoltPattern;
+        double mBeBp;
+        double mBoltDiameter;
+        int mNb;
+        int mLines;
+        double mBoltHorSpacing;
+        double mBoltVerSpacing;
+        double mA_bolt;
+        private CCheckRes mcheckShearCapacity_HP;
+        private CCheckRes mcheckBlockTensionShearCapacity_Weld;
+        private CCheckRes mcheckTensionCapacity_HP;
+        private CCheckRes mcheckTensionAndShearCapacity_HP;
+        double misPlasticSectionModulusRequired;
+        double misShearCapacitySustainedTension;
+        double misBlockTensionShearCapacity_Weld;
+        CCalcRess mccRy;
+        CCalcRess mccTk_VunknownErrorType;
+        double mRbi;
+        CCalcRess mccRfVy_Rbi;
+        double misTensionCapacity_HP;
+        double misTensionTkRd;
+        double mTf_Rd;
+        CCalcRess mccTk_HunknownErrorType;
+        double mktResidual;
+        double mmxResidual;
+        double mmzResidual;
+        CCalcRess misTensionAndShearCapacity_HP_bRd;
+        CCalcRess misTensionAndShearCapacity_HP_bVd;
+        private double mccd1;
+        private double mccd2;
+        private double mccFtRd_max;
+        private double mccFtRd;
+        private double mcctk;
+        private double mccmx;
+        private double mccmz;
+        private double mdeltaEl;
+        private double mccalpha;
+        private double mn;
+        private double mkBeta;
+        private double mkFi;
+        private double mkDelta;
+        private double mcca;
+        private double mme;
+        private double mvk;
+        private double mdv;
+        private double mmvdv;
+        private double mf;
+        private double me_comp;
+        private double mmjsh_comp;
+        NotchedBeamSectionInBendingAndShear_Cpnt mNotchedBeamSectionInBendingAndShear_Cpnt;
+        double misEt;
+        double misEv;
+        double mben;
+        double mMb;
+        double mnv;
+        double mk_bv;
+        double ml_effG;
+        double ms;
+        double misWpl;
+        Dictionary<int, CCheckRes> mccFtRd_i = new Dictionary<int, CCheckRes>();
+        Dictionary<int, CCheckRes> mProductBolt = new Dictionary<int, CCheckRes>();
+        Dictionary<int, double> mccld1 = new Dictionary<int, double>();
+        Dictionary<int, double> mccld2 = new Dictionary<int, double>();
+        public CCalc_HP(string aName, string aCaption, string figureCaption, List<Message> messages, CMessages aLog) : base(aName, aCaption, figureCaption, messages, aLog) { }
+
+        public void SetData_ConnectionImage(Bitmap connectionImage)
+        {
+            mHPBitmap = connectionImage;
+        }
+        /// <summary>
+        /// Passing no bitmap sets the picture to null, so calling this after
+        /// SetData_ConnectionImage discards the picture set there.
+        /// </summary>
+        public void SetData_HeaderPlate(CRect_Section aSection, double L, double e_pl, Bitmap aHPBitmap = null)
+        {
+            mHeaderPlateSection = aSection;
+            mHPBitmap = aHPBitmap;
+            mHPLength = L;
+            // The plate height, width and thickness come from the section's h, b and tf, not from
+            // L.
+            mHPht = aSection.h;
+            mHPb = aSection.b;
+            mHPthk = aSection.tf;
+            mHPe = e_pl;
+        }
+        public void SetData_BoltPattern(CBoltPattern aBoltPattern, double e_bp)
+        {
+            mBoltPattern = aBoltPattern;
+            mBeBp = e_bp;
+            // Lines and n are truncated to whole numbers by the int cast.
+            mLines = (int)aBoltPattern.Lines;
+            mNb = (int)aBoltPattern.n;
+            // The horizontal spacing is read from GS only when there is more than one bolt line,
+            // so a single line gives 0 and GS[0] is never touched.
+            mBoltHorSpacing = (int)aBoltPattern.Lines > 1 ? aBoltPattern.GS[0] : 0;
+            mBoltVerSpacing = aBoltPattern.p1;
+            mBoltDiameter = aBoltPattern.m_bolt.d;
+            // The bolt area is computed from mBoltDiameter, so the diameter must be set first.
+            mA_bolt = Material.Tables.CodeLeader.CCL_DesignMethods.Circle_Area(mBoltDiameter, Math.PI);
+        }
+        public void SetData_Welds(CWeld WebWeld)
+        {
+            mWebWeld = WebWeld;
+            // The weld throat arrives as text in the string's own format and is stored as a number
+            // for the capacity checks.
+            fw_comp_h = cFW.ConvertStringEN_To_Double(WebWeld.a);
+        }
+        protected override void DoPrepare()
+        {
+            CCalc_HP_Validator.PrepareCommon(this);
+        }
+        protected override void DoDataCheck(string beamCaption, string connName2)
+        {
+        }
+    }
+}

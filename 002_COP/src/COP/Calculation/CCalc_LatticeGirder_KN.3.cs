@@ -1,0 +1,204 @@
+using COP.Parameters;
+using RALDATIA.Library;
+using RALDATIA.Library.Eurocode;
+using RALDATIA.Library.Language;
+using RALDATIA.Library.Material;
+using RALDATIA.Library.Messages;
+using RALDATIA.Library.Numeric;
+using RALDATIA.Library.Parameters;
+using RALDATIA.Library.Section;
+using RALDATIA.Library.Units;
+using RALDATIA.Library.Utility;
+using System;
+using System.Linq;
+
+namespace COP.Calculation
+{
+    public partial class CCalc_LatticeGirder_KN : CCalc_LatticeGirderJoint
+    {
+        #region Reinforcing --> Flange Plate
+
+        protected void DoCheckFlangePlateWelds_KN
+        (
+            double f_u,
+            double l_w,
+            double Theta1,
+            double Theta2,
+            double gamma_M2,
+            double N_1_Ed,
+            double N_2_Ed
+        )
+        {
+            // Defaults used when both forces have the same sign: with N_i_Ed = 0 the first-brace
+            // term and the second argument of Max both drop to zero, leaving only the horizontal
+            // components.
+            double Theta_i = 90;
+            double N_i_Ed = 0;
+
+            // Picks the brace whose force is non-negative while the other is non-positive; if both
+            // are zero the first branch wins and uses Theta1.
+            if (N_1_Ed >= 0 && N_2_Ed <= 0)
+            {
+                Theta_i = Theta1;
+                N_i_Ed = Math.Abs(N_1_Ed);
+            }
+            else
+            if (N_2_Ed >= 0 && N_1_Ed <= 0)
+            {
+                Theta_i = Theta2;
+                N_i_Ed = Math.Abs(N_2_Ed);
+            }
+
+            // Larger of two throat demands per weld length l_w: the combined normal and shear
+            // components (sum of both braces' horizontal projections), and the perpendicular
+            // component alone with the 0.9 factor.
+            a_p_req
+            =
+            Math.Max
+            (
+                Math.Sqrt
+                (
+                    2 * Math.Pow(Math.Sin(Sin.RadFromDeg(Theta_i)) * N_i_Ed, 2)
+                    +
+                    3 * Math.Pow(Math.Cos(Sin.RadFromDeg(Theta1)) * Math.Abs(N_1_Ed) + Math.Cos(Sin.RadFromDeg(Theta2)) * Math.Abs(N_2_Ed), 2)
+                )
+                * beta_w__a_req * gamma_M2
+                /
+                (f_u * l_w),
+                Math.Sin(Sin.RadFromDeg(Theta_i)) * N_i_Ed * gamma_M2 / (Math.Sqrt(2) * 0.9 * f_u * l_w)
+            );
+            
+            // Derived from the plate's actual throat a_p, not from a_p_req, with a 30 mm floor,
+            // e.g. a_p = 4 gives 30, a_p = 6 gives 36.
+            l_p_req = Math.Max(30, 6 * FlangePlate.a_p);
+
+            // The 3 mm floor is applied after the formula, so small or zero forces still require
+            // a_p of at least 3 mm.
+            a_p_req = Math.Max(a_p_req, 3);
+
+            Req_l_p = new CUC_Length
+            (
+                "lp,req",
+                "",
+                "mm",
+                (FlangePlate.l_p >= l_p_req),
+                CLng.GetLoc(CLng.EDest.Output, "l"),
+                "",
+                ""
+            );
+            // A failed check only adds an error message; the throat check below still runs.
+            if (!Req_l_p.Ok)
+            {
+                Messages.Add
+                (
+                    new CMessage
+                    (
+                        EMsgType.Error,
+                        Msg_Origin,
+                        null,
+                        CLng.GetLoc(CLng.EDest.Output, "lp_Welds_too_short"),
+                        new object[] { USLength.ValueUnitStr(EUnit.mm, l_p_req) }
+                    )
+                );
+            }
+            Req_a_p = new CUC_Length
+            (
+                "ap,req",
+                "",
+                "mm",
+                (FlangePlate.a_p >= a_p_req),
+                CLng.GetLoc(CLng.EDest.Output, "a"),
+                "",
+                ""
+            );
+            if (!Req_a_p.Ok)
+            {
+                Messages.Add
+                (
+                    new CMessage
+                    (
+                        EMsgType.Error,
+                        Msg_Origin,
+                        null,
+                        CLng.GetLoc(CLng.EDest.Output, "ap_Welds_Too_Thick"),
+                        new object[] { USLength.ValueUnitStr(EUnit.mm, a_p_req) }
+                    )
+                );
+            }
+        }
+
+        #endregion Reinforcing --> Flange Plate
+
+        #region In- or OutOfPlaneLoading_KN
+
+        /// <summary>
+        /// A multiplanar joint has a second brace pair in the other plane, giving indices 2 and 3.
+        /// </summary>
+        protected override int Get_NBraces()
+        {
+            if (!IsMultiplanar)
+            {
+                return 2;
+            }
+            else
+            {
+                return 4;
+            }
+        }
+
+        protected override double Get_N_i_Rd(int iBrace, int aLc)
+        {
+            // Brace Force --> Braces
+
+            if (IsMultiplanar)
+            {
+                // Braces 2 and 3 take the resistance of braces 0 and 1 of the first plane.
+                switch (iBrace)
+                {
+                    case 2: return base.Get_N_i_Rd(0, aLc);
+                    case 3: return base.Get_N_i_Rd(1, aLc);
+                }
+            }
+            return base.Get_N_i_Rd(iBrace, aLc);
+        }
+
+        protected override double Get_M_ip_i_Rd(int iBrace, int aLc)
+        {
+            if (IsMultiplanar)
+            {
+                switch (iBrace)
+                {
+                    case 2: return base.Get_M_ip_i_Rd(0, aLc);
+                    case 3: return base.Get_M_ip_i_Rd(1, aLc);
+                }
+            }
+            return base.Get_M_ip_i_Rd(iBrace, aLc);
+        }
+
+        protected override double Get_M_op_i_Rd(int iBrace, int aLc)
+        {
+            if (IsMultiplanar)
+            {
+                switch (iBrace)
+                {
+                    case 2: return base.Get_M_op_i_Rd(0, aLc);
+                    case 3: return base.Get_M_op_i_Rd(1, aLc);
+                }
+            }
+            return base.Get_M_op_i_Rd(iBrace, aLc);
+        }
+
+        #endregion In- or OutOfPlaneLoading_KN
+
+        protected override double[] RelevantYieldStressesForReduction
+        => new double[]
+        {
+            f_y_0,
+            ChordWidth,
+            Brace1Width,
+            FlangePlate.f_yp,
+            SidePlates.f_yp,
+            DivPlate.f_yp
+        };
+    }
+}

@@ -1,0 +1,168 @@
+using App.Joints;
+using RALDATIA.Eurocode;
+using RALDATIA.Eurocode.Components;
+using RALDATIA.Eurocode.ECModel;
+using RALDATIA.Eurocode.RolledSections;
+using RALDATIA.Eurocode.SST;
+using RALDATIA.Helper;
+using RALDATIA.Library.Messages;
+using System.Collections.Generic;
+using System.Text;
+
+namespace COP.Calculation
+{
+    public partial class CCalc_Weld : CCalc_FrameJoint
+    {
+
+        private double flangeWeldSize;
+
+        private double webWeldSize;
+        private bool optimWeld;
+        private double upperHaunchDepth;
+        private double lowerHaunchDepth;
+        private double flangeThicknessBeam;
+        private double webThicknessColumn;
+        private double flangeWidthBeam;
+        private double columnDepth;
+        private double beamDepth;
+        private double designShearForce;
+        private double designMomentValue;
+        private double yieldStrengthFlange;
+        private double ultimateStrengthFlange;
+        private double yieldStrengthWeb;
+        private double ultimateStrengthWeb;
+        private double columnHeight;
+
+        private RALDATIA.Eurocode.Components.CBeamFlangeAndWebInCompression_Cpnt beamFlangeAndWebCompressionComponent;
+
+        private CHaunchFlangeInCompression_Cpnt haunchFlangeCompressionComponent;
+
+        private ColumnWebInCompression columnWebCompressionPart;
+
+        private readonly Dictionary<int, ColumnWebInShear> webShearComponents = new Dictionary<int, ColumnWebInShear>();
+
+        private readonly Dictionary<int, ColumnWebInCompression> webCompressionComponents = new Dictionary<int, ColumnWebInCompression>();
+
+        private readonly Dictionary<int, ColumnWebInTension> webTensionComponents = new Dictionary<int, ColumnWebInTension>();
+
+        private readonly Dictionary<int, double> webShearResistances = new Dictionary<int, double>();
+
+        private readonly Dictionary<int, double> webCompressionResistances = new Dictionary<int, double>();
+
+        private readonly Dictionary<int, CCheckRes> shearCheckResults = new Dictionary<int, CCheckRes>();
+
+        private readonly Dictionary<int, CCheckRes> compressionCheckResults = new Dictionary<int, CCheckRes>();
+
+        private readonly Dictionary<int, CCheckRes> tensionCheckResults = new Dictionary<int, CCheckRes>();
+
+        private readonly Dictionary<int, CCheckRes> flangeCheckResults = new Dictionary<int, CCheckRes>();
+
+        private readonly Dictionary<int, CCheckRes> haunchCheckResults = new Dictionary<int, CCheckRes>();
+
+        private readonly Dictionary<int, CCheckRes> weldCheckResults = new Dictionary<int, CCheckRes>();
+
+        private readonly Dictionary<int, double> weldStressRatios = new Dictionary<int, double>();
+
+        private readonly Dictionary<int, double> weldLengths = new Dictionary<int, double>();
+
+        private readonly Dictionary<int, double> haunchLengths = new Dictionary<int, double>();
+
+        private readonly Dictionary<int, double> haunchStressRatios = new Dictionary<int, double>();
+
+        private readonly Dictionary<int, double> flangeStressRatios = new Dictionary<int, double>();
+
+        private readonly Dictionary<int, double> webStressRatios = new Dictionary<int, double>();
+
+        private readonly Dictionary<int, double> columnStressRatios = new Dictionary<int, double>();
+    
+
+        RALDATIA.Eurocode.ECModel.CWeld flangeWeld;
+        RALDATIA.Eurocode.ECModel.CWeld webWeld;
+        /// <summary>
+        /// Constructs the welded beam-to-column joint check; the interaction type is fixed to
+        /// INTERNAL here, before any data is set or prepared.
+        /// </summary>
+        public CCalc_Weld(string aName, string aCaption, string figureCaption, List<RALDATIA.Helper.Message> messages, RALDATIA.Library.Messages.CMessages aLog) : base(aName, aCaption, figureCaption, messages, aLog)
+        {
+            InteractionTypeHolder.Invoke(this, MNInteractionConsiderationType.INTERNAL);
+        }
+
+        /// <summary>
+        /// Both welds are kept as objects and their sizes are read once here, so a later change to
+        /// either weld object does not update the stored sizes until this is called again.
+        /// </summary>
+        public void SetData_Welds(CWeld FlangeWeld, CWeld WebWeld, bool OptimWeld)
+        {
+            flangeWeld = FlangeWeld;
+            webWeld = WebWeld;
+            flangeWeldSize = InstanceHolder0102.Call(FlangeWeld);
+            webWeldSize = InstanceHolder0102.Call(WebWeld);
+            optimWeld = OptimWeld;
+        }
+
+        /// <summary>
+        /// Builds only one compression component: the haunch flange one when there is a lower
+        /// haunch on side 1, otherwise the beam flange-and-web one. The other field stays as it
+        /// was, so code reading it must check the same haunch flag.
+        /// </summary>
+        protected override void DoPrepare()
+        {
+            SingletonHolder1092.Invoke(this);
+            
+            // Stiffener positions are assigned before the component is built, after the base
+            // preparation call.
+            AssignStiffenerPositions();
+
+            if (Is_LowerHaunch__1)
+            {
+                haunchFlangeCompressionComponent = SingletonHolder0052.Invoke(StringTable.GetString(68245), "", fLog);
+                // The haunch component is given f_y_f_b and f_u_f_b, the beam flange strengths, as
+                // the haunch material values.
+                HaunchComponentHolder.Call(haunchFlangeCompressionComponent, SingletonHolder63.Invoke(this) * InstanceHolder078.Invoke(InstanceHolder0072.Invoke(SingletonHolder632.Invoke(this))), HaunchWidthHolder.Invoke(this), StorageLoader.Invoke(this) + SingletonHolder63.Invoke(this) * SingletonHolder0942.Invoke(SingletonHolder632.Invoke(this)), SingletonHolder029.Invoke(this), SingletonHolder1223.Invoke(this), f_y_f_b, f_u_f_b);
+                // The plastic factor has to be set before the component is finalised on the next
+                // line.
+                InstanceHolder004.Call(haunchFlangeCompressionComponent, PlasticFactor.Invoke(this));
+                SingletonHolder0192.Call(haunchFlangeCompressionComponent);
+            }
+            else
+            {
+                beamFlangeAndWebCompressionComponent = SingletonHolder562.Invoke(StringTable.GetString(3131), "", fLog);
+                InputFactory.Call(beamFlangeAndWebCompressionComponent, SingletonHolder35.Invoke(this), SingletonHolder632.Invoke(this));
+                BeamComponentHolder.Call(beamFlangeAndWebCompressionComponent, PlasticFactor.Invoke(this));
+                SingletonHolder0192.Call(beamFlangeAndWebCompressionComponent);
+            }
+        }
+
+        protected override void DoDataCheck(string beamCaption, string braceCaption2)
+        {
+            // The beam flange wider than the column section is reported as an error, not a
+            // warning.
+            if (b_b > SectionWidth)
+            {
+                SingletonHolder0392.Call(SingletonHolder05.Invoke(this), MessageHolder.Invoke(EMsgType.ERROR, EDataMsgOrigin.TEST_GEOMETRIC, null, null, StringTable.GetString(68254)));
+            }
+
+            // When there is no Haunch!
+            if (InstanceHolder0742.Invoke(this) == RALDATIA.Eurocode.Components.EJointConfig2.IPE__IPE)
+            {
+                // and if the other side has M.Rd (!= M.Ed)
+                if (fIsOtherSideMresist)
+                    if ((InstanceHolder078.Invoke(SingletonHolder1392.Invoke(this)
+                        + (Is_UpperHaunch__2 ? h__UpperHaunch__2 : 0)
+                        + AudioHolder.Invoke(this)
+                        + (Is_LowerHaunch__2 ? h__LowerHaunch__2 : 0)
+                        - ((SingletonHolder016.Invoke(this) ? h__UpperHaunch__1 : 0)
+                        + SingletonHolder652.Invoke(this)
+                        + (Is_LowerHaunch__1 ? StorageLoader.Invoke(this) : 0))) / SectionHeight > 0.25))
+
+                        SingletonHolder0392.Call(SingletonHolder05.Invoke(this), SingletonHolder1332.Invoke(InstanceHolder042.Invoke(InputCache.Invoke(this), IsReverse ? StringTable.GetString(46433) : StringTable.GetString(46416)), EMsgType.WARNING, EDataMsgOrigin.TEST_GEOMETRIC, null, StringTable.GetString(45939)));
+            }
+
+            // Beam WITH_SLAB is to THE_LEFT!!!
+            if (SingletonHolder632.Invoke(this) > 0)
+            {
+                SingletonHolder0392.Call(SingletonHolder05.Invoke(this), InstanceHolder024.Invoke(EMsgType.INFORMATION, (EDataMsgOrigin)ConstantTable.GetInt32(60496), null, StringTable.GetString(68293)));
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+namespace COP.Calculation
+{
+  public enum EForceType
+  {
+    Hog,
+    Sag,
+    Eff
+  }
+
+  /// <summary>
+  /// None is the default value of this enum, so an unassigned failure mode reads as None.
+  /// </summary>
+  public enum EFailureMode
+  {
+    None,
+    CWS,
+    CWC,
+    HFC,
+    BWC,
+    BFC,
+    HFC2,
+    BWC2,
+    BFC2,
+    CWT,
+    CFB,
+    EPB1,
+    BWT1,
+    BWT2,
+    EPB2,
+    BT,
+    BTEPB1,
+    BTEPB2,
+    BTCFB,
+    ElasticDistr
+  }
+
+  public enum EJointVerification
+  {
+    Elastic,
+    Plastic
+  }
+
+  /// <summary>
+  /// This is a separate type from EJointVerification, so its Elastic and Plastic values need an
+  /// explicit cast to convert.
+  /// </summary>
+  public enum EGlobalDesignProcedure
+  {
+    Elastic,
+    Plastic
+  }
+
+  public enum EBoltPatternForm
+  {
+    FourSided,
+    TwoSided
+  }
+
+  public static class OutputHelper
+  {
+    public static readonly System.Collections.Generic.IEnumerable<double> Tabs_100_115_120;
+    public static readonly System.Collections.Generic.IEnumerable<double> Tabs_60;
+  }
+}

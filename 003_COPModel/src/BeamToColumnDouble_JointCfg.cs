@@ -1,0 +1,114 @@
+using devDept.Geometry;
+using RALDATIA.Eurocode;
+using RALDATIA.ModelBase;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace COP.Model
+{
+    /// <summary>
+    /// Known types let derived joint configurations deserialize through this base type.
+    /// </summary>
+    [DataContract()]
+    [KnownType(typeof(BeamToColumnDoubleTop_JointCfg))]
+    [KnownType(typeof(BeamToBeamDouble_JointCfg))]
+    [KnownType(typeof(BeamSplice_JointCfg))]
+    public class BeamToColumnDouble_JointCfg : FrameJointConfig
+    {
+        public BeamToColumnDouble_JointCfg(int id, string name, int selSnodeID, double beta1Deg, double beta2Deg, double length1, double length2, string steelGradePlates = "") :
+            base(id, name, selSnodeID, beta1Deg, beta2Deg, length1, length2, steelGradePlates)
+        { }
+
+
+        public override EJointConfig Type { get { return EJointConfig.BeamToColumnDouble; } }
+
+        [OnDeserialized()]
+        private void OnDeserialized(StreamingContext c) { }
+
+        public override string ToString()
+        {
+            return Type.ToString();
+        }
+
+        public override Dictionary<int, Vector3D> GetDefaultBeamOrBraceVectors(EDirection Z_Positive)
+        {
+            // The sign of f follows the requested Z direction, so gap1 and gap2 flip sign together
+            // when Z is negative; magnitude is the kMM2M factor scaled by the sine of each angle.
+            double f = (Z_Positive == EDirection.Positive) ? UnitConv.kMM2M : -UnitConv.kMM2M;
+            double gap1 = Beta1_RADIAN.Sin() * f;
+            double gap2 = Beta2_RADIAN.Sin() * f;
+
+            var dict = new Dictionary<int, Vector3D>();
+            // The top beam direction is Beta1 turned by pi, so it points to the opposite side of
+            // the column from the bottom beam, which uses Beta2 unchanged.
+            dict.Add((int)ESnode.Top, VectorHelper.AngleToVectorYZ(Beta1_RADIAN.AdvAdd(Math.PI), true, gap1, IsReducedBeam.AsInt() == 1));
+            dict.Add((int)ESnode.Low, VectorHelper.AngleToVectorYZ(Beta2_RADIAN, true, gap2, IsReducedBeam.AsInt() == 1));
+            return dict;
+        }
+
+        public override StructuralModel CreateModel(CreateModelParams createModelParams)
+        {
+
+            StructuralModel m = createModelParams.mdl.CreateEmptyModel(Type.GetEnumDescription());
+            int grade = SteelGradePlates.GradeToNumberOnly();
+            double offsetY = createModelParams.Origin.Y;
+            double columnLength = 500;
+
+            string topColumnEnd = string.Format("{0}-N1", grade);
+            string centreNode = string.Format("{0}-N0", grade);
+            string bottomColumnEnd = string.Format("{0}-N2", grade);
+            string topBeamEnd = string.Format("{0}-N3", grade);
+            string bottomBeamEnd = string.Format("{0}-N4", grade);
+
+            // Member and node names are prefixed by the plate grade number, so two grades in one
+            // model give distinct names.
+            string topColumn = string.Format("{0}-1", grade);
+            string bottomColumn = string.Format("{0}-2", grade);
+            string topBeam = string.Format("{0}-3", grade);
+            string bottomBeam = string.Format("{0}-4", grade);
+
+            // Column end nodes sit 500 above and below the centre node on Z, so the two column
+            // members share the centre node as their common end.
+            m.Nodes.Add(new Node(topColumnEnd, 0, offsetY, -columnLength, createModelParams.enviro, ""));
+            m.Nodes.Add(new Node(centreNode, 0, offsetY, 0, createModelParams.enviro, ""));
+            m.Nodes.Add(new Node(bottomColumnEnd, 0, offsetY, columnLength, createModelParams.enviro, ""));
+
+            // Beam end nodes are always built from the positive Z direction, whatever direction
+            // other callers request.
+            var framePoints = FrameJointConfig.GetJointVectors(this, EDirection.Positive);
+            Vector3D topBeamVector = framePoints[(int)ESnode.Top];
+            Vector3D bottomBeamVector = framePoints[(int)ESnode.Low];
+
+            // Only the Y coordinate is shifted by the origin offset; X and Z come straight from
+            // the joint vectors.
+            m.Nodes.Add(new Node(topBeamEnd, topBeamVector.X, offsetY + topBeamVector.Y, topBeamVector.Z, createModelParams.enviro, ""));
+            m.Nodes.Add(new Node(bottomBeamEnd, bottomBeamVector.X, offsetY + bottomBeamVector.Y, bottomBeamVector.Z, createModelParams.enviro, ""));
+
+            FWHelper.CreateMember_Steel(this, m, topColumn, topColumnEnd, centreNode,
+                createModelParams.columnParams, createModelParams.ColumnSection, createModelParams.SteelGrade, createModelParams.ColumnRotation, createModelParams.COP, 0);
+            FWHelper.CreateMember_Steel(this, m, bottomColumn, centreNode, bottomColumnEnd,
+                createModelParams.columnParams, createModelParams.ColumnSection, createModelParams.SteelGrade, createModelParams.ColumnRotation, createModelParams.COP, 0);
+            FWHelper.CreateMember_Steel(this, m, topBeam, topBeamEnd, centreNode,
+                createModelParams.beamParams, createModelParams.BeamSection, createModelParams.SteelGrade, createModelParams.BeamRotation, createModelParams.COP, 0);
+            FWHelper.CreateMember_Steel(this, m, bottomBeam, centreNode, bottomBeamEnd,
+                createModelParams.beamParams, createModelParams.BeamSection, createModelParams.SteelGrade, createModelParams.BeamRotation, createModelParams.COP, 0);
+
+            // The bottom column names the top column as its partner and both columns list each
+            // other, while the beams carry no linked members.
+            var ListMembers = new ListContainer<SNodeMember>
+            {
+                new SNodeMember(topColumn, (int)BeamColumnDouble_JointSElem.TOP_COLUMN, centreNode, topColumnEnd, EMemberType.GM_STEEL_COLUMN, "", new StringListContainer { bottomColumn }, createModelParams.designParams),
+                new SNodeMember(bottomColumn, (int)BeamColumnDouble_JointSElem.BOTTOM_COLUMN, centreNode, bottomColumnEnd, EMemberType.GM_STEEL_COLUMN, topColumn, new StringListContainer { topColumn }, createModelParams.designParams),
+                new SNodeMember(topBeam, (int)BeamColumnDouble_JointSElem.TOP_BEAM, centreNode, topBeamEnd, EMemberType.GM_STEEL_BEAM, "", null, createModelParams.designParams),
+                new SNodeMember(bottomBeam, (int)BeamColumnDouble_JointSElem.BOTTOM_BEAM, centreNode, bottomBeamEnd, EMemberType.GM_STEEL_BEAM, "", null, createModelParams.designParams)
+            };
+
+            // The joint node uses the model's steel grade, which can differ from the plate grade
+            // used in the names above.
+            m.SNodes.Add(new SNode(createModelParams.SNodeType, m.SteelGrade.GradeToNumberOnly(), centreNode, ListMembers));
+
+            return m;
+        }
+    }
+}

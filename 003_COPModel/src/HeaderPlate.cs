@@ -1,0 +1,72 @@
+using FW;
+using RALDATIA.ModelBase;
+using System;
+using System.Linq;
+using System.Runtime.Serialization;
+
+namespace COP.Model
+{
+    [DataContract]
+    public class HeaderPlate : BoltedPlate
+    {
+        public const Double Default_Height = 0.150; // [m]
+        public const Double Default_Width = 0.180; // [m]
+        public const Double Default_Thickness = 0.015; // [m]
+        public const Double Default_ThroatThickness = 0.006; // [m]
+
+        /// <summary>
+        /// Default spacing for bolt pattern P2, 100 mm.
+        /// </summary>
+        public const Double BoltPattern_Default_P2 = 0.100; // [m]
+
+        public HeaderPlate(Int32 id, String name, String steelGrade) : base(id, name, 
+                                                                                       Default_Height,
+                                                                                       Default_Width,
+                                                                                       Default_Thickness,
+                                                                                       steelGrade,
+                                                                                       EBoltPatternType.Parallel,
+                                                                                       false)
+        {
+            // Members
+
+            this.ThroatThickness = new DoubleContainer(Default_ThroatThickness, ThroatThickness_Min, ThroatThickness_Max, "mm");
+
+            // Validation setup
+
+            this.H.ValidateBy(() => this.H.Value >= Math.Max((this.ThroatThickness.Value + (this.No_App.Value - 1) * this.BoltPattern1.P1) * Math.Sqrt(2), BoltPattern2.P1 + BoltPattern2.P2 + 2 * this.ThroatThickness.Value + 0.01), "Height", "Header plate is too short!");
+            // Same rule as H, applied to H_App. The plate must reach the larger of the
+            // weld-plus-bolt span across No_App rows times root 2, and both row-2 spacings plus
+            // two throats plus 10 mm. Example: throat 0.006, P1 and P2 0.05 each gives at least
+            // 0.122 m.
+            this.H_App.ValidateBy(() => this.H_App.Value >= Math.Max((this.ThroatThickness.Value + (this.No_App.Value - 1) * this.BoltPattern1.P1) * Math.Sqrt(2), BoltPattern2.P1 + BoltPattern2.P2 + 2 * this.ThroatThickness.Value + 0.01), "HeaderPlateHeight", "Header plate is too short!");
+        }
+
+        public override EConnectionCategory Category => EConnectionCategory.FlangeHeaderPlate;
+        
+        #region Properties
+
+        [DataMember()]
+        public DoubleContainer ThroatThickness { get; private set; }
+
+        #endregion // Properties
+
+
+        #region Methods
+
+        /// <summary>
+        /// Only the limits are reapplied; a missing ThroatThickness in saved data is not rebuilt
+        /// here.
+        /// </summary>
+        [OnDeserialized()]
+        private void OnDeserialized(StreamingContext context)
+        {
+            this.ThroatThickness.Min = ThroatThickness_Min;
+            this.ThroatThickness.Max = ThroatThickness_Max;
+        }
+
+        public override String ToString() => "B";
+
+        public override Connection Clone(Int32 id) => this.Clone<HeaderPlate>(id);
+        #endregion // Methods
+    }
+}

@@ -1,0 +1,141 @@
+using System;
+using System.Runtime.Serialization;
+using COP.Calculation;
+using FW;
+using RALDATIA.ModelBase;
+using Singletons;
+
+namespace COP.Model
+{
+    /// <summary>
+    /// Serialized as a data contract; only members marked DataMember are written, so the
+    /// constructor does not run on load and the deserialized hook must fill display settings.
+    /// </summary>
+    [DataContract]
+    public class IHStiffener : Plate
+    {
+       
+        #region Properties
+
+        [DataMember]
+        public BoolContainer IsActive { get; private set; }
+
+        [DataMember]
+        public EnumContainer<EStiffenerType> Type { get; private set; }
+
+        [DataMember]
+        public DoubleContainer CutLength { get; private set; }
+
+        [DataMember]
+        public BoolContainer IsCutEdgeParallel { get; private set; }
+
+        [DataMember]
+        public EnumContainer<EWeldType> WeldType_f { get; private set; }
+
+        /// <summary>
+        /// The contract name is "a_f", so renaming the property keeps saved files readable but
+        /// changing this name breaks them.
+        /// </summary>
+        [DataMember(Name = "a_f")]
+        public DoubleContainer FlangeWeldSize { get; private set; }
+
+        [DataMember]
+        public EnumContainer<EWeldType> WeldType_w { get; private set; }
+
+        [DataMember(Name = "a_w")]
+        public DoubleContainer WebWeldSize { get; private set; }
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        /// All containers are created here with SetValueForce or fresh instances, so base defaults
+        /// are overwritten regardless of the base constructor values.
+        /// </summary>
+        public IHStiffener(
+              int id,
+              string name,
+              bool isActive = false,
+              EStiffenerType stiffenerType = EStiffenerType.HorizontalFullSize,
+              EAlign vertAlign = EAlign.Center,
+              double width = 0,
+              bool isAutoWidth = false,
+              double thickness = 0,
+              double cutLength = 0,
+              double a_weld = 0,
+              double length = 0)
+            : base(id, name, BinaryResources.ReadDouble(1768), BinaryResources.ReadDouble(1776), BinaryResources.ReadDouble(1784), "Stiffener")
+        {
+            this.VertAlign.SetValueForce(vertAlign);
+            this.Offset.SetValueForce(EOffsetDirection.Left);
+
+            this.Width.SetValueForce(width);
+            this.IsAutoWidth.SetValueForce(isAutoWidth);
+
+            this.Length.SetValueForce(length);
+            this.Thickness.SetValueForce(thickness);
+            this.Material.SetValueForce(StringResources.ReadString(729));
+
+            this.IsActive = new BoolContainer(isActive);
+            this.Type = new EnumContainer<EStiffenerType>(stiffenerType);
+            this.CutLength = new DoubleContainer(cutLength, BinaryResources.ReadDouble(1796), BinaryResources.ReadDouble(1804), "");
+            this.IsCutEdgeParallel = new BoolContainer(false);
+            this.WeldType_f = new EnumContainer<EWeldType>(EWeldType.DoppelKehl);
+            // Flange and web weld sizes both start from the same a_weld value; they diverge only
+            // when edited later.
+            this.FlangeWeldSize = new DoubleContainer(a_weld, BinaryResources.ReadDouble(1820), BinaryResources.ReadDouble(1828), "");
+            this.WeldType_w = new EnumContainer<EWeldType>(EWeldType.DoppelKehl);
+            this.WebWeldSize = new DoubleContainer(a_weld, BinaryResources.ReadDouble(1840), BinaryResources.ReadDouble(1848), "");
+
+        }//end constr.
+
+        /// <summary>
+        /// Copies only the values passed to the main constructor; WebWeldSize, weld types and
+        /// IsCutEdgeParallel fall back to constructor defaults.
+        /// </summary>
+        public IHStiffener(IHStiffener aonther)
+            : this(
+            aonther.Id,
+            aonther.Name,
+            aonther.IsActive,
+            aonther.Type,
+            aonther.VertAlign,
+            aonther.Width,
+            aonther.IsAutoWidth,
+            aonther.Thickness,
+            aonther.CutLength,
+            aonther.FlangeWeldSize,
+            aonther.Length)
+        { }// end copy constr
+
+        /// <summary>
+        /// Runs after loading, when constructors were skipped; Format and Unit are reapplied here,
+        /// which relies on CutLength, WebWeldSize and FlangeWeldSize being present in the saved
+        /// data.
+        /// </summary>
+        [OnDeserialized]
+        void this_deserialized(StreamingContext c)
+        {
+            // Files saved without WeldType_f get HalbDD, unlike DoppelKehl for new objects.
+            if (this.WeldType_f == null)
+                this.WeldType_f = EnumContainer<EWeldType>.Create(EWeldType.HalbDD);
+
+            CutLength.Format = BinaryResources.ReadDouble(1720);
+            CutLength.Unit = BinaryResources.ReadDouble(1728);
+
+            WebWeldSize.Format = BinaryResources.ReadDouble(1736);
+            WebWeldSize.Unit = BinaryResources.ReadDouble(1744);
+
+            FlangeWeldSize.Format = BinaryResources.ReadDouble(1752);
+            FlangeWeldSize.Unit = BinaryResources.ReadDouble(1760);
+        }
+
+        #endregion
+
+        public override string ToString()
+        {
+            return "Aussteifung";
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using RALDATIA.ModelBase;
+using System.Runtime.Serialization;
+namespace COP.Model
+{
+    [DataContract]
+    public class SupplementaryPlate : Plate
+    {
+        public const double Default_Height = 0.54;
+        public const double Default_Width = 0.1;
+        public const double Default_Thickness = 0.01;
+        public const double Default_ThroatThickness = 0.008;
+        public const EAlign Default_AlignZ = EAlign.Top;
+        public const double Default_OffsetBaseZ = 0.12;
+        public const EOffsetDirection Default_OffsetDirZ = EOffsetDirection.Up;
+        [DataMember]
+        public BoolContainer IsActive { get; private set; }
+        [DataMember]
+        public EnumContainer<ESupplPlateConfiguration> Configuration { get; private set; }
+        [DataMember]
+        public EnumContainer<EWeldType> WeldType { get; private set; }
+        /// <summary>
+        /// Holds the throat thickness and is serialized under the name "a". Renaming it stops
+        /// existing files from loading this value.
+        /// </summary>
+        [DataMember(Name = "a")]
+        public DoubleContainer Dimensions { get; private set; }
+
+        [DataMember]
+        public StringListContainer PlatesToBeSelected2 { get; private set; }
+
+        /// <summary>
+        /// Height, width and thickness come from the defaults. Vertical alignment and offset are
+        /// set once the base constructor has run.
+        /// </summary>
+        public SupplementaryPlate(int id = 0, string name = "", string steelGrade = "", EWeldType weldType = EWeldType.Butt)
+            : base(id, name, Default_Height, Default_Width, Default_Thickness, steelGrade)
+        {
+            Configuration = new EnumContainer<ESupplPlateConfiguration>(ESupplPlateConfiguration.Undefined);
+            WeldType = new EnumContainer<EWeldType>(weldType);
+            Dimensions = new DoubleContainer(Default_ThroatThickness);
+            AlignZ.SetValue(Default_AlignZ);
+            OffsetHeight.SetValue(Default_OffsetBaseZ);
+            OffsetDirZ.SetValue(Default_OffsetDirZ);
+        }
+
+        [OnDeserialized]
+        void OnDeserialized(StreamingContext context)
+        {
+            // Data saved without a weld type loads it as null, so this falls back to a butt weld.
+            if (WeldType == null)
+            {
+                WeldType = new EnumContainer<EWeldType>(EWeldType.Butt);
+            }
+            // Saved width and thickness are always replaced by the defaults on load.
+            Width.SetValue(Default_Width);
+            Thickness.SetValue(Default_Thickness);
+        }
+
+        public override string ToString()
+        {
+            return "SupplementaryPlate";
+        }
+
+    }
+}

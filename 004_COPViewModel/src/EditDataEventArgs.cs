@@ -1,0 +1,67 @@
+using System;
+
+namespace COP.ViewModel
+{
+    public class EditDataEventArgs : EventArgs
+    {
+        #region Fields
+
+        private object[] parameter;
+
+        private EEditMode editMode;
+        private COPViewModelBase oldViewModel;
+        private COPViewModelBase newViewModel;
+
+        #endregion Fields
+
+        /// <summary>
+        /// The params array is stored as given, so a caller that passes an array keeps sharing it;
+        /// passing no extra values yields an empty array, not null.
+        /// </summary>
+        public EditDataEventArgs(EEditMode mode, COPViewModelBase oldViewModel, params object[] parameter)
+        {
+            this.EditMode = mode;
+            this.OldViewModel = oldViewModel;
+            setParameter(parameter);
+        }
+
+        public EEditMode EditMode
+        {
+            get { return editMode; }
+            private set { editMode = value; }
+        }
+
+        /// <summary>
+        /// OldViewModel and NewViewModel have public setters, so handlers can swap them after the
+        /// event is raised.
+        /// </summary>
+        public COPViewModelBase OldViewModel
+        {
+            get { return oldViewModel; }
+            set { this.oldViewModel = value; }
+        }
+
+        /// <summary>
+        /// Other ViewModel can read the newViewModel
+        /// </summary>
+        public COPViewModelBase NewViewModel
+        {
+            get { return newViewModel; }
+            set { this.newViewModel = value; }
+        }
+
+        /// <summary>
+        /// Returns the stored array itself, so changes made by a handler are seen by every later
+        /// reader.
+        /// </summary>
+        public object[] GetParameter()
+        {
+            return parameter;
+        }
+
+        private void setParameter(object[] parameter)
+        {
+            this.parameter = parameter;
+        }
+    }
+}

@@ -1,0 +1,454 @@
+using App.Embedded;
+using RALDATIA.Library.DataObj;
+using RALDATIA.Library.Language;
+using RALDATIA.Library.Math;
+using RALDATIA.Library.Units;
+using System;
+
+namespace RALDATIA.Library.Database
+{
+    /// <summary>
+    /// This class manages the IPE profile tapered.
+    /// </summary>
+    [LanguageClass()]
+    public class CIHtaperProfile : COpenProfile
+    {
+        /// <summary>
+        /// The height at the beam end.
+        /// </summary>
+        private CDoubleProp h_;
+
+        /// <summary>
+        /// The flange width.
+        /// </summary>
+        private CDoubleProp b_;
+
+        /// <summary>
+        /// The web thickness.
+        /// </summary>
+        private CDoubleProp t_w_;
+
+        /// <summary>
+        /// The flange thickness.
+        /// </summary>
+        private CDoubleProp t_f_;
+
+        /// <summary>
+        /// The web fillet radius.
+        /// </summary>
+        private CDoubleProp r_1_;
+
+        /// <summary>
+        /// The flange toe radius.
+        /// </summary>
+        private CDoubleProp r_2_;
+
+        /// <summary>
+        /// The taper angle of the upper flange.
+        /// </summary>
+        private CDoubleProp incl_;
+
+        /// <summary>
+        /// Constructing a IPE profile tapered.
+        /// </summary>
+        /// <param name="aName">The name of the object.</param>
+        /// <param name="aCaption">The description of the object.</param>
+        /// <param name="aParent">The parent of the object.</param>
+        /// <param name="aIndex">The index of the object.</param>
+        /// <param name="aFlags">The flags that define the object.</param>
+        public CIHtaperProfile(string aName, string aCaption, CDataObj aParent,
+            int aIndex, EDataObjFlags aFlags)
+            : base(aName, aCaption, aParent, aIndex, aFlags)
+        {
+            // Each dimension is created with this profile as its owner and with a unit taken from
+            // the unit handler, so values stay unit-aware. All seven properties follow the same
+            // argument order, so a new dimension must keep that order.
+            this.h_ = new CDoubleProp(StringTable.Get(3510), this, IndexTable.GetDouble(1580), IndexTable.GetDouble(1588), IndexTable.GetDouble(1596),
+                StringTable.Get(3763), StringTable.Get(3510), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1604)));
+            this.b_ = new CDoubleProp(StringTable.Get(4206), this, IndexTable.GetDouble(1608), IndexTable.GetDouble(1616), IndexTable.GetDouble(1624),
+                StringTable.Get(3809), StringTable.Get(4206), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1632)));
+            this.t_w_ = new CDoubleProp(StringTable.Get(9377), this, IndexTable.GetDouble(1636), IndexTable.GetDouble(1644), IndexTable.GetDouble(1652),
+                StringTable.Get(8818), StringTable.Get(9384), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1660)));
+            this.t_f_ = new CDoubleProp(StringTable.Get(9411), this, IndexTable.GetDouble(1664), IndexTable.GetDouble(1672), IndexTable.GetDouble(1680),
+                StringTable.Get(8855), StringTable.Get(9418), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1688)));
+            this.r_1_ = new CDoubleProp(StringTable.Get(4215), this, IndexTable.GetDouble(1692), IndexTable.GetDouble(1700), IndexTable.GetDouble(1708),
+                StringTable.Get(4037), StringTable.Get(4220), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1716)));
+            this.r_2_ = new CDoubleProp(StringTable.Get(4247), this, IndexTable.GetDouble(1720), IndexTable.GetDouble(1728), IndexTable.GetDouble(1736),
+                StringTable.Get(4101), StringTable.Get(4252), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1744)));
+            // The inclination is stored like the lengths, as a unit-aware double property with its
+            // own unit. Get_Alpha later converts it into the angle used for the trigonometry.
+            this.incl_ = new CDoubleProp(StringTable.Get(10057), this, IndexTable.GetDouble(1748), IndexTable.GetDouble(1756), IndexTable.GetDouble(1764),
+                StringTable.Get(9528), StringTable.Get(10057), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1772)));
+        }
+
+        /// <summary>
+        /// This runs through the language attribute rather than through the constructor. It
+        /// registers the language entries for the captions that the properties refer to.
+        /// </summary>
+        [LanguageInitMethod]
+        static void LanguageInit(CLanguage aLanguage)
+        {
+            // Each entry pairs a key with its text. The keys in the first five calls match the
+            // caption keys passed to the constructor's properties, so changing one side alone
+            // breaks the lookup.
+            aLanguage.initLSEntry(StringTable.Get(3763), StringTable.Get(3796));
+            aLanguage.initLSEntry(StringTable.Get(3809), StringTable.Get(3842));
+            aLanguage.initLSEntry(StringTable.Get(8818), StringTable.Get(3952));
+            aLanguage.initLSEntry(StringTable.Get(8855), StringTable.Get(3886));
+            aLanguage.initLSEntry(StringTable.Get(4037), StringTable.Get(9494));
+            aLanguage.initLSEntry(StringTable.Get(4101), StringTable.Get(9511));
+            aLanguage.initLSEntry(StringTable.Get(9528), StringTable.Get(9567));
+            aLanguage.initLSEntry(StringTable.Get(9590), StringTable.Get(9639));
+            aLanguage.initLSEntry(StringTable.Get(9781), StringTable.Get(9830));
+        }
+
+        /// <summary>
+        /// Gets the profile type.
+        /// </summary>
+        /// <value>The profile type.</value>
+        public override EProfileType ProfileType
+        {
+            get { return EProfileType.IHtaper; }
+        }
+
+        /// <summary>
+        /// The height at the beam end.
+        /// </summary>
+        /// <value>The height at the beam end.</value>
+        public CDoubleProp h_Prop
+        {
+            get { return h_; }
+        }
+
+        /// <summary>
+        /// The flange width.
+        /// </summary>
+        /// <value>The flange width.</value>
+        public CDoubleProp b_Prop
+        {
+            get { return b_; }
+        }
+
+        /// <summary>
+        /// The web thickness.
+        /// </summary>
+        /// <value>The web thickness.</value>
+        public CDoubleProp t_w_Prop
+        {
+            get { return t_w_; }
+        }
+
+        /// <summary>
+        /// The flange thickness.
+        /// </summary>
+        /// <value>The flange thickness.</value>
+        public CDoubleProp t_f_Prop
+        {
+            get { return t_f_; }
+        }
+
+        /// <summary>
+        /// The web fillet radius.
+        /// </summary>
+        /// <value>The web fillet radius.</value>
+        public CDoubleProp r_1_Prop
+        {
+            get { return r_1_; }
+        }
+
+        /// <summary>
+        /// The flange toe radius.
+        /// </summary>
+        /// <value>The flange toe radius.</value>
+        public CDoubleProp r_2_Prop
+        {
+            get { return r_2_; }
+        }
+
+        /// <summary>
+        /// The taper angle of the upper flange.
+        /// </summary>
+        /// <value>The taper angle of the upper flange.</value>
+        public CDoubleProp incl_Prop
+        {
+            get { return incl_; }
+        }
+
+        /// <summary>
+        /// The height at the beam end of the profile tapered.
+        /// </summary>
+        /// <value>The height at the beam end of the profile tapered.</value>
+        public double WebHeight
+        {
+            // This returns the property itself as a double, which relies on the implicit
+            // conversion of CDoubleProp. Every numeric getter below reads the current value this
+            // way on each call, so nothing is cached.
+            get { return h_; }
+        }
+
+        /// <summary>
+        /// The flange width of the profile tapered.
+        /// </summary>
+        /// <value>The flange width of the profile tapered.</value>
+        public double FlangeWidth
+        {
+            get { return b_; }
+        }
+
+        /// <summary>
+        /// The web thickness of the profile tapered.
+        /// </summary>
+        /// <value>The web thickness of the profile tapered.</value>
+        public double WebThickness
+        {
+            get { return t_w_; }
+        }
+
+        /// <summary>
+        /// The flange thickness of the profile tapered.
+        /// </summary>
+        /// <value>The flange thickness of the profile tapered.</value>
+        public double FlangeThickness
+        {
+            get { return t_f_; }
+        }
+
+        /// <summary>
+        /// The web fillet radius of the profile tapered.
+        /// </summary>
+        /// <value>The web fillet radius of the profile tapered.</value>
+        public double Root1Radius
+        {
+            get { return r_1_; }
+        }
+
+        /// <summary>
+        /// The flange toe radius of the profile tapered.
+        /// </summary>
+        /// <value>The flange toe radius of the profile tapered.</value>
+        public double Root2Radius
+        {
+            get { return r_2_; }
+        }
+        
+        /// <summary>
+        /// The taper angle of the upper flange.
+        /// </summary>
+        /// <value>The taper angle of the upper flange.</value>
+        public double Inclination
+        {
+            // Callers receive the stored value in the property's own unit. Only Get_Alpha turns it
+            // into the angle used for trigonometry.
+            get { return incl_; }
+        }
+
+        /// <summary>
+        /// Get the y coordinate of the end of web fillet radius.
+        /// </summary>
+        public float Get_y_r1()
+        {
+            // The inclination is passed through the unit handler before the trigonometry below, so
+            // sin and cos here and in Get_a receive the value returned by Get_Alpha, never the raw
+            // property.
+            double CU_1 = this.Get_Alpha();
+            // CU_2 is the flange width left after taking off the web thickness and the horizontal
+            // reach of both radii. With an inclination of zero, cos gives 1, so CU_2 is simply b -
+            // t_w, for example 100 - 6 = 94.
+            double CU_2 = this.FlangeWidth - this.WebThickness - (this.Root2Radius + this.Root1Radius) * (1.0 - CUMath.cos(CU_1));
+            // The result starts at the height, adds the vertical reach of both radii and adds the
+            // taper rise over CU_2. With zero inclination the sin term and the taper term vanish,
+            // so h = 200 gives 200. The double result is narrowed to float, so it loses precision.
+            return (float)(this.WebHeight + (this.Root2Radius + this.Root1Radius) * CUMath.sin(CU_1) + CU_2 * this.Inclination);
+        }
+
+        /// <summary>
+        /// Get the distance between the point of intersection of CU_1 and the lower flange.
+        /// </summary>
+        public float Get_a()
+        {
+            // Get_a uses the same converted angle as Get_y_r1, so both methods change together if
+            // Get_Alpha changes.
+            double CU_1 = this.Get_Alpha();
+            // The flange thickness is reduced by the vertical part of the web fillet and by the
+            // taper rise over half the flange width less the fillet. With zero inclination this
+            // returns t_f unchanged, for example 10.
+            return (float)(this.FlangeThickness - this.Root1Radius * CUMath.sin(CU_1) - this.Inclination *
+                (this.FlangeWidth / 2.0 - this.Root1Radius + this.Root1Radius * CUMath.cos(CU_1)));
+        }
+
+        /// <summary>
+        /// Gets the angle.
+        /// </summary>
+        public double Get_Alpha()
+        {
+            // Every geometric method here depends on this conversion. A different unit result
+            // would shift all fillet points, not just this value.
+            return UnitHandler.getInstance().asDegree(this.Inclination, 0);
+        }
+
+        /// <summary>
+        /// The area A of the profile.
+        /// </summary>
+        /// <value>The area A of the profile.</value>
+        public override double A
+        {
+            // Section values for this profile are not computed. Reading any member that throws
+            // raises an exception with the same message, so callers must catch it or avoid these
+            // members for this type.
+            get { throw new Exception(StringTable.Get(9970)); }
+        }
+
+        /// <summary>
+        /// The shear area As of the profile.
+        /// </summary>
+        /// <value>The shear area As of the profile.</value>
+        public override double A_s
+        {
+            get { throw new Exception(StringTable.Get(9970)); }
+        }
+
+        /// <summary>
+        /// The shear area Avz of the profile.
+        /// </summary>
+        /// <value>The shear area Avz of the profile.</value>
+        public override double A_vz
+        {
+            get { throw new Exception(StringTable.Get(9970)); }
+        }
+
+        /// <summary>
+        /// The shear area Avy of the profile.
+        /// </summary>
+        /// <value>The shear area Avy of the profile.</value>
+        public override double A_vy
+        {
+            get { throw new Exception(StringTable.Get(9970)); }
+        }
+
+        /// <summary>
+        /// The moment I of the profile.
+        /// </summary>
+        /// <value>The moment I of the profile.</value>
+        public override double I_yy
+        {
+            get { throw new Exception(StringTable.Get(9970)); }
+        }
+
+        /// <summary>
+        /// The moment I of the profile.
+        /// </summary>
+        /// <value>The moment I of the profile.</value>
+        public override double I_zz
+        {
+            get { throw new Exception(StringTable.Get(9970)); }
+        }
+
+        /// <summary>
+        /// The centrifugal moment I of the profile.
+        /// </summary>
+        /// <value>The centrifugal moment I of the profile.</value>
+        public override double I_yz
+        {
+            // Unlike the other section values, this returns zero instead of throwing, so generic
+            // code can read it safely.
+            get { return 0.0; }
+        }
+
+        /// <summary>
+        /// The main moment I of the profile.
+        /// </summary>
+        /// <value>The main moment I of the profile.</value>
+        public override double I_11
+        {
+            // This forwards to the base calculation, which may itself read members that throw
+            // here.
+            get { return Get_I11(); }
+        }
+
+        /// <summary>
+        /// The main moment I of the profile.
+        /// </summary>
+        /// <value>The main moment I of the profile.</value>
+        public override double I_22
+        {
+            get { return Get_I22(); }
+        }
+
+        /// <summary>
+        /// The modulus W of the profile.
+        /// </summary>
+        /// <value>The modulus W of the profile.</value>
+        public override double W_el_y
+        {
+            get { throw new Exception(StringTable.Get(9970)); }
+        }
+
+        /// <summary>
+        /// The modulus W of the profile.
+        /// </summary>
+        /// <value>The modulus W of the profile.</value>
+        public override double W_el_z
+        {
+            get { throw new Exception(StringTable.Get(9970)); }
+        }
+
+        /// <summary>
+        /// The modulus W of the profile.
+        /// </summary>
+        /// <value>The modulus W of the profile.</value>
+        public override double W_pl_y
+        {
+            get { throw new Exception(StringTable.Get(9970)); }
+        }
+
+        /// <summary>
+        /// The modulus W of the profile.
+        /// </summary>
+        /// <value>The modulus W of the profile.</value>
+        public override double W_pl_z
+        {
+            get { throw new Exception(StringTable.Get(9970)); }
+        }
+
+        /// <summary>
+        /// The torsional constant I of the profile.
+        /// </summary>
+        /// <value>The torsional constant I of the profile.</value>
+        public override double I_t
+        {
+            get { throw new Exception(StringTable.Get(9970)); }
+        }
+
+        /// <summary>
+        /// Gets the maximum height of the profile tapered.
+        /// </summary>
+        /// <value>The maximum height of the profile tapered.</value>
+        public override double Height
+        {
+            // The height comes from the base height calculation, not from the stored beam-end
+            // height.
+            get { return Get_Height(); }
+        }
+
+        /// <summary>
+        /// Gets the maximum width of the profile tapered.
+        /// </summary>
+        /// <value>The maximum width of the profile tapered.</value>
+        public override double Width
+        {
+            // The maximum width is the flange width, because no other part of the section reaches
+            // wider.
+            get { return FlangeWidth; }
+        }
+
+        /// <summary>
+        /// Gets the maximum thickness of the profile tapered.
+        /// </summary>
+        /// <value>The maximum thickness of the profile tapered.</value>
+        public override double t_max
+        {
+            // The larger of the web and flange thickness. Equal values simply return that value.
+            get { return CUMath.Max(WebThickness, FlangeThickness); }
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+
+namespace RALDATIA.Library.DataObj
+{
+    public class CRefSaver
+    {
+        public List<CSaveRef> fSaveRefs = new List<CSaveRef>();
+
+        public CRefSaver()
+        {
+        }
+
+        /// <summary>
+        /// Renaming to the same name is a no-op, so nothing is saved for Restore.
+        /// </summary>
+        public void Modify(CRootDataObj aRootDataObj, string aOldFullName, string aNewFullName)
+        {
+            if (aOldFullName == aNewFullName)
+            {
+                return;
+            }
+            ModifyRefs(aRootDataObj, aOldFullName, aNewFullName);
+        }
+
+        private void ModifyRefs(CDataObj aDataObj, string aOldFullName, string aNewFullName)
+        {
+            for (int I = 0; I < aDataObj.List.Count; I += 1)
+            {
+                IPrjRefProp P = aDataObj.List[I] as IPrjRefProp;
+                if (P != null)
+                {
+                    // Prefix match, so renaming "A" also rewrites "AB". Example: old "A.B", new
+                    // "A.C", ref "A.B.x" becomes "A.C.x".
+                    if (P.RefFullName.StartsWith(aOldFullName))
+                    {
+                        // Saved before the change so Restore can write back the old value.
+                        fSaveRefs.Add(new CSaveRef(P));
+                        P.RefFullName = aNewFullName + P.RefFullName.Substring(aOldFullName.Length);
+                    }
+                }
+            }
+            for (int I = 0; I < aDataObj.ChildCount; I += 1)
+            {
+                ModifyRefs(aDataObj[I], aOldFullName, aNewFullName);
+            }
+        }
+
+        /// <summary>
+        /// Looks properties up by owner full name and property name. If an owner was itself
+        /// renamed, the lookup uses the name saved at modify time. The saved list is not cleared,
+        /// so a second Restore applies the same values again.
+        /// </summary>
+        public void Restore(CRootDataObj aRootDataObj)
+        {
+            for (int I = 0; I < fSaveRefs.Count; I += 1)
+            {
+                (aRootDataObj[fSaveRefs[I].ParentFullName].List[fSaveRefs[I].Name] as IPrjRefProp).RefFullName = fSaveRefs[I].RefFullName;
+            }
+        }
+    }
+
+    public class CSaveRef
+    {
+        public string ParentFullName;
+        public string Name;
+        public string RefFullName;
+        public CSaveRef(IPrjRefProp aProp)
+        {
+            ParentFullName = aProp.Owner.FullName;
+            Name = aProp.Name;
+            RefFullName = aProp.RefFullName;
+        }
+    }
+}

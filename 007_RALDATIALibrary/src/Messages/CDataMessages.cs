@@ -1,0 +1,316 @@
+using RALDATIA.Library.DataObj;
+using RALDATIA.Library.Language;
+using RALDATIA.Library.Messages;
+using RALDATIA.Library.Tools;
+using System;
+using System.Collections.Generic;
+using FW.DocumentOutputLib;
+
+namespace RALDATIA.Library.Messages {
+  [LanguageClass]
+  public class CDataMessages{
+    protected DataObj.CDataObj fDataObj;
+    protected List<string> fMsgIds;
+    protected List<CDataMsg> fMsgs;
+    protected List<bool> fUsed;
+    protected List<CDataMsg> fModifieds;
+    protected int fUpdateIndex = -1;
+    #region Init
+
+    [LanguageInitMethod]
+    private static void Init(CLanguage aLanguage) {
+      aLanguage.LocalizeText(typeof(CDataMessages),"CDataRefPropNil", "Warning: A referenced property is not available {0}");
+      aLanguage.LocalizeText(typeof(CDataMessages),"CDataRefPropIllegal", "Warning: The referenced object {0} is not allowed here");
+      aLanguage.LocalizeText(typeof(CDataMessages),"CDataRefPropError", "The referenced object {0} has errors");
+      aLanguage.LocalizeText(typeof(CDataMessages),"CDataRefPropNone", "The referenced object {0} has messages");
+      aLanguage.LocalizeText(typeof(CDataMessages),"CDataRefPropMessage", "The referenced object {0} has hints");
+    }
+
+    #endregion Init
+    public CDataMessages(DataObj.CDataObj aDataObj) {
+      fDataObj = aDataObj;
+    }
+    public List<CDataMsg> Modifieds {
+      get { return fModifieds; }
+    }
+    protected bool fIsRelevantMsgTypeSet;
+    protected EMsgType fRelevantMsgType;
+    public EMsgType RelevantMsgType {
+      get {
+        if (fIsRelevantMsgTypeSet)
+          return fRelevantMsgType;
+        // Starts from MESSAGE, not NONE, so the result is never NONE, even with no messages,
+        // properties or references. The getter never sets the cache flag, so it works the value
+        // out again on every call.
+        fRelevantMsgType = EMsgType.MESSAGE;
+        // Dann diese eigenen.
+        if (fMsgIds != null)
+          for (int i = 0; i < fMsgs.Count; i++) {
+            if (fMsgs[i] != null) {
+              fRelevantMsgType = CombineMsgType(fRelevantMsgType, fMsgs[i].MsgType);
+              if (fRelevantMsgType == EMsgType.ERROR) return fRelevantMsgType;
+            }
+          }
+        {
+          // Properties are folded in after the object's own messages. The first ERROR found
+          // returns at once, because nothing can outrank it.
+          int count = fDataObj.Props.Count;
+          for (int i = 0; i < count; i++) {
+            fRelevantMsgType = CombineMsgType(
+              fRelevantMsgType,
+              fDataObj.Props[i].Messages().RelevantMsgType);
+            if (fRelevantMsgType == EMsgType.ERROR) return fRelevantMsgType;
+          }
+        }
+        // Zum Schluss die RefProps
+        {
+          // Only entries that are IRefProp with a non-null target are counted. Referenced objects
+          // that point back here would recurse through this getter.
+          int count = fDataObj.RefProps.Count;
+          for (int i = 0; i < count; i++) {
+            IRefProp vRef = fDataObj.RefProps[i] as IRefProp;
+            if (vRef != null) {
+              DataObj.CDataObj vDataObj = vRef.RefObj();
+              if (vDataObj != null) {
+                fRelevantMsgType = CombineMsgType(
+                  fRelevantMsgType, 
+                  vDataObj.Messages().RelevantMsgType);
+                if (fRelevantMsgType == EMsgType.ERROR) return fRelevantMsgType;
+              }
+            }
+          }
+        }
+        return fRelevantMsgType;
+      }
+    }
+    /// <summary>
+    /// Severity order is NONE &lt; MESSAGE &lt; TIP &lt; anything else. The first argument wins
+    /// unless the second ranks higher, for example (TIP, MESSAGE) gives TIP and (MESSAGE, ERROR)
+    /// gives ERROR.
+    /// </summary>
+    protected EMsgType CombineMsgType(
+      EMsgType MsgType_1, EMsgType MsgType_2) {
+      // Wenn zum ersten noch 0, so ist immer das zweite der Wert
+      if (MsgType_1 == EMsgType.NONE)
+        return MsgType_2;
+      // Wenn das erste eine Message ist, so gilt dort auch das zweite
+      // außer wenn das zweite None ist, dann bleibt es beim ersten
+      if (MsgType_1 == EMsgType.MESSAGE) {
+        if (MsgType_2 != EMsgType.NONE)
+          return MsgType_2;
+        return MsgType_1;
+      }
+      // Wenn das erste ein Tip ist, so gilt der Wert des zweiten
+      // sofern dieser nicht gleich Message oder gleich None ist
+      if (MsgType_1 == EMsgType.TIP) {
+        if (MsgType_2 != EMsgType.NONE
+          && MsgType_2 != EMsgType.MESSAGE)
+          return MsgType_2;
+        return MsgType_1;
+      }
+      return MsgType_1;
+    }
+    /// <summary>
+    /// Begins a batch: every entry counts as unused until SetMsg or ResetMsg marks it again. This
+    /// also clears the cached severity flag.
+    /// </summary>
+    public void StartUpdate() {
+      fIsRelevantMsgTypeSet = false;
+      if (fMsgIds != null) {
+        for (int i = 0; i < fUsed.Count; i++)
+          fUsed[i] = false;
+        fUpdateIndex = -1;
+        fModifieds.Clear();
+      }
+    }
+    /// <summary>
+    /// Walks backwards so that RemoveAt does not shift the indexes still to be visited. Entries not
+    /// touched since StartUpdate, and entries reset to null, are dropped. Only the non-null ones
+    /// are reported in Modifieds.
+    /// </summary>
+    public void EndUpdate() {
+      if (fMsgIds != null) {
+        for (int i = this.fUsed.Count - 1; i >= 0; i--) {
+          if (!fUsed[i] || fMsgs[i] == null) {
+            if (fMsgs[i] != null)
+              fModifieds.Add(fMsgs[i]);
+            fMsgIds.RemoveAt(i);
+            fMsgs.RemoveAt(i);
+            fUsed.RemoveAt(i);
+          }
+        }
+      }
+    }
+    public void SetMsg(string aMsgId, CDataMsg aMsg) {
+      // Zuerst merken wenn keine dran sind
+      if (fMsgIds == null) {
+        fMsgIds = new List<string>();
+        fMsgs = new List<CDataMsg>();
+        fUsed = new List<bool>();
+        fUpdateIndex = -1;
+        fModifieds = new List<CDataMsg>();
+      }
+      int Index = fMsgIds.IndexOf(aMsgId);
+      if (Index == -1) { // if aMsgId is not in list
+        if (aMsg != null)
+          fModifieds.Add(aMsg);
+        // New ids go in right after the last id touched in this update pass, so refreshed messages
+        // keep the order they were set in. After StartUpdate the first one lands at index 0.
+        fMsgIds.Insert(fUpdateIndex + 1, aMsgId);
+        fMsgs.Insert(fUpdateIndex + 1, aMsg);
+        fUsed.Insert(fUpdateIndex + 1, true);
+        fUpdateIndex += 1;
+      } else { // if aMsgId is already in list
+        if (fMsgs[Index] == null && aMsg != null) {
+          fModifieds.Add(aMsg);
+          fMsgs[Index] = aMsg;
+        } else if (fMsgs[Index] != null && aMsg != null) {
+          // Only the changed fields are copied onto the stored message, so a message with the same
+          // id keeps its identity. Such in-place edits are not added to Modifieds.
+          if (!CTools.CompareArrays(fMsgs[Index].AffectedProps, aMsg.AffectedProps))
+            fMsgs[Index].AffectedProps = aMsg.AffectedProps;
+          if (!CTools.CompareStrings(fMsgs[Index].Msg, aMsg.Msg))
+            fMsgs[Index].Msg = aMsg.Msg;
+          if (!CTools.CompareArrays(fMsgs[Index].MsgArgs, aMsg.MsgArgs))
+            fMsgs[Index].MsgArgs = aMsg.MsgArgs;
+        }
+        fUsed[Index] = true;
+        fUpdateIndex = Index;
+      }
+    }
+
+    /// <summary>
+    /// Keeps the id slot but clears its message, so it counts as used. EndUpdate then removes the
+    /// slot and does not report it a second time.
+    /// </summary>
+    public void ResetMsg(string aMsgId) {
+      if (fMsgIds != null) {
+        int Index = fMsgIds.IndexOf(aMsgId);
+        if (Index != -1) {
+          if (fMsgs[Index] != null) {
+            fModifieds.Add(fMsgs[Index]);
+            fMsgs[Index] = null;
+          }
+          fUsed[Index] = true;
+          fUpdateIndex = Index;
+        }
+      }
+    }
+    public CMessages GetMsgs(CMessages aMsgs) {
+      if (aMsgs == null)
+        aMsgs = new CMessages();
+      if (fMsgIds != null)
+        for (int i = 0; i < fMsgs.Count; i++)
+          if (fMsgs[i] != null)
+            aMsgs.Add(fMsgs[i]);
+      return aMsgs;
+    }
+    public CMessages GetMsgs(CDataProp aReceiverProp, CMessages aMsgs) {
+      if (aMsgs == null)
+        aMsgs = new CMessages();
+      if (fMsgIds != null)
+        for (int i = 0; i < fMsgs.Count; i++)
+          if (fMsgs[i] != null) {
+            // A null receiver returns every message. Otherwise a message is returned only when the
+            // receiver is among its AffectedProps.
+            if (aReceiverProp == null || Array.IndexOf(fMsgs[i].AffectedProps, aReceiverProp) != -1)
+              aMsgs.Add(fMsgs[i]);
+          }
+      return aMsgs;
+    }
+    /// <summary>
+    /// Returns true if the ModelObject has messages, otherwise false.
+    /// </summary>
+    public bool HasMsgs() {
+      if (fMsgIds != null)
+        for (int i = 0; i < fMsgs.Count; i++)
+          if (fMsgs[i] != null)
+            return true;
+      return false;
+    }
+    /// <summary>
+    /// Returns true if the ModelObject has messages of the given type, otherwise false.
+    /// </summary>
+    public bool HasMsgs(EMsgType aMsgType) {
+      if (fMsgIds != null)
+        for (int i = 0; i < fMsgs.Count; i++)
+          if (fMsgs[i] != null)
+            if (fMsgs[i].MsgType == aMsgType)
+              return true;
+      return false;
+    }
+    /// <summary>
+    /// Überprüft auf der referenzierten Property auf Fehler und behandelt diese.
+    /// </summary>
+    /// <param name="isRelevantForDesign">Ggfs. eine Meldung für den Designmodus auslösen</param>
+    public bool CheckRefProp(
+      string aMsgId, DataObj.CDataObj aSender,
+      DataObj.IRefProp aRefProp, CDataFilter aFilter, EDataMsgOrigin aMsgOrigin,
+      bool isRelevantForDesign = false
+      ) {
+      // The checks run in order: missing target, then filter, then the target's own messages. Only
+      // the first failing check sets a message, and each uses a suffixed id so the checks do not
+      // overwrite one another.
+      bool aTakeOverMsge = true;
+      if (aRefProp.RefObj() == null) {
+        CDataMsg vNilMsg = new CDataMsg(EMsgType.ERROR, aMsgOrigin, aSender.ToString(),
+            new DataObj.CDataProp[] { aRefProp as DataObj.CDataProp }, 
+            "CDataRefPropNil",
+            aRefProp);
+        vNilMsg.IsRelevantForDesign = isRelevantForDesign;
+        // Returns false, which tells the caller not to take over values from a missing reference.
+        SetMsg(aMsgId + "_Nil", vNilMsg);
+        aTakeOverMsge = false;
+      }
+      if (aTakeOverMsge) {
+        if (aFilter != null) {
+          if (!aFilter.IsLegalDataObj(aRefProp.RefObj())) {
+            CMsg vMsg = aFilter.GetIllegalDataObjMsg(aRefProp.RefObj());
+            CDataMsg vFilterMsg;
+            if (vMsg != null)
+              vFilterMsg = new CDataMsg(EMsgType.ERROR, aMsgOrigin,
+                  aSender.ToString(), new DataObj.CDataProp[] { aRefProp as DataObj.CDataProp }, vMsg.Msg, vMsg.MsgArgs);
+            else
+              vFilterMsg = new CDataMsg(EMsgType.ERROR, aMsgOrigin,
+                  aSender.ToString(), new DataObj.CDataProp[] { aRefProp as DataObj.CDataProp }, "CDataRefPropIllegal", aRefProp.ToString());
+            vFilterMsg.IsRelevantForDesign = isRelevantForDesign;
+            SetMsg(aMsgId + "_Filter", vFilterMsg);
+            aTakeOverMsge = false;
+          }
+        }
+      }
+      if (aTakeOverMsge) {
+        if (aRefProp.RefObj() != null) {
+          // A referenced object that passes the checks is no longer treated as a dummy.
+          if (aRefProp.RefObj().IsDummy)
+            aRefProp.RefObj().IsDummy = false;
+          // Because RelevantMsgType never yields NONE, this branch is reached for every present,
+          // allowed target. That target then always gets a TIP message here.
+          if (aRefProp.RefObj().Messages().RelevantMsgType != EMsgType.NONE) {
+            string vMsg = string.Format("{0} {1}", 
+              aRefProp.RefObj().GetType().Name, aRefProp.RefObj().ID);
+            string vMsgId;
+            if (aRefProp.RefObj().Messages().RelevantMsgType == EMsgType.ERROR)
+              vMsgId = "CDataRefPropError";
+            else if (aRefProp.RefObj().Messages().RelevantMsgType == EMsgType.MESSAGE)
+              vMsgId = "CDataRefPropMessage";
+            else
+              vMsgId = "CDataRefPropNone";
+
+            CDataMsg vRefMsg = new CDataMsg(EMsgType.TIP, 
+              aMsgOrigin,
+              aSender.ToString(), new DataObj.CDataProp[] { aRefProp as DataObj.CDataProp }, vMsgId, vMsg);
+            vRefMsg.IsRelevantForDesign = isRelevantForDesign;
+            SetMsg(aMsgId + "_Ref", vRefMsg);
+            aTakeOverMsge = false;
+          }
+        }
+      }
+      // True only when the target exists, passes the filter and no reference message was set.
+      return aTakeOverMsge;
+    }
+    public void Output(IDocumentOutput aOutput, string aGroupId) {
+      this.ToString().Output(aOutput, aGroupId);
+    }
+  }
+}

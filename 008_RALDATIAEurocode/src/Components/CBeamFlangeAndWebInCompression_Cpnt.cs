@@ -1,0 +1,222 @@
+using RALDATIA.DocumentOutputLib;
+using RALDATIA.Library.Language;
+using RALDATIA.Library.Messages;
+using RALDATIA.Library.Units;
+using EN1993_1_1;
+using ECModel;
+using EN1993_1_8;
+using RALDATIA.Library.Help;
+using System.Collections.Generic;
+using System;
+using System.Linq;
+using RALDATIA.Helper;
+
+namespace RALDATIA.Eurocode.Components
+{
+	/// <summary>
+	/// Compression resistance of the beam flange and web, taken as the section moment resistance
+	/// divided by the lever arm between the flange centres.
+	/// </summary>
+	public class CBeamFlangeAndWebInCompression_Cpnt : ComponentBase, ICompressionComponent
+
+	{
+		/// <summary>
+		/// Data setting
+		/// </summary>
+		
+		// Beam
+		private ECModel.CSteelSection fSection_Beam;
+		private double fBeam_Inclination;
+
+		// Upper Haunches
+		private double b__UpperHaunch;
+		private double h__UpperHaunch;
+		private double t_f__UpperHaunch;
+		private double t_w__UpperHaunch;
+		
+		// Lower Haunches
+		private double b__LowerHaunch;
+		private double h__LowerHaunch;
+		private double t_f__LowerHaunch;
+		private double t_w__LowerHaunch;
+
+		// Safety Factors
+		private double gamma_m0;
+		
+		/// <summary>
+		/// Data getting
+		/// </summary>
+		private double f_y;
+		private double f_u;
+		private double h;
+		private double b;
+		private double t_f;
+		private double t_w;
+		private double t;
+		private double r;
+		private int sectionClass;
+		private double W_el;
+		private double W_pl;
+		private double W_eff;
+		private double M_c_Rd;
+		private double F_c_fb_Rd;
+		private double fF_Rd = 0;
+		
+		/// <summary>
+		/// Set from outside this class and only printed in the report, never used in the
+		/// calculation.
+		/// </summary>
+		public double k7Factor;
+		
+		public double F_Rd
+		{
+			get { return fF_Rd; }
+			private set { fF_Rd = value; }
+		}
+		
+		public double k_ini
+		{
+			get { return CSectionGeometry.GetOuterWidth_b(fIPE) * CSectionGeometry.GetAverageWebThickness(fIPE) / (CSectionGeometry.GetOuterWidth_b(fIPE) / DBColumn.Get_K7_Value(this)); }
+		}
+		
+		public double stiffnessfactor
+		{
+			get { return 10; }
+		}
+		
+		/// <summary>
+		/// Private Parameters
+		/// </summary>
+		private ECModel.CRHS_Section fRHS
+		{
+			get { return fSection_Beam as ECModel.CRHS_Section; }
+		}
+		
+		private ECModel.CIH_Section fIPE
+		{
+			get { return fSection_Beam as ECModel.CIH_Section; }
+		}
+		
+		// Constructor
+		public CBeamFlangeAndWebInCompression_Cpnt(string aName, string aCaption, RALDATIA.Library.Messages.CMessages aMessages) : base(aName, aCaption, aMessages)
+		{
+		}
+		
+		/// <summary>		
+		/// Data Setting.. including beam type detection .. IPE or HEA..		
+		/// </summary>
+		public void SetData_Beam_IH(ECModel.CIH_Section aIH_Section, double aBeam_Inclination = 0)
+		{
+			fSection_Beam = aIH_Section;
+			fBeam_Inclination = aBeam_Inclination;
+		}
+
+		public void SetData_Beam_RHS(ECModel.CRHS_Section aRHS_Section, double aBeam_Inclination = 0)
+		{
+			fSection_Beam = aRHS_Section;
+			fBeam_Inclination = aBeam_Inclination;
+		}
+		
+		public void SetData_UpperHaunches(double b__UpperHaunch, double h__UpperHaunch, double t_f__UpperHaunch, double t_w__UpperHaunch)
+		{
+			this.b__UpperHaunch = b__UpperHaunch;
+			this.h__UpperHaunch = h__UpperHaunch;
+			this.t_f__UpperHaunch = t_f__UpperHaunch;
+			this.t_w__UpperHaunch = t_w__UpperHaunch;
+		}
+		
+		public void SetData_LowerHaunches(double b__LowerHaunch, double h__LowerHaunch, double t_f__LowerHaunch, double t_w__LowerHaunch)
+		{
+			this.b__LowerHaunch = b__LowerHaunch;
+			this.h__LowerHaunch = h__LowerHaunch;
+			this.t_f__LowerHaunch = t_f__LowerHaunch;
+			this.t_w__LowerHaunch = t_w__LowerHaunch;
+		}
+		
+		public void SetData_SafetyFactors(double gamma_m0)
+		{
+			this.gamma_m0 = gamma_m0;
+		}
+		
+		/// <summary>
+		/// Loads are accepted but not stored, so the resistance depends on geometry, material and
+		/// gamma_m0 only.
+		/// </summary>
+		public void SetData_Loading(double N, double M_y)
+		{
+		
+		}
+		
+		public override void DoCalculate(List<Helper.Message> messages, CMessages globalCMessages, bool isFirst = false, bool isReverse = false)
+		{
+		    if(fRHS != null)
+		    {
+		    	h = CSectionGeometry.GetOuterDepth_h(fRHS);
+				b = CSectionGeometry.GetOuterWidth_b(fRHS);
+				t = CSectionGeometry.GetWallThickness_t(fRHS);
+				r = CSectionGeometry.GetFilletRadius_r(fRHS);
+				f_y = CSectionMaterial.Get_f_y(fRHS);
+				f_u = CSectionMaterial.Get_f_u(fRHS);
+				sectionClass = CSectionClassification.GetClass_RHS("", b, h, t, r, f_y, Singletons.NumericConstants.GetInt(9172), Singletons.NumericConstants.GetInt(9176), Singletons.NumericConstants.GetInt(9180), Singletons.CalcResultsHolder.Value);
+				W_el = CSectionModulus.GetW_el(fRHS);
+				W_pl = CSectionModulus.GetW_pl(fRHS);
+				W_eff = CSectionModulus.GetW_eff_RHS(fRHS, Singletons.CalcResultsHolder.Value);
+				
+				double W;
+				// Class 1 and 2 use the plastic modulus, class 3 the elastic one and class 4 the
+				// effective one, so a slenderer section always gets a lower moment resistance.
+				if (sectionClass > 2)
+					W = sectionClass == 3 ? W_el : W_eff;
+				else
+					W = W_pl;
+				M_c_Rd = W * f_y / gamma_m0;
+				// The compression resultant acts at the wall mid-lines, so the lever arm is h - t;
+				// Math.Cos expects the inclination in radians and a beam of zero inclination gives
+				// the full M_c_Rd / (h - t).
+				F_c_fb_Rd = M_c_Rd / (h - t) * Math.Cos(fBeam_Inclination);
+			}
+		
+		    else if (fIPE != null)
+			{
+		    	h = fIPE.Height;
+				b = CSectionGeometry.GetOuterWidth_b(fIPE);
+				t_f = CSectionGeometry.GetFlangeThickness_tf(fIPE);
+				t_w = CSectionGeometry.GetAverageWebThickness(fIPE);
+				r = CSectionGeometry.GetFilletRadius_r(fIPE);
+				// The larger yield and ultimate strengths of flange and web are used for the whole
+				// section, and the same f_y is passed for both parts to the classification.
+				f_y = Math.Max(CSectionMaterial.Get_f_y_Flange(fIPE), CSectionMaterial.Get_f_y_Web(fIPE));
+				f_u = Math.Max(CSectionMaterial.Get_f_u_Flange(fIPE), CSectionMaterial.Get_f_u_Web(fIPE));
+				sectionClass = CSectionClassification.GetClass_IH("", b, h, t_f, t_w, r, f_y, f_y, Singletons.NumericConstants.GetDouble(9192), Singletons.NumericConstants.GetDouble(9200), Singletons.NumericConstants.GetDouble(9208), Singletons.CalcResultsHolder.Value);
+				W_el = CSectionModulus.GetW_el(fIPE);
+				W_pl = CSectionModulus.GetW_pl(fIPE);
+				W_eff = CSectionModulus.GetW_eff_IH(fIPE, Singletons.CalcResultsHolder.Value);
+				
+				M_c_Rd = (sectionClass <= 2 ? W_pl : sectionClass == 3 ? W_el : W_eff) * f_y / gamma_m0;
+				F_c_fb_Rd = M_c_Rd / (h - t_f) * Math.Cos(fBeam_Inclination);
+			}
+			
+			// F_Rd is the value that callers read as the resistance of this component.
+			F_Rd = F_c_fb_Rd;
+		}
+		
+		protected override void DoOutput(IDocumentOutput aOutput, EOutputSection aOutputSection)
+		{
+			if(aOutputSection == EOutputSection.Title_1)
+			{
+				IHeading subTitle1 = aOutput.AddHeading(CHelp.GetHeading((int)CLng.EDest.eOutput, (int)EFW.UFab.ETitle.eJoint));
+				CSectionResistance.DoOutputMemberSummery(fSection_Beam, aOutput);
+			}else if(aOutputSection == EOutputSection.Title_5_Results)
+			{
+			CMessages.DoOutput(CoP2Messages, aOutput,  "EN1993-1-8  Components");
+			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForSectionClass, sectionClass, "-" ));
+			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForW_pl, W_pl, "[mm^3]" ));
+			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForW_el, W_el, "[mm^3]" ));
+			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForW_eff, W_eff, "[mm^3]" ));
+			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForM_c_Rd, M_c_Rd, "[kNm]" ));
+			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForF_c_fb_Rd, F_c_fb_Rd, "[kN]" , "(Used capacity)"), true);
+			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UJoint.ETitle.eFork_7, k7Factor, "[mm]" , "-"), true);
+			}
+		}
+	}
+}

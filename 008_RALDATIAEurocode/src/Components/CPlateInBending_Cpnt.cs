@@ -1,0 +1,141 @@
+using System.Collections.Generic;
+using RALDATIA;
+using RALDATIA.Library.Messages;
+using RALDATIA.Library.Units;
+using RALDATIA.Eurocode.Reporting;
+using RALDATIA.Helper;
+using RALDATIA.Level3;
+using DLL = RALDATIA.Helper.Dll.EC3;
+using Res = Eurocodes.Reporting.EC3.EC3_Namings;
+
+namespace RALDATIA.Eurocode.Components
+{
+    public class CPlateInBending_Cpnt : ComponentBase
+    {
+        #region fields
+
+        int m_N_Bolts;
+        double m_A_s;
+        double m_d_w;
+        double m_F_t_Rd;
+        double m_L_b_Bolt;
+
+        double m_m_pl;              //in EN 1993-1-8 defined as m
+        double m_e_min;
+        double m_p2;
+        double m_L_eff1;
+        double m_L_eff2;
+        double m_L_eff_min;
+        double m_t_pl;
+        double m_f_y_pl;
+
+        double m_gamma_m0;
+        bool m_AlternativeMethod;
+
+        bool m_UseHalfTStubModel;
+
+        #endregion
+
+        #region properties
+        /// <summary>
+        /// Mode stays -1 until a calculation has run.
+        /// </summary>
+        public int Mode = -1;
+        public double F_PlB_Rd = 0;
+        public double k_4_or_5 = 0;
+
+        public CCalcRess Res_PlateBending;
+
+        #endregion
+
+        public CPlateInBending_Cpnt(string aName, string aCaption, CMessages aMessages)
+            : base(aName, aCaption, aMessages)
+        { }
+
+        public void SetData_Bolts(int N_Bolts, double A_s, double d_w, double F_t_Rd, double L_b_Bolt)
+        {
+            m_N_Bolts = N_Bolts;
+            m_A_s = A_s;
+            m_d_w = d_w;
+            m_F_t_Rd = F_t_Rd;
+            m_L_b_Bolt = L_b_Bolt;
+        }
+
+
+        public void SetData_Plate(double m, double e_min, double p2, double L_eff1, double L_eff2, double L_eff_min, double t_pl, double f_y_pl)
+        {
+            m_m_pl = m;
+            m_e_min = e_min;
+            m_p2 = p2;
+            m_L_eff1 = L_eff1;
+            m_L_eff2 = L_eff2;
+            m_L_eff_min = L_eff_min;
+            m_t_pl = t_pl;
+            m_f_y_pl = f_y_pl;
+        }
+
+        public void SetData_General(double gamma_m0, bool AlternativeMethod)
+        {
+            m_gamma_m0 = gamma_m0;
+            m_AlternativeMethod = AlternativeMethod;
+
+        }
+
+        public void UseHalfTStub()
+        {
+            // This reads a global data-list entry, not instance data, so it must be called after
+            // that list is filled and before DoCalculate. Any non-zero value enables the half
+            // T-stub model.
+            m_UseHalfTStubModel = (DLL.DataList.GetDouble(DLL.EDataList.UseHalfTStub) != 0);
+        }
+
+        #region DoCalculate Comp
+
+        public override void DoCalculate(List<RALDATIA.Helper.Message> messages, CMessages globalCMessages, bool isFirst = false, bool isReverse = false)
+        {
+
+            // A new result holder is created on every run, so report flags read in DoOutput
+            // reflect only the latest calculation.
+            Res_PlateBending = new CCalcRess(fLog, CoP2Messages);
+
+            //E.g. EN 1993-1-8 Table 6.2: effective width, resistance and stiffness of a single bolt-row ("T-Stub")
+
+            F_PlB_Rd = DLL.Comp.PlateInBending_Cpnt.Calc_Tstub(m_m_pl, m_e_min, m_p2, m_L_eff1, m_L_eff2, m_t_pl, m_f_y_pl, m_gamma_m0, m_N_Bolts, m_A_s, m_d_w, m_F_t_Rd, m_L_b_Bolt, m_AlternativeMethod, m_UseHalfTStubModel, out Mode, Res_PlateBending);
+
+            // The stiffness coefficient depends only on the minimum effective length, plate
+            // thickness and m, not on the bolt data or the half T-stub setting.
+            k_4_or_5 = DLL.Comp.PlateInBending_Cpnt.Calc_k4_k5(m_L_eff_min, m_t_pl, m_m_pl);
+        }
+        #endregion
+
+        #region output comp
+
+        protected override void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, EOutputSection aOutputSection)
+        {
+            // Brief results and the result report write nothing here. Only the global
+            // no-calculation section prints values.
+            if (aOutputSection != EOutputSection.os_BriefResults && aOutputSection != EOutputSection.os_ResultReport)
+            {
+                if (aOutputSection == EOutputSection.os_GlobalNoCalc)
+                {
+                    /////Output coefficient
+                    Res.Param_ComponentCaption(CoP2Messages, aOutput, StandardDTR.cIndependentComponents);
+                    // The resistance is marked as failing when the result holder reports not ok,
+                    // so DoCalculate must run before output.
+                    aOutput.OutSameLine(EC3_Basics.ReportLog(aOutput).ReportLog_Param_SimplifyRes(StandardDTR.TheMostUnsaveParam, DLL.CEC3_Basics.UnitConvertValue(F_PlB_Rd, EUnit.kN), kN, Sym.F_PlB_Rd, "", ""), !Res_PlateBending.bOk);
+
+                    // The effective length and stiffness lines are written only when a minimum
+                    // effective length was supplied. A NaN value suppresses both.
+                    if (!double.IsNaN(m_L_eff_min))
+                    {
+                        aOutput.OutSameLine(EC3_Basics.ReportLog(aOutput).ReportLog_Param_SimplifyRes(StandardDTR.LengthParam, DLL.CEC3_Basics.UnitConvertValue(m_L_eff_min, EUnit.mm), mm, Sym.L_eff_min), !m_gamma_m0.IsEqual(0));
+                        aOutput.OutSameLine(EC3_Basics.ReportLog(aOutput).ReportLog_Param_SimplifyRes(StandardDTR.FactorParam, DLL.CEC3_Basics.UnitConvertValue(k_4_or_5, EUnit.mm), mm, Sym.k_4_or_5, "4or5"));
+                    }
+                }
+            }
+
+        }
+        #endregion
+
+    }
+}

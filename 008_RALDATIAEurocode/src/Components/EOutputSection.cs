@@ -1,0 +1,10 @@
+namespace RALDATIA.Eurocode.Components
+{
+    /// <summary>
+    /// Report section to output; All covers the other three sections.
+    /// </summary>
+    public enum EOutputSection
+    {
+        All, Data, Loading, Results
+    }
+}

@@ -1,0 +1,51 @@
+namespace RALDATIA.Eurocode
+{
+  public static partial class ECModel
+  {
+    /// <summary>
+    /// Same members as EStiffPosition plus two stiffener kinds. No mapping between them appears
+    /// here.
+    /// </summary>
+    public enum StiffenerType
+    {
+      ndef,
+      UpperBeamFlange,
+      LowerBeamFlange,
+      UpperHaunchFlange,
+      LowerHaunchFlange,
+      IntermediateStiffener,
+      DiagonalStiffener
+    }
+    public enum EStiffType
+    {
+      /// <summary>
+      /// ndef is the first member, so a default-initialised variable of each enum holds ndef.
+      /// </summary>
+      ndef,
+      HorizontalFullSize,
+      HorizontalShortLeft,
+      HorizontalShortRight,
+      Diagonal,
+      MorrisLeft,
+      MorrisRight,
+      TopPlate,
+    }
+    public enum EStiffAlign
+    {
+      ndef,
+      Top,
+      TopMidFlange,
+      Center,
+      Bottom,
+      BottomMidFlange,
+    }
+    public enum EStiffPosition
+    {
+      ndef,
+      UpperBeamFlange,
+      LowerBeamFlange,
+      UpperHaunchFlange,
+      LowerHaunchFlange
+    }
+  }
+}

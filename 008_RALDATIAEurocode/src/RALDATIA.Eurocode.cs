@@ -1,0 +1,6 @@
+namespace RALDATIA.Eurocode
+{
+  public static partial class ECModel
+  {
+  }
+}

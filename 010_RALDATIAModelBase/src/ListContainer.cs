@@ -1,0 +1,104 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+
+namespace RALDATIA.ModelBase
+{
+    [DataContract]
+    public partial class ListContainer<T> : DataContainer<List<T>>, IEnumerable<T>
+    {
+        public IEnumerator<T> GetEnumerator()
+        {
+            return Value.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return Value.GetEnumerator();
+        }
+
+        /// <summary>
+        /// The copy is shallow: the new list holds the same elements, so changing the copy's list
+        /// does not affect this container.
+        /// </summary>
+        public ListContainer<T> Clone()
+        {
+            return new ListContainer<T>(new List<T>(Value));
+        }
+
+        /// <summary>
+        /// If adding in place throws, a copy of the list with the item appended replaces Value, so
+        /// callers see the new item either way.
+        /// </summary>
+        public void Add(T newItem)
+        {
+            try
+            {
+                Value.Add(newItem);
+            }
+            catch (System.Exception) // then try the sledgehammer
+            {
+                var newList = new List<T>(Value) { newItem };
+                Value = newList;
+            }
+        }
+
+        public void Insert(int index, T newItem)
+        {
+            try
+            {
+                Value.Insert(index, newItem);
+            }
+            catch (System.Exception) // then try the sledgehammer
+            {
+                var newList = new List<T>(Value) { newItem };
+                Value = newList;
+            }
+        }
+
+        /// <summary>
+        /// If removal in place throws, the item is removed from a copy that then replaces Value. A
+        /// missing item leaves the contents unchanged.
+        /// </summary>
+        public void Remove(T itemToRemove)
+        {
+            try
+            {
+                bool success = Value.Remove(itemToRemove);
+            }
+            catch (System.Exception) // then try the sledgehammer
+            {
+                var newList = new List<T>(Value);
+                bool success = newList.Remove(itemToRemove);
+                Value = newList;
+            }
+        }
+
+        public void Clear()
+        {
+            Value.Clear();
+        }
+
+        /// <summary>
+        /// Returns false at once when the counts differ. The value argument must not be null.
+        /// </summary>
+        public bool Equals(List<T> value)
+        {
+            if (this.Value.Count != value.Count)
+                return false;
+
+            bool equal = true;
+
+            foreach (T item in this.Value)
+            {
+                int index = this.Value.IndexOf(item);
+                if (value.FirstOrDefault(v => value.IndexOf(v) == index) == null)
+                    equal = false;
+            }
+
+            return equal;
+        }
+
+    }
+}

@@ -1,0 +1,9 @@
+using RALDATIA.ViewModelBase;
+
+namespace RALDATIA.ViewModelBase
+{
+    public sealed class GeneralUINullService : IGeneralUIService
+    {
+        public void StartBusyState() { }
+    }
+}
