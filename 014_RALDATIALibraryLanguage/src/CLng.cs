@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
 
 namespace RALDATIA.Library.Language
 {
@@ -58,10 +59,10 @@ namespace RALDATIA.Library.Language
 		public static bool CanTransStr(EDest aDestination, string aTransId)
 		{
 			if ((aDestination == EDest.Gui) && (mLanguage_Gui != null))
-				return mLanguage_Gui.HasString(aTransId);
+				return mLanguage_Gui.CanTransStr(aTransId);
 
 			if ((aDestination == EDest.Output) && (mLanguage_Output != null))
-				return mLanguage_Output.HasString(aTransId);
+				return mLanguage_Output.CanTransStr(aTransId);
 
 			// With no language for the destination, or for None, every key counts as translatable.
 			return true;
@@ -71,10 +72,10 @@ namespace RALDATIA.Library.Language
 		public static string TranslateString(EDest aDestination, string aTransId)
 		{
 			if ((aDestination == EDest.Gui) && (mLanguage_Gui != null))
-				return mLanguage_Gui.Translate(aTransId);
+				return mLanguage_Gui.TranslateString(aTransId);
 
 			if ((aDestination == EDest.Output) && (mLanguage_Output != null))
-				return mLanguage_Output.Translate(aTransId);
+				return mLanguage_Output.TranslateString(aTransId);
 
 			// If there is no language object we should only show the part after the last dot.
 			string lTranslatedString = aTransId;
@@ -90,10 +91,10 @@ namespace RALDATIA.Library.Language
 		public static string TranslateEnumString(EDest aDestination, Type aEnumType, string aEnumString)
 		{
 			if ((aDestination == EDest.Gui) && (mLanguage_Gui != null))
-				return mLanguage_Gui.TranslateEnum(aEnumType, aEnumString);
+				return mLanguage_Gui.TranslateEnumString(aEnumType, aEnumString);
 
 			if ((aDestination == EDest.Output) &&(mLanguage_Output != null))
-				return mLanguage_Output.TranslateEnum(aEnumType, aEnumString);
+				return mLanguage_Output.TranslateEnumString(aEnumType, aEnumString);
 
 			// With no language set, the enum text is returned untranslated.
 			return aEnumString;
@@ -138,6 +139,37 @@ namespace RALDATIA.Library.Language
 			}
 
 			return lRetArray;
+		}
+
+
+		/// <summary>
+		/// Tag of a language file: its name without folder and extension, the language name that
+		/// CLanguage.LoadFromFile and CheckLanguageExists use.
+		/// </summary>
+		public static string Tag(string aFilename)
+		{
+			return Path.GetFileNameWithoutExtension(aFilename);
+		}
+
+
+		/// <summary>
+		/// Display name of a language file: the CAPTION of its LANGUAGE section.
+		/// </summary>
+		public static string Name(string aFilename)
+		{
+			return CLanguage.ReadLanguageCaption(aFilename);
+		}
+
+
+		/// <summary>
+		/// Shows a language message in CLanguageMsgBox; OK answers Yes, Cancel answers No, on which
+		/// the callers stop showing messages.
+		/// </summary>
+		public static DialogResult Select(string aMsg, string aCaption)
+		{
+			if (CLanguageMsgBox.Show(aMsg, aCaption) == DialogResult.OK)
+				return DialogResult.Yes;
+			return DialogResult.No;
 		}
 	}
 }
