@@ -153,21 +153,24 @@ namespace RALDATIA.Library.Language
             while (lFile.EndOfStream == false)
             {
                 lS = lFile.ReadLine();
-                // Unlike ReadLanguageCaption, empty lines are skipped here before any other test.
+                // Empty lines are skipped here before any other test.
                 if (!string.IsNullOrEmpty(lS))
                 {
                     if (!lS.StartsWith(";"))
                     {
                         if (lS.StartsWith("[") && lS.EndsWith("]"))
                         {
-                            // A bracketed line only switches the current section;
-                            // "[COMPONENT=...]" lines written by SaveToFile also become a section
-                            // name here.
-                            lSection = lS.Substring(1, lS.Length - 2);
+                            // A bracketed line only switches the current section; the
+                            // "[COMPONENT=...]" lines written by SaveToFile keep the class section,
+                            // as their group is already part of each key.
+                            if (!lS.StartsWith("[COMPONENT="))
+                                lSection = lS.Substring(1, lS.Length - 2);
                             continue;
                         }
-                        // A non-comment line without a tab has no second element after the split,
-                        // so result[1] fails inside PairToStrs.
+                        // A line without a tab holds no pair (such as the "'Created by" line of
+                        // the header that SaveToFile writes) and is skipped.
+                        if (lS.IndexOf('\t') < 0)
+                            continue;
                         lPair = PairToStrs(lS);
                         if (lSection == LanguageSection && lPair[0] == "CAPTION")
                         {
@@ -318,8 +321,7 @@ namespace RALDATIA.Library.Language
                     while (lFile.EndOfStream == false)
                     {
                         lS = lFile.ReadLine();
-                        // Empty lines pass this test and reach PairToStrs only inside the LANGUAGE
-                        // section, where the missing second part fails.
+                        // As in LoadFromFile, a line without a tab (also an empty one) holds no pair.
                         if (!lS.StartsWith(";"))
                         {
                             if (lS.StartsWith("[") && lS.EndsWith("]"))
@@ -327,7 +329,7 @@ namespace RALDATIA.Library.Language
                                 lSection = lS.Substring(1, lS.Length - 2);
                                 continue;
                             }
-                            if (lSection == LanguageSection)
+                            if (lSection == LanguageSection && lS.IndexOf('\t') >= 0)
                             {
                                 lPair = PairToStrs(lS);
                                 if (lPair[0] == "CAPTION")
