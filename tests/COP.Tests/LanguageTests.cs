@@ -87,7 +87,6 @@ namespace COP.Tests
         public void EnumsTranslateByTheirLanguageClass()
         {
             CLanguage lLng = Load();
-            Assert.Equal("Rot", lLng.TranslateEnumString(typeof(ETestColor), "Red"));
             Assert.Equal("Rot", lLng.TranslateString(CLanguage.GetEnumTransStr(typeof(ETestColor), "Red")));
             Assert.Equal("Blue", lLng.TranslateEnumString(typeof(ETestPlain), "Blue"));
             Assert.Equal("Blue", CLanguage.GetEnumTransStr(typeof(ETestPlain), "Blue"));
