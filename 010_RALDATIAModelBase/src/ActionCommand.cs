@@ -39,12 +39,12 @@ namespace RALDATIA.ModelBase
             // means is up to the action method.
             _oldValue = value;
 
-            // Push and Close bracket the action. If the action throws, Close is not reached.
-            _dostack.Push();
+            // StartCollectMode and EndCollectMode bracket the action. If the action throws, EndCollectMode is not reached.
+            _dostack.StartCollectMode();
 
             _actionMethod(UndoRedoActionMode.Do, _dostack, value);
 
-            _dostack.Close();
+            _dostack.EndCollectMode();
         }
 
         public void Undo()

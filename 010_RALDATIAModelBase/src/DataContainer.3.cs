@@ -18,7 +18,7 @@ namespace RALDATIA.ModelBase
 
         #region Constructors (1) 
 
-        public DataContainer(T value)
+        public DataContainer(T value = default(T))
         {
             // Value and default start equal, so a new container always reports IsDefault as true
             // until Value is changed.
@@ -30,10 +30,10 @@ namespace RALDATIA.ModelBase
         #region Properties (3) 
 
         [DataMember]
-        public T Value
+        public new T Value
         {
-            get { return (T)base._value; }
-            set { base._value = value; }
+            get { return (T)base.Value; }
+            set { base.Value = value; }
         }
 
         public T DefaultValue
@@ -74,7 +74,7 @@ namespace RALDATIA.ModelBase
 
         public override string ToString()
         {
-            var arr = _value as System.Collections.IList;
+            var arr = base.Value as System.Collections.IList;
             // Any IList value is shown by its count only, never by its items.
             if(arr == null)
                 return $"value:{Value}";

@@ -3,8 +3,7 @@ namespace RALDATIA.ModelBase
     using System.Collections.Generic;
     using System.Runtime.Serialization;
 
-    [DataContract]
-    public abstract class ListContainer<T> : DataContainer<List<T>>
+    public partial class ListContainer<T> : DataContainer<List<T>>
     {        
         /// <summary>
         /// A null argument is stored as null, not as an empty list.

@@ -267,10 +267,37 @@ namespace RALDATIA.ModelBase
                 // only because the two reversals always pair up.
                 clUndostep.Reverse();
                 for (int i = 0; i < clUndostep.Count(); i++)
-                    clUndostep[i].Item2.Do();
+                    clUndostep[i].Item2.Redo();
                 _stackUndo.Push(clUndostep);
                 IsRedoing = false;
             }
+        }
+        public void UndoAll()
+        {
+            while (this.CanUndo)
+                Undo();
+        }
+        public void RedoAll()
+        {
+            while (this.CanRedo)
+                Redo();
+        }
+        /// <summary>
+        /// Merges the step just recorded into the step beneath it when both hold one data command
+        /// on the same container under the same name: the newer step is dropped, and undoing the
+        /// older one goes back to the value before both.
+        /// </summary>
+        public void RemoveFirstDuplicateIfAny()
+        {
+            if (__isCollectMode || _stackUndo.Count() < 2)
+                return;
+            List<Tuple<String, ICommand>> clLatest = _stackUndo.Pop();
+            List<Tuple<String, ICommand>> clEarlier = _stackUndo.Peek();
+            IDataCommand clLatestCmd = clLatest.Count() == 1 ? clLatest[0].Item2 as IDataCommand : null;
+            IDataCommand clEarlierCmd = clEarlier.Count() == 1 ? clEarlier[0].Item2 as IDataCommand : null;
+            if (clLatestCmd == null || clEarlierCmd == null || clLatestCmd.Container != clEarlierCmd.Container
+                || clLatest[0].Item1 != clEarlier[0].Item1)
+                _stackUndo.Push(clLatest);
         }
         #endregion
         #region Attributes
