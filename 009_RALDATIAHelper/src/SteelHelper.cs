@@ -48,7 +48,7 @@ namespace RALDATIA.Helper
                         d = 3d;
                         break;
                     default:
-                        throw Helpers.ExceptionHelper.getNotImplementedException("");
+                        throw ExceptionHelper.getNotImplementedException("");
                 }
             }
             else
@@ -78,7 +78,7 @@ namespace RALDATIA.Helper
                         d = 8;
                         break;
                     default:
-                        throw Helpers.ExceptionHelper.getNotImplementedException("");
+                        throw ExceptionHelper.getNotImplementedException("");
                 }
             }
             if (units == eUnits.cm)
@@ -154,7 +154,7 @@ namespace RALDATIA.Helper
             // largest size throws, and the message carries phi and the largest size.
             if (phi <= list.First())
                 return lengthUnits == eUnits.cm ? list.First() / 10d : list.First();
-            else if (phi > list.Last()) throw Helpers.ExceptionHelper.getNotImplementedException((phi + ", " + list.Last()));
+            else if (phi > list.Last()) throw ExceptionHelper.getNotImplementedException((phi + ", " + list.Last()));
 
             var dictValues = new Dictionary<double, double>();
             var listValues = list.ToArray();
@@ -176,7 +176,7 @@ namespace RALDATIA.Helper
 
         /// <summary>
         /// Returns the yield strength for the listed grades in N/mm². Any other unit scales the
-        /// value by 0.1, so S355 gives 35. Unknown IDs throw, and the comparison is exact and
+        /// value by 0.1, so S355 gives 35.5. Unknown IDs throw, and the comparison is exact and
         /// case-sensitive.
         /// </summary>
         public static double get_fy(string materialID, eStressUnits units = eStressUnits.N_mm_2)
@@ -184,7 +184,7 @@ namespace RALDATIA.Helper
             double result;
             if (materialID == "S235")
             {
-                result = 240d;
+                result = 235d;
             }
             else if (materialID == "S275")
             {
@@ -192,14 +192,14 @@ namespace RALDATIA.Helper
             }
             else if (materialID == "S355")
             {
-                result = 350d;
+                result = 355d;
             }
             else if (materialID == "S450")
             {
                 result = 440d;
             }
             else
-                throw Helpers.ExceptionHelper.getNotImplementedException(materialID);
+                throw ExceptionHelper.getNotImplementedException(materialID);
             // Every unit other than N_mm_2 gets the same factor of 0.1.
             if (units != eStressUnits.N_mm_2)
             {
@@ -245,7 +245,7 @@ namespace RALDATIA.Helper
                 result = 1000d;
             }
             else
-                throw Helpers.ExceptionHelper.getNotImplementedException(bolt_materialID);
+                throw ExceptionHelper.getNotImplementedException(bolt_materialID);
             if (units != eStressUnits.N_mm_2)
             {
                 return result * 0.1d;
@@ -332,7 +332,7 @@ namespace RALDATIA.Helper
             }
             else
             {
-                throw Helpers.ExceptionHelper.getNotImplementedException();
+                throw ExceptionHelper.getNotImplementedException();
             }
             // A known grade with an unlisted diameter reaches this line. Callers must treat -1 as
             // "no value" instead of expecting an exception.
@@ -342,7 +342,7 @@ namespace RALDATIA.Helper
 
         public static double getRadiusAccordingToDASTRiLi022(double t, double a_w)
         {
-            return System.Math.Pow(20d, t + 0.5d * a_w);
+            return System.Math.Max(20d, t + 0.5d * a_w);
         }
 
         /// <summary>

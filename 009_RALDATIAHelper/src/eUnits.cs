@@ -7,5 +7,6 @@ namespace RALDATIA.Helper
     {
         mm,
         m,
+        cm,
     }
 }
