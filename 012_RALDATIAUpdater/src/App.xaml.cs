@@ -14,7 +14,7 @@ namespace RALDATIA.Updater
         /// <summary>
         /// Runs the startup sequence: hooks the error handlers, ensures the AppData folder exists,
         /// traces the raw command line, loads the default texts, then applies each "/NAME=value"
-        /// argument in order.
+        /// argument in order, and shows MainWindow.
         /// </summary>
         protected override void OnStartup(StartupEventArgs e)
         {
@@ -143,6 +143,8 @@ namespace RALDATIA.Updater
                     System.Windows.MessageBox.Show($"Invalid parameter!\r\n\r\nIncorrect parameter {parameter}.");
                 }
             }
+
+            new MainWindow().Show();
         }
 
         /// <summary>
@@ -216,6 +218,17 @@ namespace RALDATIA.Updater
         public static string NewVersion = string.Empty;
         public static string ProductName = string.Empty;
         public static string Email = string.Empty;
+
+        /// <summary>
+        /// The version being installed, as the window title shows it after the product name.
+        /// </summary>
+        public static string Version => " " + NewVersion;
+
+        /// <summary>
+        /// The folder beside the downloaded zip that the update is extracted into and Start.bat
+        /// run from.
+        /// </summary>
+        public static string AppsDirectory => System.IO.Path.Combine(System.IO.Path.GetDirectoryName(LocalDownloadPath), "apps");
 
         public static string LogFileName
         {

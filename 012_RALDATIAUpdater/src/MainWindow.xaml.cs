@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
+using RALDATIA.Helper.Web;
 
 namespace RALDATIA.Updater
 {
@@ -123,7 +124,7 @@ namespace RALDATIA.Updater
         {
             try
             {
-                string ErpPath = System.IO.Path.Combine(App.LocalDownloadPath, "apps");
+                string ErpPath = App.AppsDirectory;
                 if (System.IO.Directory.Exists(ErpPath))
                 {
                     System.IO.Directory.Delete(ErpPath, true);
@@ -185,6 +186,7 @@ namespace RALDATIA.Updater
             }
             Trace.WriteLine("自动更新程序：更新程序执行完毕，已成功退出0");
             int SuccessCode = (int)ExitCode.EndUpdateSuccessfully;
+            App.ApplicationExitCode = SuccessCode;
             string SuccessMessage = ConstructErrorMessage(Application.Current, App.Email, App.OldVersion, App.NewVersion, App.ProductName, SuccessCode);
             Trace.WriteLine(SuccessMessage + Environment.NewLine + SuccessCode);
             if (System.IO.File.Exists(App.ProgramExePath))
@@ -228,6 +230,23 @@ namespace RALDATIA.Updater
                 }
             }
             Close();
+        }
+
+        /// <summary>
+        /// Reports the update's result code to the vendor through FWAPI.LogUpdate and returns the
+        /// server's answer.
+        /// </summary>
+        string ConstructErrorMessage(Application application, string email, string oldVersion, string newVersion, string productName, int resultCode)
+        {
+            return FWAPI.Instance.LogUpdate(email, oldVersion, newVersion, productName, resultCode);
+        }
+
+        /// <summary>
+        /// The program to start by hand and the contact address, one a line.
+        /// </summary>
+        string NoticeInfomation()
+        {
+            return App.ProgramExePath + Environment.NewLine + App.Email;
         }
 
         bool IsAdministrator()
