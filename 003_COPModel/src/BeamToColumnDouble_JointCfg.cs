@@ -35,7 +35,7 @@ namespace COP.Model
         {
             // The sign of f follows the requested Z direction, so gap1 and gap2 flip sign together
             // when Z is negative; magnitude is the kMM2M factor scaled by the sine of each angle.
-            double f = (Z_Positive == EDirection.Positive) ? UnitConv.kMM2M : -UnitConv.kMM2M;
+            double f = (Z_Positive == EDirection.Up) ? UnitConv.kMM2M : -UnitConv.kMM2M;
             double gap1 = Beta1_RADIAN.Sin() * f;
             double gap2 = Beta2_RADIAN.Sin() * f;
 
@@ -76,7 +76,7 @@ namespace COP.Model
 
             // Beam end nodes are always built from the positive Z direction, whatever direction
             // other callers request.
-            var framePoints = FrameJointConfig.GetJointVectors(this, EDirection.Positive);
+            var framePoints = FrameJointConfig.GetJointVectors(this, EDirection.Up);
             Vector3D topBeamVector = framePoints[(int)ESnode.Top];
             Vector3D bottomBeamVector = framePoints[(int)ESnode.Low];
 
@@ -98,10 +98,10 @@ namespace COP.Model
             // other, while the beams carry no linked members.
             var ListMembers = new ListContainer<SNodeMember>
             {
-                new SNodeMember(topColumn, (int)BeamColumnDouble_JointSElem.TOP_COLUMN, centreNode, topColumnEnd, EMemberType.GM_STEEL_COLUMN, "", new StringListContainer { bottomColumn }, createModelParams.designParams),
-                new SNodeMember(bottomColumn, (int)BeamColumnDouble_JointSElem.BOTTOM_COLUMN, centreNode, bottomColumnEnd, EMemberType.GM_STEEL_COLUMN, topColumn, new StringListContainer { topColumn }, createModelParams.designParams),
-                new SNodeMember(topBeam, (int)BeamColumnDouble_JointSElem.TOP_BEAM, centreNode, topBeamEnd, EMemberType.GM_STEEL_BEAM, "", null, createModelParams.designParams),
-                new SNodeMember(bottomBeam, (int)BeamColumnDouble_JointSElem.BOTTOM_BEAM, centreNode, bottomBeamEnd, EMemberType.GM_STEEL_BEAM, "", null, createModelParams.designParams)
+                new SNodeMember(topColumn, (int)BeamColumnDouble_JointSElem.TOP_COLUMN, centreNode, topColumnEnd, EMemberType.Supporting, "", new StringListContainer { bottomColumn }, createModelParams.designParams),
+                new SNodeMember(bottomColumn, (int)BeamColumnDouble_JointSElem.BOTTOM_COLUMN, centreNode, bottomColumnEnd, EMemberType.Supporting, topColumn, new StringListContainer { topColumn }, createModelParams.designParams),
+                new SNodeMember(topBeam, (int)BeamColumnDouble_JointSElem.TOP_BEAM, centreNode, topBeamEnd, EMemberType.Supported, "", null, createModelParams.designParams),
+                new SNodeMember(bottomBeam, (int)BeamColumnDouble_JointSElem.BOTTOM_BEAM, centreNode, bottomBeamEnd, EMemberType.Supported, "", null, createModelParams.designParams)
             };
 
             // The joint node uses the model's steel grade, which can differ from the plate grade

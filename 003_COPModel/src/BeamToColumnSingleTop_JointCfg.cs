@@ -1,6 +1,5 @@
 using COP.Model;
 using devDept.Geometry;
-using FW;
 using RALDATIA.Eurocode;
 using RALDATIA.ModelBase;
 using System;
@@ -80,11 +79,11 @@ namespace COP.Model
 
             ListContainer<SNodeMember> sNodeMembers = new ListContainer<SNodeMember>();
             StringListContainer bolts = new StringListContainer();
-            bolts.StringListAdd(string.Format(Resources.jointTopBoltFormat, selSnodeId));
+            bolts.Add(string.Format(Resources.jointTopBoltFormat, selSnodeId));
             // Plate 1 runs from B to A and is the only member that carries the bolt list.
-            sNodeMembers.Add(new SNodeMember(plate1, 0, nodeB, nodeA, EMemberType.EMTBeam, "", bolts, createModelParams.MaterialroleDerived));
+            sNodeMembers.Add(new SNodeMember(plate1, 0, nodeB, nodeA, EMemberType.Supported, "", bolts, createModelParams.MaterialroleDerived));
             // Plate 2 starts at node B as well, so both members meet there, and it gets no bolts.
-            sNodeMembers.Add(new SNodeMember(plate2, 0, nodeB, nodeC, EMemberType.EMTBeam, "", null, createModelParams.MaterialroleDerived));
+            sNodeMembers.Add(new SNodeMember(plate2, 0, nodeB, nodeC, EMemberType.Supported, "", null, createModelParams.MaterialroleDerived));
 
             // The group is anchored at node B, the node both plates share.
             sm.MemberGroupList.Add(new MemberGroup(createModelParams.Project, sm.Owner.Id, nodeB, sNodeMembers));

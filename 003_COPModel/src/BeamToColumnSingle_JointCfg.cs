@@ -1,23 +1,12 @@
-using FW.Common;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using RALDATIA.ModelBase;
 using devDept.Geometry;
-using FW.Parameter.PlateBase;
 using System.Windows;
-using FW.ProjectBase.Params;
-using FW.ICSWrapper;
 using RALDATIA.Eurocode;
 using COP.Calculation;
-using FW.Test;
-using static COP.Model.BeamToBeamSingleTop_JointCfg;
-using FW.Geometry;
-using FW.Cloning;
-using COP.Model.Calculator;
-using FW.Loads.Design;
 using RALDATIA.Helper;
-using FW.Model.Calc;
 using Singletons;
 
 namespace COP.Model

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
 
-using FW;
 using RALDATIA.Database;
 using RALDATIA.ModelBase;
 
@@ -140,11 +139,11 @@ namespace COP.Model {
 			// NCols starts at 2 just above, so this branch always runs when the constructor builds
 			// the pattern.
 			if (NCols.Value == 2) {
-				PitchesY.Content.Add(new BoltPitch(P2Inner.Value));
+				PitchesY.Value.Add(new BoltPitch(P2Inner.Value));
 			} else if (NCols.Value == 4) {
-				PitchesY.Content.Add(new BoltPitch(P2Outer.Value));
-				PitchesY.Content.Add(new BoltPitch(P2Inner.Value));
-				PitchesY.Content.Add(new BoltPitch(P2Outer.Value));
+				PitchesY.Value.Add(new BoltPitch(P2Outer.Value));
+				PitchesY.Value.Add(new BoltPitch(P2Inner.Value));
+				PitchesY.Value.Add(new BoltPitch(P2Outer.Value));
 			} else {
 				throw new InvalidOperationException();
 			}
@@ -425,13 +424,13 @@ namespace COP.Model {
 			if (BoltRows == null) {
 				BoltRows = new ListContainer<BoltRow>();
 
-				if (Rows.Content.Count > 1) {
-					foreach (var row in Rows.Content) {
-						BoltRows.Content.Add(row);
+				if (Rows.Value.Count > 1) {
+					foreach (var row in Rows.Value) {
+						BoltRows.Value.Add(row);
 					}
 				} else {
 					for (int i = 0; i < NRows; i++) {
-						BoltRows.Content.Add(new BoltRow(NCols));
+						BoltRows.Value.Add(new BoltRow(NCols));
 					}
 				}
 			}
@@ -439,22 +438,22 @@ namespace COP.Model {
 			// Limits are reset after every load, so saved data always gets the current ranges
 			// rather than the ones stored with it. Pitches get 0.01 to 1.0, rows 1 to 20, columns
 			// 2 to 10.
-			VertOffsetData.Min = BoltPattern_VertOffset_Min;
-			VertOffsetData.Max = BoltPattern_VertOffset_Max;
-			NRows.Min = BoltPattern_NRow_Min;
-			NRows.Max = BoltPattern_NRow_Max;
-			P1.Min = BoltPattern_Pitch_Min;
-			P1.Max = BoltPattern_Pitch_Max;
-			NCols.Min = 2;
-			NCols.Max = 10;
-			P2.Min = BoltPattern_Pitch_Min;
-			P2.Max = BoltPattern_Pitch_Max;
-			E2.Min = BoltPattern_Pitch_Min;
-			E2.Max = BoltPattern_Pitch_Max;
-			P2Inner.Min = BoltPattern_Pitch_Min;
-			P2Inner.Max = BoltPattern_Pitch_Max;
-			P2Outer.Min = BoltPattern_Pitch_Min;
-			P2Outer.Max = BoltPattern_Pitch_Max;
+			VertOffsetData.MinValue = BoltPattern_VertOffset_Min;
+			VertOffsetData.MaxValue = BoltPattern_VertOffset_Max;
+			NRows.MinValue = BoltPattern_NRow_Min;
+			NRows.MaxValue = BoltPattern_NRow_Max;
+			P1.MinValue = BoltPattern_Pitch_Min;
+			P1.MaxValue = BoltPattern_Pitch_Max;
+			NCols.MinValue = 2;
+			NCols.MaxValue = 10;
+			P2.MinValue = BoltPattern_Pitch_Min;
+			P2.MaxValue = BoltPattern_Pitch_Max;
+			E2.MinValue = BoltPattern_Pitch_Min;
+			E2.MaxValue = BoltPattern_Pitch_Max;
+			P2Inner.MinValue = BoltPattern_Pitch_Min;
+			P2Inner.MaxValue = BoltPattern_Pitch_Max;
+			P2Outer.MinValue = BoltPattern_Pitch_Min;
+			P2Outer.MaxValue = BoltPattern_Pitch_Max;
 		}
 
         #endregion
@@ -504,16 +503,16 @@ namespace COP.Model {
 			BoltRows.Clear();
 			foreach (var n2 in nCols)
 			{
-				BoltRows.Content.Add(new BoltRow(n2));
+				BoltRows.Value.Add(new BoltRow(n2));
 			}
 
 			PitchesZ.Clear();
 			for (int index = 0; index < nCols.Count - 1; index++) {
 				if (pitchesZ != null && pitchesZ.Count > index) {
-					PitchesZ.Content.Add(new BoltPitch(pitchesZ[index]));
+					PitchesZ.Value.Add(new BoltPitch(pitchesZ[index]));
 				}
 				else {
-					PitchesZ.Content.Add(new BoltPitch(BoltPattern_Default_P1));
+					PitchesZ.Value.Add(new BoltPitch(BoltPattern_Default_P1));
 				}
 			}
 		}
@@ -599,7 +598,7 @@ namespace COP.Model {
 			{
 				for(var i = 0; i < NRows.Value - 1; i++)
 				{
-					pz[i] = PitchesZ.Content[i].Pitch.Value;
+					pz[i] = PitchesZ.Value[i].Pitch.Value;
                 }
             }
 
@@ -633,7 +632,7 @@ namespace COP.Model {
 			{
 				for(var i = 0; i < NRows.Value; i++)
 				{
-					n2s[i] = BoltRows.Content[i].Column.Value;
+					n2s[i] = BoltRows.Value[i].Column.Value;
 				}
 			}
 
@@ -683,7 +682,7 @@ namespace COP.Model {
 				double height = 0;
 				for (var i = 0; i < NRows.Value - 1; i++)
 				{
-					height += PitchesZ.Content[i].Pitch.Value;
+					height += PitchesZ.Value[i].Pitch.Value;
 				}
 				return height;
 			}
@@ -702,7 +701,7 @@ namespace COP.Model {
 			else {
 				double width = 0;
 				for (var i = 0; i < NCols.Value - 1; i++) {
-					width += PitchesY.Content[i].Pitch.Value;
+					width += PitchesY.Value[i].Pitch.Value;
 				}
 
 				return width;
@@ -731,7 +730,7 @@ namespace COP.Model {
 			else
 			{
 				for(var i = 0; i < NCols.Value - 1; i++)
-					py[i] = PitchesY.Content[i].Pitch.Value;
+					py[i] = PitchesY.Value[i].Pitch.Value;
 			}
 
 			return py;

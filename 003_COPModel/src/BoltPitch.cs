@@ -23,10 +23,10 @@ namespace COP.Model
         void this_deserialized(StreamingContext c)
         {
             if (this.Pitch == null)
-                this.Pitch = DoubleContainer.Create(BinaryResources.ReadDouble(1856), "");
+                this.Pitch = new DoubleContainer(BinaryResources.ReadDouble(1856), "");
 
-            this.Pitch.Format = BinaryResources.ReadDouble(1864);
-            this.Pitch.Unit = BinaryResources.ReadDouble(1872);
+            this.Pitch.MinValue = BinaryResources.ReadDouble(1864);
+            this.Pitch.MaxValue = BinaryResources.ReadDouble(1872);
         }
 
         public override string ToString()

@@ -28,8 +28,8 @@ namespace COP.Model
             this.SteelGrade = new StringContainer(steelGrade);
 
             // Both rows start as parallel patterns on standard holes; only the row differs.
-            this.BoltPattern1 = new BoltPattern(ECleatRow.R1, Section.Tw, EBoltPatternType.Parallel, false, "", EBoltHoleType.Standard, "");
-            this.BoltPattern2 = new BoltPattern(ECleatRow.R2, Section.Tw, EBoltPatternType.Parallel, false, "", EBoltHoleType.Standard, "");
+            this.BoltPattern1 = new BoltPattern(ECleatRow.R1, Section.Tw, EBoltPatternType.Simple, false, "", EBoltHoleType.Standard, "");
+            this.BoltPattern2 = new BoltPattern(ECleatRow.R2, Section.Tw, EBoltPatternType.Simple, false, "", EBoltHoleType.Standard, "");
         }
 
         #region Properties
@@ -68,8 +68,8 @@ namespace COP.Model
         [OnDeserialized]
         private void OnDeserialized(StreamingContext context)
         {
-            this.Length.Min = Profile_Length_Min;
-            this.Length.Max = Profile_Length_Max;
+            this.Length.MinValue = Profile_Length_Min;
+            this.Length.MaxValue = Profile_Length_Max;
         }
 
         public override String ToString() => "BoltedCleat";

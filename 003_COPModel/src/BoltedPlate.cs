@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using devDept.Geometry;
 
-using FW.Collections;
 using RALDATIA.ModelBase;
 
 namespace COP.Model

@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using COP.Calculation;
 
 
 namespace COP.Model

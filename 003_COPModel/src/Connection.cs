@@ -23,13 +23,13 @@ namespace COP.Model
         public IntContainer ID { get; private set; } = new IntContainer(0, "");
         [DataMember]
         public StringContainer Name { get; private set; } = new StringContainer("");
-        public string Caption { get { return $"ID{this.ID.Data}{this.Name.Data}"; } }
+        public string Caption { get { return $"ID{this.ID.Value}{this.Name.Value}"; } }
         public Connection(int id, string name)
         {
-            this.ID.Data = id;
-            this.Name.Data = name;
+            this.ID.Value = id;
+            this.Name.Value = name;
         }
-        public virtual EConnectionCategory Category { get { return EConnectionCategory.None; } }
+        public virtual EConnectionCategory Category { get { return EConnectionCategory.ndef; } }
 
         [OnDeserialized()]
         void Deserialized(StreamingContext sc)
@@ -48,7 +48,7 @@ namespace COP.Model
                 // their default values.
                 T newt = SerializationHelper.Deserialize<T>(ms);
                 //set the new object's id
-                ((Connection)(object)newt).ID.Data = id;
+                ((Connection)(object)newt).ID.Value = id;
                 return newt;
             }
         }

@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Linq;
 using RALDATIA.Database;
 using System.IO;
-using FW.Service;
 
 namespace COP.Model
 {

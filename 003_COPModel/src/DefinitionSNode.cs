@@ -51,7 +51,7 @@ namespace COP.Model
     public MemberEccentricity(string name, EAlign alignZ = EAlign.Center)
     {
       this.Name.Value = name;
-      this.ReferenceSystem = new EnumContainer<EReferenceSystem>(EReferenceSystem.Centerline);
+      this.ReferenceSystem = new EnumContainer<EReferenceSystem>(EReferenceSystem.Local);
 
       this.AlignX = new EnumContainer<EAlign>(EAlign.Center);
       // Offsets start at zero and are bounded to -1.0..+1.0, the same values as
@@ -63,7 +63,7 @@ namespace COP.Model
 
       this.AlignZ = new EnumContainer<EAlign>(alignZ);
       this.OffsetZ = new DoubleContainer(0.0, -1.0, +1.0, "");
-      this.OffsetDirZ = new EnumContainer<EOffsetDirection>(EOffsetDirection.negative);
+      this.OffsetDirZ = new EnumContainer<EOffsetDirection>(EOffsetDirection.Down);
     }
 
     [OnDeserialized]

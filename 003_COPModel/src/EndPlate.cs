@@ -1,4 +1,3 @@
-using FW;
 using RALDATIA.Eurocode.Constructional.Materials;
 using RALDATIA.Eurocode.Structural.Actions;
 using RALDATIA.Eurocode.Structural.ResistanceModels;
@@ -27,7 +26,7 @@ namespace COP.Model
 
 
         public EndPlate(int id, string name, string steelGrade) :
-            base(id, name, Default_Height, Default_Width, Default_Thickness, steelGrade, EBoltPatternType.FourBolts, true)
+            base(id, name, Default_Height, Default_Width, Default_Thickness, steelGrade, EBoltPatternType.HorizontalSymmetrical, true)
         {
             UseAlternativeTStub = new BoolContainer(false);
             TransferCompBearing = new BoolContainer(false);
@@ -37,18 +36,18 @@ namespace COP.Model
             WebThroatThickness    = new DoubleContainer(Default_ThroatThicknessWeb, 0.001, 0.100);
             // These entries of the base Criterions collection are indexed by name, so each key
             // must exist before this constructor runs.
-            DesignCriterion_HorPosition(Criterions["HorizontalAlignment"], EAlign.Middle);
-            DesignCriterion_HorOffset(Criterions["HorizontalOffsetDirection"], EOffsetDirection.Left);
+            DesignCriterion_HorPosition(Criterions["HorizontalAlignment"], EAlign.Center);
+            DesignCriterion_HorOffset(Criterions["HorizontalOffsetDirection"], EOffsetDirection.Down);
             DesignCriterion_VertOffset(Criterions["VerticalOffset"], 0.030);
-            DesignCriterion_AddPlateCdHorPosition(Criterions["CdHorizontalAlignment"], EAlign.Middle);
+            DesignCriterion_AddPlateCdHorPosition(Criterions["CdHorizontalAlignment"], EAlign.Center);
             DesignCriterion_AddPlateCdHorOffset(Criterions["CdHorizontalOffset"], 0.000);
-            DesignCriterion_AddPlateCdVertPosition(Criterions["CdVerticalAlignment"], EAlign.Middle);
+            DesignCriterion_AddPlateCdVertPosition(Criterions["CdVerticalAlignment"], EAlign.Center);
             DesignCriterion_AddPlateCdVertOffset(Criterions["CdVerticalOffset"], 0.000);
-            DesignCriterion_AddPlateBcHorPosition(Criterions["BcHorizontalAlignment"], EAlign.Middle);
+            DesignCriterion_AddPlateBcHorPosition(Criterions["BcHorizontalAlignment"], EAlign.Center);
             DesignCriterion_AddPlateBcHorOffset(Criterions["BcHorizontalOffset"], 0.000);
         }
 
-        public override EConnectionCategory Category { get { return EConnectionCategory.EndPlate; } }
+        public override EConnectionCategory Category { get { return EConnectionCategory.MomentResisting; } }
 
         [System.Runtime.Serialization.DataMember]
         public BoolContainer UseAlternativeTStub { get; private set; }
@@ -74,10 +73,10 @@ namespace COP.Model
         [OnDeserialized()]
         void CallbackMethod(StreamingContext context)
         {
-            FlangeThroatThickness.Min = 0.001;
-            FlangeThroatThickness.Max = 0.100;
-            WebThroatThickness.Min = 0.001;
-            WebThroatThickness.Max = 0.100;
+            FlangeThroatThickness.MinValue = 0.001;
+            FlangeThroatThickness.MaxValue = 0.100;
+            WebThroatThickness.MinValue = 0.001;
+            WebThroatThickness.MaxValue = 0.100;
         }
 
         public override string ToString()

@@ -8,6 +8,12 @@ namespace COP.Model
 {
     public static class EnumHelper
     {
+        /// <summary>Wraps an offset direction in a new container (used when loading older data).</summary>
+        public static RALDATIA.ModelBase.EnumContainer<EOffsetDirection> GetEOffsetDirection(EOffsetDirection value)
+        {
+            return new RALDATIA.ModelBase.EnumContainer<EOffsetDirection>(value);
+        }
+
         public static T GetEnum<T>(string enumEntry)
             where T : struct, IComparable
         {

@@ -27,7 +27,7 @@ namespace COP.Model
             Thickness2 = new DoubleContainer(Default_ThroatThickness, 0, Double.MaxValue, Un.Meters);
         }
 
-        public override EConnectionCategory Category { get { return EConnectionCategory.FinPlate; } }
+        public override EConnectionCategory Category { get { return EConnectionCategory.NominallyPinned; } }
         [DataMember]
         public DoubleContainer Gap { get; private set; }
         [DataMember]
@@ -46,11 +46,11 @@ namespace COP.Model
         [OnDeserialized]
         void OnDeserialized(StreamingContext sc)
         {
-            Gap.Min = Gap_Min;
-            Gap.Max = Gap_Max;
+            Gap.MinValue = Gap_Min;
+            Gap.MaxValue = Gap_Max;
 
-            Thickness2.Min = 0;
-            Thickness2.Max = Double.MaxValue;
+            Thickness2.MinValue = 0;
+            Thickness2.MaxValue = Double.MaxValue;
         }
 
         public override string ToString()

@@ -290,14 +290,14 @@ namespace COP.Model
             this.Beta2Deg = new DoubleContainer(JointConfigDefaultValues.Ctor_JointCfg_Beta, JointConfigDefaultValues.Ctor_JointCfg_CheckBeta_Min, JointConfigDefaultValues.Ctor_JointCfg_CheckBeta_Max, "");
             // The min and max limits are reassigned after every load, so objects from older files
             // pick up the current ranges instead of whatever limits were stored with them.
-            this.VertOffsetData.Min = Member_VertOffset_Min;
-            this.VertOffsetData.Max = Member_VertOffset_Max;
-            this.CutAngleDeg.Min = JointConfigDefaultValues.Ctor_JointCfg_CheckCutAngle_Min;
-            this.CutAngleDeg.Max = JointConfigDefaultValues.Ctor_JointCfg_CheckCutAngle_Max;
-            this.ColumnWebPlate.Thickness.Min = JointConfigDefaultValues.Ctor_ColumnWebPlate_t_Min;
-            this.ColumnWebPlate.Thickness.Max = JointConfigDefaultValues.Ctor_ColumnWebPlate_t_Max;
-            this.ColumnWebPlate.WeldThickness.Min = JointConfigDefaultValues.Ctor_ColumnWebPlate_a_Min;
-            this.ColumnWebPlate.WeldThickness.Max = JointConfigDefaultValues.Ctor_ColumnWebPlate_a_Max;
+            this.VertOffsetData.MinValue = Member_VertOffset_Min;
+            this.VertOffsetData.MaxValue = Member_VertOffset_Max;
+            this.CutAngleDeg.MinValue = JointConfigDefaultValues.Ctor_JointCfg_CheckCutAngle_Min;
+            this.CutAngleDeg.MaxValue = JointConfigDefaultValues.Ctor_JointCfg_CheckCutAngle_Max;
+            this.ColumnWebPlate.Thickness.MinValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_t_Min;
+            this.ColumnWebPlate.Thickness.MaxValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_t_Max;
+            this.ColumnWebPlate.WeldThickness.MinValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_a_Min;
+            this.ColumnWebPlate.WeldThickness.MaxValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_a_Max;
         }
         #endregion
         #region ToString

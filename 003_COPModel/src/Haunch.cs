@@ -234,28 +234,28 @@ namespace COP.Model
             // The limits are overwritten from the database on every load, so a project saved under
             // older bounds is checked against the current ones. The stored values themselves are
             // not clamped or changed here.
-            this.Length.UnitMin      = RALDATIA.Database.DBHaunch.db_length_min;
-            this.Length.UnitMax      = RALDATIA.Database.DBHaunch.db_length_max;
+            this.Length.MinValue      = RALDATIA.Database.DBHaunch.db_length_min;
+            this.Length.MaxValue      = RALDATIA.Database.DBHaunch.db_length_max;
 
-            this.Height.UnitMin      = RALDATIA.Database.DBHaunch.db_height_min;
-            this.Height.UnitMax      = RALDATIA.Database.DBHaunch.db_height_max;
+            this.Height.MinValue      = RALDATIA.Database.DBHaunch.db_height_min;
+            this.Height.MaxValue      = RALDATIA.Database.DBHaunch.db_height_max;
 
-            this.UserWidth.UnitMin   = RALDATIA.Database.DBHaunch.db_userWidth_min;
-            this.UserWidth.UnitMax   = RALDATIA.Database.DBHaunch.db_userWidth_max;
+            this.UserWidth.MinValue   = RALDATIA.Database.DBHaunch.db_userWidth_min;
+            this.UserWidth.MaxValue   = RALDATIA.Database.DBHaunch.db_userWidth_max;
 
             // Flange and web plate thickness share one min/max pair, matching the constructor.
-            this.Thickness_f.UnitMin = RALDATIA.Database.DBHaunch.db_thickness_min;
-            this.Thickness_f.UnitMax = RALDATIA.Database.DBHaunch.db_thickness_max;
+            this.Thickness_f.MinValue = RALDATIA.Database.DBHaunch.db_thickness_min;
+            this.Thickness_f.MaxValue = RALDATIA.Database.DBHaunch.db_thickness_max;
 
-            this.Thickness_w.UnitMin = RALDATIA.Database.DBHaunch.db_thickness_min;
-            this.Thickness_w.UnitMax = RALDATIA.Database.DBHaunch.db_thickness_max;
+            this.Thickness_w.MinValue = RALDATIA.Database.DBHaunch.db_thickness_min;
+            this.Thickness_w.MaxValue = RALDATIA.Database.DBHaunch.db_thickness_max;
 
             // Both weld throats share the same a_min/a_max bounds, matching the constructor.
-            this.FlangeWeldThroat.UnitMin = RALDATIA.Database.DBHaunch.db_a_min;
-            this.FlangeWeldThroat.UnitMax = RALDATIA.Database.DBHaunch.db_a_max;
+            this.FlangeWeldThroat.MinValue = RALDATIA.Database.DBHaunch.db_a_min;
+            this.FlangeWeldThroat.MaxValue = RALDATIA.Database.DBHaunch.db_a_max;
 
-            this.WebWeldThroat.UnitMin    = RALDATIA.Database.DBHaunch.db_a_min;
-            this.WebWeldThroat.UnitMax    = RALDATIA.Database.DBHaunch.db_a_max;
+            this.WebWeldThroat.MinValue    = RALDATIA.Database.DBHaunch.db_a_min;
+            this.WebWeldThroat.MaxValue    = RALDATIA.Database.DBHaunch.db_a_max;
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using FW;
 using RALDATIA.ModelBase;
 using System;
 using System.Linq;
@@ -24,7 +23,7 @@ namespace COP.Model
                                                                                        Default_Width,
                                                                                        Default_Thickness,
                                                                                        steelGrade,
-                                                                                       EBoltPatternType.Parallel,
+                                                                                       EBoltPatternType.Simple,
                                                                                        false)
         {
             // Members
@@ -41,7 +40,7 @@ namespace COP.Model
             this.H_App.ValidateBy(() => this.H_App.Value >= Math.Max((this.ThroatThickness.Value + (this.No_App.Value - 1) * this.BoltPattern1.P1) * Math.Sqrt(2), BoltPattern2.P1 + BoltPattern2.P2 + 2 * this.ThroatThickness.Value + 0.01), "HeaderPlateHeight", "Header plate is too short!");
         }
 
-        public override EConnectionCategory Category => EConnectionCategory.FlangeHeaderPlate;
+        public override EConnectionCategory Category => EConnectionCategory.NominallyPinned;
         
         #region Properties
 
@@ -60,8 +59,8 @@ namespace COP.Model
         [OnDeserialized()]
         private void OnDeserialized(StreamingContext context)
         {
-            this.ThroatThickness.Min = ThroatThickness_Min;
-            this.ThroatThickness.Max = ThroatThickness_Max;
+            this.ThroatThickness.MinValue = ThroatThickness_Min;
+            this.ThroatThickness.MaxValue = ThroatThickness_Max;
         }
 
         public override String ToString() => "B";

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using COP.Calculation;
-using FW;
 using RALDATIA.ModelBase;
 using Singletons;
 
@@ -67,25 +66,25 @@ namespace COP.Model
               double length = 0)
             : base(id, name, BinaryResources.ReadDouble(1768), BinaryResources.ReadDouble(1776), BinaryResources.ReadDouble(1784), "Stiffener")
         {
-            this.VertAlign.SetValueForce(vertAlign);
-            this.Offset.SetValueForce(EOffsetDirection.Left);
+            this.AlignZ.SetValueForce(vertAlign);
+            this.OffsetDirZ.SetValueForce(EOffsetDirection.Down);
 
-            this.Width.SetValueForce(width);
+            this.UserWidth.SetValueForce(width);
             this.IsAutoWidth.SetValueForce(isAutoWidth);
 
-            this.Length.SetValueForce(length);
+            this.UserHeight.SetValueForce(length);
             this.Thickness.SetValueForce(thickness);
-            this.Material.SetValueForce(StringResources.ReadString(729));
+            this.SteelGrade.SetValueForce(StringResources.ReadString(729));
 
             this.IsActive = new BoolContainer(isActive);
             this.Type = new EnumContainer<EStiffenerType>(stiffenerType);
             this.CutLength = new DoubleContainer(cutLength, BinaryResources.ReadDouble(1796), BinaryResources.ReadDouble(1804), "");
             this.IsCutEdgeParallel = new BoolContainer(false);
-            this.WeldType_f = new EnumContainer<EWeldType>(EWeldType.DoppelKehl);
+            this.WeldType_f = new EnumContainer<EWeldType>(EWeldType.FilletDouble);
             // Flange and web weld sizes both start from the same a_weld value; they diverge only
             // when edited later.
             this.FlangeWeldSize = new DoubleContainer(a_weld, BinaryResources.ReadDouble(1820), BinaryResources.ReadDouble(1828), "");
-            this.WeldType_w = new EnumContainer<EWeldType>(EWeldType.DoppelKehl);
+            this.WeldType_w = new EnumContainer<EWeldType>(EWeldType.FilletDouble);
             this.WebWeldSize = new DoubleContainer(a_weld, BinaryResources.ReadDouble(1840), BinaryResources.ReadDouble(1848), "");
 
         }//end constr.
@@ -96,17 +95,17 @@ namespace COP.Model
         /// </summary>
         public IHStiffener(IHStiffener aonther)
             : this(
-            aonther.Id,
+            aonther.ID,
             aonther.Name,
             aonther.IsActive,
             aonther.Type,
-            aonther.VertAlign,
-            aonther.Width,
+            aonther.AlignZ,
+            aonther.UserWidth,
             aonther.IsAutoWidth,
             aonther.Thickness,
             aonther.CutLength,
             aonther.FlangeWeldSize,
-            aonther.Length)
+            aonther.UserHeight)
         { }// end copy constr
 
         /// <summary>
@@ -119,16 +118,16 @@ namespace COP.Model
         {
             // Files saved without WeldType_f get HalbDD, unlike DoppelKehl for new objects.
             if (this.WeldType_f == null)
-                this.WeldType_f = EnumContainer<EWeldType>.Create(EWeldType.HalbDD);
+                this.WeldType_f = new EnumContainer<EWeldType>(EWeldType.Butt);
 
-            CutLength.Format = BinaryResources.ReadDouble(1720);
-            CutLength.Unit = BinaryResources.ReadDouble(1728);
+            CutLength.MinValue = BinaryResources.ReadDouble(1720);
+            CutLength.MaxValue = BinaryResources.ReadDouble(1728);
 
-            WebWeldSize.Format = BinaryResources.ReadDouble(1736);
-            WebWeldSize.Unit = BinaryResources.ReadDouble(1744);
+            WebWeldSize.MinValue = BinaryResources.ReadDouble(1736);
+            WebWeldSize.MaxValue = BinaryResources.ReadDouble(1744);
 
-            FlangeWeldSize.Format = BinaryResources.ReadDouble(1752);
-            FlangeWeldSize.Unit = BinaryResources.ReadDouble(1760);
+            FlangeWeldSize.MinValue = BinaryResources.ReadDouble(1752);
+            FlangeWeldSize.MaxValue = BinaryResources.ReadDouble(1760);
         }
 
         #endregion

@@ -4,7 +4,6 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using RALDATIA.ModelBase;
-using COP.Utilities;
 using COP.Model;
 using Singletons;
 

@@ -140,13 +140,13 @@ namespace COP.Model
             string sectionSeries = "", string sectionSize = "", string steelGrade = "", EAlign alignZ = EAlign.Center,
             ListContainer<LoadCase> loadCases = null, double rotXBase = 0.0)
         {
-            model.Eccentricities.Add(EccentricityNodesHelper.GetDefault(name + StringResources.ReadString(9405), alignZ));
-            model.Eccentricities.Add(EccentricityNodesHelper.GetDefault(name + StringResources.ReadString(9412), alignZ));
+            model.MemberEccs.Add(EccentricityNodesHelper.GetDefault(name + StringResources.ReadString(9405), alignZ));
+            model.MemberEccs.Add(EccentricityNodesHelper.GetDefault(name + StringResources.ReadString(9412), alignZ));
 
-            model.PartiallyRestrainedNodes.Add(PartiallyRestrainedNodesHelper.GetDefault(name + StringResources.ReadString(9405)));
-            model.PartiallyRestrainedNodes.Add(PartiallyRestrainedNodesHelper.GetDefault(name + StringResources.ReadString(9412)));
+            model.MemberRestraints.Add(PartiallyRestrainedNodesHelper.GetDefault(name + StringResources.ReadString(9405)));
+            model.MemberRestraints.Add(PartiallyRestrainedNodesHelper.GetDefault(name + StringResources.ReadString(9412)));
 
-            model.Members3D.Add(new Member(name, node1, node2, sectionSeries, sectionSize, steelGrade, loadCases, 
+            model.Members.Add(new Member(name, node1, node2, sectionSeries, sectionSize, steelGrade, loadCases, 
                 name + StringResources.ReadString(9405), name + StringResources.ReadString(9412),
                 name + StringResources.ReadString(9405), name + StringResources.ReadString(9412), rotXBase));
         }

@@ -51,8 +51,8 @@ namespace COP.Model
             Theta2Deg.Value = theta2Deg;
             Eccentricity.Value = ecc;
 
-            ChordFlangePlate = new SupplementaryPlate(0, "", steelGradePlates, EWeldType.Fillet );
-            ChordSidePlates = new SupplementaryPlate(0, "", steelGradePlates, EWeldType.Fillet );
+            ChordFlangePlate = new SupplementaryPlate(0, "", steelGradePlates, EWeldType.FilletSingle );
+            ChordSidePlates = new SupplementaryPlate(0, "", steelGradePlates, EWeldType.FilletSingle );
 
             // Reinforcement plates start with their thicknesses marked as having no value.
             ChordFlangePlate.ThicknessUpper.HasValue = false;
@@ -107,30 +107,30 @@ namespace COP.Model
                 Theta2Deg = new DoubleContainer(10, 90, 10, "");
             }
 
-            Theta1Deg.Min = 5;
-            Theta1Deg.Max = 60;
+            Theta1Deg.MinValue = 5;
+            Theta1Deg.MaxValue = 60;
 
-            Theta2Deg.Min = 10;
-            Theta2Deg.Max = 90;
+            Theta2Deg.MinValue = 10;
+            Theta2Deg.MaxValue = 90;
 
             // Assumes both plates were read from the file; a null plate throws here.
-            ChordFlangePlate.WidthUpper.Min = 0;
-            ChordFlangePlate.WidthUpper.Max = 1000;
-            ChordFlangePlate.WidthLower.Min = 0;
-            ChordFlangePlate.WidthLower.Max = 1000;
-            ChordFlangePlate.WidthEffectiveUpper.Min = 0;
-            ChordFlangePlate.WidthEffectiveUpper.Max = 1000;
-            ChordFlangePlate.WidthEffectiveLower.Min = 0;
-            ChordFlangePlate.WidthEffectiveLower.Max = 1000;
+            ChordFlangePlate.WidthUpper.MinValue = 0;
+            ChordFlangePlate.WidthUpper.MaxValue = 1000;
+            ChordFlangePlate.WidthLower.MinValue = 0;
+            ChordFlangePlate.WidthLower.MaxValue = 1000;
+            ChordFlangePlate.WidthEffectiveUpper.MinValue = 0;
+            ChordFlangePlate.WidthEffectiveUpper.MaxValue = 1000;
+            ChordFlangePlate.WidthEffectiveLower.MinValue = 0;
+            ChordFlangePlate.WidthEffectiveLower.MaxValue = 1000;
 
-            ChordSidePlates.WidthUpper.Min = 0;
-            ChordSidePlates.WidthUpper.Max = 1000;
-            ChordSidePlates.WidthLower.Min = 0;
-            ChordSidePlates.WidthLower.Max = 1000;
-            ChordSidePlates.WidthEffectiveUpper.Min = 0;
-            ChordSidePlates.WidthEffectiveUpper.Max = 1000;
-            ChordSidePlates.WidthEffectiveLower.Min = 0;
-            ChordSidePlates.WidthEffectiveLower.Max = 1000;
+            ChordSidePlates.WidthUpper.MinValue = 0;
+            ChordSidePlates.WidthUpper.MaxValue = 1000;
+            ChordSidePlates.WidthLower.MinValue = 0;
+            ChordSidePlates.WidthLower.MaxValue = 1000;
+            ChordSidePlates.WidthEffectiveUpper.MinValue = 0;
+            ChordSidePlates.WidthEffectiveUpper.MaxValue = 1000;
+            ChordSidePlates.WidthEffectiveLower.MinValue = 0;
+            ChordSidePlates.WidthEffectiveLower.MaxValue = 1000;
         }
 
     }

@@ -1,23 +1,10 @@
-using COP.BuildingElements;
-using COP.Geometry;
-using COP.Materials;
-using COP.Sections;
-using COP.SectionsLibrary;
-using COP.StructuralNodeLibrary;
-using COP.StructuralNode;
-using FW.Core;
 using RALDATIA.Helper;
 using RALDATIA.ModelBase;
 using System;
 using System.Runtime.Serialization;
 using RALDATIA.Eurocode;
-using COP.Model.Helper;
 using System.Collections.Generic;
 using devDept.Geometry;
-using COP.Project;
-using FW.Properties.Resources;
-using COP.Project.Manager;
-using FW.Calculation;
 using COP.Calculation.EN1993;
 using Singletons;
 
@@ -55,7 +42,7 @@ namespace COP.Model
 		{
 			// The constructor value replaces the default set by the field initializer of _phiDeg.
 			PhiDeg.Value = phiDeg;
-			ChordDivPlate = new SupplementaryPlate(BinaryResources.ReadInt32(4112), "", steelGradePlates, EWeldType.Fillet);
+			ChordDivPlate = new SupplementaryPlate(BinaryResources.ReadInt32(4112), "", steelGradePlates, EWeldType.FilletSingle);
 		}
 
 		public override EJointConfig Type => EJointConfig.K_K;
@@ -98,14 +85,14 @@ namespace COP.Model
 			// The plate limits are reset on every load rather than taken from the stream, so
 			// stored files always get the current bounds. ChordDivPlate must be non-null here or
 			// this throws.
-			ChordDivPlate.Width.Min = BinaryResources.ReadDouble(3704);
-			ChordDivPlate.Width.Max = BinaryResources.ReadDouble(3712);
-			ChordDivPlate.Length.Min = BinaryResources.ReadDouble(3720);
-			ChordDivPlate.Length.Max = BinaryResources.ReadDouble(3728);
-			ChordDivPlate.Thickness.Min = BinaryResources.ReadDouble(3736);
-			ChordDivPlate.Thickness.Max = BinaryResources.ReadDouble(3744);
-			ChordDivPlate.WeldThickness.Min = BinaryResources.ReadDouble(3752);
-			ChordDivPlate.WeldThickness.Max = BinaryResources.ReadDouble(3760);
+			ChordDivPlate.Width.MinValue = BinaryResources.ReadDouble(3704);
+			ChordDivPlate.Width.MaxValue = BinaryResources.ReadDouble(3712);
+			ChordDivPlate.Length.MinValue = BinaryResources.ReadDouble(3720);
+			ChordDivPlate.Length.MaxValue = BinaryResources.ReadDouble(3728);
+			ChordDivPlate.Thickness.MinValue = BinaryResources.ReadDouble(3736);
+			ChordDivPlate.Thickness.MaxValue = BinaryResources.ReadDouble(3744);
+			ChordDivPlate.WeldThickness.MinValue = BinaryResources.ReadDouble(3752);
+			ChordDivPlate.WeldThickness.MaxValue = BinaryResources.ReadDouble(3760);
 		}
 
 		public override string ToString()
@@ -136,7 +123,7 @@ namespace COP.Model
 		{
 			// The sign flips Theta1 and Theta2 together, mirroring both diagonal pairs about the
 			// chord plane when the z axis direction changes.
-			double sign = (Z_Positive == EDirection.Positive) ? BinaryResources.ReadDouble(3780) : BinaryResources.ReadDouble(3772);
+			double sign = (Z_Positive == EDirection.Up) ? BinaryResources.ReadDouble(3780) : BinaryResources.ReadDouble(3772);
 			var vectorsFor_K_K = new Dictionary<int, Vector3D>();
 			double precision = BinaryResources.ReadDouble(3788);
 			double firstAngle = Utility.DegToRad(BinaryResources.ReadDouble(3796)) + Theta1 * sign;
@@ -203,7 +190,7 @@ namespace COP.Model
 
 			// The model is always built with the negative z direction, whatever the caller uses
 			// elsewhere.
-			var vectorsFor_K_K = GetDefaultBeamOrBraceVectors(EDirection.Negative);
+			var vectorsFor_K_K = GetDefaultBeamOrBraceVectors(EDirection.Down);
 
 			// diagonal points
 			model.Points.Add(new StructuralPoint(firstDiagonalPoint,
@@ -263,29 +250,29 @@ namespace COP.Model
 			// each other, and the diagonals pair first with third and second with fourth.
 			var firstChordConnected = new StringListContainer(StringListHolder.Labels);
 			firstChordConnected.Add(secondChord);
-			members.Add(new SNodeMember(firstChord, BinaryResources.ReadInt32(4040), centerPoint, chordStartPoint, EMemberType.BEAM, "", firstChordConnected));
+			members.Add(new SNodeMember(firstChord, BinaryResources.ReadInt32(4040), centerPoint, chordStartPoint, EMemberType.Supported, "", firstChordConnected));
 
 			var secondChordConnected = new StringListContainer(StringListHolder.Labels);
 			secondChordConnected.Add(firstChord);
 			// The second chord names the first chord as its reference member; the third and fourth
 			// diagonals do the same with the first and second.
-			members.Add(new SNodeMember(secondChord, BinaryResources.ReadInt32(4048), centerPoint, chordEndPoint, EMemberType.BEAM, firstChord, secondChordConnected));
+			members.Add(new SNodeMember(secondChord, BinaryResources.ReadInt32(4048), centerPoint, chordEndPoint, EMemberType.Supported, firstChord, secondChordConnected));
 
 			var firstDiagonalConnected = new StringListContainer(StringListHolder.Labels);
 			firstDiagonalConnected.Add(thirdDiagonal);
-			members.Add(new SNodeMember(firstDiagonal, BinaryResources.ReadInt32(4056), bracesCenterPoint, firstDiagonalPoint, EMemberType.BRACE, "", firstDiagonalConnected));
+			members.Add(new SNodeMember(firstDiagonal, BinaryResources.ReadInt32(4056), bracesCenterPoint, firstDiagonalPoint, EMemberType.Supported, "", firstDiagonalConnected));
 
 			var secondDiagonalConnected = new StringListContainer(StringListHolder.Labels);
 			secondDiagonalConnected.Add(fourthDiagonal);
-			members.Add(new SNodeMember(secondDiagonal, BinaryResources.ReadInt32(4064), bracesCenterPoint, secondDiagonalPoint, EMemberType.BRACE, "", secondDiagonalConnected));
+			members.Add(new SNodeMember(secondDiagonal, BinaryResources.ReadInt32(4064), bracesCenterPoint, secondDiagonalPoint, EMemberType.Supported, "", secondDiagonalConnected));
 
 			var thirdDiagonalConnected = new StringListContainer(StringListHolder.Labels);
 			thirdDiagonalConnected.Add(firstDiagonal);
-			members.Add(new SNodeMember(thirdDiagonal, BinaryResources.ReadInt32(4072), bracesCenterPoint, thirdDiagonalPoint, EMemberType.BRACE, firstDiagonal, thirdDiagonalConnected));
+			members.Add(new SNodeMember(thirdDiagonal, BinaryResources.ReadInt32(4072), bracesCenterPoint, thirdDiagonalPoint, EMemberType.Supported, firstDiagonal, thirdDiagonalConnected));
 
 			var fourthDiagonalConnected = new StringListContainer(StringListHolder.Labels);
 			fourthDiagonalConnected.Add(secondDiagonal);
-			members.Add(new SNodeMember(fourthDiagonal, BinaryResources.ReadInt32(4080), bracesCenterPoint, fourthDiagonalPoint, EMemberType.BRACE, secondDiagonal, fourthDiagonalConnected));
+			members.Add(new SNodeMember(fourthDiagonal, BinaryResources.ReadInt32(4080), bracesCenterPoint, fourthDiagonalPoint, EMemberType.Supported, secondDiagonal, fourthDiagonalConnected));
 
 			// The structural node sits at the chord center, not at the brace center, so the
 			// eccentricity stays outside the node origin.

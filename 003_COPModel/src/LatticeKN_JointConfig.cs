@@ -15,7 +15,7 @@ namespace COP.Model
         {
             // DataContract deserialization does not run this constructor, so a stored joint gets
             // ChordDivPlate only from its data. OnDeserialized relies on that data being present.
-            this.ChordDivPlate = new SupplementaryPlate(BinaryResources.ReadInt32(8292), "", steelGradePlates, EWeldType.Fillet);
+            this.ChordDivPlate = new SupplementaryPlate(BinaryResources.ReadInt32(8292), "", steelGradePlates, EWeldType.FilletSingle);
         }
         public override EJointConfig Type => EJointConfig.N_Joint_160;
         #region パラメータ

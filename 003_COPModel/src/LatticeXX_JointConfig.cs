@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using devDept.Geometry;
 using COP.Calculation;
 using RALDATIA.ModelBase;
-using COP.Model.Helper;
 using COP.Model;
 using Singletons;
 
@@ -108,7 +107,7 @@ namespace COP.Model
 			model.Nodes.Add(NodeConfigHelper.GetNode(centerNode, BinaryResources.ReadDouble(3480), nodeOffset, BinaryResources.ReadDouble(3488), createModelParams.nodePropertyName, ""));
 			model.Nodes.Add(NodeConfigHelper.GetNode(rightNode, mainTubeHalfLength, nodeOffset, BinaryResources.ReadDouble(3496), createModelParams.nodePropertyName, ""));
 			// The direction argument has no effect on the vectors returned by this class.
-			Dictionary<int, Vector3D> dict = GetDefaultBeamOrBraceVectors(EDirection.Z_Negative);
+			Dictionary<int, Vector3D> dict = GetDefaultBeamOrBraceVectors(EDirection.Down);
 			// Each brace end node sits one unit from the joint centre along the default direction
 			// for its key. X and Z are taken as they are, but Y is shifted by nodeOffset so that
 			// the brace end lines up with the main tube nodes. The keys are read from resources,

@@ -40,7 +40,7 @@ namespace COP.Model
         {
             // The sign flips the along-axis position of both vectors for the negative direction;
             // the other arguments stay the same.
-            double sgn = Z_Positive == EDirection.Positive ? BinaryResources.ReadDouble(4132) : BinaryResources.ReadDouble(4124);
+            double sgn = Z_Positive == EDirection.Up ? BinaryResources.ReadDouble(4132) : BinaryResources.ReadDouble(4124);
             var result = Holder045.Invoke();
 
             double factor = BinaryResources.ReadDouble(4140);
@@ -92,7 +92,7 @@ namespace COP.Model
             // Brace geometry is always built from the positive-direction vectors, whatever
             // direction the caller of the vector method would pass, so the model layout does not
             // depend on that choice.
-            var jointVectors = Holder101.Apply(this, EDirection.Positive);
+            var jointVectors = Holder101.Apply(this, EDirection.Up);
             // Braces 1 and 3 take their start, length offset and angle term from the joint
             // vectors; if a key read below is absent from that dictionary the lookup fails before
             // the member is added.

@@ -43,7 +43,7 @@ namespace COP.Model
             double rad;
             // Negative direction uses 150 degrees, positive 30; both are mixed with the Y axis
             // below, so the result leans 30 degrees either side of it.
-            if (Z_Positive == EDirection.Negative)
+            if (Z_Positive == EDirection.Down)
                 rad = DoubleHelper.ToRadian(150);
             else
                 rad = DoubleHelper.ToRadian(30);
@@ -55,7 +55,7 @@ namespace COP.Model
             var otherMemberDirection = Vector3D.Multiply(VectorHelper.GetRotatedAboutXYZVector3D(Vector3D.AxisX, topVector, this.Theta1Deg * (this.ECCToNegative ? -1 : 1)), Math.Sin(rad)) + topVector * Math.Cos(rad);
             // The brace vector is stored under CH1, the only key in the map; callers read it under
             // that key.
-            dic.Add((int)EJointMember.CH1, VectorHelper.RotateAboutXYZAxisFromCoordinates(new Vector3D(-0.4, midZ, 0), new Vector3D(0, 0, 0), otherMemberDirection, (int)Z_Positive==(int)EDirection.Positive).ToDefaultTolerance());
+            dic.Add((int)EJointMember.CH1, VectorHelper.RotateAboutXYZAxisFromCoordinates(new Vector3D(-0.4, midZ, 0), new Vector3D(0, 0, 0), otherMemberDirection, (int)Z_Positive==(int)EDirection.Up).ToDefaultTolerance());
             return dic;
         }
 
@@ -67,7 +67,7 @@ namespace COP.Model
         public override StructuralModel CreateModel(CreateModelParams createModelParams)
         {
             var model = StructuralModel.Create(createModelParams.MemberDictionary, JointConfig.DefaultGenLineTolerance);
-            int snodeID = this.SelSnodeID.Data;
+            int snodeID = this.SelSnodeID.Value;
             double y = createModelParams.Origin.Y;
             double halfChordLength = 1;
 
@@ -83,17 +83,17 @@ namespace COP.Model
             model.Nodes.Add(new SNode(chordStartNode, -halfChordLength, y, 0, createModelParams.NodeSettings, ""));
             model.Nodes.Add(new SNode(centerNode, 0, y, 0, createModelParams.NodeSettings, ""));
             model.Nodes.Add(new SNode(chordEndNode, halfChordLength, y, 0, createModelParams.NodeSettings, ""));
-            var braceVectors = this.GetDefaultBeamOrBraceVectors(EDirection.Positive);
+            var braceVectors = this.GetDefaultBeamOrBraceVectors(EDirection.Up);
             // The brace end is offset by the same -Ecc in Z as the eccentric node, so the brace
             // keeps its direction vector whatever the eccentricity.
             model.Nodes.Add(new SNode(braceEndNode,
                 braceVectors[(int)EJointMember.CH1].X,
                 y + braceVectors[(int)EJointMember.CH1].Y,
-                -this.Ecc.Data + braceVectors[(int)EJointMember.CH1].Z,
+                -this.Ecc.Value + braceVectors[(int)EJointMember.CH1].Z,
                 createModelParams.NodeSettings, ""));
             // Sits directly below or above the centre node at Z = -Ecc; with Ecc 0 it takes the
             // centre node's coordinates.
-            model.Nodes.Add(new SNode(eccentricNode, 0, y, -this.Ecc.Data, createModelParams.NodeSettings, ""));
+            model.Nodes.Add(new SNode(eccentricNode, 0, y, -this.Ecc.Value, createModelParams.NodeSettings, ""));
 
             this.AddTubeMember(model, chordMember1, chordStartNode, centerNode,
                 createModelParams.ChordSection, createModelParams.ChordSectionType, createModelParams.SteelGrade,
@@ -109,12 +109,12 @@ namespace COP.Model
             // partners; the brace starts at the eccentric node.
             var members = new ListContainer<SNodeMember>
             {
-                new SNodeMember(chordMember1, 1, centerNode, chordStartNode, EMemberType.Chord, "", new StringListContainer { chordMember2 }),
-                new SNodeMember(chordMember2, 2, centerNode, chordEndNode, EMemberType.Chord, chordMember1, new StringListContainer { chordMember1 }),
-                new SNodeMember(braceMember, 3, eccentricNode, braceEndNode, EMemberType.Brace, ""),
+                new SNodeMember(chordMember1, 1, centerNode, chordStartNode, EMemberType.Supporting, "", new StringListContainer { chordMember2 }),
+                new SNodeMember(chordMember2, 2, centerNode, chordEndNode, EMemberType.Supporting, chordMember1, new StringListContainer { chordMember1 }),
+                new SNodeMember(braceMember, 3, eccentricNode, braceEndNode, EMemberType.Supported, ""),
             };
             // The joint sits at the centre node, not the eccentric node.
-            model.Joints.Add(new SJoint(createModelParams.JointName, model.ID.Data, centerNode, members));
+            model.Joints.Add(new SJoint(createModelParams.JointName, model.ID.Value, centerNode, members));
             return model;
         }
     }

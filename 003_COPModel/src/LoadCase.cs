@@ -181,8 +181,8 @@ namespace COP.Model
         {
             // Adds one entry per end node, start first then end, each with all forces still zero.
             // The combined ID is stored, not the load-case number.
-            this.InternalForces.Add(new InternalForceData(this.ID.Value, member.ID.Value, member.StartNode.Value));
-            this.InternalForces.Add(new InternalForceData(this.ID.Value, member.ID.Value, member.EndNode.Value));
+            this.InternalForces.Add(new InternalForceData(this.ID.Value, member.Name.Value, member.Node1.Value));
+            this.InternalForces.Add(new InternalForceData(this.ID.Value, member.Name.Value, member.Node2.Value));
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using RALDATIA.Eurocode;
 using RALDATIA.ModelBase;
 using System;
 using System.Runtime.Serialization;
@@ -80,7 +79,7 @@ namespace COP.Model
             {
                 foreach (var loadCase in loadCases)
                 {
-                    PROVICE.LoadCases.Add(loadCase, this);
+                    loadCase.AddInternalForces(this);
                 }
             }
 

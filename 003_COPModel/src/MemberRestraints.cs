@@ -90,8 +90,8 @@ namespace COP.Model
             }
             // Bounds are applied again after loading, because the limits are not part of the
             // serialized data.
-            this.StiffY.Min = Stiffness_Min;
-            this.StiffY.Max = Stiffness_Max;
+            this.StiffY.MinValue = Stiffness_Min;
+            this.StiffY.MaxValue = Stiffness_Max;
         }
         #endregion
 

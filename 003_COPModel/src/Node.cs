@@ -80,7 +80,7 @@ namespace COP.Model
             get
             {
                 // Every direction other than Neg counts as positive.
-                if (PosZ_Direction != EDirection.Neg )
+                if (PosZ_Direction != EDirection.Down )
                     return 1;
                 else
                     return -1;

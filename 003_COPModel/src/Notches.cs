@@ -1,5 +1,3 @@
-using FW;
-using FW.Collections;
 using System;
 using System.Runtime.Serialization;
 
@@ -19,7 +17,7 @@ namespace COP.Model
     {
 
         /// <summary>
-        /// Defaults and limits share one unit; each default sits inside its own Min..Max range,
+        /// Defaults and limits share one unit; each default sits inside its own Min..MaxValue range,
         /// e.g. 0.1 lies in 0.005..2.0.
         /// </summary>
         public const double Default_Length = 0.1;
@@ -70,18 +68,18 @@ namespace COP.Model
         public DoubleContainer Radius { get; private set; }
 
         /// <summary>
-        /// Only the five "Top" types count as upper notches; a type outside both lists is neither
-        /// upper nor lower.
+        /// Upper, Both and their R variants are upper notches; Lower, Both and their R variants are
+        /// lower notches.
         /// </summary>
         public bool IsUpperNotch
         {
-            get { return (Type.Value == ENotchType.SemiCircularTop || Type.Value == ENotchType.RectangularTop ||
-                    Type.Value == ENotchType.HybridTop || Type.Value == ENotchType.EquilateralTriangleTop || Type.Value == ENotchType.RoundedEquilateralTriangleTop); }
+            get { return (Type.Value == ENotchType.Upper || Type.Value == ENotchType.UpperR ||
+                    Type.Value == ENotchType.Both || Type.Value == ENotchType.BothR); }
         }
         public bool IsLowerNotch
         {
-            get { return (Type.Value == ENotchType.SemiCircular || Type.Value == ENotchType.Rectangular ||
-                    Type.Value == ENotchType.Hybrid || Type.Value == ENotchType.EquilateralTriangle || Type.Value == ENotchType.RoundedEquilateralTriangle); }
+            get { return (Type.Value == ENotchType.Lower || Type.Value == ENotchType.LowerR ||
+                    Type.Value == ENotchType.Both || Type.Value == ENotchType.BothR); }
         }
 
         [OnDeserialized]
@@ -90,10 +88,10 @@ namespace COP.Model
             // Containers are rebuilt after loading so that the current Min/Max constants replace
             // whatever limits came with the stored data, while the stored value and group are
             // kept.
-            Length = new DoubleContainer(Length.Value, Notch_Length_Min, Notch_Length_Max, Length.Group);
-            HeightTop = new DoubleContainer(HeightTop.Value, Notch_Height_Min, Notch_Height_Max, HeightTop.Group);
-            HeightBottom = new DoubleContainer(HeightBottom.Value, Notch_Height_Min, Notch_Height_Max, HeightBottom.Group);
-            Radius = new DoubleContainer(Radius.Value, Notch_Radius_Min, Notch_Radius_Max, Radius.Group);
+            Length = new DoubleContainer(Length.Value, Notch_Length_Min, Notch_Length_Max, Length.Latex);
+            HeightTop = new DoubleContainer(HeightTop.Value, Notch_Height_Min, Notch_Height_Max, HeightTop.Latex);
+            HeightBottom = new DoubleContainer(HeightBottom.Value, Notch_Height_Min, Notch_Height_Max, HeightBottom.Latex);
+            Radius = new DoubleContainer(Radius.Value, Notch_Radius_Min, Notch_Radius_Max, Radius.Latex);
         }
         
         public override string ToString()

@@ -196,7 +196,7 @@ namespace COP.Model
 			Thickness = new DoubleContainer(thickness, Plate_Thickness_Min, Plate_Thickness_Max, "");
 			SteelGrade = new StringContainer(steelGrade);
 
-			AlignZ = new EnumContainer<EAlign>(EAlign.Root);
+			AlignZ = new EnumContainer<EAlign>(EAlign.Center);
 			OffsetBaseZ = new DoubleContainer(0.0, Plate_VertOffset_Min, Plate_VertOffset_Max, "");
 			OffsetDirZ = new EnumContainer<EOffsetDirection>(EOffsetDirection.Auto);
 
@@ -218,14 +218,14 @@ namespace COP.Model
 			if (OffsetBaseZ == null)
 				OffsetBaseZ = new DoubleContainer(BinaryResources.ReadDouble(1912), "");
 
-			Height.Min = BinaryResources.ReadDouble(1920);
-			Height.Max = BinaryResources.ReadDouble(1928);
-			Width.Min = BinaryResources.ReadDouble(1936);
-			Width.Max = BinaryResources.ReadDouble(1944);
-			Thickness.Min = BinaryResources.ReadDouble(1952);
-			Thickness.Max = BinaryResources.ReadDouble(1960);
-			OffsetBaseZ.Min = BinaryResources.ReadDouble(1968);
-			OffsetBaseZ.Max = BinaryResources.ReadDouble(1976);
+			UserHeight.MinValue = BinaryResources.ReadDouble(1920);
+			UserHeight.MaxValue = BinaryResources.ReadDouble(1928);
+			UserWidth.MinValue = BinaryResources.ReadDouble(1936);
+			UserWidth.MaxValue = BinaryResources.ReadDouble(1944);
+			Thickness.MinValue = BinaryResources.ReadDouble(1952);
+			Thickness.MaxValue = BinaryResources.ReadDouble(1960);
+			OffsetBaseZ.MinValue = BinaryResources.ReadDouble(1968);
+			OffsetBaseZ.MaxValue = BinaryResources.ReadDouble(1976);
 			
 		}
 

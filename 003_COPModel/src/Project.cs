@@ -1,4 +1,3 @@
-using FW;
 using RALDATIA.ModelBase;
 using System;
 using System.Runtime.Serialization;

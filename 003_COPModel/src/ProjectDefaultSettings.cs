@@ -13,7 +13,7 @@ namespace COP.Model
       public ProjectDefaultSettings()
       {
          // Sets the default vertical axis direction to Top for new projects.
-         this.Model_Z_Positive = new EnumContainer<EDirection>(EDirection.Top);
+         this.Model_Z_Positive = new EnumContainer<EDirection>(EDirection.Up);
 
 			// Steel grades start empty, so no grade is preselected for new projects.
 			this.SteelGradePlates = new StringContainer("");

@@ -35,11 +35,11 @@ namespace COP.Model
         public SupplementaryPlate(int id = 0, string name = "", string steelGrade = "", EWeldType weldType = EWeldType.Butt)
             : base(id, name, Default_Height, Default_Width, Default_Thickness, steelGrade)
         {
-            Configuration = new EnumContainer<ESupplPlateConfiguration>(ESupplPlateConfiguration.Undefined);
+            Configuration = new EnumContainer<ESupplPlateConfiguration>(ESupplPlateConfiguration.Both);
             WeldType = new EnumContainer<EWeldType>(weldType);
             Dimensions = new DoubleContainer(Default_ThroatThickness);
             AlignZ.SetValue(Default_AlignZ);
-            OffsetHeight.SetValue(Default_OffsetBaseZ);
+            OffsetBaseZ.SetValue(Default_OffsetBaseZ);
             OffsetDirZ.SetValue(Default_OffsetDirZ);
         }
 
@@ -52,7 +52,7 @@ namespace COP.Model
                 WeldType = new EnumContainer<EWeldType>(EWeldType.Butt);
             }
             // Saved width and thickness are always replaced by the defaults on load.
-            Width.SetValue(Default_Width);
+            UserWidth.SetValue(Default_Width);
             Thickness.SetValue(Default_Thickness);
         }
 

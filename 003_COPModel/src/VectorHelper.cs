@@ -34,7 +34,7 @@ namespace COP.Model
             }
             // Parallel or opposite inputs give a zero cross product, which Normalize turns into
             // (0,0,1) instead of failing.
-            return Normalize(Vector3D.CrossProduct(v1, v2));
+            return Normalize(Vector3D.Cross(v1, v2));
         }
 
         internal static Vector3D RotateAroundAxis(Vector3D Old_Vector, Vector3D Rotation_Axis, double Rotation_Angle, bool Normalize_Result = true)

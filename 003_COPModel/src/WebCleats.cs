@@ -53,7 +53,7 @@ namespace COP.Model
                                    "CleatLength", "Cleat length is too small!");
         }
 
-        public override EConnectionCategory Category => EConnectionCategory.WebCleats;
+        public override EConnectionCategory Category => EConnectionCategory.NominallyPinned;
 
         #region Properties
 
@@ -84,11 +84,11 @@ namespace COP.Model
         [OnDeserialized]
         private void OnDeserialized(StreamingContext context)
         {
-            this.OffsetBaseZ.Min = Cleat_VertOffset_Min;
-            this.OffsetBaseZ.Max = Cleat_VertOffset_Max;
+            this.OffsetBaseZ.MinValue = Cleat_VertOffset_Min;
+            this.OffsetBaseZ.MaxValue = Cleat_VertOffset_Max;
 
-            this.Gap.Min = Gap_Min;
-            this.Gap.Max = Gap_Max;
+            this.Gap.MinValue = Gap_Min;
+            this.Gap.MaxValue = Gap_Max;
         }
 
         public override String ToString() => "E";
@@ -119,7 +119,7 @@ namespace COP.Model
                 case EOffsetDirection.Auto:
                 default:
 
-                    if (AlignZ.Value == EAlign.Top || AlignZ.Value == EAlign.ProfileBottom)
+                    if (AlignZ.Value == EAlign.Top || AlignZ.Value == EAlign.Bottom)
                         return -OffsetBaseZ.Value;
                     else
                         return OffsetBaseZ.Value;

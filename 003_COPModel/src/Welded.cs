@@ -30,7 +30,7 @@ namespace COP.Model
             this.ThroatThicknessWeb = new DoubleContainer(Default_ThroatThicknessWeb, ThroatThickness_Min, ThroatThickness_Max, "mm");
         }
 
-        public override EConnectionCategory Category => EConnectionCategory.FlangeWelded;
+        public override EConnectionCategory Category => EConnectionCategory.MomentResisting;
 
         #region Properties
 

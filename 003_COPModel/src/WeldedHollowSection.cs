@@ -1,4 +1,3 @@
-using FW;
 using RALDATIA.Eurocode.Constructional.Welds;
 using RALDATIA.ModelBase;
 using System.Runtime.Serialization;
@@ -24,7 +23,7 @@ namespace COP.Model
             WeldThroatThickness = new DoubleContainer(Default_ThroatThickness, ThroatThickness_Min, ThroatThickness_Max);
         }
 
-        public override EConnectionCategory Category { get { return EConnectionCategory.WeldedHollowSection; } }
+        public override EConnectionCategory Category { get { return EConnectionCategory.LatticeGirder; } }
 
         /// <summary>
         /// The stored name "a" must stay unchanged for saved projects to load.
@@ -39,8 +38,8 @@ namespace COP.Model
         [OnDeserialized()]
         void CallbackMethod(StreamingContext context)
         {
-            WeldThroatThickness.Min = ThroatThickness_Min;
-            WeldThroatThickness.Max = ThroatThickness_Max;
+            WeldThroatThickness.MinValue = ThroatThickness_Min;
+            WeldThroatThickness.MaxValue = ThroatThickness_Max;
         }
 
         public override string ToString()

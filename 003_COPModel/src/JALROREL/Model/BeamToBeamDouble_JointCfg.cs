@@ -1,15 +1,14 @@
 using System;
 using System.Windows;
-using System.Windows.Media.Media3D;
 using System.Runtime.Serialization;
 using RALDATIA.ModelBase;
 using RALDATIA.Eurocode;
-using Database;
+using RALDATIA.Database;
 using devDept.Geometry;
-using JALROREL.Calculation;
+using COP.Calculation;
 
 // ================================================
-namespace JALROREL.Model
+namespace COP.Model
 // ================================================
 {
 	#region Klassen

@@ -3,7 +3,7 @@ using RALDATIA.ModelBase;
 
 
 
-namespace JALROREL.Model
+namespace COP.Model
 {
     [DataContract]
     public class NewModelClass

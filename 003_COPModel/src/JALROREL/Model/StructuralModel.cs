@@ -5,7 +5,7 @@ using RALDATIA.ModelBase;
 using System.Runtime.Serialization;
 using RALDATIA.Helper;
 
-namespace JALROREL.Model
+namespace COP.Model
 {
     /// <summary>
     /// Every container is set in the constructor; on load, only SelectedSNodeID gets a fallback.
@@ -84,7 +84,7 @@ namespace JALROREL.Model
 
         public override string ToString()
         {
-            return String.Format("Model with {0} Members and {1} Sections", "", this.Members.Value().Count);
+            return String.Format("Model with {0} Members and {1} Sections", "", this.Members.Value.Count);
 
         }
     }

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using COP.Model;
+using devDept.Geometry;
+using RALDATIA.ModelBase;
+using Xunit;
+
+namespace COP.Tests
+{
+    public class ModelTests
+    {
+        [Fact]
+        public void LoadCaseIsSavedZippedAndLoadedBackEqual()
+        {
+            var lc = new LoadCase(12, "LC 1", 3);
+            lc.IsConstructionState.Value = true;
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cop");
+            try
+            {
+                SerializationHelper.SerializeToZip(lc, file);
+                var back = SerializationHelper.DeserializeFromZip<LoadCase>(file);
+
+                Assert.Equal(30012, back.ID.Value);
+                Assert.Equal(12, back.LoadCaseID);
+                Assert.Equal(3, back.ModelID);
+                Assert.Equal("LC 1", back.Name.Value);
+                Assert.True(back.IsConstructionState.Value);
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void UniqueNameSkipsTakenNamesAndTheOldCounter()
+        {
+            Assert.Equal("Beam (3)", Utils.GetUniqueName("Beam (2)", new List<string> { "Beam (2)", "Beam (1)" }));
+            Assert.Equal("Column", Utils.GetUniqueName("Column", new List<string> { "Beam" }));
+            Assert.Throws<ArgumentNullException>(() => Utils.GetUniqueName("", new List<string>()));
+        }
+
+        [Fact]
+        public void VectorHelperBuildsUnitPerpendiculars()
+        {
+            Assert.Equal(Vector3D.AxisZ, VectorHelper.Perpendicular(new Vector3D(2, 0, 0), new Vector3D(0, 3, 0)));
+            // Parallel input has no cross product; Normalize turns the null vector into the vertical.
+            Assert.Equal(Vector3D.AxisZ, VectorHelper.Perpendicular(Vector3D.AxisX, Vector3D.AxisX));
+            Assert.Throws<ArgumentException>(() => VectorHelper.Perpendicular(Vector3D.Null, Vector3D.AxisX));
+        }
+
+        [Fact]
+        public void ModelPartsWithHiddenDefaultsStopThere()
+        {
+            // StructuralModel's first SNode and load-case ids, SNode's load-case group and Member's
+            // defaults sit in the absent resources; every DoubleContainer without limits reads its
+            // default limits from ModelBase's hidden table, which stops Node, restraints and forces.
+            Assert.Throws<NullReferenceException>(() => new StructuralModel(1, "Model"));
+            Assert.Throws<NullReferenceException>(() => new SNode(1, 1, new ListContainer<SNodeMember>()));
+            Assert.Throws<TypeInitializationException>(() =>
+                new Member("M1", "N1", "N2", "IPE", "IPE 300", "S235", null, "e1", "e2", "r1", "r2"));
+            Assert.Throws<NullReferenceException>(() => new Node("N1", 1, 2, 3, EDirection.Down));
+            Assert.Throws<NullReferenceException>(() => new MemberRestraints("M1_Start"));
+            Assert.Throws<NullReferenceException>(() => new InternalForceData(30012, "M1", "N2"));
+        }
+    }
+}
