@@ -309,7 +309,7 @@ namespace RALDATIA.HelperLib
             // inputs.
             shift.Z = z;
             // Angles are converted from degrees to radians and passed in z, y, x order.
-            rotation = CMatrix3D.FromEuler(rz * Math.PI / 180, ry * Math.PI / 180, rx * Math.PI / 180);
+            rotation = CMatrix3D.RotZYX(rz * Math.PI / 180, ry * Math.PI / 180, rx * Math.PI / 180);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace RALDATIA.HelperLib
             CVector3D arr = new CVector3D(xy);
 
             // The rotated vector is scaled to unit length, so only its direction survives.
-            arr = CVector3D.Normalize(rot * arr);
+            arr = (rot * arr).Normalised();
 
             return new System.Windows.Media.Media3D.Vector3D(arr[0], arr[1], arr[2]);
         }

@@ -98,15 +98,15 @@ namespace RALDATIA.Library.Helper
     {
       if (_.IsCanceled)
       {
-        taskEndAction(new ScheduledTaskResult<TResult>(ScheduledTaskStatus.Canceled, null, default(TResult)), state);
+        taskEndAction(new ScheduledTaskResult<TResult>(ScheduledTaskStatus.Cancelled, null, default(TResult)), state);
       }
       else if (_.IsFaulted)
       {
-        taskEndAction(new ScheduledTaskResult<TResult>(ScheduledTaskStatus.Faulted, _.Exception, default(TResult)), state);
+        taskEndAction(new ScheduledTaskResult<TResult>(ScheduledTaskStatus.Exception, _.Exception, default(TResult)), state);
       }
       else
       {
-        taskEndAction(new ScheduledTaskResult<TResult>(ScheduledTaskStatus.Succeeded, null, _.Result), state);
+        taskEndAction(new ScheduledTaskResult<TResult>(ScheduledTaskStatus.Success, null, _.Result), state);
       }
       // Flags are cleared only after taskEndAction returns, so a ScheduleStart call from inside it
       // is ignored.

@@ -3,8 +3,8 @@ using System;
 namespace RALDATIA.Library.Helper
 {
   /// <summary>
-  /// Carries the outcome to taskEndAction: Exception is set only for Faulted, and Result holds the
-  /// default value unless Succeeded.
+  /// Carries the outcome to taskEndAction: Exception is set only for Exception, and Result holds the
+  /// default value unless Success.
   /// </summary>
   public class ScheduledTaskResult<TResult>
   {

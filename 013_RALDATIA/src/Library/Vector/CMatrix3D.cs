@@ -1,17 +1,15 @@
 using System ;
 
-using RALDATIA.Helper.Util ;
-using RALDATIA.Helper.Text ;
-using RALDATIA.Helper.IO ;
-using RALDATIA.Helper.Ext ;
-using RALDATIA.Helper.GUI ;
-using RALDATIA.Helper.Print ;
-using static RALDATIA.Helper.Base.GlobalHelperMgr ;
+using static System.Math ;
 
 namespace RALDATIA.Library.Vector
 {
    public class CMatrix3D : CMatrix
    {
+      // size, and the row / column index of each axis
+      private const int nRow = 3, nCol = 3 ;
+      private const int X = 0, Y = 1, Z = 2 ;
+
       public CMatrix3D(double[,] aArgs) : base(nRow, nCol, aArgs) {}
       public CMatrix3D() : base(nRow, nCol) {}
       /// <summary>
@@ -51,17 +49,26 @@ namespace RALDATIA.Library.Vector
          double[,] XArgs;
 
          XArgs = new double[nRow, nCol];
-         XArgs[X, X] = aVect1.XX;
-         XArgs[Y, X] = aVect2.XX;
-         XArgs[Z, X] = aVect3.XX;
-         XArgs[X, Y] = aVect1.YY;
-         XArgs[Y, Y] = aVect2.YY;
-         XArgs[Z, Y] = aVect3.YY;
-         XArgs[X, Z] = aVect1.ZZ;
-         XArgs[Y, Z] = aVect2.ZZ;
-         XArgs[Z, Z] = aVect3.ZZ;
+         XArgs[X, X] = aVect1.x;
+         XArgs[Y, X] = aVect2.x;
+         XArgs[Z, X] = aVect3.x;
+         XArgs[X, Y] = aVect1.y;
+         XArgs[Y, Y] = aVect2.y;
+         XArgs[Z, Y] = aVect3.y;
+         XArgs[X, Z] = aVect1.z;
+         XArgs[Y, Z] = aVect2.z;
+         XArgs[Z, Z] = aVect3.z;
 
          return new CMatrix3D(XArgs);
+      }
+      /// <summary>
+      /// The identity matrix.
+      /// </summary>
+      public static CMatrix3D GetUnity()
+      {
+         CMatrix3D XRtn = new CMatrix3D() ;
+         XRtn.XX = XRtn.YY = XRtn.ZZ = 1 ;
+         return XRtn ;
       }
       public static CMatrix3D RotX(double aRot)
       {
@@ -127,18 +134,18 @@ namespace RALDATIA.Library.Vector
 
          C = Cos(aRot);
          S = Sin(aRot);
-         XAxis = aAxis.ToNorm();
+         XAxis = aAxis.Normalised();
 
          XArgs = new double[nRow, nCol];
-         XArgs[X, X] = C + XAxis.XX * XAxis.XX * (1 - C);
-         XArgs[X, Y] = XAxis.XX * XAxis.YY * (1 - C) - XAxis.ZZ * S;
-         XArgs[X, Z] = XAxis.XX * XAxis.ZZ * (1 - C) + XAxis.YY * S;
-         XArgs[Y, X] = XAxis.XX * XAxis.YY * (1 - C) + XAxis.ZZ * S;
-         XArgs[Y, Y] = C + XAxis.YY * XAxis.YY * (1 - C);
-         XArgs[Y, Z] = XAxis.YY * XAxis.ZZ * (1 - C) - XAxis.XX * S;
-         XArgs[Z, X] = XAxis.XX * XAxis.ZZ * (1 - C) - XAxis.YY * S;
-         XArgs[Z, Y] = XAxis.YY * XAxis.ZZ * (1 - C) + XAxis.XX * S;
-         XArgs[Z, Z] = C + XAxis.ZZ * XAxis.ZZ * (1 - C);
+         XArgs[X, X] = C + XAxis.x * XAxis.x * (1 - C);
+         XArgs[X, Y] = XAxis.x * XAxis.y * (1 - C) - XAxis.z * S;
+         XArgs[X, Z] = XAxis.x * XAxis.z * (1 - C) + XAxis.y * S;
+         XArgs[Y, X] = XAxis.x * XAxis.y * (1 - C) + XAxis.z * S;
+         XArgs[Y, Y] = C + XAxis.y * XAxis.y * (1 - C);
+         XArgs[Y, Z] = XAxis.y * XAxis.z * (1 - C) - XAxis.x * S;
+         XArgs[Z, X] = XAxis.x * XAxis.z * (1 - C) - XAxis.y * S;
+         XArgs[Z, Y] = XAxis.y * XAxis.z * (1 - C) + XAxis.x * S;
+         XArgs[Z, Z] = C + XAxis.z * XAxis.z * (1 - C);
 
          return new CMatrix3D(XArgs);
       }

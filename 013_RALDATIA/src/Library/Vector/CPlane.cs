@@ -64,7 +64,7 @@ namespace RALDATIA.Library.Vector
                 // The normalised vector is computed once and reused until Dir_Normal is set again.
                 if (_normal == null)
                 {
-                    _normal = CVector3D.Normalize(_direction_Normal);
+                    _normal = _direction_Normal.Normalised();
                 }
                 return _normal;
             }
@@ -79,10 +79,10 @@ namespace RALDATIA.Library.Vector
         public static CPlane Transform_Plane_into_ParentLoc(CPlane aPlane_in_ChildLoc, CLocation aChildLoc_in_Parent)
 
         {
-            CMatrix3D loc = new CMatrix3D(aChildLoc_in_Parent.Dir_i, aChildLoc_in_Parent.Dir_j, aChildLoc_in_Parent.Dir_k);
+            CMatrix3D loc = CMatrix3D.FromVectors(aChildLoc_in_Parent.NormalizedDirX, aChildLoc_in_Parent.OrthogonalY, aChildLoc_in_Parent.OrthogonalZ);
             // The child position is multiplied as a row vector against the child axes, then
             // shifted by the child origin into parent coordinates.
-            CVector3D a_Pos_in_ParentLoc = aChildLoc_in_Parent.Dir_Origin + (aPlane_in_ChildLoc.Pos * loc);
+            CVector3D a_Pos_in_ParentLoc = aChildLoc_in_Parent.Pos + (aPlane_in_ChildLoc.Pos * loc);
             // The normal is only rotated, never shifted, because it is a direction.
             CVector3D a_Dir_in_ParentLoc = aPlane_in_ChildLoc.Dir_Normal * loc;
 
@@ -99,9 +99,9 @@ namespace RALDATIA.Library.Vector
         public static CPlane Transform_Plane_into_ChildLoc(CPlane aPlane_in_ParentLoc, CLocation aChildLoc_in_Parent)
         {
             // Subtracting the origin undoes the shift applied in Transform_Plane_into_ParentLoc.
-            CVector3D a_Pos_in_ChildLoc = aPlane_in_ParentLoc.Pos - aChildLoc_in_Parent.Dir_Origin;
+            CVector3D a_Pos_in_ChildLoc = aPlane_in_ParentLoc.Pos - aChildLoc_in_Parent.Pos;
             // Dotting with each child axis undoes the rotation, which assumes orthonormal axes.
-            CVector3D a_Dir_in_ChildLoc = aPlane_in_ParentLoc.Dir_Normal.DotProduct(aChildLoc_in_Parent.Dir_i, aChildLoc_in_Parent.Dir_j, aChildLoc_in_Parent.Dir_k);
+            CVector3D a_Dir_in_ChildLoc = new CVector3D(aPlane_in_ParentLoc.Dir_Normal, aChildLoc_in_Parent.NormalizedDirX, aChildLoc_in_Parent.OrthogonalY, aChildLoc_in_Parent.OrthogonalZ);
 
             return new CPlane(a_Pos_in_ChildLoc, a_Dir_in_ChildLoc);
         }
