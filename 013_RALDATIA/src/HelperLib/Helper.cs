@@ -178,7 +178,7 @@ namespace RALDATIA.HelperLib
                 return false;
             }
             double ratio = 1;
-            for (int i = 0; i < 3; i+=2)
+            for (int i = 0; i < 3; i++)
             {
                 if (Math.Abs(dG[i]) > 0)
                 {
@@ -186,7 +186,7 @@ namespace RALDATIA.HelperLib
                 }
             }
             CVector3D diff = new CVector3D(0, 0, 0);
-            for (int i = 0; i < 3; i+=2)
+            for (int i = 0; i < 3; i++)
             {
                 diff[i] = H[i] - G[i] - ratio * dG[i];
             }
@@ -204,15 +204,15 @@ namespace RALDATIA.HelperLib
         public static bool AreLinesCollinear(CVector3D G, CVector3D dG, CVector3D H, CVector3D dH)
         {
             double ratio = 1000;
-            for (int i = 0; i < 3; i+=2)
+            for (int i = 0; i < 3; i++)
             {
-                if (Math.Abs(dG[i]) < 1)
+                if (Math.Abs(dG[i]) > 0)
                 {
                     ratio = (dH[i]) / dG[i];
                 }
             }
             CVector3D diff = new CVector3D(0, 0, 0);
-            for (int i = 0; i < 3; i+=2)
+            for (int i = 0; i < 3; i++)
             {
                 diff[i] = dH[i] - ratio * dG[i];
             }

@@ -157,8 +157,8 @@ namespace RALDATIA.Library.Vector
             // The offset and both direction vectors are re-expressed with this location's three
             // axes. The result is a location in this location's local frame.
             var localPos = new CVector3D(aLocation.Pos.Subtract(this.Pos), this.NormalizedDirX, this.OrthogonalY, this.OrthogonalZ);
-            var localDir_x = new CVector3D(this.dir_X, this.NormalizedDirX, this.OrthogonalY, this.OrthogonalZ);
-            var localApprox_dir = new CVector3D(this.approx_dir_Y, this.NormalizedDirX, this.OrthogonalY, this.OrthogonalZ);
+            var localDir_x = new CVector3D(aLocation.Dir_X, this.NormalizedDirX, this.OrthogonalY, this.OrthogonalZ);
+            var localApprox_dir = new CVector3D(aLocation.Approx_Dir_Y, this.NormalizedDirX, this.OrthogonalY, this.OrthogonalZ);
             return new CLocation(localPos, localDir_x, localApprox_dir);
         }
         /// <summary>

@@ -99,8 +99,8 @@ namespace RALDATIA.Library.Vector
         public static CPlane Transform_Plane_into_ChildLoc(CPlane aPlane_in_ParentLoc, CLocation aChildLoc_in_Parent)
         {
             // Subtracting the origin undoes the shift applied in Transform_Plane_into_ParentLoc.
-            CVector3D a_Pos_in_ChildLoc = aPlane_in_ParentLoc.Pos - aChildLoc_in_Parent.Pos;
             // Dotting with each child axis undoes the rotation, which assumes orthonormal axes.
+            CVector3D a_Pos_in_ChildLoc = new CVector3D(aPlane_in_ParentLoc.Pos - aChildLoc_in_Parent.Pos, aChildLoc_in_Parent.NormalizedDirX, aChildLoc_in_Parent.OrthogonalY, aChildLoc_in_Parent.OrthogonalZ);
             CVector3D a_Dir_in_ChildLoc = new CVector3D(aPlane_in_ParentLoc.Dir_Normal, aChildLoc_in_Parent.NormalizedDirX, aChildLoc_in_Parent.OrthogonalY, aChildLoc_in_Parent.OrthogonalZ);
 
             return new CPlane(a_Pos_in_ChildLoc, a_Dir_in_ChildLoc);
