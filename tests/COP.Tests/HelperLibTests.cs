@@ -1,5 +1,6 @@
 using System;
 using RALDATIA.HelperLib;
+using RALDATIA.Library.Helper;
 using RALDATIA.Library.Vector;
 using Xunit;
 
@@ -78,6 +79,12 @@ namespace COP.Tests
             var collinear = Assert.Throws<ArgumentException>(() => Helper.SkewLinesIntersection(o, x, CVector3D.aYVec(), new CVector3D(-2, 0, 0), out r, out s));
             Assert.Contains(Exceptions.collinear, collinear.Message);
             Assert.Throws<ArgumentException>(() => Helper.LineSegmentIntersection(o, x, new CVector3D(0, 1, 1), new CVector3D(0, 2, 1)));
+        }
+
+        [Fact]
+        public void CombineArrayAppendsOnlyTheNewItems()
+        {
+            Assert.Equal(new[] { 1, 2, 3 }, CNetHelper.CombineArray(new[] { 1, 2 }, new[] { 2, 3 }));
         }
     }
 }

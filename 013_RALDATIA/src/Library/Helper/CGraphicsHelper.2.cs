@@ -27,8 +27,8 @@ namespace RALDATIA.Library.Helper
         /// </summary>
         public enum FormattedTextOption : uint
         {
-            NewLine = 0x18,
-            NewStringAttribute = 0x03,
+            NewLine = 0x1E,
+            NewStringAttribute = 0x1F,
             Reset = 0x0F,
             Bold = 0x02,
             ColorReversed = 0x16,
@@ -38,12 +38,12 @@ namespace RALDATIA.Library.Helper
             BigOverhangLowReset = 0x11,
             Italic = 0x1A,
             ItalicReset = 0x1C,
-            ColorRed = 0x04,
-            ColorRedReset = 0x05,
-            ColorGreen = 0x06,
-            ColorGreenReset = 0x07,
-            ColorBlue = 0x08,
-            ColorBlueReset = 0x0E,
+            ColorRed = 0x03,
+            ColorRedReset = 0x18,
+            ColorGreen = 0x04,
+            ColorGreenReset = 0x05,
+            ColorBlue = 0x06,
+            ColorBlueReset = 0x07,
         }
     }
 
