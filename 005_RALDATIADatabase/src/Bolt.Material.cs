@@ -26,6 +26,10 @@ namespace RALDATIA.Database
         /// <summary>10.9 per ISO4016</summary>
         [Description("10.9")]
         Grade10Point9 = 4,
+
+        /// <summary>6.8 per ISO4016</summary>
+        [Description("6.8")]
+        Grade6Point8 = 5,
     }
 
 }

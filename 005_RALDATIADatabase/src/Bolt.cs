@@ -1,5 +1,4 @@
 using RALDATIA.Helper;
-using RALDATIA.Modell;
 using System;
 
 namespace RALDATIA.Database
@@ -45,25 +44,25 @@ namespace RALDATIA.Database
             switch (Material)
             {
                 // Grade strengths are entered in MPa and converted to Pa below.
-                case EBoltMaterial.St4_6:
+                case EBoltMaterial.Grade4Point6:
                     YieldStrength = 240;
                     UltimateStrength = 400;
-                    MaterialID = EBoltMaterial.St4_6.ToString();
+                    MaterialID = EBoltMaterial.Grade4Point6.ToString();
                     break;
-                case EBoltMaterial.St5_6:
+                case EBoltMaterial.Grade5Point6:
                     YieldStrength = 300;
                     UltimateStrength = 500;
-                    MaterialID = EBoltMaterial.St5_6.ToString();
+                    MaterialID = EBoltMaterial.Grade5Point6.ToString();
                     break;
-                case EBoltMaterial.St6_8:
+                case EBoltMaterial.Grade6Point8:
                     YieldStrength = 480;
                     UltimateStrength = 600;
-                    MaterialID = EBoltMaterial.St6_8.ToString();
+                    MaterialID = EBoltMaterial.Grade6Point8.ToString();
                     break;
-                case EBoltMaterial.St8_8:
+                case EBoltMaterial.Grade8Point8:
                     YieldStrength = 640;
                     UltimateStrength = 800;
-                    MaterialID = EBoltMaterial.St8_8.ToString();
+                    MaterialID = EBoltMaterial.Grade8Point8.ToString();
                     break;
                 // An unmatched grade leaves both strengths at 0 and MaterialID null.
                 default:
@@ -74,7 +73,7 @@ namespace RALDATIA.Database
             UltimateStrength = UltimateStrength * 1e6;
             // Must come after NominalDiameter is set, because the stress area is looked up from
             // it.
-            StressArea = MatData.MatBolt(NominalDiameter);
+            StressArea = DBHelper.Get_As_Bolt(NominalDiameter);
 
             switch (d_Enum)
             {
@@ -249,14 +248,14 @@ namespace RALDATIA.Database
         static EBoltMaterial ConvertMatToEnum(string in_Value)
         {
             in_Value = in_Value.Replace('*', '.');
-            if (in_Value == EBoltMaterial.St4_6.ToString())
-                return EBoltMaterial.St4_6;
-            else if (in_Value == EBoltMaterial.St5_6.ToString())
-                return EBoltMaterial.St5_6;
-            else if (in_Value == EBoltMaterial.St6_8.ToString())
-                return EBoltMaterial.St6_8;
-            else if (in_Value == EBoltMaterial.St8_8.ToString())
-                return EBoltMaterial.St8_8;
+            if (in_Value == EBoltMaterial.Grade4Point6.ToString())
+                return EBoltMaterial.Grade4Point6;
+            else if (in_Value == EBoltMaterial.Grade5Point6.ToString())
+                return EBoltMaterial.Grade5Point6;
+            else if (in_Value == EBoltMaterial.Grade6Point8.ToString())
+                return EBoltMaterial.Grade6Point8;
+            else if (in_Value == EBoltMaterial.Grade8Point8.ToString())
+                return EBoltMaterial.Grade8Point8;
             else
                 throw new ArgumentException(nameof(in_Value));
         }

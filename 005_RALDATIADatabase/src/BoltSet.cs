@@ -19,7 +19,10 @@ namespace RALDATIA.Database
         public enum EBoltType
         {
             RawBolt,
-            FitBolt
+            FitBolt,
+            Shear,
+            Tension,
+            AntiSlip
         }
 
         #region Constructors
@@ -187,18 +190,18 @@ namespace RALDATIA.Database
                 // Thickness is rounded after conversion to metres, so a value just above 40 mm
                 // that rounds to 0.04 still uses the lower-thickness strength. Up to 0.04 m uses
                 // fys, up to 0.1 m uses fys_2, and anything thicker throws.
-                if( M.Round( Section.tf.MMToM() ) <= 0.04 )
+                if( Math.Round( Section.FlangeThickness.MMToM() ) <= 0.04 )
                 {
-                    return M.Round( Steel.fys.MPAToPa() );
+                    return Math.Round( Steel.fy_40.MPAToPa() );
                 }
-                else if( M.Round( Section.tf.MMToM() ) <= 0.1 )
+                else if( Math.Round( Section.FlangeThickness.MMToM() ) <= 0.1 )
                 {
-                    return M.Round( Steel.fys_2.MPAToPa() );
+                    return Math.Round( Steel.fy_80.MPAToPa() );
                 }
                 else
                 {
                     // The exception message includes the unrounded thickness in metres.
-                    throw new LogicErrorException( Lang.Translate( 328 ) + Section.tf.MMToM() );
+                    throw new LogicErrorException( Lang.Translate( 328 ) + Section.FlangeThickness.MMToM() );
                 }
             }
         }
@@ -207,17 +210,17 @@ namespace RALDATIA.Database
             get
             {
                 // The web uses the same thickness bands as the flange, but is keyed on tw.
-                if( M.Round( Section.tw.MMToM() ) <= 0.04 )
+                if( Math.Round( Section.WebThickness.MMToM() ) <= 0.04 )
                 {
-                    return M.Round( Steel.fys.MPAToPa() );
+                    return Math.Round( Steel.fy_40.MPAToPa() );
                 }
-                else if( M.Round( Section.tw.MMToM() ) <= 0.1 )
+                else if( Math.Round( Section.WebThickness.MMToM() ) <= 0.1 )
                 {
-                    return M.Round( Steel.fys_2.MPAToPa() );
+                    return Math.Round( Steel.fy_80.MPAToPa() );
                 }
                 else
                 {
-                    throw new LogicErrorException( Lang.Translate( 383 ) + Section.tw.MMToM() );
+                    throw new LogicErrorException( Lang.Translate( 383 ) + Section.WebThickness.MMToM() );
                 }
             }
         }
@@ -228,17 +231,17 @@ namespace RALDATIA.Database
             {
                 // Ultimate strength follows the same 0.04 m and 0.1 m bands, switching from fu to
                 // fu_2.
-                if( M.Round( Section.tf.MMToM() ) <= 0.04 )
+                if( Math.Round( Section.FlangeThickness.MMToM() ) <= 0.04 )
                 {
-                    return M.Round( Steel.fu.MPAToPa() );
+                    return Math.Round( Steel.fu_40.MPAToPa() );
                 }
-                else if( M.Round( Section.tf.MMToM() ) <= 0.1 )
+                else if( Math.Round( Section.FlangeThickness.MMToM() ) <= 0.1 )
                 {
-                    return M.Round( Steel.fu_2.MPAToPa() );
+                    return Math.Round( Steel.fu_80.MPAToPa() );
                 }
                 else
                 {
-                    throw new LogicErrorException( Lang.Translate( 438 ) + Section.tf.MMToM() );
+                    throw new LogicErrorException( Lang.Translate( 438 ) + Section.FlangeThickness.MMToM() );
                 }
             }
         }
@@ -246,17 +249,17 @@ namespace RALDATIA.Database
         {
             get
             {
-                if( M.Round( Section.tw.MMToM() ) <= 0.04 )
+                if( Math.Round( Section.WebThickness.MMToM() ) <= 0.04 )
                 {
-                    return M.Round( Steel.fu.MPAToPa() );
+                    return Math.Round( Steel.fu_40.MPAToPa() );
                 }
-                else if( M.Round( Section.tw.MMToM() ) <= 0.1 )
+                else if( Math.Round( Section.WebThickness.MMToM() ) <= 0.1 )
                 {
-                    return M.Round( Steel.fu_2.MPAToPa() );
+                    return Math.Round( Steel.fu_80.MPAToPa() );
                 }
                 else
                 {
-                    throw new LogicErrorException( Lang.Translate( 493 ) + Section.tw.MMToM() );
+                    throw new LogicErrorException( Lang.Translate( 493 ) + Section.WebThickness.MMToM() );
                 }
             }
         }
@@ -265,10 +268,10 @@ namespace RALDATIA.Database
         /// The section moment is converted by MENToMNm and multiplied by gamma_M0. The same pattern
         /// applies to all four resistances.
         /// </summary>
-        public double M_el_y_Rd => Section.M_y_el.MENToMNm() * Steel.gamma_M0;
-        public double M_el_z_Rd => Section.M_z_el.MENToMNm() * Steel.gamma_M0;
-        public double M_pl_y_Rd => Section.M_y_pl.MENToMNm() * Steel.gamma_M0;
-        public double M_pl_z_Rd => Section.M_z_pl.MENToMNm() * Steel.gamma_M0;
+        public double M_el_y_Rd => Section.ElasticSectionModulusY.MENToMNm() * Steel.gamma_M0;
+        public double M_el_z_Rd => Section.ElasticSectionModulusZ.MENToMNm() * Steel.gamma_M0;
+        public double M_pl_y_Rd => Section.PlasticSectionModulusY.MENToMNm() * Steel.gamma_M0;
+        public double M_pl_z_Rd => Section.PlasticSectionModulusZ.MENToMNm() * Steel.gamma_M0;
 
         #endregion Properties
     }

@@ -263,11 +263,11 @@ namespace RALDATIA.Database
             // Deserialization does not run the constructor, so the limits on the containers are
             // set again here. They are read from resource entries that differ from the ones the
             // constructor uses.
-            DepthContainer.SetMinimum(NumericResource.ReadDouble(1180));
-            DepthContainer.SetMaximum(NumericResource.ReadDouble(1188));
+            DepthContainer.MinValue = NumericResource.ReadDouble(1180);
+            DepthContainer.MaxValue = NumericResource.ReadDouble(1188);
 
-            ThicknessContainer.SetMinimum(NumericResource.ReadDouble(1196));
-            ThicknessContainer.SetMaximum(NumericResource.ReadDouble(1204));
+            ThicknessContainer.MinValue = NumericResource.ReadDouble(1196);
+            ThicknessContainer.MaxValue = NumericResource.ReadDouble(1204);
         }
 
         /// <summary>

@@ -101,6 +101,20 @@ namespace RALDATIA.Database
         public abstract double PlasticSectionModulusZ { get; }
 
         /// <summary>
+        /// Flange and web thickness and root radius; a section without flanges and web has its one
+        /// thickness in both and no radius.
+        /// </summary>
+        public virtual double tFlange { get { return max_t; } }
+        public virtual double tWeb { get { return max_t; } }
+        public virtual double r { get { return 0; } }
+
+        /// <summary>
+        /// Mass per unit length: the area times the density of steel, 7850 kg/m³, so an area in m²
+        /// gives kg/m.
+        /// </summary>
+        public double Mass { get { return Area * 7850.0; } }
+
+        /// <summary>
         /// Only circular and rectangular hollow shapes count as hollow.
         /// </summary>
         public bool IsHollow
@@ -170,7 +184,7 @@ namespace RALDATIA.Database
         {
             // Members absent from older serialized data come back null because DataContract skips
             // the constructor, so defaults are restored here before use.
-            if (FinishingType == null) FinishingType = new EnumContainer<EFinishingType>(EFinishingType.Hot);
+            if (FinishingType == null) FinishingType = new EnumContainer<EFinishingType>(EFinishingType.HotFinished);
             if (AvailMaterials == null) AvailMaterials = new StringContainer("");
         }
 

@@ -16,7 +16,7 @@ namespace RALDATIA.Database
         /// </summary>
         public static List<Profile> GetElementProfiles(IEnumerable<Profile> profiles, ESectionType sectionType, string series)
         {
-            return profiles.Where(c => c.Section.GetSectionType() == sectionType && c.Section.Name.StartsWith(series)).ToList();
+            return profiles.Where(c => c.Section.SectionType == sectionType && c.Section.Name.Value.StartsWith(series)).ToList();
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace RALDATIA.Database
         /// </summary>
         public static List<Profile> GetElementProfiles(IEnumerable<Profile> profiles, ESectionType sectionType, string series, Dictionary<string, double> steelGradeCostDict, bool isWeightSorted)
         {
-            var elemProfiles = profiles.Where(c => c.Section.GetSectionType() == sectionType && c.Section.Name.StartsWith(series));
+            var elemProfiles = profiles.Where(c => c.Section.SectionType == sectionType && c.Section.Name.Value.StartsWith(series));
             return isWeightSorted ? OrderByWeight(elemProfiles).ToList() : OrderByCost(elemProfiles, steelGradeCostDict).ToList();
         }
 
@@ -230,13 +230,22 @@ namespace RALDATIA.Database
             };
         }
         
+        /// <summary>
+        /// Builds a catalogue id from its parts, separated by spaces like the bolt names, e.g.
+        /// "Rod M20 Material Grade8Point8".
+        /// </summary>
+        internal static string GetID(params string[] parts)
+        {
+            return string.Join(" ", parts);
+        }
+
         internal static List<Plate> GetSortedPlates(IEnumerable<Plate> plates)
         {
             // The comparison yields 0 for plates at or above the stored thickness limit and 1
             // below it, and only plates whose result equals the stored selector are kept; the
             // selector thus chooses which side of the limit survives.
-            return plates.Where(c => (c.Thickness.DoubleValue >= Lookups.NumericResource.ReadDouble(5328) ? 0 : 1) == Lookups.NumericResource.ReadInt32(5336))
-                .OrderBy(c => c.Thickness).ThenBy(c => c.SteelGrade).ThenBy(c => c.SubGrade).ToList();
+            return plates.Where(c => (c.Section.Thickness.Value >= Lookups.NumericResource.ReadDouble(5328) ? 0 : 1) == Lookups.NumericResource.ReadInt32(5336))
+                .OrderBy(c => c.Section.Thickness.Value).ThenBy(c => c.SteelGrade).ThenBy(c => c.SubGrade).ToList();
         }
 
         /// <summary>

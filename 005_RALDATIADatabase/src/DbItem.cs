@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.Serialization;
 using RALDATIA.ModelBase;
 
@@ -23,7 +24,7 @@ namespace RALDATIA.Database
     /// The id is used as both the name and the display name, and the source is Undef.
     /// </summary>
     public DbItem(string id)
-      : this(id, id, EDatabaseSource.Undef)
+      : this(id, id, EDatabaseSource.Void)
     {
     }
 
@@ -55,26 +56,26 @@ namespace RALDATIA.Database
 
     public override string ToString()
     {
-      return Name.String;
+      return Name.Value;
     }
 
     public virtual T Clone<T>()
     {
       // Cloning goes through a DataContract round trip, so only members marked DataMember are
       // copied and a derived type needs a KnownType entry.
-      using (var memStream = SerializationHelper.Serialize(this))
+      using (var memStream = new MemoryStream(SerializationHelper.Serialize(this)))
         return SerializationHelper.Deserialize<T>(memStream);
     }
 
     public virtual DbItem Clone()
     {
-      using (var memStream = SerializationHelper.Serialize(this))
+      using (var memStream = new MemoryStream(SerializationHelper.Serialize(this)))
         return SerializationHelper.Deserialize<DbItem>(memStream);
     }
 
     public virtual T Clone<T>(string name, string displayName, EDatabaseSource dbSource)
     {
-      using (var memStream = SerializationHelper.Serialize(this))
+      using (var memStream = new MemoryStream(SerializationHelper.Serialize(this)))
       {
         // The serialized copy has its own containers, so setting their values below leaves this
         // instance unchanged.
@@ -82,8 +83,8 @@ namespace RALDATIA.Database
         // If T is not a DbItem type, dbItem is null and the next line throws
         // NullReferenceException.
         var dbItem = cloned as DbItem;
-        dbItem.Name.String    = name;
-        dbItem.DisplayName.String = displayName;
+        dbItem.Name.Value    = name;
+        dbItem.DisplayName.Value = displayName;
         dbItem.DbSource.Value = dbSource;
         return cloned;
       }
@@ -96,8 +97,8 @@ namespace RALDATIA.Database
 
       var dbItem = obj as DbItem;
       if (dbItem != null)
-        if (Name.String.Equals(dbItem.Name.String))
-          if (DisplayName.String.Equals(dbItem.DisplayName.String))
+        if (Name.Value.Equals(dbItem.Name.Value))
+          if (DisplayName.Value.Equals(dbItem.DisplayName.Value))
             if (DbSource.Value == dbItem.DbSource.Value)
               return true;
             else
@@ -125,8 +126,8 @@ namespace RALDATIA.Database
 
       var dbItem = another as DbItem;
       if (dbItem != null)
-        if (exclude.Contains(nameof(Name)) || Name.String.Equals(dbItem.Name.String))
-          if (exclude.Contains(nameof(DisplayName)) || DisplayName.String.Equals(dbItem.DisplayName.String))
+        if (exclude.Contains(nameof(Name)) || Name.Value.Equals(dbItem.Name.Value))
+          if (exclude.Contains(nameof(DisplayName)) || DisplayName.Value.Equals(dbItem.DisplayName.Value))
             if (exclude.Contains(nameof(DbSource)) || DbSource.Value == dbItem.DbSource.Value)
               return true;
             else

@@ -14,5 +14,17 @@ namespace RALDATIA.Database
 
         /// <summary>User defined section which belongs to a project</summary>
         Project,
+
+        /// <summary>Database of the CoP program</summary>
+        CoP,
+
+        /// <summary>Copy of a database entry</summary>
+        Copy,
+
+        /// <summary>Database in the user's documents</summary>
+        Documents,
+
+        /// <summary>Item built in the program from other database items</summary>
+        SPECIAL_INPUT,
     }
 }

@@ -2,6 +2,7 @@ using RALDATIA.ModelBase;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using RALDATIA.Helper;
 
 namespace RALDATIA.Database {
     [DataContractAttribute]
@@ -64,18 +65,21 @@ namespace RALDATIA.Database {
         public override double Height => Height2.Value / 1000.0;
         public override double Width => FlangeWidth.Value / 1000.0;
         public override double max_t => Math.Max(FlangeThickness.Value / 1000.0, WebThickness.Value / 1000.0);
+        public override double tFlange => FlangeThickness.Value / 1000.0;
+        public override double tWeb => WebThickness.Value / 1000.0;
+        public override double r => RootRadius.Value / 1000.0;
         /// <summary>
-        /// CanBeFormed sections use the toe radius instead of the root radius; both are converted
+        /// Welded sections use the toe radius instead of the root radius; both are converted
         /// from millimetres to metres.
         /// </summary>
-        public double EffectiveRadius => FinishingType == EFinishingType.CanBeFormed ? ToeRadius.Value / 1000.0 : RootRadius.Value / 1000.0;
+        public double EffectiveRadius => FinishingType == EFinishingType.Welded ? ToeRadius.Value / 1000.0 : RootRadius.Value / 1000.0;
         /// <summary>
-        /// For CanBeFormed sections the toe radius is scaled by sqrt(2), so a 10 mm toe radius
+        /// For Welded sections the toe radius is scaled by sqrt(2), so a 10 mm toe radius
         /// gives about 0.01414 m, while other finishing types return the root radius unchanged.
         /// </summary>
-        public double EffectiveRadiusAlt => FinishingType == EFinishingType.CanBeFormed ? Math.Sqrt(2.0) * ToeRadius.Value / 1000.0 : RootRadius.Value / 1000.0;
+        public double EffectiveRadiusAlt => FinishingType == EFinishingType.Welded ? Math.Sqrt(2.0) * ToeRadius.Value / 1000.0 : RootRadius.Value / 1000.0;
 
-        public override ESectionType SectionType => ESectionType.IHSection;
+        public override ESectionType SectionType => ESectionType.IH;
         /// <summary>
         /// Two flanges plus the clear web between them plus four fillet corners, all in metres; for
         /// example H=200, B=100, t_f=10, t_w=6, r=0 mm gives 0.002 + 0.00108 = 0.00308 m².
@@ -157,9 +161,9 @@ namespace RALDATIA.Database {
             // Height and Width are compared in metres and the thicknesses and radii in
             // millimetres, all against the same tolerance, so the effective precision differs
             // between the two groups.
-            if(SectionType == sec.SectionType && UIHelper.IsEqual(Height, sec.Height, UIHelper.DoublePrecision) && UIHelper.IsEqual(Width, sec.Width, UIHelper.DoublePrecision)
-                && UIHelper.IsEqual(FlangeThickness.Value, sec.FlangeThickness.Value, UIHelper.DoublePrecision) && UIHelper.IsEqual(WebThickness.Value, sec.WebThickness.Value, UIHelper.DoublePrecision)
-                && UIHelper.IsEqual(RootRadius.Value, sec.RootRadius.Value, UIHelper.DoublePrecision) && UIHelper.IsEqual(ToeRadius.Value, sec.ToeRadius.Value, UIHelper.DoublePrecision)) return true;
+            if(SectionType == sec.SectionType && MathHelper.IsEqual(Height, sec.Height, MathHelper.CaNull) && MathHelper.IsEqual(Width, sec.Width, MathHelper.CaNull)
+                && MathHelper.IsEqual(FlangeThickness.Value, sec.FlangeThickness.Value, MathHelper.CaNull) && MathHelper.IsEqual(WebThickness.Value, sec.WebThickness.Value, MathHelper.CaNull)
+                && MathHelper.IsEqual(RootRadius.Value, sec.RootRadius.Value, MathHelper.CaNull) && MathHelper.IsEqual(ToeRadius.Value, sec.ToeRadius.Value, MathHelper.CaNull)) return true;
             return false;
         }
 
@@ -168,16 +172,16 @@ namespace RALDATIA.Database {
             IHSection sec = another as IHSection;
             if (sec == null) return false;
             // Which dimensions are compared depends on the other section's FinishingType:
-            // hot-finished compares RootRadius and ignores ToeRadius, CanBeFormed compares
+            // hot-finished compares RootRadius and ignores ToeRadius, Welded compares
             // ToeRadius and ignores RootRadius, and any other finishing type never matches.
             if (sec.FinishingType == EFinishingType.HotFinished) {
-                if (UIHelper.IsEqual(Height, sec.Height, UIHelper.DoublePrecision) && UIHelper.IsEqual(Width, sec.Width, UIHelper.DoublePrecision)
-                    && UIHelper.IsEqual(FlangeThickness.Value / 1000.0, sec.FlangeThickness.Value / 1000.0, UIHelper.DoublePrecision) && UIHelper.IsEqual(WebThickness.Value / 1000.0, sec.WebThickness.Value / 1000.0, UIHelper.DoublePrecision)
-                    && UIHelper.IsEqual(RootRadius.Value / 1000.0, sec.RootRadius.Value / 1000.0, UIHelper.DoublePrecision)) return true;
-            } else if (sec.FinishingType == EFinishingType.CanBeFormed) {
-                if (UIHelper.IsEqual(Height, sec.Height, UIHelper.DoublePrecision) && UIHelper.IsEqual(Width, sec.Width, UIHelper.DoublePrecision)
-                    && UIHelper.IsEqual(FlangeThickness.Value / 1000.0, sec.FlangeThickness.Value / 1000.0, UIHelper.DoublePrecision) && UIHelper.IsEqual(WebThickness.Value / 1000.0, sec.WebThickness.Value / 1000.0, UIHelper.DoublePrecision)
-                    && UIHelper.IsEqual(ToeRadius.Value / 1000.0, sec.ToeRadius.Value / 1000.0, UIHelper.DoublePrecision)) return true;
+                if (MathHelper.IsEqual(Height, sec.Height, MathHelper.CaNull) && MathHelper.IsEqual(Width, sec.Width, MathHelper.CaNull)
+                    && MathHelper.IsEqual(FlangeThickness.Value / 1000.0, sec.FlangeThickness.Value / 1000.0, MathHelper.CaNull) && MathHelper.IsEqual(WebThickness.Value / 1000.0, sec.WebThickness.Value / 1000.0, MathHelper.CaNull)
+                    && MathHelper.IsEqual(RootRadius.Value / 1000.0, sec.RootRadius.Value / 1000.0, MathHelper.CaNull)) return true;
+            } else if (sec.FinishingType == EFinishingType.Welded) {
+                if (MathHelper.IsEqual(Height, sec.Height, MathHelper.CaNull) && MathHelper.IsEqual(Width, sec.Width, MathHelper.CaNull)
+                    && MathHelper.IsEqual(FlangeThickness.Value / 1000.0, sec.FlangeThickness.Value / 1000.0, MathHelper.CaNull) && MathHelper.IsEqual(WebThickness.Value / 1000.0, sec.WebThickness.Value / 1000.0, MathHelper.CaNull)
+                    && MathHelper.IsEqual(ToeRadius.Value / 1000.0, sec.ToeRadius.Value / 1000.0, MathHelper.CaNull)) return true;
             }
             return false;
         }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
+using RALDATIA.Constant;
 using RALDATIA.Helper;
 using RALDATIA.ModelBase;
 using Support;
@@ -89,7 +90,7 @@ namespace RALDATIA.Database
 
         public override ESectionType SectionType
         {
-            get { return ESectionType.HotRolled; }
+            get { return ESectionType.Angle; }
         }
 
         /// <summary>
@@ -325,13 +326,26 @@ namespace RALDATIA.Database
         /// </summary>
         public double W_u
         {
-            // This divides the torsion constant by t_max, which comes from the base class.
-            get { return this.TorsionalInertia / t_max; }
+            // This divides the torsion constant by max_t, which comes from the base class.
+            get { return this.TorsionalInertia / max_t; }
         }
 
         public double W_v
         {
             get { return this.I_omega / s_max; }
+        }
+
+        /// <summary>
+        /// Wölbwerte des L-Querschnitts: not provided for this section, like the section moduli above.
+        /// </summary>
+        public double I_omega
+        {
+            get { throw new NotImpException(); }
+        }
+
+        public double s_max
+        {
+            get { throw new NotImpException(); }
         }
 
 
@@ -362,8 +376,8 @@ namespace RALDATIA.Database
                 double deltaz = zCoordinates[index] - e_y;
                 // beta_u is read as degrees and converted to radians before the trigonometric
                 // calls.
-                distancesV[index] = Math.Abs(Math.Cos(MathHelper.Deg2Rad(beta_u)) * deltay + Math.Sin(MathHelper.Deg2Rad(beta_u)) * deltaz);
-                distancesU[index] = Math.Abs(-Math.Sin(MathHelper.Deg2Rad(beta_u)) * deltay + Math.Cos(MathHelper.Deg2Rad(beta_u)) * deltaz);
+                distancesV[index] = Math.Abs(Math.Cos(MathHelper.ToRad(beta_u)) * deltay + Math.Sin(MathHelper.ToRad(beta_u)) * deltaz);
+                distancesU[index] = Math.Abs(-Math.Sin(MathHelper.ToRad(beta_u)) * deltay + Math.Cos(MathHelper.ToRad(beta_u)) * deltaz);
                 index += NumericResource.ReadInt32(4472);
             }
             this.hvMax = distancesV.Max();

@@ -12,15 +12,15 @@ namespace RALDATIA.Database
 
         public Plate(PlateSection section, SteelGrade steel)
             : base(
-                string.Format("SectionName", section.Id, steel.Id),
-                string.Format("Value", section.Key, steel.Key.ToString().Replace(";", "")),
+                string.Format("{0} {1}", section.Name.Value, steel.Name.Value),
+                string.Format("{0} {1}", section.DisplayName.Value, steel.DisplayName.Value.Replace(";", "")),
                 EDatabaseSource.SPECIAL_INPUT)
         {
             Section = section;
             Steel = steel;
             // The key is split on the control character (char)5; every piece before and after it
             // becomes an entry in values.
-            string[] values = steel.Key.ToString().Split(( (char)5 ).ToString().ToCharArray());
+            string[] values = steel.DisplayName.Value.Split(( (char)5 ).ToString().ToCharArray());
             if (values.Length >= 1)
             {
                 SteelGrade = "SteelGrade: " + values[0];
@@ -43,7 +43,7 @@ namespace RALDATIA.Database
                 {
                     // Any subgrade text other than JR, J0 or J2 (case ignored) maps to NONE
                     // instead of failing.
-                    SubGrade = ESubGrade.NONE;
+                    SubGrade = ESubGrade.ndef;
                 }
 
             }
@@ -55,7 +55,7 @@ namespace RALDATIA.Database
         public PlateSection Section { get { return plateSection; } private set { plateSection = value; } }
 
         public readonly SteelGrade Steel;
-        public string SteelID { get { return Steel == null ? DataContainer<string>.Null : Steel.Id; } }
+        public string SteelID { get { return Steel == null ? DataContainer<string>.Null : Steel.Name.Value; } }
 
         public readonly string SteelGrade;
         public readonly ESubGrade SubGrade;
@@ -75,7 +75,7 @@ namespace RALDATIA.Database
 
                 if (Section.max_t <= 16)
                 {
-                    return Steel.fy_16;
+                    return Steel.fy_40;
 
                 }
                 else if (Section.max_t <= 40)
@@ -117,7 +117,7 @@ namespace RALDATIA.Database
 
         public override string ToString()
         {
-            return string.Format("Plate001{0}", Key, Section.Thickness);
+            return string.Format("Plate001{0}_{1}", DisplayName.Value, Section.Thickness.Value);
         }
     }
 
@@ -132,7 +132,7 @@ namespace RALDATIA.Database
              , EDatabaseSource dbSource )
             : base(name, "", displayName
                 , "PlateSection0", string.Format("PlateName0{0}", t)
-                , EFinishingType.HR, availMaterials, dbSource)
+                , EFinishingType.HotFinished, availMaterials, dbSource)
         {
             Thickness = new DoubleContainer(t, "");
         }
@@ -161,7 +161,7 @@ namespace RALDATIA.Database
 
 
 
-        public override ESectionType SectionType { get { return ESectionType.PLATE; } }
+        public override ESectionType SectionType { get { return ESectionType.Plate; } }
         public override double Height { get { return 1.0; } }
         public override double Width { get { return 1.0; } }
         public override double MomentOfInertiaY { get { return 1.0; } }

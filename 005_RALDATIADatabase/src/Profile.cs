@@ -20,21 +20,21 @@ namespace RALDATIA.Database
         {
             get
             {
-                return (Section == null ? DataContainer<string>.Null : Section.SeriesName) ;
+                return (Section == null ? DataContainer<string>.Null : Section.Series.Value) ;
             }
         }
         public string SectionSize
         {
             get
             {
-                return (Section == null ? DataContainer<string>.Null : Section.SizeName);
+                return (Section == null ? DataContainer<string>.Null : Section.Size.Value);
             }
         }
         public string SteelID
         {
             get
             {
-                return Steel == null ? DataContainer<string>.Null : Steel.Id;
+                return Steel == null ? DataContainer<string>.Null : Steel.Name.Value;
             }
         }
         public string Grade_SubGrade
@@ -47,7 +47,7 @@ namespace RALDATIA.Database
             {
                 if (Section.max_t <= 16)
                 {
-                    return Steel.fy_16;
+                    return Steel.fy_40;
                 }
                 else if (Section.max_t <= 40)
                 {
@@ -75,13 +75,13 @@ namespace RALDATIA.Database
             }
         }
         public Profile(CrossSection section, SteelGrade steel) :
-            base(string.Format("SectionName", section.Id, steel.Id),
-                string.Format("Value", section.Key, steel.Key.ToString().Replace("SteelGradeSeparatingCharacter", "")),
+            base(string.Format("{0} {1}", section.Name.Value, steel.Name.Value),
+                string.Format("{0} {1}", section.DisplayName.Value, steel.DisplayName.Value.Replace(((char)5).ToString(), "")),
                 EDatabaseSource.SPECIAL_INPUT)
         {
             Section = section;
             Steel = steel;
-            string id = steel.Key.ToString();
+            string id = steel.DisplayName.Value;
             // Pieces are split on (char)5; an empty key still yields one empty piece, so indexing
             // the last piece below never fails.
             string[] steelLetters = id.Split(((char)5).ToString().ToCharArray());
@@ -114,7 +114,7 @@ namespace RALDATIA.Database
             // S355 and subgrade J2.
             for (int i = 0; i < (toContinue ? steelLetters.Length - 1 : steelLetters.Length); i++)
             {
-                SteelGrade += (i > 0 ? "SteelGradeSeparatingCharacter" : "") + steelLetters[i];
+                SteelGrade += (i > 0 ? ((char)5).ToString() : "") + steelLetters[i];
             }
 
         }
@@ -122,7 +122,7 @@ namespace RALDATIA.Database
 
         public override string ToString()
         {
-            string toReturn = string.Format("Profile001{0}", Key);
+            string toReturn = string.Format("Profile001{0}", DisplayName.Value);
 
             if (Section != null)
             {
@@ -151,7 +151,7 @@ namespace RALDATIA.Database
                 toReturn += "T";
                 // Steel values are read through fy_helper and fu_helper, not the thickness-banded
                 // fy and fu, so this never throws ModelError.
-                toReturn += string.Format("Steel0{0}_{1}", Steel.fy_helper() * fyFactor, Steel.fu_helper() * fuFactor);
+                toReturn += string.Format("Steel0{0}_{1}", Steel.fy_40 * fyFactor, Steel.fu_40 * fuFactor);
             }
             return toReturn;
         }

@@ -69,7 +69,7 @@ namespace RALDATIA.Database
 					else
 						return 1.0 * ThicknessContainer.Value;
 				}
-				else if (this.FinishingType == EFinishingType.ColdFinished)
+				else if (this.FinishingType == EFinishingType.ColdFormed)
 					return 2.0 * ThicknessContainer.Value;
 				else
 					throw new ArgumentException("Selected finishing type is not valid.");
@@ -89,7 +89,7 @@ namespace RALDATIA.Database
 					else
 						return 2.5 * ThicknessContainer.Value;
 				}
-				else if (this.FinishingType == EFinishingType.ColdFinished)
+				else if (this.FinishingType == EFinishingType.ColdFormed)
 					return 3.0 * ThicknessContainer.Value;
 				else
 					throw new ArgumentException("Selected finishing type is not valid.");

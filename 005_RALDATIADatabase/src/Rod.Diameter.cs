@@ -3,6 +3,9 @@ namespace RALDATIA.Database
     /// <summary>Browser rod diameter</summary>
     public enum ERodDiameter
     {
+        /// <summary>M12</summary>
+        M12 = 12,
+
         /// <summary>M16</summary>
         M16 = 16,
 

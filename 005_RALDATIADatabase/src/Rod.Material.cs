@@ -10,6 +10,9 @@ namespace RALDATIA.Database
 
         /// <summary>10.9 per ISO24042</summary>
         Grade10Point9 = 1,
+
+        /// <summary>4.6 per ISO24042</summary>
+        Grade4Point6 = 2,
     }
 
 }

@@ -59,6 +59,11 @@ namespace RALDATIA.Database
 
         public double Gamma { get => _gamma; protected set => _gamma = value; }
 
+        /// <summary>
+        /// Partial factor for the resistance of cross sections, 1.0 as EN 1993-1-1 recommends.
+        /// </summary>
+        public double gamma_M0 => 1.0;
+
 
         /// <summary>
         /// Weld correlation factor, which depends only on the design standard and not on the

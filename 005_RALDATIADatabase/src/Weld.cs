@@ -1,5 +1,4 @@
 using RALDATIA.Helper;
-using RALDATIA.Modell;
 using System;
 namespace RALDATIA.Database
 {
@@ -12,7 +11,7 @@ namespace RALDATIA.Database
         /// <summary>
         /// The name is the throat in millimetres, so 0.004 gives "4".
         /// </summary>
-        public Weld(Double a_w) : base(Name: (a_w * 1000).ToString())
+        public Weld(Double a_w) : base(id: (a_w * 1000).ToString())
         {
             this.ThroatSize = a_w;
         }
@@ -20,7 +19,7 @@ namespace RALDATIA.Database
 
         public override string ToString()
         {
-            return this.Name.ToString();
+            return this.Name.Value;
         }
     }
 }

@@ -1,5 +1,3 @@
-using RALDATIA.Bll;
-using RALDATIA.Common;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Json;
@@ -20,8 +18,8 @@ namespace RALDATIA.Database
         public AvailableConnectors(IEnumerable<Plate> availabePlatesUnsorted, bool oversidedHoles)
         {
             AvailableWelds = DBHelper.GetAvailableWelds();
-            AvailableBolts = DBHelper.GetAvailableBolts();
-            AvailableAnchors = DBHelper.GetAvailableAnchors(oversidedHoles);
+            AvailableBolts = DBHelper.Get_AvailableBolts();
+            AvailableAnchors = DBHelper.Get_AvailableAnchors(oversidedHoles);
             AvailableRods = DBHelper.GetAvailableRods();
             AvailablePlates = DBHelper.GetSortedPlates(availabePlatesUnsorted);
         }
@@ -80,12 +78,12 @@ namespace RALDATIA.Database
             Diameter = (int)d_Enum / 10.0;
             switch (Material)
             {
-                case ERodMaterial._4_6:
+                case ERodMaterial.Grade4Point6:
                     YieldStrength = 240;
                     UltimateStrength = 400;
                     MaterialID = "St3ps";
                     break;
-                case ERodMaterial._8_8:
+                case ERodMaterial.Grade8Point8:
                     YieldStrength = 640;
                     UltimateStrength = 800;
                     MaterialID = "09G2S";
@@ -94,19 +92,19 @@ namespace RALDATIA.Database
             // Converts the grade strengths from MPa to kN/cm², so 240 becomes 24.
             YieldStrength = YieldStrength * .1;
             UltimateStrength = UltimateStrength * .1;
-            StressArea = DBHelper.GetStressArea(Diameter);
+            StressArea = DBHelper.Get_As_Bolt(Diameter);
             switch (d_Enum)
             {
-                case ERodDiameter._12:
-                case ERodDiameter._16:
-                case ERodDiameter._20:
+                case ERodDiameter.M12:
+                case ERodDiameter.M16:
+                case ERodDiameter.M20:
                     // Rods up to 20 get a hole 0.7 cm larger than the rod, so a 2.0 cm rod gets a
                     // 2.7 cm hole. Larger sizes get 1.1 cm of clearance.
                     HoleDiameter = Diameter + .7;
                     break;
-                case ERodDiameter._24:
-                case ERodDiameter._30:
-                case ERodDiameter._36:
+                case ERodDiameter.M24:
+                case ERodDiameter.M30:
+                case ERodDiameter.M36:
                     HoleDiameter = Diameter + 1.1;
                     break;
                 // Only the six listed sizes are supported, and any other size throws.
@@ -119,12 +117,12 @@ namespace RALDATIA.Database
             // with floating-point noise, such as 1.9999999, still match 2.0.
             switch ((int)Math.Round(d * 100))
             {
-                case 120: return ERodDiameter._12;
-                case 160: return ERodDiameter._16;
-                case 200: return ERodDiameter._20;
-                case 240: return ERodDiameter._24;
-                case 300: return ERodDiameter._30;
-                case 360: return ERodDiameter._36;
+                case 120: return ERodDiameter.M12;
+                case 160: return ERodDiameter.M16;
+                case 200: return ERodDiameter.M20;
+                case 240: return ERodDiameter.M24;
+                case 300: return ERodDiameter.M30;
+                case 360: return ERodDiameter.M36;
                 default: throw new NotSupportedException();
             }
         }
@@ -148,8 +146,8 @@ namespace RALDATIA.Database
         private static ERodMaterial GetRodMaterial(string str)
         {
             // Only these two exact, case-sensitive names are recognised. Any other name throws.
-            if (str.Equals("St3ps")) return ERodMaterial._4_6;
-            else if (str.Equals("09G2S")) return ERodMaterial._8_8;
+            if (str.Equals("St3ps")) return ERodMaterial.Grade4Point6;
+            else if (str.Equals("09G2S")) return ERodMaterial.Grade8Point8;
             else throw new NotSupportedException();
         }
         /// <summary>
@@ -161,22 +159,22 @@ namespace RALDATIA.Database
             double m = 0;
             switch (d_Enum)
             {
-                case ERodDiameter._12:
+                case ERodDiameter.M12:
                     m = 17.77;
                     break;
-                case ERodDiameter._16:
+                case ERodDiameter.M16:
                     m = 22.49;
                     break;
-                case ERodDiameter._20:
+                case ERodDiameter.M20:
                     m = 28.2;
                     break;
-                case ERodDiameter._24:
+                case ERodDiameter.M24:
                     m = 33.6;
                     break;
-                case ERodDiameter._30:
+                case ERodDiameter.M30:
                     m = 42.8;
                     break;
-                case ERodDiameter._36:
+                case ERodDiameter.M36:
                     m = 50.9;
                     break;
                 default:
