@@ -1,5 +1,3 @@
-using RALDATIA.Eurocode;
-using RALDATIA.Eurocode.Components;
 using RALDATIA.Helper;
 using System;
 using System.Collections.Generic;
@@ -49,20 +47,20 @@ namespace COP.Calculation
 
         public static bool Check_alphas(CCalcHelper_M_N_ResultPoint Point_j, CCalcHelper_M_N_ResultPoint Point_k, double alpha)
         {
-            double alpha_j = Point_j.Alpha;
-            double alpha_k = Point_k.Alpha;
+            double alpha_j = Point_j.alpha;
+            double alpha_k = Point_k.alpha;
             // Handles the segment that crosses the 0/360 seam: when both end points lie at
             // positive N and negative M and alpha_k wrapped below alpha_j, one end is shifted by
             // 360 so the bracket test below can still succeed.
             if (alpha_k < alpha_j)
             {
-                if (Point_j.N > 0.0)
+                if (Point_j.N_Rd > 0.0)
                 {
-                    if (Point_j.M < 0.0)
+                    if (Point_j.M_Rd < 0.0)
                     {
-                        if (Point_k.N > 0.0)
+                        if (Point_k.N_Rd > 0.0)
                         {
-                            if (Point_k.M < 0.0)
+                            if (Point_k.M_Rd < 0.0)
                             {
                                 if (alpha >= alpha_j)
                                 {
@@ -89,10 +87,10 @@ namespace COP.Calculation
 
         public static double Get_lambda_k(CCalcHelper_M_N_ResultPoint Point_j, CCalcHelper_M_N_ResultPoint Point_k, double alpha)
         {
-            double N_j = Point_j.N;
-            double M_j = Point_j.M;
-            double N_k = Point_k.N;
-            double M_k = Point_k.M;
+            double N_j = Point_j.N_Rd;
+            double M_j = Point_j.M_Rd;
+            double N_k = Point_k.N_Rd;
+            double M_k = Point_k.M_Rd;
             // Slope of the segment from j to k in the (N, M) plane. When N_k equals N_j this
             // divides by zero, which is why that case takes its own branch below.
             double steigung = (M_k - M_j) / (N_k - N_j);
@@ -114,34 +112,34 @@ namespace COP.Calculation
             return 1.0 - length2 / length1;
         }
 
-        public static List<RALDATIA.Eurocode.Components.CComponentRow> Interpolate(CCalcHelper_M_N_ResultPoint Point_j, CCalcHelper_M_N_ResultPoint Point_k, double lambda_k)
+        public static List<CComponentRow> Interpolate(CCalcHelper_M_N_ResultPoint Point_j, CCalcHelper_M_N_ResultPoint Point_k, double lambda_k)
         {
-            List<RALDATIA.Eurocode.Components.CComponentRow> list = new List<RALDATIA.Eurocode.Components.CComponentRow>();
+            List<CComponentRow> list = new List<CComponentRow>();
             // The rows are taken from whichever point has more of them, so rows present in only
             // one point are still covered. The ast of each row is overwritten in place on that
             // point's own row objects.
-            if (Point_j.ComponentRows.Count() >= Point_k.ComponentRows.Count())
+            if (Point_j.ActiveRows.Count() >= Point_k.ActiveRows.Count())
             {
-                list = Point_j.ComponentRows;
+                list = Point_j.ActiveRows;
             }
             else
             {
-                list = Point_k.ComponentRows;
+                list = Point_k.ActiveRows;
             }
 
-            foreach (RALDATIA.Eurocode.Components.CComponentRow component in list)
+            foreach (CComponentRow component in list)
             {
                 // A row missing from one end point contributes 0 from that end. Example: |N_j| =
                 // 10, |N_k| = 20 and lambda_k = 0.25 give ast = 10*0.75 + 20*0.25 = 12.5.
-                double value = Point_j.ComponentRows.Contains(component) ? Math.Abs(Point_j.Dict_N[component.zred]) * (1.0 - lambda_k) : 0.0;
-                double value2 = Point_k.ComponentRows.Contains(component) ? Math.Abs(Point_k.Dict_N[component.zred]) * lambda_k : 0.0;
+                double value = Point_j.ActiveRows.Contains(component) ? Math.Abs(Point_j.F_ActiveRows[component.zred]) * (1.0 - lambda_k) : 0.0;
+                double value2 = Point_k.ActiveRows.Contains(component) ? Math.Abs(Point_k.F_ActiveRows[component.zred]) * lambda_k : 0.0;
                 component.ast = value + value2;
             }
 
             return list;
         }
 
-        public static List<CCalcHelper_M_N_ResultPoint> M_N_CurvePoints(List<RALDATIA.Eurocode.Components.CComponentRow> ComponentRows, bool EC3_SimpleStiff = false)
+        public static List<CCalcHelper_M_N_ResultPoint> M_N_CurvePoints(List<CComponentRow> ComponentRows, bool EC3_SimpleStiff = false)
         {
             List<CCalcHelper_M_N_ResultPoint> list = new List<CCalcHelper_M_N_ResultPoint>();
             List<double> list2 = ComponentRows.Select(row => row.zred).ToList();
@@ -169,16 +167,16 @@ namespace COP.Calculation
                 }
                 list3.Add(list2[num2]);
             }
-            List<RALDATIA.Eurocode.Components.CComponentRow> list8 = new List<RALDATIA.Eurocode.Components.CComponentRow>();
+            List<CComponentRow> list8 = new List<CComponentRow>();
             foreach (EForceType eForceType in new EForceType[]
             {
-                EForceType.Hogging,
-                EForceType.Sagging
+                EForceType.Hog,
+                EForceType.Sag
             })
             {
                 foreach (double num3 in list3)
                 {
-                    if (eForceType == EForceType.Hogging)
+                    if (eForceType == EForceType.Hog)
                     {
                         // In hogging, steel rows above the trial axis and non-steel rows below it
                         // are taken as active. Sagging uses the mirror rule.
@@ -190,14 +188,14 @@ namespace COP.Calculation
                     }
 
                     list8 = (from row in list8
-                            where ((eForceType == EForceType.Hogging) ? row.ast : row.asb) > 0.0
+                            where ((eForceType == EForceType.Hog) ? row.ast : row.asb) > 0.0
                             select row).ToList();
                     if (list8.Count() > 0)
                     {
-                        CCalcHelper_M_N_ResultPoint cCalcHelper_M_N_ResultPoint = CCalcHelper_M_N_ResultPoint.Create(list8, eForceType, num3, EC3_SimpleStiff);
+                        CCalcHelper_M_N_ResultPoint cCalcHelper_M_N_ResultPoint = new CCalcHelper_M_N_ResultPoint(list8, eForceType, num3, EC3_SimpleStiff);
                         // A point equal to the last one added is skipped, which removes runs of
                         // duplicates produced by the repeated grid positions.
-                        if (list.Count() <= 0 || !cCalcHelper_M_N_ResultPoint.Equals(list.Last()))
+                        if (list.Count() <= 0 || !cCalcHelper_M_N_ResultPoint.IsEqual(list.Last()))
                         {
                             list.Add(cCalcHelper_M_N_ResultPoint);
                         }
@@ -228,11 +226,11 @@ namespace COP.Calculation
                 if (Check_alphas(cCalcHelper_M_N_ResultPoint, cCalcHelper_M_N_ResultPoint2, alpha))
                 {
                     double lambda_k = Get_lambda_k(cCalcHelper_M_N_ResultPoint, cCalcHelper_M_N_ResultPoint2, alpha);
-                    cCalcHelper_M_N_ResultPoint3 = CCalcHelper_M_N_ResultPoint.Create(Interpolate(cCalcHelper_M_N_ResultPoint, cCalcHelper_M_N_ResultPoint2, lambda_k), EForceType.Steel1stSLS);
+                    cCalcHelper_M_N_ResultPoint3 = new CCalcHelper_M_N_ResultPoint(Interpolate(cCalcHelper_M_N_ResultPoint, cCalcHelper_M_N_ResultPoint2, lambda_k), EForceType.Eff);
                     // The interpolated point is accepted only if its own angle matches alpha
                     // within 0.0001 after Cutoff. Otherwise the search goes on, and null is
                     // returned when no segment matches.
-                    if (Math.Abs(GeoMath.Cutoff(alpha) - GeoMath.Cutoff(cCalcHelper_M_N_ResultPoint3.Alpha)) <= 0.0001)
+                    if (Math.Abs(GeoMath.Cutoff(alpha) - GeoMath.Cutoff(cCalcHelper_M_N_ResultPoint3.alpha)) <= 0.0001)
                     {
                         break;
                     }
@@ -242,9 +240,9 @@ namespace COP.Calculation
             return cCalcHelper_M_N_ResultPoint3;
         }
 
-        public static double S_j_ini_EC3(List<RALDATIA.Eurocode.Components.CComponentRow> ComponentRows, bool HogDirection = true)
+        public static double S_j_ini_EC3(List<CComponentRow> ComponentRows, bool HogDirection = true)
         {
-            List<RALDATIA.Eurocode.Components.CComponentRow> list = ComponentRows.Where(row => row.IsSteel).ToList();
+            List<CComponentRow> list = ComponentRows.Where(row => row.IsSteel).ToList();
             double reference;
             if (!HogDirection)
             {
@@ -270,7 +268,7 @@ namespace COP.Calculation
             // The sum starts at 1.0, not 0, which keeps the division below from being zero when no
             // row lies beyond the reference.
             double value2 = 1.0;
-            foreach (RALDATIA.Eurocode.Components.CComponentRow item in list)
+            foreach (CComponentRow item in list)
             {
                 if (HogDirection && item.zred > reference || !HogDirection && item.zred < reference)
                 {
@@ -289,7 +287,7 @@ namespace COP.Calculation
         public static Dictionary<double, double> Get_Forces_ShearPanel(double lambda_max, CCalcHelper_M_N_ResultPoint M_N_Result_R, double lambda_R, double z_ref_R, CCalcHelper_M_N_ResultPoint M_N_Result_L, double lambda_L, double z_ref_L)
         {
             Dictionary<double, double> dictionary = new Dictionary<double, double>();
-            foreach (KeyValuePair<double, double> item in M_N_Result_R.Dict_N)
+            foreach (KeyValuePair<double, double> item in M_N_Result_R.F_ActiveRows)
             {
                 // Row forces are shifted to a common z by z_ref and scaled from lambda_R up to
                 // lambda_max. Forces from the left side are subtracted at the same keys.
@@ -297,7 +295,7 @@ namespace COP.Calculation
             }
             if (M_N_Result_L != null)
             {
-                foreach (KeyValuePair<double, double> item2 in M_N_Result_L.Dict_N)
+                foreach (KeyValuePair<double, double> item2 in M_N_Result_L.F_ActiveRows)
                 {
                     if (dictionary.Keys.Contains(item2.Key + z_ref_L))
                     {
@@ -329,10 +327,10 @@ namespace COP.Calculation
             return dictionary;
         }
 
-        public static Dictionary<double, double> Get_beta_Values(List<RALDATIA.Eurocode.Components.CComponentRow> ActiveRows, double lambda_max, double lambda, double z_ref, Dictionary<double, double> V_wp_Ed)
+        public static Dictionary<double, double> Get_beta_Values(List<CComponentRow> ActiveRows, double lambda_max, double lambda, double z_ref, Dictionary<double, double> V_wp_Ed)
         {
             Dictionary<double, double> dictionary = new Dictionary<double, double>();
-            foreach (RALDATIA.Eurocode.Components.CComponentRow ActiveRow in ActiveRows)
+            foreach (CComponentRow ActiveRow in ActiveRows)
             {
                 double num = ActiveRow.zred + z_ref;
                 // Keys are looked up with the same zred + z_ref sum as in Get_Forces_ShearPanel. A

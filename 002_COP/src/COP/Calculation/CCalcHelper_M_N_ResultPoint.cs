@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RALDATIA.Eurocode.Components;
 
 namespace COP.Calculation
 {
@@ -51,7 +50,7 @@ namespace COP.Calculation
                     double F_Ed_Ver = EC3_EL_Calc ? (row.IsCompRow ? 1 : ActiveRows.Where(i => !i.IsCompRow).Max(i => i.F_Ed)) : row.F_Ed;
                     if (ForceType == EForceType.M_y_Ed ? row.Is_z_neg_Ok : row.Is_y_neg_Ok) continue;
 
-                    double z_dist = Math.Abs(z_0 - row.z_P);
+                    double z_dist = Math.Abs(z_0 - row.zred);
                     // A zero F_Ed_Ver gives a ratio of 1 instead of dividing by zero, and a row
                     // lying on the axis z_0 likewise gives 1.
                     double Moment = Math.Abs(F_Ed_Ver) > 0 ? F_Rd / F_Ed_Ver : 1;
@@ -72,7 +71,7 @@ namespace COP.Calculation
                 {
                     F = ForceType == EForceType.M_y_Ed ? row.F_Rd_x : row.F_Rd_y;
                     double F_Ed_Ver = EC3_EL_Calc ? (row.IsCompRow ? 1 : ActiveRows.Where(i => !i.IsCompRow).Max(i => i.F_Ed)) : row.F_Ed;
-                    double z_dist = Math.Abs(z_0 - row.z_P);
+                    double z_dist = Math.Abs(z_0 - row.zred);
                     // Each row force is at least its plain resistance F; for example alpha_Red =
                     // 2, z_dist = 0.1 and F_Ed_Ver = 30 give 6, which stays below an F of 10.
                     F = Math.Max(Math.Abs(F_Ed_Ver) > 0 ? alpha_Red * z_dist * F_Ed_Ver : F, F);
@@ -81,10 +80,10 @@ namespace COP.Calculation
                 F *= row.IsCompRow ? -1 : 1;
                 // Compression rows carry a negative F, so with a positive z_P they raise M_Rd and
                 // with a negative z_P they lower it; the sign of M_Rd drives IsHog.
-                this.M_Rd = this.M_Rd - F * row.z_P;
+                this.M_Rd = this.M_Rd - F * row.zred;
                 this.N_Rd += F;
                 // Rows are keyed by z_P, so two active rows at the same z_P make Add throw.
-                this.F_ActiveRows.Add(row.z_P, F);
+                this.F_ActiveRows.Add(row.zred, F);
             }
 
             this.alpha = Math.Atan2(this.M_Rd, this.N_Rd);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using RALDATIA.Eurocode.Components;
 
 namespace COP.Calculation
 {
@@ -44,9 +43,9 @@ namespace COP.Calculation
             List<double> lZsWithoutHiddenLayers = new List<double>();
             // Each row level shifted by 2.395, plus one level below the lowest row, gives the
             // trial neutral axis positions, tested in list order.
-            ComponentRows.ForEach(c => lZsWithoutHiddenLayers.Add(c.z + 2.395));
+            ComponentRows.ForEach(c => lZsWithoutHiddenLayers.Add(c.zred + 2.395));
             // Min throws InvalidOperationException when ComponentRows is empty.
-            lZsWithoutHiddenLayers.Add(ComponentRows.Min(c => c.z) - 2.395);
+            lZsWithoutHiddenLayers.Add(ComponentRows.Min(c => c.zred) - 2.395);
 
             lbPositiveMotion = (M >= 0) == true;
 
@@ -56,16 +55,16 @@ namespace COP.Calculation
 
                 if (lbPositiveMotion)
                 {
-                    m_ActiveRows = ComponentRows.Where(c => c.bMotion && c.z > ldZ0_1 || !c.bMotion && c.z < ldZ0_1).ToList();
+                    m_ActiveRows = ComponentRows.Where(c => c.bMotion && c.zred > ldZ0_1 || !c.bMotion && c.zred < ldZ0_1).ToList();
                 }
                 else
                 {
-                    m_ActiveRows = ComponentRows.Where(c => c.bMotion && c.z < ldZ0_1 || !c.bMotion && c.z > ldZ0_1).ToList();
+                    m_ActiveRows = ComponentRows.Where(c => c.bMotion && c.zred < ldZ0_1 || !c.bMotion && c.zred > ldZ0_1).ToList();
                 }
 
                 ldSumMotion = Enumerable.Sum(m_ActiveRows, c => c.dMotion);
-                ldMaxMotion = Enumerable.Sum(m_ActiveRows, c => c.dMotion * c.z);
-                ldMinMotion = Enumerable.Sum(m_ActiveRows, c => c.dMotion * c.z * c.z);
+                ldMaxMotion = Enumerable.Sum(m_ActiveRows, c => c.dMotion * c.zred);
+                ldMinMotion = Enumerable.Sum(m_ActiveRows, c => c.dMotion * c.zred * c.zred);
 
                 // Example: with active rows of dMotion 1 at z=0 and z=10, M=10 and N=0, the sums
                 // are 2, 10 and 100, so z_0=100/20=5, phi=|10/(100-50)|=0.2 and S_j_ini=50.
@@ -76,8 +75,8 @@ namespace COP.Calculation
                 // did. && binds tighter than ||, so either test alone is enough. If no candidate
                 // is accepted, the last candidate's active rows and z_0 stay in effect with phi
                 // still 0.
-                if (z_0 == ldZ0_1 || Enumerable.Count(lLayersWithMotions.Where(d => lbPositiveMotion ? d.z > z_0 : d.z < z_0)) == Enumerable.Count(m_ActiveRows.Where(c => c.bMotion)) &&
-                        Enumerable.Count(lLayersWithoutMotions.Where(d => lbPositiveMotion ? d.z < z_0 : d.z > z_0)) == Enumerable.Count(m_ActiveRows.Where(c => c.bMotion == false)))
+                if (z_0 == ldZ0_1 || Enumerable.Count(lLayersWithMotions.Where(d => lbPositiveMotion ? d.zred > z_0 : d.zred < z_0)) == Enumerable.Count(m_ActiveRows.Where(c => c.bMotion)) &&
+                        Enumerable.Count(lLayersWithoutMotions.Where(d => lbPositiveMotion ? d.zred < z_0 : d.zred > z_0)) == Enumerable.Count(m_ActiveRows.Where(c => c.bMotion == false)))
                 {
                     phi = (M != 0 ? Math.Abs(M / (ldMinMotion - z_0 * ldMaxMotion)) : Math.Abs(-N / (ldMaxMotion - z_0 * ldSumMotion)));
 
@@ -102,11 +101,11 @@ namespace COP.Calculation
                 // and N_el sums F over the same rows.
                 m_ActiveRows.ForEach(delegate (CComponentRow c)
                 {
-                    double ldF = -Math.Abs(phi) * (c.z - z_0) * c.dMotion;
+                    double ldF = -Math.Abs(phi) * (c.zred - z_0) * c.dMotion;
                     // The key is the row's z, so two active rows at the same z make Add throw
                     // ArgumentException.
-                    m_F_ActiveRows.Add(c.z, ldF);
-                    M_el -= ldF * c.z;
+                    m_F_ActiveRows.Add(c.zred, ldF);
+                    M_el -= ldF * c.zred;
                     N_el += ldF;
                 });
             }
@@ -118,7 +117,7 @@ namespace COP.Calculation
                 double loDMkr_sum = N / loDS_sum;
                 m_ActiveRows.ForEach(delegate (CComponentRow klp)
                 {
-                    m_F_ActiveRows.Add(klp.z, loDMkr_sum * klp.dMotion);
+                    m_F_ActiveRows.Add(klp.zred, loDMkr_sum * klp.dMotion);
                 });
                 N_el = -Math.Abs(m_F_ActiveRows.Values.Sum());
             }

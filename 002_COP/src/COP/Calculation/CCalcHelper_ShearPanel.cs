@@ -1,4 +1,3 @@
-using RALDATIA.Eurocode.Components;
 using RALDATIA.Helper;
 using System;
 using System.Collections.Generic;
@@ -83,11 +82,11 @@ namespace COP.Calculation
             foreach (CComponentRow CRow in ComponentRows)
             {
                 // Component rows are shifted by z_ref so they match the panel's keys exactly.
-                double z_coord = CRow.Z_Coord + z_ref;
+                double z_coord = CRow.zred + z_ref;
                 // A row with no matching panel key gets a fixed factor of 0.5.
                 double fi = Row_Lambdas_Compression.ContainsKey(z_coord) ? Math.Max(Math.Abs(Row_Lambdas_Compression[z_coord]), Math.Abs(Row_Lambdas_Tension[z_coord])) / v_wp_ed_max : 0.5;
                 double fi_mt = Math.Abs(CRow.Tensile_ForceX_Max) / v_wp_ed_max;
-                fi_m.Add(new Tuple<double, double, double>(CRow.Z_Coord, fi, fi_mt));
+                fi_m.Add(new Tuple<double, double, double>(CRow.zred, fi, fi_mt));
             }
 
             return fi_m;

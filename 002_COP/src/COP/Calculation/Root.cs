@@ -4,7 +4,9 @@ namespace COP.Calculation
   {
     Hog,
     Sag,
-    Eff
+    Eff,
+    N,
+    M_y_Ed
   }
 
   /// <summary>

@@ -1,0 +1,11 @@
+using System;
+
+// Hidden tables and proxies of COP.Calculation (see CONVENTIONS.md): declared with the types their
+// call sites need; the data that fills them is not in the sources and nothing assigns them.
+namespace App.Joints
+{
+    internal static class StringTable
+    {
+        internal static Func<int, string> Get;
+    }
+}
