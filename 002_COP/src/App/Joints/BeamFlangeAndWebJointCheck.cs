@@ -3,7 +3,7 @@ using System.Drawing.Drawing2D;
 
 using RALDATIA.Library.Messages;
 using RALDATIA.Eurocode;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Eurocode.Components;
 
 namespace App.Joints

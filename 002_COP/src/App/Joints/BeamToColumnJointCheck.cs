@@ -1,7 +1,7 @@
 using RALDATIA.Eurocode;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.EN1993_1_1;
+using static RALDATIA.Eurocode.EN1993_1_1;
 using System.Collections.Generic;
 using RALDATIA.Helper;
 using System;

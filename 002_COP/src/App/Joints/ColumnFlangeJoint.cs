@@ -4,7 +4,7 @@ using RALDATIA.Library.Messages;
 using System;
 using System.Collections.Generic;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Units;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using RALDATIA.Helper;
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;

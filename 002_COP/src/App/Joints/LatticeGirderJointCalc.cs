@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Drawing;
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Helper;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;

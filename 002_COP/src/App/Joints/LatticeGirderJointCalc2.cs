@@ -2,12 +2,12 @@ using System.Collections.Generic;
 
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Helper;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Messages;
 
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 
 namespace App.Joints
 {

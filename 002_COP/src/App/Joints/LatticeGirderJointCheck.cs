@@ -2,8 +2,8 @@ namespace App.Joints
 {
     using COP.Calculation;
     using RALDATIA.Eurocode;
-    using RALDATIA.Eurocode.ECModel;
-    using FW.DocumentOutputLib;
+    using static RALDATIA.Eurocode.ECModel;
+    using RALDATIA.DocumentOutputLib;
     using RALDATIA.Eurocode.Components;
     using RALDATIA.Helper;
     using RALDATIA.Library.Language;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using RALDATIA.Helper;
 using RALDATIA.Eurocode;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Eurocode.Components;
 using RALDATIA.Library.Messages;
 using App.Joints;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 
 namespace COP.Calculation
 {

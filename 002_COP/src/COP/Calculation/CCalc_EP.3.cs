@@ -3,7 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using RALDATIA.Library.Messages;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel.CBoltRow;
+using static RALDATIA.Eurocode.ECModel.CBoltRow;
 
 // ---------------------------------------------------------------------------------------
 // inhalt: End Plate calculation rules and data managing class

@@ -1,11 +1,10 @@
 using App.Joints;
-using DataLib;
+using RALDATIA.Library;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
-using RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes;
+using static RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes;
 using RALDATIA.Helper;
-using HelperLib.Eurocode;
-using MessagesLib;
+using RALDATIA.Library.Messages;
 using System;
 using System.Collections.Generic;
 using System.Linq;

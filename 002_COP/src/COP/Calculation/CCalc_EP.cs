@@ -1,8 +1,8 @@
-using FW;
+using RALDATIA;
 using RALDATIA.Library.Messages;
 using RALDATIA.Helper;
 using RALDATIA.Eurocode;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Eurocode.Components;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,10 @@
 namespace COP.Calculation
 {
-	using RALDATIA.Eurocode.ECModel;
+	using static RALDATIA.Eurocode.ECModel;
 	using System.Collections.Generic;
     using System.Drawing;
 
-    public abstract class CCalc_EPJoint : CCalc_FrameJoint
+    public abstract partial class CCalc_EPJoint : CCalc_FrameJoint
     {
         public Dictionary<int, double> a_f_req { get; protected set; }		// bolt order -> a_f_req;
         public Dictionary<int, double> a_w_req { get; protected set; }		// bolt order -> a_w_req;
@@ -17,18 +17,6 @@ namespace COP.Calculation
 
 		#region set1
 		// Input
-		protected Bitmap EPBitmap;
-
-        protected CRect_Section Plate_Section__EP2;
-        protected double PlateWidth2, PlateHeight2, PlateYieldStrength2, PlateUltimateStrength2, PlateEdgeDistance2;
-
-        protected double[] BoltPitches;
-        protected double Area, TensileStressArea, BoltRowStiffness, BoltMomentArm, WebHeight;
-        protected double n_Washer;
-        protected CBoltRow.EBoltRowColCount BoltCount;
-
-        protected double[] RowPositions1;
-        protected double[] RowPositions2;
         /// <summary>
         /// SetData_EndPlate also sets this image, so whichever of the two is called last wins.
         /// </summary>

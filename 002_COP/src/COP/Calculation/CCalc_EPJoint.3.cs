@@ -6,8 +6,6 @@ using C = RALDATIA.Eurocode.Components.CW;
 using RALDATIA.Library.Messages;
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.I;
-using RALDATIA.Eurocode.I.EuroSteelIntegrDesignI;
 using F = RALDATIA.Helper.CF;
 using S = System.String;
 using Q = FW.Math.BaseMath;

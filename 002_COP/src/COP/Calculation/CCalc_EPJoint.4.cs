@@ -1,9 +1,7 @@
-using COP.EC_Parts.Helper;
-using COP.EC_Parts;
-using FW;
+using RALDATIA;
 using RALDATIA.Eurocode;
-using RALDATIA.Eurocode.ECModel;
-using RALDATIA.Eurocode.ECModel.CBoltRow;
+using static RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel.CBoltRow;
 using RALDATIA.Library.Messages;
 using System;
 using System.Collections.Generic;
@@ -14,10 +12,8 @@ namespace COP.Calculation
     /// <summary>
 	/// Base calculation for Extended End Plate connections.
 	/// </summary>
-	public abstract class CCalc_EPJoint : CCalc_FrameJoint
+	public abstract partial class CCalc_EPJoint : CCalc_FrameJoint
     {
-        protected double[] BoltPitches;
-        protected double Area;
         internal static void CheckBoltRowSpacing(List<HelperElement> HelperElements, double u1n, double e, CMessages MessageList, string memberStr,
             bool fColumn, string calcTypeStr)
         {

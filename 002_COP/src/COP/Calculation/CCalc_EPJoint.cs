@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Drawing;
 using System.Collections.Generic;
-using FW;
+using RALDATIA;
 using RALDATIA.Helper;
 using RALDATIA.Eurocode;
 using App.Joints;

@@ -1,18 +1,11 @@
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.IO.Elements;
 using RALDATIA.Helper;
-using RALDATIA.Eurocode.ECModel.CBoltRow;
-using RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes;
-using RALDATIA.Eurocode.IO.Document;
-using RALDATIA.Eurocode.IO.Document.CustomOutput.Admin;
-using RALDATIA.Eurocode.IO.Document.CustomOutput.ECOutput;
-using RALDATIA.Eurocode.IO.Document.CustomOutput.ECOutput.TableSizeAdjustment.OutputEC3_1_8;
-using RALDATIA.Eurocode.IO.Document.CustomPrivate;
-using RALDATIA.Eurocode.IO.Document.CustomPrivate.Calculation;
+using static RALDATIA.Eurocode.ECModel.CBoltRow;
+using static RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes;
 
 namespace COP.Calculation
 {

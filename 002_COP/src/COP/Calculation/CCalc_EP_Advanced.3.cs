@@ -9,7 +9,7 @@ using App.Joints;
 namespace COP.Calculation
 {
   using RALDATIA.Eurocode.Components;
-  using RALDATIA.Eurocode.EN1993_1_8;
+  using static RALDATIA.Eurocode.EN1993_1_8;
 
   /// <summary>
   /// Advanced calculation of a moment end-plate joint.

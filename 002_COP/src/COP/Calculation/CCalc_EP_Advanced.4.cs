@@ -1,7 +1,7 @@
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Library.Language.CLng;
 using RALDATIA.Library.Units;
+using static RALDATIA.Library.Language.CLng;
 using System;
 using System.Collections.Generic;
 

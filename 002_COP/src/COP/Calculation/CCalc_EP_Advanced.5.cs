@@ -3,18 +3,11 @@ namespace COP.Calculation
     using System.Collections.Generic;
     using System.Diagnostics.CodeAnalysis;
     using App.Joints;
-    using FW;
+    using RALDATIA;
     using RALDATIA.Eurocode;
     using RALDATIA.Eurocode.Components;
-    using RALDATIA.Eurocode.Members;
-    using RALDATIA.Eurocode.Physical;
-    using RALDATIA.Eurocode.Settings;
-    using RALDATIA.Eurocode.Shape;
-    using RALDATIA.Eurocode.ShearStrength;
     using RALDATIA.Library.Language;
-    using RALDATIA.Library.Physical;
     using RALDATIA.Library.Units;
-    using FW.MathExpression;
 
     public partial class CCalc_EP_Advanced : CCalc_EPJoint
     {

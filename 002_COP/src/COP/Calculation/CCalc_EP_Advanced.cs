@@ -1,9 +1,7 @@
-using FW;
+using RALDATIA;
 using RALDATIA.Eurocode;
-using RALDATIA.Eurocode.Calc;
-using RALDATIA.Eurocode.Calculations;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Library.Messages;
 using System;
 using System.Collections.Generic;

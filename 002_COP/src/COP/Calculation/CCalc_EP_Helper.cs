@@ -1,34 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Security.Policy;
-using Self;
-using FW;
-using FW.Code;
+using RALDATIA;
 using RALDATIA.Eurocode;
-using RALDATIA.Eurocode.Materials;
-using RALDATIA.Eurocode.ECModel;
-using FW.Geometry;
-using FW.Geometry.FiniteElements;
-using FW.Geometry.FiniteElements.Dim2;
-using FW.Geometry.Line;
-using Eurocode;
-using FW.Code.Language;
-using FW.Collections;
-using DMS;
-using DMS.Connect.Joint;
-using DMS.DB;
-using DMS.Code.BoltProperty.Functions;
-using DMS.Code.Functions;
-using DMS.Code.Material.Functions;
-using DMS.Code.ManagingLib.Code.Functions.ES311ManagingProject;
-using DMS.Code.ManagingLib.Code.Functions;
-using DMS.ECModel;
-using DMS.ECModel.Tables;
-using DMS.CodeExtension;
-using DMS.DataL.Table.SandardProfileB;
-using DMS.DataL.Codings.Codes;
-using DMS.DataL.Codings;
-using DMS.Financial;
+using static RALDATIA.Eurocode.ECModel;
 using App.Joints;
 
 namespace COP.Calculation

@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using TabTables;
-using FW;
+using RALDATIA;
 using RALDATIA.Eurocode;
-using RALDATIA.Eurocode.ECModel.ECTools;
-using RALDATIA.Eurocode.ECModel.SectionProperties;
-using RALDATIA.Eurocode.Tools;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
-using RALDATIA.Eurocode.ECModel.GroundAnchor;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Library.Messages;
 
 namespace COP.Calculation

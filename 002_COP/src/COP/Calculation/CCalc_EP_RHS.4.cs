@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using App.Joints;
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
-using RALDATIA.Eurocode.EN1993_1_8;
+using static RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.EN1993_1_8;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Units;
 

@@ -1,8 +1,7 @@
-using FW;
+using RALDATIA;
 using RALDATIA.Library;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Helper;
-using RALDATIA.Library.Eurocode;
 using RALDATIA.Library.Language;
 using System.Linq;
 using static RALDATIA.Library.Language.CLng;

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Drawing;
-using FW;
+using RALDATIA;
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using App.Joints;
 namespace COP.Calculation
 {

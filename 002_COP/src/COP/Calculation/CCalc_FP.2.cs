@@ -1,6 +1,6 @@
 using System;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;

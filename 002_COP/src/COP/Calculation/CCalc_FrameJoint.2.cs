@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
-using FW;
+using RALDATIA;
 using RALDATIA.Eurocode;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 
 namespace COP.Calculation
 {

@@ -1,19 +1,13 @@
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
-using RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes;
-using RALDATIA.Eurocode.EN1993_1_2.NationalAnnexes;
-using RALDATIA.Eurocode.EN1993_1_8;
-using RALDATIA.Eurocode.EN1993_1_8.NationalAnnexes;
-using RALDATIA.Library.Exceptions;
-using RALDATIA.Library.Functions;
+using static RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes;
+using static RALDATIA.Eurocode.EN1993_1_8;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using RALDATIA.Eurocode.EN1993_1_8.CompWeb;
-using RALDATIA.Eurocode.ECModel.Base;
 
 
 using L = Resources.Strings.Language_enUS;

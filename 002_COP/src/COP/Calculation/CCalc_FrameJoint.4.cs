@@ -1,11 +1,11 @@
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.EN1993_1_8;
-using RALDATIA.Eurocode.ECModel;
-using LanguageLib;
+using static RALDATIA.Eurocode.EN1993_1_8;
+using static RALDATIA.Eurocode.ECModel;
+using RALDATIA.Library.Language;
 using System;
 using System.Collections.Generic;
-using HelperLib;
+using RALDATIA.HelperLib;
 using System.Drawing;
 
 namespace COP.Calculation

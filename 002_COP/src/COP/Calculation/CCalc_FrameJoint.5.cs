@@ -2,26 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RALDATIA.Eurocode;
-using RALDATIA.Eurocode.ECModel;
-using COP.MemberProp;
-using RALDATIA.Eurocode.EN1993_1_1EX.Sec;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Helper;
-using RALDATIA.Library.Profile;
-using FW.CodelinkConnector;
-using FW.Math;
-using FW.Drawing;
-using RALDATIA.Eurocode.EN1993_1_8;
-using FW.DataPresenter;
-using RALDATIA.Eurocode.EN1993_1_1.Elastic.SecondOrder;
+using static RALDATIA.Eurocode.EN1993_1_8;
 using RALDATIA.Library.Vector;
-using RALDATIA.Eurocode.EN1993_1_8.Frame;
-using FW.Translation;
-using FW.Members.Resistance;
-using FW.Members;
-using RALDATIA.Eurocode.Graphics;
-using FW.Report;
-using RALDATIA.Helper.Document;
-using RALDATIA.Helper.Translator;
 
 namespace COP.Calculation
 {

@@ -1,12 +1,8 @@
 using System;
-using RALDATIA.Eurocode.LogFile;
-using RALDATIA.Eurocode.ECModel;
-using RALDATIA.Eurocode.EN1993_1_8;
-using RALDATIA.Eurocode.EN1993_1_1;
-using RALDATIA.Eurocode.Data;
+using static RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.EN1993_1_8;
+using static RALDATIA.Eurocode.EN1993_1_1;
 using RALDATIA.Eurocode.Components;
-using COP.Components.Primitiv;
-using HelperLib.Serialization_old;
 using RALDATIA.Eurocode;
 
 namespace COP.Calculation

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using RALDATIA.Library.Units;
 using RALDATIA.Library.Language;
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 using App.Joints;
 
 namespace COP.Calculation

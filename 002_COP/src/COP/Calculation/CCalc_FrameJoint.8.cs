@@ -1,8 +1,7 @@
 using App.Joints;
-using COP.Classes;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Units;
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 using System.Collections.Generic;
 
 namespace COP.Calculation

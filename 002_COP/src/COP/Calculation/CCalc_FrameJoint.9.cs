@@ -4,13 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 using RALDATIA.Library.Units;
 using RALDATIA.Library.Language;
-using RALDATIA.Eurocode.ECModel;
-using FW.DocumentOutputLib;
+using static RALDATIA.Eurocode.ECModel;
+using RALDATIA.DocumentOutputLib;
 using System.Collections.ObjectModel;
 using RALDATIA.Helper;
 using System.Runtime;
-using COP.Extensions;
-using FW.Extensions;
 
 namespace COP.Calculation
 {

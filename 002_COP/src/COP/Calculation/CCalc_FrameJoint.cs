@@ -4,12 +4,10 @@ using System.Collections.ObjectModel;
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
 using RALDATIA.Helper;
-using RALDATIA.Eurocode.ECModel;
-using RALDATIA.Eurocode.EN1993_1_8;
+using static RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.EN1993_1_8;
 using RALDATIA.Library.Units;
 using RALDATIA.Library.Messages;
-using RALDATIA.Eurocode.EN1993_1_0;
-using RALDATIA.Eurocode.FEABasics.Components;
 using System.Drawing;
 using App.Joints;
 

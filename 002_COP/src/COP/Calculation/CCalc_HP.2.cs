@@ -1,6 +1,6 @@
 using System;
 using App.Joints;
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 using RALDATIA.Eurocode;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Units;

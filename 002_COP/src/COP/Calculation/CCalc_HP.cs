@@ -4,7 +4,7 @@ using RALDATIA.Helper;
 using RALDATIA.Library.Messages;
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using System.Drawing;
 
 namespace COP.Calculation

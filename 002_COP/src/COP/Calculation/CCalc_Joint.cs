@@ -1,4 +1,4 @@
-using FW;
+using RALDATIA;
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
 using RALDATIA.Helper;

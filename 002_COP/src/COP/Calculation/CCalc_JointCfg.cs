@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using App.Joints;
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 using RALDATIA.Helper;
 using RALDATIA.Library.Messages;
 using Eurocode = RALDATIA.Eurocode;

@@ -2,17 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using FW;
-using RALDATIA.Eurocode.ECModel;
+using RALDATIA;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Helper;
 using RALDATIA.Eurocode;
 using RALDATIA.Library.Messages;
-using RALDATIA.Eurocode.EN1993_1_8;
+using static RALDATIA.Eurocode.EN1993_1_8;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Vector;
 using RALDATIA.Library.Units;
-using RALDATIA.Eurocode.EN1993_1_1;
-using RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes;
+using static RALDATIA.Eurocode.EN1993_1_1;
+using static RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes;
 
 namespace COP.Calculation
 {

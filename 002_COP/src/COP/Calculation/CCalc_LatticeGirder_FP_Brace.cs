@@ -1,4 +1,4 @@
-using RALDATIA.Eurocode.EN1993_1_1;
+using static RALDATIA.Eurocode.EN1993_1_1;
 using RALDATIA.Helper;
 using RALDATIA.Library.Messages;
 using System;
@@ -8,9 +8,9 @@ using System.Drawing;
 namespace COP.Calculation
 {
     using App.Joints;
-    using FW;
+    using RALDATIA;
     using RALDATIA.Eurocode;
-    using RALDATIA.Eurocode.ECModel;
+    using static RALDATIA.Eurocode.ECModel;
     using RALDATIA.Helper;
     using RALDATIA.Library.Language;
     using RALDATIA.Library.Messages;

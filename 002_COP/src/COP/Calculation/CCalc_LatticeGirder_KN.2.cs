@@ -3,7 +3,7 @@ namespace COP.Calculation
     using System.Drawing;
     using App.Joints;
     using RALDATIA.Eurocode;
-    using RALDATIA.Eurocode.ECModel;
+    using static RALDATIA.Eurocode.ECModel;
 
     public partial class CCalc_LatticeGirder_KN : CCalc_LatticeGirderJoint
     {

@@ -1,14 +1,7 @@
-using COP.Parameters;
 using RALDATIA.Library;
-using RALDATIA.Library.Eurocode;
 using RALDATIA.Library.Language;
-using RALDATIA.Library.Material;
 using RALDATIA.Library.Messages;
-using RALDATIA.Library.Numeric;
-using RALDATIA.Library.Parameters;
-using RALDATIA.Library.Section;
 using RALDATIA.Library.Units;
-using RALDATIA.Library.Utility;
 using System;
 using System.Linq;
 

@@ -4,20 +4,12 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
 
-using FW;
+using RALDATIA;
 using RALDATIA.Eurocode;
-using RALDATIA.Eurocode.ECModel;
-using FW.Math;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Library.Messages;
-using RALDATIA.Library.DocumentOutput;
-using RALDATIA.Library.DocumentOutput.ControlElements;
-using RALDATIA.Library.DocumentOutput.StructuralElements;
-using RALDATIA.Library.DocumentOutput.Tables;
-using RALDATIA.Library.DocumentOutput.Formulas;
 using RALDATIA.Library.Helper;
-using FW.Math.Elements;
 using COP;
-using COP.Data;
 using App.Joints;
 using DC = RALDATIA.Library.DocumentOutput.Core;
 

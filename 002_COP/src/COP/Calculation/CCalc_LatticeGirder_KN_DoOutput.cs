@@ -1,9 +1,8 @@
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Units;
-using FW.Manager;
 using MSHTuple = System.Tuple<System.Collections.Generic.List<FW.Material.CSteelSection>, System.Collections.Generic.List<double>>;
 
 using System;

@@ -1,11 +1,8 @@
 using System;
 
-using FW;
-using FW.Extensions;
-using FW.Data;
+using RALDATIA;
 using RALDATIA.Library;
 using RALDATIA.Library.Language;
-using RALDATIA.Library.Output;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;
 using DataClasses = COP.Data;

@@ -1,5 +1,5 @@
 using App.Joints;
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 using RALDATIA.Eurocode.Components;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Units;

@@ -7,7 +7,7 @@ namespace COP.Calculation
 	using System.Collections.Generic;
 	using System.Collections;
 	using App.Joints;
-	using FW.DocumentOutputLib;
+	using RALDATIA.DocumentOutputLib;
 	using RALDATIA.Eurocode.Components;
 	
 	public partial class CCalc_Weld : CCalc_FrameJoint

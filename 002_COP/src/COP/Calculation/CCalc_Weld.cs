@@ -1,9 +1,7 @@
 using App.Joints;
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
-using RALDATIA.Eurocode.RolledSections;
-using RALDATIA.Eurocode.SST;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Helper;
 using RALDATIA.Library.Messages;
 using System.Collections.Generic;

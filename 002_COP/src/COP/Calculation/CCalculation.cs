@@ -2,17 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using FW;
+using RALDATIA;
 using RALDATIA.Helper;
 using RALDATIA.Eurocode;
-using RALDATIA.Library.Calculation;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Messages;
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 
-using COP.Common;
-using COP.Master;
-using COP.CalcMasters;
 
 
 namespace COP.Calculation

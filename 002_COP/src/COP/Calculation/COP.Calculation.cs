@@ -2,16 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using App.Joints;
-using FW;
-using FW.DataLib;
+using RALDATIA;
 using RALDATIA.Library;
 using RALDATIA.Library.Units;
 using RALDATIA.Library.Language;
-using FW.MessagesLib;
-using FW.DocumentOutputLib;
+using RALDATIA.Library.Messages;
+using RALDATIA.DocumentOutputLib;
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.HelperLib.Extensions;
 
 namespace COP.Calculation
 {

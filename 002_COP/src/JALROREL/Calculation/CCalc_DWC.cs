@@ -1,10 +1,10 @@
 using App.Joints;
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 using RALDATIA.Eurocode.Components;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Units;
 
-namespace JALROREL.Calculation
+namespace COP.Calculation
 {
 	public partial class CCalc_DWC : CCalc_FrameJoint
 	{

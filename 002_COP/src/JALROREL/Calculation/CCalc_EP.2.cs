@@ -1,6 +1,6 @@
 using App.Joints;
 
-namespace JALROREL.Calculation
+namespace COP.Calculation
 {
     public partial class CCalc_EP : CCalc_EPJoint
     {

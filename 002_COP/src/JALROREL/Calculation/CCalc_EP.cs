@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using App.Joints;
 using RALDATIA.Eurocode.Components;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Library.Messages;
 
-namespace JALROREL.Calculation
+namespace COP.Calculation
 {
 	public partial class CCalc_EP : CCalc_EPJoint
 	{

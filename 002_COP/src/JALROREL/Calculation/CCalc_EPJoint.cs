@@ -1,4 +1,4 @@
-namespace JALROREL.Calculation
+namespace COP.Calculation
 {
     public abstract partial class CCalc_EPJoint : CCalc_FrameJoint
     {

@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 
-namespace JALROREL.Calculation {
+namespace COP.Calculation {
     public partial class CCalc_EP_RHS:CCalc_FrameJoint {
 
         public static double Calculation_weld(double M,

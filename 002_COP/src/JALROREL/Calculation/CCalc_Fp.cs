@@ -1,13 +1,12 @@
 using System;
 using App.Joints;
-using FW;
-using FW.DocumentOutputLib;
+using RALDATIA;
+using RALDATIA.DocumentOutputLib;
 using RALDATIA.Eurocode.Components;
 using RALDATIA.Library.Language;
-using RALDATIA.Library.Math;
 using RALDATIA.Library.Units;
 
-namespace JALROREL.Calculation
+namespace COP.Calculation
 
 {
     public partial class CCalc_FP : CCalc_FrameJoint

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using App.Joints;
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Units;
 
-namespace JALROREL.Calculation
+namespace COP.Calculation
 {
     public abstract partial class CCalc_FrameJoint : CCalc_Joint
     {

@@ -7,7 +7,7 @@ using RALDATIA.Library.Units;
 using System;
 using System.Collections.Generic;
 
-namespace JALROREL.Calculation
+namespace COP.Calculation
 {
 	public partial class CCalc_HP : CCalc_FrameJoint
 	{
