@@ -60,7 +60,7 @@ namespace ReportOutput
         /// </summary>
         public MetafileElement AddFile(string fileName, string caption, int alignment)
         {
-            MetafileElement image = new MetafileElement(System.Drawing.Image.FromFile(fileName), caption, alignment);
+            MetafileElement image = new MetafileElement(fileName, caption, alignment);
 
             // Only one alignment value gets spacing from resource data; other alignments keep the
             // element's own defaults.

@@ -4,7 +4,7 @@ using System.Drawing;
 using Siberix.Report;
 using Siberix.Report.Section;
 using Siberix.Report.Text;
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 
 namespace ReportOutput
 {
@@ -172,7 +172,7 @@ namespace ReportOutput
 
 		public override void Render(Report report, ISection section, IGroup group, bool bAtLine)
 		{
-			IText text;
+			Siberix.Report.Text.IText text;
 
 			text = group.AddText();
 			text.SetParagraphInside(Decoration.AtParagraphInside(bAtLine));
@@ -185,7 +185,7 @@ namespace ReportOutput
 
 		public IHeading SetUnderline(bool value)
 		{
-			Decoration.UnderlinedStyle = value;
+			Decoration.Underline = value;
 			return this;
 		}
 	}

@@ -1,12 +1,11 @@
-using DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Siberix.Report;
 using System.Drawing;
-using LanguageLib;
+using RALDATIA.Library.Language;
 using Siberix.Report.Section;
 using Hashtable = System.Collections.Hashtable;
-using HelperLib;
 using System.Collections;
 
 namespace ReportOutput

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using Siberix.Report;
 using Siberix.Report.Section;
-using FW;  using RALDATIA.Library;  using RALDATIA.Library.Graphic;  using RALDATIA.Library.Language;
-using FW.DocumentOutputLib;
+using RALDATIA.Library.Language;
+using RALDATIA.DocumentOutputLib;
 
 namespace ReportOutput
 {
@@ -28,7 +28,7 @@ namespace ReportOutput
 			this.marginTop = EmbeddedResourceData.ReadSingle(1868);
 			this.autoFit = (EmbeddedResourceData.ReadInt32(1872) != 0);
 			this.rowBreakFlags = new List<bool>();
-			this.wrapTypes = new List<FW.DocumentOutputLib.WrapType>();
+			this.wrapTypes = new List<RALDATIA.DocumentOutputLib.WrapType>();
 			this.columnFormats = new string[EmbeddedResourceData.ReadInt32(1876)];
 
 			this.rowCount = rowCount;
@@ -47,7 +47,7 @@ namespace ReportOutput
 			}
 			for (int column = EmbeddedResourceData.ReadInt32(1908); column < this.columnCount; column += EmbeddedResourceData.ReadInt32(1920))
 			{
-				this.wrapTypes.Add((FW.DocumentOutputLib.WrapType)EmbeddedResourceData.ReadInt32(1912));
+				this.wrapTypes.Add((RALDATIA.DocumentOutputLib.WrapType)EmbeddedResourceData.ReadInt32(1912));
 				this.rowBreakFlags.Add(EmbeddedResourceData.ReadInt32(1916) != 0);
 			}
 		}
@@ -267,7 +267,7 @@ namespace ReportOutput
 						element.Format = (ValueKind)EmbeddedResourceData.ReadInt32(1572);
 					}
 				}
-				this.wrapTypes.Add((FW.DocumentOutputLib.WrapType)EmbeddedResourceData.ReadInt32(1576));
+				this.wrapTypes.Add((RALDATIA.DocumentOutputLib.WrapType)EmbeddedResourceData.ReadInt32(1576));
 				this.rowBreakFlags.Add(EmbeddedResourceData.ReadInt32(1580) != 0);
 				this.cells[i].Add(cell);
 			}
@@ -317,7 +317,7 @@ namespace ReportOutput
 			{
 				int column = firstColumn - EmbeddedResourceData.ReadInt32(1604);
 				double width = headerWidth;
-				FW.DocumentOutputLib.WrapType wrapType;
+				RALDATIA.DocumentOutputLib.WrapType wrapType;
 				// Columns are added until the width exceeds the page, the last column is reached,
 				// or a column's wrap type ends the run. The overflowing column is then excluded
 				// from this part.
@@ -419,7 +419,7 @@ namespace ReportOutput
 					string[] obj = new string[EmbeddedResourceData.ReadInt32(1708)];
 					obj[EmbeddedResourceData.ReadInt32(1712)] = table.Text;
 					obj[EmbeddedResourceData.ReadInt32(1716)] = EmbeddedStringTable.ReadPrefixedString(1062);
-					obj[EmbeddedResourceData.ReadInt32(1720)] = CLng.Translate((CLng.EDest)EmbeddedResourceData.ReadInt32(1724), EmbeddedStringTable.ReadPrefixedString(1091));
+					obj[EmbeddedResourceData.ReadInt32(1720)] = CLng.TranslateString((CLng.EDest)EmbeddedResourceData.ReadInt32(1724), EmbeddedStringTable.ReadPrefixedString(1091));
 					obj[EmbeddedResourceData.ReadInt32(1728)] = EmbeddedStringTable.ReadPrefixedString(874);
 					obj[EmbeddedResourceData.ReadInt32(1732)] = (num7 + EmbeddedResourceData.ReadInt32(1736)).ToString();
 					obj[EmbeddedResourceData.ReadInt32(1740)] = EmbeddedStringTable.ReadPrefixedString(1126);
@@ -448,9 +448,9 @@ namespace ReportOutput
 		/// Replaces the whole list. Render reads one entry per column, so the list needs at least
 		/// ColumnCount entries.
 		/// </summary>
-		public void SetWrapTypes(params FW.DocumentOutputLib.WrapType[] values)
+		public void SetWrapTypes(params RALDATIA.DocumentOutputLib.WrapType[] values)
 		{
-			this.wrapTypes = new List<FW.DocumentOutputLib.WrapType>(values);
+			this.wrapTypes = new List<RALDATIA.DocumentOutputLib.WrapType>(values);
 		}
 
 		private Color backgroundColor;
@@ -469,7 +469,7 @@ namespace ReportOutput
 		public float marginTop;
 		public bool autoFit;
 		public List<bool> rowBreakFlags;
-		public List<FW.DocumentOutputLib.WrapType> wrapTypes;
+		public List<RALDATIA.DocumentOutputLib.WrapType> wrapTypes;
 		private string[] columnFormats;
 	}
 }

@@ -1,8 +1,7 @@
 using Report  = Siberix.Report;
 using Text    = Siberix.Report.Text;
 using Graph   = Siberix.Graphics;
-using FW.DocumentOutputLib;
-using HelperLib;
+using RALDATIA.DocumentOutputLib;
 using System;
 using System.Drawing;
 
@@ -146,7 +145,7 @@ namespace ReportOutput
 			{
 				// Colour tags are ignored when colours are inverted, so the inverted output keeps
 				// its default colours whatever the text asks for.
-				if (!InvertForeBack) FontColor_ = AttributeValue.ToHtmlColor();
+				if (!InvertForeBack) FontColor_ = ColorTranslator.FromHtml(AttributeValue);
 			}
 			else if (AttributeNameLower == EmbeddedStringTable.ReadPrefixedString(119))
 			{
@@ -178,7 +177,7 @@ namespace ReportOutput
 			}
 			else if (AttributeNameLower == EmbeddedStringTable.ReadPrefixedString(208))
 			{
-				if (!InvertForeBack) BackColor_ = AttributeValue.ToHtmlColor();
+				if (!InvertForeBack) BackColor_ = ColorTranslator.FromHtml(AttributeValue);
 			}
 			else if (AttributeNameLower == EmbeddedStringTable.ReadPrefixedString(227))
 			{
@@ -188,7 +187,7 @@ namespace ReportOutput
 			{
 				// Only the current size changes here, so the size restore tag still returns to the
 				// size held in the restore copy.
-				FontSize_ = AttributeValue.ToDouble();
+				FontSize_ = Convert.ToDouble(AttributeValue, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			else if (AttributeNameLower == EmbeddedStringTable.ReadPrefixedString(265))
 			{
@@ -224,6 +223,15 @@ namespace ReportOutput
 			{
 				throw new Exception(EmbeddedStringTable.ReadPrefixedString(320) + Attributes + EmbeddedStringTable.ReadPrefixedString(363));
 			}
+		}
+
+		/// <summary>
+		/// Whether a paragraph drawn in this style is kept inside its line: only when drawn at a
+		/// line.
+		/// </summary>
+		public bool AtParagraphInside(bool atLine)
+		{
+			return atLine;
 		}
 
 		/// <summary>

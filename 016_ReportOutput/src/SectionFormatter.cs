@@ -15,5 +15,15 @@ namespace ReportOutput
 		public SectionFormatter()
 		{
 		}
+
+		/// <summary>
+		/// Sets how the section draws its pictures: with a transparent background or not, and at
+		/// which resolution.
+		/// </summary>
+		public static void ApplyLayout(Siberix.Report.Section.ISection section, bool isTransparent, int resolution)
+		{
+			section.IsTransparent = isTransparent;
+			section.Resolution = resolution;
+		}
 	}
 }

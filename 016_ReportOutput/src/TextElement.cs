@@ -5,8 +5,6 @@ using RALDATIA.DocumentOutputLib;
 using Siberix.Graphics;
 using Siberix.Report;
 using Siberix.Report.Section;
-using RALDATIA.HelperLib.Tools;
-using RALDATIA.HelperLib.Tools.Extensions;
 
 namespace ReportOutput {
     public partial class TextElement : ContentElement, IText {
@@ -30,8 +28,9 @@ namespace ReportOutput {
             throw new NotSupportedException();
         }
 
-        public void AddText(string text) {
+        public IText AddText(string text) {
             _chunks.Add(new LabelElement(text));
+            return this;
         }
 
         public ImageElement AddImage(string path) {
@@ -60,8 +59,8 @@ namespace ReportOutput {
             Siberix.Report.Text.IText reportText = group.AddTextArea().AddText();
             reportText.Position.X = (int)Math.Round((double)OffsetX);
             reportText.Position.Y = (int)Math.Round((double)OffsetY);
-            reportText.Margins.Top = (int)Math.Round((double)DistanceBefore);
-            reportText.Margins.Bottom = (int)Math.Round((double)DistanceAfter);
+            reportText.Margin.Top = (int)Math.Round((double)DistanceBefore);
+            reportText.Margin.Bottom = (int)Math.Round((double)DistanceAfter);
             reportText.LineSpacing = (int)Math.Round((double)DefaultSpacing);
             // When tabs are null, no tab stops are added. Each tab value is rounded to whole
             // units.
@@ -73,16 +72,16 @@ namespace ReportOutput {
             // Any other Format value leaves the report's default alignment.
             switch (Format) {
                 case ValueKind.First:
-                    reportText.Alignment=TextAlign.Left;
+                    reportText.Alignment=Siberix.Report.Text.TextAlignment.Left;
                     break;
                 case ValueKind.Second:
-                    reportText.Alignment=TextAlign.Center;
+                    reportText.Alignment=Siberix.Report.Text.TextAlignment.Center;
                     break;
                 case ValueKind.Third:
-                    reportText.Alignment=TextAlign.Right;
+                    reportText.Alignment=Siberix.Report.Text.TextAlignment.Right;
                     break;
                 case ValueKind.Fourth:
-                    reportText.Alignment=TextAlign.Justify;
+                    reportText.Alignment=Siberix.Report.Text.TextAlignment.Justify;
                     break;
             }
                 
@@ -130,7 +129,7 @@ namespace ReportOutput {
         }
 
         public IText SetColor(System.Drawing.Color color) {
-            this.Decoration.Color=color;
+            this.Decoration.FontColor=color;
             return this;
         }
 

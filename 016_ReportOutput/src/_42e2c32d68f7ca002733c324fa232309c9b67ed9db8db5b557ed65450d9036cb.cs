@@ -81,7 +81,7 @@ public class ImageBlock : ContentElement, TextElement.TextPart
     this.CreateImageElement().Render(report, section, group, scaled);
   }
 }
-public class ImageElement : ContentElement, TextElement.TextPart, FW.DocumentOutputLib.IGraphic, FW.DocumentOutputLib.IContentElement, FW.DocumentOutputLib.IDocumentElement
+public class ImageElement : ContentElement, TextElement.TextPart, RALDATIA.DocumentOutputLib.IGraphic, RALDATIA.DocumentOutputLib.IContentElement, RALDATIA.DocumentOutputLib.IDocumentElement
 {
   private System.Drawing.Image image;
   private string imageName;
@@ -236,11 +236,11 @@ public class ImageElement : ContentElement, TextElement.TextPart, FW.DocumentOut
   /// Fitting to a given width or height is not offered by this element; only the scale factor
   /// changes the size.
   /// </summary>
-  void FW.DocumentOutputLib.IGraphic.ScaleToWidth(double width)
+  void RALDATIA.DocumentOutputLib.IGraphic.ScaleToWidth(double width)
   {
     throw InstanceHolder045.Call();
   }
-  void FW.DocumentOutputLib.IGraphic.ScaleToHeight(double height)
+  void RALDATIA.DocumentOutputLib.IGraphic.ScaleToHeight(double height)
   {
     throw InstanceHolder045.Call();
   }

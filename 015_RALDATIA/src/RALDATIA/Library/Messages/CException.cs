@@ -1,5 +1,6 @@
 using RALDATIA.Library.Language;
 using App.Bootstrap;
+using RALDATIA.Library.Support;
 
 namespace RALDATIA.Library.Messages
 {
@@ -54,7 +55,7 @@ public class CException : System.ApplicationException
     {
         // Translation happens on every read, so the text follows the application language current
         // at that moment.
-        get { return StringFormatter2.Format(LanguageTranslator.Translate((CLng.EDest)ConstantTable.GetInt32(0), cMsg), cMsgArgs); }
+        get { return StringFormatter2.Format(CLng.TranslateString((CLng.EDest)ConstantTable.GetInt32(0), cMsg), cMsgArgs); }
     }
 
     private string    cMsg;

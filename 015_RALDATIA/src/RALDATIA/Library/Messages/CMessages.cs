@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RALDATIA.Library.Language;
 using RALDATIA.DocumentOutputLib;
-using static RALDATIA.GlobalRoutines;
 using static RALDATIA.Library.Helper.Globals;
 
 namespace RALDATIA.Library.Messages
@@ -370,20 +369,20 @@ namespace RALDATIA.Library.Messages
 
         /// <summary>
         /// Severity order is error, then warning, then information. For example, a list with one
-        /// warning and three errors yields eError. An empty list yields eNoMessage.
+        /// warning and three errors yields Error. An empty list yields None.
         /// </summary>
         public EMsgType GetRelevantMsgType()
         {
-            if (HasMsgs(EMsgType.eError))
-                return EMsgType.eError;
+            if (HasMsgs(EMsgType.Error))
+                return EMsgType.Error;
 
-            if (HasMsgs(EMsgType.eWarning))
-                return EMsgType.eWarning;
+            if (HasMsgs(EMsgType.Warning))
+                return EMsgType.Warning;
 
-            if (HasMsgs(EMsgType.eInformation))
-                return EMsgType.eInformation;
+            if (HasMsgs(EMsgType.Hint))
+                return EMsgType.Hint;
 
-            return EMsgType.eNoMessage;
+            return EMsgType.None;
         }
 
         public List<String> GetMsgTexts(CLng.EDest aDestLanguage)
@@ -393,7 +392,7 @@ namespace RALDATIA.Library.Messages
             {
                 for (int i = 0; i < this.fMsgs.Count; i += 1)
                 {
-                    t.Add(fMsgs[i].Text.GetText(aDestLanguage));
+                    t.Add(fMsgs[i].GetMsgText(aDestLanguage));
                 }
             }
             return t;
@@ -409,9 +408,9 @@ namespace RALDATIA.Library.Messages
             {
                 for (int i = 0; i < this.fMsgs.Count; i += 1)
                 {
-                    if (this.fMsgs[i].MsgType == EMsgType.eError || this.fMsgs[i].MsgType == EMsgType.eWarning)
+                    if (this.fMsgs[i].MsgType == EMsgType.Error || this.fMsgs[i].MsgType == EMsgType.Warning)
                     {
-                        t.Add(fMsgs[i].Text.GetText(aDestLanguage));
+                        t.Add(fMsgs[i].GetMsgText(aDestLanguage));
                     }
                 }
             }
@@ -429,14 +428,14 @@ namespace RALDATIA.Library.Messages
             {
                 for (int i = 0; i < this.fMsgs.Count; i += 1)
                 {
-                    if (this.fMsgs[i].MsgType == EMsgType.eError)
+                    if (this.fMsgs[i].MsgType == EMsgType.Error)
                     {
-                        t.Add("Red" + fMsgs[i].Text.GetText(aDestLanguage) + "_Fehler: ");
+                        t.Add("Red" + fMsgs[i].GetMsgText(aDestLanguage) + "_Fehler: ");
                     }
 
-                    if (this.fMsgs[i].MsgType == EMsgType.eWarning)
+                    if (this.fMsgs[i].MsgType == EMsgType.Warning)
                     {
-                        t.Add("DarkBlue" + fMsgs[i].Text.GetText(aDestLanguage) + "_WARNUNG: ");
+                        t.Add("DarkBlue" + fMsgs[i].GetMsgText(aDestLanguage) + "_WARNUNG: ");
                     }
                 }
             }
@@ -455,14 +454,14 @@ namespace RALDATIA.Library.Messages
             {
                 for (int i = 0; i < this.fMsgs.Count; i += 1)
                 {
-                    if (this.fMsgs[i].MsgType == EMsgType.eError)
+                    if (this.fMsgs[i].MsgType == EMsgType.Error)
                     {
-                        t = t + "Red" + fMsgs[i].Text.GetText(aDestLanguage) + "_Fehler: ";
+                        t = t + "Red" + fMsgs[i].GetMsgText(aDestLanguage) + "_Fehler: ";
                     }
 
-                    if (this.fMsgs[i].MsgType == EMsgType.eWarning)
+                    if (this.fMsgs[i].MsgType == EMsgType.Warning)
                     {
-                        t = t + "DarkBlue" + fMsgs[i].Text.GetText(aDestLanguage) + "_WARNUNG: ";
+                        t = t + "DarkBlue" + fMsgs[i].GetMsgText(aDestLanguage) + "_WARNUNG: ";
                     }
 
                     if (i < this.fMsgs.Count - 1)
@@ -484,7 +483,7 @@ namespace RALDATIA.Library.Messages
             if (this.fMsgs != null)
             {
 
-                List<string> t = this.GetMsgTexts_ErrorWarning(CLng.EDest.eOutput);
+                List<string> t = this.GetMsgTexts_ErrorWarning(CLng.EDest.Output);
                 string remarks = "";
                 for (int i = 0; i < t.Count; i += 1)
                 {
@@ -497,9 +496,7 @@ namespace RALDATIA.Library.Messages
 
                 if (remarks != "")
                 {
-                    aOutput.Output( aOutput.AddNewDocumentText().AddNewDocumentChart()
-                                            .CreateDefaultImageObject(120, 16)
-                                            .InsertTextLine(remarks) , aGroupId);
+                    aOutput.AddText(remarks).SetGroupId(aGroupId);
 
                 }
             }

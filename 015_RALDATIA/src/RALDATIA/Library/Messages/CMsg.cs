@@ -7,9 +7,9 @@ namespace RALDATIA.Library.Messages
   public class CMsg
   {
     // Message-types: 
-    public EMsgType MsgType = EMsgType.Info;
+    public EMsgType MsgType = EMsgType.Hint;
     // Message-origin:
-    public EDataMsgOrigin MsgOrigin = EDataMsgOrigin.Message;
+    public EDataMsgOrigin MsgOrigin = EDataMsgOrigin.None;
     // Message-sender: If possible as a entity-name like F.07.01(INS), Rib, Inter etc.
     public Object Sender = null;
     // Message-text: Unformatted text
@@ -26,7 +26,7 @@ namespace RALDATIA.Library.Messages
     {
       MsgType = aMsgType;
       // A null origin falls back to Message, the same as the field default.
-      MsgOrigin = aMsgOrigin ?? EDataMsgOrigin.Message;
+      MsgOrigin = aMsgOrigin ?? EDataMsgOrigin.None;
       Sender = aSender;
       Msg = aMsg; MsgArgs = aMsgArgs;
     }
@@ -35,7 +35,7 @@ namespace RALDATIA.Library.Messages
     public CMsg(String msgPrefix, EMsgType aMsgType, EDataMsgOrigin? aMsgOrigin, Object aSender, String aMsg, params Object[] aMsgArgs)
     {
       MsgType = aMsgType;
-      MsgOrigin = aMsgOrigin ?? EDataMsgOrigin.Message;
+      MsgOrigin = aMsgOrigin ?? EDataMsgOrigin.None;
       Sender = aSender;
       Msg = aMsg;
       MsgPrefix = msgPrefix;
@@ -48,9 +48,9 @@ namespace RALDATIA.Library.Messages
     protected String GetMsgHeader(CLng.EDest aDestLng)
     {
       String lHeaderTxt = "";
-      if (MsgType == EMsgType.Error) { lHeaderTxt = CLng.sDest(aDestLng, "MsgCategoryError!") + CFct.g_LineBreak; }
-      else if (MsgType == EMsgType.Warning) { lHeaderTxt = CLng.sDest(aDestLng, "MsgCategoryWarning!") + CFct.g_LineBreak; }
-      else if (MsgType == EMsgType.Info) { lHeaderTxt = CLng.sDest(aDestLng, "MsgCategoryInfo!") + CFct.g_LineBreak; }
+      if (MsgType == EMsgType.Error) { lHeaderTxt = CLng.TranslateString(aDestLng, "MsgCategoryError!") + CFct.g_LineBreak; }
+      else if (MsgType == EMsgType.Warning) { lHeaderTxt = CLng.TranslateString(aDestLng, "MsgCategoryWarning!") + CFct.g_LineBreak; }
+      else if (MsgType == EMsgType.Hint) { lHeaderTxt = CLng.TranslateString(aDestLng, "MsgCategoryInfo!") + CFct.g_LineBreak; }
       // Any message type other than Error, Warning or Info gets no header.
       return lHeaderTxt;
     }
@@ -60,13 +60,13 @@ namespace RALDATIA.Library.Messages
       // Affected DataModul or one instance of an IDataProp (or CMsgPreTxt)
       if ((Sender != null) && (IoC.ClassMethods.GivOwnerOf(Sender) != null))
       {
-        return CLng.sDest(aDestLng, IoC.ClassMethods.GiveModPathOf(Sender)) + CFct.g_LineBreak;
+        return CLng.TranslateString(aDestLng, IoC.ClassMethods.GiveModPathOf(Sender)) + CFct.g_LineBreak;
       }
       else if ((Sender != null) && (Sender is CMsgPreTxt))
       {
         // Unlike the owner branch, no line break follows the pre-text, so the body starts on the
         // same line.
-        return CLng.sDest(aDestLng, (Sender as CMsgPreTxt).PreTxt);
+        return CLng.TranslateString(aDestLng, (Sender as CMsgPreTxt).PreTxt);
       }
       return "";
     }
@@ -82,7 +82,7 @@ namespace RALDATIA.Library.Messages
         // arguments are passed to String.Format unchanged.
         if (IoC.ClassMethods.GivOwnerOf(MsgArgs[i]) != null)
         {
-          lMsgArgs[i] = CLng.sDest(aDestLng, IoC.ClassMethods.GiveModPathOf(MsgArgs[i]));
+          lMsgArgs[i] = CLng.TranslateString(aDestLng, IoC.ClassMethods.GiveModPathOf(MsgArgs[i]));
         }
         else
         {
@@ -93,7 +93,7 @@ namespace RALDATIA.Library.Messages
       // Msg is looked up through CLng.sDest before formatting, so placeholders in the translated
       // text decide which arguments appear. If formatting throws (for example a placeholder index
       // beyond the argument count), the untranslated raw Msg is returned instead.
-      try { lBodyTxt = String.Format(CLng.sDest(aDestLng, Msg), lMsgArgs); } catch { lBodyTxt = Msg; }
+      try { lBodyTxt = String.Format(CLng.TranslateString(aDestLng, Msg), lMsgArgs); } catch { lBodyTxt = Msg; }
       return lBodyTxt;
     }
 
