@@ -178,7 +178,7 @@ namespace RALDATIA.HelperLib
                 return false;
             }
             double ratio = 1;
-            for (int i = 0; i < 3; i+=2)
+            for (int i = 0; i < 3; i++)
             {
                 if (Math.Abs(dG[i]) > 0)
                 {
@@ -186,7 +186,7 @@ namespace RALDATIA.HelperLib
                 }
             }
             CVector3D diff = new CVector3D(0, 0, 0);
-            for (int i = 0; i < 3; i+=2)
+            for (int i = 0; i < 3; i++)
             {
                 diff[i] = H[i] - G[i] - ratio * dG[i];
             }
@@ -204,15 +204,15 @@ namespace RALDATIA.HelperLib
         public static bool AreLinesCollinear(CVector3D G, CVector3D dG, CVector3D H, CVector3D dH)
         {
             double ratio = 1000;
-            for (int i = 0; i < 3; i+=2)
+            for (int i = 0; i < 3; i++)
             {
-                if (Math.Abs(dG[i]) < 1)
+                if (Math.Abs(dG[i]) > 0)
                 {
                     ratio = (dH[i]) / dG[i];
                 }
             }
             CVector3D diff = new CVector3D(0, 0, 0);
-            for (int i = 0; i < 3; i+=2)
+            for (int i = 0; i < 3; i++)
             {
                 diff[i] = dH[i] - ratio * dG[i];
             }
@@ -309,7 +309,7 @@ namespace RALDATIA.HelperLib
             // inputs.
             shift.Z = z;
             // Angles are converted from degrees to radians and passed in z, y, x order.
-            rotation = CMatrix3D.FromEuler(rz * Math.PI / 180, ry * Math.PI / 180, rx * Math.PI / 180);
+            rotation = CMatrix3D.RotZYX(rz * Math.PI / 180, ry * Math.PI / 180, rx * Math.PI / 180);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace RALDATIA.HelperLib
             CVector3D arr = new CVector3D(xy);
 
             // The rotated vector is scaled to unit length, so only its direction survives.
-            arr = CVector3D.Normalize(rot * arr);
+            arr = (rot * arr).Normalised();
 
             return new System.Windows.Media.Media3D.Vector3D(arr[0], arr[1], arr[2]);
         }
