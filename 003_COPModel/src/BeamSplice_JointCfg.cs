@@ -17,7 +17,7 @@ namespace COP.Model
     public class BeamSplice_JointCfg : BeamToColumnDouble_JointCfg
     {
         public BeamSplice_JointCfg(int id, string name, int selSnodeID, double beta1Deg, double beta2Deg, double length1,  double length2, string steelGradePlates="") : base(id, name, selSnodeID, beta1Deg,beta2Deg, length1,  length2, steelGradePlates) { }
-        public override EJointConfig Type => EJointConfig.BeamSplice;
+        public override EJointConfig Type => EJointConfig.BSp;
 
         /// <summary>
         /// Empty callback hides the inherited one, so no base post-deserialization logic runs here.

@@ -21,7 +21,7 @@ namespace COP.Model
         public BeamToBeamSingle_JointCfg(int id,string name, int selSnodeID, double beta1Deg, double length1, string steelGradePlates="") : base(id,name, selSnodeID, beta1Deg, length1, steelGradePlates) { }
 
 
-        public override EJointConfig Type => EJointConfig.BeamToBeamSingle;
+        public override EJointConfig Type => EJointConfig.B2BS;
 
         /// <summary>
         /// Hides the base callback with an empty one, so the base class's post-deserialization

@@ -25,7 +25,7 @@ namespace COP.Model
         /// </summary>
         public override EJointConfig Type
         {
-            get { return EJointConfig.BeamToColumnDoubleTop; }
+            get { return EJointConfig.B2CDTop; }
         }
 
         /// <summary>

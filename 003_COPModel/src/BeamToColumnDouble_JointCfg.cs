@@ -21,7 +21,7 @@ namespace COP.Model
         { }
 
 
-        public override EJointConfig Type { get { return EJointConfig.BeamToColumnDouble; } }
+        public override EJointConfig Type { get { return EJointConfig.B2CD; } }
 
         [OnDeserialized()]
         private void OnDeserialized(StreamingContext c) { }

@@ -26,7 +26,7 @@ namespace COP.Model
         {
             get
             {
-                return EJointConfig.JB2CTop;
+                return EJointConfig.B2CSTop;
             }
         }
 

@@ -25,7 +25,7 @@ namespace COP.Model
         {  
         }
          
-        public override EJointConfig Type => EJointConfig.HingedBeamColumn;
+        public override EJointConfig Type => EJointConfig.B2CS;
 
         #region Deserialization
 
@@ -66,7 +66,7 @@ namespace COP.Model
    
         public override StructuralModel CreateModel(CreateModelParams createModelParams)
         {
-            var sModel = new StructuralModel(createModelParams.ProjectInfo, nameof(EJointConfig.HingedBeamColumn));
+            var sModel = new StructuralModel(createModelParams.ProjectInfo, nameof(EJointConfig.B2CS));
             var snodeId = this.SelSnode.Id;
             double baseY = createModelParams.BasePoint.Y;
             // halfLength is used with opposite signs for node 1 and node 3, so these two column

@@ -44,7 +44,7 @@ namespace COP.Model
         public override StructuralModel CreateModel(CreateModelParams createModelParams)
         {
             // Builds a model with no members, named after this setup.
-            return new StructuralModel(EJointConfig.Empty, this.Name);
+            return new StructuralModel((int)EJointConfig.Empty, this.Name.Value);
         }
     }
 }

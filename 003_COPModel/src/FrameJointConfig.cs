@@ -1,3 +1,4 @@
+using RALDATIA.Helper;
 using devDept.Geometry;
 using RALDATIA.Eurocode;
 using RALDATIA.ModelBase;
@@ -112,7 +113,7 @@ namespace COP.Model
         /// <summary>
         /// Converts the stored degrees to radians with no sign change, unlike Beta1 and Beta2.
         /// </summary>
-        public double CutAngle { get { return Unit.ToRadian(this.CutAngleDeg.Value); } }
+        public double CutAngle { get { return MathHelper.ToRad(this.CutAngleDeg.Value); } }
 
         public DoubleContainer Length1 { get; private set; }
         public DoubleContainer Length2 { get; private set; }
@@ -122,10 +123,10 @@ namespace COP.Model
         /// The degree value is negated before conversion, so the radian angle has the opposite
         /// sign. For example, 30 degrees gives about -0.5236 rad.
         /// </summary>
-        public double Beta1 { get { return Unit.ToRadian(-this.Beta1Deg.Value); } }
+        public double Beta1 { get { return MathHelper.ToRad(-this.Beta1Deg.Value); } }
 
         public DoubleContainer Beta2Deg { get; set; }
-        public double Beta2 { get { return Unit.ToRadian(-this.Beta2Deg.Value); } }
+        public double Beta2 { get { return MathHelper.ToRad(-this.Beta2Deg.Value); } }
 
         [DataMember]
         public BoolContainer IsWebStiffenersActive { get; private set; }
@@ -201,7 +202,7 @@ namespace COP.Model
                     };
                 // Single() is safe here only because the list was created just above with one
                 // element; it throws if the count is not exactly one.
-                this.IHStiffenerGroups.Single().GroupNumber.AcceptNewValue(group);
+                this.IHStiffenerGroups.Single().ID.AcceptNewValue(group);
                 this.IHStiffenerGroups.Single().Stiffeners.Add(
                     new IHStiffener(
                         JointConfigDefaultValues.StiffenerGroup_Plate1_State,
@@ -296,8 +297,8 @@ namespace COP.Model
             this.CutAngleDeg.MaxValue = JointConfigDefaultValues.Ctor_JointCfg_CheckCutAngle_Max;
             this.ColumnWebPlate.Thickness.MinValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_t_Min;
             this.ColumnWebPlate.Thickness.MaxValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_t_Max;
-            this.ColumnWebPlate.WeldThickness.MinValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_a_Min;
-            this.ColumnWebPlate.WeldThickness.MaxValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_a_Max;
+            this.ColumnWebPlate.Dimensions.MinValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_a_Min;
+            this.ColumnWebPlate.Dimensions.MaxValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_a_Max;
         }
         #endregion
         #region ToString

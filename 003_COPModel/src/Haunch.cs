@@ -102,27 +102,27 @@ namespace COP.Model
             : base(id, name)
         {
             this.Position = position;
-            this.IsActive = new BoolContainer(Database.DBHaunch.db_isactive);
+            this.IsActive = new BoolContainer(RALDATIA.Database.DBHaunch.db_isactive);
             // The database default is stored as a number and cast to the enum, so it must match a
             // defined member.
             this.Type = new EnumContainer<EHaunchType>((EHaunchType)RALDATIA.Database.DBHaunch.db_type);
-            this.Length = new DoubleContainer(Database.DBHaunch.db_length, Database.DBHaunch.db_length_min,
-                                              Database.DBHaunch.db_length_max, Database.DBHaunch.db_unit);
+            this.Length = new DoubleContainer(Default_Length, Plate_Length_Min,
+                                              Plate_Length_Max, RALDATIA.Database.DBHaunch.db_unit);
 
-            this.Height = new DoubleContainer(Database.DBHaunch.db_height, Database.DBHaunch.db_height_min,
-                                              Database.DBHaunch.db_height_max, Database.DBHaunch.db_unit);
+            this.Height = new DoubleContainer(Default_Height, Plate_Height_Min,
+                                              Plate_Height_Max, RALDATIA.Database.DBHaunch.db_unit);
 
-            this.IsSizeMidFlange = new BoolContainer(Database.DBHaunch.db_is_sizeMidOfFlange);
-            this.IsAutoWidth = new BoolContainer(Database.DBHaunch.db_is_autoWidth);
-            this.UserWidth = new DoubleContainer(Database.DBHaunch.db_userWidth, Database.DBHaunch.db_userWidth_min,
-                                              Database.DBHaunch.db_userWidth_max, Database.DBHaunch.db_unit);
+            this.IsSizeMidFlange = new BoolContainer(RALDATIA.Database.DBHaunch.db_is_sizeMidOfFlange);
+            this.IsAutoWidth = new BoolContainer(RALDATIA.Database.DBHaunch.db_is_autoWidth);
+            this.UserWidth = new DoubleContainer(Default_Width, Plate_Width_Min,
+                                              Plate_Width_Max, RALDATIA.Database.DBHaunch.db_unit);
 
             // Flange thickness uses its own default but the shared thickness limits.
-            this.Thickness_f = new DoubleContainer(Database.DBHaunch.db_thickness_f, Database.DBHaunch.db_thickness_min,
-                                              Database.DBHaunch.db_thickness_max, Database.DBHaunch.db_unit);
+            this.Thickness_f = new DoubleContainer(Default_ThicknessFlange, Plate_Thickness_Min,
+                                              Plate_Thickness_Max, RALDATIA.Database.DBHaunch.db_unit);
 
-            this.Thickness_w = new DoubleContainer(Database.DBHaunch.db_thickness_w, Database.DBHaunch.db_thickness_min,
-                                              Database.DBHaunch.db_thickness_max, Database.DBHaunch.db_unit);
+            this.Thickness_w = new DoubleContainer(Default_ThicknessWeb, Plate_Thickness_Min,
+                                              Plate_Thickness_Max, RALDATIA.Database.DBHaunch.db_unit);
 
             // The grade is kept as the caller passes it; EC3SteelGrade resolves it through the
             // material list.
@@ -131,13 +131,13 @@ namespace COP.Model
             this.WeldType_f = new EnumContainer<EWeldType>((EWeldType)RALDATIA.Database.DBHaunch.db_f_weldType);
             this.WeldType_w = new EnumContainer<EWeldType>((EWeldType)RALDATIA.Database.DBHaunch.db_w_weldType);
 
-            this.FlangeWeldThroat = new DoubleContainer(Database.DBHaunch.db_a_f, Database.DBHaunch.db_a_min,
-                                                        Database.DBHaunch.db_a_max, Database.DBHaunch.db_unit);
+            this.FlangeWeldThroat = new DoubleContainer(Default_ThroatThicknessFlange, Plate_ThroatThickness_Min,
+                                                        Plate_ThroatThickness_Max, RALDATIA.Database.DBHaunch.db_unit);
 
-            this.WebWeldThroat = new DoubleContainer(Database.DBHaunch.db_a_w, Database.DBHaunch.db_a_min,
-                                                        Database.DBHaunch.db_a_max, Database.DBHaunch.db_unit);
+            this.WebWeldThroat = new DoubleContainer(Default_ThroatThicknessWeb, Plate_ThroatThickness_Min,
+                                                        Plate_ThroatThickness_Max, RALDATIA.Database.DBHaunch.db_unit);
 
-            this.IsStiffenerAtBeam = new BoolContainer(Database.DBHaunch.db_is_stiffennerAtBelt);
+            this.IsStiffenerAtBeam = new BoolContainer(RALDATIA.Database.DBHaunch.db_is_stiffennerAtBelt);
         }
 
         [DataMember]
@@ -234,28 +234,28 @@ namespace COP.Model
             // The limits are overwritten from the database on every load, so a project saved under
             // older bounds is checked against the current ones. The stored values themselves are
             // not clamped or changed here.
-            this.Length.MinValue      = RALDATIA.Database.DBHaunch.db_length_min;
-            this.Length.MaxValue      = RALDATIA.Database.DBHaunch.db_length_max;
+            this.Length.MinValue      = Plate_Length_Min;
+            this.Length.MaxValue      = Plate_Length_Max;
 
-            this.Height.MinValue      = RALDATIA.Database.DBHaunch.db_height_min;
-            this.Height.MaxValue      = RALDATIA.Database.DBHaunch.db_height_max;
+            this.Height.MinValue      = Plate_Height_Min;
+            this.Height.MaxValue      = Plate_Height_Max;
 
-            this.UserWidth.MinValue   = RALDATIA.Database.DBHaunch.db_userWidth_min;
-            this.UserWidth.MaxValue   = RALDATIA.Database.DBHaunch.db_userWidth_max;
+            this.UserWidth.MinValue   = Plate_Width_Min;
+            this.UserWidth.MaxValue   = Plate_Width_Max;
 
             // Flange and web plate thickness share one min/max pair, matching the constructor.
-            this.Thickness_f.MinValue = RALDATIA.Database.DBHaunch.db_thickness_min;
-            this.Thickness_f.MaxValue = RALDATIA.Database.DBHaunch.db_thickness_max;
+            this.Thickness_f.MinValue = Plate_Thickness_Min;
+            this.Thickness_f.MaxValue = Plate_Thickness_Max;
 
-            this.Thickness_w.MinValue = RALDATIA.Database.DBHaunch.db_thickness_min;
-            this.Thickness_w.MaxValue = RALDATIA.Database.DBHaunch.db_thickness_max;
+            this.Thickness_w.MinValue = Plate_Thickness_Min;
+            this.Thickness_w.MaxValue = Plate_Thickness_Max;
 
             // Both weld throats share the same a_min/a_max bounds, matching the constructor.
-            this.FlangeWeldThroat.MinValue = RALDATIA.Database.DBHaunch.db_a_min;
-            this.FlangeWeldThroat.MaxValue = RALDATIA.Database.DBHaunch.db_a_max;
+            this.FlangeWeldThroat.MinValue = Plate_ThroatThickness_Min;
+            this.FlangeWeldThroat.MaxValue = Plate_ThroatThickness_Max;
 
-            this.WebWeldThroat.MinValue    = RALDATIA.Database.DBHaunch.db_a_min;
-            this.WebWeldThroat.MaxValue    = RALDATIA.Database.DBHaunch.db_a_max;
+            this.WebWeldThroat.MinValue    = Plate_ThroatThickness_Min;
+            this.WebWeldThroat.MaxValue    = Plate_ThroatThickness_Max;
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace COP.Model
         /// </summary>
         public override string ToString()
         {
-            return string.Format("{0} " + Strings.ID + ":{1}", Strings.Haunch, this.Id);
+            return string.Format("{0} " + Strings.ID + ":{1}", Strings.Haunch, this.ID.Value);
         }
 
         /// <summary>

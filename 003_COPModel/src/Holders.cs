@@ -45,4 +45,88 @@ namespace COP.Model
     {
         internal static Func<string> ListOfLoadCases;
     }
+
+    /// <summary>Program settings read by key; the store behind Get is not in the sources.</summary>
+    internal static class Settings
+    {
+        internal static Func<string, int> Get;
+
+        internal const string EK3_ModelZPositive = nameof(EK3_ModelZPositive);
+        internal const string EK3_OutputLevel = nameof(EK3_OutputLevel);
+        internal const string VAR_OutputLanguage = nameof(VAR_OutputLanguage);
+        internal const string VAR_UsePageNumbering = nameof(VAR_UsePageNumbering);
+        internal const string VAR_FirstPageNumber = nameof(VAR_FirstPageNumber);
+        internal const string VAR_UserDefinedParNumbering = nameof(VAR_UserDefinedParNumbering);
+        internal const string VAR_FirstParagraphNumber = nameof(VAR_FirstParagraphNumber);
+        internal const string VAR_NoTextColor = nameof(VAR_NoTextColor);
+        internal const string MODEL_SelModelID = nameof(MODEL_SelModelID);
+    }
+
+    /// <summary>Product categories asked of the online product data.</summary>
+    public enum ECategory { ISO39_3 }
+
+    /// <summary>Online product data (default steel grades per category); its source is not in the sources.</summary>
+    internal class OnlineProductData
+    {
+        internal static OnlineProductData Instance;
+
+        internal Func<ECategory, string> GetDefaultSteelGrade;
+    }
+
+    internal static class StringListHolder
+    {
+        internal static Func<List<string>> LabelsValue;
+
+        internal static List<string> Labels => LabelsValue();
+    }
+
+    internal static class Constants
+    {
+        internal static Func<string> DefaultSteelGradePlateValue;
+        internal static Func<EWeldType> DefaultEWeldTypeValue;
+
+        internal static string DefaultSteelGradePlate => DefaultSteelGradePlateValue();
+        internal static EWeldType DefaultEWeldType => DefaultEWeldTypeValue();
+    }
+
+    /// <summary>Localized words of COP.Model (resource absent).</summary>
+    internal static class Strings
+    {
+        internal static Func<string, string> Get;
+
+        internal static string ID => Get(nameof(ID));
+        internal static string Haunch => Get(nameof(Haunch));
+        internal static string JOINT_XX_CONFIG => Get(nameof(JOINT_XX_CONFIG));
+    }
+
+    /// <summary>Joint captions and name formats of COP.Model (resource absent).</summary>
+    internal static class Resources
+    {
+        internal static Func<string, string> Get;
+
+        internal static string cop1001 => Get(nameof(cop1001));
+        internal static string jointPrefix => Get(nameof(jointPrefix));
+        internal static string jointTopBoltFormat => Get(nameof(jointTopBoltFormat));
+        internal static string jointTopNodeAFormat => Get(nameof(jointTopNodeAFormat));
+        internal static string jointTopNodeBFormat => Get(nameof(jointTopNodeBFormat));
+        internal static string jointTopNodeCFormat => Get(nameof(jointTopNodeCFormat));
+        internal static string jointTopPlate1Format => Get(nameof(jointTopPlate1Format));
+        internal static string jointTopPlate2Format => Get(nameof(jointTopPlate2Format));
+    }
+
+    /// <summary>The material library that Haunch asks for the EC3 grade; not in the sources.</summary>
+    internal class Models
+    {
+        internal static Models Instance;
+        internal static Func<int> MatSteelValue;
+
+        internal static int MAT_STEEL => MatSteelValue();
+
+        internal Func<string, ModelMaterial> GetMaterial;
+    }
+
+    internal class ModelMaterial
+    {
+        internal Func<int, bool, string> GetPointedEC3Material;
+    }
 }

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using RALDATIA.Eurocode;
 using System.Collections.Generic;
 using devDept.Geometry;
-using COP.Calculation.EN1993;
 using Singletons;
 
 using static System.Math;
@@ -45,7 +44,7 @@ namespace COP.Model
 			ChordDivPlate = new SupplementaryPlate(BinaryResources.ReadInt32(4112), "", steelGradePlates, EWeldType.FilletSingle);
 		}
 
-		public override EJointConfig Type => EJointConfig.K_K;
+		public override EJointConfig Type => EJointConfig.KK;
 
 		/// <summary>
 		///  Specifies details about the plate between chords (prevents eccentricity).

@@ -17,7 +17,7 @@ namespace COP.Model
             // ChordDivPlate only from its data. OnDeserialized relies on that data being present.
             this.ChordDivPlate = new SupplementaryPlate(BinaryResources.ReadInt32(8292), "", steelGradePlates, EWeldType.FilletSingle);
         }
-        public override EJointConfig Type => EJointConfig.N_Joint_160;
+        public override EJointConfig Type => EJointConfig.KN;
         #region パラメータ
         /// <summary>
         /// 上弦材・下弦材 取り合い部の分割プレート

@@ -26,7 +26,7 @@ namespace COP.Model
         }
         public override EJointConfig Type
         {
-            get { return EJointConfig.LatticeYT; }
+            get { return EJointConfig.YT; }
         }
         [OnDeserialized()]
         void Deserialized(StreamingContext sc)

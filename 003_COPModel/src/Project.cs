@@ -1,3 +1,4 @@
+using RALDATIA.Library.Language;
 using RALDATIA.ModelBase;
 using System;
 using System.Runtime.Serialization;
@@ -92,14 +93,14 @@ namespace COP.Model
         /// </summary>
         public void ApplyDefaultSettings(ProjectDefaultSettings defaultSettings)
         {
-            ContractorCompany.Value = defaultSettings.Company.Value;
-            ContractorContact.Value = defaultSettings.ContractorLong.Value;
-            ContractorAddress.Value = defaultSettings.ContractorAddressLong.Value;
-            CheckedByName.Value = defaultSettings.CheckedByNameLong.Value;
-            DefaultSteelGradeIHSections.Value = defaultSettings.DefaultSteelGradeIHSections.Value;
-            DefaultSteelGradeHollowSections.Value = defaultSettings.DefaultSteelGradeHollowSections.Value;
-            DefaultSteelGradePlates.Value = defaultSettings.DefaultSteelGradePlates.Value;
-            DefaultSteelGradeConnSections.Value = defaultSettings.DefaultSteelGradeConnSections.Value;
+            ContractorCompany.Value = defaultSettings.ContractorCompany.Value;
+            ContractorContact.Value = defaultSettings.ContractorContact.Value;
+            ContractorAddress.Value = defaultSettings.ContractorAddress.Value;
+            CheckedByName.Value = defaultSettings.CheckedByName.Value;
+            DefaultSteelGradeIHSections.Value = defaultSettings.SteelGradeIHSections.Value;
+            DefaultSteelGradeHollowSections.Value = defaultSettings.SteelGradeHollowSections.Value;
+            DefaultSteelGradePlates.Value = defaultSettings.SteelGradePlates.Value;
+            DefaultSteelGradeConnSections.Value = defaultSettings.SteelGradeConnSections.Value;
             CalculationStandard.Value = defaultSettings.CalculationStandard.Value;
             // Only the stored direction changes here; nodes already loaded keep their previous Z
             // setting until ApplyModelZPositiveToNodes runs.
@@ -115,8 +116,8 @@ namespace COP.Model
         {
             foreach (StructuralModel model in Models)
             {
-                foreach (Node node in model.CalcModel.Nodes)
-                    node.SetZPositive(Model_Z_Positive.Value);
+                foreach (Node node in model.Nodes)
+                    node.PosZ_Direction = Model_Z_Positive.Value;
             }
         }
 
@@ -222,7 +223,7 @@ namespace COP.Model
         /// Models[0] is taken as the internal model, so the list must never be empty and its first
         /// entry must keep that role when models are reordered or removed.
         /// </summary>
-        public StructuralModel InternalModel { get { return Models[0]; } }
+        public StructuralModel InternalModel { get { return Models.Value[0]; } }
 
         [DataMember]
         public ListContainer<JointConfig> JointConfigurations { get; private set; }
@@ -264,11 +265,11 @@ namespace COP.Model
         {
             foreach (StructuralModel m in this.Models)
             {
-                foreach (SNode n in m.Nodes)
+                foreach (SNode n in m.SNodes)
                 {
                     // A node counts as unused when no joint refers to it.
-                    if (n.Joints.Count == 0)
-                        msg += string.Format("Model {0}: Node (Ecad-Nr. {1}) is not used and should be deleted.\n", m.ID.Value, n.IntID);
+                    if (n.Members.Value.Count == 0)
+                        msg += string.Format("Model {0}: Node (Ecad-Nr. {1}) is not used and should be deleted.\n", m.ID.Value, n.ID.Value);
                 }
             }
         }
@@ -280,7 +281,7 @@ namespace COP.Model
         /// </summary>
         static Project()
         {
-           OutputLevels = new string[] { "", Loc.s("Output Level 1: Documentation (brief, default)"), Loc.s("Output Level 2: Documentation (detailed)"), Loc.s("Output Level 3: Calculation") };
+           OutputLevels = new string[] { "", CLng.TranslateString(CLng.EDest.Gui, "Output Level 1: Documentation (brief, default)"), CLng.TranslateString(CLng.EDest.Gui, "Output Level 2: Documentation (detailed)"), CLng.TranslateString(CLng.EDest.Gui, "Output Level 3: Calculation") };
         }
     }
 }

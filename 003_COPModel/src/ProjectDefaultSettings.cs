@@ -26,13 +26,14 @@ namespace COP.Model
       [System.Runtime.Serialization.DataMember] public StringContainer ContractorContact { get; private set; } = new StringContainer("");
       [System.Runtime.Serialization.DataMember] public StringContainer ContractorContactShort { get; private set; } = new StringContainer("");
       [System.Runtime.Serialization.DataMember] public StringContainer ContractorAddress { get; private set; } = new StringContainer("");
+      [System.Runtime.Serialization.DataMember] public StringContainer CheckedByName { get; private set; } = new StringContainer("");
 
       [System.Runtime.Serialization.DataMember] public StringContainer SteelGradeIHSections { get; private set; }
       [System.Runtime.Serialization.DataMember] public StringContainer SteelGradeHollowSections { get; private set; }
 		[System.Runtime.Serialization.DataMember] public StringContainer SteelGradePlates { get; private set; }
 		[System.Runtime.Serialization.DataMember] public StringContainer SteelGradeConnSections { get; private set; }
 
-		[System.Runtime.Serialization.DataMember] public EnumContainer<Project.ECalculationStandard> CalculationStandard { get; private set; } = new EnumContainer<Project.ECalculationStandard>(Project.ECalculationStandard.ENV);
+		[System.Runtime.Serialization.DataMember] public EnumContainer<Project.ECalculationStandard> CalculationStandard { get; private set; } = new EnumContainer<Project.ECalculationStandard>(Project.ECalculationStandard.CEN_EN199x);
       [System.Runtime.Serialization.DataMember] public StringContainer OutputLanguage { get; private set; } = new StringContainer("English");
       [System.Runtime.Serialization.DataMember] public EnumContainer<EDirection> Model_Z_Positive { get; private set; }
 

@@ -152,6 +152,10 @@ namespace COP.Model
         [DataMember]
         public ProjectDefaultSettings ProjectDefaultSettings { get { return _projectDefaultSettings; } private set { _projectDefaultSettings = value; } }
 
+        /// <summary>Folder of the section and material database files.</summary>
+        [DataMember]
+        public StringContainer DatabaseDirectory { get; private set; } = new StringContainer("");
+
         /// <summary>
         /// DataContractSerializer does not run the constructor, so any member missing from an older
         /// saved file comes back null. Each null is replaced here with the same kind of default the
@@ -175,6 +179,9 @@ namespace COP.Model
             // follows the current user's machine.
             if (this.TestorPath == null)
                 this.TestorPath = new StringContainer(Environment.GetFolderPath((Environment.SpecialFolder)BinaryResources.ReadInt32(8324)));
+
+            if (this.DatabaseDirectory == null)
+                this.DatabaseDirectory = new StringContainer("");
 
             if (this.GuiSettings == null)
                 this.GuiSettings = new GuiSettings();
@@ -268,20 +275,20 @@ namespace COP.Model
             switch (sizeChange)
             {
                 case SizeChange.Increase:
-                    this.GuiSettings.FontSize.Value = Math.Min(this.GuiSettings.FontSize.Value + BinaryResources.ReadDouble(8356), BinaryResources.ReadDouble(8364));
+                    this.GuiSettings.FontSizeBase.Value = Math.Min(this.GuiSettings.FontSizeBase.Value + BinaryResources.ReadDouble(8356), BinaryResources.ReadDouble(8364));
                     break;
                 case SizeChange.Decrease:
-                    this.GuiSettings.FontSize.Value = Math.Max(this.GuiSettings.FontSize.Value - BinaryResources.ReadDouble(8372), BinaryResources.ReadDouble(8380));
+                    this.GuiSettings.FontSizeBase.Value = Math.Max(this.GuiSettings.FontSizeBase.Value - BinaryResources.ReadDouble(8372), BinaryResources.ReadDouble(8380));
                     break;
                 case SizeChange.Default:
-                    this.GuiSettings.FontSize.Value = BinaryResources.ReadDouble(8388);
+                    this.GuiSettings.FontSizeBase.Value = BinaryResources.ReadDouble(8388);
                     break;
                 default:
-                    this.GuiSettings.FontSize.Value = BinaryResources.ReadDouble(8396);
+                    this.GuiSettings.FontSizeBase.Value = BinaryResources.ReadDouble(8396);
                     break;
             }
             // The event is raised even when clamping left the value unchanged.
-            this.OnUserSettingsChangedEvent(this.GuiSettings.FontSize, "FontSize");
+            this.OnUserSettingsChangedEvent(this.GuiSettings.FontSizeBase, "FontSize");
         }
 
         public void OnUserSettingsChangedEvent(object property, string propertyName)

@@ -26,7 +26,7 @@ namespace COP.Model
 		/// Only the reported joint type differs from the base configuration; geometry, angles,
 		/// lengths and plate grade all come from BeamToColumnDouble_JointCfg.
 		/// </summary>
-		public override EJointConfig Type => EJointConfig.BeamToBeam_DoubleSided;
+		public override EJointConfig Type => EJointConfig.B2BD;
 
 
 		/// <summary>
