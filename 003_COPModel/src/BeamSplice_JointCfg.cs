@@ -53,7 +53,7 @@ namespace COP.Model
             // member points.
             ResetMarker.Invoke(InstanceHolder0842.Invoke(model), InstanceHolder33.Create(centreNode, BinaryResources.ReadDouble(2624), level, BinaryResources.ReadDouble(2632), ModelParamsReader.Invoke(createModelParams), ""));
 
-            Dictionary<int, devDept.Geometry.Vector3D> pointsSnode = Holder101.Invoke(this, (EDirection.ColumnPlus));
+            Dictionary<int, devDept.Geometry.Vector3D> pointsSnode = Holder101.Invoke(this, (EDirection.Up));
 
             // Splice and joint nodes read different keys from the same point set, so each end of
             // the splice is placed on its own member.

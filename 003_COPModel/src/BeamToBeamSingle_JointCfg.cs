@@ -66,7 +66,7 @@ namespace COP.Model
 
             // Joint node position comes from the connected member's points in the ColumnPlus
             // direction; its height is taken relative to the level, not absolute.
-            Dictionary<int, devDept.Geometry.Vector3D> pointsSnode = Holder101.Invoke(this, EDirection.ColumnPlus);
+            Dictionary<int, devDept.Geometry.Vector3D> pointsSnode = Holder101.Invoke(this, EDirection.Up);
 
             ResetMarker.Invoke(InstanceHolder0842.Invoke(model), InstanceHolder33.Create(jointNode,
                 BracketValue.Invoke(InstanceHolder070.Invoke(pointsSnode, BinaryResources.ReadInt32(2560))),

@@ -61,7 +61,7 @@ namespace COP.Model
 
             // The two nodes after this take their coordinates from the horizontal direction points
             // of this config, each shifted by the same offset as the first two.
-            Dictionary<int, Vector3D> points = Holder101.Call(this, EDirection.Horizontal);
+            Dictionary<int, Vector3D> points = Holder101.Call(this, EDirection.Up);
             ResetMarker.Call(InstanceHolder0842.Call(model), InstanceHolder33.Invoke(SingletonHolder069.Invoke(StringResources.ReadString(2205), (object)index), BracketValue.Call(InstanceHolder070.Call(points, BinaryResources.ReadInt32(2740))), offset + InstanceHolder73.Call(InstanceHolder070.Call(points, BinaryResources.ReadInt32(2744))), Holder078.Call(InstanceHolder070.Call(points, BinaryResources.ReadInt32(2748))), ModelParamsReader.Call(createModelParams), ""));
             ResetMarker.Call(InstanceHolder0842.Call(model), InstanceHolder33.Invoke(SingletonHolder069.Invoke(StringResources.ReadString(2114), (object)index), BracketValue.Call(InstanceHolder070.Call(points, BinaryResources.ReadInt32(2752))), offset + InstanceHolder73.Call(InstanceHolder070.Call(points, BinaryResources.ReadInt32(2756))), Holder078.Call(InstanceHolder070.Call(points, BinaryResources.ReadInt32(2760))), ModelParamsReader.Call(createModelParams), ""));
 

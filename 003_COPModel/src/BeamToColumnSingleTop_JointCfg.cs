@@ -67,7 +67,7 @@ namespace COP.Model
             sm.SnodeList.Add(new SNode(nodeA, 0.0, selSnodeY, -offset, createModelParams.LengthUnit, ""));
             sm.SnodeList.Add(new SNode(nodeB, 0.0, selSnodeY, 0.0, createModelParams.LengthUnit, ""));
 
-            Dictionary<int, Vector3D> tempSnodes = SnodesByColumnAndPositionGet(EDirection.Y);
+            Dictionary<int, Vector3D> tempSnodes = SnodesByColumnAndPositionGet(EDirection.Up);
 
             // Only the entry with key 0 is used, and a missing key throws KeyNotFoundException.
             // Its Y is added to the column Y, while its X and Z are used as given.

@@ -129,7 +129,7 @@ namespace COP.Model {
 
 			PitchesZ = new ListContainer<BoltPitch>(null);
 			// PitchesZ is filled from NRows, which is why NRows has to be set before this call.
-			InitPitch();
+			InitBoltRows();
 
 			P1 = new DoubleContainer(8 / 1000.0, 0.05, 0.3);
             P2Inner = new DoubleContainer(BoltPattern_Default_P2Inner, BoltPattern_Pitch_Min, 2.2);
@@ -632,7 +632,7 @@ namespace COP.Model {
 			{
 				for(var i = 0; i < NRows.Value; i++)
 				{
-					n2s[i] = BoltRows.Value[i].Column.Value;
+					n2s[i] = BoltRows.Value[i].NCol.Value;
 				}
 			}
 

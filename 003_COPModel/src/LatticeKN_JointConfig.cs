@@ -62,7 +62,7 @@ namespace COP.Model
             // The sign flips the eccentricity between the two chords. With PITT 100 and Eccent 20,
             // ABS_Z gives 120 for the top chord and 80 for the bottom; any other direction gives
             // 80 and 120.
-            double dirVec = (Z_Positive == EDirection.ABS_Z) ? 1 : -1;
+            double dirVec = (Z_Positive == EDirection.Up) ? 1 : -1;
 
             var theta1Deg = this.Theta1Deg;
             var theta2Deg = this.Theta2Deg;
@@ -125,7 +125,7 @@ namespace COP.Model
             model.Nodes.Add(new SNode(chordEndName, chordHalfLength, baseY, BinaryResources.ReadDouble(8184), createModelParams.SectNaDict, ""));
 
             // 斜材の節点
-            var nodes = this.GetBeamOrBraceVectors(EDirection.Y_Forward);
+            var nodes = this.GetBeamOrBraceVectors(EDirection.Up);
             // Brace nodes are shifted by -EccentParam.Value in Z, the same offset as the brace
             // centre node. This keeps the brace working point at the eccentricity below the chord.
             model.Nodes.Add(new SNode(braceStartName,

@@ -1,26 +1,18 @@
-// Stand-in for devDept Eyeshot's devDept.Geometry.Vector3D (a direction in space, a reference type).
+// Stand-in for devDept Eyeshot's devDept.Geometry.Vector3D (a direction in space, a reference type; callers pass it
+// where a Point3D is asked for, so it is one).
 // Only the members that COP.Model, COP.ViewModel and COP call; own code doing the vector arithmetic.
 using System;
 
 namespace devDept.Geometry
 {
-    public class Vector3D
+    public class Vector3D : Point3D
     {
         /// <summary>Components closer than this to a rounded value are snapped by ToDefaultTolerance.</summary>
         public const double DefaultTolerance = 1e-10;
 
-        public double X { get; set; }
-        public double Y { get; set; }
-        public double Z { get; set; }
-
         public Vector3D() { }
 
-        public Vector3D(double x, double y, double z)
-        {
-            X = x;
-            Y = y;
-            Z = z;
-        }
+        public Vector3D(double x, double y, double z) : base(x, y, z) { }
 
         public static Vector3D AxisX => new Vector3D(1, 0, 0);
         public static Vector3D AxisY => new Vector3D(0, 1, 0);
