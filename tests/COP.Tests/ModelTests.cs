@@ -49,6 +49,22 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void LicenceContainerIsInvalidWithoutSeatsOrWhenExpired()
+        {
+            var info = new CmContainerInfo(1, 42, 7, 9, "server", false);
+            Assert.True(info.InvalidLicence);
+
+            info.LicenseQuantity = 3;
+            Assert.False(info.InvalidLicence);
+
+            info.LicenseExpired = true;
+            Assert.True(info.InvalidLicence);
+            info.LicenseExpired = false;
+            info.ReleaseDateOutOfMaintenancePeriod = true;
+            Assert.True(info.InvalidLicence);
+        }
+
+        [Fact]
         public void ModelPartsWithHiddenDefaultsStopThere()
         {
             // StructuralModel's first SNode and load-case ids, SNode's load-case group and Member's
