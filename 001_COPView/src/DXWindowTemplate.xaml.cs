@@ -40,7 +40,7 @@ namespace COP.View
 
         private void BtnCancel_Click(object sender, RoutedEventArgs e)
         {
-            _status = StatusHolder.StatusMode.Cancelled;
+            _status = StatusHolder.StatusMode.Cancel;
             Close();
         }
     }

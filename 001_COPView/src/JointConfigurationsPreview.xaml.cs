@@ -1,4 +1,3 @@
-using COP.ViewModel;
 using System.Windows;
 using System.Windows.Controls;
 

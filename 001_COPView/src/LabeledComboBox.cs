@@ -84,6 +84,12 @@ namespace COP.View
             textBoxEdit.RaiseEvent(new ValueChangedEventArgs(LabeledComboBox.ValueChangedEvent, value));
         }
 
+        private event ValueChangedEventHandler ValueChanged
+        {
+            add { AddHandler(ValueChangedEvent, value); }
+            remove { RemoveHandler(ValueChangedEvent, value); }
+        }
+
         protected virtual void OnValueChanged(ValueChangedEventArgs e)
         {
             RaiseEvent(e);

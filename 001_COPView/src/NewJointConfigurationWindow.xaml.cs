@@ -47,14 +47,14 @@ namespace COP.View
 
         private void BtnOK_Click(object sender, RoutedEventArgs e)
         {
-            status = StatusHolder.StatusMode.Ok;
+            status = StatusHolder.StatusMode.OK;
             this.Close();
         }
 
         private void GridControl_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
             // A double-click in the grid confirms the same way OK does.
-            status = StatusHolder.StatusMode.Ok;
+            status = StatusHolder.StatusMode.OK;
             this.Close();
         }
 

@@ -42,7 +42,7 @@ namespace COP.View
         private void BtnOK_Click(object sender, RoutedEventArgs e)
         {
             // Records that the engineer confirmed, before the window closes.
-            status = StatusHolder.StatusMode.Ok;
+            status = StatusHolder.StatusMode.OK;
             Close();
         }
 

@@ -1,4 +1,3 @@
-using COP.ViewModel;
 using DevExpress.Xpf.Grid;
 using debug = System.Diagnostics.Debug;
 

@@ -4,10 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using DevExpress.Xpf.Grid.TreeList;
-using COP.ViewModel;
-using RALDATIA.ViewModelBase;
-using RALDATIA.ViewModelBase.Service;
 using KeyEventArgs = System.Windows.Input.KeyEventArgs;
 
 namespace COP.View

@@ -1,0 +1,4 @@
+using System.Windows;
+
+// The Labeled* controls find their default styles in Themes/Generic.xaml of this assembly.
+[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]

@@ -1,0 +1,121 @@
+// Stand-in for DevExpress WPF GridControl: a DataGrid whose columns (GridColumn, a text column
+// bound to its FieldName) may stand directly inside it, whose SortInfo entries sort its rows and
+// whose FilterCriteria filters them, and which tells SelectedItemChanged when the current row changes.
+// TableView is the grid's view: it hears the grid's KeyUp.
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Markup;
+using DevExpress.Data.Filtering;
+
+namespace DevExpress.Xpf.Grid
+{
+    public delegate void SelectedItemChangedEventHandler(object sender, SelectedItemChangedEventArgs e);
+
+    public class SelectedItemChangedEventArgs : RoutedEventArgs
+    {
+        public SelectedItemChangedEventArgs(object oldItem, object newItem)
+        {
+            OldItem = oldItem;
+            NewItem = newItem;
+        }
+
+        public object OldItem { get; }
+
+        public object NewItem { get; }
+    }
+
+    public class GridSortInfo
+    {
+        public GridSortInfo(string fieldName, ListSortDirection sortOrder)
+        {
+            FieldName = fieldName;
+            SortOrder = sortOrder;
+        }
+
+        public string FieldName { get; }
+
+        public ListSortDirection SortOrder { get; }
+    }
+
+    public class GridColumn : DataGridTextColumn
+    {
+        private string _fieldName;
+
+        public string FieldName
+        {
+            get => _fieldName;
+            set
+            {
+                _fieldName = value;
+                Binding = new Binding(value);
+                if (Header == null)
+                {
+                    Header = value;
+                }
+            }
+        }
+    }
+
+    public class TableView : FrameworkElement
+    {
+    }
+
+    [ContentProperty("Columns")]
+    public class GridControl : DataGrid
+    {
+        private CriteriaOperator _filterCriteria;
+
+        public GridControl()
+        {
+            AutoGenerateColumns = false;
+            IsReadOnly = true;
+            SortInfo = new ObservableCollection<GridSortInfo>();
+            SortInfo.CollectionChanged += (s, e) => ApplySort();
+        }
+
+        public event SelectedItemChangedEventHandler SelectedItemChanged;
+
+        public ObservableCollection<GridSortInfo> SortInfo { get; }
+
+        public TableView View { get; set; }
+
+        public CriteriaOperator FilterCriteria
+        {
+            get => _filterCriteria;
+            set
+            {
+                _filterCriteria = value;
+                Items.Filter = value == null ? null : new System.Predicate<object>(value.Fit);
+            }
+        }
+
+        protected override void OnSelectionChanged(SelectionChangedEventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            object oldItem = e.RemovedItems.Count > 0 ? e.RemovedItems[0] : null;
+            SelectedItemChanged?.Invoke(this, new SelectedItemChangedEventArgs(oldItem, SelectedItem));
+        }
+
+        protected override void OnKeyUp(System.Windows.Input.KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            if (View != null && !e.Handled)
+            {
+                View.RaiseEvent(new System.Windows.Input.KeyEventArgs(e.KeyboardDevice, e.InputSource, e.Timestamp, e.Key) { RoutedEvent = KeyUpEvent });
+            }
+        }
+
+        private void ApplySort()
+        {
+            Items.SortDescriptions.Clear();
+            foreach (GridSortInfo info in SortInfo)
+            {
+                Items.SortDescriptions.Add(new SortDescription(info.FieldName, info.SortOrder));
+            }
+        }
+    }
+}
