@@ -6,16 +6,13 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using DevExpress.Xpf.Grid.TreeList;
 using COP.ViewModel;
 using RALDATIA.ViewModelBase;
 using RALDATIA.ViewModelBase.Service;
 using KeyEventArgs = System.Windows.Input.KeyEventArgs;
 using COP;
-using COP.UserControl;
 using COP.ViewModel;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.TreeList;
 
 namespace COP.View
 {

@@ -1,9 +1,4 @@
-using DevExpress.Mvvm.POCO;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Helpers;
-using DevExpress.Xpf.Editors.Settings;
-using DevExpress.Xpf.Editors.Settings.Extension;
-using DevExpress.Xpf.Editors.Validation;
 using COP.ViewModel;
 using System;
 using System.Linq;

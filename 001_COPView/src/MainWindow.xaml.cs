@@ -3,7 +3,6 @@
 using COP.ViewModel;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.DocumentViewer;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.WindowsUI;
 using System;

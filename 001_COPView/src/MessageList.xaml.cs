@@ -3,7 +3,6 @@ namespace COP.View
     using System.Windows;
     using System.Windows.Controls;
     using DevExpress.Xpf.Editors;
-    using DevExpress.Utils;
     using COP.ViewModel;
     using System.Windows.Media.Effects;
     using COP.Model;

@@ -40,7 +40,7 @@ namespace COP.View
             //視口及圖形控制
             foreach (Viewport viewport in EyeshotModel.Viewports)
             {
-                viewport.BackgroundSettings = new BackgroundSettings(backgroundStyleType.Gradient, System.Drawing.Color.FromArgb(154, 192, 205) , System.Drawing.Color.White, System.Drawing.Color.White , 0.75 , null); //背景顏色
+                viewport.Background = new BackgroundSettings(backgroundStyleType.Gradient, System.Drawing.Color.FromArgb(154, 192, 205) , System.Drawing.Color.White, System.Drawing.Color.White , 0.75 , null); //背景顏色
 
                 // Rotation about the model centre is set only when coordinates are hidden.
                 // Otherwise the viewport keeps its default rotation settings.
