@@ -166,7 +166,7 @@ namespace COP.View
             else
             {
                 // The active window, or null when none is active, is passed as owner.
-                return DevExpress.Xpf.Dialogs.DXWindowMessageBox.Show(GetOwner(), buttonInfos, question, message, messageOptions, note, caption);
+                return AskUserWindow.ShowDialog(GetOwner(), buttonInfos, question, message, messageOptions, note, caption);
             }
         }
 

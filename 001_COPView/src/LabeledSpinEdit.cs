@@ -83,7 +83,7 @@ namespace COP.View
         private static void ValueChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             LabeledSpinEdit tbe = (LabeledSpinEdit)obj;
-            ValueChangedEventArgs e = new ValueChangedEventArgs(ref args);
+            ValueChangedEventArgs e = new ValueChangedEventArgs(ValueChangedEvent, args.NewValue);
             tbe.SetStates(true);
             tbe.RaiseEvent(e);
         }
