@@ -1,9 +1,9 @@
 // Stand-in for DevExpress WPF GridControl: a DataGrid whose columns (GridColumn, a text column
-// bound to its FieldName) may stand directly inside it, whose SortInfo entries sort its rows and
-// whose FilterCriteria filters them, and which tells SelectedItemChanged when the current row changes.
+// bound to its FieldName) may stand directly inside it, which makes a column per row property when
+// AutoGenerateColumns is AddNew, whose SortInfo entries sort its rows and whose FilterCriteria
+// filters them, and which tells SelectedItemChanged when the current row changes.
 // TableView is the grid's view: it hears the grid's KeyUp.
 using System.Collections.ObjectModel;
-using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -13,6 +13,13 @@ using DevExpress.Data.Filtering;
 
 namespace DevExpress.Xpf.Grid
 {
+    /// <summary>Whether the grid makes columns for its rows' properties: AddNew adds them.</summary>
+    public enum AutoGenerateColumnsMode
+    {
+        None,
+        AddNew
+    }
+
     public delegate void SelectedItemChangedEventHandler(object sender, SelectedItemChangedEventArgs e);
 
     public class SelectedItemChangedEventArgs : RoutedEventArgs
@@ -71,7 +78,7 @@ namespace DevExpress.Xpf.Grid
 
         public GridControl()
         {
-            AutoGenerateColumns = false;
+            base.AutoGenerateColumns = false;
             IsReadOnly = true;
             SortInfo = new ObservableCollection<GridSortInfo>();
             SortInfo.CollectionChanged += (s, e) => ApplySort();
@@ -80,6 +87,12 @@ namespace DevExpress.Xpf.Grid
         public event SelectedItemChangedEventHandler SelectedItemChanged;
 
         public ObservableCollection<GridSortInfo> SortInfo { get; }
+
+        public new AutoGenerateColumnsMode AutoGenerateColumns
+        {
+            get => base.AutoGenerateColumns ? AutoGenerateColumnsMode.AddNew : AutoGenerateColumnsMode.None;
+            set => base.AutoGenerateColumns = value == AutoGenerateColumnsMode.AddNew;
+        }
 
         public TableView View { get; set; }
 
