@@ -13,10 +13,7 @@ namespace DevExpress.Xpf.Bars
     {
         public ItemClickEventArgs(object item) : base(ButtonBase.ClickEvent, item)
         {
-            Item = item;
         }
-
-        public object Item { get; }
     }
 
     public class BarButtonItem : Button

@@ -1,5 +1,5 @@
-// Stand-in for DevExpress WPF GridControl: a DataGrid whose columns (GridColumn, a text column
-// bound to its FieldName) may stand directly inside it, which makes a column per row property when
+// Stand-in for DevExpress WPF GridControl: a DataGrid whose columns (GridColumn, a text column)
+// may stand directly inside it, which makes a column per row property when
 // AutoGenerateColumns is AddNew, whose SortInfo entries sort its rows and whose FilterCriteria
 // filters them, and which tells SelectedItemChanged when the current row changes.
 // TableView is the grid's view: it hears the grid's KeyUp.
@@ -7,7 +7,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Data;
 using System.Windows.Markup;
 using DevExpress.Data.Filtering;
 
@@ -24,13 +23,10 @@ namespace DevExpress.Xpf.Grid
 
     public class SelectedItemChangedEventArgs : RoutedEventArgs
     {
-        public SelectedItemChangedEventArgs(object oldItem, object newItem)
+        public SelectedItemChangedEventArgs(object newItem)
         {
-            OldItem = oldItem;
             NewItem = newItem;
         }
-
-        public object OldItem { get; }
 
         public object NewItem { get; }
     }
@@ -50,21 +46,6 @@ namespace DevExpress.Xpf.Grid
 
     public class GridColumn : DataGridTextColumn
     {
-        private string _fieldName;
-
-        public string FieldName
-        {
-            get => _fieldName;
-            set
-            {
-                _fieldName = value;
-                Binding = new Binding(value);
-                if (Header == null)
-                {
-                    Header = value;
-                }
-            }
-        }
     }
 
     public class TableView : FrameworkElement
@@ -109,8 +90,7 @@ namespace DevExpress.Xpf.Grid
         protected override void OnSelectionChanged(SelectionChangedEventArgs e)
         {
             base.OnSelectionChanged(e);
-            object oldItem = e.RemovedItems.Count > 0 ? e.RemovedItems[0] : null;
-            SelectedItemChanged?.Invoke(this, new SelectedItemChangedEventArgs(oldItem, SelectedItem));
+            SelectedItemChanged?.Invoke(this, new SelectedItemChangedEventArgs(SelectedItem));
         }
 
         protected override void OnKeyUp(System.Windows.Input.KeyEventArgs e)
