@@ -51,7 +51,7 @@ namespace RALDATIA.Library.Database
             {
                 // The same message key is returned for every rejected object, whether it was the
                 // wrong type or a bolt set of the other bolt type.
-                return DoGetMessage(EMsgType.Error, null, this, "BoltName_LogInfo");
+                return new CMsg(EMsgType.Error, null, this, "BoltName_LogInfo");
             }
         }
         #endregion CBoltType_Filter
@@ -63,29 +63,29 @@ namespace RALDATIA.Library.Database
             // Each help key here must match, character for character, the help key passed to the
             // matching property in the constructor. A key renamed on only one side leaves that
             // property without this text.
-            aLanguage.Language("BoltSet_BoltName_Help", "Bolt set name");
-            aLanguage.Language("BoltSet_BoltType_Help", "Bolt type");
-            aLanguage.Language("BoltSet_BoltSize_Help", "Bolt size");
-            aLanguage.Language("BoltSet_d_Help", "Diameter of bolt ");
-            aLanguage.Language("BoltSet_d_s_Help", "Diameter of bolt shank");
-            aLanguage.Language("BoltSet_d_h_Help", "Diameter of bolt hole");
-            aLanguage.Language("BoltSet_A_Help", "Total area");
-            aLanguage.Language("BoltSet_A_s_Help", "Area of bolt shank");
-            aLanguage.Language("BoltSet_k_Help", "Thickness of bolt head");
-            aLanguage.Language("BoltSet_s_Help", "Size of bolt head socket");
-            aLanguage.Language("BoltSet_e_Help", "Diameter of bolt head");
-            aLanguage.Language("BoltSet_BoltStandard_Help", "Bolt standard");
-            aLanguage.Language("BoltSet_NutStrength_Help", "Nut strength");
-            aLanguage.Language("BoltSet_m_Help", "Nut height");
-            aLanguage.Language("BoltSet_s_n_Help", "Nut socket size");
-            aLanguage.Language("BoltSet_e_n_Help", "Diameter of nut head");
-            aLanguage.Language("BoltSet_NutStandard_Help", "Nut standard");
-            aLanguage.Language("BoltSet_WasherStrength_Help", "Washer strength");
-            aLanguage.Language("BoltSet_d_1_Help", "Diameter of washer inner hole");
-            aLanguage.Language("BoltSet_d_2_Help", "Diameter of washer outer border");
-            aLanguage.Language("BoltSet_h_Help", "Thickness of washer");
-            aLanguage.Language("BoltSet_WasherStandard_Help", "Washer standard");
-            aLanguage.Language("BoltSet_AvailMaterials_Help", "Available materials");
+            aLanguage.AddTransStr("BoltSet_BoltName_Help", "Bolt set name");
+            aLanguage.AddTransStr("BoltSet_BoltType_Help", "Bolt type");
+            aLanguage.AddTransStr("BoltSet_BoltSize_Help", "Bolt size");
+            aLanguage.AddTransStr("BoltSet_d_Help", "Diameter of bolt ");
+            aLanguage.AddTransStr("BoltSet_d_s_Help", "Diameter of bolt shank");
+            aLanguage.AddTransStr("BoltSet_d_h_Help", "Diameter of bolt hole");
+            aLanguage.AddTransStr("BoltSet_A_Help", "Total area");
+            aLanguage.AddTransStr("BoltSet_A_s_Help", "Area of bolt shank");
+            aLanguage.AddTransStr("BoltSet_k_Help", "Thickness of bolt head");
+            aLanguage.AddTransStr("BoltSet_s_Help", "Size of bolt head socket");
+            aLanguage.AddTransStr("BoltSet_e_Help", "Diameter of bolt head");
+            aLanguage.AddTransStr("BoltSet_BoltStandard_Help", "Bolt standard");
+            aLanguage.AddTransStr("BoltSet_NutStrength_Help", "Nut strength");
+            aLanguage.AddTransStr("BoltSet_m_Help", "Nut height");
+            aLanguage.AddTransStr("BoltSet_s_n_Help", "Nut socket size");
+            aLanguage.AddTransStr("BoltSet_e_n_Help", "Diameter of nut head");
+            aLanguage.AddTransStr("BoltSet_NutStandard_Help", "Nut standard");
+            aLanguage.AddTransStr("BoltSet_WasherStrength_Help", "Washer strength");
+            aLanguage.AddTransStr("BoltSet_d_1_Help", "Diameter of washer inner hole");
+            aLanguage.AddTransStr("BoltSet_d_2_Help", "Diameter of washer outer border");
+            aLanguage.AddTransStr("BoltSet_h_Help", "Thickness of washer");
+            aLanguage.AddTransStr("BoltSet_WasherStandard_Help", "Washer standard");
+            aLanguage.AddTransStr("BoltSet_AvailMaterials_Help", "Available materials");
         }
         #endregion Lang 
 
@@ -94,40 +94,40 @@ namespace RALDATIA.Library.Database
         public CBoltSet(string aName, string aCaption, CDataObj aParent, int aIndex, EDataObjFlags aFlags) :
             base(aName, aCaption, aParent, aIndex, aFlags)
         {
-            BoltName_Prop = new CStringProp("BoltSet_BoltName", this, "", "BoltSet_BoltName_Help");
+            BoltName_Prop = new CStringProp("BoltSet_BoltName", this, "", "BoltSet_BoltName_Help", "");
             // A new bolt set starts as FitBolt, not the first enum member.
-            BoltType_Prop = new CEnumProp("BoltSet_BoltType", this, typeof(EBoltType), (int)EBoltType.FitBolt, "BoltSet_BoltType_Help");
-            BoltSize_Prop = new CIntProp("BoltSet_BoltSize", this, 16, "BoltSet_BoltSize_Help");
+            BoltType_Prop = new CEnumProp("BoltSet_BoltType", this, typeof(EBoltType), EBoltType.FitBolt.ToString(), "BoltSet_BoltType_Help", "");
+            BoltSize_Prop = new CIntProp("BoltSet_BoltSize", this, 16, "BoltSet_BoltSize_Help", "");
 
             // The defaults form one consistent set. The hole is 2 wider than the bolt (18 - 16 =
             // 2), and the washer inner diameter d_1 also defaults to 18. Changing one default
             // without the others gives a new record with mismatched sizes.
-            d_Prop = new CDoubleProp("BoltSet_d", this, 16, "BoltSet_d_Help", EUnit.Length);
-            d_s_Prop = new CDoubleProp("BoltSet_d_s", this, 16, "BoltSet_d_s_Help", EUnit.Length);
-            d_h_Prop = new CDoubleProp("BoltSet_d_h", this, 18, "BoltSet_d_h_Help", EUnit.Length);
+            d_Prop = new CDoubleProp("BoltSet_d", this, 16, "BoltSet_d_Help", "", CUnit.Get(EUnit.Dim_Length));
+            d_s_Prop = new CDoubleProp("BoltSet_d_s", this, 16, "BoltSet_d_s_Help", "", CUnit.Get(EUnit.Dim_Length));
+            d_h_Prop = new CDoubleProp("BoltSet_d_h", this, 18, "BoltSet_d_h_Help", "", CUnit.Get(EUnit.Dim_Length));
             // Total area and shank area both default to 160, so a new record shows no difference
             // between them until edited.
-            A_Prop = new CDoubleProp("BoltSet_A", this, 160, "BoltSet_A_Help", EUnit.Area);
-            A_s_Prop = new CDoubleProp("BoltSet_A_s", this, 160, "BoltSet_A_s_Help", EUnit.Area);
-            k_Prop = new CDoubleProp("BoltSet_k", this, 10, "BoltSet_k_Help", EUnit.Length);
-            s_Prop = new CDoubleProp("BoltSet_s", this, 24, "BoltSet_s_Help", EUnit.Length);
-            e_Prop = new CDoubleProp("BoltSet_e", this, 26, "BoltSet_e_Help", EUnit.Length);
-            BoltStandard_Prop = new CStringProp("BoltSet_BoltStandard", this, "", "BoltSet_BoltStandard_Help");
+            A_Prop = new CDoubleProp("BoltSet_A", this, 160, "BoltSet_A_Help", "", CUnit.Get(EUnit.Cross_Length2));
+            A_s_Prop = new CDoubleProp("BoltSet_A_s", this, 160, "BoltSet_A_s_Help", "", CUnit.Get(EUnit.Cross_Length2));
+            k_Prop = new CDoubleProp("BoltSet_k", this, 10, "BoltSet_k_Help", "", CUnit.Get(EUnit.Dim_Length));
+            s_Prop = new CDoubleProp("BoltSet_s", this, 24, "BoltSet_s_Help", "", CUnit.Get(EUnit.Dim_Length));
+            e_Prop = new CDoubleProp("BoltSet_e", this, 26, "BoltSet_e_Help", "", CUnit.Get(EUnit.Dim_Length));
+            BoltStandard_Prop = new CStringProp("BoltSet_BoltStandard", this, "", "BoltSet_BoltStandard_Help", "");
             // Nut strength is an int, while washer strength below is a free string with an empty
             // default.
-            NutStrength_Prop = new CIntProp("BoltSet_NutStrength", this, 8, "BoltSet_NutStrength_Help");
-            m_Prop = new CDoubleProp("BoltSet_m", this, 12.8, "BoltSet_m_Help", EUnit.Length);
-            s_n_Prop = new CDoubleProp("BoltSet_s_n", this, 24, "BoltSet_s_n_Help", EUnit.Length);
-            e_n_Prop = new CDoubleProp("BoltSet_e_n", this, 26, "BoltSet_e_n_Help", EUnit.Length);
-            NutStandard_Prop = new CStringProp("BoltSet_NutStandard", this, "", "BoltSet_NutStandard_Help");
-            WasherStrength_Prop = new CStringProp("BoltSet_WasherStrength", this, "", "BoltSet_WasherStrength_Help");
-            d_1_Prop = new CDoubleProp("BoltSet_d_1", this, 18, "BoltSet_d_1_Help", EUnit.Length);
-            d_2_Prop = new CDoubleProp("BoltSet_d_2", this, 35.1, "BoltSet_d_2_Help", EUnit.Length);
-            h_Prop = new CDoubleProp("BoltSet_h", this, 4, "BoltSet_h_Help", EUnit.Length);
-            WasherStandard_Prop = new CStringProp("BoltSet_WasherStandard", this, "", "BoltSet_WasherStandard_Help");
+            NutStrength_Prop = new CIntProp("BoltSet_NutStrength", this, 8, "BoltSet_NutStrength_Help", "");
+            m_Prop = new CDoubleProp("BoltSet_m", this, 12.8, "BoltSet_m_Help", "", CUnit.Get(EUnit.Dim_Length));
+            s_n_Prop = new CDoubleProp("BoltSet_s_n", this, 24, "BoltSet_s_n_Help", "", CUnit.Get(EUnit.Dim_Length));
+            e_n_Prop = new CDoubleProp("BoltSet_e_n", this, 26, "BoltSet_e_n_Help", "", CUnit.Get(EUnit.Dim_Length));
+            NutStandard_Prop = new CStringProp("BoltSet_NutStandard", this, "", "BoltSet_NutStandard_Help", "");
+            WasherStrength_Prop = new CStringProp("BoltSet_WasherStrength", this, "", "BoltSet_WasherStrength_Help", "");
+            d_1_Prop = new CDoubleProp("BoltSet_d_1", this, 18, "BoltSet_d_1_Help", "", CUnit.Get(EUnit.Dim_Length));
+            d_2_Prop = new CDoubleProp("BoltSet_d_2", this, 35.1, "BoltSet_d_2_Help", "", CUnit.Get(EUnit.Dim_Length));
+            h_Prop = new CDoubleProp("BoltSet_h", this, 4, "BoltSet_h_Help", "", CUnit.Get(EUnit.Dim_Length));
+            WasherStandard_Prop = new CStringProp("BoltSet_WasherStandard", this, "", "BoltSet_WasherStandard_Help", "");
             // Starts with no materials, so AvailMaterials is an empty list rather than null on a
             // new record.
-            AvailMaterials_Prop = new CStringListProp("BoltSet_AvailMaterials", this, new string[0], "BoltSet_AvailMaterials_Help");
+            AvailMaterials_Prop = new CStringListProp("BoltSet_AvailMaterials", this, new string[0], "BoltSet_AvailMaterials_Help", "");
         }
 
         public CStringProp BoltName_Prop { get; private set; }
@@ -139,10 +139,9 @@ namespace RALDATIA.Library.Database
 
         public CEnumProp BoltType_Prop { get; private set; }
         /// <summary>
-        /// A value outside the enum range is not rejected by this cast; it comes back as an unnamed
-        /// EBoltType value.
+        /// The stored enum name read back as an EBoltType.
         /// </summary>
-        public EBoltType BoltType { get { return (EBoltType)BoltType_Prop.Value; } }
+        public EBoltType BoltType { get { return (EBoltType)System.Enum.Parse(typeof(EBoltType), BoltType_Prop.Value); } }
 
         public CIntProp BoltSize_Prop { get; private set; }
         public int BoltSize { get { return BoltSize_Prop.Value; } }
@@ -205,7 +204,7 @@ namespace RALDATIA.Library.Database
         public string WasherStandard { get { return WasherStandard_Prop.Value; } }
 
         public CStringListProp AvailMaterials_Prop { get; private set; }
-        public IList<string> AvailMaterials { get { return AvailMaterials_Prop.List; } }
+        public IList<string> AvailMaterials { get { return AvailMaterials_Prop.Value; } }
 
         protected override void DoCheckData()
         {

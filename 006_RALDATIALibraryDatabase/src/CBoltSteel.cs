@@ -26,16 +26,16 @@ namespace RALDATIA.Library.Database
       gradeProp = new CStringProp("prp11663", this, "", "prp11610", "");
       // Defaults are 1000 N/mm² ultimate and 900 N/mm² yield; unlike the profile lengths, no
       // bounds are given here.
-      ultimateStrengthProp = new CDoubleProp("prp11776", this, 1000.0, "prp11674", "prp11785", EUnit.Nmm2);
-      yieldStrengthProp = new CDoubleProp("prp11814", this, 900.0, "prp11725", "prp11823", EUnit.Nmm2);
+      ultimateStrengthProp = new CDoubleProp("prp11776", this, 1000.0, "prp11674", "prp11785", CUnit.Get(EUnit.Stress_Stress));
+      yieldStrengthProp = new CDoubleProp("prp11814", this, 900.0, "prp11725", "prp11823", CUnit.Get(EUnit.Stress_Stress));
     }
 
     [LanguageInitMethodAttribute()]
     private static void InitRuntimeLanguage(CLanguage aLanguage)
     {
-      aLanguage.AddPropString("prp11610", "prp11663");
-      aLanguage.AddPropString("prp11674", "prp5765");
-      aLanguage.AddPropString("prp11725", "prp5234");
+      aLanguage.AddTransStr("prp11610", "prp11663");
+      aLanguage.AddTransStr("prp11674", "prp5765");
+      aLanguage.AddTransStr("prp11725", "prp5234");
     }
 
     public CDoubleProp f_ub_Prop
@@ -45,7 +45,7 @@ namespace RALDATIA.Library.Database
 
     public double FlangeUltimateStrength
     {
-      get { return Convert.ToDouble(ultimateStrengthProp); }
+      get { return ultimateStrengthProp.Value; }
     }
 
     public CDoubleProp f_yb_Prop
@@ -55,7 +55,7 @@ namespace RALDATIA.Library.Database
 
     public double FlangeYieldStrength
     {
-      get { return Convert.ToDouble(yieldStrengthProp); }
+      get { return yieldStrengthProp.Value; }
     }
 
     public CStringProp Grade_Prop
@@ -65,7 +65,7 @@ namespace RALDATIA.Library.Database
 
     public string Grade
     {
-      get { return Convert.ToString(gradeProp); }
+      get { return gradeProp.Value; }
     }
 
     /// <summary>

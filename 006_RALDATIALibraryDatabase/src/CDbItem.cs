@@ -24,8 +24,8 @@ namespace RALDATIA.Library.Database {
 		private static void InitLanguage(CLanguage aLang) {
 			// Register the default captions of the short name and alternative name properties.
 
-			aLang.Add(cShortNamePropName, cShortName);
-			aLang.Add(cAltNamePropName, cAltName);
+			aLang.AddTransStr(cShortNamePropName, cShortName);
+			aLang.AddTransStr(cAltNamePropName, cAltName);
 		}
 
 		public CDbItem(string aName, string aCaption, CDataObj aParent, int aIndex, EDataObjFlags aFlags)

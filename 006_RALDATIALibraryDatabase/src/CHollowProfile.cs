@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.DataObj;
 using RALDATIA.Library.Language;
-using RALDATIA.Eurocode.EC3.EN;
 using static RALDATIA.Library.Database.EN1090;
-using RALDATIA.Library.Database.Filters;
 
 namespace RALDATIA.Library.Database
 {

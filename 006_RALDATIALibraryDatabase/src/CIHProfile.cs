@@ -326,7 +326,7 @@ namespace RALDATIA.Library.Database
 		/// <summary>
 		///  Area
 		/// </summary>
-		public override double SectionArea
+		public override double Area
 		{
 			get { return CIHProfiles.Area(SectionHeight, FlangeWidth, FlangeThickness, WebThickness, RootRadius); }
 		}
@@ -334,7 +334,7 @@ namespace RALDATIA.Library.Database
 		/// <summary>
 		///  surface area per unit length
 		/// </summary>
-		public override double SurfaceArea
+		public double SurfaceArea
 		{
 			get
 			{
@@ -350,15 +350,23 @@ namespace RALDATIA.Library.Database
 		/// <summary>
 		///  area of shear z-direction for Eurocode
 		/// </summary>
-		public override double ShearAreaZ
+		public double ShearAreaZ
 		{
 			get { return SingletonHolder121.Invoke(SectionHeight, FlangeWidth, FlangeThickness, WebThickness, RootRadius); }
 		}
 
 		/// <summary>
+		///  shear area of the profile: the one in z-direction
+		/// </summary>
+		public override double ShearArea
+		{
+			get { return ShearAreaZ; }
+		}
+
+		/// <summary>
 		///  area of shear y-direction
 		/// </summary>
-		public override double ShearAreaY
+		public double ShearAreaY
 		{
 			get
 			{
@@ -371,7 +379,7 @@ namespace RALDATIA.Library.Database
 		/// <summary>
 		///  axial moment of inertia about the y-axis
 		/// </summary>
-		public override double SecondMomentY
+		public override double MomentOfInertiaY
 		{
 			get
 			{
@@ -382,7 +390,7 @@ namespace RALDATIA.Library.Database
 		/// <summary>
 		///  axial moment of inertia about the z-axis
 		/// </summary>
-		public override double SecondMomentZ
+		public override double MomentOfInertiaZ
 		{
 			get { return InstanceHolder41.Invoke(SectionHeight, FlangeWidth, FlangeThickness, WebThickness, RootRadius); }
 		}
@@ -390,7 +398,7 @@ namespace RALDATIA.Library.Database
 		/// <summary>
 		///  centrifugal product of inertia
 		/// </summary>
-		public override double ProductMomentYZ
+		public override double ProductOfInertiaYZ
 		{
 			// The section is doubly symmetric, so the product of inertia about y and z is always
 			// zero.
@@ -398,11 +406,11 @@ namespace RALDATIA.Library.Database
 		}
 		public override double PrincipalInertia1
 		{
-			get { return Cprofiles.CalcI_11(this); }
+			get { return I_11_2(this); }
 		}
 		public override double PrincipalInertia2
 		{
-			get { return Cprofiles.CalcI_22(this); }
+			get { return I_22_2(this); }
 		}
 
 		/// <summary>
@@ -410,7 +418,7 @@ namespace RALDATIA.Library.Database
 		/// </summary>
 		public override double ElasticModulusY
 		{
-			get { return Cprofiles.W_el_y(SectionHeight, FlangeWidth, FlangeThickness, WebThickness, RootRadius); }
+			get { return CIHProfiles.W_el_y(SectionHeight, FlangeWidth, FlangeThickness, WebThickness, RootRadius); }
 		}
 
 		/// <summary>
@@ -418,7 +426,7 @@ namespace RALDATIA.Library.Database
 		/// </summary>
 		public override double ElasticModulusZ
 		{
-			get { return Cprofiles.W_el_z(SectionHeight, FlangeWidth, FlangeThickness, WebThickness, RootRadius); }
+			get { return CIHProfiles.W_el_z(SectionHeight, FlangeWidth, FlangeThickness, WebThickness, RootRadius); }
 		}
 
 		/// <summary>
@@ -426,7 +434,7 @@ namespace RALDATIA.Library.Database
 		/// </summary>
 		public override double PlasticModulusY
 		{
-			get { return Cprofiles.W_pl_y(SectionHeight, FlangeWidth, FlangeThickness, WebThickness, RootRadius); }
+			get { return CIHProfiles.W_pl_y(SectionHeight, FlangeWidth, FlangeThickness, WebThickness, RootRadius); }
 		}
 
 		/// <summary>
@@ -434,13 +442,13 @@ namespace RALDATIA.Library.Database
 		/// </summary>
 		public override double PlasticModulusZ
 		{
-			get { return Cprofiles.W_pl_z(SectionHeight, FlangeWidth, FlangeThickness, WebThickness, RootRadius); }
+			get { return CIHProfiles.W_pl_z(SectionHeight, FlangeWidth, FlangeThickness, WebThickness, RootRadius); }
 		}
 
 		/// <summary>
 		///  torsional moment of inertia about the x-axis
 		/// </summary>
-		public override double TorsionalConstant
+		public override double TorsionalInertia
 		{
 			get
 			{
@@ -545,7 +553,7 @@ namespace RALDATIA.Library.Database
 		{
 			// The larger of web and flange thickness governs, so a thick flange on a thin web
 			// still returns the flange value.
-			get { return CMaths.Max(WebThickness, FlangeThickness); }
+			get { return Math.Max(WebThickness, FlangeThickness); }
 		}
 		#endregion
 		#endregion

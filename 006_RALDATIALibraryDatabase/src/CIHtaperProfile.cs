@@ -1,7 +1,6 @@
 using App.Embedded;
 using RALDATIA.Library.DataObj;
 using RALDATIA.Library.Language;
-using RALDATIA.Library.Math;
 using RALDATIA.Library.Units;
 using System;
 
@@ -254,11 +253,11 @@ namespace RALDATIA.Library.Database
             // CU_2 is the flange width left after taking off the web thickness and the horizontal
             // reach of both radii. With an inclination of zero, cos gives 1, so CU_2 is simply b -
             // t_w, for example 100 - 6 = 94.
-            double CU_2 = this.FlangeWidth - this.WebThickness - (this.Root2Radius + this.Root1Radius) * (1.0 - CUMath.cos(CU_1));
+            double CU_2 = this.FlangeWidth - this.WebThickness - (this.Root2Radius + this.Root1Radius) * (1.0 - Math.Cos(CU_1));
             // The result starts at the height, adds the vertical reach of both radii and adds the
             // taper rise over CU_2. With zero inclination the sin term and the taper term vanish,
             // so h = 200 gives 200. The double result is narrowed to float, so it loses precision.
-            return (float)(this.WebHeight + (this.Root2Radius + this.Root1Radius) * CUMath.sin(CU_1) + CU_2 * this.Inclination);
+            return (float)(this.WebHeight + (this.Root2Radius + this.Root1Radius) * Math.Sin(CU_1) + CU_2 * this.Inclination);
         }
 
         /// <summary>
@@ -272,8 +271,8 @@ namespace RALDATIA.Library.Database
             // The flange thickness is reduced by the vertical part of the web fillet and by the
             // taper rise over half the flange width less the fillet. With zero inclination this
             // returns t_f unchanged, for example 10.
-            return (float)(this.FlangeThickness - this.Root1Radius * CUMath.sin(CU_1) - this.Inclination *
-                (this.FlangeWidth / 2.0 - this.Root1Radius + this.Root1Radius * CUMath.cos(CU_1)));
+            return (float)(this.FlangeThickness - this.Root1Radius * Math.Sin(CU_1) - this.Inclination *
+                (this.FlangeWidth / 2.0 - this.Root1Radius + this.Root1Radius * Math.Cos(CU_1)));
         }
 
         /// <summary>
@@ -290,7 +289,7 @@ namespace RALDATIA.Library.Database
         /// The area A of the profile.
         /// </summary>
         /// <value>The area A of the profile.</value>
-        public override double A
+        public override double Area
         {
             // Section values for this profile are not computed. Reading any member that throws
             // raises an exception with the same message, so callers must catch it or avoid these
@@ -302,7 +301,7 @@ namespace RALDATIA.Library.Database
         /// The shear area As of the profile.
         /// </summary>
         /// <value>The shear area As of the profile.</value>
-        public override double A_s
+        public override double ShearArea
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -311,7 +310,7 @@ namespace RALDATIA.Library.Database
         /// The shear area Avz of the profile.
         /// </summary>
         /// <value>The shear area Avz of the profile.</value>
-        public override double A_vz
+        public double A_vz
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -320,7 +319,7 @@ namespace RALDATIA.Library.Database
         /// The shear area Avy of the profile.
         /// </summary>
         /// <value>The shear area Avy of the profile.</value>
-        public override double A_vy
+        public double A_vy
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -329,7 +328,7 @@ namespace RALDATIA.Library.Database
         /// The moment I of the profile.
         /// </summary>
         /// <value>The moment I of the profile.</value>
-        public override double I_yy
+        public override double MomentOfInertiaY
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -338,7 +337,7 @@ namespace RALDATIA.Library.Database
         /// The moment I of the profile.
         /// </summary>
         /// <value>The moment I of the profile.</value>
-        public override double I_zz
+        public override double MomentOfInertiaZ
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -347,7 +346,7 @@ namespace RALDATIA.Library.Database
         /// The centrifugal moment I of the profile.
         /// </summary>
         /// <value>The centrifugal moment I of the profile.</value>
-        public override double I_yz
+        public override double ProductOfInertiaYZ
         {
             // Unlike the other section values, this returns zero instead of throwing, so generic
             // code can read it safely.
@@ -358,7 +357,7 @@ namespace RALDATIA.Library.Database
         /// The main moment I of the profile.
         /// </summary>
         /// <value>The main moment I of the profile.</value>
-        public override double I_11
+        public override double PrincipalInertia1
         {
             // This forwards to the base calculation, which may itself read members that throw
             // here.
@@ -369,7 +368,7 @@ namespace RALDATIA.Library.Database
         /// The main moment I of the profile.
         /// </summary>
         /// <value>The main moment I of the profile.</value>
-        public override double I_22
+        public override double PrincipalInertia2
         {
             get { return Get_I22(); }
         }
@@ -378,7 +377,7 @@ namespace RALDATIA.Library.Database
         /// The modulus W of the profile.
         /// </summary>
         /// <value>The modulus W of the profile.</value>
-        public override double W_el_y
+        public override double ElasticModulusY
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -387,7 +386,7 @@ namespace RALDATIA.Library.Database
         /// The modulus W of the profile.
         /// </summary>
         /// <value>The modulus W of the profile.</value>
-        public override double W_el_z
+        public override double ElasticModulusZ
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -396,7 +395,7 @@ namespace RALDATIA.Library.Database
         /// The modulus W of the profile.
         /// </summary>
         /// <value>The modulus W of the profile.</value>
-        public override double W_pl_y
+        public override double PlasticModulusY
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -405,7 +404,7 @@ namespace RALDATIA.Library.Database
         /// The modulus W of the profile.
         /// </summary>
         /// <value>The modulus W of the profile.</value>
-        public override double W_pl_z
+        public override double PlasticModulusZ
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -414,7 +413,7 @@ namespace RALDATIA.Library.Database
         /// The torsional constant I of the profile.
         /// </summary>
         /// <value>The torsional constant I of the profile.</value>
-        public override double I_t
+        public override double TorsionalInertia
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -448,7 +447,7 @@ namespace RALDATIA.Library.Database
         public override double t_max
         {
             // The larger of the web and flange thickness. Equal values simply return that value.
-            get { return CUMath.Max(WebThickness, FlangeThickness); }
+            get { return Math.Max(WebThickness, FlangeThickness); }
         }
     }
 }

@@ -51,46 +51,46 @@ namespace RALDATIA.Library.Database {
     /// </summary>
     [LanguageInitMethod()]
     private static void LanguageInit(CLanguage aLanguage) {
-      aLanguage.AddTranslation("Sheet height", "Höhe Blech");
-      aLanguage.AddTranslation("Sheet width", "Breite Blech");
-      aLanguage.AddTranslation("Sheet thickness", "Dicke Blech");
+      aLanguage.AddTransStr("Sheet height", "Höhe Blech");
+      aLanguage.AddTransStr("Sheet width", "Breite Blech");
+      aLanguage.AddTransStr("Sheet thickness", "Dicke Blech");
       // Both thickness captions map to the same German text, so the two values are told apart only
       // by their symbols.
-      aLanguage.AddTranslation("Sheet nominal thickness", "Dicke Blech");
-      aLanguage.AddTranslation("End distance", "Randabstand");
-      aLanguage.AddTranslation("Hole staggered", "Loch versetzt");
-      aLanguage.AddTranslation("Hole edge to edge distance", "Lochabstand (Rand)");
-      aLanguage.AddTranslation("Gage", "G");
-      aLanguage.AddTranslation("Effective moment of inertia", "Effektive Flächenträgheitsmoment");
-      aLanguage.AddTranslation("Sheet yield stress", "Blech Streckgrenze");
-      aLanguage.AddTranslation("Producer", "Hersteller");
+      aLanguage.AddTransStr("Sheet nominal thickness", "Dicke Blech");
+      aLanguage.AddTransStr("End distance", "Randabstand");
+      aLanguage.AddTransStr("Hole staggered", "Loch versetzt");
+      aLanguage.AddTransStr("Hole edge to edge distance", "Lochabstand (Rand)");
+      aLanguage.AddTransStr("Gage", "G");
+      aLanguage.AddTransStr("Effective moment of inertia", "Effektive Flächenträgheitsmoment");
+      aLanguage.AddTransStr("Sheet yield stress", "Blech Streckgrenze");
+      aLanguage.AddTransStr("Producer", "Hersteller");
     }
     /// <summary>
     /// Each value has two accessors: the *_Prop form exposes the property object for editing and
     /// binding, and the plain form returns the current number through Value.
     /// </summary>
     public CDoubleProp h_Prop { get {return fHeight;}}
-    public double Height { get { return Value(fHeight);}}
+    public double Height { get { return fHeight.Value;}}
     public CDoubleProp b_Prop { get {return fWidth;}}
-    public double Width { get { return Value(fWidth);}}
+    public double Width { get { return fWidth.Value;}}
     public CDoubleProp t_Prop { get {return fThickness;}}
-    public double Thickness { get { return Value(fThickness);}}
+    public double Thickness { get { return fThickness.Value;}}
     public CDoubleProp t_nom_Prop { get {return fNominalThickness;}}
-    public double NominalThickness { get { return Value(fNominalThickness);}}
+    public double NominalThickness { get { return fNominalThickness.Value;}}
     public CDoubleProp e_Prop { get {return fEdgeDistance;}}
-    public double EdgeDistance { get { return Value(fEdgeDistance);}}
+    public double EdgeDistance { get { return fEdgeDistance.Value;}}
     public CDoubleProp b1_Prop { get {return fWidth1;}}
-    public double Width1 { get { return Value(fWidth1);}}
+    public double Width1 { get { return fWidth1.Value;}}
     public CDoubleProp b2_Prop { get {return fWidth2;}}
-    public double Width2 { get { return Value(fWidth2);}}
+    public double Width2 { get { return fWidth2.Value;}}
     public CDoubleProp G_Prop { get {return fShearModulus;}}
-    public double ShearModulus { get { return Value(fShearModulus);}}
+    public double ShearModulus { get { return fShearModulus.Value;}}
     public CDoubleProp I_eff_Prop { get {return fEffectiveInertia;}}
-    public double EffectiveInertia { get { return Value(fEffectiveInertia);}}
+    public double EffectiveInertia { get { return fEffectiveInertia.Value;}}
     public CDoubleProp f_y_Prop { get {return fYieldStrength;}}
-    public double YieldStrength { get { return Value(fYieldStrength);}}
+    public double YieldStrength { get { return fYieldStrength.Value;}}
     public CStringProp Producer_Prop { get {return fProducer;}}
-    public string Producer { get { return Value(fProducer);}}
+    public string Producer { get { return fProducer.Value;}}
     /// <summary>
     /// Adds no checks of its own. Relations such as thickness against nominal thickness are not
     /// enforced here.

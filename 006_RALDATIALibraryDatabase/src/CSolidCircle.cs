@@ -89,7 +89,7 @@ namespace RALDATIA.Library.Database {
             get { return CAlgorithms.CircleWpl(Diameter); }
         }
 
-        public override Double TorsionalConstant {
+        public override Double TorsionalInertia {
             get { return CAlgorithms.CircleIt(Diameter); }
         }
 

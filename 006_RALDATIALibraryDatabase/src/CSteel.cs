@@ -35,12 +35,12 @@ namespace RALDATIA.Library.Database
 			// Unit for Gamma: Degree to the power -1 times Degree to the power 1, with the density
 			// unit's symbol as its label.
 			units = new CUnit[2];
-			units[0] = CUnit.Base(EBaseUnit.Degree);
-			units[1] = CUnit.Base(EBaseUnit.Degree);
+			units[0] = CUnit.Get(EUnit.Angle_Angle);
+			units[1] = CUnit.Get(EUnit.Angle_Angle);
 			orders = new int[2];
 			orders[0] = -1;
 			orders[1] = 1;
-			fDegree = new CGroupUnit(units, orders, CUnit.Base(EUnit.Density_Mass).Symbol);
+			fDegree = new CGroupUnit(units, orders, CUnit.Get(EUnit.Density_Mass).GetUnit());
 
 			//Prozent
 			fPercent = new CFixUnit("Prozent", 0.01, "%");
@@ -49,16 +49,16 @@ namespace RALDATIA.Library.Database
 			// needs the matching AddTranslation key renamed too.
 			fMaterialNo = new CStringProp("MaterialNo", this, "", "MaterialNo", ".....");
 			// Defaults: E 210000 MPa, G 81000 MPa, nu 0.3, Gamma 7.85, alpha_T 1.2E-05.
-			fE = new CDoubleProp("E", this, 210000, "E", "E", CUnit.Base(EUnit.MPa));
-			fG = new CDoubleProp("G", this, 81000, "G", "G", CUnit.Base(EUnit.MPa));
+			fE = new CDoubleProp("E", this, 210000, "E", "E", CUnit.Get(EUnit.Stress_Stress));
+			fG = new CDoubleProp("G", this, 81000, "G", "G", CUnit.Get(EUnit.Stress_Stress));
 			fGamma = new CDoubleProp("Gamma", this, 7.85, "Gamma", "Gamma", fDegree);
-			fnu = new CDoubleProp("nu", this, 0.3, "nu", "nu", CUnit.Base(EUnit.Dimensionless));
+			fnu = new CDoubleProp("nu", this, 0.3, "nu", "nu", CUnit.Get(EUnit.None));
 			falpha_T = new CDoubleProp("alpha_T", this, 1.2E-05, "alpha_T", "alpha_T", fPercent);
 
             // Both strength curves start with no curve (null), so fy and fu fail until a curve is
             // assigned. The values are in MPa over a thickness axis in millimetres.
-            fR_eH = new CCurveProp("R_eH", this, null, "R_eH", "R_eH", "R_eH", CUnit.Base(EUnit.MPa), CUnit.Base(EUnit.MillimetreDim));
-            fR_m = new CCurveProp("R_m", this, null, "R_m", "R_m", "R_m", CUnit.Base(EUnit.MPa), CUnit.Base(EUnit.MillimetreDim));
+            fR_eH = new CCurveProp("R_eH", this, null, "R_eH", "R_eH", "R_eH", CUnit.Get(EUnit.Stress_Stress), CUnit.Get(EUnit.Dim_Length));
+            fR_m = new CCurveProp("R_m", this, null, "R_m", "R_m", "R_m", CUnit.Get(EUnit.Stress_Stress), CUnit.Get(EUnit.Dim_Length));
 
 			fEC3Name = new CStringProp("EC3Name", this, "", "EC3Name", "EC3 Name");
 		}
@@ -83,19 +83,19 @@ namespace RALDATIA.Library.Database
 		[LanguageInitMethod]
 		private static void TranslateCSteel(CLanguage aLan)
 		{   
-			aLan.AddTranslation("MaterialNo","Material");
-			aLan.AddTranslation("E","E-modulus");
-			aLan.AddTranslation("G","G-modulus");
-			aLan.AddTranslation("Gamma","Gamma");
-			aLan.AddTranslation("nu","Nu");
-			aLan.AddTranslation("alpha_T","alpha_T");
+			aLan.AddTransStr("MaterialNo","Material");
+			aLan.AddTransStr("E","E-modulus");
+			aLan.AddTransStr("G","G-modulus");
+			aLan.AddTransStr("Gamma","Gamma");
+			aLan.AddTransStr("nu","Nu");
+			aLan.AddTransStr("alpha_T","alpha_T");
 
-			aLan.AddTranslation("R_eH","R_eH");
-			aLan.AddTranslation("R_m","R_m");
-			aLan.AddTranslation("Degree","degree");
-			aLan.AddTranslation("Percent","percent");
+			aLan.AddTransStr("R_eH","R_eH");
+			aLan.AddTransStr("R_m","R_m");
+			aLan.AddTransStr("Degree","degree");
+			aLan.AddTransStr("Percent","percent");
 
-			aLan.AddTranslation("EC3Name","EC3 name");
+			aLan.AddTransStr("EC3Name","EC3 name");
 		}
 
 		/// <summary>Stahlgüte</summary>
@@ -169,16 +169,14 @@ namespace RALDATIA.Library.Database
 		/// <summary>Datenkonsistenzprüfung</summary>
 		protected override void DoCheckData()
 		{
-            // Every data check is delegated to CheckData_Steel.
-            this.CheckData_Steel();
+            // Steel adds no checks of its own; the base class does them.
+            base.DoCheckData();
 		}
 
 		//Begründungsmeldung, warum eine Änderung abgelehnt wird.
 		protected override void DoCheckDataRejects(CDataProp aDataProp, List<string> RejectMsgs)
 		{
-            // Reject messages are added to RejectMsgs by CheckData_Steel_Rejects for the property
-            // being changed.
-            this.CheckData_Steel_Rejects(aDataProp, RejectMsgs);
+            base.DoCheckDataRejects(aDataProp, RejectMsgs);
 		}
 
 		#endregion

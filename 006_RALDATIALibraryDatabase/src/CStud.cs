@@ -35,29 +35,29 @@ namespace RALDATIA.Library.Database {
     /// </summary>
     [LanguageInitMethod()]
     private static void LanguageInit(CLanguage aLanguage) {
-      aLanguage.AddTranslation("Stud height", "Höhe Bolzen");
-      aLanguage.AddTranslation("Stud diameter", "Bolzendurchmesser");
-      aLanguage.AddTranslation("Stiffener 1 diameter", "Steifiglied 1 Durchmesser");
-      aLanguage.AddTranslation("Stiffener 2 diameter", "Steifiglied 2 Durchmesser");
-      aLanguage.AddTranslation("Stud yield stress", "Bolzen Streckgrenze");
-      aLanguage.AddTranslation("Stud ultimate stress", "Bolzen Bruchspannung");
+      aLanguage.AddTransStr("Stud height", "Höhe Bolzen");
+      aLanguage.AddTransStr("Stud diameter", "Bolzendurchmesser");
+      aLanguage.AddTransStr("Stiffener 1 diameter", "Steifiglied 1 Durchmesser");
+      aLanguage.AddTransStr("Stiffener 2 diameter", "Steifiglied 2 Durchmesser");
+      aLanguage.AddTransStr("Stud yield stress", "Bolzen Streckgrenze");
+      aLanguage.AddTransStr("Stud ultimate stress", "Bolzen Bruchspannung");
     }
     public CDoubleProp H_Prop { get {return fHeight;}}
-    public double Height { get { return Value(fHeight);}}
+    public double Height { get { return fHeight.Value;}}
     public CDoubleProp t_Prop { get {return fThickness;}}
-    public double Thickness { get { return Value(fThickness);}}
+    public double Thickness { get { return fThickness.Value;}}
     /// <summary>
     /// These accessor names have no underscore before Prop, unlike the CSheet naming, so callers
     /// must use these exact names.
     /// </summary>
     public CDoubleProp d_1Prop { get {return fDimension1;}}
-    public double Dimension1 { get { return Value(fDimension1);}}
+    public double Dimension1 { get { return fDimension1.Value;}}
     public CDoubleProp d_2Prop { get {return fDimension2;}}
-    public double Dimension2 { get { return Value(fDimension2);}}
+    public double Dimension2 { get { return fDimension2.Value;}}
     public CDoubleProp f_yProp { get {return fYieldStrength;}}
-    public double YieldStrength { get { return Value(fYieldStrength);}}
+    public double YieldStrength { get { return fYieldStrength.Value;}}
     public CDoubleProp f_uProp { get {return fUltimateStrength;}}
-    public double UltimateStrength { get { return Value(fUltimateStrength);}}
+    public double UltimateStrength { get { return fUltimateStrength.Value;}}
     /// <summary>
     /// Only the base checks run. Yield against ultimate stress is not compared here.
     /// </summary>

@@ -108,11 +108,11 @@ namespace RALDATIA.Library.Database {
         /// Every property this section does not compute throws the same message, so callers must
         /// expect NotSupportedException instead of a number.
         /// </summary>
-        public override Double ShearAreaZ {
+        public Double ShearAreaZ {
             get { throw new NotSupportedException(StringTable.const_4165); }
         }
 
-        public override Double ShearAreaY {
+        public Double ShearAreaY {
             get { throw new NotSupportedException(StringTable.const_4165); }
         }
 
@@ -128,12 +128,12 @@ namespace RALDATIA.Library.Database {
             get { throw new NotSupportedException(StringTable.const_4165); }
         }
 
-        protected override Double CentroidY {
+        protected Double CentroidY {
             // The section is symmetric about the web axis, so the centroid lies on it.
             get { return 0; }
         }
 
-        protected override Double CentroidZ {
+        protected Double CentroidZ {
             // Distance of the centroid from the outer flange face: the flange and web rectangles'
             // first moments divided by their total area, ignoring the radii. With h = b = 0.1 and
             // t = s = 0.01: (0.001·0.005 + 0.0009·0.055) / 0.0019 ≈ 0.0287.
@@ -168,7 +168,7 @@ namespace RALDATIA.Library.Database {
             get { throw new NotSupportedException(StringTable.const_4165); }
         }
 
-        public override Double TorsionalConstant {
+        public override Double TorsionalInertia {
             get { throw new NotSupportedException(StringTable.const_4165); }
         }
 

@@ -1,5 +1,4 @@
 using App.Embedded;
-using RALDATIA.Library.Utils;
 using RALDATIA.Library.DataObj;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Units;
@@ -91,7 +90,7 @@ namespace RALDATIA.Library.Database
 
 		#region Properties
 
-		protected override double e_y
+		protected double e_y
 		{
 			get
 			{
@@ -122,28 +121,28 @@ namespace RALDATIA.Library.Database
 		/// - WebThickness, times a constant factor), plus a term in RootRadius squared for the root
 		/// fillets. With RootRadius = 0, only the plate terms remain.
 		/// </summary>
-		public override double A
+		public override double Area
 		{ get { return SectionHeight * WebThickness + (FlangeWidth - WebThickness) * FlangeThickness * IndexTable.c3104266abb744d75f7cc0677a909f23d(2228) + IndexTable.c3104266abb744d75f7cc0677a909f23d(2236) * RootRadius * RootRadius; } }
 
 		/// <summary>
 		/// Not available for this profile type. Any caller reading A_s receives the thrown
 		/// exception, so callers must not read it generically across all profile types.
 		/// </summary>
-		public override double A_s
+		public override double ShearArea
 		{ get { throw InstanceHolder31.c283b5baba80840766773ca39747f4854(StringTable.ccb0c353500998e9e00fa4d34181c3bc1(9970)); } }
 
 		/// <summary>
 		/// Shear area for load along z, taken as the web between the flange mid-planes: (h - t_f) *
 		/// t_w. For example, (200 - 11) * 8.5 = 1606.5.
 		/// </summary>
-		public override double A_vz
+		public double A_vz
 		{ get { return (SectionHeight - FlangeThickness) * WebThickness; } }
 
 		/// <summary>
 		/// Shear area for load along y, built from the flange thickness and a reduced flange width,
 		/// scaled by a constant divided by a square root.
 		/// </summary>
-		public override double A_vy
+		public double A_vy
 		{ get { return IndexTable.c3104266abb744d75f7cc0677a909f23d(2244) / InstanceHolder48.c283b5baba80840766773ca39747f4854(IndexTable.c3104266abb744d75f7cc0677a909f23d(2252)) * IndexTable.c3104266abb744d75f7cc0677a909f23d(2260) * FlangeThickness * (FlangeWidth - WebThickness / IndexTable.c3104266abb744d75f7cc0677a909f23d(2268)); } }
 
 		/// <summary>
@@ -152,7 +151,7 @@ namespace RALDATIA.Library.Database
 		/// outstands and the fillets. No centroid offset is subtracted, so the y axis is taken as
 		/// the axis of symmetry at mid-height.
 		/// </summary>
-		public override double I_yy
+		public override double MomentOfInertiaY
 		{ get { return SectionHeight * SectionHeight * SectionHeight * WebThickness / IndexTable.c3104266abb744d75f7cc0677a909f23d(2276) + IndexTable.c3104266abb744d75f7cc0677a909f23d(2284) * (FlangeWidth - WebThickness) * FlangeThickness * FlangeThickness * FlangeThickness + IndexTable.c3104266abb744d75f7cc0677a909f23d(2292) * RootRadius * RootRadius * RootRadius * RootRadius + IndexTable.c3104266abb744d75f7cc0677a909f23d(2300) * FlangeThickness * (FlangeWidth - WebThickness) / IndexTable.c3104266abb744d75f7cc0677a909f23d(2308) * (SectionHeight - FlangeThickness) * (SectionHeight - FlangeThickness) + IndexTable.c3104266abb744d75f7cc0677a909f23d(2316) * RootRadius * RootRadius * (SectionHeight / IndexTable.c3104266abb744d75f7cc0677a909f23d(2324) - FlangeThickness - IndexTable.c3104266abb744d75f7cc0677a909f23d(2332) * RootRadius) * (SectionHeight / IndexTable.c3104266abb744d75f7cc0677a909f23d(2340) - FlangeThickness - IndexTable.c3104266abb744d75f7cc0677a909f23d(2348) * RootRadius); }
 		}
 
@@ -161,7 +160,7 @@ namespace RALDATIA.Library.Database
 		/// flange outstands and the fillets. Each part's lever arm is measured from an offset that
 		/// is evaluated from this profile on every use.
 		/// </summary>
-		public override double I_zz
+		public override double MomentOfInertiaZ
 		{ get { return WebThickness * WebThickness * WebThickness * SectionHeight / IndexTable.c3104266abb744d75f7cc0677a909f23d(2356) + (FlangeWidth - WebThickness) * (FlangeWidth - WebThickness) * (FlangeWidth - WebThickness) * FlangeThickness * IndexTable.c3104266abb744d75f7cc0677a909f23d(2364) / IndexTable.c3104266abb744d75f7cc0677a909f23d(2372) + IndexTable.c3104266abb744d75f7cc0677a909f23d(2380) * RootRadius * RootRadius * RootRadius * RootRadius + SectionHeight * WebThickness * (SingletonHolder142.c283b5baba80840766773ca39747f4854(this) - WebThickness / IndexTable.c3104266abb744d75f7cc0677a909f23d(2388)) * (SingletonHolder142.cdd73245577fa7442e81be98d597f420d(this) - WebThickness / IndexTable.c3104266abb744d75f7cc0677a909f23d(2396)) + (FlangeWidth - WebThickness) * IndexTable.c3104266abb744d75f7cc0677a909f23d(2404) * FlangeThickness * (WebThickness + (FlangeWidth - WebThickness) / IndexTable.c3104266abb744d75f7cc0677a909f23d(2412) - SingletonHolder142.cdd73245577fa7442e81be98d597f420d(this)) * (WebThickness + (FlangeWidth - WebThickness) / IndexTable.c3104266abb744d75f7cc0677a909f23d(2420) - SingletonHolder142.cdd73245577fa7442e81be98d597f420d(this)) + IndexTable.c3104266abb744d75f7cc0677a909f23d(2428) * RootRadius * RootRadius * (WebThickness + IndexTable.c3104266abb744d75f7cc0677a909f23d(2436) * RootRadius - SingletonHolder142.cdd73245577fa7442e81be98d597f420d(this))
 			* (WebThickness + IndexTable.c3104266abb744d75f7cc0677a909f23d(2444) * RootRadius - SingletonHolder142.cdd73245577fa7442e81be98d597f420d(this)); }
 		}
@@ -170,27 +169,27 @@ namespace RALDATIA.Library.Database
 		/// The product of inertia is a fixed value, so the principal axes I_11 and I_22 are taken
 		/// from the helpers without rotation.
 		/// </summary>
-		public override double I_yz
+		public override double ProductOfInertiaYZ
 		{ get { return IndexTable.c3104266abb744d75f7cc0677a909f23d(2452); } }
 
-		public override double I_11
+		public override double PrincipalInertia1
 		{ get { return InstanceHolder11.cdd73245577fa7442e81be98d597f420d(this); } }
 
-		public override double I_22
+		public override double PrincipalInertia2
 		{ get { return SharedHolder22.cdd73245577fa7442e81be98d597f420d(this); } }
 
 		/// <summary>
 		/// Elastic modulus about y, computed as a constant times I_11 divided by SectionHeight,
 		/// which gives the extreme-fibre distance on the symmetric axis.
 		/// </summary>
-		public override double W_el_y
+		public override double ElasticModulusY
 		{ get { return IndexTable.c3104266abb744d75f7cc0677a909f23d(2460) * InstanceHolder11.cdd73245577fa7442e81be98d597f420d(this) / SectionHeight; }
 		}
 
 		/// <summary>
 		/// This also divides by SectionHeight, not by a width-based extreme-fibre distance.
 		/// </summary>
-		public override double W_el_z
+		public override double ElasticModulusZ
 		{ get { return IndexTable.c3104266abb744d75f7cc0677a909f23d(2468) * SharedHolder22.cdd73245577fa7442e81be98d597f420d(this) / SectionHeight; }
 		}
 
@@ -199,14 +198,14 @@ namespace RALDATIA.Library.Database
 		/// term is divided by (SectionHeight / constant - FlangeThickness), so any input that makes
 		/// this zero returns infinity or NaN.
 		/// </summary>
-		public override double W_pl_y
+		public override double PlasticModulusY
 		{ get { return FlangeWidth * FlangeThickness * (SectionHeight - FlangeThickness) + IndexTable.c3104266abb744d75f7cc0677a909f23d(2476) * WebThickness * (SectionHeight / IndexTable.c3104266abb744d75f7cc0677a909f23d(2484) - FlangeThickness) * (SectionHeight / IndexTable.c3104266abb744d75f7cc0677a909f23d(2492) - FlangeThickness) + IndexTable.c3104266abb744d75f7cc0677a909f23d(2500) * RootRadius * RootRadius * (SectionHeight / IndexTable.c3104266abb744d75f7cc0677a909f23d(2508) - FlangeThickness - IndexTable.c3104266abb744d75f7cc0677a909f23d(2516) * RootRadius) * (SectionHeight / IndexTable.c3104266abb744d75f7cc0677a909f23d(2524) - FlangeThickness - IndexTable.c3104266abb744d75f7cc0677a909f23d(2532) * RootRadius) / (SectionHeight / IndexTable.c3104266abb744d75f7cc0677a909f23d(2540) - FlangeThickness); }
 		}
 
 		/// <summary>
 		/// Not available for this profile type; reading it throws.
 		/// </summary>
-		public override double W_pl_z
+		public override double PlasticModulusZ
 		{ get { throw InstanceHolder31.c283b5baba80840766773ca39747f4854(StringTable.ccb0c353500998e9e00fa4d34181c3bc1(9970)); } }
 
 		/// <summary>
@@ -215,7 +214,7 @@ namespace RALDATIA.Library.Database
 		/// junction term uses FlangeThickness as a divisor and contains a square root of a
 		/// combination of WebThickness, FlangeThickness and RootRadius.
 		/// </summary>
-		public override double I_t
+		public override double TorsionalInertia
 		{
 			get
 			{ return IndexTable.c3104266abb744d75f7cc0677a909f23d(2548) * FlangeWidth * FlangeThickness * FlangeThickness * FlangeThickness * (IndexTable.c3104266abb744d75f7cc0677a909f23d(2556) - IndexTable.c3104266abb744d75f7cc0677a909f23d(2564) * FlangeThickness / FlangeWidth) + IndexTable.c3104266abb744d75f7cc0677a909f23d(2572) * WebThickness * WebThickness * WebThickness * (SectionHeight - IndexTable.c3104266abb744d75f7cc0677a909f23d(2580) * FlangeThickness) + IndexTable.c3104266abb744d75f7cc0677a909f23d(2588) * (IndexTable.c3104266abb744d75f7cc0677a909f23d(2596) + IndexTable.c3104266abb744d75f7cc0677a909f23d(2604) * RootRadius / FlangeThickness) * WebThickness / FlangeThickness * InstanceHolder252.c283b5baba80840766773ca39747f4854(IndexTable.c3104266abb744d75f7cc0677a909f23d(2612) * WebThickness + IndexTable.c3104266abb744d75f7cc0677a909f23d(2620) * FlangeThickness + IndexTable.c3104266abb744d75f7cc0677a909f23d(2628) * RootRadius - InstanceHolder48.c283b5baba80840766773ca39747f4854(IndexTable.c3104266abb744d75f7cc0677a909f23d(2636) * RootRadius * RootRadius + IndexTable.c3104266abb744d75f7cc0677a909f23d(2644) * WebThickness * FlangeThickness + IndexTable.c3104266abb744d75f7cc0677a909f23d(2652) * WebThickness * RootRadius + IndexTable.c3104266abb744d75f7cc0677a909f23d(2660) * FlangeThickness * RootRadius), IndexTable.c3104266abb744d75f7cc0677a909f23d(2668)); }

@@ -1,5 +1,6 @@
 using System;
 using RALDATIA.Library.Language;
+using RALDATIA.Library.Messages;
 using RALDATIA.Library.DataObj;
 using RALDATIA.Library.Units;
 
@@ -25,29 +26,29 @@ namespace RALDATIA.Library.Database
     {
       // Lengths default to 10 mm (height, breadth) and 5 mm (thicknesses) and are bounded below by
       // zero; the radii and slope default to zero, giving square corners and parallel flanges.
-      heightProp = new CDoubleProp("prp3510", this, 10.0, 0.0, double.MaxValue, "prp3763", "prp3510", EUnit.mm);
-      breadthProp = new CDoubleProp("prp4206", this, 10.0, 0.0, double.MaxValue, "prp3809", "prp4206", EUnit.mm);
-      webThicknessProp = new CDoubleProp("prp9377", this, 5.0, 0.0, double.MaxValue, "prp8818", "prp11404", EUnit.mm);
-      flangeThicknessProp = new CDoubleProp("prp9411", this, 5.0, 0.0, double.MaxValue, "prp8855", "prp11431", EUnit.mm);
-      radius1Prop = new CDoubleProp("prp4215", this, 0.0, 0.0, double.MaxValue, "prp4037", "prp11556", EUnit.mm);
-      radius2Prop = new CDoubleProp("prp4247", this, 0.0, 0.0, double.MaxValue, "prp4101", "prp11583", EUnit.mm);
+      heightProp = new CDoubleProp("prp3510", this, 10.0, 0.0, double.MaxValue, "prp3763", "prp3510", CUnit.Get(EUnit.Dim_Length));
+      breadthProp = new CDoubleProp("prp4206", this, 10.0, 0.0, double.MaxValue, "prp3809", "prp4206", CUnit.Get(EUnit.Dim_Length));
+      webThicknessProp = new CDoubleProp("prp9377", this, 5.0, 0.0, double.MaxValue, "prp8818", "prp11404", CUnit.Get(EUnit.Dim_Length));
+      flangeThicknessProp = new CDoubleProp("prp9411", this, 5.0, 0.0, double.MaxValue, "prp8855", "prp11431", CUnit.Get(EUnit.Dim_Length));
+      radius1Prop = new CDoubleProp("prp4215", this, 0.0, 0.0, double.MaxValue, "prp4037", "prp11556", CUnit.Get(EUnit.Dim_Length));
+      radius2Prop = new CDoubleProp("prp4247", this, 0.0, 0.0, double.MaxValue, "prp4101", "prp11583", CUnit.Get(EUnit.Dim_Length));
       // Slope is stored in degree units, yet Get_Alpha feeds the raw value to Atan2 as a rise over
       // run, so the number is used as a gradient.
-      inclinationProp = new CDoubleProp("prp10057", this, 0.0, 0.0, double.MaxValue, "prp9528", "prp10057", EUnit.Degree);
+      inclinationProp = new CDoubleProp("prp10057", this, 0.0, 0.0, double.MaxValue, "prp9528", "prp10057", CUnit.Get(EUnit.Angle_Angle));
     }
 
     [LanguageInitMethodAttribute()]
     private static void InitRuntimeLanguage(CLanguage aLanguage)
     {
-      aLanguage.AddPropString("prp3763", "prp3796");
-      aLanguage.AddPropString("prp3809", "prp3842");
-      aLanguage.AddPropString("prp8818", "prp3952");
-      aLanguage.AddPropString("prp8855", "prp3886");
-      aLanguage.AddPropString("prp4037", "prp9494");
-      aLanguage.AddPropString("prp4101", "prp9511");
-      aLanguage.AddPropString("prp9528", "prp9567");
-      aLanguage.AddPropString("prp11458", "prp9639");
-      aLanguage.AddPropString("prp11507", "prp9830");
+      aLanguage.AddTransStr("prp3763", "prp3796");
+      aLanguage.AddTransStr("prp3809", "prp3842");
+      aLanguage.AddTransStr("prp8818", "prp3952");
+      aLanguage.AddTransStr("prp8855", "prp3886");
+      aLanguage.AddTransStr("prp4037", "prp9494");
+      aLanguage.AddTransStr("prp4101", "prp9511");
+      aLanguage.AddTransStr("prp9528", "prp9567");
+      aLanguage.AddTransStr("prp11458", "prp9639");
+      aLanguage.AddTransStr("prp11507", "prp9830");
     }
 
     public override EProfileType ProfileType
@@ -167,78 +168,78 @@ namespace RALDATIA.Library.Database
     /// Each unsupported section property throws rather than returning a value, so callers must not
     /// query them for this profile.
     /// </summary>
-    public override double A
+    public override double Area
     {
-      get { throw new CBaseException("rs9970"); }
+      get { throw new CException("rs9970"); }
     }
 
-    public override double A_s
+    public override double ShearArea
     {
-      get { throw new CBaseException("rs9970"); }
+      get { throw new CException("rs9970"); }
     }
 
-    public override double A_vz
+    public double A_vz
     {
-      get { throw new CBaseException("rs9970"); }
+      get { throw new CException("rs9970"); }
     }
 
-    public override double A_vy
+    public double A_vy
     {
-      get { throw new CBaseException("rs9970"); }
+      get { throw new CException("rs9970"); }
     }
 
-    public override double I_yy
+    public override double MomentOfInertiaY
     {
-      get { throw new CBaseException("rs9970"); }
+      get { throw new CException("rs9970"); }
     }
 
-    public override double I_zz
+    public override double MomentOfInertiaZ
     {
-      get { throw new CBaseException("rs9970"); }
+      get { throw new CException("rs9970"); }
     }
 
     /// <summary>
     /// Reported as zero, which makes the y and z axes principal, so I_11 and I_22 are simply the
     /// extreme inertias.
     /// </summary>
-    public override double I_yz
+    public override double ProductOfInertiaYZ
     {
       get { return 0.0; }
     }
 
-    public override double I_11
+    public override double PrincipalInertia1
     {
-      get { return I_max; }
+      get { return I_11_2(this); }
     }
 
-    public override double I_22
+    public override double PrincipalInertia2
     {
-      get { return I_min; }
+      get { return I_22_2(this); }
     }
 
-    public override double W_el_y
+    public override double ElasticModulusY
     {
-      get { throw new CBaseException("rs9970"); }
+      get { throw new CException("rs9970"); }
     }
 
-    public override double W_el_z
+    public override double ElasticModulusZ
     {
-      get { throw new CBaseException("rs9970"); }
+      get { throw new CException("rs9970"); }
     }
 
-    public override double W_pl_y
+    public override double PlasticModulusY
     {
-      get { throw new CBaseException("rs9970"); }
+      get { throw new CException("rs9970"); }
     }
 
-    public override double W_pl_z
+    public override double PlasticModulusZ
     {
-      get { throw new CBaseException("rs9970"); }
+      get { throw new CException("rs9970"); }
     }
 
-    public override double I_t
+    public override double TorsionalInertia
     {
-      get { throw new CBaseException("rs9970"); }
+      get { throw new CException("rs9970"); }
     }
 
     public override double Height

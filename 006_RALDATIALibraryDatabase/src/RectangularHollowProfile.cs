@@ -2,7 +2,6 @@ using RALDATIA.Library.DataObj;
 using RALDATIA.Library.Units;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Messages;
-using RALDATIA.Eurocode;
 using App.Embedded;
 
 namespace RALDATIA.Library.Database

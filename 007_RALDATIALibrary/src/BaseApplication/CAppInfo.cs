@@ -1,7 +1,6 @@
 using System;
-using RALDATIA.HelperLib;
 using System.Reflection;
-using Language;
+using RALDATIA.Library.Language;
 
 namespace RALDATIA.Library.BaseApplication
 {
@@ -130,9 +129,9 @@ namespace RALDATIA.Library.BaseApplication
             }
         }
 
-        public static bool ApplicationIsAlpha                  { get { return isReleaseType( AssemblyReleaseType.EAssemblyReleaseType.AlphaVersion ); } }
-        public static bool ApplicationIsBeta                   { get { return isReleaseType( AssemblyReleaseType.EAssemblyReleaseType.BetaVersion ); } }
-        public static bool ApplicationIsReleaseCandidate       { get { return isReleaseType( AssemblyReleaseType.EAssemblyReleaseType.ReleaseCandidateVersion ); } }
+        public static bool ApplicationIsAlpha                  { get { return isReleaseType( AssemblyReleaseType.EAssemblyReleaseType.Alpha ); } }
+        public static bool ApplicationIsBeta                   { get { return isReleaseType( AssemblyReleaseType.EAssemblyReleaseType.Beta ); } }
+        public static bool ApplicationIsReleaseCandidate       { get { return isReleaseType( AssemblyReleaseType.EAssemblyReleaseType.RC ); } }
 
         public static AssemblyReleaseType.EAssemblyReleaseType ReleaseType
         {
@@ -141,11 +140,11 @@ namespace RALDATIA.Library.BaseApplication
                 // A missing assembly or a missing attribute both count as a final release. So
                 // callers cannot tell "not initialised" apart from "released" through this
                 // property.
-                if (CurrentAssembly == null)                                    return AssemblyReleaseType.EAssemblyReleaseType.ReleaseVersion;
+                if (CurrentAssembly == null)                                    return AssemblyReleaseType.EAssemblyReleaseType.Final;
 
                 AssemblyReleaseType cAssemblyReleaseType = (AssemblyReleaseType)Attribute.GetCustomAttribute(CurrentAssembly, typeof(AssemblyReleaseType));
 
-                return cAssemblyReleaseType != null ? cAssemblyReleaseType.ReleaseType : AssemblyReleaseType.EAssemblyReleaseType.ReleaseVersion;
+                return cAssemblyReleaseType != null ? cAssemblyReleaseType.ReleaseType : AssemblyReleaseType.EAssemblyReleaseType.Final;
             }
         }
         public static UInt32 ReleaseTypeNumber
@@ -372,7 +371,7 @@ namespace RALDATIA.Library.BaseApplication
 
             // Empty entries are kept in the array, so how the join treats them decides whether
             // double spaces appear between the parts.
-            return cParts.Join(" ");
+            return String.Join(" ", cParts);
         }
 
         public static Version ApplicationVersion

@@ -16,6 +16,9 @@ namespace RALDATIA.Library.BaseApplication
         /// </summary>
         public enum EAssemblyReleaseType { Alpha, Beta, RC, Final }
 
+        /// <summary>Release numbers kept for builds without a release type attribute (hidden data, not filled here).</summary>
+        public static class ReleaseTypeNumbers { public static UInt32 ReleaseVersion; public static UInt32 Undefined; }
+
         public EAssemblyReleaseType ReleaseType;
         /// <summary>
         /// Unsigned, so a negative release number cannot be stamped.

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RALDATIA.Library.Language;
-using RALDATIA.Library.Document;
-using RALDATIA.Library.DocumentChanges;
-
 namespace RALDATIA.Library.Curve {
     /// <summary>
     /// curve
@@ -38,9 +35,9 @@ namespace RALDATIA.Library.Curve {
         /// <param name="aLanguage">the language</param>
         [LanguageInitMethodAttribute]
         private static void DefineLang(CLanguage aLanguage) {
-            aLanguage.AddMessage(CCurveLang.c_CannotLoad,"CCurve - CannotLoad");
-            aLanguage.AddMessage(CCurveLang.c_UnknownAttr,"the attribute @1 is not supported for the element +1");
-            aLanguage.AddMessage(CCurveLang.c_AttrRequired,"attribute @1 is required for element +1");
+            aLanguage.AddTransStr(CCurveLang.c_CannotLoad,"CCurve - CannotLoad");
+            aLanguage.AddTransStr(CCurveLang.c_UnknownAttr,"the attribute @1 is not supported for the element +1");
+            aLanguage.AddTransStr(CCurveLang.c_AttrRequired,"attribute @1 is required for element +1");
         }
 
         /// <summary>
@@ -53,8 +50,7 @@ namespace RALDATIA.Library.Curve {
                 return fPoints[Index];
             }
             set {
-                // Owner is set on the point being replaced, before the new value is stored.
-                fPoints[Index].Owner = this;
+                value.Curve = this;
                 fPoints[Index] = value;
                 Sort();
             }
@@ -73,7 +69,7 @@ namespace RALDATIA.Library.Curve {
                 // Every incoming point is given this curve as Owner before it is added. A null
                 // array throws here.
                 while (x < value.Count()) {
-                    value[x].Owner = this;
+                    value[x].Curve = this;
                     fPoints.Add(value[x]);
                     x += 1;
                 }
@@ -235,7 +231,7 @@ namespace RALDATIA.Library.Curve {
             for (int i = 0; i < Count; i += 1) {
                 // Compares point by point in stored order, which matches only when both curves are
                 // sorted or were filled in the same order.
-                if (this[i].CompareTo(aCurve[i]) != 0) {
+                if (CPoint.Compare(this[i], aCurve[i]) != 0) {
                     return false;
                 }
             }
@@ -251,12 +247,12 @@ namespace RALDATIA.Library.Curve {
         public double GetValue(double aX) {
             // ctUndefined behaves as ctLinear for lookups, but the stored type is left unchanged.
             ECurveType ct = fCurveType;
-            if (ct == ECurveType.ctUndefined) {
-                ct = ECurveType.ctLinear;
+            if (ct == ECurveType.Undefined) {
+                ct = ECurveType.Linear;
             }
             // Outside the x range, with fewer than two points, or exactly on an end point of a
             // ctNearest curve, the fixed result 1 is returned instead of a point's Y.
-            if ((fPoints.Count <= 1) || (aX < fPoints[0].X) || (aX == fPoints[0].X && ct == ECurveType.ctNearest) || (fPoints[fPoints.Count - 1].X < aX) || (fPoints[fPoints.Count - 1].X == aX && ct == ECurveType.ctNearest)) {
+            if ((fPoints.Count <= 1) || (aX < fPoints[0].X) || (aX == fPoints[0].X && ct == ECurveType.Step_LowAtPoint) || (fPoints[fPoints.Count - 1].X < aX) || (fPoints[fPoints.Count - 1].X == aX && ct == ECurveType.Step_LowAtPoint)) {
                 return 1;
             }
             // Scans down from the last point to the last one whose X is not greater than aX. The
@@ -266,7 +262,7 @@ namespace RALDATIA.Library.Curve {
                 i -= 1;
             }
             if (fPoints[i].X == aX) {
-                if (ct == ECurveType.ctNearest) {
+                if (ct == ECurveType.Step_LowAtPoint) {
                     // For ctNearest an exact hit returns the previous point's Y. The end-point
                     // exclusion above keeps i at 1 or more here.
                     return fPoints[i - 1].Y;
@@ -274,7 +270,7 @@ namespace RALDATIA.Library.Curve {
                     return fPoints[i].Y;
                 }
             } else {
-                if (ct == ECurveType.ctLinear) {
+                if (ct == ECurveType.Linear) {
                     // With aX strictly between X[i] and X[i+1], i+1 is in range because aX is
                     // below the last X. For example, (0,0) and (1,10) at aX=0.25 give 2.5 for a
                     // straight line through both points.

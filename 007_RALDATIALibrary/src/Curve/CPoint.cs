@@ -49,13 +49,12 @@ namespace RALDATIA.Library.Curve
             }
             set
             {
-                // The value is stored before RefreshDomain so the curve recomputes its domain from
-                // the new coordinate.
+                // The value is stored before the curve sorts its points again.
                 _x = value;
                 // A point with no curve only stores the value.
                 if (_curve != null)
                 {
-                    _curve.RefreshDomain();
+                    _curve.Sort();
                 }
             }
         }
@@ -73,7 +72,7 @@ namespace RALDATIA.Library.Curve
                 _y = value;
                 if (_curve != null)
                 {
-                    _curve.RefreshDomain();
+                    _curve.Sort();
                 }
             }
         }
@@ -103,15 +102,16 @@ namespace RALDATIA.Library.Curve
         /// <returns>Compare result. 1 if first point has smaller X (or equal X and smaller Y), 0 - if equals, -1 otherwise.</returns>
         public static int Compare(CPoint x, CPoint y)
         {
-            // Returns 1 when x has the smaller X (or equal X and smaller Y), so a sort using this
-            // method puts larger points first; (1,5) against (2,0) gives 1.
+            // Returns -1 when x has the smaller X (or equal X and smaller Y), so a sort using this
+            // method puts the points in rising order, as CCurve.GetValue expects; (1,5) against
+            // (2,0) gives -1.
             if (x.X < y.X || (x.X == y.X && x.Y < y.Y))
             {
-                return 1;
+                return -1;
             }
             else if(x.X > y.X || (x.X == y.X && x.Y > y.Y))
             {
-                return -1;
+                return 1;
             }
             else
             {

@@ -15,6 +15,7 @@ namespace RALDATIA.Library.Curve
         Step_HighAtPoint,
         Linear,
         HighStep,
-        LowStep
+        LowStep,
+        Undefined
     }
 }

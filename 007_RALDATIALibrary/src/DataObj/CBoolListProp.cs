@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using RALDATIA.Library.Helper;
-using LanguageLib;
+using RALDATIA.Library.Language;
 using RALDATIA.Library.Messages;
 using Texts=RALDATIA.Library.DataObj.Texts;
 
@@ -31,9 +31,9 @@ namespace RALDATIA.Library.DataObj {
 			set {
 				// Setting Value replaces the list reference, bracketed by change notifications;
 				// changing items of the returned list does not notify.
-				this._DataChanging(this.fName);
+				this.StartUpdate(this.fName);
 				this.fValue = value;
-				this._DataChanged(this.fName);
+				this.EndUpdate(this.fName);
 			}
 		} // Value
 
@@ -42,7 +42,7 @@ namespace RALDATIA.Library.DataObj {
 		/// </summary>
 		public override object fValueAsObject {
 			set {
-				fValue = Common.Cast<
+				fValue = Common.CCommon.DynamicCast<
 						List<bool>>(value);
 			}
 		} // fValueAsObject
@@ -84,7 +84,7 @@ namespace RALDATIA.Library.DataObj {
 			for (int vIndex = 0; 
 				vIndex < fValue.Count; 
 						vIndex += 1) {
-				this.WriteContentElement(aWriter, 
+				CXmlHelper.WriteElementAsString(aWriter, 
 					Texts.Bool, 
 					GetFormattedValue(vIndex));
 			} // for
@@ -94,28 +94,28 @@ namespace RALDATIA.Library.DataObj {
 
 		public override 
 			void ReadFromXml(XmlReader aReader) {
-			XmlHelper.ReadStartElement(aReader);
+			aReader.MoveToContent();
 			// The list is cleared and refilled only when the element name matches this property;
 			// otherwise it is left unchanged.
-			if (XmlHelper.GetName(aReader) == this.fName) {
+			if (aReader.Name == this.fName) {
 				fValue.Clear();
-				while (XmlHelper.
-					ReadToNextStartElement(aReader) ==
-					true) {
-					if (XmlHelper.GetName(aReader) == 
+				bool vEmpty = aReader.IsEmptyElement;
+				aReader.Read();
+				if (vEmpty) return;
+				while (aReader.MoveToContent() == 
+					XmlNodeType.Element) {
+					if (aReader.Name == 
 					Texts.Bool) {
 						fValue.Add(bool.
-						Parse(XmlHelper.
-						ReadString(aReader)));
+						Parse(aReader.
+						ReadElementContentAsString()));
 					}
 					else {
 						throw AssertException.Create(
-						XmlException.
-						MessageItemDoesNotMatchXmlFile(
-						Texts.Bool, 
-						XmlHelper.GetName(aReader)));
+						aReader.Name);
 					} // if
 				} // while
+				aReader.Read();
 			} // if
 		} // ReadFromXml()
 		#endregion Methoden (xmlin/out)
@@ -125,7 +125,7 @@ namespace RALDATIA.Library.DataObj {
 			CDataProp aDataProp) {
 			// The target receives the same list instance, not a copy, so later changes show in
 			// both.
-			Common.Cast<CBoolListProp>(
+			Common.CCommon.DynamicCast<CBoolListProp>(
 				aDataProp).fValue = 
 				this.fValue;
 		} // CopyDataTo()
@@ -136,10 +136,10 @@ namespace RALDATIA.Library.DataObj {
 			// whether a swap took place.
 			if (!this.Equals(aDataProp)) {
 				List<bool> vTmpValue;
-				vTmpValue = Common.Cast<
+				vTmpValue = Common.CCommon.DynamicCast<
 						CBoolListProp>(aDataProp).
 						fValue;
-				Common.Cast<CBoolListProp>(
+				Common.CCommon.DynamicCast<CBoolListProp>(
 					aDataProp).fValue = 
 					this.fValue;
 				this.fValue = vTmpValue;
@@ -153,17 +153,17 @@ namespace RALDATIA.Library.DataObj {
 		public override bool IsEqual(CDataProp aDataProp) {
 			// Lists of different length are unequal; otherwise items are compared position by
 			// position.
-			if (Common.Cast<CBoolListProp>(
+			if (Common.CCommon.DynamicCast<CBoolListProp>(
 					aDataProp).fValue.Count != 
 					this.fValue.Count) {
 				return  false;
 			} // if
 
 			for (int vIndex = 0; vIndex < 
-					Common.Cast<CBoolListProp>(
+					Common.CCommon.DynamicCast<CBoolListProp>(
 					aDataProp).fValue.Count; 
 					vIndex += 1) {
-				if (Common.Cast<CBoolListProp>(
+				if (Common.CCommon.DynamicCast<CBoolListProp>(
 					aDataProp).fValue[vIndex]
 					!= this.fValue[vIndex]) {
 					return  false;

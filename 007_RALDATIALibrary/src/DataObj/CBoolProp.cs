@@ -1,6 +1,7 @@
 using RALDATIA.Library.Language;
-using RALDATIA.Library.Output;
+using System;
 using System.Xml;
+using RALDATIA.Library.Helper;
 
 namespace RALDATIA.Library.DataObj
 {
@@ -57,11 +58,11 @@ namespace RALDATIA.Library.DataObj
 				}
 			set
 				{
-					PropertyChangingExecute(this, Name);
+					StartUpdate(Name);
 
 					mValue	= value;
 
-					PropertyChangedExecute(this, Name);
+					EndUpdate(Name);
 
 				}
 		}
@@ -102,12 +103,12 @@ namespace RALDATIA.Library.DataObj
 
 			if(Value == true)
 				{
-					lVals[CTableSpace.cKey]	= Language.GetText(CLng.EDest.Screen, CLngData.cTrue);
+					lVals[CTableSpace.cKey]	= CLng.TranslateString(CLng.EDest.Gui, CLngData.cTrue);
 
 				}
 			else
 				{
-					lVals[CTableSpace.cKey]	= Language.GetText(CLng.EDest.Screen, CLngData.cFalse);
+					lVals[CTableSpace.cKey]	= CLng.TranslateString(CLng.EDest.Gui, CLngData.cFalse);
 
 				}
 			return(lVals);
@@ -122,7 +123,7 @@ namespace RALDATIA.Library.DataObj
 			XmlWriter									aWriter)
 
 		{
-			aWriter.WriteElementString(Name, CStr.sBoolToString(Value));
+			CXmlHelper.WriteElementAsBoolean(aWriter, Name, Value);
 			
 		}
 		/// <summary>
@@ -133,9 +134,7 @@ namespace RALDATIA.Library.DataObj
 		public override void ReadFromXml(XmlReader aReader)
 		
 		{
-			// Moves the reader onto the next start element so Name below is the element's name;
-			// its return value is not used.
-			aReader.IsStartElement();
+			aReader.MoveToContent();
 
 			if(aReader.Name == Name)
 				{
@@ -148,7 +147,7 @@ namespace RALDATIA.Library.DataObj
 				{
 					// Any other element name means the file does not match this property and is
 					// treated as corrupt.
-					throw (new ELibOutputException(CLngDataObj.sErrorXmlFileCorrupt(CLngMessages.cErrorFatal, aReader.Name)));
+					throw (new EXmlDataFileException(aReader.Name));
 
 				}
 
@@ -184,8 +183,7 @@ namespace RALDATIA.Library.DataObj
 			// during the swap.
 			mValue						= lLocal;
 
-			// The swap counts as successful only when SwapNameWithValue returns cNoTextValue.
-			return (SwapNameWithValue(aDataProp) == cNoTextValue);
+			return (this != aDataProp);
 
 		}
 		/// <summary>
@@ -215,7 +213,7 @@ namespace RALDATIA.Library.DataObj
 			// Names are compared ignoring case, so "Flag" matches "flag".
 			return
 			(
-				Name.EqualsIgnoreCase(aProp.Name)
+				String.Equals(Name, aProp.Name, StringComparison.OrdinalIgnoreCase)
 				?	aProp.Value
 				:	Value
 			);

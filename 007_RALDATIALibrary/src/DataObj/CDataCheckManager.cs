@@ -55,7 +55,7 @@ namespace RALDATIA.Library.DataObj {
                 return;
             }
 
-            aDataObj.Check(aFullCheck);
+            aDataObj.CheckData(aFullCheck);
             this.OnDataModified(new CDataModifiedEventArgs(aDataObj));
         }
 
@@ -70,7 +70,7 @@ namespace RALDATIA.Library.DataObj {
 
             // Objects from a foreign root are ignored, so this manager only ever starts checks
             // within its own tree.
-            if (aDataObj.Root != mRootDataObj) {
+            if (aDataObj.RootDataObj != mRootDataObj) {
                 return;
             }
 
@@ -78,24 +78,24 @@ namespace RALDATIA.Library.DataObj {
             lReferringAndExtList.Add(aDataObj);
             // The object itself goes first, then the objects that refer to it. External links are
             // scanned and each object is checked in that order.
-            lReferringAndExtList.AddRange(aDataObj.ReferringList(aFullCheck));
+            lReferringAndExtList.AddRange(aDataObj.GetReferringObjs(!aFullCheck));
 
             for (int Idx = 0; Idx < lReferringAndExtList.Count; Idx++) {
-                for (int IdxProp = 0; IdxProp < lReferringAndExtList[Idx].Count; IdxProp++) {
-                    IExtRefProp lRefProp = lReferringAndExtList[Idx][IdxProp] as IExtRefProp;
+                for (int IdxProp = 0; IdxProp < lReferringAndExtList[Idx].nSubProp; IdxProp++) {
+                    IExtRefProp lRefProp = lReferringAndExtList[Idx].GetSubProp(IdxProp) as IExtRefProp;
 
                     if (lRefProp != null) {
-                        if (lRefProp.Value != null) {
-                            (lRefProp.Value.Root as CRootDataObj).RootGrdObj.AddCheckRequest(lRefProp.Value, aFullCheck);
+                        if (lRefProp.ValueAsDataObj != null) {
+                            lRefProp.ValueAsDataObj.RootDataObj.DataCheckManager.AddCheckRequest(lRefProp.ValueAsDataObj, aFullCheck);
                             // Contains keeps each external root queued at most once, however many
                             // properties point into it.
-                            if (!this.mObjListForChecking.Contains(lRefProp.Value.Root as CRootDataObj)) {
-                                this.mObjListForChecking.Add(lRefProp.Value.Root as CRootDataObj);
+                            if (!this.mObjListForChecking.Contains(lRefProp.ValueAsDataObj.RootDataObj)) {
+                                this.mObjListForChecking.Add(lRefProp.ValueAsDataObj.RootDataObj);
                             }
                         }
                     }
                 }
-                lReferringAndExtList[Idx].Check(aFullCheck);
+                lReferringAndExtList[Idx].CheckData(aFullCheck);
             }
             // One event is raised for the object that started the request, not one per checked
             // object.
@@ -111,27 +111,27 @@ namespace RALDATIA.Library.DataObj {
                 return;
             }
 
-            if (aDataObj.Root != mRootDataObj) {
+            if (aDataObj.RootDataObj != mRootDataObj) {
                 return;
             }
 
             // Unlike the referring variant, this walks the whole subtree below aDataObj.
-            var lFullTreeList = aDataObj.FullTreeList(null, null, true);
+            var lFullTreeList = aDataObj.GetSubTreeFlat(null, null, true);
 
             for (int Idx = 0; Idx < lFullTreeList.Count; Idx++) {
-                for (int IdxProp = 0; IdxProp < lFullTreeList[Idx].Count; IdxProp++) {
-                    IExtRefProp lRefProp = lFullTreeList[Idx][IdxProp] as IExtRefProp;
+                for (int IdxProp = 0; IdxProp < lFullTreeList[Idx].nSubProp; IdxProp++) {
+                    IExtRefProp lRefProp = lFullTreeList[Idx].GetSubProp(IdxProp) as IExtRefProp;
 
                     if (lRefProp != null) {
-                        if (lRefProp.Value != null) {
-                            (lRefProp.Value.Root as CRootDataObj).RootGrdObj.AddCheckRequest(lRefProp.Value, aFullCheck);
-                            if (!this.mObjListForChecking.Contains(lRefProp.Value.Root as CRootDataObj)) {
-                                this.mObjListForChecking.Add(lRefProp.Value.Root as CRootDataObj);
+                        if (lRefProp.ValueAsDataObj != null) {
+                            lRefProp.ValueAsDataObj.RootDataObj.DataCheckManager.AddCheckRequest(lRefProp.ValueAsDataObj, aFullCheck);
+                            if (!this.mObjListForChecking.Contains(lRefProp.ValueAsDataObj.RootDataObj)) {
+                                this.mObjListForChecking.Add(lRefProp.ValueAsDataObj.RootDataObj);
                             }
                         }
                     }
                 }
-                lFullTreeList[Idx].Check(aFullCheck);
+                lFullTreeList[Idx].CheckData(aFullCheck);
             }
             this.OnDataModified(new CDataModifiedEventArgs(aDataObj));
         }
@@ -149,23 +149,23 @@ namespace RALDATIA.Library.DataObj {
                 // here.
                 this.mObjListForChecking.RemoveAt(Idx);
                 Idx--;
-                x.RootGrdObj.Check(aFullCheck);
+                x.DataCheckManager.Check(aFullCheck);
             }
 
             // The tree is taken only after the queued external roots are checked, so their results
             // are settled before this root's objects are checked.
-            lDataObjList = this.mRootDataObj.FullTreeList();
+            lDataObjList = this.mRootDataObj.GetSubTreeFlat(null, null, false);
             for (int Idx = 0; Idx < lDataObjList.Count; Idx++) { 
                 // First pass: objects without data are checked only on a full check. Objects with
                 // data get a second pass below, after every object has been checked once.
-                if (lDataObjList[Idx].HasData || aFullCheck) {
-                    lDataObjList[Idx].Check(aFullCheck);
+                if (lDataObjList[Idx].DataModified || aFullCheck) {
+                    lDataObjList[Idx].CheckData(aFullCheck);
                 }
             }
 
             for (int Idx = 0; Idx < lDataObjList.Count; Idx++) {
-                if (lDataObjList[Idx].HasData) {
-                    lDataObjList[Idx].Check(aFullCheck);
+                if (lDataObjList[Idx].DataModified) {
+                    lDataObjList[Idx].CheckData(aFullCheck);
                 }
             }
         }

@@ -163,7 +163,7 @@ namespace RALDATIA.Library.DataObj
                 if (ReadOnly == true)
                     lFlags |= EDataObjFlags.ReadOnly;
                 if (FIsLinkObject == true)
-                    lFlags |= EDataObjFlags.IsLinkObject;
+                    lFlags |= EDataObjFlags.FixObject;
                 if (FSelectParent == true)
                     lFlags |= EDataObjFlags.SelectParent;
                 if (FInvisible == true)
@@ -171,19 +171,19 @@ namespace RALDATIA.Library.DataObj
                 if (FInitExpanded == true)
                     lFlags |= EDataObjFlags.InitExpanded;
                 if (FSettings == true)
-                    lFlags |= EDataObjFlags.Settings;
+                    lFlags |= EDataObjFlags.IsSettings;
 
                 return lFlags;
             }
             set
             {
                 FReadOnly = ((int)value & (int)EDataObjFlags.ReadOnly) == (int)EDataObjFlags.ReadOnly;
-                FIsLinkObject = ((int)value & (int)EDataObjFlags.IsLinkObject) == (int)EDataObjFlags.IsLinkObject;
+                FIsLinkObject = ((int)value & (int)EDataObjFlags.FixObject) == (int)EDataObjFlags.FixObject;
                 FSelectParent = ((int)value & (int)EDataObjFlags.SelectParent) == (int)EDataObjFlags.SelectParent;
                 FInvisible = ((int)value & (int)EDataObjFlags.Invisible) == (int)EDataObjFlags.Invisible;
                 FInitExpanded = ((int)value & (int)EDataObjFlags.InitExpanded) == (int)EDataObjFlags.InitExpanded;
                 // Each flag is reassigned, so any flag missing from value is cleared.
-                FSettings = ((int)value & (int)EDataObjFlags.Settings) == (int)EDataObjFlags.Settings;
+                FSettings = ((int)value & (int)EDataObjFlags.IsSettings) == (int)EDataObjFlags.IsSettings;
             }
         }
 
@@ -223,12 +223,12 @@ namespace RALDATIA.Library.DataObj
             }
             FIndex = aIndex;
             FReadOnly = ((int)aFlags & (int)EDataObjFlags.ReadOnly) == (int)EDataObjFlags.ReadOnly;
-            FIsLinkObject = ((int)aFlags & (int)EDataObjFlags.IsLinkObject) == (int)EDataObjFlags.IsLinkObject;
+            FIsLinkObject = ((int)aFlags & (int)EDataObjFlags.FixObject) == (int)EDataObjFlags.FixObject;
             FSelectParent = ((int)aFlags & (int)EDataObjFlags.SelectParent) == (int)EDataObjFlags.SelectParent;
             
             FInvisible = ((int)aFlags & (int)EDataObjFlags.Invisible) == (int)EDataObjFlags.Invisible;
             FInitExpanded = ((int)aFlags & (int)EDataObjFlags.InitExpanded) == (int)EDataObjFlags.InitExpanded;
-            FSettings = ((int)aFlags & (int)EDataObjFlags.Settings) == (int)EDataObjFlags.Settings;
+            FSettings = ((int)aFlags & (int)EDataObjFlags.IsSettings) == (int)EDataObjFlags.IsSettings;
 
             // The observable and message list are created last, so neither exists yet while the
             // tree hook-up above is running.
@@ -281,11 +281,11 @@ namespace RALDATIA.Library.DataObj
         {
             switch(aSpreadId)
             {
-                case ENotifySpreadId.ToParent:
+                case ENotifySpreadId.Parent:
                     if (this.Parent != null)
                         this.Parent.Observable.Notify(aSpreadId, aDirectUpdate, aInitiator);
                     break;
-                case ENotifySpreadId.ToChilds: 
+                case ENotifySpreadId.SubObjects: 
                     List<CDataObj> lDirectChildObjects = this.GetSubObjs(false);
                     for (int i = 0; i < lDirectChildObjects.Count; i++)
                          lDirectChildObjects[i].Observable.Notify(aSpreadId, aDirectUpdate, aInitiator);
@@ -302,10 +302,10 @@ namespace RALDATIA.Library.DataObj
                     for (int i = 0; i < this.nSubObj; i++)
                         this.SubObj(i).Observable.Notify(aSpreadId, aDirectUpdate, aInitiator);
                     break;
-                case ENotifySpreadId.ToAllTreeDataObjects:
+                case ENotifySpreadId.FullTree:
                     // Tree-wide notification starts at the root with ToChilds, so it reaches the
                     // root's direct children.
-                    this.RootDataObj.Observable.Notify(ENotifySpreadId.ToChilds, aDirectUpdate, aInitiator);
+                    this.RootDataObj.Observable.Notify(ENotifySpreadId.SubObjects, aDirectUpdate, aInitiator);
                     break;
             }
         }
@@ -406,7 +406,7 @@ namespace RALDATIA.Library.DataObj
 
             for (int i = 0; i < aArgs.Length; i++)
                 lNewArgs[5 + i] = aArgs[i];
-            CDataObj lNewObj = (CDataObj)CTypeTool.CreateByType(aType, lNewArgs);
+            CDataObj lNewObj = (CDataObj)Activator.CreateInstance(aType, lNewArgs);
 
             // Read-only objects get a caption from GetSubTransName. Because a caption is now
             // present, NameReadOnly becomes true for them.
@@ -414,7 +414,7 @@ namespace RALDATIA.Library.DataObj
                 lNewObj.Caption = lNewObj.GetSubTransName(lNewObj.Name, lNewObj.GetType());
 
             this.RootDataObj.DataMsgs.HandlePossibleMsg(lNewObj, false);
-            lNewObj.Observable.Notify(ENotifySpreadId.ToParent, false);
+            lNewObj.Observable.Notify(ENotifySpreadId.Parent, false);
 
             // nSubObj already counts the new object here. With MaxEnabledChilds = 3, the fourth
             // child and every later one are created disabled.
@@ -442,7 +442,7 @@ namespace RALDATIA.Library.DataObj
 
             if (aDataObj.FSetFDataProps != null)
                 for (int i = 0; i < aDataObj.FSetFDataProps.Count; i++)
-                    aDataObj.FSetFDataProps[i].CopyTo(lNewObj.FSetFDataProps[i]);
+                    aDataObj.FSetFDataProps[i].CopyDataTo(lNewObj.FSetFDataProps[i]);
 
             if (aDataObj.FSubObjs != null)
             {
@@ -451,7 +451,7 @@ namespace RALDATIA.Library.DataObj
             }
 
             this.RootDataObj.DataMsgs.HandlePossibleMsg(lNewObj, false);
-            lNewObj.Observable.Notify(ENotifySpreadId.ToParent, false);
+            lNewObj.Observable.Notify(ENotifySpreadId.Parent, false);
 
             if (this.nSubObj > MaxEnabledChilds)
                 lNewObj.Enabled = false;
@@ -475,7 +475,7 @@ namespace RALDATIA.Library.DataObj
                 if (aRefSaver != null)
                 {
                     // An empty new name records the reference as deleted.
-                    aRefSaver.SaveRef(this.RootDataObj, lOldFullName, "");
+                    aRefSaver.Modify(this.RootDataObj, lOldFullName, "");
                 }
 
                 // Observers are cleared before removal so the notification below does not reach
@@ -486,7 +486,7 @@ namespace RALDATIA.Library.DataObj
                 aDataObj.FParent = null;
                 this.RootDataObj.OnSortChange(new CSortChangeInfo(lOldFullName, ""));
 
-                this.Observable.Notify(ENotifySpreadId.ToAllTreeDataObjects, false);
+                this.Observable.Notify(ENotifySpreadId.FullTree, false);
 
                 return lResult;
             }
@@ -595,11 +595,11 @@ namespace RALDATIA.Library.DataObj
         /// <summary>Lädt oder aktualisiert eine Datei und gibt das Ergebnis zurück.</summary>
         public bool ReadFromFile(string aFileName, string aSourceId)
         {
-            if (C.DateiExist(aFileName) == false)
+            if (File.Exists(aFileName) == false)
                 return false;
 
             CUpdateManager lmm = this.RootDataObj.UpdateManager;
-            lmm.StartDataChange();
+            lmm.SuspendUpdate();
 
             XmlReaderSettings lXmlSettings = new XmlReaderSettings();
 
@@ -609,13 +609,13 @@ namespace RALDATIA.Library.DataObj
             // name.
             try // normale Datei
             {
-                lReader = XmlReader.Create(new StringReader(C.LoadDatei(aFileName)), lXmlSettings);
+                lReader = XmlReader.Create(new StringReader(File.ReadAllText(aFileName)), lXmlSettings);
             }
             catch
             {
                 try
                 {
-                    lReader = XmlReader.Create(new StringReader(C.LoadDatei(aFileName) + "</DaObj>"), lXmlSettings);
+                    lReader = XmlReader.Create(new StringReader(File.ReadAllText(aFileName) + "</DaObj>"), lXmlSettings);
                 }
                 catch
                 {
@@ -632,7 +632,7 @@ namespace RALDATIA.Library.DataObj
             lReader.Close();
             // Every StartDataChange must be paired with EndDataChange. An exception raised between
             // the two leaves the change open.
-            lmm.EndDataChange();
+            lmm.ResumeUpdate(true);
             this.Observable.Notify(ENotifySpreadId.ToAllObserversInTree, false);
 
             return true;
@@ -666,7 +666,7 @@ namespace RALDATIA.Library.DataObj
         {
             XmlReaderSettings lXmlSettings = new XmlReaderSettings();
 
-            XmlReader lReader = XmlReader.Create(C.StrToStream(aSourceString), lXmlSettings);
+            XmlReader lReader = XmlReader.Create(new StringReader(aSourceString), lXmlSettings);
             XmlNodeType lNodeType = lReader.MoveToContent();
 
             // Without a Name attribute on the root element nothing is read, and null is returned.
@@ -689,12 +689,12 @@ namespace RALDATIA.Library.DataObj
                     CDataObjManager lManager = this.RootDataObj.DataObjManager;
                     // An unknown or disallowed type yields a warning unless aNoWarn is set, and
                     // the method then returns null. The subtree is still consumed.
-                    if (lManager.IsAllowedSubType(this, lType))
-                        lResult = this.AddSubObj(lManager.GetDataObjType(lType), lName, -1, (lReadOnly == true) ? EDataObjFlags.ReadOnly : EDataObjFlags.None);
+                    if (lManager.IsAllowedChildTypeName(this, lType))
+                        lResult = this.AddSubObj(lManager.GetTypeFromTypeName(lType), lName, -1, (lReadOnly == true) ? EDataObjFlags.ReadOnly : EDataObjFlags.None);
                     else if (aNoWarn == false)
                     {
                         CRootDataObj lRoot = this.RootDataObj;
-                        lRoot.AddThrownMsg(new CDataMsg(EMsgType.msgWarning, null, this, "Error while creating '%p1' ('%p2'): Unknown type '%p3'!", lType, this.GetTypeName()));
+                        lRoot.AddLogMsg(new CMsg(EMsgType.Warning, null, this, "Error while creating '%p1' ('%p2'): Unknown type '%p3'!", lType, this.GetTypeName()));
                     }
                 }
                 XmlReader lContRead = lReader.ReadSubtree();
@@ -715,7 +715,7 @@ namespace RALDATIA.Library.DataObj
         {
             XmlReaderSettings lXmlSettings = new XmlReaderSettings();
 
-            XmlReader lReader = XmlReader.Create(C.StrToStream(aSourceString), lXmlSettings);
+            XmlReader lReader = XmlReader.Create(new StringReader(aSourceString), lXmlSettings);
             XmlNodeType lNodeType = lReader.MoveToContent();
 
             this.DirectReadFromXml(lReader, "", aNoWarn, KeepUnallowedSubs);
@@ -779,11 +779,11 @@ namespace RALDATIA.Library.DataObj
             }
             aReader.MoveToElement();
             string lType = aReader.Name;
-            if (aManager.GetDataObjType(lType) != null)
+            if (aManager.GetTypeFromTypeName(lType) != null)
             {
                 // Index -1 is passed in, so the created object does not take an Index from the
                 // XML.
-                lResult = aParent.AddSubObj(aManager.GetDataObjType(lType), lName, -1, (lReadOnly == true) ? EDataObjFlags.ReadOnly : EDataObjFlags.None);
+                lResult = aParent.AddSubObj(aManager.GetTypeFromTypeName(lType), lName, -1, (lReadOnly == true) ? EDataObjFlags.ReadOnly : EDataObjFlags.None);
                 XmlReader lContentRead = aReader.ReadSubtree();
                 lResult.DirectReadFromXml(lContentRead, "", aNoWarn, false);
                 lContentRead.Close();
@@ -816,7 +816,7 @@ namespace RALDATIA.Library.DataObj
         /// <summary>Schreibt in den Writer das aktuelle Element.</summary>
         protected void WriteToXml(XmlWriter aWriter, CDataFilter aFilter)
         {
-            if ((aFilter == null) || (aFilter.Keep(this) == true))
+            if ((aFilter == null) || (aFilter.Check(this) == true))
             {
                 string lTypeName = this.GetTypeName();
                 if (String.IsNullOrEmpty(lTypeName))
@@ -876,11 +876,11 @@ namespace RALDATIA.Library.DataObj
                     // Write DataProps
                     for (int i = 0; i < nSubObj; i++)
                     {
-                        if ((aFilter == null) || (aFilter.Keep(this.SubObj(i)) == true))
+                        if ((aFilter == null) || (aFilter.Check(this.SubObj(i)) == true))
                         {
                             string lDataStr = this.SubObj(i).GetDataStr();
                             if (String.IsNullOrEmpty(lDataStr) == false)
-                                C.Write(aWriter, this.RootDataObj.DataObjManager.GetTypeName(SubObj(i).GetType()), lDataStr);
+                                aWriter.WriteElementString(this.RootDataObj.DataObjManager.GetTypeNameFromType(SubObj(i).GetType()), lDataStr);
                         }
                     }
                     aWriter.WriteEndElement();
@@ -929,14 +929,14 @@ namespace RALDATIA.Library.DataObj
             string OldFullChildName = aDatObjChild.GetFullName();
             if (String.IsNullOrEmpty(aNewName))
             {
-                RejectMsgs.Add(CLng.GetTxt(CLng.EDest.Msg, "The name is missing!"));                
+                RejectMsgs.Add(CLng.TranslateString(CLng.EDest.Gui, "The name is missing!"));                
                 return;
             }
             // FSubObjs is keyed by name, so renaming means removing and re-adding the child. A
             // duplicate name is refused before the child is touched.
             if (FSubObjs.ContainsKey(aNewName))
             {
-                RejectMsgs.Add(CLng.GetTxt(CLng.EDest.Msg, "The name already exists!"));
+                RejectMsgs.Add(CLng.TranslateString(CLng.EDest.Gui, "The name already exists!"));
                 return;
             }
 
@@ -947,7 +947,7 @@ namespace RALDATIA.Library.DataObj
             string NewFullChildName = aDatObjChild.GetFullName();
             // Stored references are moved from the old full path to the new one. The sort
             // listeners learn about the rename as well.
-            new CRefSaver().SaveRef(this.RootDataObj, OldFullChildName, NewFullChildName);
+            new CRefSaver().Modify(this.RootDataObj, OldFullChildName, NewFullChildName);
             this.RootDataObj.OnSortChange(new CSortChangeInfo(OldFullChildName, NewFullChildName));
 
             this.RootDataObj.DataMsgs.HandlePossibleMsg(this, false);
@@ -960,7 +960,7 @@ namespace RALDATIA.Library.DataObj
             // appended. A trailing separator therefore yields something like "Group/" plus the
             // type name.
             if (String.IsNullOrEmpty(aName) || aName.EndsWith(NameSplitKey.ToString()) == true)
-                aName = aName + CLng.GetTxt(CLng.EDest.Gui, this.RootDataObj.DataObjManager.GetTransTypeName(aType));
+                aName = aName + CLng.TranslateString(CLng.EDest.Gui, this.RootDataObj.DataObjManager.GetTransTypeNameFromType(aType));
 
             string lValidSubName;
             int lUpDaFoNb;
@@ -1043,21 +1043,22 @@ namespace RALDATIA.Library.DataObj
             if (RejectMsgs.Count == 0)
             {
                 CDataProp lThisDataProp = GetSubProp(aDataProp.Name);
-                if (aDataProp.IsDifferent(lThisDataProp))
+                if (aDataProp.IsEqual(lThisDataProp) == false)
                 {
+                    lThisDataProp.SwapValue(aDataProp);
                     CRootDataObj lRoot = RootDataObj;
                     lRoot.DataMsgs.HandlePossibleMsg(this, false);
                     this.Observable.Notify(ENotifySpreadId.ToAllObserversInTree, false);
-                    lRoot.OnDataPropPortsChanged(GetFullName());
+                    lRoot.OnDataChanged(new CDataChangedEventArgs(this));
                 }
             }
         }
 
         public void SetDataValue(CDataProp aDataProp, object aValue)
         {
-            CDataProp lThisDataProp = aDataProp.CreateDataProp();
-            lThisDataProp.SetMethData(aValue);
-            DoCheckNChangeData(lThisDataProp, DataPropHandling.GetAllVisibility());
+            CDataProp lThisDataProp = aDataProp.Clone();
+            lThisDataProp.fValueAsObject = aValue;
+            SetData(lThisDataProp, new List<string>());
         }
 
         public void SetReadOnly(bool aValue, bool aForAllSubs)
@@ -1089,7 +1090,7 @@ namespace RALDATIA.Library.DataObj
                 aMsgs = new CMessages();
             // Own messages come first and are then followed, depth first, by those of the children
             // in sorted order.
-            aMsgs = FDataMsgs.CopyMsgs(aMsgs);
+            aMsgs = FDataMsgs.GetMsgs(aMsgs);
 
             List<CDataObj> lChildObjs = this.GetSubsSorted(null, null);
             for (int i = 0; i < lChildObjs.Count; i++)
@@ -1108,6 +1109,9 @@ namespace RALDATIA.Library.DataObj
         /// <param name="aFullCheck">for example all referrences of Linkprops must be proofed</param>
         public void CheckData(bool aFullCheck)
         {
+            FDataMsgs.StartUpdate();
+            DoCheckData();
+            FDataMsgs.EndUpdate();
         }
 
         public CMessages GetDataPropMsgs(CDataProp aReceiverProp, CMessages aMsgs)
@@ -1115,7 +1119,7 @@ namespace RALDATIA.Library.DataObj
             if (aMsgs == null)
                 aMsgs = new CMessages();
             if (FDataMsgs != null)
-                FDataMsgs.GetPropOfReceiverMsgs(aReceiverProp, aMsgs);
+                FDataMsgs.GetMsgs(aReceiverProp, aMsgs);
             if (FParent != null)
                 FParent.GetDataPropMsgs(aReceiverProp, aMsgs);
             return aMsgs;
@@ -1159,12 +1163,12 @@ namespace RALDATIA.Library.DataObj
             {
                 for (int i = 0; i < FSetFDataProps.Count; i++)
                 {
-                    IPrjRefProp lRefProp = FSetFDataProps[i] as IPrjRefProp;
+                    IRefProp lRefProp = FSetFDataProps[i] as IRefProp;
                     if (lRefProp != null)
                     {
-                        if (lRefProp.DataObj != null)
+                        if (lRefProp.ValueAsDataObj != null)
                         {
-                            if (aSrcObjPrioList.ContainsKey(lRefProp.DataObj))
+                            if (aSrcObjPrioList.ContainsKey(lRefProp.ValueAsDataObj))
                             {
                                 if (aDestObjPrioList.ContainsKey(this) == false)
                                     aDestObjPrioList.Add(this, null); 
@@ -1286,7 +1290,7 @@ namespace RALDATIA.Library.DataObj
         {
             // This object is returned when it passes the filter. Otherwise only folders are
             // searched further, in sorted order.
-            if ((aFilter == null) || (aFilter.Keep(this) == true))
+            if ((aFilter == null) || (aFilter.Check(this) == true))
                 return this;
             if (this as CDataFolder != null)
             {
@@ -1324,7 +1328,7 @@ namespace RALDATIA.Library.DataObj
                 aList = new List<CDataObj>();
             if ((ignoreFolders == false) || (this as CDataFolder == null))
             {
-                if ((aFilter == null) || (aFilter.Keep(this) == true))
+                if ((aFilter == null) || (aFilter.Check(this) == true))
                     aList.Add(this);
             }
             if (FSubObjs != null)
@@ -1353,7 +1357,7 @@ namespace RALDATIA.Library.DataObj
                 aList.AddRange(FSubObjs.Values);
             else for (int i = 0; i < FSubObjs.Count; ++i)
                 {
-                    if (aFilter.Keep(FSubObjs.Values[i]) == true)
+                    if (aFilter.Check(FSubObjs.Values[i]) == true)
                         aList.Add(FSubObjs.Values[i]);
                 }
             
@@ -1373,7 +1377,7 @@ namespace RALDATIA.Library.DataObj
 
             for (int i = 0; i < FSubObjs.Count; ++i)
             {
-                if ((aFilter == null) || (aFilter.Keep(FSubObjs.Values[i]) == true))
+                if ((aFilter == null) || (aFilter.Check(FSubObjs.Values[i]) == true))
                 {
                     if (FSubObjs.Values[i] as T != null)
                         aList.Add(FSubObjs.Values[i] as T);
@@ -1447,12 +1451,12 @@ namespace RALDATIA.Library.DataObj
         {
             // The type name comes from the root's manager, so this needs an object that has a
             // root.
-            return this.RootDataObj.DataObjManager.GetTypeName(GetType());
+            return this.RootDataObj.DataObjManager.GetTypeNameFromType(GetType());
         }
 
         public string GetTransTypeName()
         {
-            return this.RootDataObj.DataObjManager.GetTransTypeName(GetType());
+            return this.RootDataObj.DataObjManager.GetTransTypeNameFromType(GetType());
         }
 
         public List<string> GetChildTypeNames()

@@ -1,3 +1,4 @@
+using RALDATIA.Library.Helper;
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -111,9 +112,9 @@ namespace RALDATIA.Library.DataObj
             {
                 // The undo notifications bracket the assignment; the clone keeps the caller's list
                 // and this property from sharing changes afterwards.
-                Undo_ValueWillChange(Name);
-                mValue = value.Clone();
-                Undo_ValueDidChange(Name);
+                StartUpdate(Name);
+                mValue = new List<double>(value);
+                EndUpdate(Name);
             }
         }
 
@@ -189,7 +190,7 @@ namespace RALDATIA.Library.DataObj
                 if (mUnit == null)
                     return mMinValue.ToString();
                 else
-                    return mUnit.strFormattedValuePlusUnit(mMinValue);
+                    return mUnit.GetFormattedValuePlusUnit(mMinValue);
             }
         }
 
@@ -203,7 +204,7 @@ namespace RALDATIA.Library.DataObj
                 if (mUnit == null)
                     return mMaxValue.ToString();
                 else
-                    return mUnit.strFormattedValuePlusUnit(mMaxValue);
+                    return mUnit.GetFormattedValuePlusUnit(mMaxValue);
             }
         }
 
@@ -274,7 +275,7 @@ namespace RALDATIA.Library.DataObj
         public string GetFormattedValue(int aIndex)
         {
             if (mUnit != null)
-                return mUnit.strFormattedValue(Value[aIndex]);
+                return mUnit.GetFormattedValue(Value[aIndex]);
             else
                 return Value[aIndex].ToString();
         }
@@ -286,7 +287,7 @@ namespace RALDATIA.Library.DataObj
         public string GetFormattedValuePlusUnit(int aIndex)
         {
             if (mUnit != null)
-                return mUnit.strFormattedValuePlusUnit(Value[aIndex]);
+                return mUnit.GetFormattedValuePlusUnit(Value[aIndex]);
             else
                 return Value[aIndex].ToString();
         }
@@ -298,9 +299,7 @@ namespace RALDATIA.Library.DataObj
 
             for (int vCounter = 0; vCounter < Value.Count; vCounter += 1)
             {
-                // Written with the current culture's ToString, while reading uses the XML number
-                // format, so a decimal comma in the file does not read back.
-                aWriter.WriteElementString("Value", Value[vCounter].ToString());
+                CXmlHelper.WriteElementAsDouble(aWriter, "Value", Value[vCounter]);
             }
 
             // Element beenden
@@ -319,21 +318,23 @@ namespace RALDATIA.Library.DataObj
                 Value.Clear();
 
                 // Den Text innerhalb dieses Elementes auslesen:
-                while (aReader.Read())
+                bool vEmpty = aReader.IsEmptyElement;
+                aReader.Read();
+                if (vEmpty)
+                    return;
+                while (aReader.MoveToContent() == XmlNodeType.Element)
                 {
                     // Der gelesene Wert wird DIREKT in die Liste eingetragen:
                     if (aReader.Name == "Value")
                     {
-                        // ReadElementContentAsDouble already moves past the element, so the next
-                        // Read may skip a node; any element other than "Value", including the
-                        // closing tag, throws.
                         Value.Add(aReader.ReadElementContentAsDouble());
                     }
                     else
                     {
-                        throw new EXmlDataFileException("Ungültiger XML-Elementname: " + aReader.Name);
+                        throw new EXmlDataFileException(aReader.Name);
                     }
                 }
+                aReader.Read();
             }
         }
 

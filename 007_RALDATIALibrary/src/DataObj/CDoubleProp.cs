@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 
+using RALDATIA.Library.Helper;
 using RALDATIA.Library.Units;
 
 namespace RALDATIA.Library.DataObj
@@ -83,7 +84,7 @@ namespace RALDATIA.Library.DataObj
             }
             set
             {
-                Undo_ValueWillChange(Name);
+                StartUpdate(Name);
 
                 // A value outside the range is clamped silently instead of being rejected, e.g.
                 // with bounds 0 to 10, setting 12 stores 10. NaN fails both tests and is stored
@@ -95,7 +96,7 @@ namespace RALDATIA.Library.DataObj
                 else
                     mValue = value;
 
-                Undo_ValueDidChange(Name);
+                EndUpdate(Name);
             }
         }
 
@@ -133,7 +134,7 @@ namespace RALDATIA.Library.DataObj
                 if (mUnit == null)
                     return mMinValue.ToString();
                 else
-                    return mUnit.strFormattedValuePlusUnit(mMinValue);
+                    return mUnit.GetFormattedValuePlusUnit(mMinValue);
             }
         }
 
@@ -147,7 +148,7 @@ namespace RALDATIA.Library.DataObj
                 if (mUnit == null)
                     return mMaxValue.ToString();
                 else
-                    return mUnit.strFormattedValuePlusUnit(mMaxValue);
+                    return mUnit.GetFormattedValuePlusUnit(mMaxValue);
             }
         }
 
@@ -215,7 +216,7 @@ namespace RALDATIA.Library.DataObj
         public string GetFormattedValue()
         {
             if (mUnit != null)
-                return mUnit.strFormattedValue(Value);
+                return mUnit.GetFormattedValue(Value);
             else
                 return Value.ToString();
         }
@@ -227,20 +228,19 @@ namespace RALDATIA.Library.DataObj
         public string GetFormattedValuePlusUnit()
         {
             if (mUnit != null)
-                return mUnit.strFormattedValuePlusUnit(Value);
+                return mUnit.GetFormattedValuePlusUnit(Value);
             else
                 return Value.ToString();
         }
 
         public override void WriteToXml(XmlWriter aWriter)
         {
-            // Uses the current culture's ToString, while ReadFromXml uses the XML number format,
-            // so files written under a decimal comma culture do not read back.
-            aWriter.WriteElementString(Name, Value.ToString());
+            CXmlHelper.WriteElementAsDouble(aWriter, Name, Value);
         }
 
         public override void ReadFromXml(XmlReader aReader)
         {
+            aReader.MoveToContent();
             if (aReader.Name == Name)
             {
                 // Routed through Value, so a stored value outside the current bounds is clamped on
@@ -249,7 +249,7 @@ namespace RALDATIA.Library.DataObj
             }
             else
             {
-                throw new EXmlDataFileException("Ungültiger XML-Elementname: " + aReader.Name);
+                throw new EXmlDataFileException(aReader.Name);
             }
         }
 

@@ -1,3 +1,4 @@
+using RALDATIA.Library.Helper;
 using RALDATIA.Library.Language;
 using System;
 using System.Collections.Generic;
@@ -37,7 +38,7 @@ namespace RALDATIA.Library.DataObj
 
                 // Empty input is stored as CLng.stEmpty instead of being checked, so "no value" is
                 // allowed next to the enum names.
-                if (CStr.IsEmptyStr(value) == false)
+                if (String.IsNullOrEmpty(value) == false)
                 {
                     // The comparison uses List.Contains, so it is case-sensitive: "red" fails
                     // where the enum name is "Red".
@@ -45,7 +46,7 @@ namespace RALDATIA.Library.DataObj
                     { this.value = value; }
                     else throw new Exception(string.Format(Mess.StrValueMayNotBeBeyondOf, value));
                 }
-                else this.value = CLng.stEmpty;
+                else this.value = String.Empty;
 
                 EndUpdate(this.Name);
             }
@@ -63,7 +64,7 @@ namespace RALDATIA.Library.DataObj
         /// </summary>
         public List<string> GetPossibleValues()
         {
-            return possibleValues.Copy();
+            return new List<string>(possibleValues);
         }
 
         /// <summary>
@@ -77,7 +78,7 @@ namespace RALDATIA.Library.DataObj
             {
                 // This setter skips the name check and the update notifications; an enum is stored
                 // by its name, anything else is cast to string.
-                if (IS<System.Enum>.A(value) != null)
+                if (value is System.Enum)
                     this.value = ((System.Enum)value).ToString();
                 else
                     this.value = (string)value;
@@ -90,20 +91,20 @@ namespace RALDATIA.Library.DataObj
         public override string[] GetValueAsOutputString()
         {
             string[] result = new string[CVarType.Max];
-            result[CDataOut.cnPropValue] = CLng.GetTranslationForEnumValue(CLng.EDest.GUI, this.enumTyp, this.Value);
+            result[CDataOut.cnPropValue] = CLng.TranslateEnumString(CLng.EDest.Gui, this.enumTyp, this.Value);
             return result;
         }
 
         public override void WriteToXml(XmlWriter aWriter)
         {
-            Xml.WriteContent(aWriter, this.Name, this.Value);
+            CXmlHelper.WriteElementAsString(aWriter, this.Name, this.Value);
         }
         public override void ReadFromXml(XmlReader aReader)
         {
-            Xml.GoToNextElement(aReader);
+            aReader.MoveToContent();
 
-            if (Eq.s(aReader.Name, this.Name) == true)
-                this.Value = Xml.ReadContent(aReader);
+            if (String.Equals(aReader.Name, this.Name) == true)
+                this.Value = aReader.ReadElementContentAsString();
             else
                 throw new Exception(string.Format(Mess.StrWrongTypeWhenReadingDataPropFromXmlAOverB, aReader.Name));
         }
@@ -122,20 +123,20 @@ namespace RALDATIA.Library.DataObj
         public override bool SwapValue(CDataProp aDataProp)
         {
             // Swapping with an equal property does nothing and returns false.
-            if (Eq.Equals(this, aDataProp) == false)
+            if (this.IsEqual(aDataProp) == false)
             {
                 List<string> sposValues = (aDataProp as CEnumProp).possibleValues;
                 string sValue = ((CEnumProp)aDataProp).Value;
 
                 ((CEnumProp)aDataProp).possibleValues = new List<string>();
-                ((CEnumProp)aDataProp).possibleValues.Set(possibleValues);
+                ((CEnumProp)aDataProp).possibleValues.AddRange(possibleValues);
                 ((CEnumProp)aDataProp).Value = this.Value;
 
                 // The other property's list is copied into a new list and Value is then set
                 // through the checked setter, so the value is checked against the names it came
                 // with.
                 possibleValues = new List<string>();
-                possibleValues.Set(sposValues);
+                possibleValues.AddRange(sposValues);
                 Value = sValue;
 
                 return (true);
@@ -165,7 +166,7 @@ namespace RALDATIA.Library.DataObj
         /// </summary>
         public string GetValueIfSameName(CStringProp aProp)
         {
-            return Eq.s(this.Name, aProp.Name) == false
+            return String.Equals(this.Name, aProp.Name) == false
                 ? this.Value
                 : aProp.Value;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using RALDATIA.Library.Helper;
 
 namespace RALDATIA.Library.DataObj
 {
@@ -26,7 +27,7 @@ namespace RALDATIA.Library.DataObj
             filter = aFilter;
 
             // With an empty name the reference stays unset and valueName keeps "".
-            if (CStr.IsEmptyStr(aFullName) == false)
+            if (String.IsNullOrEmpty(aFullName) == false)
             {
                 this.Value = null;
                 this.FullName = aFullName;
@@ -58,8 +59,8 @@ namespace RALDATIA.Library.DataObj
                 // resolve, or that gives an object other than T, yields null, and the lookup runs
                 // again on every read.
                 if (this.value != null) return (this.value);
-                else if (CStr.IsEmptyStr(this.valueName) == false)
-                { this.value = extRoot.GetOwnedObj(this.valueName) as T; return (this.value); }
+                else if (String.IsNullOrEmpty(this.valueName) == false)
+                { this.value = extRoot.GetObj(this.valueName) as T; return (this.value); }
                 return (null);
             }
             set
@@ -80,7 +81,7 @@ namespace RALDATIA.Library.DataObj
             {
                 // A string sets only the name and leaves any cached object as it was; this path
                 // skips the update notifications.
-                if (IS<string>.A(value) != null)
+                if (value is string)
                     this.valueName = (string)value;
                 else
                 {
@@ -112,7 +113,7 @@ namespace RALDATIA.Library.DataObj
         {
             get
             {
-                return extRoot.GetFullTypeName(Type);
+                return extRoot.DataObjManager.GetTypeNameFromType(Type);
             }
         }
 
@@ -120,7 +121,7 @@ namespace RALDATIA.Library.DataObj
         {
             get
             {
-                return extRoot.GetTransFullTypeName(this.Type);
+                return extRoot.DataObjManager.GetTransTypeNameFromType(this.Type);
             }
         }
 
@@ -129,7 +130,7 @@ namespace RALDATIA.Library.DataObj
             get
             {
                 if (Value != null)
-                    return extRoot.GetFullTypeName(Value.GetType());
+                    return extRoot.DataObjManager.GetTypeNameFromType(Value.GetType());
                 return ("");
             }
         }
@@ -139,7 +140,7 @@ namespace RALDATIA.Library.DataObj
             get
             {
                 if (Value != null)
-                    return extRoot.GetTransFullTypeName(Value.GetType());
+                    return extRoot.DataObjManager.GetTransTypeNameFromType(Value.GetType());
                 return ("");
             }
         }
@@ -160,22 +161,20 @@ namespace RALDATIA.Library.DataObj
         public override void WriteToXml(XmlWriter aWriter)
         {
             // Only the full name is written, so the object is looked up again after reading.
-            Xml.WriteContent(aWriter, this.Name, this.FullName);
+            CXmlHelper.WriteElementAsString(aWriter, this.Name, this.FullName);
         }
 
         public override void ReadFromXml(XmlReader aReader)
         {
             string pValue = "";
-            Xml.GoToNextElement(aReader);
+            aReader.MoveToContent();
 
-            if (Eq.s(aReader.Name, this.Name))
-                pValue = Xml.ReadContent(aReader);
+            if (String.Equals(aReader.Name, this.Name))
+                pValue = aReader.ReadElementContentAsString();
             else
                 throw new Exception(string.Format(Mess.StrWrongTypeWhenReadingDataPropFromXmlAOverB, aReader.Name));
 
-            // The external root's marker prefix is removed, so the stored name is relative to
-            // extRoot.
-            this.FullName = Mark.RmvPrefix(this.extRoot.Mark, pValue);
+            this.FullName = pValue;
         }
 
         public override void CopyDataTo(CDataProp aDataProp)
@@ -186,7 +185,7 @@ namespace RALDATIA.Library.DataObj
 
         public override bool SwapValue(CDataProp aDataProp)
         {
-            if (Eq.Equals(this, aDataProp) == false)
+            if (this.IsEqual(aDataProp) == false)
             {
                 // Both name and root are swapped; each FullName set clears that side's cached
                 // object.
@@ -205,7 +204,7 @@ namespace RALDATIA.Library.DataObj
         public override bool IsEqual(CDataProp aDataProp)
         {
             // Equal only when the names match and both point to the same root instance.
-            if (Eq.s((aDataProp as CExtRefProp<T>).FullName, this.FullName) == true)
+            if (String.Equals((aDataProp as CExtRefProp<T>).FullName, this.FullName) == true)
                 return ((aDataProp as CExtRefProp<T>).extRoot == this.extRoot);
             else
                 return (false);
@@ -221,7 +220,7 @@ namespace RALDATIA.Library.DataObj
                 CDataFilter[] cDataFilters = new CDataFilter[2];
                 cDataFilters[0] = this.filter;
                 cDataFilters[1] = aFilter;
-                cExtRefProp.filter = CDataFilter.CreateIndependentAndFilter(cDataFilters);
+                cExtRefProp.filter = new CDataFilterList(cDataFilters);
             }
             else
                 filter = aFilter;
@@ -235,15 +234,15 @@ namespace RALDATIA.Library.DataObj
         {
             if (aList == null)
                 aList = new SortedList<string, IExtRefProp>();
-            for (int i = 0; i < aDataObj.fCount; i++)
+            for (int i = 0; i < aDataObj.nSubProp; i++)
             {
-                IExtRefProp fps = IS<IExtRefProp>.A(aDataObj[i]);
+                IExtRefProp fps = aDataObj.GetSubProp(i) as IExtRefProp;
                 if (fps != null)
                     if (aList.ContainsKey(fps.ValueTypeName) == false)
                         aList.Add(fps.ValueTypeName, fps);
             }
-            for (int i = 0; i < aDataObj.fObjCount; i++)
-                GetExtRefsByValueNames(aDataObj.GetObj(i), aList);
+            for (int i = 0; i < aDataObj.nSubObj; i++)
+                GetExtRefsByValueNames(aDataObj.SubObj(i), aList);
             return (aList);
         }
         /// <summary>
@@ -254,14 +253,14 @@ namespace RALDATIA.Library.DataObj
         {
             if (aList == null)
                 aList = new System.Collections.Generic.List<IExtRefProp>();
-            for (int i = 0; i < aDataObj.fCount; i++)
+            for (int i = 0; i < aDataObj.nSubProp; i++)
             {
-                IExtRefProp fps = IS<IExtRefProp>.A(aDataObj[i]);
+                IExtRefProp fps = aDataObj.GetSubProp(i) as IExtRefProp;
                 if (fps != null)
                     aList.Add(fps);
             }
-            for (int i = 0; i < aDataObj.fObjCount; i++)
-                GetExtRefs(aDataObj.GetObj(i), aList);
+            for (int i = 0; i < aDataObj.nSubObj; i++)
+                GetExtRefs(aDataObj.SubObj(i), aList);
             return (aList);
         }
 

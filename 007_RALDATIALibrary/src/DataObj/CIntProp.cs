@@ -1,4 +1,5 @@
 using System.Xml;
+using RALDATIA.Library.Helper;
 using F=RALDATIA;
 
 namespace RALDATIA.Library.DataObj
@@ -36,7 +37,7 @@ namespace RALDATIA.Library.DataObj
             set {
                 // Listeners are told before and after every assignment, even when clamping leaves
                 // the stored number unchanged.
-                CDataObj.Model.DoBeforeValueChanged(this, Name);
+                StartUpdate(Name);
                 if (value < fMinValue) {
                     fValue = fMinValue;
                 }
@@ -46,7 +47,7 @@ namespace RALDATIA.Library.DataObj
                 else {
                     fValue = value;
                 }
-                CDataObj.Model.DoAfterValueChanged(this, Name);
+                EndUpdate(Name);
             }
         }
 
@@ -86,17 +87,17 @@ namespace RALDATIA.Library.DataObj
         }
 
         public override void WriteToXml(System.Xml.XmlWriter aWriter) {
-            CDataObj.cacheXmlWriter.WriteValueAsXmlNode(aWriter, Name, Value);
+            CXmlHelper.WriteElementAsInt(aWriter, Name, Value);
         }
 
         public override void ReadFromXml(System.Xml.XmlReader aReader) {
             // Expects the next node to carry this property's name. Any other node raises
             // CNotFoundException naming the node found.
-            bool b = CDataObj.cacheXmlReader.MoveToNextNode(aReader);
-            if (F.Common.CCommon.CompareString(CDataObj.cacheXmlReader.GetCurrentNodeName(aReader), Name)) {
-                Value = CDataObj.cacheXmlReader.GetCurrentNodeValueAsInt(aReader);
+            aReader.MoveToContent();
+            if (F.Common.CCommon.CompareString(aReader.Name, Name)) {
+                Value = aReader.ReadElementContentAsInt();
             }
-            else throw new CNotFoundException(CMessages.C070004MsgStr(CDataObj.cacheXmlReader.GetCurrentNodeName(aReader)));
+            else throw new CNotFoundException(aReader.Name);
         }
 
         public override void CopyDataTo(CDataProp aDataProp) {

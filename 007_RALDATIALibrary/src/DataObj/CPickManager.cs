@@ -1,8 +1,6 @@
 using RALDATIA.Library.DataObj;
 using RALDATIA.Library.Observer;
-using RALDATIA.Library.MessageLib;
-using RALDATIA.Library.Hashtable;
-
+using RALDATIA.Library.Messages;
 namespace RALDATIA.Library.DataObj
 {
     /// <summary>
@@ -72,9 +70,9 @@ namespace RALDATIA.Library.DataObj
 
             fPickedObj = aPickedObj;
 
-            fPickCtrl.PickCursorState = true;
+            fPickCtrl.SetPicking(true);
 
-            fRootDataObj.ShowMessage(TextMessages.MPickValue, false);
+            fRootDataObj.AddLogMsg(new CMsg(EMsgType.Hint, null, this, TextMessages.MPickValue));
         }
 
         /// <summary>
@@ -87,7 +85,7 @@ namespace RALDATIA.Library.DataObj
                 return;
             }
 
-            fPickCtrl.PickCursorState = false;
+            fPickCtrl.SetPicking(false);
 
 			fPickMode = false;
 
@@ -97,7 +95,7 @@ namespace RALDATIA.Library.DataObj
 
             fPickedObj = null;
 
-            fRootDataObj.CloseMessage();
+            fRootDataObj.ClearLogMsg();
         }
 
         /// <summary>
@@ -107,7 +105,7 @@ namespace RALDATIA.Library.DataObj
         /// </summary>
         public bool TryPickObj(CDataObj aDataObj)
         {
-			bool Result = fPickFilter.PassFilter(aDataObj);
+			bool Result = fPickFilter.Check(aDataObj);
 
 			if (!Result)
 			{
@@ -120,23 +118,23 @@ namespace RALDATIA.Library.DataObj
 
                 fPickedObj = aDataObj;
 
-                fRootDataObj.Client.DeselectAll();
+                foreach (CDataObj lSelected in fRootDataObj.GetSelectedObjs()) lSelected.SetSelect(false);
 
                 if (fPickCtrl != null)
                 {
-                    fPickCtrl.PickedObject(aDataObj);
+                    fPickCtrl.PickChanged(aDataObj);
                 }
 
                 if (OldObj != null)
                 {
-                    OldObj.Notify(ENotifySpreadId.NotDeeper, false);
+                    OldObj.Observable.Notify(ENotifySpreadId.NotDeeper, false);
                 }
                 if (fPickedObj != null)
                 {
-                    fPickedObj.Notify(ENotifySpreadId.NotDeeper, false);
+                    fPickedObj.Observable.Notify(ENotifySpreadId.NotDeeper, false);
                 }
 
-                fRootDataObj.Client.OrderCalc(false);
+                fRootDataObj.Observable.Notify(ENotifySpreadId.Changed, false);
             }
 
 			return Result;

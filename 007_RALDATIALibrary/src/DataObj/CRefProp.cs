@@ -1,17 +1,12 @@
 using System;
 using System.Xml;
 using F=RALDATIA;
+using RALDATIA.Library.Helper;
 
 namespace RALDATIA.Library.DataObj {
     #region IPrjRefProp: 参照属性接口
     public interface IPrjRefProp {
         string FullName { get; set; }
-    }
-    #endregion
-
-    #region IRefProp: 参照属性接口
-    public interface IRefProp {
-        CDataObj ValueAsDataObj { get; }
     }
     #endregion
 
@@ -42,12 +37,12 @@ namespace RALDATIA.Library.DataObj {
         public string FullName {
             get { return fFullName; }
             set { 
-                CDataObj.Model.DoBeforeValueChanged(this, Name);
+                StartUpdate(Name);
                 fFullName = value; 
                 // Dropping the cached object forces the next Value read to resolve the new name
                 // again.
                 fValue = default(T); 
-                CDataObj.Model.DoAfterValueChanged(this, Name);
+                EndUpdate(Name);
             }
         }
 
@@ -57,17 +52,17 @@ namespace RALDATIA.Library.DataObj {
                 // yields null, and the lookup repeats on every read while the name stays set.
                 if (fValue != null) return fValue;
                 else if (!Common.CCommon.IsStringEmpty(FullName)) {
-                    fValue = Domain.CDomain.GetDomain(Owner).G(FullName) as T;
+                    fValue = Parent.RootDataObj.GetObj(FullName) as T;
                     return fValue;
                 }
                 return null;
             }
             set {
-                CDataObj.Model.DoBeforeValueChanged(this, Name);
+                StartUpdate(Name);
                 fValue = value;
                 // Keeps the name in step with the object; null clears the name to "".
-                fFullName = (value == (null) ? (("")) : (value.FullName));
-                CDataObj.Model.DoAfterValueChanged(this, Name);
+                fFullName = (value == (null) ? (("")) : (value.GetFullName()));
+                EndUpdate(Name);
             }
         }
 
@@ -78,7 +73,7 @@ namespace RALDATIA.Library.DataObj {
         public override object fValueAsObject {
             set {
                 fValue = ((T)value);
-                fFullName = (value == (null) ? (("")) : (((T)value).FullName));
+                fFullName = (value == (null) ? (("")) : (((T)value).GetFullName()));
             }
         }
 
@@ -96,20 +91,20 @@ namespace RALDATIA.Library.DataObj {
 
         public string TypeName {
             get {
-                return Domain.CDomain.GetDomain(Owner).FullName(Type);
+                return Parent.RootDataObj.DataObjManager.GetTypeNameFromType(Type);
             }
         }
 
         public string TransTypeName {
             get {
-                return Domain.CDomain.GetDomain(Owner).TransFullName(Type);
+                return Parent.RootDataObj.DataObjManager.GetTransTypeNameFromType(Type);
             }
         }
 
         public string ValueTypeName {
             get {
                 if (Value != null) {
-                    return Domain.CDomain.GetDomain(Owner).FullName(Value);
+                    return Parent.RootDataObj.DataObjManager.GetTypeNameFromType(Value.GetType());
                 }
                 return "";
             }
@@ -118,7 +113,7 @@ namespace RALDATIA.Library.DataObj {
         public string ValueTransTypeName {
             get {
                 if (Value != null) {
-                    return Domain.CDomain.GetDomain(Owner).TransFullName(Value);
+                    return Parent.RootDataObj.DataObjManager.GetTransTypeNameFromType(Value.GetType());
                 }
                 return "";
             }
@@ -134,23 +129,23 @@ namespace RALDATIA.Library.DataObj {
 
         public override string[] GetValueAsOutputString() {
             string[] rst = new string[1];
-            rst[0] = (Value == null) ? ("") : (Value.FullName);
+            rst[0] = (Value == null) ? ("") : (Value.GetFullName());
             return rst;
         }
 
         public override void WriteToXml(System.Xml.XmlWriter aWriter) {
             // Only the full name is written, never the resolved object.
-            CDataObj.cacheXmlWriter.WriteValueAsXmlNode(aWriter, Name, FullName);
+            CXmlHelper.WriteElementAsString(aWriter, Name, FullName);
         }
 
         public override void ReadFromXml(System.Xml.XmlReader aReader) {
-            bool b = CDataObj.cacheXmlReader.MoveToNextNode(aReader);
-            if (Common.CCommon.CompareString(CDataObj.cacheXmlReader.GetCurrentNodeName(aReader), Name)) {
+            aReader.MoveToContent();
+            if (Common.CCommon.CompareString(aReader.Name, Name)) {
                 // Going through FullName clears the cached object, so the read value resolves
                 // lazily.
-                FullName = CDataObj.cacheXmlReader.GetCurrentNodeValue(aReader);
+                FullName = aReader.ReadElementContentAsString();
             }
-            else throw new CNotFoundException(CMessages.C070004MsgStr(CDataObj.cacheXmlReader.GetCurrentNodeName(aReader)));
+            else throw new CNotFoundException(aReader.Name);
         }
 
         public override void CopyDataTo(CDataProp aDataProp) {

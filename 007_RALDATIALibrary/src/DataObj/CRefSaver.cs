@@ -25,24 +25,24 @@ namespace RALDATIA.Library.DataObj
 
         private void ModifyRefs(CDataObj aDataObj, string aOldFullName, string aNewFullName)
         {
-            for (int I = 0; I < aDataObj.List.Count; I += 1)
+            for (int I = 0; I < aDataObj.nSubProp; I += 1)
             {
-                IPrjRefProp P = aDataObj.List[I] as IPrjRefProp;
+                IPrjRefProp P = aDataObj.GetSubProp(I) as IPrjRefProp;
                 if (P != null)
                 {
                     // Prefix match, so renaming "A" also rewrites "AB". Example: old "A.B", new
                     // "A.C", ref "A.B.x" becomes "A.C.x".
-                    if (P.RefFullName.StartsWith(aOldFullName))
+                    if (P.FullName.StartsWith(aOldFullName))
                     {
                         // Saved before the change so Restore can write back the old value.
                         fSaveRefs.Add(new CSaveRef(P));
-                        P.RefFullName = aNewFullName + P.RefFullName.Substring(aOldFullName.Length);
+                        P.FullName = aNewFullName + P.FullName.Substring(aOldFullName.Length);
                     }
                 }
             }
-            for (int I = 0; I < aDataObj.ChildCount; I += 1)
+            for (int I = 0; I < aDataObj.nSubObj; I += 1)
             {
-                ModifyRefs(aDataObj[I], aOldFullName, aNewFullName);
+                ModifyRefs(aDataObj.SubObj(I), aOldFullName, aNewFullName);
             }
         }
 
@@ -55,7 +55,7 @@ namespace RALDATIA.Library.DataObj
         {
             for (int I = 0; I < fSaveRefs.Count; I += 1)
             {
-                (aRootDataObj[fSaveRefs[I].ParentFullName].List[fSaveRefs[I].Name] as IPrjRefProp).RefFullName = fSaveRefs[I].RefFullName;
+                (aRootDataObj.GetObj(fSaveRefs[I].ParentFullName).GetSubProp(fSaveRefs[I].Name) as IPrjRefProp).FullName = fSaveRefs[I].RefFullName;
             }
         }
     }
@@ -67,9 +67,9 @@ namespace RALDATIA.Library.DataObj
         public string RefFullName;
         public CSaveRef(IPrjRefProp aProp)
         {
-            ParentFullName = aProp.Owner.FullName;
-            Name = aProp.Name;
-            RefFullName = aProp.RefFullName;
+            ParentFullName = ((CDataProp)aProp).Parent.GetFullName();
+            Name = ((CDataProp)aProp).Name;
+            RefFullName = aProp.FullName;
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Xml;
 using F=RALDATIA;
+using RALDATIA.Library.Helper;
 
 namespace RALDATIA.Library.DataObj
 {
@@ -20,11 +21,11 @@ namespace RALDATIA.Library.DataObj
         public List<string> Value {
             get { return fValue; }
             set { 
-                CDataObj.Model.DoBeforeValueChanged(this, Name);
+                StartUpdate(Name);
                 // The setter stores a copy while the getter hands out the live list. Editing the
                 // returned list bypasses change notification.
-                fValue = Common.CCommon.CopyList(value); 
-                CDataObj.Model.DoAfterValueChanged(this, Name);
+                fValue = new List<string>(value); 
+                EndUpdate(Name);
             }
         }
 
@@ -50,27 +51,31 @@ namespace RALDATIA.Library.DataObj
         }
 
         public override void WriteToXml(System.Xml.XmlWriter aWriter) {
-            CDataObj.cacheXmlWriter.WriteStartElement(aWriter, Name);
+            aWriter.WriteStartElement(Name);
             for (int i = 0; i < Value.Count; i++) {
-                CDataObj.cacheXmlWriter.WriteValueAsXmlNode(aWriter, "it", Value[i]);
+                CXmlHelper.WriteElementAsString(aWriter, "it", Value[i]);
             }
-            CDataObj.cacheXmlWriter.WriteEndElement(aWriter);
+            aWriter.WriteEndElement();
         }
 
         public override void ReadFromXml(System.Xml.XmlReader aReader) {
-            bool b = CDataObj.cacheXmlReader.MoveToNextNode(aReader);
-            if (F.Common.CCommon.CompareString(CDataObj.cacheXmlReader.GetCurrentNodeName(aReader), Name)) {
+            aReader.MoveToContent();
+            if (F.Common.CCommon.CompareString(aReader.Name, Name)) {
                 // The list is cleared in place before reading, so a reader holding the old
                 // reference sees it emptied.
                 Value.Clear();
-                // Consumes every following "it" node until MoveToNextNode returns false. Any other
-                // node name throws CNotFoundException.
-                while (CDataObj.cacheXmlReader.MoveToNextNode(aReader)) {
-                    if (F.Common.CCommon.CompareString(CDataObj.cacheXmlReader.GetCurrentNodeName(aReader), "it")) {
-                        F.Common.CCommon.ListAdd(Value, CDataObj.cacheXmlReader.GetCurrentNodeValue(aReader));
+                // Consumes every "it" element inside this one. Any other element name throws
+                // CNotFoundException.
+                bool lEmpty = aReader.IsEmptyElement;
+                aReader.Read();
+                if (lEmpty) return;
+                while (aReader.MoveToContent() == System.Xml.XmlNodeType.Element) {
+                    if (F.Common.CCommon.CompareString(aReader.Name, "it")) {
+                        Value.Add(aReader.ReadElementContentAsString());
                     }
-                    else throw new CNotFoundException(CMessages.C070004MsgStr(CDataObj.cacheXmlReader.GetCurrentNodeName(aReader)));
+                    else throw new CNotFoundException(aReader.Name);
                 }
+                aReader.Read();
             }
         }
 
@@ -94,10 +99,10 @@ namespace RALDATIA.Library.DataObj
         public override bool IsEqual(CDataProp aDataProp) {
             // Order-sensitive comparison: lengths must match, then items are compared pairwise
             // with ordinal string equality.
-            if (Common.CCommon.CountList(Common.CCommon.DynamicCast<CStringListProp>(aDataProp).Value) != Common.CCommon.CountList(Value)) {
+            if (Common.CCommon.DynamicCast<CStringListProp>(aDataProp).Value.Count != Value.Count) {
                 return false;
             }
-            for (int i = 0; i < Common.CCommon.CountList(Value); i++) {
+            for (int i = 0; i < Value.Count; i++) {
                 if (Common.CCommon.DynamicCast<CStringListProp>(aDataProp).Value[i] != Value[i]) {
                     return false;
                 }

@@ -1,8 +1,5 @@
 using System;
-using RALDATIA.Library.DataProp;
-using RALDATIA.Library.Language;
-using RALDATIA.Library.Xml;
-
+using RALDATIA.Library.Helper;
 namespace RALDATIA.Library.DataObj {
     public class CStringProp : CDataProp {
 
@@ -22,11 +19,11 @@ namespace RALDATIA.Library.DataObj {
             set {
                 // Subscribers see the changing event while the old value is still stored, and the
                 // changed event after the new one.
-                OnValueChanging(Name);
+                StartUpdate(Name);
 
                 fValue = value;
 
-                OnValueChanged(Name);
+                EndUpdate(Name);
             }
         }
 
@@ -50,23 +47,23 @@ namespace RALDATIA.Library.DataObj {
         /// Slot 1 holds the value; slot 0 is left as GetStrAr fills it.
         /// </summary>
         public override string[] GetValueAsOutputString() {
-            string[] result = CFrmFileOutput.GetStrAr(2);
+            string[] result = new string[2];
             result[1] = Value;
             return result;
         }
 
         public override void WriteToXml(System.Xml.XmlWriter aWriter) {
-            CXml.WriteTag(aWriter, Name, this.fValue);
+            CXmlHelper.WriteElementAsString(aWriter, Name, this.fValue);
         }
 
         public override void ReadFromXml(System.Xml.XmlReader aReader) {
-            bool vIsStartTag = aReader.IsStartElement();
-            if (CXml.ReadStartTag(aReader) == Name) {
+            aReader.MoveToContent();
+            if (aReader.Name == Name) {
                 // Loading sets the field directly, so reading a file raises no change
                 // notifications.
-                fValue = CXml.ReadValue(aReader);
+                fValue = aReader.ReadElementContentAsString();
             } else {
-                throw new ApplicationException(String.Format(CTum.GetStr(7162), CXml.ReadStartTag(aReader)));
+                throw new ApplicationException(String.Format(CTum.GetStr(7162), aReader.Name));
             }
         }
 

@@ -38,7 +38,7 @@ namespace RALDATIA.Library.DataObj
         /// </summary>
         public int CompareTo(CheckRequest other)
         {
-            int result = this.fDataObj.DataClassId.CompareTo(other.fDataObj.DataClassId);
+            int result = this.fDataObj.GetTypeName().CompareTo(other.fDataObj.GetTypeName());
             if (result != 0)
                 return result;
             if (fFullCheck)

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using RALDATIA.Library.DataObj.Commands;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Observer;
-using LanguageLib;
+using RALDATIA.Library.Language;
 using RALDATIA.Library.Helper;
 using Texts=RALDATIA.Library.DataObj.Texts;
 namespace RALDATIA.Library.DataObj {
 	///<summary> Root-Objekt zur hierarchischen Ablage von Datenobjekten </summary>
-	public class CRootDataObj : CDataFolder {
+	public partial class CRootDataObj : CDataFolder {
 		#region Felder
 		///<summary>
 		///Log buch
@@ -45,12 +45,12 @@ namespace RALDATIA.Library.DataObj {
 		public CRootDataObj(string aCaption, EDataObjFlags aFlags, 
 		CDataObjManager aDataObjManager) : 
 				base(RALDATIA.Library.DataObj.Texts.Root, aCaption, null, 
-				RALDATIA.Library.DataObj.Common.DataObjName_Delimiter, aFlags) {
+				CDataObj.NameSplitKey, aFlags) {
 			// The log is created first and subscribed before the managers, so any message change
 			// raises a Changed notification; the flag passed on is the inverse of
 			// fSuspendLogReset.
 			fLogMessages = new CMessages();
-			fLogMessages.DMsgsChanged += 
+			fLogMessages.MsgsChanged += 
 						this.fLogMessages_MsgsChanged;
 			fDataObjManager = aDataObjManager;
 			fUpdateManager = new RALDATIA.Library.Observer.CUpdateManager();
@@ -79,8 +79,7 @@ namespace RALDATIA.Library.DataObj {
 		private void fLogMessages_MsgsChanged(object aSender, CMessages.CMsgsChangedEventArgs e) {
 			// While fSuspendLogReset is set, observers are still notified but with false as the
 			// last argument.
-			this._NotifyObservers(this, 
-					ENotifySpreadId.Changed, !fSuspendLogReset);
+			this.Observable.Notify(ENotifySpreadId.Changed, !fSuspendLogReset, this);
 		} // fLogMessages_MsgsChanged()
 		#endregion Ereignisbehandlung
 
@@ -145,7 +144,7 @@ namespace RALDATIA.Library.DataObj {
 		public virtual void ClearLogMsg() {
 			// Passes !fSuspendLogReset, so while log reset is suspended the change is made with
 			// false for that flag.
-			this.fLogMessages.Clear(!fSuspendLogReset);
+			this.fLogMessages.ClearMsgs(!fSuspendLogReset);
 		} // ClearLogMsg()
 
 		///<summary>
@@ -155,7 +154,7 @@ namespace RALDATIA.Library.DataObj {
 		///Meldung
 		///</param>
 		public virtual void AddLogMsg(CMsg aMsg) {
-			this.fLogMessages.Add(aMsg, !fSuspendLogReset);
+			this.fLogMessages.AddMsg(aMsg, !fSuspendLogReset);
 		} // AddLogMsg()
 
 		///<summary>
@@ -165,7 +164,7 @@ namespace RALDATIA.Library.DataObj {
 		///Meldung
 		///</param>
 		public virtual void ReplaceLastLogMsg(CMsg aMsg) {
-			this.fLogMessages.ReplaceLast(aMsg, !fSuspendLogReset);
+			this.fLogMessages.ReplaceLastMsg(aMsg, !fSuspendLogReset);
 		} // ReplaceLastLogMsg()
 		#endregion Methoden (public)
 
@@ -195,13 +194,13 @@ namespace RALDATIA.Library.DataObj {
 				vIndex < vExtRefProps.Count; 
 						vIndex++) {
 				string vExtDoObj = vExtRefProps[vIndex].
-							fDataObj;
+							FullName;
 				// Only a reference equal to the old full name is rewritten; the tail after the old
 				// name length is kept. Example: old "A", new "B", reference "A" becomes "B" plus
 				// the empty tail.
-				if (vExtRefProps[vIndex].fDataObj.
+				if (vExtRefProps[vIndex].FullName.
 					Equals(e.fOldFullName)) {
-					vExtRefProps[vIndex].fDataObj = 
+					vExtRefProps[vIndex].FullName = 
 								e.fNewFullName +
 							vExtDoObj.Substring(
 							e.fOldFullName.Length);
@@ -211,34 +210,30 @@ namespace RALDATIA.Library.DataObj {
 
 			// Order matters: tree notifications and the ReferenceChanged event come before
 			// observers are told, and the undo history is cleared last.
-			this.NotifyTreeReference();
-			this.NotifyTreeChanged();
+			this.Observable.Notify(ENotifySpreadId.FullTree, false);
+			this.Observable.Notify(ENotifySpreadId.FullTree, false);
 			OnReferenceChanged(e);
-			this._NotifyObservers(this, 
-				ENotifySpreadId.Changed, true);
+			this.Observable.Notify(ENotifySpreadId.Changed, true, this);
 			// Commands recorded before the external change no longer match the data, so the
 			// command history is dropped.
-			fCommandManager.Clear(
-					! fSuspendLogReset);
+			fCommandManager.ClearAll();
 		} // ExternalReferencChanged()
 
 		public virtual 
 				void ExternalDataChanged(CDataChangedEventArgs e) {
 			// Same precondition as ExternalReferencChanged: unsaved changes are not allowed here.
 			AssertException.Assert(this.fSaveWasMadeAfterLastChangeInProp);
-			this.NotifyTreeChanged();
+			this.Observable.Notify(ENotifySpreadId.FullTree, false);
 			OnDataChanged(e);
-			this._NotifyObservers(this, 
-				ENotifySpreadId.Changed, true);
-			fCommandManager.Clear(
-					! fSuspendLogReset);
+			this.Observable.Notify(ENotifySpreadId.Changed, true, this);
+			fCommandManager.ClearAll();
 		} // ExternalDataChanged()
 
 		protected virtual void 
 				UpdateManager_BeforeUpdate(object sender, 
 				System.EventArgs e) {
 			// Checks run with reporting disabled while log reset is suspended.
-			fDataCheckManager.CheckAll(!fSuspendLogReset);
+			fDataCheckManager.Check(!fSuspendLogReset);
 		} // UpdateManager_BeforeUpdate()
 
 		protected virtual void 
@@ -252,12 +247,11 @@ namespace RALDATIA.Library.DataObj {
 			// Nothing is logged or notified while log reset is suspended, and also when
 			// ModifiedExtRoot is empty.
 			if (!fSuspendLogReset) {
-				if (ModifiedExtRoot.Length != 0) {
-					CheckAndAddPartOf(ModifiedExtRoot, 
-							LogMessages, true);
-					_NotifyObservers(this, 
-							ENotifySpreadId.Changed, 
-							true);
+				if (e.DataObj != null) {
+					e.DataObj.GetDataMsgs("", 
+							LogMessages);
+					this.Observable.Notify(ENotifySpreadId.Changed, 
+							true, this);
 				} // if
 			} // if
 		} // DataCheckManager_DataModified()

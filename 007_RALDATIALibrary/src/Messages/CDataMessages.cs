@@ -1,10 +1,9 @@
 using RALDATIA.Library.DataObj;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Messages;
-using RALDATIA.Library.Tools;
 using System;
 using System.Collections.Generic;
-using FW.DocumentOutputLib;
+using RALDATIA.DocumentOutputLib;
 
 namespace RALDATIA.Library.Messages {
   [LanguageClass]
@@ -19,11 +18,11 @@ namespace RALDATIA.Library.Messages {
 
     [LanguageInitMethod]
     private static void Init(CLanguage aLanguage) {
-      aLanguage.LocalizeText(typeof(CDataMessages),"CDataRefPropNil", "Warning: A referenced property is not available {0}");
-      aLanguage.LocalizeText(typeof(CDataMessages),"CDataRefPropIllegal", "Warning: The referenced object {0} is not allowed here");
-      aLanguage.LocalizeText(typeof(CDataMessages),"CDataRefPropError", "The referenced object {0} has errors");
-      aLanguage.LocalizeText(typeof(CDataMessages),"CDataRefPropNone", "The referenced object {0} has messages");
-      aLanguage.LocalizeText(typeof(CDataMessages),"CDataRefPropMessage", "The referenced object {0} has hints");
+      aLanguage.AddTransStr("CDataRefPropNil", "Warning: A referenced property is not available {0}");
+      aLanguage.AddTransStr("CDataRefPropIllegal", "Warning: The referenced object {0} is not allowed here");
+      aLanguage.AddTransStr("CDataRefPropError", "The referenced object {0} has errors");
+      aLanguage.AddTransStr("CDataRefPropNone", "The referenced object {0} has messages");
+      aLanguage.AddTransStr("CDataRefPropMessage", "The referenced object {0} has hints");
     }
 
     #endregion Init
@@ -42,40 +41,40 @@ namespace RALDATIA.Library.Messages {
         // Starts from MESSAGE, not NONE, so the result is never NONE, even with no messages,
         // properties or references. The getter never sets the cache flag, so it works the value
         // out again on every call.
-        fRelevantMsgType = EMsgType.MESSAGE;
+        fRelevantMsgType = EMsgType.Hint;
         // Dann diese eigenen.
         if (fMsgIds != null)
           for (int i = 0; i < fMsgs.Count; i++) {
             if (fMsgs[i] != null) {
               fRelevantMsgType = CombineMsgType(fRelevantMsgType, fMsgs[i].MsgType);
-              if (fRelevantMsgType == EMsgType.ERROR) return fRelevantMsgType;
+              if (fRelevantMsgType == EMsgType.Error) return fRelevantMsgType;
             }
           }
         {
           // Properties are folded in after the object's own messages. The first ERROR found
           // returns at once, because nothing can outrank it.
-          int count = fDataObj.Props.Count;
+          int count = fDataObj.nSubProp;
           for (int i = 0; i < count; i++) {
             fRelevantMsgType = CombineMsgType(
               fRelevantMsgType,
-              fDataObj.Props[i].Messages().RelevantMsgType);
-            if (fRelevantMsgType == EMsgType.ERROR) return fRelevantMsgType;
+              fDataObj.GetDataPropMsgs(fDataObj.GetSubProp(i), null).GetRelevantMsgType());
+            if (fRelevantMsgType == EMsgType.Error) return fRelevantMsgType;
           }
         }
         // Zum Schluss die RefProps
         {
           // Only entries that are IRefProp with a non-null target are counted. Referenced objects
           // that point back here would recurse through this getter.
-          int count = fDataObj.RefProps.Count;
+          int count = fDataObj.nSubProp;
           for (int i = 0; i < count; i++) {
-            IRefProp vRef = fDataObj.RefProps[i] as IRefProp;
+            IRefProp vRef = fDataObj.GetSubProp(i) as IRefProp;
             if (vRef != null) {
-              DataObj.CDataObj vDataObj = vRef.RefObj();
+              DataObj.CDataObj vDataObj = vRef.ValueAsDataObj;
               if (vDataObj != null) {
                 fRelevantMsgType = CombineMsgType(
                   fRelevantMsgType, 
-                  vDataObj.Messages().RelevantMsgType);
-                if (fRelevantMsgType == EMsgType.ERROR) return fRelevantMsgType;
+                  vDataObj.DataMsgs.RelevantMsgType);
+                if (fRelevantMsgType == EMsgType.Error) return fRelevantMsgType;
               }
             }
           }
@@ -91,20 +90,20 @@ namespace RALDATIA.Library.Messages {
     protected EMsgType CombineMsgType(
       EMsgType MsgType_1, EMsgType MsgType_2) {
       // Wenn zum ersten noch 0, so ist immer das zweite der Wert
-      if (MsgType_1 == EMsgType.NONE)
+      if (MsgType_1 == EMsgType.None)
         return MsgType_2;
       // Wenn das erste eine Message ist, so gilt dort auch das zweite
       // außer wenn das zweite None ist, dann bleibt es beim ersten
-      if (MsgType_1 == EMsgType.MESSAGE) {
-        if (MsgType_2 != EMsgType.NONE)
+      if (MsgType_1 == EMsgType.Hint) {
+        if (MsgType_2 != EMsgType.None)
           return MsgType_2;
         return MsgType_1;
       }
       // Wenn das erste ein Tip ist, so gilt der Wert des zweiten
       // sofern dieser nicht gleich Message oder gleich None ist
-      if (MsgType_1 == EMsgType.TIP) {
-        if (MsgType_2 != EMsgType.NONE
-          && MsgType_2 != EMsgType.MESSAGE)
+      if (MsgType_1 == EMsgType.Warning) {
+        if (MsgType_2 != EMsgType.None
+          && MsgType_2 != EMsgType.Hint)
           return MsgType_2;
         return MsgType_1;
       }
@@ -114,6 +113,10 @@ namespace RALDATIA.Library.Messages {
     /// Begins a batch: every entry counts as unused until SetMsg or ResetMsg marks it again. This
     /// also clears the cached severity flag.
     /// </summary>
+    /// <summary>A change of aDataObj may change its messages: the combined message type is worked out again.</summary>
+    public void HandlePossibleMsg(DataObj.CDataObj aDataObj, bool aDirectUpdate) {
+      fIsRelevantMsgTypeSet = false;
+    }
     public void StartUpdate() {
       fIsRelevantMsgTypeSet = false;
       if (fMsgIds != null) {
@@ -202,7 +205,7 @@ namespace RALDATIA.Library.Messages {
       if (fMsgIds != null)
         for (int i = 0; i < fMsgs.Count; i++)
           if (fMsgs[i] != null)
-            aMsgs.Add(fMsgs[i]);
+            aMsgs.AddMsg(fMsgs[i]);
       return aMsgs;
     }
     public CMessages GetMsgs(CDataProp aReceiverProp, CMessages aMsgs) {
@@ -214,7 +217,7 @@ namespace RALDATIA.Library.Messages {
             // A null receiver returns every message. Otherwise a message is returned only when the
             // receiver is among its AffectedProps.
             if (aReceiverProp == null || Array.IndexOf(fMsgs[i].AffectedProps, aReceiverProp) != -1)
-              aMsgs.Add(fMsgs[i]);
+              aMsgs.AddMsg(fMsgs[i]);
           }
       return aMsgs;
     }
@@ -252,8 +255,8 @@ namespace RALDATIA.Library.Messages {
       // the first failing check sets a message, and each uses a suffixed id so the checks do not
       // overwrite one another.
       bool aTakeOverMsge = true;
-      if (aRefProp.RefObj() == null) {
-        CDataMsg vNilMsg = new CDataMsg(EMsgType.ERROR, aMsgOrigin, aSender.ToString(),
+      if (aRefProp.ValueAsDataObj == null) {
+        CDataMsg vNilMsg = new CDataMsg(EMsgType.Error, aMsgOrigin, aSender.ToString(),
             new DataObj.CDataProp[] { aRefProp as DataObj.CDataProp }, 
             "CDataRefPropNil",
             aRefProp);
@@ -264,14 +267,14 @@ namespace RALDATIA.Library.Messages {
       }
       if (aTakeOverMsge) {
         if (aFilter != null) {
-          if (!aFilter.IsLegalDataObj(aRefProp.RefObj())) {
-            CMsg vMsg = aFilter.GetIllegalDataObjMsg(aRefProp.RefObj());
+          if (!aFilter.Check(aRefProp.ValueAsDataObj)) {
+            CMsg vMsg = aFilter.GetFailMessage(aRefProp.ValueAsDataObj);
             CDataMsg vFilterMsg;
             if (vMsg != null)
-              vFilterMsg = new CDataMsg(EMsgType.ERROR, aMsgOrigin,
+              vFilterMsg = new CDataMsg(EMsgType.Error, aMsgOrigin,
                   aSender.ToString(), new DataObj.CDataProp[] { aRefProp as DataObj.CDataProp }, vMsg.Msg, vMsg.MsgArgs);
             else
-              vFilterMsg = new CDataMsg(EMsgType.ERROR, aMsgOrigin,
+              vFilterMsg = new CDataMsg(EMsgType.Error, aMsgOrigin,
                   aSender.ToString(), new DataObj.CDataProp[] { aRefProp as DataObj.CDataProp }, "CDataRefPropIllegal", aRefProp.ToString());
             vFilterMsg.IsRelevantForDesign = isRelevantForDesign;
             SetMsg(aMsgId + "_Filter", vFilterMsg);
@@ -280,24 +283,24 @@ namespace RALDATIA.Library.Messages {
         }
       }
       if (aTakeOverMsge) {
-        if (aRefProp.RefObj() != null) {
+        if (aRefProp.ValueAsDataObj != null) {
           // A referenced object that passes the checks is no longer treated as a dummy.
-          if (aRefProp.RefObj().IsDummy)
-            aRefProp.RefObj().IsDummy = false;
+          if (aRefProp.ValueAsDataObj.IsDummy)
+            aRefProp.ValueAsDataObj.IsDummy = false;
           // Because RelevantMsgType never yields NONE, this branch is reached for every present,
           // allowed target. That target then always gets a TIP message here.
-          if (aRefProp.RefObj().Messages().RelevantMsgType != EMsgType.NONE) {
+          if (aRefProp.ValueAsDataObj.DataMsgs.RelevantMsgType != EMsgType.None) {
             string vMsg = string.Format("{0} {1}", 
-              aRefProp.RefObj().GetType().Name, aRefProp.RefObj().ID);
+              aRefProp.ValueAsDataObj.GetType().Name, aRefProp.ValueAsDataObj.GetFullName());
             string vMsgId;
-            if (aRefProp.RefObj().Messages().RelevantMsgType == EMsgType.ERROR)
+            if (aRefProp.ValueAsDataObj.DataMsgs.RelevantMsgType == EMsgType.Error)
               vMsgId = "CDataRefPropError";
-            else if (aRefProp.RefObj().Messages().RelevantMsgType == EMsgType.MESSAGE)
+            else if (aRefProp.ValueAsDataObj.DataMsgs.RelevantMsgType == EMsgType.Hint)
               vMsgId = "CDataRefPropMessage";
             else
               vMsgId = "CDataRefPropNone";
 
-            CDataMsg vRefMsg = new CDataMsg(EMsgType.TIP, 
+            CDataMsg vRefMsg = new CDataMsg(EMsgType.Warning, 
               aMsgOrigin,
               aSender.ToString(), new DataObj.CDataProp[] { aRefProp as DataObj.CDataProp }, vMsgId, vMsg);
             vRefMsg.IsRelevantForDesign = isRelevantForDesign;
@@ -310,7 +313,7 @@ namespace RALDATIA.Library.Messages {
       return aTakeOverMsge;
     }
     public void Output(IDocumentOutput aOutput, string aGroupId) {
-      this.ToString().Output(aOutput, aGroupId);
+      GetMsgs((CMessages)null).Output(aOutput, aGroupId);
     }
   }
 }

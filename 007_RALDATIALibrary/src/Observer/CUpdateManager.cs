@@ -94,7 +94,7 @@ namespace RALDATIA.Library.Observer
                     // current list; the loop ends only once the list is empty.
                     CUpdateQuery lQuery = mUpdateQueries[0];
                     mUpdateQueries.RemoveAt(0);
-                    lQuery.Observer.UpdateSubject(lQuery.Observables, lQuery.Initiators);
+                    lQuery.Observer.Update(lQuery.Observables, lQuery.Initiators);
                 }
                 mModifiedListQuery = false;
                 OnAfterUpdate(new EventArgs());

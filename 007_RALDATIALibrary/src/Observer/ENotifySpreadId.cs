@@ -35,6 +35,14 @@ namespace RALDATIA.Library.Observer
 		/// spreads in all directions
 		/// </summary>
 		FullTree,
+
+		Changed,
+
+		ToAllObserversInTree,
+
+		ToAllDirectSubs,
+
+		NotDeeper,
 	}
 
 	#endregion ENotifySpreadId

@@ -7,7 +7,7 @@ namespace RALDATIA.Library.Units
 	/// Base for display units: a value is multiplied by GetFactor, formatted with GetFormatStr, and
 	/// optionally followed by GetUnit.
 	/// </summary>
-	public abstract class CUnit
+	public partial class CUnit
 	{
 		public string GetFormattedValue(double aValue)
 		{
@@ -47,8 +47,8 @@ namespace RALDATIA.Library.Units
 			}
 			return formattedValue + separator + unit;
 		}
-		public abstract string GetUnit();
-		public abstract double GetFactor();
-		public abstract string GetFormatStr();
+		public virtual string GetUnit() { return fSymbol; }
+		public virtual double GetFactor() { return fFactor; }
+		public virtual string GetFormatStr() { return fFormatStr; }
 	}
 }

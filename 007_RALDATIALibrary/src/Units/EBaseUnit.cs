@@ -223,6 +223,51 @@ namespace RALDATIA.Library.Units
 		/// unit for all utilization-units
 		/// </summary>
 		Util_Util,
+
+		/// <summary>
+		/// length shown in metres
+		/// </summary>
+		m,
+
+		/// <summary>
+		/// area shown in square metres
+		/// </summary>
+		squaremeter,
+
+		/// <summary>
+		/// section modulus shown in cubic metres
+		/// </summary>
+		meter3,
+
+		/// <summary>
+		/// moment of inertia shown in metres to the fourth
+		/// </summary>
+		meter4,
+
+		/// <summary>
+		/// force shown in kilonewtons
+		/// </summary>
+		kN,
+
+		/// <summary>
+		/// moment shown in newton metres
+		/// </summary>
+		Nm,
+
+		/// <summary>
+		/// moment shown in kilonewton metres
+		/// </summary>
+		kNm,
+
+		/// <summary>
+		/// a count of pieces
+		/// </summary>
+		Piece,
+
+		/// <summary>
+		/// density (mass per volume)
+		/// </summary>
+		Density_Mass,
 	};
 
 	#endregion EUnit

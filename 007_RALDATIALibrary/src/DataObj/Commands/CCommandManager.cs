@@ -28,7 +28,7 @@ namespace RALDATIA.Library.DataObj.Commands
         {
             FUndoCmds = new List<CCommandListObj>();
             FRedoCmds = new List<CCommandListObj>();
-            FVirginState = MessagesLib.GlobalConsts.cTrue;
+            FVirginState = GlobalConsts.cTrue;
             FRootDataObj = aRootDataObj;
         }
 
@@ -46,15 +46,15 @@ namespace RALDATIA.Library.DataObj.Commands
         public void ResetModified()
         {
             // Walks from the end so RemoveAt does not shift entries that are still to be checked.
-            for ( int i = ( this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne );
-                  i >= MessagesLib.GlobalConsts.cZero; i-- )
+            for ( int i = ( this.FUndoCmds.Count - GlobalConsts.cOne );
+                  i >= GlobalConsts.cZero; i-- )
             {
                 if ( this.FUndoCmds[ i ] as CUndoCommandListObj != null )
                     this.FUndoCmds.RemoveAt( i );
             }
 
-            for ( int i = ( this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne );
-                  i >= MessagesLib.GlobalConsts.cZero; i-- )
+            for ( int i = ( this.FRedoCmds.Count - GlobalConsts.cOne );
+                  i >= GlobalConsts.cZero; i-- )
             {
                 if ( this.FRedoCmds[ i ] as CUndoCommandListObj != null )
                     this.FRedoCmds.RemoveAt( i );
@@ -64,7 +64,7 @@ namespace RALDATIA.Library.DataObj.Commands
 
             FRootDataObj.Notify( FRootDataObj.RootId, DataLibConsts.cDataMgmtNotifyId_InitData, true );
 
-            if ( this.FSuspendUpdateCount == MessagesLib.GlobalConsts.cZero ) FRootDataObj.Observer.Update();
+            if ( this.FSuspendUpdateCount == GlobalConsts.cZero ) FRootDataObj.UpdateManager.Update();
         }
 
 
@@ -74,15 +74,15 @@ namespace RALDATIA.Library.DataObj.Commands
         /// </summary>
         public void SetModified_Exterenal()
         {
-            for ( int i = ( this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne );
-                  i >= MessagesLib.GlobalConsts.cZero; i-- )
+            for ( int i = ( this.FUndoCmds.Count - GlobalConsts.cOne );
+                  i >= GlobalConsts.cZero; i-- )
             {
                 if ( this.FUndoCmds[ i ] as CUndoCommandListObj != null )
                     this.FUndoCmds.RemoveAt( i );
             }
 
-            for ( int i = ( this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne );
-                  i >= MessagesLib.GlobalConsts.cZero; i-- )
+            for ( int i = ( this.FRedoCmds.Count - GlobalConsts.cOne );
+                  i >= GlobalConsts.cZero; i-- )
             {
                 if ( this.FRedoCmds[ i ] as CUndoCommandListObj != null )
                     this.FRedoCmds.RemoveAt( i );
@@ -92,7 +92,7 @@ namespace RALDATIA.Library.DataObj.Commands
 
             FRootDataObj.Notify( FRootDataObj.RootId, DataLibConsts.cDataMgmtNotifyId_LoadData, true );
 
-            if ( this.FSuspendUpdateCount == MessagesLib.GlobalConsts.cZero ) FRootDataObj.Observer.Update();
+            if ( this.FSuspendUpdateCount == GlobalConsts.cZero ) FRootDataObj.UpdateManager.Update();
         }
 
 
@@ -111,24 +111,24 @@ namespace RALDATIA.Library.DataObj.Commands
         /// </summary>
         public bool IsModified()
         {
-            for ( int i = ( this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne );
-                  i >= MessagesLib.GlobalConsts.cZero; i-- )
+            for ( int i = ( this.FUndoCmds.Count - GlobalConsts.cOne );
+                  i >= GlobalConsts.cZero; i-- )
             {
                 if ( this.FUndoCmds[ i ] as CDataObjCommand != null )
                 {
                     if ( ( this.FUndoCmds[ i ] as CDataObjCommand ).ShouldSaveCurInCaption() )
                     {
-                        return MessagesLib.GlobalConsts.cTrue;
+                        return GlobalConsts.cTrue;
                     }
                 }
 
                 if ( this.FUndoCmds[ i ] as CUndoCommandListObj != null )
                 {
-                    return MessagesLib.GlobalConsts.cTrue;
+                    return GlobalConsts.cTrue;
                 }
             }
 
-            return MessagesLib.GlobalConsts.cFalse;
+            return GlobalConsts.cFalse;
         }
 
 
@@ -139,19 +139,19 @@ namespace RALDATIA.Library.DataObj.Commands
 
             FRootDataObj.Notify( FRootDataObj.RootId, DataLibConsts.cDataMgmtNotifyId_ClearAll, true );
 
-            if ( this.FSuspendUpdateCount == MessagesLib.GlobalConsts.cZero ) FRootDataObj.Observer.Update();
+            if ( this.FSuspendUpdateCount == GlobalConsts.cZero ) FRootDataObj.UpdateManager.Update();
         }
 
 
         public bool HasUndoCmds()
         {
-            return this.GetUndoCount() > MessagesLib.GlobalConsts.cZero;
+            return this.GetUndoCount() > GlobalConsts.cZero;
         }
 
 
         public bool HasRedoCmds()
         {
-            return this.GetRedoCount() > MessagesLib.GlobalConsts.cZero;
+            return this.GetRedoCount() > GlobalConsts.cZero;
         }
 
 
@@ -165,17 +165,17 @@ namespace RALDATIA.Library.DataObj.Commands
         /// </summary>
         public int GetUndoCount()
         {
-            int lResult = MessagesLib.GlobalConsts.cZero;
-            int lGroupLevel = MessagesLib.GlobalConsts.cZero;
+            int lResult = GlobalConsts.cZero;
+            int lGroupLevel = GlobalConsts.cZero;
 
-            for ( int i = (this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne);
-                  ( i >= MessagesLib.GlobalConsts.cZero ) && ( ( this.FUndoCmds[ i ] as UndoRedoStopCommand == null ) || ( lGroupLevel != MessagesLib.GlobalConsts.cZero ) );
+            for ( int i = (this.FUndoCmds.Count - GlobalConsts.cOne);
+                  ( i >= GlobalConsts.cZero ) && ( ( this.FUndoCmds[ i ] as UndoRedoStopCommand == null ) || ( lGroupLevel != GlobalConsts.cZero ) );
                   i-- )
             {
                 if ( this.FUndoCmds[ i ] as UndoRedoStopAltCommand != null ) ++lGroupLevel;
                 if ( this.FUndoCmds[ i ] as UndoRedoStopCommand != null ) --lGroupLevel;
 
-                if ( lGroupLevel == MessagesLib.GlobalConsts.cZero )
+                if ( lGroupLevel == GlobalConsts.cZero )
                 {
                     if ( this.FUndoCmds[ i ].ShouldSaveCurInCaption() ) ++lResult;
                 }
@@ -192,20 +192,20 @@ namespace RALDATIA.Library.DataObj.Commands
         /// </summary>
         public int GetRedoCount()
         {
-            int lResult = MessagesLib.GlobalConsts.cZero;
-            int lGroupLevel = MessagesLib.GlobalConsts.cZero;
+            int lResult = GlobalConsts.cZero;
+            int lGroupLevel = GlobalConsts.cZero;
 
-            for ( int i = ( this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne );
-                  ( i >= MessagesLib.GlobalConsts.cZero ) &&
+            for ( int i = ( this.FRedoCmds.Count - GlobalConsts.cOne );
+                  ( i >= GlobalConsts.cZero ) &&
                   ( ( this.FRedoCmds[ i ] as UndoRedoStopAltCommand == null ) ||
-                    ( lGroupLevel != MessagesLib.GlobalConsts.cZero )
+                    ( lGroupLevel != GlobalConsts.cZero )
                   );
                   i-- )
             {
                 if ( this.FRedoCmds[ i ] as UndoRedoStopAltCommand != null ) ++lGroupLevel;
                 if ( this.FRedoCmds[ i ] as UndoRedoStopCommand != null ) --lGroupLevel;
 
-                if ( lGroupLevel == MessagesLib.GlobalConsts.cZero )
+                if ( lGroupLevel == GlobalConsts.cZero )
                 {
                     if ( this.FRedoCmds[ i ].ShouldSaveCurInCaption() ) ++lResult;
                 }
@@ -224,20 +224,20 @@ namespace RALDATIA.Library.DataObj.Commands
         {
             List<string> lResult = new List<string>();
 
-            int lGroupLevel = MessagesLib.GlobalConsts.cZero;
+            int lGroupLevel = GlobalConsts.cZero;
 
-            for ( int i = ( this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne );
-                  ( i >= MessagesLib.GlobalConsts.cZero ) && ( ( this.FUndoCmds[ i ] as UndoRedoStopCommand == null ) || ( lGroupLevel != MessagesLib.GlobalConsts.cZero ) );
+            for ( int i = ( this.FUndoCmds.Count - GlobalConsts.cOne );
+                  ( i >= GlobalConsts.cZero ) && ( ( this.FUndoCmds[ i ] as UndoRedoStopCommand == null ) || ( lGroupLevel != GlobalConsts.cZero ) );
                   i-- )
             {
                 if ( this.FUndoCmds[ i ] as UndoRedoStopAltCommand != null ) ++lGroupLevel;
                 if ( this.FUndoCmds[ i ] as UndoRedoStopCommand != null ) --lGroupLevel;
 
-                if ( lGroupLevel == MessagesLib.GlobalConsts.cZero )
+                if ( lGroupLevel == GlobalConsts.cZero )
                 {
                     if ( this.FUndoCmds[ i ].ShouldSaveCurInCaption() )
                     {
-                        lResult.Add( this.FUndoCmds[ i ].GetCurCommandCaption() );
+                        lResult.Add( this.FUndoCmds[ i ].Caption );
                     }
                 }
             }
@@ -246,9 +246,9 @@ namespace RALDATIA.Library.DataObj.Commands
             // first.
             lResult.Reverse();
 
-            for ( int i = MessagesLib.GlobalConsts.cZero; i < this.FUndoCmds.Count; i++ )
+            for ( int i = GlobalConsts.cZero; i < this.FUndoCmds.Count; i++ )
             {
-                lResult.Add( this.FUndoCmds[ i ].GetCurCommandCaption() );
+                lResult.Add( this.FUndoCmds[ i ].Caption );
             }
 
             return lResult.ToArray();
@@ -259,29 +259,29 @@ namespace RALDATIA.Library.DataObj.Commands
         {
             List<string> lResult = new List<string>();
 
-            int lGroupLevel = MessagesLib.GlobalConsts.cZero;
+            int lGroupLevel = GlobalConsts.cZero;
 
-            for ( int i = ( this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne );
-                  ( i >= MessagesLib.GlobalConsts.cZero ) && ( ( this.FRedoCmds[ i ] as UndoRedoStopAltCommand == null ) || ( lGroupLevel != MessagesLib.GlobalConsts.cZero ) );
+            for ( int i = ( this.FRedoCmds.Count - GlobalConsts.cOne );
+                  ( i >= GlobalConsts.cZero ) && ( ( this.FRedoCmds[ i ] as UndoRedoStopAltCommand == null ) || ( lGroupLevel != GlobalConsts.cZero ) );
                   i-- )
             {
                 if ( this.FRedoCmds[ i ] as UndoRedoStopAltCommand != null ) ++lGroupLevel;
                 if ( this.FRedoCmds[ i ] as UndoRedoStopCommand != null ) --lGroupLevel;
 
-                if ( lGroupLevel == MessagesLib.GlobalConsts.cZero )
+                if ( lGroupLevel == GlobalConsts.cZero )
                 {
                     if ( this.FRedoCmds[ i ].ShouldSaveCurInCaption() )
                     {
-                        lResult.Add( this.FRedoCmds[ i ].GetCurCommandCaption() );
+                        lResult.Add( this.FRedoCmds[ i ].Caption );
                     }
                 }
             }
 
             lResult.Reverse();
 
-            for ( int i = MessagesLib.GlobalConsts.cZero; i < this.FRedoCmds.Count; i++ )
+            for ( int i = GlobalConsts.cZero; i < this.FRedoCmds.Count; i++ )
             {
-                lResult.Add( this.FRedoCmds[ i ].GetCurCommandCaption() );
+                lResult.Add( this.FRedoCmds[ i ].Caption );
             }
 
             return lResult.ToArray();
@@ -295,20 +295,20 @@ namespace RALDATIA.Library.DataObj.Commands
         /// </summary>
         public void ClearRedoCmdToEndGroup()
         {
-            int lGroupLevel = MessagesLib.GlobalConsts.cZero;
+            int lGroupLevel = GlobalConsts.cZero;
 
-            while ( ( this.FRedoCmds.Count > MessagesLib.GlobalConsts.cZero ) &&
-                    ( ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopAltCommand == null ) ||
-                      ( lGroupLevel != MessagesLib.GlobalConsts.cZero )
+            while ( ( this.FRedoCmds.Count > GlobalConsts.cZero ) &&
+                    ( ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopAltCommand == null ) ||
+                      ( lGroupLevel != GlobalConsts.cZero )
                     )
                   )
             {
-                if ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopAltCommand != null )
+                if ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopAltCommand != null )
                     ++lGroupLevel;
-                if ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopCommand != null )
+                if ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopCommand != null )
                     --lGroupLevel;
 
-                this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne );
+                this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - GlobalConsts.cOne );
             }
         }
 
@@ -321,14 +321,14 @@ namespace RALDATIA.Library.DataObj.Commands
         /// </summary>
         public void StartGroupCmd( string aCaption, bool aSuspendUpdate )
         {
-            if ( aSuspendUpdate ) this.FSuspendUpdateCount += MessagesLib.GlobalConsts.cOne;
+            if ( aSuspendUpdate ) this.FSuspendUpdateCount += GlobalConsts.cOne;
 
             this.FUndoCmds.Add( new UndoRedoStopCommand( aCaption, aSuspendUpdate ) );
             this.FRedoCmds.Add( new UndoRedoStopAltCommand( aCaption, aSuspendUpdate ) );
 
             FRootDataObj.Notify( FRootDataObj.RootId, DataLibConsts.cDataMgmtNotifyId_ChangeData, true );
 
-            if ( this.FSuspendUpdateCount == MessagesLib.GlobalConsts.cZero ) FRootDataObj.Observer.Update();
+            if ( this.FSuspendUpdateCount == GlobalConsts.cZero ) FRootDataObj.UpdateManager.Update();
         }
 
 
@@ -338,26 +338,26 @@ namespace RALDATIA.Library.DataObj.Commands
             // when it is moved.
             this.ClearRedoCmdToEndGroup();
 
-            this.FUndoCmds.Add( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] );
-            this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne );
+            this.FUndoCmds.Add( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] );
+            this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - GlobalConsts.cOne );
 
             // Gives back the suspension taken in StartGroupCmd only when the group asked for it,
             // which keeps the counter balanced.
-            if ( ( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopAltCommand ).AltUndoRedoFlag )
+            if ( ( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopAltCommand ).AltUndoRedoFlag )
             {
-                this.FSuspendUpdateCount -= MessagesLib.GlobalConsts.cOne;
+                this.FSuspendUpdateCount -= GlobalConsts.cOne;
             }
 
-            bool lControl = MessagesLib.GlobalConsts.cFalse;
+            bool lControl = GlobalConsts.cFalse;
 
             // An empty group, where the start marker sits right under the end marker, is removed
             // completely and leaves no undo step.
             if ( this.FUndoCmds[ this.FUndoCmds.Count - 2 ] as UndoRedoStopCommand != null )
             {
-                this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne );
-                this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne );
+                this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - GlobalConsts.cOne );
+                this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - GlobalConsts.cOne );
 
-                lControl = MessagesLib.GlobalConsts.cTrue;
+                lControl = GlobalConsts.cTrue;
             }
             else
             {
@@ -375,11 +375,11 @@ namespace RALDATIA.Library.DataObj.Commands
                 // or redo.
                 if ( this.FUndoCmds[ lGroupLevel ] as UndoRedoStopCommand != null )
                 {
-                    ( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopAltCommand ).SetStopOnUndoRedo( MessagesLib.GlobalConsts.cFalse );
+                    ( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopAltCommand ).SetStopOnUndoRedo( GlobalConsts.cFalse );
 
-                    ( this.FUndoCmds[ lGroupLevel ] as UndoRedoStopCommand ).SetStopOnUndoRedo( MessagesLib.GlobalConsts.cFalse );
+                    ( this.FUndoCmds[ lGroupLevel ] as UndoRedoStopCommand ).SetStopOnUndoRedo( GlobalConsts.cFalse );
 
-                    lControl = MessagesLib.GlobalConsts.cTrue;
+                    lControl = GlobalConsts.cTrue;
                 }
             }
 
@@ -392,7 +392,7 @@ namespace RALDATIA.Library.DataObj.Commands
 
             FRootDataObj.Notify( FRootDataObj.RootId, DataLibConsts.cDataMgmtNotifyId_ChangeData, true );
 
-            if ( this.FSuspendUpdateCount == MessagesLib.GlobalConsts.cZero ) FRootDataObj.Observer.Update();
+            if ( this.FSuspendUpdateCount == GlobalConsts.cZero ) FRootDataObj.UpdateManager.Update();
         }
 
 
@@ -403,7 +403,7 @@ namespace RALDATIA.Library.DataObj.Commands
         {
             if ( aCommand.IsUndoable() )
             {
-                if ( FVirginState ) FVirginState = MessagesLib.GlobalConsts.cFalse;
+                if ( FVirginState ) FVirginState = GlobalConsts.cFalse;
 
                 this.FUndoCmds.Add( aCommand );
 
@@ -418,7 +418,7 @@ namespace RALDATIA.Library.DataObj.Commands
                 FRootDataObj.Notify( FRootDataObj.RootId, DataLibConsts.cDataMgmtNotifyId_ChangeData, true );
             }
 
-            if ( this.FSuspendUpdateCount == MessagesLib.GlobalConsts.cZero ) FRootDataObj.Observer.Update();
+            if ( this.FSuspendUpdateCount == GlobalConsts.cZero ) FRootDataObj.UpdateManager.Update();
         }
 
 
@@ -429,62 +429,62 @@ namespace RALDATIA.Library.DataObj.Commands
         /// </summary>
         public void UndoCmd( int aCount )
         {
-            int lCount = MessagesLib.GlobalConsts.cZero;
+            int lCount = GlobalConsts.cZero;
 
             while ( this.HasUndoCmds() && ( lCount < aCount ) )
             {
-                while ( ( this.FUndoCmds.Count > MessagesLib.GlobalConsts.cZero ) &&
-                        !this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ].ShouldSaveCurInCaption()
+                while ( ( this.FUndoCmds.Count > GlobalConsts.cZero ) &&
+                        !this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ].ShouldSaveCurInCaption()
                       )
                 {
-                    if ( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] as CDataObjCommand != null )
+                    if ( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] as CDataObjCommand != null )
                     {
-                        ( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] as CDataObjCommand ).Undo();
+                        ( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] as CDataObjCommand ).UnExecute();
                     }
 
-                    this.FRedoCmds.Add( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] );
-                    this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne );
+                    this.FRedoCmds.Add( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] );
+                    this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - GlobalConsts.cOne );
                 }
 
-                if ( this.FUndoCmds.Count > MessagesLib.GlobalConsts.cZero )
+                if ( this.FUndoCmds.Count > GlobalConsts.cZero )
                 {
-                    if ( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopAltCommand != null )
+                    if ( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopAltCommand != null )
                     {
-                        this.FRedoCmds.Add( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] );
-                        this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne );
+                        this.FRedoCmds.Add( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] );
+                        this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - GlobalConsts.cOne );
 
-                        int lGroupLevel = MessagesLib.GlobalConsts.cZero;
+                        int lGroupLevel = GlobalConsts.cZero;
 
                         // Nested groups are skipped by level. The loop assumes a matching start
                         // marker exists below, otherwise it would read past the bottom of the
                         // stack.
-                        while ( ( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopCommand == null ) ||
-                                ( lGroupLevel != MessagesLib.GlobalConsts.cZero )
+                        while ( ( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopCommand == null ) ||
+                                ( lGroupLevel != GlobalConsts.cZero )
                               )
                         {
-                            if ( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopAltCommand != null )
+                            if ( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopAltCommand != null )
                                 ++lGroupLevel;
-                            if ( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopCommand != null )
+                            if ( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopCommand != null )
                                 --lGroupLevel;
 
-                            if ( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] as CDataObjCommand != null )
+                            if ( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] as CDataObjCommand != null )
                             {
-                                ( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] as CDataObjCommand ).Undo();
+                                ( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] as CDataObjCommand ).UnExecute();
                             }
 
-                            this.FRedoCmds.Add( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] );
-                            this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne );
+                            this.FRedoCmds.Add( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] );
+                            this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - GlobalConsts.cOne );
                         }
 
-                        this.FRedoCmds.Add( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] );
-                        this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne );
+                        this.FRedoCmds.Add( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] );
+                        this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - GlobalConsts.cOne );
                     }
-                    else if ( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] as CDataObjCommand != null )
+                    else if ( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] as CDataObjCommand != null )
                     {
-                        ( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] as CDataObjCommand ).Undo();
+                        ( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] as CDataObjCommand ).UnExecute();
 
-                        this.FRedoCmds.Add( this.FUndoCmds[ this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne ] );
-                        this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - MessagesLib.GlobalConsts.cOne );
+                        this.FRedoCmds.Add( this.FUndoCmds[ this.FUndoCmds.Count - GlobalConsts.cOne ] );
+                        this.FUndoCmds.RemoveAt( this.FUndoCmds.Count - GlobalConsts.cOne );
                     }
 
                     // Counts the step even when the top entry was neither a group end nor a data
@@ -496,14 +496,14 @@ namespace RALDATIA.Library.DataObj.Commands
 
             // DataChanged is raised only when something was undone, but the notification and the
             // observer update always run.
-            if ( lCount > MessagesLib.GlobalConsts.cZero )
+            if ( lCount > GlobalConsts.cZero )
             {
                 this.OnDataChanged( EventArgs.Empty );
             }
 
             FRootDataObj.Notify( FRootDataObj.RootId, DataLibConsts.cDataMgmtNotifyId_ChangeData, true );
 
-            if ( this.FSuspendUpdateCount == MessagesLib.GlobalConsts.cZero ) FRootDataObj.Observer.Update();
+            if ( this.FSuspendUpdateCount == GlobalConsts.cZero ) FRootDataObj.UpdateManager.Update();
         }
 
 
@@ -514,72 +514,72 @@ namespace RALDATIA.Library.DataObj.Commands
         /// </summary>
         public void RedoCmd( int aCount )
         {
-            int lCount = MessagesLib.GlobalConsts.cZero;
+            int lCount = GlobalConsts.cZero;
 
             while ( this.HasRedoCmds() && ( lCount < aCount ) )
             {
-                if ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopCommand != null )
+                if ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopCommand != null )
                 {
-                    this.FUndoCmds.Add( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] );
-                    this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne );
+                    this.FUndoCmds.Add( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] );
+                    this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - GlobalConsts.cOne );
 
-                    int lGroupLevel = MessagesLib.GlobalConsts.cZero;
+                    int lGroupLevel = GlobalConsts.cZero;
 
                     // Stops at the matching end marker by level. It assumes such a marker exists
                     // below on the redo stack.
-                    while ( ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopAltCommand == null ) ||
-                            ( lGroupLevel != MessagesLib.GlobalConsts.cZero )
+                    while ( ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopAltCommand == null ) ||
+                            ( lGroupLevel != GlobalConsts.cZero )
                           )
                     {
-                        if ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopAltCommand != null )
+                        if ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopAltCommand != null )
                             ++lGroupLevel;
-                        if ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as UndoRedoStopCommand != null )
+                        if ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as UndoRedoStopCommand != null )
                             --lGroupLevel;
 
-                        if ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as CDataObjCommand != null )
+                        if ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as CDataObjCommand != null )
                         {
-                            ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as CDataObjCommand ).Redo();
+                            ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as CDataObjCommand ).ReExecute();
                         }
 
-                        this.FUndoCmds.Add( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] );
-                        this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne );
+                        this.FUndoCmds.Add( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] );
+                        this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - GlobalConsts.cOne );
                     }
 
-                    this.FUndoCmds.Add( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] );
-                    this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne );
+                    this.FUndoCmds.Add( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] );
+                    this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - GlobalConsts.cOne );
                 }
-                else if ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as CDataObjCommand != null )
+                else if ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as CDataObjCommand != null )
                 {
-                    ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as CDataObjCommand ).Redo();
+                    ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as CDataObjCommand ).ReExecute();
 
-                    this.FUndoCmds.Add( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] );
-                    this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne );
+                    this.FUndoCmds.Add( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] );
+                    this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - GlobalConsts.cOne );
                 }
 
                 ++lCount;
 
-                while ( ( this.FRedoCmds.Count > MessagesLib.GlobalConsts.cZero ) &&
-                        !this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ].ShouldSaveCurInCaption()
+                while ( ( this.FRedoCmds.Count > GlobalConsts.cZero ) &&
+                        !this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ].ShouldSaveCurInCaption()
                       )
                 {
-                    if ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as CDataObjCommand != null )
+                    if ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as CDataObjCommand != null )
                     {
-                        ( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] as CDataObjCommand ).Redo();
+                        ( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] as CDataObjCommand ).ReExecute();
                     }
 
-                    this.FUndoCmds.Add( this.FRedoCmds[ this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne ] );
-                    this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - MessagesLib.GlobalConsts.cOne );
+                    this.FUndoCmds.Add( this.FRedoCmds[ this.FRedoCmds.Count - GlobalConsts.cOne ] );
+                    this.FRedoCmds.RemoveAt( this.FRedoCmds.Count - GlobalConsts.cOne );
                 }
             }
 
-            if ( lCount > MessagesLib.GlobalConsts.cZero )
+            if ( lCount > GlobalConsts.cZero )
             {
                 this.OnDataChanged( EventArgs.Empty );
             }
 
             FRootDataObj.Notify( FRootDataObj.RootId, DataLibConsts.cDataMgmtNotifyId_ChangeData, true );
 
-            if ( this.FSuspendUpdateCount == MessagesLib.GlobalConsts.cZero ) FRootDataObj.Observer.Update();
+            if ( this.FSuspendUpdateCount == GlobalConsts.cZero ) FRootDataObj.UpdateManager.Update();
         }
     }
 }

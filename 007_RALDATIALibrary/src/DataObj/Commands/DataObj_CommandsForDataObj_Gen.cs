@@ -21,6 +21,10 @@ public abstract class CCommandListObj  {
   public string     Caption       { get{ return fCaption; } }
   public bool       StopOnUndoRedo     { get { return fStopOnUndoRedo; } }
   public bool       InUndoRedo    { get { return fInUndoRedo; } }
+  /// <summary>A captioned command is an undo step of its own; one without caption joins the step before it.</summary>
+  public bool ShouldSaveCurInCaption() { return !string.IsNullOrEmpty(fCaption); }
+  /// <summary>Commands that stop undo/redo are not kept on the undo stack.</summary>
+  public bool IsUndoable() { return !fStopOnUndoRedo; }
 } //endof class CCommandListObj
 
 

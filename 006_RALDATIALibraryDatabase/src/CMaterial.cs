@@ -1,0 +1,10 @@
+using RALDATIA.Library.DataObj;
+
+namespace RALDATIA.Library.Database {
+	/// <summary>Base of the material items (steel, bolt steel, concrete).</summary>
+	public abstract class CMaterial : CDbItem {
+		protected CMaterial(string aName, string aCaption, CDataObj aParent, int aIndex, EDataObjFlags aFlags)
+			: base(aName, aCaption, aParent, aIndex, aFlags) {
+		}
+	}
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+
+namespace RALDATIA.Library.Units
+{
+    /// <summary>
+    /// The units of EUnit. Values are held in the program's units (mm, N, Nmm, N/mm², degrees);
+    /// each EUnit shows a value in the unit its name says: the quantity members (Dim_Length,
+    /// Cross_Length2, Force_Force, Stress_Stress, ...) in the program's unit (mm, mm², N, N/mm²),
+    /// the others (m, kN, kNm, ...) converted from it.
+    /// </summary>
+    public partial class CUnit
+    {
+        private static readonly Dictionary<EUnit, CUnit> fUnits = new Dictionary<EUnit, CUnit>();
+
+        private EUnit fId;
+        private string fSymbol = "";
+        private double fFactor = 1.0;
+        private string fFormatStr = "";
+
+        protected CUnit()
+        {
+        }
+
+        public CUnit(EUnit aUnit)
+        {
+            fId = aUnit;
+            fFormatStr = "0.###";
+            switch (aUnit)
+            {
+                case EUnit.None: fSymbol = ""; break;
+                case EUnit.Dim_Length: fSymbol = "mm"; break;
+                case EUnit.Angle_Angle: fSymbol = "°"; break;
+                case EUnit.Cross_Length: fSymbol = "mm"; break;
+                case EUnit.Cross_Length2: fSymbol = "mm²"; break;
+                case EUnit.Cross_Length3: fSymbol = "mm³"; break;
+                case EUnit.Cross_Length4: fSymbol = "mm⁴"; break;
+                case EUnit.Cross_Length6: fSymbol = "mm⁶"; break;
+                case EUnit.Force_Force: fSymbol = "N"; break;
+                case EUnit.Force_ForcePerLength: fSymbol = "N/mm"; break;
+                case EUnit.Force_Moment: fSymbol = "Nmm"; break;
+                case EUnit.Force_MomentPerLength: fSymbol = "Nmm/mm"; break;
+                case EUnit.Stress_Stress: fSymbol = "N/mm²"; break;
+                case EUnit.Strain_Strain: fSymbol = "‰"; break;
+                case EUnit.Weight_Weight: fSymbol = "kg"; break;
+                case EUnit.Stiff_BendingStiffness: fSymbol = "Nmm²"; break;
+                case EUnit.Stiff_ExtensionalStiffness: fSymbol = "N"; break;
+                case EUnit.Stiff_RotationalStiffness: fSymbol = "Nmm/rad"; break;
+                case EUnit.Util_Util: fSymbol = "%"; fFactor = 100.0; break;
+                case EUnit.m: fSymbol = "m"; fFactor = 1e-3; break;
+                case EUnit.squaremeter: fSymbol = "m²"; fFactor = 1e-6; break;
+                case EUnit.meter3: fSymbol = "m³"; fFactor = 1e-9; break;
+                case EUnit.meter4: fSymbol = "m⁴"; fFactor = 1e-12; break;
+                case EUnit.kN: fSymbol = "kN"; fFactor = 1e-3; break;
+                case EUnit.Nm: fSymbol = "Nm"; fFactor = 1e-3; break;
+                case EUnit.kNm: fSymbol = "kNm"; fFactor = 1e-6; break;
+                case EUnit.Piece: fSymbol = "pcs"; fFormatStr = "0"; break;
+                case EUnit.Density_Mass: fSymbol = "kg/m³"; break;
+            }
+        }
+
+        /// <summary>The unit this object shows.</summary>
+        public EUnit Id
+        {
+            get { return fId; }
+        }
+
+        /// <summary>A new unit object for aUnit.</summary>
+        public static CUnit Create(EUnit aUnit)
+        {
+            return new CUnit(aUnit);
+        }
+
+        /// <summary>The shared unit object for aUnit.</summary>
+        public static CUnit Get(EUnit aUnit)
+        {
+            lock (fUnits)
+            {
+                CUnit lUnit;
+                if (fUnits.TryGetValue(aUnit, out lUnit) == false)
+                {
+                    lUnit = new CUnit(aUnit);
+                    fUnits[aUnit] = lUnit;
+                }
+                return lUnit;
+            }
+        }
+
+        /// <summary>aValue (program units) shown in aUnit, with the unit symbol.</summary>
+        public static string Format(EUnit aUnit, double aValue)
+        {
+            return Get(aUnit).GetFormattedValuePlusUnit(aValue);
+        }
+
+        /// <summary>aValue (program units) shown in aUnit, number only.</summary>
+        public static string FormatValue(EUnit aUnit, double aValue)
+        {
+            return Get(aUnit).GetFormattedValue(aValue);
+        }
+    }
+}
