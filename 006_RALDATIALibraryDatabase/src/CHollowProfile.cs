@@ -34,20 +34,20 @@ namespace RALDATIA.Library.Database
         public CHollowProfile(string aName, string aCaption, CDataObj aParent,
             int aIndex, EDataObjFlags aFlags) : base(aName, aCaption, aParent, aIndex, aFlags)
         {
-            // The caption is the localized enum type name plus ": ", so the UI label follows the
-            // active language.
-            FinishingType_Prop = new CEnumProp("FinishingType", this, typeof(EFinishingType), typeof(EFinishingType).GetLgName(Names.Library, Sections.HollowProfile) + ": ", "FinishingType_Prop", "");
+            // The caption is the translated enum class name plus ": ", so the UI label follows the
+            // active language. The finishing type starts empty.
+            FinishingType_Prop = new CEnumProp("FinishingType", this, typeof(EFinishingType), "", "FinishingType_Prop", CLng.TranslateString(CLng.EDest.Gui, "HollowProfile_FinishingType") + ": ");
         }
 
         [LanguageInitMethod]
         static void LanguageInit(CLanguage L)
         {
-            L.SetDesc("FinishingType_Prop", "Specifies the method of manufacturing of a hollow section.");
-            L.SetDesc("FinishingType_Filter_Msg", "Finishing type does not match.");
+            L.AddTransStr("FinishingType_Prop", "Specifies the method of manufacturing of a hollow section.");
+            L.AddTransStr("FinishingType_Filter_Msg", "Finishing type does not match.");
             // The suffixes .0 and .1 match the enum order ColdFormed, HotFinished, so they must be
             // kept in step with the enum.
-            L.SetDesc("FinishingType_Prop.0", "Cold rolled or fromed");
-            L.SetDesc("FinishingType_Prop.1", "Hot finished");
+            L.AddTransStr("FinishingType_Prop.0", "Cold rolled or fromed");
+            L.AddTransStr("FinishingType_Prop.1", "Hot finished");
         }
 
         #endregion --> [Constructor, Destructor] ---
@@ -64,9 +64,8 @@ namespace RALDATIA.Library.Database
 
         public EFinishingType FinishingType
         {
-            // The cast relies on the stored value being an EFinishingType index; reordering the
-            // enum members would change what stored values mean.
-            get { return (EFinishingType)FinishingType_Prop.EnumValue; }
+            // The position of the stored name among the enum names is cast to EFinishingType.
+            get { return (EFinishingType)FinishingType_Prop.GetValueIndex; }
         }
 
         #endregion --> [Properties] ---
@@ -75,12 +74,12 @@ namespace RALDATIA.Library.Database
 
         protected override void DoCheckData()
         {
-            DoCheckDataHollow();
+            base.DoCheckData();
         }
 
         protected override void DoCheckDataRejects(CDataProp aDataProp, List<string> RejectMsgs)
         {
-            DoCheckDataRejectsHollow(aDataProp, RejectMsgs);
+            base.DoCheckDataRejects(aDataProp, RejectMsgs);
         }
 
         public override double t_max
@@ -117,7 +116,7 @@ namespace RALDATIA.Library.Database
             public override CMsg GetFailMessage(CDataObj aDataObj)
             {
                 // The message key must match the description registered in LanguageInit.
-                return new CDataFilter_Msg(EMsgType.Error, null, this, "FinishingType_Filter_Msg");
+                return new CMsg(EMsgType.Error, null, this, "FinishingType_Filter_Msg");
             }
         }
 

@@ -39,7 +39,7 @@ namespace RALDATIA.Library.Database
             : base(aName, aCaption, aParent, aIndex, aFlags)
         {
             //Diamètre
-            this.pD_Prop = new CDoubleProp(CUIText.D, this, CValues.ZERO, CValues.EPSILON, CValues.INFINI, CUIText.D, CUIText.D, EUnit.Millimeter);
+            this.pD_Prop = new CDoubleProp(CUIText.D, this, CValues.ZERO, CValues.EPSILON, CValues.INFINI, CUIText.D, CUIText.D, CUnit.Get(EUnit.Dim_Length));
             //Standard
             this.pStandard_Prop = new CStringProp(CUIText.Standard, this, "", CUIText.Standard, "");
         }
@@ -55,8 +55,8 @@ namespace RALDATIA.Library.Database
         {
             // The label keys are the same CUIText entries used as the property names in the
             // constructor, so each property picks up its label here.
-            aLanguage.AddText(CUIText.D, "Diameter");
-            aLanguage.AddText(CUIText.Standard, "Type");
+            aLanguage.AddTransStr(CUIText.D, "Diameter");
+            aLanguage.AddTransStr(CUIText.Standard, "Type");
         }
 
         #endregion

@@ -89,7 +89,7 @@ namespace RALDATIA.Library.Database
         {
             get
             {
-                if (SingletonHolder106.Invoke ( this ) == EFinishingType.none)
+                if (SingletonHolder106.Invoke ( this ) == EFinishingType.ColdFormed)
                 {
                     if( SingletonHolder056.Invoke ( this ) <= IndexTable.GetDouble(1932) ) return IndexTable.GetDouble(1940) * SingletonHolder056.Invoke ( this );
                     else if( SingletonHolder056.Invoke ( this ) <= IndexTable.GetDouble(1948) ) return IndexTable.GetDouble(1956) * SingletonHolder056.Invoke ( this );
@@ -111,7 +111,7 @@ namespace RALDATIA.Library.Database
         {
             get
             {
-                if (SingletonHolder106.Invoke ( this ) == EFinishingType.none)
+                if (SingletonHolder106.Invoke ( this ) == EFinishingType.ColdFormed)
                 {
                     if (SingletonHolder056.Invoke ( this ) <= IndexTable.GetDouble(1984)) return IndexTable.GetDouble(1992) * SingletonHolder056.Invoke ( this );
                     else if (SingletonHolder056.Invoke ( this ) <= IndexTable.GetDouble(2000)) return IndexTable.GetDouble(2008) * SingletonHolder056.Invoke ( this );

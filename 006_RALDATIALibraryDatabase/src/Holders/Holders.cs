@@ -17,7 +17,7 @@ namespace App.Embedded
     internal static class InstanceHolder32 { internal static Func<object, object, object, object, object, double> Invoke; }
     internal static class InstanceHolder332 { internal static Func<object, object, object, object, object, double> Invoke; }
     internal static class InstanceHolder342 { internal static Func<object, object, object, object, object, double> Invoke; }
-    internal static class InstanceHolder35 { internal static Func<object, double> Invoke; }
+    internal static class InstanceHolder35 { internal static Func<object, object> Invoke; }
     internal static class InstanceHolder382 { internal static Func<object, object, object, object, double> Invoke; }
     internal static class InstanceHolder41 { internal static Func<object, object, object, object, object, double> Invoke; }
     internal static class InstanceHolder452 { internal static Func<object, CUnit> Invoke; internal static Func<object, CUnit> ToUnit; internal static Func<object, CUnit> c283b5baba80840766773ca39747f4854; }
@@ -37,7 +37,7 @@ namespace App.Embedded
     internal static class SingletonHolder056 { internal static Func<object, double> Invoke; }
     internal static class SingletonHolder060 { internal static Func<object, object, object, object, object, double> Invoke; }
     internal static class SingletonHolder061 { internal static Func<object, object, double> Invoke; }
-    internal static class SingletonHolder106 { internal static Func<object, double> Invoke; }
+    internal static class SingletonHolder106 { internal static Func<object, RALDATIA.Library.Database.CHollowProfile.EFinishingType> Invoke; }
     internal static class SingletonHolder121 { internal static Func<object, object, object, object, object, double> Invoke; }
     internal static class SingletonHolder135 { internal static Action<object, object> Execute; }
     internal static class SingletonHolder136 { internal static Func<object, double> Invoke; }
