@@ -66,7 +66,7 @@ namespace RALDATIA.Library.Curve {
             set {
                 fPoints.Clear();
                 int x = 0;
-                // Every incoming point is given this curve as Owner before it is added. A null
+                // Every incoming point is given this curve as its Curve before it is added. A null
                 // array throws here.
                 while (x < value.Count()) {
                     value[x].Curve = this;
@@ -213,7 +213,7 @@ namespace RALDATIA.Library.Curve {
         public void CopyTo(CCurve aCurve) {
             aCurve.CurveType = CurveType;
             // Points returns a new array, but the CPoint objects are shared, and the setter
-            // reassigns their Owner to aCurve.
+            // reassigns their Curve to aCurve.
             aCurve.Points = Points;
         }
 

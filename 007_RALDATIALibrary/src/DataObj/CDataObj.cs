@@ -630,7 +630,7 @@ namespace RALDATIA.Library.DataObj
             this.DirectReadFromXml(lContRead, aSourceId, false, false);
             lContRead.Close();
             lReader.Close();
-            // Every StartDataChange must be paired with EndDataChange. An exception raised between
+            // Every SuspendUpdate must be paired with ResumeUpdate. An exception raised between
             // the two leaves the change open.
             lmm.ResumeUpdate(true);
             this.Observable.Notify(ENotifySpreadId.ToAllObserversInTree, false);
