@@ -8,6 +8,12 @@ namespace RALDATIA.Library.Units
     /// each EUnit shows a value in the unit its name says: the quantity members (Dim_Length,
     /// Cross_Length2, Force_Force, Stress_Stress, ...) in the program's unit (mm, mm², N, N/mm²),
     /// the others (m, kN, kNm, ...) converted from it.
+    /// Unit names used by callers and the member that means the same: mm, Millimeter,
+    /// MillimetreDim, Length, eLength, L: Dim_Length; mm2, Area: Cross_Length2; mm4:
+    /// Cross_Length4; N, eForce: Force_Force; N_mm2, Nmm2, MPa, Stress: Stress_Stress; Strain:
+    /// Strain_Strain; Degree: Angle_Angle; meter: m; None, Empty, nd, NU, Dimensionless, eNone:
+    /// None. CUnitsManager.GetUnit and CUnit.Base are Get, CUnit.NONE__ is Get(EUnit.None),
+    /// CUnits.FormatValue is FormatValue, CUnits.FormatLength is Format, Symbol is GetUnit().
     /// </summary>
     public partial class CUnit
     {
