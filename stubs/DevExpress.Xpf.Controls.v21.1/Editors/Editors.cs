@@ -1,10 +1,10 @@
 // Stand-in for DevExpress WPF editors. Each editor is the WPF control whose role it plays, with
 // an EditValue: the committed value, which BaseEdit.EditValueProperty names for all of them.
-// CheckEdit is a CheckBox; TextEdit a TextBox whose EditValue takes its Text when validated (Enter
-// or losing focus); SpinEdit a TextEdit of numbers; ComboBoxEdit a ComboBox and ListBoxEdit a
-// ListBox whose EditValue is the selected item; ProgressBarEdit a ProgressBar whose EditValue is
-// its Value and whose StyleSettings is a Style (ProgressBarMarqueeStyleSettings makes it
-// indeterminate).
+// CheckEdit is a CheckBox; TextEdit a TextBox whose EditValue takes its Text when validated
+// (DoValidate, or on losing focus); SpinEdit a TextEdit of numbers; ComboBoxEdit a ComboBox whose
+// EditValue is the selected item; ListBoxEdit a ListBox; ProgressBarEdit a ProgressBar whose
+// EditValue is its Value and whose StyleSettings is a Style (ProgressBarMarqueeStyleSettings makes
+// it indeterminate).
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -45,15 +45,6 @@ namespace DevExpress.Xpf.Editors
             if (!Equals(Text, EditValue?.ToString() ?? string.Empty))
             {
                 EditValue = Text;
-            }
-        }
-
-        protected override void OnKeyUp(KeyEventArgs e)
-        {
-            base.OnKeyUp(e);
-            if (e.Key == Key.Enter && !AcceptsReturn)
-            {
-                DoValidate();
             }
         }
 
