@@ -6,13 +6,17 @@ namespace COP.Model
     // Constants of COP.Model whose values no readable line shows (they sit in the absent resources, see
     // CONVENTIONS.md): each is read through a delegate that nothing assigns, so a job that reaches one stops there.
 
-    public static partial class PrecisionCalc
+    public static class PrecisionCalc
     {
         internal static Func<int> NoIDValue;
         internal static Func<double> RotXBaseValue;
+        internal static Func<COP.Calculation.EGlobalDesignProcedure> DefaultGlobalResistanceReductionValue;
+        internal static Func<COP.Calculation.EJointVerification> DefaultJointVerificationValue;
 
         public static int NoID => NoIDValue();
         public static double RotXBase => RotXBaseValue();
+        public static COP.Calculation.EGlobalDesignProcedure DefaultGlobalResistanceReduction => DefaultGlobalResistanceReductionValue();
+        public static COP.Calculation.EJointVerification DefaultJointVerification => DefaultJointVerificationValue();
     }
 
     public static class ELoadCaseGroupID
