@@ -43,29 +43,29 @@ namespace RALDATIA.Library.Database
             // Every property is created with this object as its owner, and only after the base
             // constructor has finished. Code that runs during the base constructor therefore sees
             // all of these fields as null.
-            _f_ck = new CDoubleProp(DstrC.Concrete_f_ck_S, this, CConcreteConstants.f_ck_N, CDataObjConstants.f_ck_Caption, CDataObjConstants.f_ck_Ss, CUnitsManager.GetUnit(EUnit.Stress));
+            _f_ck = new CDoubleProp(DstrC.Concrete_f_ck_S, this, CConcreteConstants.f_ck_N, CDataObjConstants.f_ck_Caption, CDataObjConstants.f_ck_Ss, CUnit.Get(EUnit.Stress_Stress));
             // f_ck_cube gets its own stress property alongside f_ck. GetCaption reads both, so
             // neither can be left out of this list.
-            _f_ck_cube = new CDoubleProp(DstrC.Concrete_f_ck_cube_S, this, CConcreteConstants.f_ck_cube_N, CDataObjConstants.f_ck_cube_Caption, CDataObjConstants.f_ck_cube_Ss, CUnitsManager.GetUnit(EUnit.Stress));
-            _f_cm = new CDoubleProp(DstrC.Concrete_f_cm_S, this, CConcreteConstants.f_cm_N, CDataObjConstants.f_cm_Caption, CDataObjConstants.f_cm_Ss, CUnitsManager.GetUnit(EUnit.Stress));
-            _f_ctm = new CDoubleProp(DstrC.Concrete_f_ctm_S, this, CConcreteConstants.f_ctm_N, CDataObjConstants.f_ctm_Caption, CDataObjConstants.f_ctm_Ss, CUnitsManager.GetUnit(EUnit.Stress));
-            _f_ctk_005 = new CDoubleProp(DstrC.Concrete_f_ctk_005_S, this, CConcreteConstants.f_ctk_005_N, CDataObjConstants.f_ctk_005_Caption, CDataObjConstants.f_ctk_005_Ss, CUnitsManager.GetUnit(EUnit.Stress));
-            _f_ctk_095 = new CDoubleProp(DstrC.Concrete_f_ctk_095_S, this, CConcreteConstants.f_ctk_095_N, CDataObjConstants.f_ctk_095_Caption, CDataObjConstants.f_ctk_095_Ss, CUnitsManager.GetUnit(EUnit.Stress));
+            _f_ck_cube = new CDoubleProp(DstrC.Concrete_f_ck_cube_S, this, CConcreteConstants.f_ck_cube_N, CDataObjConstants.f_ck_cube_Caption, CDataObjConstants.f_ck_cube_Ss, CUnit.Get(EUnit.Stress_Stress));
+            _f_cm = new CDoubleProp(DstrC.Concrete_f_cm_S, this, CConcreteConstants.f_cm_N, CDataObjConstants.f_cm_Caption, CDataObjConstants.f_cm_Ss, CUnit.Get(EUnit.Stress_Stress));
+            _f_ctm = new CDoubleProp(DstrC.Concrete_f_ctm_S, this, CConcreteConstants.f_ctm_N, CDataObjConstants.f_ctm_Caption, CDataObjConstants.f_ctm_Ss, CUnit.Get(EUnit.Stress_Stress));
+            _f_ctk_005 = new CDoubleProp(DstrC.Concrete_f_ctk_005_S, this, CConcreteConstants.f_ctk_005_N, CDataObjConstants.f_ctk_005_Caption, CDataObjConstants.f_ctk_005_Ss, CUnit.Get(EUnit.Stress_Stress));
+            _f_ctk_095 = new CDoubleProp(DstrC.Concrete_f_ctk_095_S, this, CConcreteConstants.f_ctk_095_N, CDataObjConstants.f_ctk_095_Caption, CDataObjConstants.f_ctk_095_Ss, CUnit.Get(EUnit.Stress_Stress));
             // The elastic modulus uses the stress unit, since a modulus has the same dimension as
             // a stress. It converts along with the strength values.
-            _E_cm = new CDoubleProp(DstrC.Concrete_E_cm_S, this, CConcreteConstants.E_cm_N, CDataObjConstants.E_cm_Caption, CDataObjConstants.E_cm_Ss, CUnitsManager.GetUnit(EUnit.Stress));
+            _E_cm = new CDoubleProp(DstrC.Concrete_E_cm_S, this, CConcreteConstants.E_cm_N, CDataObjConstants.E_cm_Caption, CDataObjConstants.E_cm_Ss, CUnit.Get(EUnit.Stress_Stress));
             // Strain properties use the strain unit, not the stress unit. Each unit is passed at
             // creation, so swapping the unit argument changes how the value is shown and
             // converted.
-            _Epsilon_c1 = new CDoubleProp(DstrC.Concrete_Epsilon_c1_S, this, CConcreteConstants.Epsilon_c1_N, CDataObjConstants.Epsilon_c1_Caption, CDataObjConstants.Epsilon_c1_Ss, CUnitsManager.GetUnit(EUnit.Strain));
-            _Epsilon_cu1 = new CDoubleProp(DstrC.Concrete_Epsilon_cu1_S, this, CConcreteConstants.Epsilon_cu1_N, CDataObjConstants.Epsilon_cu1_Caption, CDataObjConstants.Epsilon_cu1_Ss, CUnitsManager.GetUnit(EUnit.Strain));
-            _Epsilon_c2 = new CDoubleProp(DstrC.Concrete_Epsilon_c2_S, this, CConcreteConstants.Epsilon_c2_N, CDataObjConstants.Epsilon_c2_Caption, CDataObjConstants.Epsilon_c2_Ss, CUnitsManager.GetUnit(EUnit.Strain));
-            _Epsilon_cu2 = new CDoubleProp(DstrC.Concrete_Epsilon_cu2_S, this, CConcreteConstants.Epsilon_cu2_N, CDataObjConstants.Epsilon_cu2_Caption, CDataObjConstants.Epsilon_cu2_Ss, CUnitsManager.GetUnit(EUnit.Strain));
+            _Epsilon_c1 = new CDoubleProp(DstrC.Concrete_Epsilon_c1_S, this, CConcreteConstants.Epsilon_c1_N, CDataObjConstants.Epsilon_c1_Caption, CDataObjConstants.Epsilon_c1_Ss, CUnit.Get(EUnit.Strain_Strain));
+            _Epsilon_cu1 = new CDoubleProp(DstrC.Concrete_Epsilon_cu1_S, this, CConcreteConstants.Epsilon_cu1_N, CDataObjConstants.Epsilon_cu1_Caption, CDataObjConstants.Epsilon_cu1_Ss, CUnit.Get(EUnit.Strain_Strain));
+            _Epsilon_c2 = new CDoubleProp(DstrC.Concrete_Epsilon_c2_S, this, CConcreteConstants.Epsilon_c2_N, CDataObjConstants.Epsilon_c2_Caption, CDataObjConstants.Epsilon_c2_Ss, CUnit.Get(EUnit.Strain_Strain));
+            _Epsilon_cu2 = new CDoubleProp(DstrC.Concrete_Epsilon_cu2_S, this, CConcreteConstants.Epsilon_cu2_N, CDataObjConstants.Epsilon_cu2_Caption, CDataObjConstants.Epsilon_cu2_Ss, CUnit.Get(EUnit.Strain_Strain));
             // n is a dimensionless number, so it is created with the None unit and no conversion
             // applies to it.
-            _n = new CDoubleProp(DstrC.Concrete_n_S, this, CConcreteConstants.n_N, CDataObjConstants.n_Caption, CDataObjConstants.n_Ss, CUnitsManager.GetUnit(EUnit.None));
-            _Epsilon_c3 = new CDoubleProp(DstrC.Concrete_Epsilon_c3_S, this, CConcreteConstants.Epsilon_c3_N, CDataObjConstants.Epsilon_c3_Caption, CDataObjConstants.Epsilon_c3_Ss, CUnitsManager.GetUnit(EUnit.Strain));
-            _Epsilon_cu3 = new CDoubleProp(DstrC.Concrete_Epsilon_cu3_S, this, CConcreteConstants.Epsilon_cu3_N, CDataObjConstants.Epsilon_cu3_Caption, CDataObjConstants.Epsilon_cu3_Ss, CUnitsManager.GetUnit(EUnit.Strain));
+            _n = new CDoubleProp(DstrC.Concrete_n_S, this, CConcreteConstants.n_N, CDataObjConstants.n_Caption, CDataObjConstants.n_Ss, CUnit.Get(EUnit.None));
+            _Epsilon_c3 = new CDoubleProp(DstrC.Concrete_Epsilon_c3_S, this, CConcreteConstants.Epsilon_c3_N, CDataObjConstants.Epsilon_c3_Caption, CDataObjConstants.Epsilon_c3_Ss, CUnit.Get(EUnit.Strain_Strain));
+            _Epsilon_cu3 = new CDoubleProp(DstrC.Concrete_Epsilon_cu3_S, this, CConcreteConstants.Epsilon_cu3_N, CDataObjConstants.Epsilon_cu3_Caption, CDataObjConstants.Epsilon_cu3_Ss, CUnit.Get(EUnit.Strain_Strain));
         }
         #endregion
         #region Init die Language
@@ -79,20 +79,20 @@ namespace RALDATIA.Library.Database
             // Each caption key here must be the same constant passed as the caption argument in
             // the constructor. A property whose key is not registered here gets no translated
             // label.
-            aOwner.LI(CDataObjConstants.f_ck_Caption, TextC.Concrete_f_ck_L);
-            aOwner.LI(CDataObjConstants.f_ck_cube_Caption, TextC.Concrete_f_ck_cube_L);
-            aOwner.LI(CDataObjConstants.f_cm_Caption, TextC.Concrete_f_cm_L);
-            aOwner.LI(CDataObjConstants.f_ctm_Caption, TextC.Concrete_f_ctm_L);
-            aOwner.LI(CDataObjConstants.f_ctk_005_Caption, TextC.Concrete_f_ctk_005_L);
-            aOwner.LI(CDataObjConstants.f_ctk_095_Caption, TextC.Concrete_f_ctk_095_L);
-            aOwner.LI(CDataObjConstants.E_cm_Caption, TextC.Concrete_E_cm_L);
-            aOwner.LI(CDataObjConstants.Epsilon_c1_Caption, TextC.Concrete_Epsilon_c1_L);
-            aOwner.LI(CDataObjConstants.Epsilon_cu1_Caption, TextC.Concrete_Epsilon_cu1_L);
-            aOwner.LI(CDataObjConstants.Epsilon_c2_Caption, TextC.Concrete_Epsilon_c2_L);
-            aOwner.LI(CDataObjConstants.Epsilon_cu2_Caption, TextC.Concrete_Epsilon_cu2_L);
-            aOwner.LI(CDataObjConstants.n_Caption, TextC.Concrete_n_L);
-            aOwner.LI(CDataObjConstants.Epsilon_c3_Caption, TextC.Concrete_Epsilon_c3_L);
-            aOwner.LI(CDataObjConstants.Epsilon_cu3_Caption, TextC.Concrete_Epsilon_cu3_L);
+            aOwner.AddTransStr(CDataObjConstants.f_ck_Caption, TextC.Concrete_f_ck_L);
+            aOwner.AddTransStr(CDataObjConstants.f_ck_cube_Caption, TextC.Concrete_f_ck_cube_L);
+            aOwner.AddTransStr(CDataObjConstants.f_cm_Caption, TextC.Concrete_f_cm_L);
+            aOwner.AddTransStr(CDataObjConstants.f_ctm_Caption, TextC.Concrete_f_ctm_L);
+            aOwner.AddTransStr(CDataObjConstants.f_ctk_005_Caption, TextC.Concrete_f_ctk_005_L);
+            aOwner.AddTransStr(CDataObjConstants.f_ctk_095_Caption, TextC.Concrete_f_ctk_095_L);
+            aOwner.AddTransStr(CDataObjConstants.E_cm_Caption, TextC.Concrete_E_cm_L);
+            aOwner.AddTransStr(CDataObjConstants.Epsilon_c1_Caption, TextC.Concrete_Epsilon_c1_L);
+            aOwner.AddTransStr(CDataObjConstants.Epsilon_cu1_Caption, TextC.Concrete_Epsilon_cu1_L);
+            aOwner.AddTransStr(CDataObjConstants.Epsilon_c2_Caption, TextC.Concrete_Epsilon_c2_L);
+            aOwner.AddTransStr(CDataObjConstants.Epsilon_cu2_Caption, TextC.Concrete_Epsilon_cu2_L);
+            aOwner.AddTransStr(CDataObjConstants.n_Caption, TextC.Concrete_n_L);
+            aOwner.AddTransStr(CDataObjConstants.Epsilon_c3_Caption, TextC.Concrete_Epsilon_c3_L);
+            aOwner.AddTransStr(CDataObjConstants.Epsilon_cu3_Caption, TextC.Concrete_Epsilon_cu3_L);
         }
         #endregion
 

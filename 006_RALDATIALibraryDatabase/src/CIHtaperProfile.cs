@@ -63,21 +63,21 @@ namespace RALDATIA.Library.Database
             // the unit handler, so values stay unit-aware. All seven properties follow the same
             // argument order, so a new dimension must keep that order.
             this.h_ = new CDoubleProp(StringTable.Get(3510), this, IndexTable.GetDouble(1580), IndexTable.GetDouble(1588), IndexTable.GetDouble(1596),
-                StringTable.Get(3763), StringTable.Get(3510), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1604)));
+                StringTable.Get(3763), StringTable.Get(3510), CUnit.Get((EUnit)IndexTable.GetInt32(1604)));
             this.b_ = new CDoubleProp(StringTable.Get(4206), this, IndexTable.GetDouble(1608), IndexTable.GetDouble(1616), IndexTable.GetDouble(1624),
-                StringTable.Get(3809), StringTable.Get(4206), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1632)));
+                StringTable.Get(3809), StringTable.Get(4206), CUnit.Get((EUnit)IndexTable.GetInt32(1632)));
             this.t_w_ = new CDoubleProp(StringTable.Get(9377), this, IndexTable.GetDouble(1636), IndexTable.GetDouble(1644), IndexTable.GetDouble(1652),
-                StringTable.Get(8818), StringTable.Get(9384), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1660)));
+                StringTable.Get(8818), StringTable.Get(9384), CUnit.Get((EUnit)IndexTable.GetInt32(1660)));
             this.t_f_ = new CDoubleProp(StringTable.Get(9411), this, IndexTable.GetDouble(1664), IndexTable.GetDouble(1672), IndexTable.GetDouble(1680),
-                StringTable.Get(8855), StringTable.Get(9418), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1688)));
+                StringTable.Get(8855), StringTable.Get(9418), CUnit.Get((EUnit)IndexTable.GetInt32(1688)));
             this.r_1_ = new CDoubleProp(StringTable.Get(4215), this, IndexTable.GetDouble(1692), IndexTable.GetDouble(1700), IndexTable.GetDouble(1708),
-                StringTable.Get(4037), StringTable.Get(4220), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1716)));
+                StringTable.Get(4037), StringTable.Get(4220), CUnit.Get((EUnit)IndexTable.GetInt32(1716)));
             this.r_2_ = new CDoubleProp(StringTable.Get(4247), this, IndexTable.GetDouble(1720), IndexTable.GetDouble(1728), IndexTable.GetDouble(1736),
-                StringTable.Get(4101), StringTable.Get(4252), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1744)));
+                StringTable.Get(4101), StringTable.Get(4252), CUnit.Get((EUnit)IndexTable.GetInt32(1744)));
             // The inclination is stored like the lengths, as a unit-aware double property with its
             // own unit. Get_Alpha later converts it into the angle used for the trigonometry.
             this.incl_ = new CDoubleProp(StringTable.Get(10057), this, IndexTable.GetDouble(1748), IndexTable.GetDouble(1756), IndexTable.GetDouble(1764),
-                StringTable.Get(9528), StringTable.Get(10057), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1772)));
+                StringTable.Get(9528), StringTable.Get(10057), CUnit.Get((EUnit)IndexTable.GetInt32(1772)));
         }
 
         /// <summary>
@@ -90,15 +90,15 @@ namespace RALDATIA.Library.Database
             // Each entry pairs a key with its text. The keys in the first five calls match the
             // caption keys passed to the constructor's properties, so changing one side alone
             // breaks the lookup.
-            aLanguage.initLSEntry(StringTable.Get(3763), StringTable.Get(3796));
-            aLanguage.initLSEntry(StringTable.Get(3809), StringTable.Get(3842));
-            aLanguage.initLSEntry(StringTable.Get(8818), StringTable.Get(3952));
-            aLanguage.initLSEntry(StringTable.Get(8855), StringTable.Get(3886));
-            aLanguage.initLSEntry(StringTable.Get(4037), StringTable.Get(9494));
-            aLanguage.initLSEntry(StringTable.Get(4101), StringTable.Get(9511));
-            aLanguage.initLSEntry(StringTable.Get(9528), StringTable.Get(9567));
-            aLanguage.initLSEntry(StringTable.Get(9590), StringTable.Get(9639));
-            aLanguage.initLSEntry(StringTable.Get(9781), StringTable.Get(9830));
+            aLanguage.AddTransStr(StringTable.Get(3763), StringTable.Get(3796));
+            aLanguage.AddTransStr(StringTable.Get(3809), StringTable.Get(3842));
+            aLanguage.AddTransStr(StringTable.Get(8818), StringTable.Get(3952));
+            aLanguage.AddTransStr(StringTable.Get(8855), StringTable.Get(3886));
+            aLanguage.AddTransStr(StringTable.Get(4037), StringTable.Get(9494));
+            aLanguage.AddTransStr(StringTable.Get(4101), StringTable.Get(9511));
+            aLanguage.AddTransStr(StringTable.Get(9528), StringTable.Get(9567));
+            aLanguage.AddTransStr(StringTable.Get(9590), StringTable.Get(9639));
+            aLanguage.AddTransStr(StringTable.Get(9781), StringTable.Get(9830));
         }
 
         /// <summary>
@@ -361,7 +361,7 @@ namespace RALDATIA.Library.Database
         {
             // This forwards to the base calculation, which may itself read members that throw
             // here.
-            get { return Get_I11(); }
+            get { return I_11_2(this); }
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace RALDATIA.Library.Database
         /// <value>The main moment I of the profile.</value>
         public override double PrincipalInertia2
         {
-            get { return Get_I22(); }
+            get { return I_22_2(this); }
         }
 
         /// <summary>
@@ -424,9 +424,16 @@ namespace RALDATIA.Library.Database
         /// <value>The maximum height of the profile tapered.</value>
         public override double Height
         {
-            // The height comes from the base height calculation, not from the stored beam-end
-            // height.
+            // The sloped flanges lie within the height h, as in the tapered channel.
             get { return Get_Height(); }
+        }
+
+        /// <summary>
+        /// The overall height of the section: the stored height h.
+        /// </summary>
+        private double Get_Height()
+        {
+            return this.WebHeight;
         }
 
         /// <summary>

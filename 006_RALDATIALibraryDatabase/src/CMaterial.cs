@@ -6,5 +6,10 @@ namespace RALDATIA.Library.Database {
 		protected CMaterial(string aName, string aCaption, CDataObj aParent, int aIndex, EDataObjFlags aFlags)
 			: base(aName, aCaption, aParent, aIndex, aFlags) {
 		}
+
+		/// <summary>The current value of one of the material's double properties.</summary>
+		protected double GetDoubleProp(CDoubleProp aProp) {
+			return aProp.Value;
+		}
 	}
 }

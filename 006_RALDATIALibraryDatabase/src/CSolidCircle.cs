@@ -14,7 +14,7 @@ namespace RALDATIA.Library.Database {
         /// </summary>
         public CSolidCircle(String aName, String aCaption, CDataObj aParent, int aIndex, EDataObjFlags aFlags)
           : base(aName, aCaption, aParent, aIndex, aFlags) {
-            D_Prop = new CDoubleProp(StringTable.const_4279, this, 0.100, 0.010, 4.000, StringTable.const_4282, StringTable.const_4279, EUnit.Length);
+            D_Prop = new CDoubleProp(StringTable.const_4279, this, 0.100, 0.010, 4.000, StringTable.const_4282, StringTable.const_4279, CUnit.Get(EUnit.Dim_Length));
         }
 
         [LanguageInitMethodAttribute()]
@@ -22,7 +22,7 @@ namespace RALDATIA.Library.Database {
         }
 
         public override EProfileType ProfileType {
-            get { return EProfileType.Solid_Circle; }
+            get { return EProfileType.CircularSolid; }
         }
 
 		public CDoubleProp D_Prop { get; private set; }
@@ -99,6 +99,11 @@ namespace RALDATIA.Library.Database {
 
         public override double Width {
             get { return Omega(this); }
+        }
+
+        /// <summary>The width of the bar across any axis: its diameter.</summary>
+        private static Double Omega(CSolidCircle aCircle) {
+            return aCircle.Diameter;
         }
 
 		public Double CircleArea

@@ -15,15 +15,15 @@ namespace RALDATIA.Library.Database {
         /// </summary>
         public CTProfile(String aName, String aCaption, CDataObj aParent, int aIndex, EDataObjFlags aFlags)
          : base(aName, aCaption, aParent, aIndex, aFlags) {        
-            h_Prop = new CDoubleProp(StringTable.const_3510, this, 0.100, 0.010, 4.000, StringTable.const_3763, StringTable.const_3510, EUnit.Length);
-            b_Prop = new CDoubleProp(StringTable.const_4206, this, 0.100, 0.010, 4.000, StringTable.const_3809, StringTable.const_4206, EUnit.Length);
-            t_Prop = new CDoubleProp(StringTable.const_4209, this, 0.100, 0.010, 4.000, StringTable.const_3853, StringTable.const_4209, EUnit.Length);
-            s_Prop = new CDoubleProp(StringTable.const_3090, this, 0.100, 0.010, 4.000, StringTable.const_3919, StringTable.const_3090, EUnit.Length);
-            r_Prop = new CDoubleProp(StringTable.const_4212, this, 0.100, 0.010, 4.000, StringTable.const_3979, StringTable.const_4212, EUnit.Length);
+            h_Prop = new CDoubleProp(StringTable.const_3510, this, 0.100, 0.010, 4.000, StringTable.const_3763, StringTable.const_3510, CUnit.Get(EUnit.Dim_Length));
+            b_Prop = new CDoubleProp(StringTable.const_4206, this, 0.100, 0.010, 4.000, StringTable.const_3809, StringTable.const_4206, CUnit.Get(EUnit.Dim_Length));
+            t_Prop = new CDoubleProp(StringTable.const_4209, this, 0.100, 0.010, 4.000, StringTable.const_3853, StringTable.const_4209, CUnit.Get(EUnit.Dim_Length));
+            s_Prop = new CDoubleProp(StringTable.const_3090, this, 0.100, 0.010, 4.000, StringTable.const_3919, StringTable.const_3090, CUnit.Get(EUnit.Dim_Length));
+            r_Prop = new CDoubleProp(StringTable.const_4212, this, 0.100, 0.010, 4.000, StringTable.const_3979, StringTable.const_4212, CUnit.Get(EUnit.Dim_Length));
             // The two captions differ here, unlike the dimensions above, where one string serves
             // both.
-            r1_Prop = new CDoubleProp(StringTable.const_4215, this, 0.100, 0.010, 4.000, StringTable.const_4037, StringTable.const_4220, EUnit.Length);
-            r2_Prop = new CDoubleProp(StringTable.const_4247, this, 0.100, 0.010, 4.000, StringTable.const_4101, StringTable.const_4252, EUnit.Length);
+            r1_Prop = new CDoubleProp(StringTable.const_4215, this, 0.100, 0.010, 4.000, StringTable.const_4037, StringTable.const_4220, CUnit.Get(EUnit.Dim_Length));
+            r2_Prop = new CDoubleProp(StringTable.const_4247, this, 0.100, 0.010, 4.000, StringTable.const_4101, StringTable.const_4252, CUnit.Get(EUnit.Dim_Length));
         }
         
 	    /// <summary>
@@ -32,13 +32,13 @@ namespace RALDATIA.Library.Database {
 	    /// </summary>
 	    [LanguageInitMethodAttribute()]
 	    private static void Init(CLanguage value) {
-			value.SetDefaultStrings(StringTable.const_3763, StringTable.const_3796);
-			value.SetDefaultStrings(StringTable.const_3809, StringTable.const_3842);
-			value.SetDefaultStrings(StringTable.const_3853, StringTable.const_3886);
-			value.SetDefaultStrings(StringTable.const_3919, StringTable.const_3952);
-			value.SetDefaultStrings(StringTable.const_3979, StringTable.const_4012);
-			value.SetDefaultStrings(StringTable.const_4037, StringTable.const_4072);
-			value.SetDefaultStrings(StringTable.const_4101, StringTable.const_4136);
+			value.AddTransStr(StringTable.const_3763, StringTable.const_3796);
+			value.AddTransStr(StringTable.const_3809, StringTable.const_3842);
+			value.AddTransStr(StringTable.const_3853, StringTable.const_3886);
+			value.AddTransStr(StringTable.const_3919, StringTable.const_3952);
+			value.AddTransStr(StringTable.const_3979, StringTable.const_4012);
+			value.AddTransStr(StringTable.const_4037, StringTable.const_4072);
+			value.AddTransStr(StringTable.const_4101, StringTable.const_4136);
 	    }
 
         public override EProfileType ProfileType {

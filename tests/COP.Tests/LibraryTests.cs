@@ -5,6 +5,7 @@ using System.Text;
 using System.Threading;
 using System.Xml;
 using RALDATIA.Library.Curve;
+using RALDATIA.Library.Database;
 using RALDATIA.Library.DataObj;
 using RALDATIA.Library.Units;
 using Xunit;
@@ -118,6 +119,19 @@ namespace COP.Tests
             Assert.Equal(2.5, lCurve.GetValue(0.25), 9);
             Assert.Equal(20, lCurve.GetValue(1.5), 9);
             Assert.Equal(1, lCurve.GetValue(3));
+        }
+
+        [Fact]
+        public void TSectionAndRoundBarSectionValues()
+        {
+            // Without radii the T is two rectangles: A = 1900, z_s = 54500 / 1900 from the flange face.
+            Assert.Equal(1900, CAlgorithms.CTProfileA(100, 100, 10, 10, 0, 0, 0), 6);
+            Assert.Equal(100 * 1000 / 3.0 + 10 * (1e6 - 1000) / 3.0 - 54500.0 * 54500 / 1900, CAlgorithms.CTProfileIyy(100, 100, 10, 10, 0, 0, 0), 3);
+            // With root, toe and edge radii; Iyy checked against a fine grid integration of the outline (1940840).
+            Assert.Equal(2114.09, CAlgorithms.CTProfileA(100, 100, 11, 11, 3, 5.5, 11), 2);
+            Assert.InRange(CAlgorithms.CTProfileIyy(100, 100, 11, 11, 3, 5.5, 11), 1940740, 1940940);
+            Assert.Equal(16 / (3 * System.Math.PI), CAlgorithms.CircleWpl(60) / CAlgorithms.CircleW(60), 9);
+            Assert.Equal(2 * CAlgorithms.CircleI(60), CAlgorithms.CircleIt(60), 6);
         }
     }
 }

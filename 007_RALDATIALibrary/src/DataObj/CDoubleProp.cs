@@ -69,6 +69,11 @@ namespace RALDATIA.Library.DataObj
             Value = aInitValue;
             mUnit = aUnit;
         }
+        /// <summary>A double property stands for its value where a number is needed.</summary>
+        public static implicit operator double(CDoubleProp aProp)
+        {
+            return aProp.Value;
+        }
         #endregion
 
         #region properties

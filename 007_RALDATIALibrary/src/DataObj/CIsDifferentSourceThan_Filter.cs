@@ -20,6 +20,12 @@ namespace RALDATIA.Library.DataObj
             this.None_of_IDs = aSource;
         }
 
+        /// <summary>The source id that the filter excludes.</summary>
+        internal String ExcludedSourceId
+        {
+            get { return this.None_of_IDs; }
+        }
+
         /// <summary>
         /// test if the given object has the source IDs to ignore
         /// </summary>
@@ -27,7 +33,7 @@ namespace RALDATIA.Library.DataObj
         /// <returns></returns>
         public override bool Check(CDataObj aDataObj)
         {
-            List<String> SourceID = RALDATIA.Helper.CSourceHelper.CSources.Get_SourceIDs(aDataObj);
+            List<String> SourceID = aDataObj.SourceIds;
             // A record with no source IDs is rejected, not accepted, so items of unknown origin
             // never pass this filter.
             if ((SourceID == null) || (SourceID.Count == 0))
@@ -39,17 +45,17 @@ namespace RALDATIA.Library.DataObj
             while (idx < SourceID.Count)
             {
                 // The first matching source ID rejects the record; the rest are not examined.
-                if (RALDATIA.Helper.CMainHelper.Equals(SourceID.ElementAt(idx), None_of_IDs))
+                if (String.Equals(SourceID.ElementAt(idx), None_of_IDs))
                     return false;
                  idx = idx + 1;
             }
 
             idx = 0;
-            while (idx < aDataObj.Size())
+            while (idx < aDataObj.nSubProp)
             {
                 // Each field is checked on its own, so a record fails if any single field comes
                 // from the excluded origin, even when its own source IDs differ.
-                if (RALDATIA.Helper.CSourceHelper.CSources.Is_Source_Of(this, aDataObj.GetDataField(idx)))
+                if (RALDATIA.Helper.CSourceHelper.CSources.Is_Source_Of(this, aDataObj.GetSubProp(idx)))
                     return false;
                 idx = idx + 1;
             }
