@@ -1,9 +1,4 @@
-using DevExpress.Mvvm.POCO;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Helpers;
-using DevExpress.Xpf.Editors.Settings;
-using DevExpress.Xpf.Editors.Settings.Extension;
-using DevExpress.Xpf.Editors.Validation;
 using COP.ViewModel;
 using System;
 using System.Linq;
@@ -88,7 +83,7 @@ namespace COP.View
         private static void ValueChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             LabeledSpinEdit tbe = (LabeledSpinEdit)obj;
-            ValueChangedEventArgs e = new ValueChangedEventArgs(ref args);
+            ValueChangedEventArgs e = new ValueChangedEventArgs(ValueChangedEvent, args.NewValue);
             tbe.SetStates(true);
             tbe.RaiseEvent(e);
         }
