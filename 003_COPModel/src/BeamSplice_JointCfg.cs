@@ -1,5 +1,4 @@
 using COP.Calculation;
-using RALDATIA.Eurocode;
 using RALDATIA.ModelBase;
 using Singletons;
 using System;

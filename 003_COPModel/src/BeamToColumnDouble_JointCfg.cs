@@ -1,5 +1,4 @@
 using devDept.Geometry;
-using RALDATIA.Eurocode;
 using RALDATIA.ModelBase;
 using System;
 using System.Collections.Generic;
@@ -50,7 +49,7 @@ namespace COP.Model
         public override StructuralModel CreateModel(CreateModelParams createModelParams)
         {
 
-            StructuralModel m = createModelParams.mdl.CreateEmptyModel(Type.GetEnumDescription());
+            StructuralModel m = new StructuralModel(createModelParams.ModelID, Type.GetDescription());
             int grade = SteelGradePlates.GradeToNumberOnly();
             double offsetY = createModelParams.Origin.Y;
             double columnLength = 500;
@@ -70,43 +69,42 @@ namespace COP.Model
 
             // Column end nodes sit 500 above and below the centre node on Z, so the two column
             // members share the centre node as their common end.
-            m.Nodes.Add(new Node(topColumnEnd, 0, offsetY, -columnLength, createModelParams.enviro, ""));
-            m.Nodes.Add(new Node(centreNode, 0, offsetY, 0, createModelParams.enviro, ""));
-            m.Nodes.Add(new Node(bottomColumnEnd, 0, offsetY, columnLength, createModelParams.enviro, ""));
+            m.Nodes.Add(new Node(topColumnEnd, 0, offsetY, -columnLength, createModelParams.Z_Positive, ""));
+            m.Nodes.Add(new Node(centreNode, 0, offsetY, 0, createModelParams.Z_Positive, ""));
+            m.Nodes.Add(new Node(bottomColumnEnd, 0, offsetY, columnLength, createModelParams.Z_Positive, ""));
 
             // Beam end nodes are always built from the positive Z direction, whatever direction
             // other callers request.
-            var framePoints = FrameJointConfig.GetJointVectors(this, EDirection.Up);
+            var framePoints = this.GetDefaultBeamOrBraceVectors(EDirection.Up);
             Vector3D topBeamVector = framePoints[(int)ESnode.Top];
             Vector3D bottomBeamVector = framePoints[(int)ESnode.Low];
 
             // Only the Y coordinate is shifted by the origin offset; X and Z come straight from
             // the joint vectors.
-            m.Nodes.Add(new Node(topBeamEnd, topBeamVector.X, offsetY + topBeamVector.Y, topBeamVector.Z, createModelParams.enviro, ""));
-            m.Nodes.Add(new Node(bottomBeamEnd, bottomBeamVector.X, offsetY + bottomBeamVector.Y, bottomBeamVector.Z, createModelParams.enviro, ""));
+            m.Nodes.Add(new Node(topBeamEnd, topBeamVector.X, offsetY + topBeamVector.Y, topBeamVector.Z, createModelParams.Z_Positive, ""));
+            m.Nodes.Add(new Node(bottomBeamEnd, bottomBeamVector.X, offsetY + bottomBeamVector.Y, bottomBeamVector.Z, createModelParams.Z_Positive, ""));
 
-            FWHelper.CreateMember_Steel(this, m, topColumn, topColumnEnd, centreNode,
-                createModelParams.columnParams, createModelParams.ColumnSection, createModelParams.SteelGrade, createModelParams.ColumnRotation, createModelParams.COP, 0);
-            FWHelper.CreateMember_Steel(this, m, bottomColumn, centreNode, bottomColumnEnd,
-                createModelParams.columnParams, createModelParams.ColumnSection, createModelParams.SteelGrade, createModelParams.ColumnRotation, createModelParams.COP, 0);
-            FWHelper.CreateMember_Steel(this, m, topBeam, topBeamEnd, centreNode,
-                createModelParams.beamParams, createModelParams.BeamSection, createModelParams.SteelGrade, createModelParams.BeamRotation, createModelParams.COP, 0);
-            FWHelper.CreateMember_Steel(this, m, bottomBeam, centreNode, bottomBeamEnd,
-                createModelParams.beamParams, createModelParams.BeamSection, createModelParams.SteelGrade, createModelParams.BeamRotation, createModelParams.COP, 0);
+            AddMember(m, topColumn, topColumnEnd, centreNode,
+                createModelParams.SupportingSectionSeries, createModelParams.SupportingSectionSize, createModelParams.SteelGradeSections, createModelParams.SupportingAlignZ, createModelParams.LoadCases, 0);
+            AddMember(m, bottomColumn, centreNode, bottomColumnEnd,
+                createModelParams.SupportingSectionSeries, createModelParams.SupportingSectionSize, createModelParams.SteelGradeSections, createModelParams.SupportingAlignZ, createModelParams.LoadCases, 0);
+            AddMember(m, topBeam, topBeamEnd, centreNode,
+                createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections, createModelParams.SupportedAlignZ, createModelParams.LoadCases, 0);
+            AddMember(m, bottomBeam, centreNode, bottomBeamEnd,
+                createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections, createModelParams.SupportedAlignZ, createModelParams.LoadCases, 0);
 
             // The bottom column names the top column as its partner and both columns list each
             // other, while the beams carry no linked members.
             var ListMembers = new ListContainer<SNodeMember>
             {
-                new SNodeMember(topColumn, (int)BeamColumnDouble_JointSElem.TOP_COLUMN, centreNode, topColumnEnd, EMemberType.Supporting, "", new StringListContainer { bottomColumn }, createModelParams.designParams),
-                new SNodeMember(bottomColumn, (int)BeamColumnDouble_JointSElem.BOTTOM_COLUMN, centreNode, bottomColumnEnd, EMemberType.Supporting, topColumn, new StringListContainer { topColumn }, createModelParams.designParams),
-                new SNodeMember(topBeam, (int)BeamColumnDouble_JointSElem.TOP_BEAM, centreNode, topBeamEnd, EMemberType.Supported, "", null, createModelParams.designParams),
-                new SNodeMember(bottomBeam, (int)BeamColumnDouble_JointSElem.BOTTOM_BEAM, centreNode, bottomBeamEnd, EMemberType.Supported, "", null, createModelParams.designParams)
+                new SNodeMember(topColumn, (int)BeamColumnDouble_JointSElem.TOP_COLUMN, centreNode, topColumnEnd, EMemberType.Supporting, "", new StringListContainer { bottomColumn }),
+                new SNodeMember(bottomColumn, (int)BeamColumnDouble_JointSElem.BOTTOM_COLUMN, centreNode, bottomColumnEnd, EMemberType.Supporting, topColumn, new StringListContainer { topColumn }),
+                new SNodeMember(topBeam, (int)BeamColumnDouble_JointSElem.TOP_BEAM, centreNode, topBeamEnd, EMemberType.Supported, "", null),
+                new SNodeMember(bottomBeam, (int)BeamColumnDouble_JointSElem.BOTTOM_BEAM, centreNode, bottomBeamEnd, EMemberType.Supported, "", null)
             };
 
-            // The joint node uses the model's steel grade, which can differ from the plate grade
-            // used in the names above.
-            m.SNodes.Add(new SNode(createModelParams.SNodeType, m.SteelGrade.GradeToNumberOnly(), centreNode, ListMembers));
+            // The joint node belongs to the model and sits at the centre node.
+            m.SNodes.Add(new SNode(createModelParams.SnodeID, m.ID.Value, centreNode, ListMembers));
 
             return m;
         }

@@ -1,6 +1,5 @@
 using COP.Model;
 using devDept.Geometry;
-using RALDATIA.Eurocode;
 using RALDATIA.ModelBase;
 using System;
 using System.Collections.Generic;
@@ -44,12 +43,12 @@ namespace COP.Model
 
         public override StructuralModel CreateModel(CreateModelParams createModelParams)
         {
-            StructuralModel sm = new StructuralModel(createModelParams.ModelSettings, Resources.jointPrefix);
+            StructuralModel sm = new StructuralModel(createModelParams.ModelID, Resources.jointPrefix);
 
-            int selSnodeId = JointCfgHelper.SelSnodeGet(this).Id;
+            int selSnodeId = this.SelectedSNodeUniqueID.Value;
 
             //Get the selected column position
-            double selSnodeY = createModelParams.SelSnodePos.Y;
+            double selSnodeY = createModelParams.Origin.Y;
 
             //Fixed offset
             double offset = 0.05;
@@ -64,29 +63,29 @@ namespace COP.Model
 
             // Node A sits 0.05 below node B on Z, in the project length unit, with X fixed at 0.
             // This makes plate 1 a short segment from A to B.
-            sm.SnodeList.Add(new SNode(nodeA, 0.0, selSnodeY, -offset, createModelParams.LengthUnit, ""));
-            sm.SnodeList.Add(new SNode(nodeB, 0.0, selSnodeY, 0.0, createModelParams.LengthUnit, ""));
+            sm.Nodes.Add(new Node(nodeA, 0.0, selSnodeY, -offset, createModelParams.Z_Positive, ""));
+            sm.Nodes.Add(new Node(nodeB, 0.0, selSnodeY, 0.0, createModelParams.Z_Positive, ""));
 
-            Dictionary<int, Vector3D> tempSnodes = SnodesByColumnAndPositionGet(EDirection.Up);
+            Dictionary<int, Vector3D> tempSnodes = GetDefaultBeamOrBraceVectors(EDirection.Up);
 
             // Only the entry with key 0 is used, and a missing key throws KeyNotFoundException.
             // Its Y is added to the column Y, while its X and Z are used as given.
-            sm.SnodeList.Add(new SNode(nodeC, tempSnodes[0].X, selSnodeY + tempSnodes[0].Y, tempSnodes[0].Z, createModelParams.LengthUnit, ""));
+            sm.Nodes.Add(new Node(nodeC, tempSnodes[0].X, selSnodeY + tempSnodes[0].Y, tempSnodes[0].Z, createModelParams.Z_Positive, ""));
 
-            BlteCreationHelper.BltesCreateTwoLinesPlates(this, sm, plate1, nodeA, nodeB, createModelParams.Plate1Thickness, createModelParams.Plate1Width, createModelParams.ProjectDataHelper, createModelParams.Plate1SteelGrade, createModelParams.MaterialProviderList, 0.0);
+            AddMember(sm, plate1, nodeA, nodeB, steelGrade: createModelParams.SteelGradePlates, loadCases: createModelParams.LoadCases);
 
-            BlteCreationHelper.BltesCreateTwoLinesPlates(this, sm, plate2, nodeB, nodeC, createModelParams.Plate2Thickness, createModelParams.Plate2Width, createModelParams.ProjectDataHelper, createModelParams.Plate2SteelGrade, createModelParams.MaterialProviderList, 0.0);
+            AddMember(sm, plate2, nodeB, nodeC, steelGrade: createModelParams.SteelGradePlates, loadCases: createModelParams.LoadCases);
 
             ListContainer<SNodeMember> sNodeMembers = new ListContainer<SNodeMember>();
             StringListContainer bolts = new StringListContainer();
             bolts.Add(string.Format(Resources.jointTopBoltFormat, selSnodeId));
             // Plate 1 runs from B to A and is the only member that carries the bolt list.
-            sNodeMembers.Add(new SNodeMember(plate1, 0, nodeB, nodeA, EMemberType.Supported, "", bolts, createModelParams.MaterialroleDerived));
+            sNodeMembers.Add(new SNodeMember(plate1, 0, nodeB, nodeA, EMemberType.Supported, "", bolts));
             // Plate 2 starts at node B as well, so both members meet there, and it gets no bolts.
-            sNodeMembers.Add(new SNodeMember(plate2, 0, nodeB, nodeC, EMemberType.Supported, "", null, createModelParams.MaterialroleDerived));
+            sNodeMembers.Add(new SNodeMember(plate2, 0, nodeB, nodeC, EMemberType.Supported, "", null));
 
-            // The group is anchored at node B, the node both plates share.
-            sm.MemberGroupList.Add(new MemberGroup(createModelParams.Project, sm.Owner.Id, nodeB, sNodeMembers));
+            // The joint is anchored at node B, the node both plates share.
+            sm.SNodes.Add(new SNode(createModelParams.SnodeID, sm.ID.Value, nodeB, sNodeMembers));
 
             return sm;
         }

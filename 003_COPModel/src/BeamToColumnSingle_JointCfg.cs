@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using RALDATIA.ModelBase;
 using devDept.Geometry;
 using System.Windows;
-using RALDATIA.Eurocode;
 using COP.Calculation;
 using RALDATIA.Helper;
 using Singletons;
@@ -60,15 +59,15 @@ namespace COP.Model
             // The result is normalized, so the beam direction has unit length whatever the
             // magnitude of dir1Sign.
             dir.Set(E_MbId.Beam_Start,
-                VectorHelper.GetProjectionHorizontal(Vector3D.ParallelX, Vector3D.ParallelZ, dir1Sign, E_MbPosition.BeamType == default(E_MbPosition)).Normalize());//should be a vector normal to column
+                VectorHelper.GetProjectionHorizontal(Vector3D.AxisX, Vector3D.AxisZ, dir1Sign, E_MbPosition.BeamType == default(E_MbPosition)).Normalize());//should be a vector normal to column
             return dir;
         }
    
         public override StructuralModel CreateModel(CreateModelParams createModelParams)
         {
-            var sModel = new StructuralModel(createModelParams.ProjectInfo, nameof(EJointConfig.B2CS));
-            var snodeId = this.SelSnode.Id;
-            double baseY = createModelParams.BasePoint.Y;
+            var sModel = new StructuralModel(createModelParams.ModelID, nameof(EJointConfig.B2CS));
+            var snodeId = this.SelectedSNodeUniqueID.Value;
+            double baseY = createModelParams.Origin.Y;
             // halfLength is used with opposite signs for node 1 and node 3, so these two column
             // ends mirror each other in Z about the base plane.
             double halfLength = BinaryResources.ReadDouble(3076);
@@ -82,27 +81,27 @@ namespace COP.Model
             string member3 = string.Format(StringResources.ReadString(2153), snodeId);
 
             //Nodes
-            sModel.SeNodes.Add(new SNode(node1, BinaryResources.ReadDouble(3084), baseY, -halfLength, createModelParams.Units, ""));
-            sModel.SeNodes.Add(new SNode(node2, BinaryResources.ReadDouble(3092), baseY, BinaryResources.ReadDouble(3100), createModelParams.Units, ""));
-            sModel.SeNodes.Add(new SNode(node3, BinaryResources.ReadDouble(3108), baseY, halfLength, createModelParams.Units, ""));
+            sModel.Nodes.Add(new Node(node1, BinaryResources.ReadDouble(3084), baseY, -halfLength, createModelParams.Z_Positive, ""));
+            sModel.Nodes.Add(new Node(node2, BinaryResources.ReadDouble(3092), baseY, BinaryResources.ReadDouble(3100), createModelParams.Z_Positive, ""));
+            sModel.Nodes.Add(new Node(node3, BinaryResources.ReadDouble(3108), baseY, halfLength, createModelParams.Z_Positive, ""));
 
             // Node 4 sits at the tip of the default beam vector, offset by baseY, so the beam
             // member runs from node 2 along that normalized direction.
             var dirs = GetDefaultBeamOrBraceVectors((EDirection)BinaryResources.ReadInt32(3116));
-            sModel.SeNodes.Add(new SNode(node4,
+            sModel.Nodes.Add(new Node(node4,
                 dirs[BinaryResources.ReadInt32(3120)].X,
                 baseY + dirs[BinaryResources.ReadInt32(3124)].Y,
                 dirs[BinaryResources.ReadInt32(3128)].Z,
-                createModelParams.Units, ""));
+                createModelParams.Z_Positive, ""));
 
             //Members
-            AddSteelMember(sModel, member1, node1, node2, createModelParams.ColumnSection, createModelParams.ColumnSteelGrade,
-                createModelParams.SectionCatalog, createModelParams.ColumnOrientation, createModelParams.DesignCode, BinaryResources.ReadDouble(3132));
+            AddMember(sModel, member1, node1, node2, createModelParams.SupportingSectionSeries, createModelParams.SupportingSectionSize,
+                createModelParams.SteelGradeSections, createModelParams.SupportingAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(3132));
             // Both column members share node 2, so they split the column at the joint node.
-            AddSteelMember(sModel, member2, node2, node3, createModelParams.ColumnSection, createModelParams.ColumnSteelGrade,
-                createModelParams.SectionCatalog, createModelParams.ColumnOrientation, createModelParams.DesignCode, BinaryResources.ReadDouble(3140));
-            AddSteelMember(sModel, member3, node2, node4, createModelParams.BeamSection, createModelParams.BeamSteelGrade,
-                createModelParams.SectionCatalog, createModelParams.BeamOrientation, createModelParams.DesignCode, BinaryResources.ReadDouble(3148));
+            AddMember(sModel, member2, node2, node3, createModelParams.SupportingSectionSeries, createModelParams.SupportingSectionSize,
+                createModelParams.SteelGradeSections, createModelParams.SupportingAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(3140));
+            AddMember(sModel, member3, node2, node4, createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize,
+                createModelParams.SteelGradeSections, createModelParams.SupportedAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(3148));
 
             //Members at the joint node
             var sNodeMembers = new ListContainer<SNodeMember>();
@@ -112,21 +111,21 @@ namespace COP.Model
             var nextOfMember1 = new StringListContainer();
             nextOfMember1.Add(member2);
             sNodeMembers.Add(new SNodeMember(member1, BinaryResources.ReadInt32(3156), node2, node1,
-                (EMemberType)BinaryResources.ReadInt32(3160), "", nextOfMember1, createModelParams.SModelMemberType));
+                (EMemberType)BinaryResources.ReadInt32(3160), "", nextOfMember1));
 
             var nextOfMember2 = new StringListContainer();
             nextOfMember2.Add(member1);
             sNodeMembers.Add(new SNodeMember(member2, BinaryResources.ReadInt32(3164), node2, node3,
-                (EMemberType)BinaryResources.ReadInt32(3168), member1, nextOfMember2, createModelParams.SModelMemberType));
+                (EMemberType)BinaryResources.ReadInt32(3168), member1, nextOfMember2));
 
             // The beam member gets no previous and no next member, so it ends at the joint rather
             // than continuing through it.
             sNodeMembers.Add(new SNodeMember(member3, BinaryResources.ReadInt32(3172), node2, node4,
-                (EMemberType)BinaryResources.ReadInt32(3176), "", null, createModelParams.SModelMemberType));
+                (EMemberType)BinaryResources.ReadInt32(3176), "", null));
 
             // The joint is placed at node 2, where both column members and the beam meet. All
             // three links must be added before this call.
-            sModel.SeJoints.Add(new SNodeJoint(createModelParams.SType, sModel.ModelNode.Id, node2, sNodeMembers));
+            sModel.SNodes.Add(new SNode(createModelParams.SnodeID, sModel.ID.Value, node2, sNodeMembers));
 
             return sModel;
         }

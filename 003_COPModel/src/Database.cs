@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using RALDATIA.Eurocode;
 using RALDATIA.ModelBase;
 using System;
 using System.Globalization;

@@ -1,6 +1,3 @@
-using RALDATIA.Eurocode.Constructional.Materials;
-using RALDATIA.Eurocode.Structural.Actions;
-using RALDATIA.Eurocode.Structural.ResistanceModels;
 using RALDATIA.ModelBase;
 using System.Runtime.Serialization;
 

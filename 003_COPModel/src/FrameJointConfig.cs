@@ -1,6 +1,5 @@
 using RALDATIA.Helper;
 using devDept.Geometry;
-using RALDATIA.Eurocode;
 using RALDATIA.ModelBase;
 using System;
 using System.Collections.Generic;

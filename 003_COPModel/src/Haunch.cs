@@ -1,5 +1,4 @@
 using RALDATIA.ModelBase;
-using RALDATIA.Eurocode.EN1993_1_8;
 using System;
 using System.Runtime.Serialization;
 using Database = RALDATIA.Database;

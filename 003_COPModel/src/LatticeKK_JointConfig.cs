@@ -2,7 +2,6 @@ using RALDATIA.Helper;
 using RALDATIA.ModelBase;
 using System;
 using System.Runtime.Serialization;
-using RALDATIA.Eurocode;
 using System.Collections.Generic;
 using devDept.Geometry;
 using Singletons;
@@ -84,14 +83,14 @@ namespace COP.Model
 			// The plate limits are reset on every load rather than taken from the stream, so
 			// stored files always get the current bounds. ChordDivPlate must be non-null here or
 			// this throws.
-			ChordDivPlate.Width.MinValue = BinaryResources.ReadDouble(3704);
-			ChordDivPlate.Width.MaxValue = BinaryResources.ReadDouble(3712);
-			ChordDivPlate.Length.MinValue = BinaryResources.ReadDouble(3720);
-			ChordDivPlate.Length.MaxValue = BinaryResources.ReadDouble(3728);
+			ChordDivPlate.UserWidth.MinValue = BinaryResources.ReadDouble(3704);
+			ChordDivPlate.UserWidth.MaxValue = BinaryResources.ReadDouble(3712);
+			ChordDivPlate.UserHeight.MinValue = BinaryResources.ReadDouble(3720);
+			ChordDivPlate.UserHeight.MaxValue = BinaryResources.ReadDouble(3728);
 			ChordDivPlate.Thickness.MinValue = BinaryResources.ReadDouble(3736);
 			ChordDivPlate.Thickness.MaxValue = BinaryResources.ReadDouble(3744);
-			ChordDivPlate.WeldThickness.MinValue = BinaryResources.ReadDouble(3752);
-			ChordDivPlate.WeldThickness.MaxValue = BinaryResources.ReadDouble(3760);
+			ChordDivPlate.Dimensions.MinValue = BinaryResources.ReadDouble(3752);
+			ChordDivPlate.Dimensions.MaxValue = BinaryResources.ReadDouble(3760);
 		}
 
 		public override string ToString()
@@ -125,8 +124,8 @@ namespace COP.Model
 			double sign = (Z_Positive == EDirection.Up) ? BinaryResources.ReadDouble(3780) : BinaryResources.ReadDouble(3772);
 			var vectorsFor_K_K = new Dictionary<int, Vector3D>();
 			double precision = BinaryResources.ReadDouble(3788);
-			double firstAngle = Utility.DegToRad(BinaryResources.ReadDouble(3796)) + Theta1 * sign;
-			double secondAngle = Utility.DegToRad(BinaryResources.ReadDouble(3804)) - Theta2 * sign;
+			double firstAngle = Utility.DegToRad(BinaryResources.ReadDouble(3796)) + Theta1Rad * sign;
+			double secondAngle = Utility.DegToRad(BinaryResources.ReadDouble(3804)) - Theta2Rad * sign;
 			// Half of the remaining division angle; each diagonal pair is turned by this amount on
 			// opposite sides, so the two pairs end up Phi apart around the chord axis.
 			double halfDivision = (BinaryResources.ReadDouble(3812) - Phi) / BinaryResources.ReadDouble(3820);
@@ -134,19 +133,19 @@ namespace COP.Model
 			// The rotation axis for the first pair is the cross product of a turned X direction
 			// with Z, so it stays perpendicular to Z; the diagonals are then tilted away from Z
 			// about this axis.
-			Vector3D axis = Vector3D.Cross(VectorHelper.RotateAboutAxis(Vector3D.AxisX, Vector3D.AxisZ, BinaryResources.ReadDouble(3828) - halfDivision, BinaryResources.ReadInt32(3836) != 0), Vector3D.AxisZ);
+			Vector3D axis = Vector3D.Cross(VectorHelper.RotateAroundAxis(Vector3D.AxisX, Vector3D.AxisZ, BinaryResources.ReadDouble(3828) - halfDivision, BinaryResources.ReadInt32(3836) != 0), Vector3D.AxisZ);
 			// Each vector is rounded to the given precision so that nearly-zero components do not
 			// leave tiny offsets in the points built from them.
-			vectorsFor_K_K.Add(BinaryResources.ReadInt32(3840), VectorHelper.Round(VectorHelper.RotateAboutAxis(Vector3D.AxisZ, axis, firstAngle, BinaryResources.ReadInt32(3844) != 0), precision));
-			vectorsFor_K_K.Add(BinaryResources.ReadInt32(3848), VectorHelper.Round(VectorHelper.RotateAboutAxis(Vector3D.AxisZ, axis, secondAngle, BinaryResources.ReadInt32(3852) != 0), precision));
+			vectorsFor_K_K.Add(BinaryResources.ReadInt32(3840), VectorHelper.Round(VectorHelper.RotateAroundAxis(Vector3D.AxisZ, axis, firstAngle, BinaryResources.ReadInt32(3844) != 0), precision));
+			vectorsFor_K_K.Add(BinaryResources.ReadInt32(3848), VectorHelper.Round(VectorHelper.RotateAroundAxis(Vector3D.AxisZ, axis, secondAngle, BinaryResources.ReadInt32(3852) != 0), precision));
 
 			// The second pair uses the same construction with halfDivision added instead of
 			// subtracted, putting it on the other side of the chord.
-			axis = Vector3D.Cross(VectorHelper.RotateAboutAxis(Vector3D.AxisX, Vector3D.AxisZ, BinaryResources.ReadDouble(3856) - Utility.DegToRad(BinaryResources.ReadDouble(3864)) + halfDivision, BinaryResources.ReadInt32(3872) != 0), Vector3D.AxisZ);
+			axis = Vector3D.Cross(VectorHelper.RotateAroundAxis(Vector3D.AxisX, Vector3D.AxisZ, BinaryResources.ReadDouble(3856) - Utility.DegToRad(BinaryResources.ReadDouble(3864)) + halfDivision, BinaryResources.ReadInt32(3872) != 0), Vector3D.AxisZ);
 			// Keys must match the ones CreateModel reads; a missing key makes the dictionary
 			// lookup there throw.
-			vectorsFor_K_K.Add(BinaryResources.ReadInt32(3876), VectorHelper.Round(VectorHelper.RotateAboutAxis(Vector3D.AxisZ, axis, firstAngle, BinaryResources.ReadInt32(3880) != 0), precision));
-			vectorsFor_K_K.Add(BinaryResources.ReadInt32(3884), VectorHelper.Round(VectorHelper.RotateAboutAxis(Vector3D.AxisZ, axis, secondAngle, BinaryResources.ReadInt32(3888) != 0), precision));
+			vectorsFor_K_K.Add(BinaryResources.ReadInt32(3876), VectorHelper.Round(VectorHelper.RotateAroundAxis(Vector3D.AxisZ, axis, firstAngle, BinaryResources.ReadInt32(3880) != 0), precision));
+			vectorsFor_K_K.Add(BinaryResources.ReadInt32(3884), VectorHelper.Round(VectorHelper.RotateAroundAxis(Vector3D.AxisZ, axis, secondAngle, BinaryResources.ReadInt32(3888) != 0), precision));
 			return vectorsFor_K_K;
 		}
 
@@ -157,10 +156,10 @@ namespace COP.Model
 		/// <returns>Structural model created.</returns>
 		public override StructuralModel CreateModel(CreateModelParams createModelParams)
 		{
-			StructuralModel model = new StructuralModel(createModelParams.ModelName, StringResources.ReadString(2013));
+			StructuralModel model = new StructuralModel(createModelParams.ModelID, StringResources.ReadString(2013));
 			// The node ID is formatted into every point and member label so that labels stay
 			// unique when several joints share one model.
-			int nodeID = SNode.ID;
+			int nodeID = this.SelectedSNodeUniqueID.Value;
 			double baseY = createModelParams.Origin.Y;
 			double chordHalfLength = BinaryResources.ReadDouble(3892);
 
@@ -181,66 +180,66 @@ namespace COP.Model
 			string fourthDiagonal = string.Format(StringResources.ReadString(2487), nodeID);
 
 			// chord points
-			model.Points.Add(new StructuralPoint(chordStartPoint, -chordHalfLength, baseY, BinaryResources.ReadDouble(3900), createModelParams.CoordinateSystem, ""));
+			model.Nodes.Add(new Node(chordStartPoint, -chordHalfLength, baseY, BinaryResources.ReadDouble(3900), createModelParams.Z_Positive, ""));
 			// The center point is the joint origin on the chord; both chord halves and the
 			// structural node refer to it.
-			model.Points.Add(new StructuralPoint(centerPoint, BinaryResources.ReadDouble(3908), baseY, BinaryResources.ReadDouble(3916), createModelParams.CoordinateSystem, ""));
-			model.Points.Add(new StructuralPoint(chordEndPoint, chordHalfLength, baseY, BinaryResources.ReadDouble(3924), createModelParams.CoordinateSystem, ""));
+			model.Nodes.Add(new Node(centerPoint, BinaryResources.ReadDouble(3908), baseY, BinaryResources.ReadDouble(3916), createModelParams.Z_Positive, ""));
+			model.Nodes.Add(new Node(chordEndPoint, chordHalfLength, baseY, BinaryResources.ReadDouble(3924), createModelParams.Z_Positive, ""));
 
 			// The model is always built with the negative z direction, whatever the caller uses
 			// elsewhere.
 			var vectorsFor_K_K = GetDefaultBeamOrBraceVectors(EDirection.Down);
 
 			// diagonal points
-			model.Points.Add(new StructuralPoint(firstDiagonalPoint,
+			model.Nodes.Add(new Node(firstDiagonalPoint,
 				vectorsFor_K_K[BinaryResources.ReadInt32(3936)].X,
 				baseY + vectorsFor_K_K[BinaryResources.ReadInt32(3940)].Y,
-				-Ecc.Value + vectorsFor_K_K[BinaryResources.ReadInt32(3944)].Z,
-				createModelParams.CoordinateSystem, ""));
+				-Eccentricity.Value + vectorsFor_K_K[BinaryResources.ReadInt32(3944)].Z,
+				createModelParams.Z_Positive, ""));
 			// The braces meet at a point offset by -Ecc along z, so the eccentricity between brace
 			// intersection and chord axis appears in the geometry.
-			model.Points.Add(new StructuralPoint(bracesCenterPoint, BinaryResources.ReadDouble(3948), baseY, -Ecc.Value, createModelParams.CoordinateSystem, ""));
-			model.Points.Add(new StructuralPoint(secondDiagonalPoint,
+			model.Nodes.Add(new Node(bracesCenterPoint, BinaryResources.ReadDouble(3948), baseY, -Eccentricity.Value, createModelParams.Z_Positive, ""));
+			model.Nodes.Add(new Node(secondDiagonalPoint,
 				vectorsFor_K_K[BinaryResources.ReadInt32(3956)].X,
 				baseY + vectorsFor_K_K[BinaryResources.ReadInt32(3960)].Y,
-				-Ecc.Value + vectorsFor_K_K[BinaryResources.ReadInt32(3964)].Z,
-				createModelParams.CoordinateSystem, ""));
-			model.Points.Add(new StructuralPoint(thirdDiagonalPoint,
+				-Eccentricity.Value + vectorsFor_K_K[BinaryResources.ReadInt32(3964)].Z,
+				createModelParams.Z_Positive, ""));
+			model.Nodes.Add(new Node(thirdDiagonalPoint,
 				vectorsFor_K_K[BinaryResources.ReadInt32(3968)].X,
 				baseY + vectorsFor_K_K[BinaryResources.ReadInt32(3972)].Y,
-				-Ecc.Value + vectorsFor_K_K[BinaryResources.ReadInt32(3976)].Z,
-				createModelParams.CoordinateSystem, ""));
-			model.Points.Add(new StructuralPoint(fourthDiagonalPoint,
+				-Eccentricity.Value + vectorsFor_K_K[BinaryResources.ReadInt32(3976)].Z,
+				createModelParams.Z_Positive, ""));
+			model.Nodes.Add(new Node(fourthDiagonalPoint,
 				vectorsFor_K_K[BinaryResources.ReadInt32(3980)].X,
 				baseY + vectorsFor_K_K[BinaryResources.ReadInt32(3984)].Y,
-				-Ecc.Value + vectorsFor_K_K[BinaryResources.ReadInt32(3988)].Z,
-				createModelParams.CoordinateSystem, ""));
+				-Eccentricity.Value + vectorsFor_K_K[BinaryResources.ReadInt32(3988)].Z,
+				createModelParams.Z_Positive, ""));
 
 			// chord members
 			AddMember(model, firstChord, chordStartPoint, centerPoint,
-				createModelParams.ChordSection, createModelParams.ChordMaterial, createModelParams.Settings,
-				createModelParams.ChordRotation, createModelParams.MeshSettings, BinaryResources.ReadDouble(3992));
+				createModelParams.SupportingSectionSeries, createModelParams.SupportingSectionSize, createModelParams.SteelGradeSections,
+				createModelParams.SupportingAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(3992));
 			// The chord is split at the center point into two members so that each half can be a
 			// separate node member.
 			AddMember(model, secondChord, centerPoint, chordEndPoint,
-				createModelParams.ChordSection, createModelParams.ChordMaterial, createModelParams.Settings,
-				createModelParams.ChordRotation, createModelParams.MeshSettings, BinaryResources.ReadDouble(4000));
+				createModelParams.SupportingSectionSeries, createModelParams.SupportingSectionSize, createModelParams.SteelGradeSections,
+				createModelParams.SupportingAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(4000));
 
 			// diagonal members
 			AddMember(model, firstDiagonal, firstDiagonalPoint, bracesCenterPoint,
-				createModelParams.BraceSection, createModelParams.BraceMaterial, createModelParams.Settings,
-				createModelParams.BraceRotation, createModelParams.MeshSettings, BinaryResources.ReadDouble(4008));
+				createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections,
+				createModelParams.SupportedAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(4008));
 			// The first and third diagonals run toward the brace center, the second and fourth run
 			// away from it; the node members below give their own start and end points.
 			AddMember(model, secondDiagonal, bracesCenterPoint, secondDiagonalPoint,
-				createModelParams.BraceSection, createModelParams.BraceMaterial, createModelParams.Settings,
-				createModelParams.BraceRotation, createModelParams.MeshSettings, BinaryResources.ReadDouble(4016));
+				createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections,
+				createModelParams.SupportedAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(4016));
 			AddMember(model, thirdDiagonal, thirdDiagonalPoint, bracesCenterPoint,
-				createModelParams.BraceSection, createModelParams.BraceMaterial, createModelParams.Settings,
-				createModelParams.BraceRotation, createModelParams.MeshSettings, BinaryResources.ReadDouble(4024));
+				createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections,
+				createModelParams.SupportedAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(4024));
 			AddMember(model, fourthDiagonal, bracesCenterPoint, fourthDiagonalPoint,
-				createModelParams.BraceSection, createModelParams.BraceMaterial, createModelParams.Settings,
-				createModelParams.BraceRotation, createModelParams.MeshSettings, BinaryResources.ReadDouble(4032));
+				createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections,
+				createModelParams.SupportedAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(4032));
 
 			// structural node members
 			var members = new ListContainer<SNodeMember>(SNodeMemberListHolder.Members);
@@ -275,7 +274,7 @@ namespace COP.Model
 
 			// The structural node sits at the chord center, not at the brace center, so the
 			// eccentricity stays outside the node origin.
-			model.StructuralNodes.Add(new StructuralNode(createModelParams.SNodeName, model.Parent.ID, centerPoint, members));
+			model.SNodes.Add(new SNode(createModelParams.SnodeID, model.ID.Value, centerPoint, members));
 
 			return model;
 		}

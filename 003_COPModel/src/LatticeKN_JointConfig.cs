@@ -99,10 +99,10 @@ namespace COP.Model
 
         public override StructuralModel CreateModel(CreateModelParams createModelParams)
         {
-            var model = new StructuralModel(createModelParams.InstName, StringResources.ReadString(2013));
+            var model = new StructuralModel(createModelParams.ModelID, StringResources.ReadString(2013));
 
-            int nodeId = this.SelectedSNode.ID;
-            double baseY = createModelParams.BasePoint.Y;
+            int nodeId = this.SelectedSNodeUniqueID.Value;
+            double baseY = createModelParams.Origin.Y;
             double chordHalfLength = BinaryResources.ReadDouble(8152);
 
             // 節点名・部材名
@@ -118,58 +118,58 @@ namespace COP.Model
             var braceMember2Name = string.Format(StringResources.ReadString(2218), nodeId);
 
             // 弦材の節点
-            model.Nodes.Add(new SNode(chordStartName, -chordHalfLength, baseY, BinaryResources.ReadDouble(8160), createModelParams.SectNaDict, ""));
+            model.Nodes.Add(new Node(chordStartName, -chordHalfLength, baseY, BinaryResources.ReadDouble(8160), createModelParams.Z_Positive, ""));
             // The chord ends are symmetric at ±chordHalfLength around the centre node, all on the
             // baseY line.
-            model.Nodes.Add(new SNode(chordCenterName, BinaryResources.ReadDouble(8168), baseY, BinaryResources.ReadDouble(8176), createModelParams.SectNaDict, ""));
-            model.Nodes.Add(new SNode(chordEndName, chordHalfLength, baseY, BinaryResources.ReadDouble(8184), createModelParams.SectNaDict, ""));
+            model.Nodes.Add(new Node(chordCenterName, BinaryResources.ReadDouble(8168), baseY, BinaryResources.ReadDouble(8176), createModelParams.Z_Positive, ""));
+            model.Nodes.Add(new Node(chordEndName, chordHalfLength, baseY, BinaryResources.ReadDouble(8184), createModelParams.Z_Positive, ""));
 
             // 斜材の節点
-            var nodes = this.GetBeamOrBraceVectors(EDirection.Up);
-            // Brace nodes are shifted by -EccentParam.Value in Z, the same offset as the brace
+            var nodes = this.GetDefaultBeamOrBraceVectors(EDirection.Up);
+            // Brace nodes are shifted by -Eccentricity.Value in Z, the same offset as the brace
             // centre node. This keeps the brace working point at the eccentricity below the chord.
-            model.Nodes.Add(new SNode(braceStartName,
+            model.Nodes.Add(new Node(braceStartName,
                 nodes[BinaryResources.ReadInt32(8196)].X,
                 baseY + nodes[BinaryResources.ReadInt32(8200)].Y,
-                -EccentParam.Value + nodes[BinaryResources.ReadInt32(8204)].Z,
-                createModelParams.SectNaDict, ""));
-            model.Nodes.Add(new SNode(braceCenterName, BinaryResources.ReadDouble(8208), baseY, -EccentParam.Value, createModelParams.SectNaDict, ""));
-            model.Nodes.Add(new SNode(braceEndName,
+                -Eccentricity.Value + nodes[BinaryResources.ReadInt32(8204)].Z,
+                createModelParams.Z_Positive, ""));
+            model.Nodes.Add(new Node(braceCenterName, BinaryResources.ReadDouble(8208), baseY, -Eccentricity.Value, createModelParams.Z_Positive, ""));
+            model.Nodes.Add(new Node(braceEndName,
                 nodes[BinaryResources.ReadInt32(8216)].X,
                 baseY + nodes[BinaryResources.ReadInt32(8220)].Y,
-                -EccentParam.Value + nodes[BinaryResources.ReadInt32(8224)].Z,
-                createModelParams.SectNaDict, ""));
+                -Eccentricity.Value + nodes[BinaryResources.ReadInt32(8224)].Z,
+                createModelParams.Z_Positive, ""));
 
             // 部材断面
-            AddMemberSection(model, chordMember1Name, chordStartName, chordCenterName,
-                createModelParams.ChordSectName, createModelParams.ChordSteelGrade, createModelParams.CodeSettings,
-                createModelParams.ChordForces, createModelParams.LoadCases, BinaryResources.ReadDouble(8228));
+            AddMember(model, chordMember1Name, chordStartName, chordCenterName,
+                createModelParams.SupportingSectionSeries, createModelParams.SupportingSectionSize, createModelParams.SteelGradeSections,
+                createModelParams.SupportingAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(8228));
             // Each section refers to nodes by name, so the nodes must be added before their
             // sections and the names must match.
-            AddMemberSection(model, chordMember2Name, chordCenterName, chordEndName,
-                createModelParams.ChordSectName, createModelParams.ChordSteelGrade, createModelParams.CodeSettings,
-                createModelParams.ChordForces, createModelParams.LoadCases, BinaryResources.ReadDouble(8236));
-            AddMemberSection(model, braceMember1Name, braceStartName, braceCenterName,
-                createModelParams.BraceSectName, createModelParams.BraceSteelGrade, createModelParams.CodeSettings,
-                createModelParams.BraceForces, createModelParams.LoadCases, BinaryResources.ReadDouble(8244));
-            AddMemberSection(model, braceMember2Name, braceCenterName, braceEndName,
-                createModelParams.BraceSectName, createModelParams.BraceSteelGrade, createModelParams.CodeSettings,
-                createModelParams.BraceForces, createModelParams.LoadCases, BinaryResources.ReadDouble(8252));
+            AddMember(model, chordMember2Name, chordCenterName, chordEndName,
+                createModelParams.SupportingSectionSeries, createModelParams.SupportingSectionSize, createModelParams.SteelGradeSections,
+                createModelParams.SupportingAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(8236));
+            AddMember(model, braceMember1Name, braceStartName, braceCenterName,
+                createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections,
+                createModelParams.SupportedAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(8244));
+            AddMember(model, braceMember2Name, braceCenterName, braceEndName,
+                createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections,
+                createModelParams.SupportedAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(8252));
 
             // 部材
             var members = new ListContainer<SNodeMember>()
             {
-                new SNodeMember(chordMember1Name, BinaryResources.ReadInt32(8260), chordCenterName, chordStartName, EMemberType.Member_3D, "",
+                new SNodeMember(chordMember1Name, BinaryResources.ReadInt32(8260), chordCenterName, chordStartName, EMemberType.Supporting, "",
                     new StringListContainer() { chordMember2Name }),
-                new SNodeMember(chordMember2Name, BinaryResources.ReadInt32(8268), chordCenterName, chordEndName, EMemberType.Member_3D, chordMember1Name,
+                new SNodeMember(chordMember2Name, BinaryResources.ReadInt32(8268), chordCenterName, chordEndName, EMemberType.Supporting, chordMember1Name,
                     new StringListContainer() { chordMember1Name }),
-                new SNodeMember(braceMember1Name, BinaryResources.ReadInt32(8276), braceCenterName, braceStartName, EMemberType.Member_3D, ""),
-                new SNodeMember(braceMember2Name, BinaryResources.ReadInt32(8284), braceCenterName, braceEndName, EMemberType.Member_3D, ""),
+                new SNodeMember(braceMember1Name, BinaryResources.ReadInt32(8276), braceCenterName, braceStartName, EMemberType.Supported, ""),
+                new SNodeMember(braceMember2Name, BinaryResources.ReadInt32(8284), braceCenterName, braceEndName, EMemberType.Supported, ""),
             };
 
-            // The group is anchored at the chord centre node. All four members start from a centre
+            // The joint is anchored at the chord centre node. All four members start from a centre
             // node, and each chord member lists the other chord member.
-            model.MemberGroups.Add(new MemberGroup(createModelParams.InstParent, model.RootNode.ID, chordCenterName, members));
+            model.SNodes.Add(new SNode(createModelParams.SnodeID, model.ID.Value, chordCenterName, members));
 
             return model;
         }

@@ -51,25 +51,33 @@ namespace COP.Model
 			return COP.Model.Strings.JOINT_XX_CONFIG;
 		}
 
+		// Brace keys and the first brace angle: no readable line shows their values (they sit in the
+		// absent resources like the keys CreateModel reads), so they come from the hidden default table.
+		private static int BRACE_TOPLEFT_1 => JointConfigDefaultValues.GetInt(nameof(BRACE_TOPLEFT_1));
+		private static int BRACE_TOPLEFT_2 => JointConfigDefaultValues.GetInt(nameof(BRACE_TOPLEFT_2));
+		private static int BRACE_BOTTOMLEFT_1 => JointConfigDefaultValues.GetInt(nameof(BRACE_BOTTOMLEFT_1));
+		private static int BRACE_BOTTOMLEFT_2 => JointConfigDefaultValues.GetInt(nameof(BRACE_BOTTOMLEFT_2));
+		private static double X_THETA_ANGLE_FOR_BRACE => JointConfigDefaultValues.GetDouble(nameof(X_THETA_ANGLE_FOR_BRACE));
+
 		/// <summary>
 		/// Get default beam or brace vectors for Lattice XX joint.
 		/// </summary>
 		public override Dictionary<int, Vector3D> GetDefaultBeamOrBraceVectors(EDirection Z_Positive)
 		{
 			Dictionary<int, Vector3D> dict = new Dictionary<int, Vector3D>();
-			Vector3D beamOrBraceUnitVector = Vector3D.OX;
+			Vector3D beamOrBraceUnitVector = Vector3D.AxisX;
 
 			// The two top-left braces lie in the XZ plane, rotated about OY from OX. The second
 			// brace is 90 degrees on from the first, so the pair is perpendicular and forms one X.
-			dict.Add(BRACE_TOPLEFT_1, beamOrBraceUnitVector.RotateAbout(Vector3D.OY, MathHelper.ToRad(X_THETA_ANGLE_FOR_BRACE), false));
-			dict.Add(BRACE_TOPLEFT_2, beamOrBraceUnitVector.RotateAbout(Vector3D.OY, MathHelper.ToRad(X_THETA_ANGLE_FOR_BRACE + 90), false));
-			Vector3D temp = Vector3D.OY;
+			dict.Add(BRACE_TOPLEFT_1, beamOrBraceUnitVector.RotateAbout(Vector3D.AxisY, MathHelper.ToRad(X_THETA_ANGLE_FOR_BRACE), false));
+			dict.Add(BRACE_TOPLEFT_2, beamOrBraceUnitVector.RotateAbout(Vector3D.AxisY, MathHelper.ToRad(X_THETA_ANGLE_FOR_BRACE + 90), false));
+			Vector3D temp = Vector3D.AxisY;
 
 			// The two bottom-left braces start from OY and are rotated about OX, which keeps them
 			// in the YZ plane, square to the first pair. They are rotated by 1 and 91 degrees, so
 			// this pair is also 90 degrees apart.
-			dict.Add(BRACE_BOTTOMLEFT_1, temp.RotateAbout(Vector3D.OX, MathHelper.ToRad(1.0), false));
-			dict.Add(BRACE_BOTTOMLEFT_2, temp.RotateAbout(Vector3D.OX, MathHelper.ToRad(91), false));
+			dict.Add(BRACE_BOTTOMLEFT_1, temp.RotateAbout(Vector3D.AxisX, MathHelper.ToRad(1.0), false));
+			dict.Add(BRACE_BOTTOMLEFT_2, temp.RotateAbout(Vector3D.AxisX, MathHelper.ToRad(91), false));
 			// The result always holds exactly four unit vectors. The Z_Positive argument is not
 			// read, so every caller gets the same directions.
 			return dict;
@@ -81,9 +89,9 @@ namespace COP.Model
 		/// <param name="createModelParams">Params for creation based on surface rule property.</param>
 		public override StructuralModel CreateModel(CreateModelParams createModelParams)
 		{
-			StructuralModel model = new StructuralModel(createModelParams.model, StringResources.ReadString(2013));
+			StructuralModel model = new StructuralModel(createModelParams.ModelID, StringResources.ReadString(2013));
 			int memberType = (int)Type;
-			double nodeOffset = createModelParams.jointCenter.Y;
+			double nodeOffset = createModelParams.Origin.Y;
 			double mainTubeHalfLength = BinaryResources.ReadDouble(3464);
 
 			string leftNode = string.Format(StringResources.ReadString(2075), memberType);
@@ -104,9 +112,9 @@ namespace COP.Model
 			// The main tube runs along X from -mainTubeHalfLength to +mainTubeHalfLength. All
 			// three main tube nodes share the Y value nodeOffset, which is taken from the joint
 			// centre.
-			model.Nodes.Add(NodeConfigHelper.GetNode(leftNode, -mainTubeHalfLength, nodeOffset, BinaryResources.ReadDouble(3472), createModelParams.nodePropertyName, ""));
-			model.Nodes.Add(NodeConfigHelper.GetNode(centerNode, BinaryResources.ReadDouble(3480), nodeOffset, BinaryResources.ReadDouble(3488), createModelParams.nodePropertyName, ""));
-			model.Nodes.Add(NodeConfigHelper.GetNode(rightNode, mainTubeHalfLength, nodeOffset, BinaryResources.ReadDouble(3496), createModelParams.nodePropertyName, ""));
+			model.Nodes.Add(new Node(leftNode, -mainTubeHalfLength, nodeOffset, BinaryResources.ReadDouble(3472), createModelParams.Z_Positive, ""));
+			model.Nodes.Add(new Node(centerNode, BinaryResources.ReadDouble(3480), nodeOffset, BinaryResources.ReadDouble(3488), createModelParams.Z_Positive, ""));
+			model.Nodes.Add(new Node(rightNode, mainTubeHalfLength, nodeOffset, BinaryResources.ReadDouble(3496), createModelParams.Z_Positive, ""));
 			// The direction argument has no effect on the vectors returned by this class.
 			Dictionary<int, Vector3D> dict = GetDefaultBeamOrBraceVectors(EDirection.Down);
 			// Each brace end node sits one unit from the joint centre along the default direction
@@ -115,20 +123,20 @@ namespace COP.Model
 			// so every key read here must be one of the four keys that
 			// GetDefaultBeamOrBraceVectors adds, or the dictionary lookup throws
 			// KeyNotFoundException.
-			model.Nodes.Add(NodeConfigHelper.GetNode(brace1Node, dict[BinaryResources.ReadInt32(3508)].X, nodeOffset + dict[BinaryResources.ReadInt32(3512)].Y, dict[BinaryResources.ReadInt32(3516)].Z, createModelParams.nodePropertyName, ""));
-			model.Nodes.Add(NodeConfigHelper.GetNode(brace2Node, dict[BinaryResources.ReadInt32(3520)].X, nodeOffset + dict[BinaryResources.ReadInt32(3524)].Y, dict[BinaryResources.ReadInt32(3528)].Z, createModelParams.nodePropertyName, ""));
-			model.Nodes.Add(NodeConfigHelper.GetNode(brace3Node, dict[BinaryResources.ReadInt32(3532)].X, nodeOffset + dict[BinaryResources.ReadInt32(3536)].Y, dict[BinaryResources.ReadInt32(3540)].Z, createModelParams.nodePropertyName, ""));
-			model.Nodes.Add(NodeConfigHelper.GetNode(brace4Node, dict[BinaryResources.ReadInt32(3544)].X, nodeOffset + dict[BinaryResources.ReadInt32(3548)].Y, dict[BinaryResources.ReadInt32(3552)].Z, createModelParams.nodePropertyName, ""));
+			model.Nodes.Add(new Node(brace1Node, dict[BinaryResources.ReadInt32(3508)].X, nodeOffset + dict[BinaryResources.ReadInt32(3512)].Y, dict[BinaryResources.ReadInt32(3516)].Z, createModelParams.Z_Positive, ""));
+			model.Nodes.Add(new Node(brace2Node, dict[BinaryResources.ReadInt32(3520)].X, nodeOffset + dict[BinaryResources.ReadInt32(3524)].Y, dict[BinaryResources.ReadInt32(3528)].Z, createModelParams.Z_Positive, ""));
+			model.Nodes.Add(new Node(brace3Node, dict[BinaryResources.ReadInt32(3532)].X, nodeOffset + dict[BinaryResources.ReadInt32(3536)].Y, dict[BinaryResources.ReadInt32(3540)].Z, createModelParams.Z_Positive, ""));
+			model.Nodes.Add(new Node(brace4Node, dict[BinaryResources.ReadInt32(3544)].X, nodeOffset + dict[BinaryResources.ReadInt32(3548)].Y, dict[BinaryResources.ReadInt32(3552)].Z, createModelParams.Z_Positive, ""));
 
 			// Members are added in pairs that meet at centerNode. In each brace pair, one member
 			// runs toward the centre and the next runs away from it, so the pair forms one
 			// straight line through the joint.
-			LatticeJointHelper.AddSNodeMember(this, model, leftMember, leftNode, centerNode, createModelParams.platePropertyName, createModelParams.mainTubePropertyName, createModelParams.crossSectionRuleName, createModelParams.updateOption, createModelParams.rigidMat, BinaryResources.ReadDouble(3556));
-			LatticeJointHelper.AddSNodeMember(this, model, rightMember, centerNode, rightNode, createModelParams.platePropertyName, createModelParams.mainTubePropertyName, createModelParams.crossSectionRuleName, createModelParams.updateOption, createModelParams.rigidMat, BinaryResources.ReadDouble(3564));
-			LatticeJointHelper.AddSNodeMember(this, model, brace1Member, brace1Node, centerNode, createModelParams.bracePlatePropertyName, createModelParams.bracePropertyName, createModelParams.crossSectionRuleName, createModelParams.braceUpdateOption, createModelParams.rigidMat, BinaryResources.ReadDouble(3572));
-			LatticeJointHelper.AddSNodeMember(this, model, brace2Member, centerNode, brace2Node, createModelParams.bracePlatePropertyName, createModelParams.bracePropertyName, createModelParams.crossSectionRuleName, createModelParams.braceUpdateOption, createModelParams.rigidMat, BinaryResources.ReadDouble(3580));
-			LatticeJointHelper.AddSNodeMember(this, model, brace3Member, brace3Node, centerNode, createModelParams.bracePlatePropertyName, createModelParams.bracePropertyName, createModelParams.crossSectionRuleName, createModelParams.braceUpdateOption, createModelParams.rigidMat, BinaryResources.ReadDouble(3588));
-			LatticeJointHelper.AddSNodeMember(this, model, brace4Member, centerNode, brace4Node, createModelParams.bracePlatePropertyName, createModelParams.bracePropertyName, createModelParams.crossSectionRuleName, createModelParams.braceUpdateOption, createModelParams.rigidMat, BinaryResources.ReadDouble(3596));
+			AddMember(model, leftMember, leftNode, centerNode, createModelParams.SupportingSectionSeries, createModelParams.SupportingSectionSize, createModelParams.SteelGradeSections, createModelParams.SupportingAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(3556));
+			AddMember(model, rightMember, centerNode, rightNode, createModelParams.SupportingSectionSeries, createModelParams.SupportingSectionSize, createModelParams.SteelGradeSections, createModelParams.SupportingAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(3564));
+			AddMember(model, brace1Member, brace1Node, centerNode, createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections, createModelParams.SupportedAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(3572));
+			AddMember(model, brace2Member, centerNode, brace2Node, createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections, createModelParams.SupportedAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(3580));
+			AddMember(model, brace3Member, brace3Node, centerNode, createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections, createModelParams.SupportedAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(3588));
+			AddMember(model, brace4Member, centerNode, brace4Node, createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections, createModelParams.SupportedAlignZ, createModelParams.LoadCases, BinaryResources.ReadDouble(3596));
 
 			// This list describes the same six members for the joint entry. Every member here is
 			// given centerNode as its joint node and its far node as the other end, so the member
@@ -165,9 +173,8 @@ namespace COP.Model
 			brace4Neighbours.Add(brace3Member);
 			members.Add(new SNodeMember(brace4Member, BinaryResources.ReadInt32(3644), centerNode, brace4Node, (EMemberType)BinaryResources.ReadInt32(3648), brace3Member, brace4Neighbours));
 
-			// The joint entry groups all six members around centerNode. Its joint type comes from
-			// the model and not from Type, so the two can differ if the model sets its own.
-			model.SNodes.Add(new SNode(createModelParams.snodeName, (int)model.JointType, centerNode, members));
+			// The joint entry groups all six members around centerNode and belongs to the model.
+			model.SNodes.Add(new SNode(createModelParams.SnodeID, model.ID.Value, centerNode, members));
 			return model;
 		}
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using devDept.Geometry;
 using RALDATIA.ModelBase;
-using RALDATIA.Eurocode;
 using Singletons;
 
 namespace COP.Model

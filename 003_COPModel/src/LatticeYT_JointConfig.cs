@@ -1,10 +1,10 @@
+using RALDATIA.Helper;
 using System;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 using devDept.Geometry;
 using RALDATIA.ModelBase;
-using RALDATIA.Eurocode;
 
 namespace COP.Model
 {
@@ -44,9 +44,9 @@ namespace COP.Model
             // Negative direction uses 150 degrees, positive 30; both are mixed with the Y axis
             // below, so the result leans 30 degrees either side of it.
             if (Z_Positive == EDirection.Down)
-                rad = DoubleHelper.ToRadian(150);
+                rad = MathHelper.ToRad(150);
             else
-                rad = DoubleHelper.ToRadian(30);
+                rad = MathHelper.ToRad(30);
             var dic = new Dictionary<int, Vector3D>();
             double midZ = 1;
             var topVector = Vector3D.AxisY;
@@ -66,8 +66,8 @@ namespace COP.Model
         /// </summary>
         public override StructuralModel CreateModel(CreateModelParams createModelParams)
         {
-            var model = StructuralModel.Create(createModelParams.MemberDictionary, JointConfig.DefaultGenLineTolerance);
-            int snodeID = this.SelSnodeID.Value;
+            var model = new StructuralModel(createModelParams.ModelID, this.Name.Value);
+            int snodeID = this.SelectedSNodeUniqueID.Value;
             double y = createModelParams.Origin.Y;
             double halfChordLength = 1;
 
@@ -80,30 +80,30 @@ namespace COP.Model
             string chordMember2 = string.Format("M{0}_CH2", snodeID);
             string braceMember = string.Format("M{0}_BR1", snodeID);
 
-            model.Nodes.Add(new SNode(chordStartNode, -halfChordLength, y, 0, createModelParams.NodeSettings, ""));
-            model.Nodes.Add(new SNode(centerNode, 0, y, 0, createModelParams.NodeSettings, ""));
-            model.Nodes.Add(new SNode(chordEndNode, halfChordLength, y, 0, createModelParams.NodeSettings, ""));
+            model.Nodes.Add(new Node(chordStartNode, -halfChordLength, y, 0, createModelParams.Z_Positive, ""));
+            model.Nodes.Add(new Node(centerNode, 0, y, 0, createModelParams.Z_Positive, ""));
+            model.Nodes.Add(new Node(chordEndNode, halfChordLength, y, 0, createModelParams.Z_Positive, ""));
             var braceVectors = this.GetDefaultBeamOrBraceVectors(EDirection.Up);
             // The brace end is offset by the same -Ecc in Z as the eccentric node, so the brace
             // keeps its direction vector whatever the eccentricity.
-            model.Nodes.Add(new SNode(braceEndNode,
+            model.Nodes.Add(new Node(braceEndNode,
                 braceVectors[(int)EJointMember.CH1].X,
                 y + braceVectors[(int)EJointMember.CH1].Y,
-                -this.Ecc.Value + braceVectors[(int)EJointMember.CH1].Z,
-                createModelParams.NodeSettings, ""));
+                -this.Eccentricity.Value + braceVectors[(int)EJointMember.CH1].Z,
+                createModelParams.Z_Positive, ""));
             // Sits directly below or above the centre node at Z = -Ecc; with Ecc 0 it takes the
             // centre node's coordinates.
-            model.Nodes.Add(new SNode(eccentricNode, 0, y, -this.Ecc.Value, createModelParams.NodeSettings, ""));
+            model.Nodes.Add(new Node(eccentricNode, 0, y, -this.Eccentricity.Value, createModelParams.Z_Positive, ""));
 
-            this.AddTubeMember(model, chordMember1, chordStartNode, centerNode,
-                createModelParams.ChordSection, createModelParams.ChordSectionType, createModelParams.SteelGrade,
-                createModelParams.ChordRotation, createModelParams.MeshSize, 0);
-            this.AddTubeMember(model, chordMember2, centerNode, chordEndNode,
-                createModelParams.ChordSection, createModelParams.ChordSectionType, createModelParams.SteelGrade,
-                createModelParams.ChordRotation, createModelParams.MeshSize, 0);
-            this.AddTubeMember(model, braceMember, braceEndNode, eccentricNode,
-                createModelParams.BraceSection, createModelParams.BraceSectionType, createModelParams.SteelGrade,
-                createModelParams.BraceRotation, createModelParams.MeshSize, 0);
+            this.AddMember(model, chordMember1, chordStartNode, centerNode,
+                createModelParams.SupportingSectionSeries, createModelParams.SupportingSectionSize, createModelParams.SteelGradeSections,
+                createModelParams.SupportingAlignZ, createModelParams.LoadCases, 0);
+            this.AddMember(model, chordMember2, centerNode, chordEndNode,
+                createModelParams.SupportingSectionSeries, createModelParams.SupportingSectionSize, createModelParams.SteelGradeSections,
+                createModelParams.SupportingAlignZ, createModelParams.LoadCases, 0);
+            this.AddMember(model, braceMember, braceEndNode, eccentricNode,
+                createModelParams.SupportedSectionSeries, createModelParams.SupportedSectionSize, createModelParams.SteelGradeSections,
+                createModelParams.SupportedAlignZ, createModelParams.LoadCases, 0);
 
             // Both chord members start at the centre node and name each other as continuous
             // partners; the brace starts at the eccentric node.
@@ -114,7 +114,7 @@ namespace COP.Model
                 new SNodeMember(braceMember, 3, eccentricNode, braceEndNode, EMemberType.Supported, ""),
             };
             // The joint sits at the centre node, not the eccentric node.
-            model.Joints.Add(new SJoint(createModelParams.JointName, model.ID.Value, centerNode, members));
+            model.SNodes.Add(new SNode(createModelParams.SnodeID, model.ID.Value, centerNode, members));
             return model;
         }
     }

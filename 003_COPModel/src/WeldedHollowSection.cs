@@ -1,4 +1,3 @@
-using RALDATIA.Eurocode.Constructional.Welds;
 using RALDATIA.ModelBase;
 using System.Runtime.Serialization;
 

@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Runtime.Serialization;
 using RALDATIA.ModelBase;
-using RALDATIA.Eurocode;
-using RALDATIA.Database;
 using devDept.Geometry;
 using COP.Calculation;
 
