@@ -4,6 +4,8 @@ namespace RALDATIA.ViewModelBase
 {
     public sealed class GeneralUINullService : IGeneralUIService
     {
+        public System.Type InterfaceType => typeof(IGeneralUIService);
+
         public void StartBusyState() { }
     }
 }

@@ -96,13 +96,6 @@ namespace RALDATIA.ViewModelBase
 
     #region DoubleContainerVM
 
-    public interface INumberContainerVM<T>
-    { 
-        T MinValue { get; }
-
-        T MaxValue { get; }
-    }
-
     public class DoubleContainerVM : DataContainerVM<double>, INumberContainerVM<double>
     {
         /// <summary>

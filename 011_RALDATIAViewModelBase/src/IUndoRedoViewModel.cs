@@ -18,5 +18,10 @@ namespace RALDATIA.ViewModelBase
         /// <param name="propertyName">the name of the property that changed</param>
         void RaisePropertyChanged(string propertyName);
 
+        /// <summary>
+        /// Marks the data behind the specified property as changed and not yet saved.
+        /// </summary>
+        void HasUnsavedData(string propertyName);
+
     }
 }

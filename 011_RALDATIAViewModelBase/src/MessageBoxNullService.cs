@@ -7,6 +7,8 @@ namespace RALDATIA.ViewModelBase
     /// </summary>
     public sealed class MessageBoxNullService : IMessageBoxService
     {
+        public System.Type InterfaceType => typeof(IMessageBoxService);
+
         public void ShowError(string message, string caption) { }
 
         public void ShowWarning(string message, string caption) { }
