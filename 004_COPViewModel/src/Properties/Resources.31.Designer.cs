@@ -6,8 +6,6 @@ namespace COP.ViewModel.Properties
     public partial class Resources
     {
 
-        private static global::System.Globalization.CultureInfo resourceCulture;
-
         public static string z_Curve_CurveType_Enum_Step_HighAtPoint
         {
             get
