@@ -1,7 +1,5 @@
 namespace COP.ViewModel {
 
-    using COP.ViewModel.ViewModelServices.ViewModelServices;
-
     /// <summary>
     /// This class defines different formats that must be available in the program.
     /// The formats are used in both, the viewmodel part as well as the output part
