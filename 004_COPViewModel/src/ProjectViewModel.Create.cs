@@ -47,7 +47,7 @@ namespace COP.ViewModel
                 {
                     throw new Exception(COP.Database.Language.Message.Value_Is_Not_Valid);
                 }
-                if (mode == UndoRedoActionMode.DO)
+                if (mode == UndoRedoActionMode.Do)
                 {
                     JointConfigVM result = null;
                     // The drawn entities and the selection are cleared before building. The new
@@ -226,11 +226,11 @@ namespace COP.ViewModel
                                     Member memberToUpdate = structuralModel.Members.FirstOrDefault(m => m.ID == nodeMember.MemberID);
                                     int memberIndex = jointConfigVM.SNodeViewModel.SNodeMembers[index].MemberIndex;
                                     Member designMember = designModel.Members.FirstOrDefault(m => m.ID == memberIndex);
-                                    actionUndoRedoStack.Do(new UpdateValueCommand<string>(memberToUpdate.Section), (string)designMember.Section, "Update section...");
-                                    actionUndoRedoStack.Do(new UpdateValueCommand<string>(memberToUpdate.Material), (string)designMember.Material, "Update material...");
-                                    actionUndoRedoStack.Do(new UpdateValueCommand<string>(memberToUpdate.Orientation), (string)designMember.Orientation, "Update orientation...");
-                                    actionUndoRedoStack.Do(new UpdateValueCommand<bool>(memberToUpdate.IsRotated), (bool)designMember.IsRotated, "Update rotated...");
-                                    actionUndoRedoStack.Do(new UpdateValueCommand<double>(memberToUpdate.RotationAngle), (double)designMember.RotationAngle, "Update rotation angle...");
+                                    actionUndoRedoStack.Do(ChangeDataCommand<string>.Create(memberToUpdate.Section), (string)designMember.Section, "Update section...");
+                                    actionUndoRedoStack.Do(ChangeDataCommand<string>.Create(memberToUpdate.Material), (string)designMember.Material, "Update material...");
+                                    actionUndoRedoStack.Do(ChangeDataCommand<string>.Create(memberToUpdate.Orientation), (string)designMember.Orientation, "Update orientation...");
+                                    actionUndoRedoStack.Do(ChangeDataCommand<bool>.Create(memberToUpdate.IsRotated), (bool)designMember.IsRotated, "Update rotated...");
+                                    actionUndoRedoStack.Do(ChangeDataCommand<double>.Create(memberToUpdate.RotationAngle), (double)designMember.RotationAngle, "Update rotation angle...");
                                 }
                             }
                         }
@@ -354,7 +354,7 @@ namespace COP.ViewModel
                             // NumberOfGroup is recorded on the stack with the value read before
                             // the group was created, so undo and redo restore it together with the
                             // group.
-                            actionUndoRedoStack.Do(new UpdateValueCommand<int>(frameJointConfigVM.FrameJointConfig.NumberOfGroupProperty), numberOfGroup, Database.Language.Message.METHOD);
+                            actionUndoRedoStack.Do(ChangeDataCommand<int>.Create(frameJointConfigVM.FrameJointConfig.NumberOfGroupProperty), numberOfGroup, Database.Language.Message.METHOD);
                         }
                     }
                     #endregion
@@ -400,7 +400,7 @@ namespace COP.ViewModel
                     // uses its current geometry.
                     result.Update(null, false);
                     actionUndoRedoStack.Do(new JointConfigVM.CreateCommand(this.JointConfigVMs), result, "Insert new joint config viewmodel...");
-                    actionUndoRedoStack.Do(new UpdateValueCommand<int?>(this.Project.Assembly), new int?(stiffenerNumber), "Update assembly...");
+                    actionUndoRedoStack.Do(ChangeDataCommand<int?>.Create(this.Project.Assembly), new int?(stiffenerNumber), "Update assembly...");
                     this.MainWindowViewModel.UpdateStatus(null);
                     CommandHelper.SwitchToProjectDesignForEditting(this, true);
                     this.Graphics.Viewport.Drawer.Entities.Update();
@@ -415,7 +415,7 @@ namespace COP.ViewModel
                         this.Graphics.Viewport.Drawer.DrawJointConfig(result, this.Graphics.Viewport, 1, 1);
                     }
                 }
-                else if (mode == UndoRedoActionMode.UNDO)
+                else if (mode == UndoRedoActionMode.Undo)
                 {
                     // On undo, the drawing of the selected joint config is removed before the
                     // stack is rolled back. This assumes the new joint is the one currently
@@ -437,7 +437,7 @@ namespace COP.ViewModel
                 jointConfigsView.Refresh();
                 // On redo, the stack restores the data but not the drawing, so the selected joint
                 // is updated and drawn again here.
-                if (mode == UndoRedoActionMode.REDO)
+                if (mode == UndoRedoActionMode.Redo)
                 {
                     this.SelectedJointConfigVM.Update(null, false);
                     this.Graphics.Viewport.Drawer.DrawJointConfig(this.SelectedJointConfigVM, this.Graphics.Viewport, 1, 1);
