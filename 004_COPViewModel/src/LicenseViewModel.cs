@@ -1,0 +1,42 @@
+using System.IO;
+using CodeMeter;
+using DevExpress.Mvvm.DataAnnotations;
+
+namespace COP.ViewModel
+{
+    /// <summary>
+    /// View model of the licence page: creates the licence request file and activates a licence
+    /// file through the CodeMeter licence runtime; a refusal is shown as an error.
+    /// </summary>
+    [POCOViewModel]
+    public class LicenseViewModel : COPViewModelBase
+    {
+        public LicenseViewModel()
+        {
+            CurrentDir = Directory.GetCurrentDirectory();
+        }
+
+        /// <summary>
+        /// Folder the request and activation dialogs open in.
+        /// </summary>
+        public string CurrentDir { get; set; }
+
+        /// <summary>
+        /// Writes the licence request file into the folder.
+        /// </summary>
+        public static void CreateRequestFile(string folder)
+        {
+            if (!CmRuntime.CreateRequestFile(folder, out string error))
+                MessageBoxService?.ShowError(error);
+        }
+
+        /// <summary>
+        /// Imports the licence activation file.
+        /// </summary>
+        public void ActivateLicense(string file)
+        {
+            if (!CmRuntime.ImportActivationFile(file, out string error))
+                MessageBoxService?.ShowError(error);
+        }
+    }
+}
