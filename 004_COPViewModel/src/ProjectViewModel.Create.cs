@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.ModuleInjection;
 using DevExpress.Mvvm.POCO;
 using RALDATIA.Eurocode;
 using DevExpress.Mvvm;
@@ -7,7 +6,6 @@ using COP.Model;
 using COP.Calculation;
 using RALDATIA.Helper;
 using FW.Calculation;
-using DevExpress.Mvvm.UI;
 using Message.Language;
 using RALDATIA.ModelBase;
 using Database.Language.Elements;
