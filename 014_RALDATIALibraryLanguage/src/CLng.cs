@@ -11,7 +11,9 @@ namespace RALDATIA.Library.Language
 		{
 			Gui,
 			Output,
-			None
+			None,
+			Src,
+			Obj
 		}
 
 		public static bool ShowMessages;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using RALDATIA.Library.Messages;
+using RALDATIA.Library.DataObj.Commands;
 
 namespace RALDATIA.Library.DataObj
 {
@@ -107,6 +108,44 @@ namespace RALDATIA.Library.DataObj
             }
             if (aReader.NodeType == XmlNodeType.EndElement)
                 aReader.Read();
+        }
+
+        /// <summary>Whether WriteToXml writes the child objects; set through SetIsSaveChildObjects.</summary>
+        internal bool FIsSaveChildObjects = true;
+
+        public bool GetIsSaveChildObjects()
+        {
+            return FIsSaveChildObjects;
+        }
+
+        public CSetIsSaveChildObjectsCmd SetIsSaveChildObjects(bool aValue)
+        {
+            return RunCmd(new CSetIsSaveChildObjectsCmd(this, aValue));
+        }
+
+        /// <summary>Deletes this object with everything below it; the command keeps what undo needs.</summary>
+        public CDeleteSubCmd DeleteAll()
+        {
+            return RunCmd(new CDeleteSubCmd(this));
+        }
+
+        /// <summary>Adds a child of aType that takes over the data aDeleteSubCmd deleted from an object of aPreviousType.</summary>
+        public CAddSubFromTypeCmd AddSubFromType(Type aType, string aName, string aCaption, Type aPreviousType,
+            CDeleteSubCmd aDeleteSubCmd, int aIndex, EDataObjFlags aFlags)
+        {
+            return RunCmd(new CAddSubFromTypeCmd(this, aType, aName, aCaption, aPreviousType, aDeleteSubCmd.DelSubXml, aIndex, aFlags));
+        }
+
+        /// <summary>Adds a child of aType under aName, in the place of one of that name deleted before.</summary>
+        public CAddSubFromTypeCmd ReplaceSub(Type aType, string aName, int aIndex, EDataObjFlags aFlags)
+        {
+            return RunCmd(new CAddSubFromTypeCmd(this, aType, aName, aIndex, aFlags));
+        }
+
+        /// <summary>Executes aCmd; gives it back when it ran, else null.</summary>
+        private static T RunCmd<T>(T aCmd) where T : CDataObjCommand
+        {
+            return aCmd.Execute() ? aCmd : null;
         }
     }
 

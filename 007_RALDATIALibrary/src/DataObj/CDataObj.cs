@@ -241,6 +241,13 @@ namespace RALDATIA.Library.DataObj
         public bool Selected
         {
             get { return FSelected; }
+            set
+            {
+                FSelected = value;
+                // Selection changes are spread through the whole tree so that every view can update
+                // its marking.
+                this.Observable.Notify(ENotifySpreadId.ToAllObserversInTree, false);
+            }
         }
 
         /// <summary>
@@ -325,12 +332,10 @@ namespace RALDATIA.Library.DataObj
 
         #endregion
 
-		public void SetSelect( bool aSelect )
+		/// <summary>Selects through a CSetSelectCmd; null when it did not run.</summary>
+		public Commands.CSetSelectCmd SetSelect( bool aSelect )
 		{
-			FSelected = aSelect;
-            // Selection changes are spread through the whole tree so that every view can update
-            // its marking.
-            this.Observable.Notify(ENotifySpreadId.ToAllObserversInTree, false);
+			return RunCmd(new Commands.CSetSelectCmd(this, aSelect));
 		}
 
 		public List<CDataObj> GetSelectedObjs()
@@ -885,7 +890,7 @@ namespace RALDATIA.Library.DataObj
                     }
                     aWriter.WriteEndElement();
                 }
-                else
+                else if (FIsSaveChildObjects)
                 {                    
                     // Write SubObjects
                     for (int i = 0; i < nSubObj; i++)

@@ -118,7 +118,7 @@ namespace RALDATIA.Library.DataObj
 
                 fPickedObj = aDataObj;
 
-                foreach (CDataObj lSelected in fRootDataObj.GetSelectedObjs()) lSelected.SetSelect(false);
+                foreach (CDataObj lSelected in fRootDataObj.GetSelectedObjs()) lSelected.Selected = false;
 
                 if (fPickCtrl != null)
                 {

@@ -3,7 +3,7 @@ using System;
 
 namespace RALDATIA.Library.DataObj
 {
-    internal static class CTum { internal static Func<int, string> GetStr; }
+    internal static class CTum { internal static Func<int, string> GetStr; internal static int IsSelectWarning; internal static Func<RALDATIA.Library.Language.CLng.EDest, string, string> GetEnumValueStr; }
     internal static class CTableSpace { internal static int cNrRowsSettings; internal static int cKey; }
     internal static class CLngData { internal static string cTrue; internal static string cFalse; }
     internal static class CVarType { internal static int Max; }

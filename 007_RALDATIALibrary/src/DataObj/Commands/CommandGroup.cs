@@ -22,17 +22,17 @@ namespace RALDATIA.Library.DataObj.Commands {
 
         /// <summary>
         /// All commands issued by DoExecute form one series. On failure the whole series is
-        /// cancelled back to its start. EndCommandSeries runs in both cases, so the series is
+        /// cancelled back to its start. EndGroupCmd runs in both cases, so the series is
         /// always closed.
         /// </summary>
         public bool Execute() {
-            CMain.CommandWarning(fRootDataObj.GetWindow(), fCaption, CTum.IsSelectWarning != 0);
+            fRootDataObj.CommandManager.StartGroupCmd(fCaption, CTum.IsSelectWarning != 0);
             bool vIsExecuted = DoExecute();
             if (vIsExecuted == false) {
-                int vSeriesLength = fRootDataObj.GetSeriesLength();
-                fRootDataObj.CancelCommandsBackTo(vSeriesLength);
+                int vSeriesLength = fRootDataObj.CommandManager.GetUndoCount();
+                fRootDataObj.CommandManager.UndoCmd(vSeriesLength);
             }
-            fRootDataObj.EndCommandSeries();
+            fRootDataObj.CommandManager.EndGroupCmd();
             return vIsExecuted;
         }
 
@@ -45,7 +45,7 @@ namespace RALDATIA.Library.DataObj.Commands {
         /// <summary>
         /// The list must not be empty, because element 0 supplies the root.
         /// </summary>
-        public CDeleteSubsCmdGrp(List<CDataObj> aDelSubList) : base(CTum.GetStr(7444), aDelSubList[0].GetRootDataObj()) {
+        public CDeleteSubsCmdGrp(List<CDataObj> aDelSubList) : base(CTum.GetStr(7444), aDelSubList[0].RootDataObj) {
             // Full names are kept instead of references, so each object is looked up again when
             // the group runs. Names that no longer resolve are skipped.
             fDelSubFullNames = new List<string>();
@@ -56,7 +56,7 @@ namespace RALDATIA.Library.DataObj.Commands {
 
         protected override bool DoExecute() {
             for (int I = 0; I < fDelSubFullNames.Count; I += 1) {
-                CDataObj vDataObj = fRootDataObj.GetByFullName(fDelSubFullNames[I]);
+                CDataObj vDataObj = fRootDataObj.GetObj(fDelSubFullNames[I]);
                 if (vDataObj != null) {
                     // A null command means the delete failed, and the group then rolls back.
                     if (vDataObj.DeleteAll() == null) {
@@ -75,7 +75,7 @@ namespace RALDATIA.Library.DataObj.Commands {
         protected List<bool> fNewSelects;
 
         public CSetSelectCmdGrp(List<CDataObj> aSelObjList, bool aNewSelectList, CDataObj aSelObj, bool aNewSelect)
-            : base(CTum.GetStr(7477), aSelObj.GetRootDataObj()) {
+            : base(CTum.GetStr(7477), aSelObj.RootDataObj) {
             fSelObjFullNames = new List<string>();
             fNewSelects = new List<bool>();
             // This removes the item from the caller's list. The main object then appears once,
@@ -93,7 +93,7 @@ namespace RALDATIA.Library.DataObj.Commands {
 
         protected override bool DoExecute() {
             for (Int32 I = 0; I < fSelObjFullNames.Count; I += 1) {
-                CDataObj vDataObj = fRootDataObj.GetByFullName(fSelObjFullNames[I]);
+                CDataObj vDataObj = fRootDataObj.GetObj(fSelObjFullNames[I]);
                 if (vDataObj != null) {
                     if (vDataObj.SetSelect(fNewSelects[I]) == null) {
                         return false;
@@ -110,7 +110,7 @@ namespace RALDATIA.Library.DataObj.Commands {
         public CDataObj NewDataObj;
         protected Type fType;
 
-        public CChangeTypeCmdGrp(CDataObj aDataObj, Type aType) : base(CTum.GetStr(7508), aDataObj.GetRootDataObj()) {
+        public CChangeTypeCmdGrp(CDataObj aDataObj, Type aType) : base(CTum.GetStr(7508), aDataObj.RootDataObj) {
             fDataObjFullNames = aDataObj.GetFullName();
             fType = aType;
         }
@@ -120,22 +120,22 @@ namespace RALDATIA.Library.DataObj.Commands {
         /// because the object is gone afterwards.
         /// </summary>
         protected override bool DoExecute() {
-            CDataObj vDataObj = fRootDataObj.GetByFullName(fDataObjFullNames);
-            CDataObj vParent = vDataObj.GetParent();
-            string vName = vDataObj.GetName();
+            CDataObj vDataObj = fRootDataObj.GetObj(fDataObjFullNames);
+            CDataObj vParent = vDataObj.Parent;
+            string vName = vDataObj.Name;
             string vOutput = "";
-            if (vDataObj.GetIsOutputDefino()) {
-                vOutput = vDataObj.GetOutputDefino();
+            if (vDataObj.HasCaption) {
+                vOutput = vDataObj.Caption;
             }
             Type vOldType = vDataObj.GetType();
-            string vSrc = CTum.GetEnumValueStr(CLng.EDest.Src, CLib.GetTypeInfo(fRootDataObj.fLib, vOldType));
+            string vSrc = CTum.GetEnumValueStr(CLng.EDest.Src, fRootDataObj.DataObjManager.GetTransTypeNameFromType(vOldType));
             // The source-type word in the name is swapped for the new type's word, so an object
             // named after its old type gets a name for the new one.
             if (vName.Contains(vSrc)) {
-                vName = vName.Replace(vSrc, CTum.GetEnumValueStr(CLng.EDest.Obj, CLib.GetTypeInfo(fRootDataObj.fLib, fType)));
+                vName = vName.Replace(vSrc, CTum.GetEnumValueStr(CLng.EDest.Obj, fRootDataObj.DataObjManager.GetTransTypeNameFromType(fType)));
             }
-            int vNum = vDataObj.GetNum();
-            EDataObjFlags vObjFlags = vDataObj.GetFlags();
+            int vNum = vDataObj.Index;
+            EDataObjFlags vObjFlags = vDataObj.Flags;
             bool vIsSaveChildObjects = vDataObj.GetIsSaveChildObjects();
             CDeleteSubCmd vDeleteSubCmd = vDataObj.DeleteAll();
             if (vDeleteSubCmd == null) {
@@ -149,7 +149,7 @@ namespace RALDATIA.Library.DataObj.Commands {
                 return false;
             }
             // NewDataObj stays null if the group fails before this line.
-            NewDataObj = vAddSubCmd.MainCommandObjIdentName;
+            NewDataObj = vAddSubCmd.NewSubObj;
             if (NewDataObj.SetIsSaveChildObjects(vIsSaveChildObjects) == null) {
                 return false;
             }
@@ -164,21 +164,21 @@ namespace RALDATIA.Library.DataObj.Commands {
         protected string fName;
         protected Type fType;
 
-        public CReplaceObjCmdGrp(CDataObj aParent, Type aType, string aName) : base(CTum.GetStr(7541), aParent.GetRootDataObj()) {
+        public CReplaceObjCmdGrp(CDataObj aParent, Type aType, string aName) : base(CTum.GetStr(7541), aParent.RootDataObj) {
             fParentFullNames = aParent.GetFullName();
             fType = aType;
             fName = aName;
         }
 
         protected override bool DoExecute() {
-            CDataObj vMainDataObj = fRootDataObj.GetByFullName(fParentFullNames);
+            CDataObj vMainDataObj = fRootDataObj.GetObj(fParentFullNames);
             // When no child by that name exists, the new object gets no flags and number 0.
             EDataObjFlags vObjFlags = EDataObjFlags.None;
             Int32 vNum = 0;
-            CDataObj vReplacedDataObj = vMainDataObj.GetSubByName(fName);
+            CDataObj vReplacedDataObj = vMainDataObj.SubObj(fName);
             if (vReplacedDataObj != null) {
-                vObjFlags = vReplacedDataObj.GetFlags();
-                vNum = vReplacedDataObj.GetNum();
+                vObjFlags = vReplacedDataObj.Flags;
+                vNum = vReplacedDataObj.Index;
                 bool vIsDeleted = vReplacedDataObj.DeleteAll() != null;
             }
             bool vRes = vMainDataObj.ReplaceSub(fType, fName, vNum, vObjFlags) != null;

@@ -74,3 +74,43 @@ namespace RALDATIA.Library.DataObj.Commands
         }
     }
 }
+
+namespace RALDATIA.Library.DataObj.Commands
+{
+    /// <summary>
+    /// Sets whether an object's children are saved with it. Without a caption it joins the step
+    /// before it; undo sets the old value back.
+    /// </summary>
+    public class CSetIsSaveChildObjectsCmd : CDataObjCommand
+    {
+        protected string fDataObjFullName;
+        protected bool fNewValue;
+        protected bool fOldValue;
+
+        public CSetIsSaveChildObjectsCmd(CDataObj aDataObj, bool aValue)
+            : base("", aDataObj.RootDataObj)
+        {
+            fDataObjFullName = aDataObj.GetFullName();
+            fNewValue = aValue;
+        }
+
+        protected override bool DoReExecute()
+        {
+            CDataObj vDataObj = fRootDataObj.GetObj(fDataObjFullName);
+            if (vDataObj == null)
+                return false;
+            fOldValue = vDataObj.FIsSaveChildObjects;
+            vDataObj.FIsSaveChildObjects = fNewValue;
+            return true;
+        }
+
+        protected override bool DoUnExecute()
+        {
+            CDataObj vDataObj = fRootDataObj.GetObj(fDataObjFullName);
+            if (vDataObj == null)
+                return false;
+            vDataObj.FIsSaveChildObjects = fOldValue;
+            return true;
+        }
+    }
+}
