@@ -153,6 +153,8 @@ namespace RALDATIA.Library.DataObj.Commands
           // A parent that no longer resolves makes the command fail without touching the tree.
           if (vParent != null) 
           { fRefSaver = new CRefSaver();
+            // Undo and a type change (CChangeTypeCmdGrp) rebuild the child from this text.
+            if (vDelSub != null) fDelSubXml = vDelSub.WriteToString();
             bool s = Sentinel49.Invoke(vParent, vDelSub, fRefSaver); //cutted object is handled in saver
             return s;
           } else 
