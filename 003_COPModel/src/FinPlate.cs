@@ -18,7 +18,7 @@ namespace COP.Model
         #endregion
 
         public FinPlate(int id, string name, string steelGrade) :
-            base(id, name, Default_Height, Default_Width, Default_Thickness, steelGrade)
+            base(id, name, Default_Height, Default_Width, Default_Thickness, steelGrade, EBoltPatternType.Simple, false)
         {
             // Gap is kept within 0 to 0.5 metres; the default 0.01 is a 10 mm gap.
             Gap = new DoubleContainer(Default_Gap, Gap_Min, Gap_Max, Un.Meters);

@@ -137,10 +137,17 @@ namespace COP.Model
                                                         Plate_ThroatThickness_Max, RALDATIA.Database.DBHaunch.db_unit);
 
             this.IsStiffenerAtBeam = new BoolContainer(RALDATIA.Database.DBHaunch.db_is_stiffennerAtBelt);
+            this.UpperExtension = new BoolContainer(false);
         }
 
         [DataMember]
         public EHaunchPostion Position { get; private set; }
+
+        /// <summary>
+        /// Whether the haunch also extends above the beam; off unless the joint configuration sets it.
+        /// </summary>
+        [DataMember]
+        public BoolContainer UpperExtension { get; private set; }
 
         [DataMember]
         public BoolContainer IsActive { get; private set; }
@@ -215,6 +222,9 @@ namespace COP.Model
         [OnDeserialized]
         void OnDeserialized(StreamingContext context)
         {
+            if (UpperExtension == null)
+                UpperExtension = new BoolContainer(false);
+
             // A file with no flange weld type leaves the container null, and one that stored the
             // enum's zero value is treated as unset; both get the database default. Replacing only
             // the value keeps any existing container.

@@ -11,4 +11,10 @@ namespace COP.Model
     {
         public static MemberRestraints GetDefault(string name) => new MemberRestraints(name);
     }
+
+    /// <summary>Unit labels given to length containers.</summary>
+    internal static class Un
+    {
+        internal const string Meters = "m";
+    }
 }
