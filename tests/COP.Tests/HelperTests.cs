@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using RALDATIA.Helper;
 using Xunit;
 
@@ -55,6 +57,29 @@ namespace COP.Tests
             Assert.Equal("Hello", StringHelper.FirstToUpper("hELLO"));
             Assert.Equal("a-b.c", StringHelper.ReplaceFirstOccurrence("a.b.c", ".", "-"));
             Assert.Equal("abc", StringHelper.ReplaceFirstOccurrence("abc", ".", "-"));
+        }
+
+        [Fact]
+        public void Message_FilterAndExport()
+        {
+            var weld = new Message(Message.Actions.Error, "weld {0} too short", "a1");
+            var change = new Message(Message.Actions.ChangeData, (object)"t_st");
+            object owner = new object(), connection = new object(), other = new object();
+            var info = new Message("ready", System.Drawing.StringAlignment.Near, Message.Category.Info, owner, "Check", DateTime.Now, Message.Actions.CheckStructure);
+            var foreign = new Message("x", System.Drawing.StringAlignment.Near, Message.Category.Warning, other, "Check", DateTime.Now, Message.Actions.CheckStructure);
+            var list = Message.GetFilteredMessageList(new List<Message> { info, foreign, weld }, new List<Message> { weld, change }, connection, owner);
+            Assert.Equal(new[] { info, weld, change }, list);
+
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Message.Export(dir, list);
+            string[] lines = File.ReadAllLines(Path.Combine(dir, Message.ExportFileName));
+            Directory.Delete(dir, true);
+            Assert.Equal(3, lines.Length);
+            Assert.StartsWith(CategoryText.Note + "\t", lines[0]);
+            Assert.EndsWith("\tCheckStructure\tCheck\tready", lines[0]);
+            Assert.StartsWith(CategoryText.Error + "\t", lines[1]);
+            Assert.EndsWith("\tError\t\tweld a1 too short", lines[1]);
         }
     }
 }
