@@ -83,5 +83,13 @@ namespace RALDATIA.Helper
 
             }
         }
+
+        /// <summary>
+        /// Write closes the file after each line, so nothing is left open to release, and lines
+        /// written after this still reach the file.
+        /// </summary>
+        public static void CloseLog()
+        {
+        }
     }
 }

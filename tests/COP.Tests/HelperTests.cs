@@ -81,5 +81,18 @@ namespace COP.Tests
             Assert.StartsWith(CategoryText.Error + "\t", lines[1]);
             Assert.EndsWith("\tError\t\tweld a1 too short", lines[1]);
         }
+
+        [Fact]
+        public void SettingsHelper_LoadSettings_FallsBackToDefaults()
+        {
+            string file = Path.GetTempFileName();
+            using (var stream = File.Create(file))
+                new System.Runtime.Serialization.DataContractSerializer(typeof(List<string>)).WriteObject(stream, new List<string> { "a.cop" });
+            Assert.Equal(new[] { "a.cop" }, SettingsHelper.LoadSettings<List<string>>(file));
+            File.WriteAllText(file, "not xml");
+            Assert.Empty(SettingsHelper.LoadSettings<List<string>>(file));
+            File.Delete(file);
+            Assert.Empty(SettingsHelper.LoadSettings<List<string>>(file));
+        }
     }
 }
