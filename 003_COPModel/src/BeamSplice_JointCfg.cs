@@ -1,5 +1,4 @@
 using COP.Calculation;
-using RALDATIA.Eurocode;
 using RALDATIA.ModelBase;
 using Singletons;
 using System;
@@ -17,7 +16,7 @@ namespace COP.Model
     public class BeamSplice_JointCfg : BeamToColumnDouble_JointCfg
     {
         public BeamSplice_JointCfg(int id, string name, int selSnodeID, double beta1Deg, double beta2Deg, double length1,  double length2, string steelGradePlates="") : base(id, name, selSnodeID, beta1Deg,beta2Deg, length1,  length2, steelGradePlates) { }
-        public override EJointConfig Type => EJointConfig.BeamSplice;
+        public override EJointConfig Type => EJointConfig.BSp;
 
         /// <summary>
         /// Empty callback hides the inherited one, so no base post-deserialization logic runs here.
@@ -53,7 +52,7 @@ namespace COP.Model
             // member points.
             ResetMarker.Invoke(InstanceHolder0842.Invoke(model), InstanceHolder33.Create(centreNode, BinaryResources.ReadDouble(2624), level, BinaryResources.ReadDouble(2632), ModelParamsReader.Invoke(createModelParams), ""));
 
-            Dictionary<int, devDept.Geometry.Vector3D> pointsSnode = Holder101.Invoke(this, (EDirection.ColumnPlus));
+            Dictionary<int, devDept.Geometry.Vector3D> pointsSnode = Holder101.Invoke(this, (EDirection.Up));
 
             // Splice and joint nodes read different keys from the same point set, so each end of
             // the splice is placed on its own member.
