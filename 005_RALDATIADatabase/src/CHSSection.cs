@@ -21,7 +21,7 @@ namespace RALDATIA.Database
             double d, double t, string availMaterials, EDatabaseSource dbSource)
             : base( name, "", displayName, series, size, finishingType, availMaterials, dbSource)
         {
-            // The geometry properties below read the raw v field rather than GetValue(), so they
+            // The geometry properties below read the raw Value rather than GetValue(), so they
             // work from the stored value whatever limits are set here.
             this.DepthContainer = new DoubleContainer(d, NumericResource.ReadDouble(1212), NumericResource.ReadDouble(1220), "");
             this.ThicknessContainer = new DoubleContainer(t, NumericResource.ReadDouble(1228), NumericResource.ReadDouble(1236), "");
@@ -70,7 +70,7 @@ namespace RALDATIA.Database
         /// Max falvastagság [mm]
         /// </summary>
         public override double max_t
-        { get { return ThicknessContainer.v; } }
+        { get { return ThicknessContainer.Value; } }
 
         /// <summary>
         /// Profiltípus.
@@ -93,7 +93,7 @@ namespace RALDATIA.Database
                 // Inner diameter follows from outer diameter minus both walls, e.g. d = 100, t = 5
                 // gives 90. It is not guarded, so t of at least half of d makes it zero or
                 // negative.
-                return DepthContainer.v - 2 * ThicknessContainer.v;
+                return DepthContainer.Value - 2 * ThicknessContainer.Value;
             }
         }
         /// <summary>
@@ -104,7 +104,7 @@ namespace RALDATIA.Database
             get
             {
                 // Annulus area pi*(d^2 - d_i^2)/4, e.g. d = 100, d_i = 90 gives about 1492 mm2.
-                return Math.PI * (DepthContainer.v * DepthContainer.v - d_i * d_i) / 4;
+                return Math.PI * (DepthContainer.Value * DepthContainer.Value - d_i * d_i) / 4;
             }
         }
 
@@ -117,7 +117,7 @@ namespace RALDATIA.Database
             {
                 // The shear area is taken as proportional to the outer diameter alone, with the
                 // factor read from the resources, and the wall thickness plays no part.
-                return NumericResource.ReadDouble(1124) * DepthContainer.v;
+                return NumericResource.ReadDouble(1124) * DepthContainer.Value;
             }
         }
 
@@ -130,7 +130,7 @@ namespace RALDATIA.Database
             {
                 // Hollow circle second moment pi*(d^4 - d_i^4)/64. Both axes share this value
                 // because the section is rotationally symmetric.
-                return Math.PI * (DepthContainer.v * DepthContainer.v * DepthContainer.v * DepthContainer.v - d_i * d_i * d_i * d_i) / 64;
+                return Math.PI * (DepthContainer.Value * DepthContainer.Value * DepthContainer.Value * DepthContainer.Value - d_i * d_i * d_i * d_i) / 64;
             }
         }
 
@@ -165,7 +165,7 @@ namespace RALDATIA.Database
             {
                 // The elastic modulus is the second moment divided by the outer diameter, scaled
                 // by a factor read from the resources.
-                return NumericResource.ReadDouble(1148) * MomentOfInertia / DepthContainer.v;
+                return NumericResource.ReadDouble(1148) * MomentOfInertia / DepthContainer.Value;
             }
         }
 
@@ -200,7 +200,7 @@ namespace RALDATIA.Database
             {
                 // Plastic modulus of a ring, (d^3 - d_i^3)/6, e.g. d = 100, d_i = 90 gives about
                 // 45167 mm3.
-                return (DepthContainer.v * DepthContainer.v * DepthContainer.v - d_i * d_i * d_i) / 6;
+                return (DepthContainer.Value * DepthContainer.Value * DepthContainer.Value - d_i * d_i * d_i) / 6;
             }
         }
 

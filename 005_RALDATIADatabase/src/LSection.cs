@@ -391,15 +391,15 @@ namespace RALDATIA.Database
         [OnDeserialized]
         private void SetValuesOnDeserialized(StreamingContext context)
         {
-            Height3.Desc = "Gesamthöhe";
+            Height3.Description = "Gesamthöhe";
             Height3.Unit = "cm";
-            Width2.Desc = "Gesamtbreite";
+            Width2.Description = "Gesamtbreite";
             Width2.Unit = "cm";
-            Thickness.Desc = "Dicke";
+            Thickness.Description = "Dicke";
             Thickness.Unit = "cm";
-            RootRadius.Desc = "Ausrundungsradius außen";
+            RootRadius.Description = "Ausrundungsradius außen";
             RootRadius.Unit = "cm";
-            ToeRadius.Desc = "Ausrundungsradius innen";
+            ToeRadius.Description = "Ausrundungsradius innen";
             ToeRadius.Unit = "cm";
 
             // The data contract serializer creates this object without running the constructor or
