@@ -28,36 +28,36 @@ public class CTextRes : CCalcRes
   }
 
   public static string ToOutputStr(string aCaption, string aValue, string aDescription, string aReference)
-  { CLng.EDest LngDest = CLng.EDest.eDestOutput;
+  { CLng.EDest LngDest = CLng.EDest.Output;
     string[] LC = new string[5];
-    LC[00] = CLng.sLng(LngDest, aDescription);
-    LC[01] = CConst.Sep;
-    // With no caption nothing is inserted here, while ToLongString puts CConst.Sep in this slot,
+    LC[00] = CLng.TranslateString(LngDest, aDescription);
+    LC[01] = " ";
+    // With no caption nothing is inserted here, while ToLongString puts " " in this slot,
     // so the two outputs differ for captionless entries.
-    LC[02] = StrxTest.isNotEqual(aCaption, "")?string.Concat(aCaption, CConst.CpSepDspl):"";
-    LC[03] = CLng.sLng(LngDest, aValue);
+    LC[02] = aCaption != ""?string.Concat(aCaption, " "):"";
+    LC[03] = CLng.TranslateString(LngDest, aValue);
     LC[04] = aReference;
-    return StrTest.Join(LC);
+    return string.Concat(LC);
   }
 
   public override string ToLongString(CLng.EDest aLngDest)
   { string[] LC = new string[5];
-    LC[00] = CLng.sLng(aLngDest, Description);
-    LC[01] = CConst.Sep;
-    LC[02] = StrxTest.isNotEqual(Caption, "") ? string.Concat(Caption, CConst.CpSepDspl) : CConst.Sep;
-    LC[03] = CLng.sLng(aLngDest, Value);
+    LC[00] = CLng.TranslateString(aLngDest, Description);
+    LC[01] = " ";
+    LC[02] = Caption != "" ? string.Concat(Caption, " ") : " ";
+    LC[03] = CLng.TranslateString(aLngDest, Value);
     LC[04] = Reference;
-    return StrTest.Join(LC);
+    return string.Concat(LC);
   }
   public override string ToShortString(CLng.EDest aLngDest)
-  { return string.Concat(StrxTest.isNotEqual(Caption, "") ? string.Concat(Caption, CConst.CpSepColon) : "", CLng.sLng(aLngDest, Value));
+  { return string.Concat(Caption != "" ? string.Concat(Caption, ": ") : "", CLng.TranslateString(aLngDest, Value));
   }
   public override string ToValueString(CLng.EDest aLngDest)
-  { return CLng.sLng(aLngDest, Value);
+  { return CLng.TranslateString(aLngDest, Value);
   }
   public override string ToValueString(Object aObj, CLng.EDest aLngDest)
   { if (aObj as String == null) return "";
-    return CLng.sLng(aLngDest, (String)aObj);
+    return CLng.TranslateString(aLngDest, (String)aObj);
   }
   #endregion
   #region UT ------------------------------------------------------------------
@@ -69,11 +69,7 @@ public class CEnumRes : CCalcRes
   #region Constructors --------------------------------------------------------
   public CEnumRes(string aName, string aCaption, System.Enum aValue, string aDescription, string aReference, string aCategory)
   : base(aName,aCaption,aDescription,aReference,aCategory)
-  { if (typeof(IStdEnum).IsAssignableFrom(aValue.GetType()))
-    { Value = aValue;
-      return ;
-    }
-    Value = EStdEnum.eUndefined;
+  { Value = aValue;
   }
   #endregion
   #region Properties ----------------------------------------------------------
@@ -89,7 +85,7 @@ public class CEnumRes : CCalcRes
   /// enum types resolve separately.
   /// </summary>
   private static string _EnumToStr(object aValue)
-  { return CLng.ToStr(aValue.GetType(), aValue.ToString());
+  { return CLng.TranslateEnumString(CLng.EDest.Output, aValue.GetType(), aValue.ToString());
   }
 
   public override object GetValueAsObj() { return Value; }
@@ -101,36 +97,36 @@ public class CEnumRes : CCalcRes
   }
 
   public static string ToOutputStr(string aCaption, object aValue, string aDescription, string aReference)
-  { CLng.EDest LngDest = CLng.EDest.eDestOutput;
+  { CLng.EDest LngDest = CLng.EDest.Output;
     string[] LC = new string[5];
-    LC[00] = CLng.sLng(LngDest, aDescription);
-    LC[01] = CConst.Sep;
-    LC[02] = StrxTest.isNotEqual(aCaption, "") ? string.Concat(aCaption, CConst.CpSepDspl) : "";
-    LC[03] = CLng.sLng(LngDest, _EnumToStr(aValue));
+    LC[00] = CLng.TranslateString(LngDest, aDescription);
+    LC[01] = " ";
+    LC[02] = aCaption != "" ? string.Concat(aCaption, " ") : "";
+    LC[03] = CLng.TranslateString(LngDest, _EnumToStr(aValue));
     LC[04] = aReference;
-    return StrTest.Join(LC);
+    return string.Concat(LC);
   }
 
   public override string ToLongString(CLng.EDest aLngDest)
   { string[] C = new string[5];
-    C[0] = CLng.sLng(aLngDest, this.Description);
-    C[1] = CConst.Sep;
-    C[2] = StrxTest.isNotEqual(this.Caption, "") ? string.Concat(this.Caption, CConst.CpSepDspl) : "";
-    C[3] = CLng.sLng(aLngDest, _EnumToStr(this.Value));
+    C[0] = CLng.TranslateString(aLngDest, this.Description);
+    C[1] = " ";
+    C[2] = this.Caption != "" ? string.Concat(this.Caption, " ") : "";
+    C[3] = CLng.TranslateString(aLngDest, _EnumToStr(this.Value));
     C[4] = this.Reference;
-    return StrTest.Join(C);
+    return string.Concat(C);
   }
   public override string ToShortString(CLng.EDest aLngDest)
-  { return string.Concat(StrxTest.isNotEqual(Caption, "") ? string.Concat(Caption, CConst.CpSepColon) : "", CLng.sLng(aLngDest, _EnumToStr(Value)));
+  { return string.Concat(Caption != "" ? string.Concat(Caption, ": ") : "", CLng.TranslateString(aLngDest, _EnumToStr(Value)));
   }
   public override string ToValueString(CLng.EDest aLngDest)
-  { return CLng.sLng(aLngDest, _EnumToStr(Value));
+  { return CLng.TranslateString(aLngDest, _EnumToStr(Value));
   }
   /// <summary>
   /// aObj is not checked for type or null; a null argument throws inside _EnumToStr.
   /// </summary>
   public override string ToValueString(Object aObj, CLng.EDest aLngDest)
-  { return CLng.sLng(aLngDest, _EnumToStr(aObj));
+  { return CLng.TranslateString(aLngDest, _EnumToStr(aObj));
   }
   #endregion
   #region UT ------------------------------------------------------------------

@@ -180,13 +180,13 @@ namespace RALDATIA.Eurocode
     }
 
     /// <summary>
-    /// The description is always translated for CLng.EDest.OUT__. Each non-empty piece carries its
+    /// The description is always translated for CLng.EDest.Output. Each non-empty piece carries its
     /// own trailing space. With a null unit, values 5 and 10 and comparison "&lt;=" give "desc: 5
     /// &lt;= 10 , ref: ✓", with a space before the comma.
     /// </summary>
     public static string ToOutputStr(string aCaption, double aValue1, string aCompTxt, double aValue2, CUnit aUnit, bool aPass, string aDescription, string aReference)
     {
-      string lDescription = SingletonHolder0612.GetText(CLng.EDest.OUT__, aDescription);
+      string lDescription = SingletonHolder0612.GetText(CLng.EDest.Output, aDescription);
       string lCaptionStr = aCaption != "" ? aCaption + " " : "";
       string lValue1Str = ServiceHolder15.IsUndefined(aValue1) == false ? ((aUnit == null ? aValue1.ToString() : SingletonHolder1362.FormatValue(aUnit, aValue1)) + " ") : "";
       string lCompTxtStr = aCompTxt != "" ? aCompTxt + " " : "";

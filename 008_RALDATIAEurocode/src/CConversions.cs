@@ -18,13 +18,13 @@ namespace RALDATIA.Eurocode
       /// </summary>
       public static EN1993_1_8.EBoltClass GetBoltClassFromName( string aBoltSteel )
       {
-        if( aBoltSteel == @"4.6" ) return EN1993_1_8.EBoltClass._4_6;
-        if( aBoltSteel == @"4.8" ) return EN1993_1_8.EBoltClass._4_8;
-        if( aBoltSteel == @"5.6" ) return EN1993_1_8.EBoltClass._5_6;
-        if( aBoltSteel == @"5.8" ) return EN1993_1_8.EBoltClass._5_8;
-        if( aBoltSteel == @"6.8" ) return EN1993_1_8.EBoltClass._6_8;
-        if( aBoltSteel == @"8.8" ) return EN1993_1_8.EBoltClass._8_8;
-        if( aBoltSteel == @"10.9" ) return EN1993_1_8.EBoltClass._10_9;
+        if( aBoltSteel == @"4.6" ) return EN1993_1_8.EBoltClass.BC_4_6;
+        if( aBoltSteel == @"4.8" ) return EN1993_1_8.EBoltClass.BC_4_8;
+        if( aBoltSteel == @"5.6" ) return EN1993_1_8.EBoltClass.BC_5_6;
+        if( aBoltSteel == @"5.8" ) return EN1993_1_8.EBoltClass.BC_5_8;
+        if( aBoltSteel == @"6.8" ) return EN1993_1_8.EBoltClass.BC_6_8;
+        if( aBoltSteel == @"8.8" ) return EN1993_1_8.EBoltClass.BC_8_8;
+        if( aBoltSteel == @"10.9" ) return EN1993_1_8.EBoltClass.BC_10_9;
 
         // Any grade outside the seven listed, including null and empty input, throws.
         throw new Exception( "Steel gradeof bolts not existing in EN1993-1-8:" + aBoltSteel );
@@ -47,7 +47,7 @@ namespace RALDATIA.Eurocode
         {
           Error.Throw( LNG.CLng.ERR[ 252 ] );
           // Reached only if Error.Throw returns. S235 is then the fallback grade.
-          return EN1993_1_1.ESteelgradeFromEC3._S235;
+          return EN1993_1_1.ESteelgradeFromEC3.S235;
         }
       }
     }

@@ -1,4 +1,5 @@
 using System;
+using RALDATIA.Library.Language;
 using System.Linq;
 
 namespace RALDATIA.Eurocode
@@ -101,20 +102,20 @@ namespace RALDATIA.Eurocode
         /// <param name="aReference">reference of the result</param>
         public static string ToOutputStr(string aCaption, int aValue, string aDescription, string aReference)
         {
-            RALDATIA.Library.Language.CLng.EDest lLngDest = RALDATIA.Library.Language.CLng.EDest.OUTPUT;
+            RALDATIA.Library.Language.CLng.EDest lLngDest = RALDATIA.Library.Language.CLng.EDest.Output;
             string[] lText = new string[7];
 
             // The description is translated for the OUTPUT destination, whatever language
             // destination other callers use.
-            lText[0] = APreferences.Lng.AtDest(lLngDest, aDescription);
-            lText[1] = L.SepNoBreak;
+            lText[0] = CLng.TranslateString(lLngDest, aDescription);
+            lText[1] = "\u00A0";
             // An empty caption is replaced by a bare separator, so the text keeps the same number
             // of separators around the value either way.
-            lText[2] = (aCaption != "" ? aCaption + L.SepNoBreak : L.SepNoBreak);
-            lText[3] = L.SepNoBreak;
-            lText[4] = L.ToString(aValue);
+            lText[2] = (aCaption != "" ? aCaption + "\u00A0" : "\u00A0");
+            lText[3] = "\u00A0";
+            lText[4] = aValue.ToString();
             // Unlike ToLongString, a space separates the value from the reference in output text.
-            lText[5] = L.SepSpace;
+            lText[5] = " ";
             lText[6] = aReference;
 
             return string.Concat(lText);
@@ -129,13 +130,13 @@ namespace RALDATIA.Eurocode
         {
             string[] lText = new string[6];
 
-            lText[0] = APreferences.Lng.AtDest(aLngDest, Description);
-            lText[1] = L.SepNoBreak;
+            lText[0] = CLng.TranslateString(aLngDest, Description);
+            lText[1] = "\u00A0";
             // Same caption rule as ToOutputStr; here the reference follows the value with no
             // separator.
-            lText[2] = (Caption != "" ? Caption + L.SepNoBreak : L.SepNoBreak);
-            lText[3] = L.SepNoBreak;
-            lText[4] = L.ToString(Value);
+            lText[2] = (Caption != "" ? Caption + "\u00A0" : "\u00A0");
+            lText[3] = "\u00A0";
+            lText[4] = Value.ToString();
             lText[5] = Reference;
 
             return string.Concat(lText);
@@ -150,7 +151,7 @@ namespace RALDATIA.Eurocode
         {
             // With an empty caption only the formatted value is returned, with no leading
             // separator.
-            return (Caption != "" ? Caption + L.SepNoBreak : "") + L.ToString(Value);
+            return (Caption != "" ? Caption + "\u00A0" : "") + Value.ToString();
         }
 
         /// ------------------------------------------------------------------------------------
@@ -160,7 +161,7 @@ namespace RALDATIA.Eurocode
         /// ------------------------------------------------------------------------------------
         public override string ToValueString(RALDATIA.Library.Language.CLng.EDest aLngDest)
         {
-            return L.ToString(Value);
+            return Value.ToString();
         }
 
         /// ------------------------------------------------------------------------------------
@@ -175,7 +176,7 @@ namespace RALDATIA.Eurocode
 
             // As in IsEqualValue, the object must be a boxed int or the cast throws.
             int lReal = (int)aObj;
-            return L.ToString(lReal);
+            return lReal.ToString();
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using RALDATIA.Strings;
-using RALDATIA.Selection;
 using RALDATIA.Library.Units;
 using RALDATIA.Library.Language;
 using Singletons;
@@ -74,84 +72,84 @@ namespace RALDATIA.Eurocode
 
       static public String ToOutputStr(String aCaption, Double aValue, CUnit aUnit, String aDescription, String aReference, String []referenceShortenStrings)
       {
-            CLng.EDest dest = CLng.EDest.dLngOut;
+            CLng.EDest dest = CLng.EDest.Output;
             // Eight slots but only seven are filled; text[7] stays null when the parts are joined.
             string[] text = new String[8];
-            text[0] = CLng.ToStr(dest, aDescription);
+            text[0] = CLng.TranslateString(dest, aDescription);
             text[1] = @" ";
 
             // With no caption a blank stands in for it, so the spacing of the line stays the same.
-            text[2] = (aCaption != "") ? CStr.ToStr(aCaption, " ") : @" ";
+            text[2] = (aCaption != "") ? string.Concat(aCaption, " ") : @" ";
             text[3] = @" ";
             // Without a unit the bare number is written, with no unit text.
-            text[4] = (aUnit != null) ? aUnit.ToString(aValue) : RALDATIA.Strings.Convert.ToStr(ref aValue);
+            text[4] = (aUnit != null) ? aUnit.ToString(aValue) : aValue.ToString();
             text[5] = @" ";
 
             text[6] = ReferenceToOutputStr(aReference, referenceShortenStrings);
-            return CStr.ToStr(text);
+            return string.Concat(text);
       }
       //----------------------------------------------------
 
       static public String ToOutputStr(String aCaption, Double aValue, CUnit aUnit, String aDescription, String aReference)
       {
-         CLng.EDest dest = CLng.EDest.dLngOut;
+         CLng.EDest dest = CLng.EDest.Output;
          string[] text = new String[8];
-         text[0] = CLng.ToStr(dest, aDescription);
+         text[0] = CLng.TranslateString(dest, aDescription);
          text[1] = @" ";
          
-         text[2] = (aCaption != "") ? CStr.ToStr(aCaption, " ") : @" ";
+         text[2] = (aCaption != "") ? string.Concat(aCaption, " ") : @" ";
          text[3] = @" ";
-         text[4] = (aUnit != null) ? aUnit.ToString(aValue) : RALDATIA.Strings.Convert.ToStr(ref aValue);
+         text[4] = (aUnit != null) ? aUnit.ToString(aValue) : aValue.ToString();
          text[5] = @" ";
 
          // This overload shortens with the inherited ReferenceShortenStrings, while ToLongString
          // uses StringArrayHolder.Value.
          text[6] = ReferenceToOutputStr(aReference, ReferenceShortenStrings);
-         return CStr.ToStr(text);
+         return string.Concat(text);
       }
       //------------------------------------------------------------------------
       public override String ToLongString(CLng.EDest aLngDest)
       {
          string[] text = new String[8];
-         text[0] = CLng.ToStr(aLngDest, Description);
+         text[0] = CLng.TranslateString(aLngDest, Description);
          text[1] = @" ";
 
-         text[2] = (Caption != "") ? CStr.ToStr(Caption, " ") : @" ";
+         text[2] = (Caption != "") ? string.Concat(Caption, " ") : @" ";
          text[3] = @" ";
          // Value is passed by ref; the call may change this field.
-         text[4] = (Unit != null) ? Unit.ToString(Value) : RALDATIA.Strings.Convert.ToStr(ref Value);
+         text[4] = (Unit != null) ? Unit.ToString(Value) : Value.ToString();
          text[5] = @" ";
 
          text[6] = ReferenceToOutputStr(Reference, StringArrayHolder.Value);
-         return CStr.ToStr(text);
+         return string.Concat(text);
       }
       //------------------------------------------------------------------------
       public String ToLongString(CLng.EDest aLngDest, String[] referenceShortenStrings)
       {
          string[] text = new String[8];
-         text[0] = CLng.ToStr(aLngDest, Description);
+         text[0] = CLng.TranslateString(aLngDest, Description);
          text[1] = @" ";
 
-         text[2] = (Caption != "") ? CStr.ToStr(Caption, " ") : @" ";
+         text[2] = (Caption != "") ? string.Concat(Caption, " ") : @" ";
          text[3] = @" ";
-         text[4] = (Unit != null) ? Unit.ToString(Value) : RALDATIA.Strings.Convert.ToStr(ref Value);
+         text[4] = (Unit != null) ? Unit.ToString(Value) : Value.ToString();
          text[5] = @" ";
 
          text[6] = ReferenceToOutputStr(Reference, referenceShortenStrings);
-         return CStr.ToStr(text);
+         return string.Concat(text);
       }
       //------------------------------------------------------------------------
       public override String ToShortString(CLng.EDest aLngDest)
       {
          // Short form joins caption and value with "=", for example "caption=12.5 kN", or gives
          // just the value when the caption is empty.
-         return CStr.ToStr((Caption != "") ? CStr.ToStr(Caption, "=") : @"",
-                           (Unit != null) ? Unit.ToString(Value) : RALDATIA.Strings.Convert.ToStr(ref Value));
+         return string.Concat((Caption != "") ? string.Concat(Caption, "=") : @"",
+                           (Unit != null) ? Unit.ToString(Value) : Value.ToString());
       }
       //------------------------------------------------------------------------
       public override String ToValueString(CLng.EDest aLngDest)
       {
-         return (Unit != null) ? Unit.ToString(Value) : RALDATIA.Strings.Convert.ToStr(ref Value);
+         return (Unit != null) ? Unit.ToString(Value) : Value.ToString();
       }
       //------------------------------------------------------------------------
       public override String ToValueString(Object aObj, CLng.EDest aLngDest)
@@ -159,7 +157,7 @@ namespace RALDATIA.Eurocode
          if (aObj == null) return "";
          // Only a boxed double may be passed; any other type throws on unboxing.
          Double value = (Double)aObj;
-         return (Unit != null) ? Unit.ToString(value) : RALDATIA.Strings.Convert.ToStr(ref value);
+         return (Unit != null) ? Unit.ToString(value) : value.ToString();
       }
    }
    //--------------------------------------------------------------------------
@@ -192,52 +190,52 @@ namespace RALDATIA.Eurocode
 
       static public String ToOutputStr(String aCaption, Boolean aValue, String aDescription, String aReference)
       {
-         CLng.EDest dest = CLng.EDest.dLngOut;
+         CLng.EDest dest = CLng.EDest.Output;
 
          String[] text = new String[6];
-         text[0] = CLng.ToStr(dest, aDescription);
+         text[0] = CLng.TranslateString(dest, aDescription);
          text[1] = @" ";
 
          // Unlike ToLongString this uses ":" after the caption and nothing in place of a missing
          // caption, and the reference is written without shortening.
-         text[2] = (aCaption != "") ? CStr.ToStr(aCaption, ":") : "";
+         text[2] = (aCaption != "") ? string.Concat(aCaption, ":") : "";
          text[3] = @" ";
          // Yes and No go through CLng so they come out in the output language.
-         text[4] = (aValue ? CLng.ToStr(dest, @"Yes") : CLng.ToStr(dest, @"No"));
+         text[4] = (aValue ? CLng.TranslateString(dest, @"Yes") : CLng.TranslateString(dest, @"No"));
          text[5] = aReference;
-         return CStr.ToStr(text);
+         return string.Concat(text);
       }
       //------------------------------------------------------------------------
       public override String ToLongString(CLng.EDest aLngDest)
       {
          String[] text = new String[6];
-         text[0] = CLng.ToStr(aLngDest, Description);
+         text[0] = CLng.TranslateString(aLngDest, Description);
          text[1] = @" ";
 
-         text[2] = (Caption != "") ? CStr.ToStr(Caption, " ") : @" ";
+         text[2] = (Caption != "") ? string.Concat(Caption, " ") : @" ";
          text[3] = @" ";
-         text[4] = Value ? CLng.ToStr(aLngDest, @"Yes") : CLng.ToStr(aLngDest, @"No");
+         text[4] = Value ? CLng.TranslateString(aLngDest, @"Yes") : CLng.TranslateString(aLngDest, @"No");
          // Boolean results add the reference as it is, with no shortening, and no blank is placed
          // before it.
          text[5] = Reference;
-         return CStr.ToStr(text);
+         return string.Concat(text);
       }
       //------------------------------------------------------------------------
       public override String ToShortString(CLng.EDest aLngDest)
       {
-         return CStr.ToStr((Caption != "") ? CStr.ToStr(Caption, "=") : @"",
-                           Value ? CLng.ToStr(aLngDest, @"Yes") : CLng.ToStr(aLngDest, @"No"));
+         return string.Concat((Caption != "") ? string.Concat(Caption, "=") : @"",
+                           Value ? CLng.TranslateString(aLngDest, @"Yes") : CLng.TranslateString(aLngDest, @"No"));
       }
       //------------------------------------------------------------------------
       public override String ToValueString(CLng.EDest aLngDest)
       {
-         return Value ? CLng.ToStr(aLngDest, @"Yes") : CLng.ToStr(aLngDest, @"No");
+         return Value ? CLng.TranslateString(aLngDest, @"Yes") : CLng.TranslateString(aLngDest, @"No");
       }
       //------------------------------------------------------------------------
       public override String ToValueString(Object aObj, CLng.EDest aLngDest)
       {
          if (aObj == null) return "";
-         return (Boolean)aObj ? CLng.ToStr(aLngDest, @"Yes") : CLng.ToStr(aLngDest, @"No");
+         return (Boolean)aObj ? CLng.TranslateString(aLngDest, @"Yes") : CLng.TranslateString(aLngDest, @"No");
       }
    }
 }

@@ -95,7 +95,7 @@ namespace RALDATIA.Eurocode {
                 this.Width = b;
                 this.Height = h;
                 this.t_w = t_w;
-                this.t_f = t_f;
+                this.t_fo = t_f;
                 this.isWelded = isWelded;
                 this.YieldStrengthWeb = f_y_w;
                 this.UltimateStrengthWeb = f_u_w;
@@ -105,10 +105,10 @@ namespace RALDATIA.Eurocode {
                 // radius, so r_w is 0 and the value is the angle. A rolled section keeps it as the
                 // root radius with a 90° angle.
                 if (isWelded) {
-                    this.r_w = 0;
+                    this.RootRadius = 0;
                     this.Alpha = r_or_a;
                 } else {
-                    this.r_w = r_or_a;
+                    this.RootRadius = r_or_a;
                     this.Alpha = 90;
                 }
                 Steelgrade = aSteelgrade;

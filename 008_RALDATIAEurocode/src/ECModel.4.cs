@@ -156,7 +156,7 @@ namespace RALDATIA.Eurocode
             {
                 get
                 {
-                    return CIH_Section.Get_Wel_y(Height, Width, t_fo, t_w, RootRadius);
+                    return CIH_Section.Get_Wely(Height, Width, t_fo, t_w, RootRadius);
                 }
             }
 
@@ -164,7 +164,7 @@ namespace RALDATIA.Eurocode
             {
                 get
                 {
-                    return CIH_Section.Get_Wel_z(Height, Width, t_fo, t_w, RootRadius);
+                    return CIH_Section.Get_Welz(Height, Width, t_fo, t_w, RootRadius);
                 }
             }
 
@@ -172,7 +172,7 @@ namespace RALDATIA.Eurocode
             {
                 get
                 {
-                    return CIH_Section.Get_Wpl_y(Height, Width, t_fo, t_w, RootRadius);
+                    return CIH_Section.Get_Wply(Height, Width, t_fo, t_w, RootRadius);
                 }
             }
 
@@ -180,7 +180,7 @@ namespace RALDATIA.Eurocode
             {
                 get
                 {
-                    return CIH_Section.Get_Wpl_z(Height, Width, t_fo, t_w, RootRadius);
+                    return CIH_Section.Get_Wplz(Height, Width, t_fo, t_w, RootRadius);
                 }
             }
 

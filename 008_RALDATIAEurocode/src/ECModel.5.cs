@@ -61,7 +61,7 @@ namespace RALDATIA.Eurocode
                 AddParameter(aOutput, new Parameter("h", Height, new Unit(EUnit.mm), "Height", ""));
                 AddParameter(aOutput, new Parameter("b", Width, new Unit(EUnit.mm), "Width", ""));
                 AddParameter(aOutput, new Parameter("t_w", t_w, new Unit(EUnit.mm), "Web thickness", ""));
-                AddParameter(aOutput, new Parameter("t_f", t_f, new Unit(EUnit.mm), "Flange thickness", ""));
+                AddParameter(aOutput, new Parameter("t_f", t_fo, new Unit(EUnit.mm), "Flange thickness", ""));
                 AddParameter(aOutput, new Parameter("r", RootRadius, new Unit(EUnit.mm), "Root radius", ""));
                 AddParameter(aOutput, new Parameter("d", StraightDepth, new Unit(EUnit.mm), "Depth between fillets", ""));
                 AddParameter(aOutput, new Parameter("f_y,w", YieldStrengthWeb, new Unit(EUnit.N_mm2), "Yield strength of the web", ""));

@@ -109,7 +109,7 @@ namespace RALDATIA.Eurocode
       public void Output(IDocumentOutput aOutput, bool fullOutput)
       {
         aOutput.NewParagraph();
-        aOutput.CaptionOutput(CLng.GetText(CLng.EDest.Output, "Bolt pattern"));
+        aOutput.CaptionOutput(CLng.TranslateString(CLng.EDest.Output, "Bolt pattern"));
 
         aOutput.Text(new CNormText("", Name, "Bolt pattern", ""));
 
@@ -133,7 +133,7 @@ namespace RALDATIA.Eurocode
 
         aOutput.TableOutput(tableSpacingNoRows);
 
-        aOutput.CaptionOutput(CLng.GetText(CLng.EDest.Output, "Bolt spacing"));
+        aOutput.CaptionOutput(CLng.TranslateString(CLng.EDest.Output, "Bolt spacing"));
         aOutput.Text(new CNormText("n", n_z, new CUnit(EUnit.mm), "", ""));
         for (int i = 0; i < p_y.Length; i++)
         {

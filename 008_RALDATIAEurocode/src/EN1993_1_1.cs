@@ -23,19 +23,19 @@ namespace RALDATIA.Eurocode
         [LanguageInitMethodAttribute()]
         static void LanguageInit(RALDATIA.Library.Language.CLanguage aLang)
         {
-            aLang.Add("EN 1993-1-1", "Bemessung und Konstruktion von Stahlbauten - Teil 1-1: Allgemeine Bemessungsregeln und Regeln für den Hochbau");
-            aLang.Add("Siehe Eurocode 1993-1-1", "Siehe 3.2.1");
-            aLang.Add("Zugfestigkeit", "Zugquerschnitt");
-            aLang.Add("3.2.6", "g_M0-Faktor");
-            aLang.Add("Plastische Grenzzugkraft", "6.2");
-            aLang.Add("N_c_Rd", "Aufnehmbarer Druck");
-            aLang.Add("6.2.4.(2)b)", "6.2.4.(2)d)");
-            aLang.Add("plastische Momententragfähigkeit", "Elastische Grenzmomententragfähigkeit");
-            aLang.Add("6.2.6", "M_c_Rd");
-            aLang.Add("6.2.5.(2)a)", "6.2.5.(2)b)");
-            aLang.Add("Elastische, plastische Grenzmommente", "6.2.5c, 6.2.5.(2)");
-            aLang.Add("6.2.5d)", "6.2.5d)/6.2.5e)");
-            aLang.Add("Nachweis gegen Instabilität", "6.3.1");
+            aLang.AddTransStr("EN 1993-1-1", "Bemessung und Konstruktion von Stahlbauten - Teil 1-1: Allgemeine Bemessungsregeln und Regeln für den Hochbau");
+            aLang.AddTransStr("Siehe Eurocode 1993-1-1", "Siehe 3.2.1");
+            aLang.AddTransStr("Zugfestigkeit", "Zugquerschnitt");
+            aLang.AddTransStr("3.2.6", "g_M0-Faktor");
+            aLang.AddTransStr("Plastische Grenzzugkraft", "6.2");
+            aLang.AddTransStr("N_c_Rd", "Aufnehmbarer Druck");
+            aLang.AddTransStr("6.2.4.(2)b)", "6.2.4.(2)d)");
+            aLang.AddTransStr("plastische Momententragfähigkeit", "Elastische Grenzmomententragfähigkeit");
+            aLang.AddTransStr("6.2.6", "M_c_Rd");
+            aLang.AddTransStr("6.2.5.(2)a)", "6.2.5.(2)b)");
+            aLang.AddTransStr("Elastische, plastische Grenzmommente", "6.2.5c, 6.2.5.(2)");
+            aLang.AddTransStr("6.2.5d)", "6.2.5d)/6.2.5e)");
+            aLang.AddTransStr("Nachweis gegen Instabilität", "6.3.1");
         }
 
         #endregion
@@ -54,7 +54,7 @@ namespace RALDATIA.Eurocode
             // Logging is optional. Passing null returns the value without adding a result entry.
             if (aCalcRess != null)
             {
-                CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(
+                CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(
                                              StringTable.GetChar(6026),
                                              StringTable.GetChar(6041),
                                              matEpsilon,
@@ -287,7 +287,7 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6159), StringTable.GetChar(6172), eta,
+                CCalcRes.AddToResultlist(aCalcRess, new CCheckRes(StringTable.GetChar(6159), StringTable.GetChar(6172), eta,
                                                                    StringTable.GetChar(6205), ServiceHolder100.Create(EUnit.nd), OK,
                                                                    "EN 1993-1-1",
                                                                    StringTable.GetChar(6220),
@@ -310,7 +310,7 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6261), StringTable.GetChar(6274), matN_c_Rd,
+                CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6261), StringTable.GetChar(6274), matN_c_Rd,
                                                                    ServiceHolder100.Create(EUnit.N), "Zugfestigkeit",
                                                                    StringTable.GetChar(6307),
                                                                    StringTable.GetChar(6146)));
@@ -327,7 +327,7 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6261), StringTable.GetChar(6274), matN_c_Rd,
+                CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6261), StringTable.GetChar(6274), matN_c_Rd,
                                                                    ServiceHolder100.Create(EUnit.N), "Siehe Eurocode 1993-1-1",
                                                                    StringTable.GetChar(6307),
                                                                    StringTable.GetChar(6146)));
@@ -347,7 +347,7 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6348), StringTable.GetChar(6361), eta,
+                CCalcRes.AddToResultlist(aCalcRess, new CCheckRes(StringTable.GetChar(6348), StringTable.GetChar(6361), eta,
                                                                    StringTable.GetChar(6205), ServiceHolder100.Create(EUnit.nd), OK,
                                                                    "3.2.6",
                                                                    StringTable.GetChar(6394),
@@ -368,7 +368,7 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6435), StringTable.GetChar(6448), matM_c_Rd,
+                CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6435), StringTable.GetChar(6448), matM_c_Rd,
                                                                    ServiceHolder100.Create(EUnit.Nm), "Plastische Grenzzugkraft",
                                                                    StringTable.GetChar(6481),
                                                                    StringTable.GetChar(6146)));
@@ -387,7 +387,7 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6435), StringTable.GetChar(6448), matM_c_Rd,
+                CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6435), StringTable.GetChar(6448), matM_c_Rd,
                                                                    ServiceHolder100.Create(EUnit.Nm), "N_c_Rd",
                                                                    StringTable.GetChar(6481),
                                                                    StringTable.GetChar(6146)));
@@ -406,7 +406,7 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6435), StringTable.GetChar(6448), matM_c_Rd,
+                CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6435), StringTable.GetChar(6448), matM_c_Rd,
                                                                    ServiceHolder100.Create(EUnit.Nm), "6.2.4.(2)b)",
                                                                    StringTable.GetChar(6481),
                                                                    StringTable.GetChar(6146)));
@@ -426,7 +426,7 @@ namespace RALDATIA.Eurocode
             double eta = V_Ed / V_c_Rd;
             bool OK = eta <= 1.0;
 
-            CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6522), StringTable.GetChar(6535), eta,
+            CCalcRes.AddToResultlist(aCalcRess, new CCheckRes(StringTable.GetChar(6522), StringTable.GetChar(6535), eta,
                                                                StringTable.GetChar(6205), ServiceHolder100.Create(EUnit.nd), OK,
                                                                "plastische Momententragfähigkeit",
                                                                StringTable.GetChar(6394),
@@ -442,7 +442,7 @@ namespace RALDATIA.Eurocode
             // A_v = 1e-3 m² and f_y = 235e6 Pa give 135700 N.
             double matV_c_Rd = A_v * f_y / Math.Sqrt(3.0) / gammaMo;
 
-            CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6568), StringTable.GetChar(6581), matV_c_Rd,
+            CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6568), StringTable.GetChar(6581), matV_c_Rd,
                                                                ServiceHolder100.Create(EUnit.N), "6.2.6",
                                                                StringTable.GetChar(6614),
                                                                StringTable.GetChar(6146)));
@@ -458,7 +458,7 @@ namespace RALDATIA.Eurocode
             // give 90450 N.
             double matV_c_Rd = 2.0 / 3.0 * A * f_y / Math.Sqrt(3.0) / gammaMo;
 
-            CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6568), StringTable.GetChar(6581), matV_c_Rd,
+            CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6568), StringTable.GetChar(6581), matV_c_Rd,
                                                                ServiceHolder100.Create(EUnit.kN), "6.2.6",
                                                                StringTable.GetChar(6655),
                                                                StringTable.GetChar(6146)));
@@ -535,7 +535,7 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6696),
+                CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6696),
                                                                    StringTable.GetChar(6713),
                                                                    gammaM0,
                                                                    ServiceHolder100.Create(EUnit.nd),
@@ -553,7 +553,7 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6797),
+                CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6797),
                                                                    StringTable.GetChar(6814),
                                                                    gammaM1,
                                                                    ServiceHolder100.Create(EUnit.nd),
@@ -571,7 +571,7 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6861),
+                CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6861),
                                                                    StringTable.GetChar(6878),
                                                                    gammaM2,
                                                                    ServiceHolder100.Create(EUnit.nd),
@@ -619,7 +619,7 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                CCalcRes.AddToResultlist(aCalcRess, new CCalcRes(StringTable.GetChar(6925),
+                CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6925),
                                                                    StringTable.GetChar(6938),
                                                                    kyy,
                                                                    ServiceHolder100.Create(EUnit.nd),
@@ -669,13 +669,13 @@ namespace RALDATIA.Eurocode
             [LanguageInitMethodAttribute()]
             static void LanguageInit_NA(RALDATIA.Library.Language.CLanguage aLang)
             {
-                aLang.Add("Nationaler Anhang zur DIN EN 1993-1-1:2010-12", "Bemessung und Konstruktion von Stahlbauten - Teil 1-1: Allgemeine Bemessungsregeln für den Hochbau");
-                aLang.Add("0", "Husten");
-                aLang.Add("1", "Husten");
-                aLang.Add("2", "Husten");
-                aLang.Add("3", "Husten");
-                aLang.Add("4", "Husten");
-                aLang.Add("5", "Husten");
+                aLang.AddTransStr("Nationaler Anhang zur DIN EN 1993-1-1:2010-12", "Bemessung und Konstruktion von Stahlbauten - Teil 1-1: Allgemeine Bemessungsregeln für den Hochbau");
+                aLang.AddTransStr("0", "Husten");
+                aLang.AddTransStr("1", "Husten");
+                aLang.AddTransStr("2", "Husten");
+                aLang.AddTransStr("3", "Husten");
+                aLang.AddTransStr("4", "Husten");
+                aLang.AddTransStr("5", "Husten");
             } 
             #endregion
 

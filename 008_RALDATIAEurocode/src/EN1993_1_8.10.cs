@@ -177,7 +177,7 @@ namespace RALDATIA.Eurocode
                     // Theta is in degrees and is converted to radians for Sin. 210000 and 235
                     // enter as the elastic modulus and the reference yield strength in the same
                     // stress unit as f_y0.
-                    return 3.46 * (h_0 / t_0 - 11) * Sqrt(235.0 / Sin(Pi / 180.0 * Theta)) / Pi / Sqrt(210000.0 / f_y0);
+                    return 3.46 * (h_0 / t_0 - 11) * Sqrt(235.0 / Sin(PI / 180.0 * Theta)) / PI / Sqrt(210000.0 / f_y0);
                 }
 
                 ///<summary>
@@ -185,7 +185,7 @@ namespace RALDATIA.Eurocode
                 ///</summary>
                 public static double chi(double lambdaBar, double alpha)
                 {
-                    return Factor4_14.Citation(lambdaBar, alpha);
+                    return EN1993_1_1.Chi(lambdaBar, alpha);
                 }
 
                 ///<summary>
@@ -205,7 +205,7 @@ namespace RALDATIA.Eurocode
                     // returned and side-wall failure applies instead.
                     if (Abs(beta) <= 0.85)
                     {
-                        return k_n * f_y0 * t_0 * t_0 / (1.85 - beta) / Sin(Pi / 180.0 * Theta) * (5.2 * eta / Sin(Pi / 180.0 * Theta) + 4.7 * Sqrt(8.1 - beta));
+                        return k_n * f_y0 * t_0 * t_0 / (1.85 - beta) / Sin(PI / 180.0 * Theta) * (5.2 * eta / Sin(PI / 180.0 * Theta) + 4.7 * Sqrt(8.1 - beta));
                     }
 
                     return 0.0;
@@ -223,7 +223,7 @@ namespace RALDATIA.Eurocode
                     {
                         if (Abs(beta) <= 1)
                         {
-                            double N_CSF_1 = Tables_7_10_to_7_14.k_n(n, 0.85) * f_b * t_0 / Sin(Pi / 180.0 * Theta_1) * (5.2 * h_1 / Sin(Pi / 180.0 * Theta_1) + 10.0 * t_0) / gamma_M5;
+                            double N_CSF_1 = Tables_7_10_to_7_14.k_n(n, 0.85) * f_b * t_0 / Sin(PI / 180.0 * Theta_1) * (5.2 * h_1 / Sin(PI / 180.0 * Theta_1) + 10.0 * t_0) / gamma_M5;
                             // A zero plate thickness falls back to the chord wall thickness.
                             double N_ep = Table_7_11.N_CFF(Tables_7_10_to_7_14.k_n(n, 0.85), 0.85, f_y_0, t_p == 0 ? t_0 : t_p, Theta_1, eta, gamma_M5);
                             // This is a linear interpolation over beta from 0.85 to 1. At beta =
@@ -237,7 +237,7 @@ namespace RALDATIA.Eurocode
                     {
                         // Chord shear is checked only for X-joints where sin(Theta_1) exceeds
                         // h_1/h_0.
-                        if (Sin(Pi / 180.0 * Theta_1) > h_1 / h_0)
+                        if (Sin(PI / 180.0 * Theta_1) > h_1 / h_0)
                         {
                             N_CSF_temp = Table_7_12.N_CSF_i(f_y_0, A_v, Theta_1, gamma_M5);
                         }
@@ -269,10 +269,10 @@ namespace RALDATIA.Eurocode
                         {
                             // The side plate adds its thickness to the chord wall in both the
                             // bearing thickness and the 10 t spread.
-                            double N_CWF_max = Tables_7_10_to_7_14.k_n(n, 0.85) * f_b * (t_0 + t_p) / Sin(Pi / 180.0 * Theta_1) * (5.2 * h_1 / Sin(Pi / 180.0 * Theta_1) + 10.0 * (t_0 + t_p)) / gamma_M5;
+                            double N_CWF_max = Tables_7_10_to_7_14.k_n(n, 0.85) * f_b * (t_0 + t_p) / Sin(PI / 180.0 * Theta_1) * (5.2 * h_1 / Sin(PI / 180.0 * Theta_1) + 10.0 * (t_0 + t_p)) / gamma_M5;
                             if (IsX)
                             {
-                                if (Sin(Pi / 180.0 * Theta_1) > h_1 / h_0)
+                                if (Sin(PI / 180.0 * Theta_1) > h_1 / h_0)
                                 {
                                     // The shear check uses the weaker of the chord and plate yield
                                     // strengths.
@@ -322,7 +322,7 @@ namespace RALDATIA.Eurocode
                         return 0.0;
                     }
 
-                    return f_y0 * t_0 / Sqrt(3.0) / Sin(Pi / 180.0 * Theta_1) * (5.2 * h_1 / Sin(Pi / 180.0 * Theta_1) + 10.0 * b_ep) / gamma_M5;
+                    return f_y0 * t_0 / Sqrt(3.0) / Sin(PI / 180.0 * Theta_1) * (5.2 * h_1 / Sin(PI / 180.0 * Theta_1) + 10.0 * b_ep) / gamma_M5;
                 }
             }
 
@@ -352,7 +352,7 @@ namespace RALDATIA.Eurocode
                 public static double N_CFF(double k_n, double f_y0, double t_0, double gamma, double Theta, double b_1, double b_2, double h_1, double h_2, double b_0, double gamma_M5)
                 {
                     // The four brace dimensions are averaged over b_0, and Theta is in degrees.
-                    return 8.9 * k_n * f_y0 * t_0 * t_0 * Sqrt(gamma) / Sin(Pi / 180.0 * Theta) * (b_1 + b_2 + h_1 + h_2) / 4.0 / b_0 / gamma_M5;
+                    return 8.9 * k_n * f_y0 * t_0 * t_0 * Sqrt(gamma) / Sin(PI / 180.0 * Theta) * (b_1 + b_2 + h_1 + h_2) / 4.0 / b_0 / gamma_M5;
                 }
 
                 ///<summary>
@@ -360,7 +360,7 @@ namespace RALDATIA.Eurocode
                 ///</summary>
                 public static double N_CSF_i(double f_y0, double A_v, double Theta, double gamma_M5)
                 {
-                    return f_y0 * A_v / Sqrt(3.0) / Sin(Pi / 180.0 * Theta) / gamma_M5;
+                    return f_y0 * A_v / Sqrt(3.0) / Sin(PI / 180.0 * Theta) / gamma_M5;
                 }
 
                 ///<summary>
@@ -400,7 +400,7 @@ namespace RALDATIA.Eurocode
                         return 0.0;
                     }
 
-                    return f_y0 * t_0 / Sqrt(3.0) / Sin(Pi / 180.0 * Theta_i) * (5.2 * h_i / Sin(Pi / 180.0 * Theta_i) + b_i + b_ep) / gamma_M5;
+                    return f_y0 * t_0 / Sqrt(3.0) / Sin(PI / 180.0 * Theta_i) * (5.2 * h_i / Sin(PI / 180.0 * Theta_i) + b_i + b_ep) / gamma_M5;
                 }
             }
 

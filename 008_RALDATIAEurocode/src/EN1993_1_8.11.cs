@@ -1,4 +1,5 @@
 using System;
+using static System.Math;
 using System.Linq;
 using RALDATIA;
 
@@ -23,9 +24,9 @@ namespace RALDATIA.Eurocode
                 double gamma_M5, bool IsCircBraces, out double N_CFF, out double N_CSF_i, out double N_BF, out double N_PSF)
             {
 
-                // Circular braces scale the rectangular-brace chord face resistance by Pi/2;
+                // Circular braces scale the rectangular-brace chord face resistance by PI/2;
                 // rectangular braces use factor 1.
-                N_CFF = (IsCircBraces ? (Pi / 2) : 1) * Table_7_5_2.N_CFF(k_n, f_y0, t_0, gamma, Theta2, b_1, b_2, h_1, h_2, b_0, gamma_M5);
+                N_CFF = (IsCircBraces ? (PI / 2) : 1) * Table_7_12.N_CFF(k_n, f_y0, t_0, gamma, Theta2, b_1, b_2, h_1, h_2, b_0, gamma_M5);
 
                 double a;
 
@@ -39,12 +40,12 @@ namespace RALDATIA.Eurocode
                 }
 
                 // Chord shear uses a factor of 0.5 for circular braces and 1 for rectangular ones,
-                // unlike the Pi/2 factor applied to the other modes.
-                N_CSF_i = a * Resistances_7_1.N_Rd(f_y0, A_v, Theta2, gamma_M5);
+                // unlike the PI/2 factor applied to the other modes.
+                N_CSF_i = a * Table_7_12.N_CSF_i(f_y0, A_v, Theta2, gamma_M5);
 
-                N_BF = (IsCircBraces ? (Pi / 2) : 1) * Table_7_7_2.N_BF(f_y2, t_2, h_2, b_2, b_eff2, gamma_M5);
+                N_BF = (IsCircBraces ? (PI / 2) : 1) * Table_7_12.N_BF(f_y2, t_2, h_2, b_2, b_eff2, gamma_M5);
 
-                N_PSF = (IsCircBraces ? (Pi / 2) : 1) * Table_7_8_2.N_PSF(f_y0, t_0, Theta2, h_2, b_2, b_ep2, beta, gamma, gamma_M5);
+                N_PSF = (IsCircBraces ? (PI / 2) : 1) * Table_7_12.N_PSF(f_y0, t_0, Theta2, h_2, b_2, b_ep2, beta, gamma, gamma_M5);
 
                 double[] values = new double[] { 0, N_CFF, N_CSF_i, N_BF, N_PSF };
 
@@ -84,7 +85,7 @@ namespace RALDATIA.Eurocode
                 double gamma_M5, bool IsCircBraces)
             {
 
-                return (IsCircBraces ? (Pi / 2) : 1) * Resistances_7_2.N_Rd(f_yi, t_i, h_i, b_i, b_eff, b_e_ov, lambda_ov, gamma_M5);
+                return (IsCircBraces ? (PI / 2) : 1) * Table_7_10.N_KNo_BF(f_yi, t_i, h_i, b_i, b_eff, b_e_ov, lambda_ov, gamma_M5);
             }
         }
 
@@ -124,11 +125,11 @@ namespace RALDATIA.Eurocode
                 {
                     // The plate replaces the chord face, so f_yp and t_p stand in for chord yield
                     // strength and thickness, with the n-beta term fixed at 1.
-                    N_CFF = (IsCircBraces? (Pi/2): 1) * Table_7_5_1.N_CFF(1, beta, f_yp, t_p, Theta, eta, gamma_M5);
+                    N_CFF = (IsCircBraces? (PI/2): 1) * Table_7_11.N_CFF(1, beta, f_yp, t_p, Theta, eta, gamma_M5);
 
-                    N_BF = (IsCircBraces ? (Pi / 2) : 1) *  Table_7_7_1.N_BF(f_y1, t_1, h_1, b_eff, beta, gamma_M5);
+                    N_BF = (IsCircBraces ? (PI / 2) : 1) *  Table_7_11.N_BF(f_y1, t_1, h_1, b_eff, beta, gamma_M5);
 
-                    N_PSF = (IsCircBraces ? (Pi / 2) : 1) * Table_7_8_1.N_PSF(f_yp, t_p, Theta, h_1, b_ep, beta, gamma, gamma_M5);
+                    N_PSF = (IsCircBraces ? (PI / 2) : 1) * Table_7_11.N_PSF(f_yp, t_p, Theta, h_1, b_ep, beta, gamma, gamma_M5);
                 
                 
                     double[] values = new double[] { N_CFF, N_BF, N_PSF };
@@ -150,7 +151,7 @@ namespace RALDATIA.Eurocode
 
                 // beta_p is accepted but not tested here, unlike N_BF and N_PSF in this class, so
                 // a value is always returned.
-                return (IsCircBraces ?(Pi/2) : 1) * Table_7_5_1.N_CFF(1, beta, f_yp, t_p, Theta, eta, gamma_M5);
+                return (IsCircBraces ?(PI/2) : 1) * Table_7_11.N_CFF(1, beta, f_yp, t_p, Theta, eta, gamma_M5);
             }
 
             //  N_{BF}		
@@ -162,7 +163,7 @@ namespace RALDATIA.Eurocode
                 // Same beta_p gate as N_FlangePlates_comp: zero when the rounded ratio is below 1.
                 if (RoundToLimit(beta_p) >= 1)
                 {
-                    return (IsCircBraces? (Pi/2): 1) * Table_7_7_1.N_BF(f_y1 , t_1, h_1, b_eff, beta, gamma_M5);
+                    return (IsCircBraces? (PI/2): 1) * Table_7_11.N_BF(f_y1 , t_1, h_1, b_eff, beta, gamma_M5);
                 }
                 return 0; //  0	
             }
@@ -175,7 +176,7 @@ namespace RALDATIA.Eurocode
 
                 if (RoundToLimit(beta_p) >= 1)
                 {
-                    return (IsCircBraces ? (Pi/2): 1) * Table_7_8_1.N_PSF(f_yp, t_p, Theta, h_1, b_ep, beta, gamma, gamma_M5);
+                    return (IsCircBraces ? (PI/2): 1) * Table_7_11.N_PSF(f_yp, t_p, Theta, h_1, b_ep, beta, gamma, gamma_M5);
                 }
 
                 return 0; //  0
@@ -189,12 +190,12 @@ namespace RALDATIA.Eurocode
             {
                 // nbeta depends on the chord stress ratio n and beta and feeds only the chord face
                 // check below.
-                double nbeta = Table_7_6_3.nbeta(n, beta);
+                double nbeta = Tables_7_10_to_7_14.k_n(n, beta);
 
                 // Chord and side plate act together: the combined thickness t_0 + t_p and the
                 // larger of the two yield strengths define eta, and eta less 0.55 scales the
                 // larger yield strength.
-                double b = (Table_7_6_1.eta(h_0, t_0 + t_p, Math.Max(f_y0, f_yp), Theta) - 0.55) * Math.Max(f_y0, f_yp);
+                double b = (Table_7_11.lambdaBar(h_0, t_0 + t_p, Math.Max(f_y0, f_yp), Theta) - 0.55) * Math.Max(f_y0, f_yp);
 
                 // alpha is fixed at 0, so e reduces to 2 * h_0 * t_0, the two chord webs only.
                 double alpha = 0;
@@ -216,28 +217,28 @@ namespace RALDATIA.Eurocode
                 //  N_{CFF} 
 
                 //  From Table 7.5
-                N_CFF = d * Table_7_5_1.N_CFF(nbeta, beta, f_y0, t_0, Theta, eta, gamma_M5);
+                N_CFF = d * Table_7_11.N_CFF(nbeta, beta, f_y0, t_0, Theta, eta, gamma_M5);
 
                 //  N_{CWF_c} 
 
                 //  From Table 7.9
-                N_CWF_c = (IsCircBraces ? (Pi/2) : 1) * Table_7_9.N_CWF(n, b, f_y0, t_0, h_0, e, Theta, h_1, beta, eta, f_yp, t_p, IsX, gamma_M5);
+                N_CWF_c = (IsCircBraces ? (PI/2) : 1) * Table_7_11.N_CWF_with_sideplate(n, b, f_y0, t_0, h_0, e, Theta, h_1, beta, eta, f_yp, t_p, IsX, gamma_M5);
 
                 //  N_{CWF_t}  
 
                 //  From Table 7.9
-                N_CWF_t = (IsCircBraces ? (Pi/2) : 1) * Table_7_9.N_CWF(n, Math.Max(f_y0, f_yp), f_y0, t_0, h_0, e, Theta, h_1,
+                N_CWF_t = (IsCircBraces ? (PI/2) : 1) * Table_7_11.N_CWF_with_sideplate(n, Math.Max(f_y0, f_yp), f_y0, t_0, h_0, e, Theta, h_1,
                         beta, eta, f_yp, t_p, IsX, gamma_M5);
 
                 //  N_{BF}		
 
                 //  From Table 7.7
-                N_BF = (IsCircBraces? (Pi/2): 1) * Table_7_7_1.N_BF(f_y1, t_1, h_1, b_eff, beta, gamma_M5);
+                N_BF = (IsCircBraces? (PI/2): 1) * Table_7_11.N_BF(f_y1, t_1, h_1, b_eff, beta, gamma_M5);
 
                 //  N_{PSF}		
 
                 //  From Table 7.8
-                N_PSF = (IsCircBraces ? (Pi/2) : 1) * Table_7_8_1.N_PSF(f_y0, t_0, Theta, h_1, b_ep, beta, gamma, gamma_M5);
+                N_PSF = (IsCircBraces ? (PI/2) : 1) * Table_7_11.N_PSF(f_y0, t_0, Theta, h_1, b_ep, beta, gamma, gamma_M5);
             }
         }
 
@@ -270,13 +271,13 @@ namespace RALDATIA.Eurocode
                 // values and the result are 0.
                 if (b_1 / b_p >= 1.0 / 3.0)
                 {
-                    N_CFF = (IsCircBraces ?(Pi/2) : 1) * Table_7_5_2.N_CFF(k_n, f_y0, t_p, gamma, Theta1, b_1, b_2, h_1, h_2, b_0, gamma_M5);
-                    N_CSF_0 = (IsCircBraces ? (Pi/2) : 1) * Table_7_6_4.N_CSF(A_0, A_v, f_y0, V_Ed, V_pl_Rd, gamma_M5);
-                    N_CSF_i = (IsCircBraces ? (Pi/2) : 1) * Resistances_7_1.N_Rd(f_y0, A_v, Theta1, gamma_M5);
+                    N_CFF = (IsCircBraces ?(PI/2) : 1) * Table_7_12.N_CFF(k_n, f_y0, t_p, gamma, Theta1, b_1, b_2, h_1, h_2, b_0, gamma_M5);
+                    N_CSF_0 = (IsCircBraces ? (PI/2) : 1) * Table_7_12.N_CSF_0(A_0, A_v, f_y0, V_Ed, V_pl_Rd, gamma_M5);
+                    N_CSF_i = (IsCircBraces ? (PI/2) : 1) * Table_7_12.N_CSF_i(f_y0, A_v, Theta1, gamma_M5);
                     
-                    N_BF = (IsCircBraces ?(Pi/2): 1)*Table_7_7_2.N_BF(f_y1, t_1, h_1, b_1, b_eff1, gamma_M5);
+                    N_BF = (IsCircBraces ?(PI/2): 1)*Table_7_12.N_BF(f_y1, t_1, h_1, b_1, b_eff1, gamma_M5);
                     // Brace width ratio here is b_1 / b_p, against b_1 / b_0 in N_SidePlates.
-                    N_PSF = (IsCircBraces ?(Pi/2): 1)*Table_7_8_2.N_PSF(f_y0, t_p, Theta1, h_1, b_1, b_ep1, b_1/b_p, gamma, gamma_M5);
+                    N_PSF = (IsCircBraces ?(PI/2): 1)*Table_7_12.N_PSF(f_y0, t_p, Theta1, h_1, b_1, b_ep1, b_1/b_p, gamma, gamma_M5);
                     
                     // N_CSF_0 is computed but left out of the minimum, and the leading 0 caps the
                     // result at 0 for positive resistances.
@@ -313,13 +314,13 @@ namespace RALDATIA.Eurocode
                 }
 
                 // Chord face uses factor c, 0.5 for circular braces, whereas the other modes use
-                // Pi/2.
-                N_CFF = c * Table_7_5_2.N_CFF(k_n, f_y0, t_0, gamma, Theta1, b_1, b_2, h_1, h_2, b_0, gamma_M5);
-                N_CSF_0 = (IsCircBraces? (Pi/2): 1)*Table_7_6_4.N_CSF(A_0, A_v, f_y0, V_Ed, V_pl_Rd,  gamma_M5);
-                N_CSF_i = (IsCircBraces? (Pi/2) :1)*Resistances_7_1.N_Rd(f_y0, A_v, Theta1, gamma_M5);
+                // PI/2.
+                N_CFF = c * Table_7_12.N_CFF(k_n, f_y0, t_0, gamma, Theta1, b_1, b_2, h_1, h_2, b_0, gamma_M5);
+                N_CSF_0 = (IsCircBraces? (PI/2): 1)*Table_7_12.N_CSF_0(A_0, A_v, f_y0, V_Ed, V_pl_Rd,  gamma_M5);
+                N_CSF_i = (IsCircBraces? (PI/2) :1)*Table_7_12.N_CSF_i(f_y0, A_v, Theta1, gamma_M5);
                 
-                N_BF = (IsCircBraces ? (Pi/2) : 1) * Table_7_7_2.N_BF(f_y1, t_1, h_1, b_1, b_eff1, gamma_M5);
-                N_PSF = (IsCircBraces ? (Pi/2) : 1) * Table_7_8_2.N_PSF(f_y0, t_0, Theta1, h_1, b_1, b_ep1, b_1/b_0, gamma, gamma_M5);
+                N_BF = (IsCircBraces ? (PI/2) : 1) * Table_7_12.N_BF(f_y1, t_1, h_1, b_1, b_eff1, gamma_M5);
+                N_PSF = (IsCircBraces ? (PI/2) : 1) * Table_7_12.N_PSF(f_y0, t_0, Theta1, h_1, b_1, b_ep1, b_1/b_0, gamma, gamma_M5);
 
                 // Same layout as N_FlangePlates: N_CSF_0 is excluded and the leading 0 caps the
                 // minimum.
@@ -334,7 +335,7 @@ namespace RALDATIA.Eurocode
             public static double N_DivPlates(double f_yi, double t_i, double h_i,
              double b_i, double b_eff, double b_e_ov, double lambda_ov, double gamma_M5,bool IsCircBraces)
             {
-                return (IsCircBraces ? (Pi/2) : 1) * Resistances_7_2.N_Rd (f_yi , t_i, h_i , b_i ,
+                return (IsCircBraces ? (PI/2) : 1) * Table_7_10.N_KNo_BF (f_yi , t_i, h_i , b_i ,
                         b_eff , b_e_ov , lambda_ov , gamma_M5 ) ;
             }
         }

@@ -37,7 +37,7 @@ namespace RALDATIA.Eurocode
             {
                 // A report entry is written only when a collection is supplied. The returned value
                 // is the same either way.
-                var ºee_2_max_1 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "Distance depuis le centre du trou jusqu'au bord des pièces assemblées :", e_2_max, new CUnit(EUnit.eLength), "Tableau 3.3 (e2)", "EN 1993-1-8 §3.5", "EC3"));
+                var ºee_2_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Distance depuis le centre du trou jusqu'au bord des pièces assemblées :", e_2_max, EUnit.eLength, "Tableau 3.3 (e2)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return e_2_max;
@@ -66,7 +66,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºee_3_max_1 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "Distance  depuis le centre du trou jusqu'au bord non chargé perpendiculairement à l'effort de l'assemblage :", e_3_max, new CUnit(EUnit.eLength), "Tableau 3.3 (e3, e4)", "EN 1993-1-8 §3.5", "EC3"));
+                var ºee_3_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Distance  depuis le centre du trou jusqu'au bord non chargé perpendiculairement à l'effort de l'assemblage :", e_3_max, EUnit.eLength, "Tableau 3.3 (e3, e4)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return e_3_max;
@@ -95,7 +95,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºee_4_max_1 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "Distance  depuis le centre du trou jusqu'au bord non chargé dans le sens de l'effort de l'assemblage :", e_4_max, new CUnit(EUnit.eLength), "Tableau 3.3 (e3, e4)", "EN 1993-1-8 §3.5", "EC3"));
+                var ºee_4_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Distance  depuis le centre du trou jusqu'au bord non chargé dans le sens de l'effort de l'assemblage :", e_4_max, EUnit.eLength, "Tableau 3.3 (e3, e4)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return e_4_max;
@@ -110,22 +110,22 @@ namespace RALDATIA.Eurocode
                 {
                     // The pitch limit is 14t with a cap. For example, t = 10 mm gives min(140,
                     // 175) = 140 mm, and t = 15 mm gives 175 mm.
-                    p_1_max = CCommon.Min(14 * t, 175 * mm);
+                    p_1_max = Math.Min(14 * t, 175 * mm);
                 }
                 else
                 {
-                    p_1_max = CCommon.Min(14 * t, 200 * mm);
+                    p_1_max = Math.Min(14 * t, 200 * mm);
                 }
             }
             else
             {
-                p_1_max = CCommon.Min(14 * t, 175 * mm);
+                p_1_max = Math.Min(14 * t, 175 * mm);
             }
 
             // Notes
             if (aCalcRess != null)
             {
-                var ºep_1_max_1 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "Pas max :", p_1_max, new CUnit(EUnit.eLength), "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
+                var ºep_1_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pas max :", p_1_max, EUnit.eLength, "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return p_1_max;
@@ -138,7 +138,7 @@ namespace RALDATIA.Eurocode
             {
                 if (IsExposed)
                 {
-                    p_1_0_max = CCommon.Min(14 * t, 200 * mm);
+                    p_1_0_max = Math.Min(14 * t, 200 * mm);
                 }
                 else
                 {
@@ -154,7 +154,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºep_1_0_max_1 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "Pas max system exposé aux intempéries :", p_1_0_max, new CUnit(EUnit.eLength), "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
+                var ºep_1_0_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pas max system exposé aux intempéries :", p_1_0_max, EUnit.eLength, "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return p_1_0_max;
@@ -167,7 +167,7 @@ namespace RALDATIA.Eurocode
             {
                 if (IsExposed)
                 {
-                    p_1_i_max = CCommon.Min(14 * t, 175 * mm);
+                    p_1_i_max = Math.Min(14 * t, 175 * mm);
                 }
                 else
                 {
@@ -182,7 +182,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºep_1_i_max_1 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "Pas max :", p_1_i_max, new CUnit(EUnit.eLength), "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
+                var ºep_1_i_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pas max :", p_1_i_max, EUnit.eLength, "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return p_1_i_max;
@@ -196,22 +196,22 @@ namespace RALDATIA.Eurocode
                 if (IsExposed)
                 {
                     // Every branch yields min(14t, 200 mm), so the flags never change p_2_max.
-                    p_2_max = CCommon.Min(14 * t, 200 * mm);
+                    p_2_max = Math.Min(14 * t, 200 * mm);
                 }
                 else
                 {
-                    p_2_max = CCommon.Min(14 * t, 200 * mm);
+                    p_2_max = Math.Min(14 * t, 200 * mm);
                 }
             }
             else
             {
-                p_2_max = CCommon.Min(14 * t, 200 * mm);
+                p_2_max = Math.Min(14 * t, 200 * mm);
             }
 
             // Notes
             if (aCalcRess != null)
             {
-                var ºep_2_max_1 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "Pas max :", p_2_max, new CUnit(EUnit.eLength), "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
+                var ºep_2_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pas max :", p_2_max, EUnit.eLength, "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return p_2_max;
@@ -225,11 +225,11 @@ namespace RALDATIA.Eurocode
             // Through the shank it is 0.6 for every class, so that branch never throws.
             if (IsShearPlaneInThread)
             {
-                if (BoltClass == EBoltClass.e4_6 | BoltClass == EBoltClass.e4_8 | BoltClass == EBoltClass.e5_6)
+                if (BoltClass == EBoltClass.BC_4_6 | BoltClass == EBoltClass.BC_4_8 | BoltClass == EBoltClass.BC_5_6)
                 {
                     α_v = 0.6;
                 }
-                else if (BoltClass == EBoltClass.e5_8 | BoltClass == EBoltClass.e6_8 | BoltClass == EBoltClass.e8_8 | BoltClass == EBoltClass.e10_9)
+                else if (BoltClass == EBoltClass.BC_5_8 | BoltClass == EBoltClass.BC_6_8 | BoltClass == EBoltClass.BC_8_8 | BoltClass == EBoltClass.BC_10_9)
                 {
                     α_v = 0.5;
                 }
@@ -248,13 +248,13 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºeα_v_1 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "avec (EN 1993_1_8:2005 §3.6.1 Tableau 3.4) :", α_v, new CUnit(EUnit.eNone), "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
+                var ºeα_v_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "avec (EN 1993_1_8:2005 §3.6.1 Tableau 3.4) :", α_v, EUnit.eNone, "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
             }
 
             // This holds f_ub of whatever BoltClass was passed in, not only classes 4.6 and 5.6.
-            double classes_4_6_5_6 = EN1993_1_8NF.f_ub(BoltClass, aCalcRess);
+            double classes_4_6_5_6 = BoltUltimateStrength(BoltClass, aCalcRess);
 
-            double γ_M2 = Law_Gamma.γ_M2(aCalcRess);
+            double γ_M2 = Gamma_M2(aCalcRess);
             // Bolt shear resistance is α_v · f_ub · area / γ_M2, where the area is the tensile
             // stress area A_s when the shear plane passes through the thread and the gross area A
             // otherwise.
@@ -263,7 +263,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºeF_v_Rd_4 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "Résistance au cisaillement pour un boulon :", F_v_Rd, new CUnit(EUnit.eForce), "Tableau 3.4 - F_v,Rd", "EN 1993-1-8 §3.6.1", "EC3"));
+                var ºeF_v_Rd_4 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Résistance au cisaillement pour un boulon :", F_v_Rd, EUnit.eForce, "Tableau 3.4 - F_v,Rd", "EN 1993-1-8 §3.6.1", "EC3"));
             }
 
             return F_v_Rd;
@@ -278,7 +278,7 @@ namespace RALDATIA.Eurocode
             double p_1 = IsEndBoltInLoadDir ? 0 * mm : e_or_p_1;
             double e_2 = IsEdgeBoltPerpendToLoadDir ? e_or_p_2 : 0 * mm;
             double p_2 = IsEdgeBoltPerpendToLoadDir ? 0 * mm : e_or_p_2;
-            double f_ub = EN1993_1_8NF.f_ub(BoltClass, aCalcRess);
+            double f_ub = BoltUltimateStrength(BoltClass, aCalcRess);
             double α_b;
             if (IsEndBoltInLoadDir)
             {
@@ -295,7 +295,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºeα_b_6 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "Pour un boulon de rive dans la direction de la force appliquée :", α_b, new CUnit(EUnit.eNone), "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
+                var ºeα_b_6 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pour un boulon de rive dans la direction de la force appliquée :", α_b, EUnit.eNone, "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
             }
 
             // The smallest of α_b, f_ub / f_u and 1.0 is taken, so k_1 never exceeds 1.0. If f_u
@@ -308,7 +308,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºek_1_12 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "s) k1 en fonction de la direction :", k_1, new CUnit(EUnit.eNone), "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
+                var ºek_1_12 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "s) k1 en fonction de la direction :", k_1, EUnit.eNone, "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
             }
 
             double k_2 = 0.0;
@@ -317,29 +317,29 @@ namespace RALDATIA.Eurocode
                 // Edge bolt example: with e_2 = 30 mm and d_0 = 18 mm, 2.8 · 30 / 18 − 1.7 ≈ 2.97,
                 // which is capped at 2.5. Small edge distances can make this term zero or
                 // negative, and nothing here clamps it from below.
-                k_2 = CCommon.Min(2.8 * e_2 / d_0 - 1.7, 2.5);
+                k_2 = Math.Min(2.8 * e_2 / d_0 - 1.7, 2.5);
             }
             else
             {
                 // Inner bolts use 1.4 · p_2 / d_0 − 1.7 with the same cap of 2.5. If d_0 is zero,
                 // the double division gives infinity or NaN instead of throwing.
-                k_2 = CCommon.Min(1.4 * p_2 / d_0 - 1.7, 2.5);
+                k_2 = Math.Min(1.4 * p_2 / d_0 - 1.7, 2.5);
             }
 
             // Notes
             if (aCalcRess != null)
             {
-                var ºek_2_13 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "k1 pour un boulon de bord perpendiculaire au sens de l'effort :", k_2, new CUnit(EUnit.eNone), "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
+                var ºek_2_13 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "k1 pour un boulon de bord perpendiculaire au sens de l'effort :", k_2, EUnit.eNone, "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
             }
 
-            double γ_M2 = Law_Gamma.γ_M2(aCalcRess);
+            double γ_M2 = Gamma_M2(aCalcRess);
             // Both factors multiply f_u · d · t, so a negative k_2 gives a negative resistance.
             double F_b_Rd = k_2 * k_1 * f_u * d * t / γ_M2;
 
             // Notes
             if (aCalcRess != null)
             {
-                var ºeF_b_Rd_5 = CCalcRes.AddCalcRes(aCalcRess, new CCalcRes("Vérif. §3.6.1", "Résistance à l'écrasement d'un boulon ou d'une file de 2 boulons ou plus :", F_b_Rd, new CUnit(EUnit.eForce), "Tableau 3.4 - F_b,Rd", "EN 1993-1-8 §3.6.1", "EC3"));
+                var ºeF_b_Rd_5 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Résistance à l'écrasement d'un boulon ou d'une file de 2 boulons ou plus :", F_b_Rd, EUnit.eForce, "Tableau 3.4 - F_b,Rd", "EN 1993-1-8 §3.6.1", "EC3"));
             }
 
             return F_b_Rd;

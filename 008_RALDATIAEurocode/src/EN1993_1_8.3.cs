@@ -1,6 +1,7 @@
 using System;
 using RALDATIA.Library.Units;
-using static RALDATIA.Library.MathHelper;
+using static System.Math;
+using static RALDATIA.Helper.MathHelper;
 
 namespace RALDATIA.Eurocode
 {
@@ -12,24 +13,24 @@ namespace RALDATIA.Eurocode
 		/// </summary>
 		public static double F_b_Rd(double t, double f_u, EBoltClass BoltClass, double d, double d_0, double e_1, double p_1, double e_2, double p_2, double gamma_m2, CCalcRess aCalcRess)
 		{
-			double f_ub = Get_f_ub(BoltClass, aCalcRess);
+			double f_ub = BoltUltimateStrength(BoltClass, aCalcRess);
 
 			double alpha_d = 1.0;
 			// A zero edge or pitch distance is treated as absent, so its term is skipped and the
 			// factor keeps its cap. For example, e_1 = 40 and d_0 = 18 give 40 / 54 ≈ 0.74, which
 			// is below 1.0.
-			if (!IsZero(e_1))
+			if (!IsEqual(e_1, 0.0))
 			{
 				alpha_d = Min(alpha_d, e_1 / (3.0 * d_0));
 			}
-			if (!IsZero(p_1))
+			if (!IsEqual(p_1, 0.0))
 			{
 				alpha_d = Min(alpha_d, p_1 / (3.0 * d_0) - 0.25);
 			}
 
             if (aCalcRess != null)
             {
-                aCalcRess.Add(new CCalcRes("", "", alpha_d, EUnit.None.ToUnitString(), "", "", ""));
+                aCalcRess.Add(CCalcResFactory.SetupCalcRes("", "", alpha_d, EUnit.None, "", "", ""));
             }
 
 			double[] zs = new double[3];
@@ -40,24 +41,24 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                aCalcRess.Add(new CCalcRes("", "", alpha_b, EUnit.None.ToUnitString(), "", "", ""));
+                aCalcRess.Add(CCalcResFactory.SetupCalcRes("", "", alpha_b, EUnit.None, "", "", ""));
             }
 
             double k_1 = 2.5;
-			if (!IsZero(e_2))
+			if (!IsEqual(e_2, 0.0))
 			{
 				// Only a limiting value below 2.5 takes effect. For example, e_2 = 30 and d_0 = 18
 				// give 2.8 · 30 / 18 − 1.7 ≈ 2.97, so k_1 stays at 2.5.
 				k_1 = Min(k_1, 2.8 * e_2 / d_0 - 1.7);
 			}
-			if (!IsZero(p_2))
+			if (!IsEqual(p_2, 0.0))
 			{
 				k_1 = Min(k_1, 1.4 * p_2 / d_0 - 1.7);
 			}
 
             if (aCalcRess != null)
             {
-                aCalcRess.Add(new CCalcRes("", "", k_1, EUnit.None.ToUnitString(), "", "", ""));
+                aCalcRess.Add(CCalcResFactory.SetupCalcRes("", "", k_1, EUnit.None, "", "", ""));
             }
 
 			// The resistance scales linearly with both d and t.
@@ -65,7 +66,7 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                aCalcRess.Add(new CCalcRes("", "", q, EUnit.kN.ToUnitString(), "", "", ""));
+                aCalcRess.Add(CCalcResFactory.SetupCalcRes("", "", q, EUnit.kN, "", "", ""));
             }
 
             return q;
@@ -76,18 +77,18 @@ namespace RALDATIA.Eurocode
 		/// </summary>
 		public static double F_t_Rd(EBoltClass BoltClass, double A_s, double gamma_M2, CCalcRess aCalcRess)
 		{
-            double f_ub = Get_f_ub(BoltClass, aCalcRess);
+            double f_ub = BoltUltimateStrength(BoltClass, aCalcRess);
             double f_ks = 0.9;
 
 			if (aCalcRess != null)
 			{
-				aCalcRess.Add(new CCalcRes("", "", f_ks, EUnit.None.ToUnitString(), "", "", ""));
+				aCalcRess.Add(CCalcResFactory.SetupCalcRes("", "", f_ks, EUnit.None, "", "", ""));
 			}
 
 			double q = f_ks * f_ub * A_s / gamma_M2;
 			if (aCalcRess != null)
 			{
-				aCalcRess.Add(new CCalcRes("", "", q, EUnit.kN.ToUnitString(), "", "", ""));
+				aCalcRess.Add(CCalcResFactory.SetupCalcRes("", "", q, EUnit.kN, "", "", ""));
 			}
 
 			return q;
@@ -95,14 +96,14 @@ namespace RALDATIA.Eurocode
 
 		public static double B_p_Rd(EBoltClass BoltClass, double d_m, double t_p, double f_u, CCalcRess aCalcRess)
 		{
-			double M3 = Get_Gamma_m3(aCalcRess);
+			double M3 = Gamma_M3(aCalcRess);
 
 			// The punching perimeter is π · d_m, acting over the plate thickness t_p.
 			double q = 0.6 * Math.PI * d_m * t_p * f_u / M3;
 
 			if (aCalcRess != null)
 			{
-				aCalcRess.Add(new CCalcRes("", "", q, EUnit.kN.ToUnitString(), "", "", ""));
+				aCalcRess.Add(CCalcResFactory.SetupCalcRes("", "", q, EUnit.kN, "", "", ""));
 			}
 			return q;
 		}
@@ -118,7 +119,7 @@ namespace RALDATIA.Eurocode
 
 			if (aCalcRess != null)
 			{
-				aCalcRess.Add(new CCalcRes("", "", eta_t, "", EUnit.None.ToUnitString(), erg, "", "", ""));
+				aCalcRess.Add(CCalcResFactory.SetupCalcRes("", "", eta_t, "", EUnit.None, erg, "", "", ""));
 			}
 
 		    return erg;
@@ -134,7 +135,7 @@ namespace RALDATIA.Eurocode
 
 			if (aCalcRess != null)
 			{
-				aCalcRess.Add(new CCalcRes("", "", eta_v, "", EUnit.None.ToUnitString(), erg, "", "", ""));
+				aCalcRess.Add(CCalcResFactory.SetupCalcRes("", "", eta_v, "", EUnit.None, erg, "", "", ""));
 			}
 
 		    return erg;
@@ -153,7 +154,7 @@ namespace RALDATIA.Eurocode
 
 			if (aCalcRess != null)
 			{
-				aCalcRess.Add(new CCalcRes("", "", eta_v_t, "", EUnit.None.ToUnitString(), erg, "", "", ""));
+				aCalcRess.Add(CCalcResFactory.SetupCalcRes("", "", eta_v_t, "", EUnit.None, erg, "", "", ""));
 			}
 
 		    return erg;
@@ -167,7 +168,7 @@ namespace RALDATIA.Eurocode
 
 			if (aCalcRess != null)
 			{
-				aCalcRess.Add(new CCalcRes("", "", beta_LF, EUnit.None.ToUnitString(), "", "", ""));
+				aCalcRess.Add(CCalcResFactory.SetupCalcRes("", "", beta_LF, EUnit.None, "", "", ""));
 			}
 		
 			return beta_LF;
@@ -272,7 +273,7 @@ namespace RALDATIA.Eurocode
 		{
 		    switch (annex)
 		    {
-                case EN1993_1_1.NationalAnnexes.ENationalAnnex.Germany:
+                case EN1993_1_1.NationalAnnexes.ENationalAnnex.DE:
                     return NationalAnnexSteelgradeFactor(aSteelgrade);
             }
 

@@ -1,5 +1,6 @@
 using System;
 using RALDATIA.Library.Units;
+using Singletons;
 
 namespace RALDATIA.Eurocode
 {
@@ -17,22 +18,22 @@ namespace RALDATIA.Eurocode
 
 			if(aCalcRess != null)
 			{
-				CCalcRes res = new CCalcRes("Strength", "Base", 10475, 10482, k_b, "", EUnit.NU, 10509, 10544, "");
+				CCalcRes res = CCalcResFactory.SetupCalcRes(StringTable.GetChar(10475), StringTable.GetChar(10482), k_b, EUnit.NU, StringTable.GetChar(10509), StringTable.GetChar(10544), "Strength");
 				aCalcRess.Add(res);
 
-				res = new CCalcRes("Strength", "Base", 10581, 10588, L_b, "", EUnit.m, 10615, "", "");
+				res = CCalcResFactory.SetupCalcRes(StringTable.GetChar(10581), StringTable.GetChar(10588), L_b, EUnit.m, StringTable.GetChar(10615), "", "Strength");
 				aCalcRess.Add(res);
 
-				res = new CCalcRes("Strength", "Base", 10650, 10667, S_lim_rigid, "", EUnit.NU, 10704, 10544, "");
+				res = CCalcResFactory.SetupCalcRes(StringTable.GetChar(10650), StringTable.GetChar(10667), S_lim_rigid, EUnit.NU, StringTable.GetChar(10704), StringTable.GetChar(10544), "Strength");
 				aCalcRess.Add(res);
 
-				res = new CCalcRes("Strength", "Base", 10749, 10766, S_lim_pinned, "", EUnit.NU, 10803, 10544, "");
+				res = CCalcResFactory.SetupCalcRes(StringTable.GetChar(10749), StringTable.GetChar(10766), S_lim_pinned, EUnit.NU, StringTable.GetChar(10803), StringTable.GetChar(10544), "Strength");
 				aCalcRess.Add(res);
 			}
 
 			// An infinite S_j_ini counts as rigid whatever the bracing. A finite one is rigid only
 			// when braced or when Kb_div_Kc_greater_01 is true.
-			if(Global.IsInfinity(S_j_ini) || (S_j_ini >= S_lim_rigid && (braced || Kb_div_Kc_greater_01)))
+			if(double.IsInfinity(S_j_ini) || (S_j_ini >= S_lim_rigid && (braced || Kb_div_Kc_greater_01)))
 				return EStiffnessClassification.Rigid;
 
 			if(S_j_ini <= S_lim_pinned)
@@ -56,7 +57,7 @@ namespace RALDATIA.Eurocode
 
 			if(aCalcRess != null)
 			{
-				CCalcRes res = new CCalcRes("Strength", "Base", 10848, 10859, M_lim, "", EUnit.kNm, 10900, 10957, "");
+				CCalcRes res = CCalcResFactory.SetupCalcRes(StringTable.GetChar(10848), StringTable.GetChar(10859), M_lim, EUnit.kNm, StringTable.GetChar(10900), StringTable.GetChar(10957), "Strength");
 				aCalcRess.Add(res);
 			}
 
@@ -79,7 +80,7 @@ namespace RALDATIA.Eurocode
 			if(m <= 0 || m_2 <= 0 || e <= 0)
 				throw new Exception("m, m_2 oder e auserhalb des definierten berreiches");
 
-			if(Global.IsInfinity(m) || Global.IsInfinity(m_2) || Global.IsInfinity(e))
+			if(double.IsInfinity(m) || double.IsInfinity(m_2) || double.IsInfinity(e))
 				throw new Exception("m, m_2 oder e sind unendlich.");
 
 			Tuple<double, double, double> mem_id = new Tuple<double, double, double>(m, m_2, e);
@@ -103,9 +104,9 @@ namespace RALDATIA.Eurocode
 				double alpha_calc = InterpolateCachedFactor(m, m_2, alpha);
 
 				if(alpha_calc < 0)
-					last = Global.Abs(last / 10); //+
+					last = Math.Abs(last / 10); //+
 				else
-					last = -Global.Abs(last / 10); //-
+					last = -Math.Abs(last / 10); //-
 
 				// The loop ends only on a slightly negative factor within 0.0001 of zero; a result
 				// landing exactly on zero or just above it keeps the search going.
@@ -175,7 +176,7 @@ namespace RALDATIA.Eurocode
 					e_stern = 4.53 + 12.55 * beta + 2.91 * gamma - 11.32 * Math.Pow(beta, 2) - 3.64 * Math.Pow(gamma, 2) - 6.09 * beta * gamma + 80.23 * Math.Pow(beta, 3) + 7.52 * Math.Pow(gamma, 3) + 17.62 * beta * Math.Pow(gamma, 2) - 12.84 * Math.Pow(beta, 2) * gamma - 11.59 * Math.Pow(beta, 4) - 0.93 * Math.Pow(gamma, 4);
 				else
 					e_stern = 4.53 + 5.69 * beta - 2.91 * gamma - 5.55 * Math.Pow(beta, 2) + 3.64 * Math.Pow(gamma, 2) - 6.09 * beta * gamma + 54.26 * Math.Pow(beta, 3) - 7.47 * Math.Pow(gamma, 3) - 13.18 * beta * Math.Pow(gamma, 2) + 0.8 * Math.Pow(beta, 2) * gamma - 37.46 * Math.Pow(beta, 4) + 11.15 * Math.Pow(gamma, 4);
-				e_stern = Global.Min(e_stern, 7.6);
+				e_stern = Math.Min(e_stern, 7.6);
 			}
 			return e_stern;
 		}

@@ -9,7 +9,7 @@ namespace RALDATIA.Eurocode
     /// <summary>
     /// Static class to handle Eurocode EN1993-1-8?
     /// </summary>
-    public static class EN1993_1_8
+    public static partial class EN1993_1_8
     {
         /// <summary>
         /// Cache of computed factors keyed by the exact (c1, c2, tf) triple. It is a static list
@@ -132,15 +132,15 @@ namespace RALDATIA.Eurocode
             // is the same either way.
             if (aCalcRess != null)
             {
-                aCalcRess.AddRes(CCalcRes.NewSymbVal("", "$\\omega$", omega, EUnit.None, "Outer bolt-row in flexion (disconnected stiffener):", "EN 1993 1-8 6.2.6.5", ""));
+                aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("", "$\\omega$", omega, EUnit.None, "Outer bolt-row in flexion (disconnected stiffener):", "EN 1993 1-8 6.2.6.5", ""));
 
-                CCalcRes calcRes1 = aCalcRess.AddRes(CCalcRes.NewSymbVal("A", "A", L_eff_cp, EUnit.m, "For a circular pattern", "EN 1993 1-8 6.2.6", ""));
-                CCalcRes calcRes3 = aCalcRess.AddRes(CCalcRes.NewSymbVal("L_{eff,np}", "L_{eff}", L_eff_np, EUnit.m, "For a non-circular pattern considering bolt-row end effector", "EN 1993 1-8 6.2.6", ""));
-                CCalcRes calcRes2 = aCalcRess.AddRes(CCalcRes.NewSymbVal("L_{eff,nc}", "L_{eff}", L_eff_nc, EUnit.m, "For a non-circular pattern", "EN 1993 1-8 6.2.6", ""));
-                CCalcRes calcRes4 = aCalcRess.AddRes(CCalcRes.NewSymbVal("L_{eff,nc,1}", "L_{eff}", L_eff_nc_1, EUnit.m, "For a non-circular pattern considering bolt-row end effect", "EN 1993 1-8 6.2.6", ""));
-                CCalcRes calcRes5 = aCalcRess.AddRes(CCalcRes.NewSymbVal("L_{eff,cp}", "L_{eff,cp}", L_eff_1, EUnit.m, "Corresponds to value $Min(L_{effs})$", "EN 1993 1-8 6.2.6", ""));
-                CCalcRes calcRes6 = aCalcRess.AddRes(CCalcRes.NewSymbVal("L_{eff,2}", "L_{eff}", L_eff_2, EUnit.m, "By imposition $L_{eff}$ would be 0", "EN 1993 1-8 6.2.6", ""));
-                CCalcRes calcRes7 = aCalcRess.AddRes(CCalcRes.NewSymbVal("AL_{eff}", "AL_{eff}", L_eff, EUnit.m, "Corresponds to value $Min(L_{eff,cp}; L_{eff,2})$", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes1 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("A", "A", L_eff_cp, EUnit.m, "For a circular pattern", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes3 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("L_{eff,np}", "L_{eff}", L_eff_np, EUnit.m, "For a non-circular pattern considering bolt-row end effector", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes2 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("L_{eff,nc}", "L_{eff}", L_eff_nc, EUnit.m, "For a non-circular pattern", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes4 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("L_{eff,nc,1}", "L_{eff}", L_eff_nc_1, EUnit.m, "For a non-circular pattern considering bolt-row end effect", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes5 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("L_{eff,cp}", "L_{eff,cp}", L_eff_1, EUnit.m, "Corresponds to value $Min(L_{effs})$", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes6 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("L_{eff,2}", "L_{eff}", L_eff_2, EUnit.m, "By imposition $L_{eff}$ would be 0", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes7 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("AL_{eff}", "AL_{eff}", L_eff, EUnit.m, "Corresponds to value $Min(L_{eff,cp}; L_{eff,2})$", "EN 1993 1-8 6.2.6", ""));
             }
 
             return L_eff;
@@ -177,13 +177,13 @@ namespace RALDATIA.Eurocode
 
             if (aCalcRess != null)
             {
-                CCalcRes calcRes1 = aCalcRess.AddRes(CCalcRes.NewSymbVal("A", "A", L_eff_cp, EUnit.m, "For a circular pattern", "EN 1993 1-8 6.2.6", ""));
-                CCalcRes calcRes3 = aCalcRess.AddRes(CCalcRes.NewSymbVal("L_{eff,np}", "L_{eff}", L_eff_np, EUnit.m, "For a non-circular pattern considering bolt-row end effector", "EN 1993 1-8 6.2.6", ""));
-                CCalcRes calcRes2 = aCalcRess.AddRes(CCalcRes.NewSymbVal("L_{eff,nc}", "L_{eff}", L_eff_nc, EUnit.m, "For a non-circular pattern", "EN 1993 1-8 6.2.6", ""));
-                CCalcRes calcRes4 = aCalcRess.AddRes(CCalcRes.NewSymbVal("L_{eff,nc,1}", "L_{eff}", L_eff_nc_1, EUnit.m, "For a non-circular pattern considering bolt-row end effect", "EN 1993 1-8 6.2.6", ""));
-                CCalcRes calcRes5 = aCalcRess.AddRes(CCalcRes.NewSymbVal("L_{eff,cp}", "L_{eff,cp}", L_eff_1, EUnit.m, "Corresponds to value $Min(L_{effs})$", "EN 1993 1-8 6.2.6", ""));
-                CCalcRes calcRes6 = aCalcRess.AddRes(CCalcRes.NewSymbVal("L_{eff,2}", "L_{eff}", L_eff_2, EUnit.m, "By imposition $L_{eff}$ would be 0", "EN 1993 1-8 6.2.6", ""));
-                CCalcRes calcRes7 = aCalcRess.AddRes(CCalcRes.NewSymbVal("AL_{eff}", "AL_{eff}", L_eff, EUnit.m, "Corresponds to value $Min(L_{eff,cp}; L_{eff,2})$", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes1 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("A", "A", L_eff_cp, EUnit.m, "For a circular pattern", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes3 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("L_{eff,np}", "L_{eff}", L_eff_np, EUnit.m, "For a non-circular pattern considering bolt-row end effector", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes2 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("L_{eff,nc}", "L_{eff}", L_eff_nc, EUnit.m, "For a non-circular pattern", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes4 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("L_{eff,nc,1}", "L_{eff}", L_eff_nc_1, EUnit.m, "For a non-circular pattern considering bolt-row end effect", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes5 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("L_{eff,cp}", "L_{eff,cp}", L_eff_1, EUnit.m, "Corresponds to value $Min(L_{effs})$", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes6 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("L_{eff,2}", "L_{eff}", L_eff_2, EUnit.m, "By imposition $L_{eff}$ would be 0", "EN 1993 1-8 6.2.6", ""));
+                CCalcRes calcRes7 = aCalcRess.AddRes(CCalcResFactory.SetupCalcRes("AL_{eff}", "AL_{eff}", L_eff, EUnit.m, "Corresponds to value $Min(L_{eff,cp}; L_{eff,2})$", "EN 1993 1-8 6.2.6", ""));
             }
             return L_eff;
         }

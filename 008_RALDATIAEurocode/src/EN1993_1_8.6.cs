@@ -106,12 +106,12 @@ namespace RALDATIA.Eurocode
         }
         public static double Get_F_TStub_Rd(double m, double e_min, double L_eff_1, double L_eff_2, double t_f, double f_y, double Gamma_M0, int N_Bolt, double A_s_Bolt, double F_t_Rd_Bolt, double L_b_Bolt, CCalcRess aCalcRess)
         {
-            bool Bool;
+            int mode;
 
-            // Preset options: the 2 passed as the second argument, bolt tension resistance scaled
-            // to 0.8 of F_t_Rd_Bolt, and the fixed flags true and false. The out flag is
-            // discarded.
-            return Get_F_TStub_Rd(m, e_min, 2, L_eff_1, L_eff_2, t_f, f_y, Gamma_M0, N_Bolt, A_s_Bolt, 0.8 * F_t_Rd_Bolt, L_b_Bolt, true, false, out Bool, aCalcRess);
+            // Preset options: the 2 passed as p2, no washer (d_w = 0, so e_w = 0), bolt tension
+            // resistance scaled to 0.8 of F_t_Rd_Bolt, and the fixed flags true and false. The
+            // failure mode is discarded.
+            return Get_F_TStub_Rd(m, e_min, 2, L_eff_1, L_eff_2, t_f, f_y, Gamma_M0, N_Bolt, A_s_Bolt, 0.0, 0.8 * F_t_Rd_Bolt, L_b_Bolt, true, false, out mode, aCalcRess);
         }
     }
 }

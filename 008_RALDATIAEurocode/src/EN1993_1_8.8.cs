@@ -32,12 +32,12 @@ namespace RALDATIA.Eurocode
             if(aCalcRess != null)
             {
                 //Omega_1
-                CCalcRes cCalcRes1 = CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._120,
-                    eq1loErg, new CValue(EUnit.None), Tx._3 + " * " + Tx._14, Tx._121, Tx._24));
+                CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._120,
+                    eq1loErg, EUnit.None, Tx._3 + " * " + Tx._14, Tx._121, Tx._24));
 
                 //Omega_2
-                CCalcRes cCalcRes2 = CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._120,
-                    eq2loErg, new CValue(EUnit.None), Tx._3 + " * " + Tx._14, Tx._123, Tx._24));
+                CCalcRes cCalcRes2 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._120,
+                    eq2loErg, EUnit.None, Tx._3 + " * " + Tx._14, Tx._123, Tx._24));
             }
 
             //interpolieren
@@ -77,8 +77,8 @@ namespace RALDATIA.Eurocode
 
             if(aCalcRess != null)
             {
-                CCalcRes cCalcRes3 = CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._126,
-                    ergFinal, new CValue(EUnit.None), Tx._127, Tx._123, Tx._24));
+                CCalcRes cCalcRes3 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._126,
+                    ergFinal, EUnit.None, Tx._127, Tx._123, Tx._24));
             }
 
             //ready
@@ -96,8 +96,8 @@ namespace RALDATIA.Eurocode
 
             if(aCalcRess != null)
             {
-                CCalcRes cCalcRes1 = CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._128,
-                    erg, new CValue(EUnit.mm), Formulas._6_44, Tx._15, Tx._24));
+                CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._128,
+                    erg, EUnit.mm, Formulas._6_44, Tx._15, Tx._24));
             }
 
             return erg;
@@ -115,8 +115,8 @@ namespace RALDATIA.Eurocode
 
             if(aCalcRess != null)
             {
-                CCalcRes cCalcRes1 = CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._128,
-                    erg, new CValue(EUnit.mm), Formulas._6_44, Tx._15, Tx._24));
+                CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._128,
+                    erg, EUnit.mm, Formulas._6_44, Tx._15, Tx._24));
             }
 
             return erg;
@@ -133,8 +133,8 @@ namespace RALDATIA.Eurocode
 
             if(aCalcRess != null)
             {
-                CCalcRes cCalcRes1 = CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._128,
-                    erg, new CValue(EUnit.mm), Formulas._6_44, Tx._15, Tx._24));
+                CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._128,
+                    erg, EUnit.mm, Formulas._6_44, Tx._15, Tx._24));
             }
 
             return erg;
@@ -157,8 +157,8 @@ namespace RALDATIA.Eurocode
 
             // Unlike the other report calls this one is not guarded against a null aCalcRess, so
             // it is reached with null too.
-            CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._129,
-                ergLambdaP, new CValue(EUnit.None), Formulas._6_45, Tx._757, Tx._24));
+            CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._129,
+                ergLambdaP, EUnit.None, Formulas._6_45, Tx._757, Tx._24));
 
             double erg;
 
@@ -176,8 +176,8 @@ namespace RALDATIA.Eurocode
 
             if(aCalcRess != null)
             {
-                CCalcRes cCalcRes2 = CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._130,
-                    erg, new CValue(EUnit.None), Formulas._6_45, Tx._15, Tx._24));
+                CCalcRes cCalcRes2 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._130,
+                    erg, EUnit.None, Formulas._6_45, Tx._15, Tx._24));
             }
 
             //ready
@@ -208,8 +208,8 @@ namespace RALDATIA.Eurocode
 
             if(aCalcRess != null)
             {
-                CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._132,
-                    erg, new CValue(EUnit.None), Formulas._6_45,
+                CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._132,
+                    erg, EUnit.None, Formulas._6_45,
                     new string('=', 15) + Tx.r_n + ' ' + Tx._135, Tx._24));
             }
 
@@ -230,8 +230,8 @@ namespace RALDATIA.Eurocode
             double f_y_wc, CCalcRess aCalcRess)
         {
             // Both factors are fetched the same way and can also write to the report.
-            var gammaM0 = EN1993_1_1.gamma.gammaM0(aCalcRess);
-            var gammaM0Buckling = EN1993_1_1.gamma.gammaM0(aCalcRess);
+            var gammaM0 = EN1993_1_1.Gamma_M0(aCalcRess);
+            var gammaM0Buckling = EN1993_1_1.Gamma_M0(aCalcRess);
 
             // The smaller of the yield value and the reduced value, each divided by its partial
             // factor. Both factors come from gammaM0 here, and Rho never exceeds 1 in this file,
@@ -241,8 +241,8 @@ namespace RALDATIA.Eurocode
 
             if(aCalcRess != null)
             {
-                CCalcRes cCalcRes1 = CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._136,
-                    erg, new CValue(EUnit.N), Formulas._6_9a, Tx._15, Tx._24));
+                CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._136,
+                    erg, EUnit.N, Formulas._6_9a, Tx._15, Tx._24));
             }
 
             return erg;
@@ -281,8 +281,8 @@ namespace RALDATIA.Eurocode
 
             if(aCalcRess != null)
             {
-                CCalcRes cCalcRes1 = CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._141,
-                    erg, new CValue(EUnit.mm), Formulas._6_49,
+                CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._141,
+                    erg, EUnit.mm, Formulas._6_49,
                     new string('=', 15) + Tx.r_n + ' ' + Tx._142, Tx._24));
             }
 
@@ -301,8 +301,8 @@ namespace RALDATIA.Eurocode
 
             if(aCalcRess != null)
             {
-                CCalcRes cCalcRes1 = CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._128,
-                    erg, new CValue(EUnit.mm), Formulas._6_44, Tx._15, Tx._24));
+                CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._128,
+                    erg, EUnit.mm, Formulas._6_44, Tx._15, Tx._24));
             }
 
             return erg;
@@ -321,12 +321,12 @@ namespace RALDATIA.Eurocode
         {
             // No Rho or k_wc reduction applies in tension; only Omega scales the plastic web
             // resistance.
-            var erg = Omega*b_eff_t_wc*t_wc*f_y_wc/EN1993_1_1.gamma.gammaM0(aCalcRess);
+            var erg = Omega*b_eff_t_wc*t_wc*f_y_wc/EN1993_1_1.Gamma_M0(aCalcRess);
 
             if(aCalcRess != null)
             {
-                CCalcRes cCalcRes1 = CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._143,
-                    erg, new CValue(EUnit.N), Formulas._6_9, Tx._15, Tx._24));
+                CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._143,
+                    erg, EUnit.N, Formulas._6_9, Tx._15, Tx._24));
             }
 
             return erg;
@@ -400,8 +400,8 @@ namespace RALDATIA.Eurocode
 
             if(aCalcRess != null)
             {
-                CCalcRes cCalcRes1 = CCalcResProcess.Output(aCalcRess, new CCalcInputOutp(Proc._217, Tx._144,
-                    erg, new CValue(EUnit.mm), Formulas._6_49,
+                CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._144,
+                    erg, EUnit.mm, Formulas._6_49,
                     new string('=', 15) + Tx.r_n + ' ' + Tx._DataGeometryObjects_147, Tx._24));
             }
 

@@ -14,8 +14,6 @@ namespace RALDATIA.Eurocode
 		/// </summary>
 		private static SortedList<Tuple<double, double, double>, double> boltTableA = ServiceHolder71.Create();
 
-		private static SortedList<Tuple<double, double, double>, double> boltTableB = ServiceHolder71.Create();
-
 		/// <summary>
 		/// Partial factor returned as a fixed constant. When aCalcRess is null nothing is recorded
 		/// and only the value is returned; the Gamma_* methods below follow the same pattern and
@@ -113,27 +111,27 @@ namespace RALDATIA.Eurocode
 			// reaches the report or the caller.
 			double value = NumericConstants.GetDouble(3260);
 
-			if (aBoltClass == EN1993_1_8.EBoltClass.beBC4_6)
+			if (aBoltClass == EN1993_1_8.EBoltClass.BC_4_6)
 			{
 				value = NumericConstants.GetDouble(3268);
 			}
-			else if (aBoltClass == EN1993_1_8.EBoltClass.beBC5_6)
+			else if (aBoltClass == EN1993_1_8.EBoltClass.BC_5_6)
 			{
 				value = NumericConstants.GetDouble(3280);
 			}
-			else if (aBoltClass == EN1993_1_8.EBoltClass.beBC6_8)
+			else if (aBoltClass == EN1993_1_8.EBoltClass.BC_6_8)
 			{
 				value = NumericConstants.GetDouble(3292);
 			}
-			else if (aBoltClass == EN1993_1_8.EBoltClass.beBC8_8)
+			else if (aBoltClass == EN1993_1_8.EBoltClass.BC_8_8)
 			{
 				value = NumericConstants.GetDouble(3304);
 			}
-			else if (aBoltClass == EN1993_1_8.EBoltClass.beBC10_9)
+			else if (aBoltClass == EN1993_1_8.EBoltClass.BC_10_9)
 			{
 				value = NumericConstants.GetDouble(3316);
 			}
-			else if (aBoltClass == EN1993_1_8.EBoltClass.beBCSS)
+			else if (aBoltClass == EN1993_1_8.EBoltClass.BC_SS)
 			{
 				value = NumericConstants.GetDouble(3328);
 			}
@@ -142,7 +140,7 @@ namespace RALDATIA.Eurocode
 				// Every class other than the ones listed above and beBCSS8 throws, so a new
 				// EBoltClass member must be added here and in BoltUltimateStrength or both methods
 				// will reject it.
-				if (aBoltClass != EN1993_1_8.EBoltClass.beBCSS8)
+				if (aBoltClass != EN1993_1_8.EBoltClass.BC_SS8)
 				{
 					// Thrown before any recording, so an unsupported bolt class leaves the
 					// calculation report unchanged.
@@ -170,33 +168,33 @@ namespace RALDATIA.Eurocode
 			// Always replaced by a branch below or by the exception.
 			double value = NumericConstants.GetDouble(3352);
 
-			if (aBoltClass == EN1993_1_8.EBoltClass.beBC4_6)
+			if (aBoltClass == EN1993_1_8.EBoltClass.BC_4_6)
 			{
 				value = NumericConstants.GetDouble(3360);
 			}
-			else if (aBoltClass == EN1993_1_8.EBoltClass.beBC5_6)
+			else if (aBoltClass == EN1993_1_8.EBoltClass.BC_5_6)
 			{
 				value = NumericConstants.GetDouble(3372);
 			}
-			else if (aBoltClass == EN1993_1_8.EBoltClass.beBC6_8)
+			else if (aBoltClass == EN1993_1_8.EBoltClass.BC_6_8)
 			{
 				value = NumericConstants.GetDouble(3384);
 			}
-			else if (aBoltClass == EN1993_1_8.EBoltClass.beBC8_8)
+			else if (aBoltClass == EN1993_1_8.EBoltClass.BC_8_8)
 			{
 				value = NumericConstants.GetDouble(3396);
 			}
-			else if (aBoltClass == EN1993_1_8.EBoltClass.beBC10_9)
+			else if (aBoltClass == EN1993_1_8.EBoltClass.BC_10_9)
 			{
 				value = NumericConstants.GetDouble(3408);
 			}
-			else if (aBoltClass == EN1993_1_8.EBoltClass.beBCSS)
+			else if (aBoltClass == EN1993_1_8.EBoltClass.BC_SS)
 			{
 				value = NumericConstants.GetDouble(3420);
 			}
 			else
 			{
-				if (aBoltClass != EN1993_1_8.EBoltClass.beBCSS8)
+				if (aBoltClass != EN1993_1_8.EBoltClass.BC_SS8)
 				{
 					throw SingletonHolder056.Create(StringTable.GetChar(7817));
 				}

@@ -24,7 +24,19 @@ namespace RALDATIA.Eurocode
             FilletWeld,
             FilletWeld_Ds,
             ButtWeld,
-            ButtWeld_Ds
+            ButtWeld_Ds,
+
+            // Connection and column kind, as t_wc_eff_c and t_wc_eff_t read them.
+            WeldedRolledSection,
+            WeldedWeldedSection,
+            BoltedRolledSection,
+            BoltedWeldedSection,
+
+            // Plate arrangement, as Check_WebPlatSuitability_Shear reads it.
+            Inclined,
+            InclinedTransverseStiffenedBothSides,
+            Orthogonal,
+            OrthogonalTransverseStiffenedBothSides
         }
 
         public enum EWebPlateStyle

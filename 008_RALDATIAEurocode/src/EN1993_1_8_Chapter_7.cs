@@ -20,7 +20,10 @@ namespace RALDATIA.Eurocode
 
             BC_8_8,
 
-            BC_10_9
+            BC_10_9,
+
+            BC_SS,
+            BC_SS8
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using RALDATIA;
 using System;
+using static System.Math;
 using System.Linq;
 
 namespace RALDATIA.Eurocode
@@ -36,9 +37,9 @@ namespace RALDATIA.Eurocode
                 {
                     // All three resistances are written to the out parameters before the branch,
                     // so callers see every failure mode whatever eta is.
-                    N_BF = Formula_7_6.N_BF(k_n, f_y0, t_0, beta, gamma_M5);
-                    N_CSWC = Formula_7_8.N_CSWC(k_n, f_y0, t_0, b_0, t_f, b_1, gamma_M5);
-                    N_PS = Formula_7_10.N_PS(f_y0, t_0, b_0, t_f, b_1, b_ep, gamma_M5);
+                    N_BF = Table_7_13.N_CFF_Pt(k_n, f_y0, t_0, beta, gamma_M5);
+                    N_CSWC = Table_7_13.N_CSWC_Pt(k_n, f_y0, t_0, b_0, t_f, b_1, gamma_M5);
+                    N_PS = Table_7_13.N_PS_Pt(f_y0, t_0, b_0, t_f, b_1, b_ep, gamma_M5);
 
                     // The threshold 2.6·√(1−beta) is NaN when beta exceeds 1, so the comparison is
                     // false and the interpolation branch runs.

@@ -1,5 +1,6 @@
 using RALDATIA;
 using System;
+using static System.Math;
 
 namespace RALDATIA.Eurocode
 {

@@ -1,5 +1,6 @@
 using RALDATIA;
 using System;
+using static System.Math;
 using System.Linq;
 
 namespace RALDATIA.Eurocode
@@ -44,18 +45,18 @@ namespace RALDATIA.Eurocode
                 {
                     // gamma_n is computed from the chord stress ratio n and beta, and only the
                     // chord-face mode uses it.
-                    double gamma_n = Formula_7_18.gamma_n(n, beta);
+                    double gamma_n = Tables_7_10_to_7_14.k_n(n, beta);
                     // Each failure mode gets its own multiplier, and the multiplier differs
                     // between circular and rectangular braces. These must stay paired with the
                     // formulas they scale.
                     double gamma_n_12 = IsCircBraces ? 1.7 : 1.44;
-                    N_CFF = gamma_n_12 * Formula_7_11.N_CFF(gamma_n, beta, f_y0, t_0, Theta, eta, gamma_M5);
+                    N_CFF = gamma_n_12 * Table_7_11.N_CFF(gamma_n, beta, f_y0, t_0, Theta, eta, gamma_M5);
                     // The constant 1 is passed in a fixed argument position of N_CSWF. The flag
                     // tests whether gamma > 0, and N_CSF is written through the out parameter
                     // without being scaled.
-                    N_CSWF = (IsCircBraces ? 0.457 : 0.352) * Formula_7_12.N_CSWF(n, f_b, f_y0, 1, t_0, h_0, A_v, Theta, h_i, beta, eta, gamma > 0, gamma_M5, out N_CSF);
-                    N_BF = (IsCircBraces ? 1.65 : 1.42) * Formula_7_1.N_BF(f_yi, t_i, h_i, b_eff, beta, gamma_M5);
-                    N_PSF = (IsCircBraces ? 0.56 : 0.38) * Formula_7_17.N_PSF(f_y0, t_0, Theta, h_i, b_ep, beta, gamma, gamma_M5);
+                    N_CSWF = (IsCircBraces ? 0.457 : 0.352) * Table_7_11.N_CWF(n, f_b, f_y0, 1, t_0, h_0, A_v, Theta, h_i, beta, eta, gamma > 0, gamma_M5, out N_CSF);
+                    N_BF = (IsCircBraces ? 1.65 : 1.42) * Table_7_11.N_BF(f_yi, t_i, h_i, b_eff, beta, gamma_M5);
+                    N_PSF = (IsCircBraces ? 0.56 : 0.38) * Table_7_11.N_PSF(f_y0, t_0, Theta, h_i, b_ep, beta, gamma, gamma_M5);
                     // N_CSF is not part of this minimum, so it only reaches the caller through the
                     // out parameter.
                     double[] veri = { N_CFF, N_CSWF, N_BF, N_PSF };
@@ -197,21 +198,21 @@ namespace RALDATIA.Eurocode
                 {
                     // Each brace is checked with its own beta, eta and Theta, and the other chord
                     // inputs are shared.
-                    double gamma_n1 = Formula_7_18.gamma_n(n, beta1);
+                    double gamma_n1 = Tables_7_10_to_7_14.k_n(n, beta1);
                     double gamma_n_12_1 = IsCircBraces ? 1.7 : 1.44;
-                    N_CFF1 = gamma_n_12_1 * Formula_7_11.N_CFF(gamma_n1, beta1, f_y0, t_0, Theta1, eta1, gamma_M5);
-                    N_CSWB1 = (IsCircBraces ? 0.457 : 0.352) * Formula_7_12.N_CSWF(n, f_b, f_y0, 1, t_0, h_0, A_v, Theta1, h_1, beta1, eta1, gamma > 0, gamma_M5, out N_CSF1);
-                    N_BF1 = (IsCircBraces ? 1.65 : 1.42) * Formula_7_1.N_BF(f_y1, t_1, h_1, b_eff1, beta1, gamma_M5);
-                    N_PSF1 = (IsCircBraces ? 0.56 : 0.38) * Formula_7_17.N_PSF(f_y0, t_0, Theta1, h_1, b_ep1, beta1, gamma, gamma_M5);
+                    N_CFF1 = gamma_n_12_1 * Table_7_11.N_CFF(gamma_n1, beta1, f_y0, t_0, Theta1, eta1, gamma_M5);
+                    N_CSWB1 = (IsCircBraces ? 0.457 : 0.352) * Table_7_11.N_CWF(n, f_b, f_y0, 1, t_0, h_0, A_v, Theta1, h_1, beta1, eta1, gamma > 0, gamma_M5, out N_CSF1);
+                    N_BF1 = (IsCircBraces ? 1.65 : 1.42) * Table_7_11.N_BF(f_y1, t_1, h_1, b_eff1, beta1, gamma_M5);
+                    N_PSF1 = (IsCircBraces ? 0.56 : 0.38) * Table_7_11.N_PSF(f_y0, t_0, Theta1, h_1, b_ep1, beta1, gamma, gamma_M5);
                     double[] veri1 = { N_CFF1, N_CSWB1, N_BF1, N_PSF1 };
                     double N1_min = veri1.Min();
-                    double gamma_n2 = Formula_7_18.gamma_n(n, beta2);
+                    double gamma_n2 = Tables_7_10_to_7_14.k_n(n, beta2);
                     // For rectangular braces, brace 2 uses 1.42 where brace 1 uses 1.44, so the
                     // two sides are not scaled alike.
-                    N_CFF2 = (IsCircBraces ? 1.7 : 1.42) * Formula_7_11.N_CFF(gamma_n2, beta2, f_y0, t_0, Theta2, eta2, gamma_M5);
-                    N_CSWB2 = (IsCircBraces ? 0.457 : 0.352) * Formula_7_12.N_CSWF(n, f_b, f_y0, 1, t_0, h_0, A_v, Theta2, h_2, beta2, eta2, gamma > 0, gamma_M5, out N_CSF2);
-                    N_BF2 = (IsCircBraces ? 1.65 : 1.42) * Formula_7_1.N_BF(f_y2, t_2, h_2, b_eff2, beta2, gamma_M5);
-                    N_PSF2 = (IsCircBraces ? 0.56 : 0.38) * Formula_7_17.N_PSF(f_y0, t_0, Theta2, h_2, b_ep2, beta2, gamma, gamma_M5);
+                    N_CFF2 = (IsCircBraces ? 1.7 : 1.42) * Table_7_11.N_CFF(gamma_n2, beta2, f_y0, t_0, Theta2, eta2, gamma_M5);
+                    N_CSWB2 = (IsCircBraces ? 0.457 : 0.352) * Table_7_11.N_CWF(n, f_b, f_y0, 1, t_0, h_0, A_v, Theta2, h_2, beta2, eta2, gamma > 0, gamma_M5, out N_CSF2);
+                    N_BF2 = (IsCircBraces ? 1.65 : 1.42) * Table_7_11.N_BF(f_y2, t_2, h_2, b_eff2, beta2, gamma_M5);
+                    N_PSF2 = (IsCircBraces ? 0.56 : 0.38) * Table_7_11.N_PSF(f_y0, t_0, Theta2, h_2, b_ep2, beta2, gamma, gamma_M5);
                     double[] veri2 = { N_CFF2, N_CSWB2, N_BF2, N_PSF2 };
                     double N2_min = veri2.Min();
                     // The denominator is the smaller vertical component of the two governing
@@ -266,12 +267,12 @@ namespace RALDATIA.Eurocode
                     // is not derived from the stress ratio. Several inputs, such as k_g, k_p, A_0,
                     // g, Theta2, N_0_Ed and the shear terms, do not enter the result.
                     double gamma_n = IsCircBraces ? 1.7 : 1.5;
-                    N_CFF = gamma_n * Formula_7_16.N_CFF(k_n, f_y0, t_0, gamma, Theta1, b_1, b_2, h_1, h_2, b_0, gamma_M5);
+                    N_CFF = gamma_n * Table_7_12.N_CFF(k_n, f_y0, t_0, gamma, Theta1, b_1, b_2, h_1, h_2, b_0, gamma_M5);
                     // The side-wall limit here depends only on A_v and Theta1 through Formula_7_3,
                     // with no web height involved.
-                    N_CSF_i = (IsCircBraces ? 0.457 : 0.352) * Formula_7_3.N_CSF(f_y0, A_v, Theta1, gamma_M5);
-                    N_BF = (IsCircBraces ? 1.65 : 1.42) * Formula_7_2.N_BF(f_y1, t_1, h_1, b_1, b_eff1, gamma_M5);
-                    N_PSF = (IsCircBraces ? 0.56 : 0.38) * Formula_7_7.N_PSF(f_y0, t_0, Theta1, h_1, b_1, b_ep1, beta, gamma, gamma_M5);
+                    N_CSF_i = (IsCircBraces ? 0.457 : 0.352) * Table_7_12.N_CSF_i(f_y0, A_v, Theta1, gamma_M5);
+                    N_BF = (IsCircBraces ? 1.65 : 1.42) * Table_7_12.N_BF(f_y1, t_1, h_1, b_1, b_eff1, gamma_M5);
+                    N_PSF = (IsCircBraces ? 0.56 : 0.38) * Table_7_12.N_PSF(f_y0, t_0, Theta1, h_1, b_1, b_ep1, beta, gamma, gamma_M5);
                     double[] veri = { N_CFF, N_CSF_i, N_BF, N_PSF };
                     double N_min = veri.Min();
                     // Only brace 1's force is checked, against the smallest of its four scaled

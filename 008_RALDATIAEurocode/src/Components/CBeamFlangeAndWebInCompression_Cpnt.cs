@@ -204,7 +204,7 @@ namespace RALDATIA.Eurocode.Components
 		{
 			if(aOutputSection == EOutputSection.Title_1)
 			{
-				IHeading subTitle1 = aOutput.AddHeading(CHelp.GetHeading((int)CLng.EDest.eOutput, (int)EFW.UFab.ETitle.eJoint));
+				IHeading subTitle1 = aOutput.AddHeading(CHelp.GetHeading((int)CLng.EDest.Output, (int)EFW.UFab.ETitle.eJoint));
 				CSectionResistance.DoOutputMemberSummery(fSection_Beam, aOutput);
 			}else if(aOutputSection == EOutputSection.Title_5_Results)
 			{

@@ -56,8 +56,8 @@ namespace RALDATIA.Eurocode.Components
 			if(aOutputSection == EOutputSection.Title_5_Results)// Skriv ut på dokument..
 			{
 				aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eFor_A_s, fA_s, "[cm^2]" ));
-				aOutput.AddFormattedText(CLng.GetStr(fLog.GetResultStr("", EN1993_1_8_Res.Keb_8_t1_m6), CLng.EDest.eOutput));
-				aOutput.AddFormattedText(CLng.GetStr(fLog.GetResultStr("", EN1993_1_8_Res.Keb_8_t2_m6), CLng.EDest.eOutput), true);
+				aOutput.AddFormattedText(CLng.GetStr(fLog.GetResultStr("", EN1993_1_8_Res.Keb_8_t1_m6), CLng.EDest.Output));
+				aOutput.AddFormattedText(CLng.GetStr(fLog.GetResultStr("", EN1993_1_8_Res.Keb_8_t2_m6), CLng.EDest.Output), true);
 				
 				// A zero bolt length or factor means the value was not given and is left out of
 				// the report.

@@ -149,7 +149,7 @@ namespace RALDATIA.Eurocode.Components
 			}
 			// The Calc section writes nothing; only Result prints the effective dimensions and the
 			// resistance.
-			if (aOutputSection != EOutputSection.Calc && aOutputSection == EOutputSection.Result)
+			if (aOutputSection != EOutputSection.Calc && aOutputSection == EOutputSection.Results)
 			{
 				InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(31611), m_h_eff, ServiceHolder100.Create((EUnit)NumericConstants.GetInt(12344)), StringTable.GetChar(31642), ""));
 				InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(31731), m_b_eff, ServiceHolder100.Create((EUnit)NumericConstants.GetInt(12348)), StringTable.GetChar(31762), ""));

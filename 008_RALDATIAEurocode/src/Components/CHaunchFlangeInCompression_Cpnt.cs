@@ -105,7 +105,7 @@ namespace RALDATIA.Eurocode.Components
 			}
 			// As in the body branch, only the Result section prints epsilon, b_eff and the
 			// resistance.
-			if (aOutputSection != EOutputSection.Calc && aOutputSection == EOutputSection.Result)
+			if (aOutputSection != EOutputSection.Calc && aOutputSection == EOutputSection.Results)
 			{
 				InstanceHolder129.Invoke(CoP2Messages, aOutput, StringTable.GetChar(17846));
 				InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(6041), m_epsilon, ServiceHolder100.Create((EUnit)NumericConstants.GetInt(12432)), StringTable.GetChar(32549), ""));

@@ -141,10 +141,10 @@ namespace RALDATIA.Eurocode.Components
                 // The summary reads only the bottom-row report. The top-row results are computed
                 // but not written here.
                 case EOutputSection.ECalcSummary:
-                    IText el = aOutput.AddText(Res_F_b_Rd_down.CalcDesc("", ECLang.S[9455]).Eval(CLng.EDest.EDChapterEurocode));
-                    IText em = aOutput.AddText(Res_F_b_Rd_down.CalcDesc("", ECLang.S[9515]).Eval(CLng.EDest.EDChapterEurocode));
-                    IText en = aOutput.AddText(Res_F_b_Rd_down.CalcDesc("", ECLang.S[9575]).Eval(CLng.EDest.EDChapterEurocode));
-                    IText eo = aOutput.AddText(Res_F_b_Rd_down.CalcDesc("", ECLang.S[9609]).Eval(CLng.EDest.EDChapterEurocode));
+                    IText el = aOutput.AddText(Res_F_b_Rd_down.CalcDesc("", ECLang.S[9455]).Eval(CLng.EDest.Output));
+                    IText em = aOutput.AddText(Res_F_b_Rd_down.CalcDesc("", ECLang.S[9515]).Eval(CLng.EDest.Output));
+                    IText en = aOutput.AddText(Res_F_b_Rd_down.CalcDesc("", ECLang.S[9575]).Eval(CLng.EDest.Output));
+                    IText eo = aOutput.AddText(Res_F_b_Rd_down.CalcDesc("", ECLang.S[9609]).Eval(CLng.EDest.Output));
                     break;
             }
         }

@@ -209,7 +209,7 @@ namespace RALDATIA.Eurocode.Components
             // a warning but the calculation still continues with the full web.
             resSlenderness = new CCheckRes(StringTable.GetChar(25292), "", StringTable.GetChar(25301),
                 (d_wc / t_wc <= NumericConstants.GetDouble(10848) * epsilon ? 0 : 1) == NumericConstants.GetInt(10856),
-                CLng.GetText((CLng.EDest)NumericConstants.GetInt(10860), StringTable.GetChar(25370)),
+                CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(10860), StringTable.GetChar(25370)),
                 StringTable.GetChar(25431), StringTable.GetChar(19224));
 
             if (!resSlenderness.CheckRes)
@@ -292,7 +292,7 @@ namespace RALDATIA.Eurocode.Components
                 // report always shows it for any web plate.
                 resWebPlateWidth = new CCheckRes(StringTable.GetChar(25870), "", "",
                     b_s < NumericConstants.GetDouble(10960) * epsilon * t_wp,
-                    CLng.GetText((CLng.EDest)NumericConstants.GetInt(10968), StringTable.GetChar(25879)),
+                    CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(10968), StringTable.GetChar(25879)),
                     StringTable.GetChar(25940), StringTable.GetChar(19224));
 
                 if (!resWebPlateWidth.CheckRes)
@@ -371,7 +371,7 @@ namespace RALDATIA.Eurocode.Components
                     ((stiffenerIntCurrent.Width - Math.Sqrt(NumericConstants.GetDouble(11132)) * stiffenerIntCurrent.a) / stiffenerIntCurrent.thickness
                         <= NumericConstants.GetDouble(11140) * Math.Sqrt(NumericConstants.GetDouble(11148) / stiffenerIntCurrent.f_y) ? 0 : 1)
                         == NumericConstants.GetInt(11156),
-                    CLng.GetText((CLng.EDest)NumericConstants.GetInt(11160), StringTable.GetChar(26163)),
+                    CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11160), StringTable.GetChar(26163)),
                     "", StringTable.GetChar(19224));
 
                 if (!resStiffenerSlenderness.CheckRes)
@@ -477,7 +477,7 @@ namespace RALDATIA.Eurocode.Components
             switch (aOutputSection)
             {
                 case EOutputSection.DN:
-                    aOutput.CreateHeading(CLng.GetText((CLng.EDest)NumericConstants.GetInt(11376), StringTable.GetChar(20783)));
+                    aOutput.CreateHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11376), StringTable.GetChar(20783)));
                     // The description section returns straight after the column output, unlike the
                     // other sections, which break.
                     column.DoOutput(aOutput);
@@ -492,7 +492,7 @@ namespace RALDATIA.Eurocode.Components
                     CoP2Messages.DoOutput(aOutput, StringTable.GetChar(17846));
 
                     if (HasWebPlates)
-                        aOutput.CreateText(CLng.GetText((CLng.EDest)NumericConstants.GetInt(11388), StringTable.GetChar(21109)))
+                        aOutput.CreateText(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11388), StringTable.GetChar(21109)))
                             .AddText(NewLine);
 
                     aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(26297), d_wc,
@@ -513,7 +513,7 @@ namespace RALDATIA.Eurocode.Components
 
                     if (betaIsAssumedAs1)
                         aOutput.CreateText(GetIndepStringValue(StringTable.GetChar(21228),
-                            CLng.GetText((CLng.EDest)NumericConstants.GetInt(11424), StringTable.GetChar(21231)), StringTable.GetChar(21288)));
+                            CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11424), StringTable.GetChar(21231)), StringTable.GetChar(21288)));
 
                     aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(16598), z_shear,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11428)), StringTable.GetChar(26625), ""));
@@ -535,7 +535,7 @@ namespace RALDATIA.Eurocode.Components
                             CUnit.Create((EUnit)NumericConstants.GetInt(11444)), StringTable.GetChar(27038), ""));
                         aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(27087), A_add,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11448)), StringTable.GetChar(27122), StringTable.GetChar(27197)));
-                        aOutput.CreateText(CLng.GetText((CLng.EDest)NumericConstants.GetInt(11452), StringTable.GetChar(27220)))
+                        aOutput.CreateText(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11452), StringTable.GetChar(27220)))
                             .AddText(NewLine);
                     }
 
@@ -544,7 +544,7 @@ namespace RALDATIA.Eurocode.Components
 
                     if (hasExternalStiffeners)
                     {
-                        aOutput.CreateHeading(CLng.GetText((CLng.EDest)NumericConstants.GetInt(11460), StringTable.GetChar(27419)));
+                        aOutput.CreateHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11460), StringTable.GetChar(27419)));
                         aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(27498), M_pl_fc_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11464)), StringTable.GetChar(27539), StringTable.GetChar(27640)));
                         aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(27663), M_pl_st1_Rd,
@@ -559,7 +559,7 @@ namespace RALDATIA.Eurocode.Components
 
                     if (HasInternalStiffener)
                     {
-                        aOutput.CreateHeading(CLng.GetText((CLng.EDest)NumericConstants.GetInt(11484), StringTable.GetChar(28054)));
+                        aOutput.CreateHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11484), StringTable.GetChar(28054)));
 
                         aOutput.CreateText(resStiffenerSlenderness.GetResult((CLng.EDest)NumericConstants.GetInt(11488)))
                             .AddText(resStiffenerSlenderness.CheckRes ? OkSymbol : NotOkSymbol)
@@ -577,7 +577,7 @@ namespace RALDATIA.Eurocode.Components
 
                     if (isEncased)
                     {
-                        aOutput.CreateHeading(CLng.GetText((CLng.EDest)NumericConstants.GetInt(11516), StringTable.GetChar(28545)));
+                        aOutput.CreateHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11516), StringTable.GetChar(28545)));
                         aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(28614), A_a,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11520)), StringTable.GetChar(28617), ""));
                         aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(28692), N_pl_Rd,

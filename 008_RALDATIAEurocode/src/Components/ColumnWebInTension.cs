@@ -313,12 +313,12 @@ namespace RALDATIA.Eurocode.Components
             // The results section prints the messages, the intermediate values and the checks.
             if (aOutputSection == EOutputSection.Beam)
             {
-                IHeading lHeading_ColumnWebInTension = aOutput.AddHeading(LangTermMgr.GetText(CLng.EDest.Print, PPLangCoP2.id_sHeading_ColWebInTension));
+                IHeading lHeading_ColumnWebInTension = aOutput.AddHeading(LangTermMgr.GetText(CLng.EDest.Output, PPLangCoP2.id_sHeading_ColWebInTension));
                 colIH_Section.Output(aOutput);
 
                 if (CoP2_HasWebPlates)
                 {
-                    aOutput.AddHeading(LangTermMgr.GetText(CLng.EDest.Print, PPLangCoP2.id_sHeading_StiffenedWebPlates));
+                    aOutput.AddHeading(LangTermMgr.GetText(CLng.EDest.Output, PPLangCoP2.id_sHeading_StiffenedWebPlates));
                     aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_w1_InTens, t_wp, CUnit.Get(EUnit.mm), "t_{wp}", ""));
                 }
             }
@@ -328,7 +328,7 @@ namespace RALDATIA.Eurocode.Components
 
                 if (CoP2_HasWebPlates)
                 {
-                    aOutput.AddText(LangTermMgr.GetText(CLng.EDest.Print, PPLangCoP2.id_sOutput_StiffenedWebPlates)).SetColor(AppSettings.sheetLightBlue);
+                    aOutput.AddText(LangTermMgr.GetText(CLng.EDest.Output, PPLangCoP2.id_sOutput_StiffenedWebPlates)).SetColor(AppSettings.sheetLightBlue);
                 }
                 aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_b_effcwt, b_eff_t_wc, CUnit.Get(EUnit.mm), "b_{eff,t,wc}", "EN 1993-1-8, 6.2.6.3"));
                 aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_Ac, f_y, CUnit.Get(EUnit.mm2), "A_{vc}", "EN 1993-1-1, 6.2.6"));
@@ -345,7 +345,7 @@ namespace RALDATIA.Eurocode.Components
                     // The section count is taken before the stiffener heading so that this group
                     // can be collapsed into an expandable section.
                     int totalOutSect = aOutput.SectionCount;
-                    IHeading lHeading_HorizontalStiffener = aOutput.AddHeading(LangTermMgr.GetText(CLng.EDest.Print, PPLangCoP2.id_sHeading_WebStiffener));
+                    IHeading lHeading_HorizontalStiffener = aOutput.AddHeading(LangTermMgr.GetText(CLng.EDest.Output, PPLangCoP2.id_sHeading_WebStiffener));
                     aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_bs, b_s, CUnit.Get(EUnit.mm), "b_s", ""));
                     aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_ts, t_s, CUnit.Get(EUnit.mm), "t_s", ""));
                     aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_fys, f_ys, CUnit.Get(EUnit.N_mm2), "f_{y,s}", ""));
@@ -354,9 +354,9 @@ namespace RALDATIA.Eurocode.Components
                     aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_fyb, f_yb, CUnit.Get(EUnit.N_mm2), "f_{y,b}", ""));
                     aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_ts, t_sc, CUnit.Get(EUnit.mm), "t_{f,b}", ""));
 
-                    aOutput.AddText(Check_C.ToText(CLng.EDest.Print)).SetColor(Check_C.bRes ? AppSettings.sheetGreen : AppSettings.sheetRed).SetIndent(1.0);
-                    aOutput.AddText(Check_D.ToText(CLng.EDest.Print)).SetColor(Check_D.bRes ? AppSettings.sheetGreen : AppSettings.sheetRed).SetIndent(1.0);
-                    aOutput.AddText(Check_E.ToText(CLng.EDest.Print)).SetColor(Check_E.bRes ? AppSettings.sheetGreen : AppSettings.sheetRed).SetIndent(1.0);
+                    aOutput.AddText(Check_C.ToText(CLng.EDest.Output)).SetColor(Check_C.bRes ? AppSettings.sheetGreen : AppSettings.sheetRed).SetIndent(1.0);
+                    aOutput.AddText(Check_D.ToText(CLng.EDest.Output)).SetColor(Check_D.bRes ? AppSettings.sheetGreen : AppSettings.sheetRed).SetIndent(1.0);
+                    aOutput.AddText(Check_E.ToText(CLng.EDest.Output)).SetColor(Check_E.bRes ? AppSettings.sheetGreen : AppSettings.sheetRed).SetIndent(1.0);
                     aOutput.CreateExpandableSection();
                 }
 

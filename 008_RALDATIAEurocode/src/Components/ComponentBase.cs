@@ -143,22 +143,22 @@ namespace RALDATIA.Eurocode.Components
                 // With All, the three sections are written in a fixed order: input, then working
                 // steps, then results. DoOutput receives one section at a time and never receives
                 // All from here.
-                DoOutput(aOutput, EOutputSection.Input);
-                DoOutput(aOutput, EOutputSection.Working);
-                DoOutput(aOutput, EOutputSection.Result);
+                DoOutput(aOutput, EOutputSection.Data);
+                DoOutput(aOutput, EOutputSection.Loading);
+                DoOutput(aOutput, EOutputSection.Results);
             }
-            else if (aOutputAction == EOutputSection.Input)
+            else if (aOutputAction == EOutputSection.Data)
             {
                 // Any other value than the four handled here writes nothing.
-                DoOutput(aOutput, EOutputSection.Input);
+                DoOutput(aOutput, EOutputSection.Data);
             }
-            else if (aOutputAction == EOutputSection.Working)
+            else if (aOutputAction == EOutputSection.Loading)
             {
-                DoOutput(aOutput, EOutputSection.Working);
+                DoOutput(aOutput, EOutputSection.Loading);
             }
-            else if (aOutputAction == EOutputSection.Result)
+            else if (aOutputAction == EOutputSection.Results)
             {
-                DoOutput(aOutput, EOutputSection.Result);
+                DoOutput(aOutput, EOutputSection.Results);
             }
         }
         #endregion

@@ -129,7 +129,7 @@ namespace RALDATIA.Eurocode.Components
                 case EOutputSection.ENbResult:
                     break;
                 case EOutputSection.ECalcSummary:
-                    IHeading h = aOutput.AddHeading(CLang.GetText(CLng.EDest.EDRsltCaption, ECLang.S[16747]));
+                    IHeading h = aOutput.AddHeading(CLang.GetText(CLng.EDest.Output, ECLang.S[16747]));
                     IText e0 = aOutput.AddText(CalcTextNumerical(ECLang.S[16598], FAnet, ch(ECLang.StrTab(9060)), ECLang.S[16828], ""));
                     IText e1 = aOutput.AddText(CalcTextNumerical(ECLang.S[16913], FAv, ch(ECLang.StrTab(9064)), ECLang.S[16942], ""));
                     IText e2 = aOutput.AddText(CalcTextNumerical(ECLang.S[17029], FV_Rd_net, ch(ECLang.StrTab(9068)), ECLang.S[17058], ""));
