@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes;
+using static RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes;
 using Singletons;
 
 namespace RALDATIA.Eurocode

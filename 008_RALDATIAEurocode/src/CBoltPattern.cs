@@ -1,6 +1,6 @@
 namespace RALDATIA.Eurocode {
     using RALDATIA.Library.Language;
-    using EN1993_1_8;
+    using static RALDATIA.Eurocode.EN1993_1_8;
     using Singletons;
 
     public static partial class ECModel {

@@ -32,7 +32,7 @@ namespace RALDATIA.Eurocode
       mValue1 = double.MaxValue;
       mCompTxt = "";
       mValue2 = double.MaxValue;
-      mUnit = CUnit.NONE__;
+      mUnit = CUnit.Get(EUnit.None);
       mPassed = aPass;
     }
 
@@ -46,7 +46,7 @@ namespace RALDATIA.Eurocode
       mValue1 = double.MaxValue;
       mCompTxt = aCompTxt;
       mValue2 = double.MaxValue;
-      mUnit = CUnit.NONE__;
+      mUnit = CUnit.Get(EUnit.None);
       mPassed = aPass;
     }
 

@@ -82,7 +82,7 @@ namespace RALDATIA.Eurocode
             text[2] = (aCaption != "") ? string.Concat(aCaption, " ") : @" ";
             text[3] = @" ";
             // Without a unit the bare number is written, with no unit text.
-            text[4] = (aUnit != null) ? aUnit.ToString(aValue) : aValue.ToString();
+            text[4] = (aUnit != null) ? aUnit.GetFormattedValuePlusUnit(aValue) : aValue.ToString();
             text[5] = @" ";
 
             text[6] = ReferenceToOutputStr(aReference, referenceShortenStrings);
@@ -99,7 +99,7 @@ namespace RALDATIA.Eurocode
          
          text[2] = (aCaption != "") ? string.Concat(aCaption, " ") : @" ";
          text[3] = @" ";
-         text[4] = (aUnit != null) ? aUnit.ToString(aValue) : aValue.ToString();
+         text[4] = (aUnit != null) ? aUnit.GetFormattedValuePlusUnit(aValue) : aValue.ToString();
          text[5] = @" ";
 
          // This overload shortens with the inherited ReferenceShortenStrings, while ToLongString
@@ -117,7 +117,7 @@ namespace RALDATIA.Eurocode
          text[2] = (Caption != "") ? string.Concat(Caption, " ") : @" ";
          text[3] = @" ";
          // Value is passed by ref; the call may change this field.
-         text[4] = (Unit != null) ? Unit.ToString(Value) : Value.ToString();
+         text[4] = (Unit != null) ? Unit.GetFormattedValuePlusUnit(Value) : Value.ToString();
          text[5] = @" ";
 
          text[6] = ReferenceToOutputStr(Reference, StringArrayHolder.Value);
@@ -132,7 +132,7 @@ namespace RALDATIA.Eurocode
 
          text[2] = (Caption != "") ? string.Concat(Caption, " ") : @" ";
          text[3] = @" ";
-         text[4] = (Unit != null) ? Unit.ToString(Value) : Value.ToString();
+         text[4] = (Unit != null) ? Unit.GetFormattedValuePlusUnit(Value) : Value.ToString();
          text[5] = @" ";
 
          text[6] = ReferenceToOutputStr(Reference, referenceShortenStrings);
@@ -144,12 +144,12 @@ namespace RALDATIA.Eurocode
          // Short form joins caption and value with "=", for example "caption=12.5 kN", or gives
          // just the value when the caption is empty.
          return string.Concat((Caption != "") ? string.Concat(Caption, "=") : @"",
-                           (Unit != null) ? Unit.ToString(Value) : Value.ToString());
+                           (Unit != null) ? Unit.GetFormattedValuePlusUnit(Value) : Value.ToString());
       }
       //------------------------------------------------------------------------
       public override String ToValueString(CLng.EDest aLngDest)
       {
-         return (Unit != null) ? Unit.ToString(Value) : Value.ToString();
+         return (Unit != null) ? Unit.GetFormattedValuePlusUnit(Value) : Value.ToString();
       }
       //------------------------------------------------------------------------
       public override String ToValueString(Object aObj, CLng.EDest aLngDest)
@@ -157,7 +157,7 @@ namespace RALDATIA.Eurocode
          if (aObj == null) return "";
          // Only a boxed double may be passed; any other type throws on unboxing.
          Double value = (Double)aObj;
-         return (Unit != null) ? Unit.ToString(value) : value.ToString();
+         return (Unit != null) ? Unit.GetFormattedValuePlusUnit(value) : value.ToString();
       }
    }
    //--------------------------------------------------------------------------

@@ -1,7 +1,7 @@
 namespace RALDATIA.Eurocode {
     using System.Collections.Generic;
     using System.Linq;
-    using EN1993_1_1;
+    using static RALDATIA.Eurocode.EN1993_1_1;
     using Singletons;
 
     public static partial class ECModel {

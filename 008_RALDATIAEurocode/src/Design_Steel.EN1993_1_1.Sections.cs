@@ -1,15 +1,8 @@
 using System;
 using RALDATIA.DocumentOutputLib;
-using MSGLib;
 using RALDATIA.Library;
 using RALDATIA.HelperLib;
-using RALDATIA.Library.Enums;
-using RALDATIA.Library.Values.Physics;
-using RALDATIA.Library.Strings;
-using RALDATIA.Library.MyException;
-using RALDATIA.Library.Values.Factors;
 using RALDATIA.Library.Units;
-using RALDATIA.Library.Values.Fraction;
 using Singletons;
 using C = MSG.EN1993_1_1_UK.Sections.CSectionComponent;
 
@@ -67,7 +60,7 @@ namespace RALDATIA.Eurocode
 
 				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(32271), this.Area, EUnit.squaremeter, s.c_para_En_001(40385), ""));
 				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(32197), this.ShearArea, EUnit.squaremeter, s.c_para_En_001(40440), ""));
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41270), this.Thickness, EUnit.meter, s.c_para_En_001(41273), ""));
+				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41270), this.Thickness, EUnit.m, s.c_para_En_001(41273), ""));
 				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41320), this.TorsionConstant, EUnit.meter4, s.c_para_En_001(41325), ""));
 				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41376), this.InertiaZZ, EUnit.meter4, s.c_para_En_001(41381), ""));
 				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(32447), this.ElasticModulusZ, EUnit.meter3, s.c_para_En_001(41432), ""));
@@ -179,8 +172,8 @@ namespace RALDATIA.Eurocode
 				string previousSigns = aOutput.SpecialSigns;
 				aOutput.SpecialSigns = s.c_para_En_001(40382);
 
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41575), this.Diameter, EUnit.meter, s.c_para_En_001(41578), ""));
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41270), this.Thickness, EUnit.meter, s.c_para_En_001(41273), ""));
+				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41575), this.Diameter, EUnit.m, s.c_para_En_001(41578), ""));
+				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41270), this.Thickness, EUnit.m, s.c_para_En_001(41273), ""));
 				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(32447), this.ElasticModulusZ, EUnit.meter3, s.c_para_En_001(41432), ""));
 				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41487), this.PlasticModulusZ, EUnit.meter3, s.c_para_En_001(41514), ""));
 				aOutput.SpecialSigns = previousSigns;

@@ -1,9 +1,7 @@
 using System;
 using RALDATIA.Library.Units;
 using RALDATIA.Helper;
-using RALDATIA.DataLib.Math;
 using RALDATIA.DocumentOutputLib;
-using RALDATIA.Library.Localization;
 using static RALDATIA.Helper.Utility;
 
 namespace RALDATIA.Eurocode

@@ -1,6 +1,5 @@
 using RALDATIA;
-using RALDATIA.Eurocode.EN1993_1_1;
-using DocumentOutputLib;
+using static RALDATIA.Eurocode.EN1993_1_1;
 using RALDATIA.DocumentOutputLib;
 
 namespace RALDATIA.Eurocode {

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RALDATIA;
-using DocumentOutputLib;
 using RALDATIA.DocumentOutputLib;
-using MiscellaneousLib;
 
 namespace RALDATIA.Eurocode {
     public static partial class ECModel {

@@ -1,9 +1,7 @@
 using System;
 using RALDATIA.Library.Units;
-using RALDATIA.DataLib.Math;
 using RALDATIA.Helper;
 using RALDATIA.DocumentOutputLib;
-using RALDATIA.Library.Localization;
 using static RALDATIA.Helper.Utility;
 
 
@@ -58,19 +56,19 @@ namespace RALDATIA.Eurocode
                 // throw before that point leaves the output in this language.
                 string old = SetLanguage(aOutput);
                 aOutput.SetText("Sections");
-                AddParameter(aOutput, new Parameter("h", Height, new Unit(EUnit.mm), "Height", ""));
-                AddParameter(aOutput, new Parameter("b", Width, new Unit(EUnit.mm), "Width", ""));
-                AddParameter(aOutput, new Parameter("t_w", t_w, new Unit(EUnit.mm), "Web thickness", ""));
-                AddParameter(aOutput, new Parameter("t_f", t_fo, new Unit(EUnit.mm), "Flange thickness", ""));
-                AddParameter(aOutput, new Parameter("r", RootRadius, new Unit(EUnit.mm), "Root radius", ""));
-                AddParameter(aOutput, new Parameter("d", StraightDepth, new Unit(EUnit.mm), "Depth between fillets", ""));
-                AddParameter(aOutput, new Parameter("f_y,w", YieldStrengthWeb, new Unit(EUnit.N_mm2), "Yield strength of the web", ""));
-                AddParameter(aOutput, new Parameter("f_u,w", UltimateStrengthWeb, new Unit(EUnit.N_mm2), "Ultimate strength of the web", ""));
-                AddParameter(aOutput, new Parameter("f_y,f", YieldStrengthFlange, new Unit(EUnit.N_mm2), "Yield strength of the flange", ""));
-                AddParameter(aOutput, new Parameter("f_u,f", UltimateStrengthFlange, new Unit(EUnit.N_mm2), "Ultimate strength of the flange", ""));
+                AddParameter(aOutput, new Parameter("h", Height, new Unit(EUnit.Dim_Length), "Height", ""));
+                AddParameter(aOutput, new Parameter("b", Width, new Unit(EUnit.Dim_Length), "Width", ""));
+                AddParameter(aOutput, new Parameter("t_w", t_w, new Unit(EUnit.Dim_Length), "Web thickness", ""));
+                AddParameter(aOutput, new Parameter("t_f", t_fo, new Unit(EUnit.Dim_Length), "Flange thickness", ""));
+                AddParameter(aOutput, new Parameter("r", RootRadius, new Unit(EUnit.Dim_Length), "Root radius", ""));
+                AddParameter(aOutput, new Parameter("d", StraightDepth, new Unit(EUnit.Dim_Length), "Depth between fillets", ""));
+                AddParameter(aOutput, new Parameter("f_y,w", YieldStrengthWeb, new Unit(EUnit.Stress_Stress), "Yield strength of the web", ""));
+                AddParameter(aOutput, new Parameter("f_u,w", UltimateStrengthWeb, new Unit(EUnit.Stress_Stress), "Ultimate strength of the web", ""));
+                AddParameter(aOutput, new Parameter("f_y,f", YieldStrengthFlange, new Unit(EUnit.Stress_Stress), "Yield strength of the flange", ""));
+                AddParameter(aOutput, new Parameter("f_u,f", UltimateStrengthFlange, new Unit(EUnit.Stress_Stress), "Ultimate strength of the flange", ""));
                 // Area and shear area are computed from the dimensions each time they are read.
-                AddParameter(aOutput, new Parameter("A", Area, new Unit(EUnit.mm2), "Cross-section area", ""));
-                AddParameter(aOutput, new Parameter("A_v", ShearArea, new Unit(EUnit.mm2), "Shear area", ""));
+                AddParameter(aOutput, new Parameter("A", Area, new Unit(EUnit.Cross_Length2), "Cross-section area", ""));
+                AddParameter(aOutput, new Parameter("A_v", ShearArea, new Unit(EUnit.Cross_Length2), "Shear area", ""));
 	            aOutput.SetText(old);
             }
         }

@@ -117,40 +117,40 @@ namespace RALDATIA.Eurocode
         string tableSpacingNoRows = aOutput.GetTableStyle();
         aOutput.TableOutput("c");
 
-        aOutput.Text(new CNormText("p_h", p_hM12, new CUnit(EUnit.mm), "", ""));
-        aOutput.Text(new CNormText("p_v", p_vM12, new CUnit(EUnit.mm), "", ""));
-        aOutput.Text(new CNormText("c_p,min", c_p_min_w_DIN, new CUnit(EUnit.mm), "", ""));
+        aOutput.Text(new CNormText("p_h", p_hM12, new CUnit(EUnit.Dim_Length), "", ""));
+        aOutput.Text(new CNormText("p_v", p_vM12, new CUnit(EUnit.Dim_Length), "", ""));
+        aOutput.Text(new CNormText("c_p,min", c_p_min_w_DIN, new CUnit(EUnit.Dim_Length), "", ""));
 
         if (fullOutput)
         {
-          aOutput.Text(new CNormText("c", p_c_min_w_out, new CUnit(EUnit.mm), "", ""));
-          aOutput.Text(new CNormText("w", p_w_min_out, new CUnit(EUnit.mm), "", ""));
-          aOutput.Text(new CNormText("SPL", b2, new CUnit(EUnit.mm), "", ""));
+          aOutput.Text(new CNormText("c", p_c_min_w_out, new CUnit(EUnit.Dim_Length), "", ""));
+          aOutput.Text(new CNormText("w", p_w_min_out, new CUnit(EUnit.Dim_Length), "", ""));
+          aOutput.Text(new CNormText("SPL", b2, new CUnit(EUnit.Dim_Length), "", ""));
         }
 
-        aOutput.Text(new CNormText("min", ECHelper.GetMin(A_vDIN, ECHelper.CalcResults), new CUnit(EUnit.mm), "", ""));
-        aOutput.Text(new CNormText("max", ECHelper.GetMax(A_vDIN, ECHelper.CalcResults), new CUnit(EUnit.mm), "", ""));
+        aOutput.Text(new CNormText("min", ECHelper.GetMin(A_vDIN, ECHelper.CalcResults), new CUnit(EUnit.Dim_Length), "", ""));
+        aOutput.Text(new CNormText("max", ECHelper.GetMax(A_vDIN, ECHelper.CalcResults), new CUnit(EUnit.Dim_Length), "", ""));
 
         aOutput.TableOutput(tableSpacingNoRows);
 
         aOutput.CaptionOutput(CLng.TranslateString(CLng.EDest.Output, "Bolt spacing"));
-        aOutput.Text(new CNormText("n", n_z, new CUnit(EUnit.mm), "", ""));
+        aOutput.Text(new CNormText("n", n_z, new CUnit(EUnit.Dim_Length), "", ""));
         for (int i = 0; i < p_y.Length; i++)
         {
           string orgText = "p_y,";
           int num = i + 1;
-          aOutput.Text(new CNormText(orgText + num.ToString() + "", p_y[i], new CUnit(EUnit.mm), "", ""));
+          aOutput.Text(new CNormText(orgText + num.ToString() + "", p_y[i], new CUnit(EUnit.Dim_Length), "", ""));
         }
 
         if (!is1row)
         {
           // When Indices is set, the highest index is printed as the count instead of n_y.
-          aOutput.Text(new CNormText("n", Indices != null ? Indices.Max() : n_y, new CUnit(EUnit.mm), "", ""));
+          aOutput.Text(new CNormText("n", Indices != null ? Indices.Max() : n_y, new CUnit(EUnit.Dim_Length), "", ""));
           for (int i = 0; i < p_x.Length; i++)
           {
             string orgText = "p_x,";
             int num = i + 1;
-            aOutput.Text(new CNormText(orgText + num.ToString() + "", p_x[i], new CUnit(EUnit.mm), "", ""));
+            aOutput.Text(new CNormText(orgText + num.ToString() + "", p_x[i], new CUnit(EUnit.Dim_Length), "", ""));
           }
         }
 

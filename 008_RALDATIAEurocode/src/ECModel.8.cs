@@ -1,14 +1,7 @@
 using System;
 using System.Linq;
-using RALDATIA.Testing;
-using RALDATIA.Serialization;
-using RALDATIA.MathML;
-using RALDATIA.Model;
-using RALDATIA.Data;
-using RALDATIA.Input;
 using RALDATIA.Units;
 using Singletons;
-using static RALDATIA.DocumentOutput.ECDocumentOutputModel.ECDocOutM;
 
 
 namespace RALDATIA.Eurocode {
@@ -240,7 +233,7 @@ namespace RALDATIA.Eurocode {
               break;
             // Next to an external RHS row, no layout is computed. A single value is taken as the
             // larger of the two terms, so the edge term and the mx term each set a lower bound.
-            case EAdjacentTo.ExternalRHSRow:
+            case EAdjacentTo.ExternalBoltRow:
               if (patternForm == EPatternForm.rect) {
                 top = new double[NumericConstants.GetInt(18824)];
                 top[NumericConstants.GetInt(18828)] = Math.Max(NumericConstants.GetDouble(18832) * TopEdgeDistance, NumericConstants.GetDouble(18840) * mx);
@@ -270,7 +263,7 @@ namespace RALDATIA.Eurocode {
                   use_e_stern, NumericConstants.GetInt(18932) != 0, NumericConstants.GetInt(18936) != 0, NumericConstants.GetDouble(18940));
               }
               break;
-            case EAdjacentTo.ExternalRHSRow:
+            case EAdjacentTo.ExternalBoltRow:
               if (patternForm == EPatternForm.rect) {
                 bottom = new double[NumericConstants.GetInt(18952)];
                 bottom[NumericConstants.GetInt(18956)] = Math.Max(NumericConstants.GetDouble(18960) * BottomEdgeDistance, NumericConstants.GetDouble(18968) * mx);

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing.Imaging;
 using System.Linq;
 
-using RALDATIA.Data;
-using RALDATIA.Math;
-using RALDATIA.Language;
 
 namespace RALDATIA.Eurocode
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EN1993_1_8;
+using static RALDATIA.Eurocode.EN1993_1_8;
 
 using RALDATIA.Eurocode.Components;
 

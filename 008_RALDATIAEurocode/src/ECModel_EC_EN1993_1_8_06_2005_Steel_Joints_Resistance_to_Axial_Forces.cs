@@ -1,5 +1,4 @@
 using System.Linq;
-using DataLib;
 using Singletons;
 
 namespace RALDATIA.Eurocode
@@ -182,7 +181,7 @@ namespace RALDATIA.Eurocode
                 {
                     if (!SingletonHolder39.Invoke(this))
                     {
-                        if (BoltRowColCount != CBoltRow.EBoltRowColCount.OneInRow)
+                        if (BoltRowColCount != CBoltRow.EBoltRowColCount.One)
                             return NumericConstants.GetInt(17308);
                         return NumericConstants.GetInt(17312);
                     }
@@ -226,7 +225,7 @@ namespace RALDATIA.Eurocode
                 // Distance measured from the row to the plate end: for a single bolt per row only
                 // e2z counts, otherwise the second hole's offset p2z is added on top. Example: e2z
                 // = 40 and p2z = 60 give a = 100 for a two-bolt row.
-                double a = (rowColCount == CBoltRow.EBoltRowColCount.OneInRow) ? e2z : e2z + p2z;
+                double a = (rowColCount == CBoltRow.EBoltRowColCount.One) ? e2z : e2z + p2z;
                 // When ServiceHolder15 rejects the derived distance, a fixed value of 5 replaces
                 // it, so the formulas below never work with the rejected value.
                 if (ServiceHolder15.Invoke(a))
@@ -246,7 +245,7 @@ namespace RALDATIA.Eurocode
                                 // In the symmetrical single-row case, one bolt gives { 0, 4·pz }
                                 // and two bolts give { 0, 2·pz + p2z, 2·pz }. Example: pz = 30 and
                                 // p2z = 60 give { 0, 120, 90 }.
-                                if (rowColCount == CBoltRow.EBoltRowColCount.OneInRow)
+                                if (rowColCount == CBoltRow.EBoltRowColCount.One)
                                     return new double[] { 0, 4 * pz };
                                 else
                                     return new double[] { 0, 2 * pz + p2z, 2 * pz };
@@ -292,7 +291,7 @@ namespace RALDATIA.Eurocode
                         switch (patternForm)
                         {
                             case CBoltRow.EPatternForm.Symetrical:
-                                if (rowColCount == CBoltRow.EBoltRowColCount.OneInRow)
+                                if (rowColCount == CBoltRow.EBoltRowColCount.One)
                                 {
                                     double[] result = DoubleArrayFactory.CreateArray(NumericConstants.GetInt(17468));
                                     result[NumericConstants.GetInt(17472)] = bz;
@@ -315,7 +314,7 @@ namespace RALDATIA.Eurocode
                         switch (patternForm)
                         {
                             case CBoltRow.EPatternForm.Symetrical:
-                                if (rowColCount == CBoltRow.EBoltRowColCount.OneInRow)
+                                if (rowColCount == CBoltRow.EBoltRowColCount.One)
                                 {
                                     double[] result = DoubleArrayFactory.CreateArray(NumericConstants.GetInt(17536));
                                     // Each entry is the larger of a t2z term and a pz term, so the

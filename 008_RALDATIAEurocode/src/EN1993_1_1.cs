@@ -58,7 +58,7 @@ namespace RALDATIA.Eurocode
                                              StringTable.GetChar(6026),
                                              StringTable.GetChar(6041),
                                              matEpsilon,
-                                             ServiceHolder100.Create(EUnit.nd),
+                                             ServiceHolder100.Create(EUnit.None),
                                              StringTable.GetChar(6062),
                                              StringTable.GetChar(6107),
                                              StringTable.GetChar(6146)));
@@ -288,7 +288,7 @@ namespace RALDATIA.Eurocode
             if (aCalcRess != null)
             {
                 CCalcRes.AddToResultlist(aCalcRess, new CCheckRes(StringTable.GetChar(6159), StringTable.GetChar(6172), eta,
-                                                                   StringTable.GetChar(6205), ServiceHolder100.Create(EUnit.nd), OK,
+                                                                   StringTable.GetChar(6205), ServiceHolder100.Create(EUnit.None), OK,
                                                                    "EN 1993-1-1",
                                                                    StringTable.GetChar(6220),
                                                                    StringTable.GetChar(6146)));
@@ -311,7 +311,7 @@ namespace RALDATIA.Eurocode
             if (aCalcRess != null)
             {
                 CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6261), StringTable.GetChar(6274), matN_c_Rd,
-                                                                   ServiceHolder100.Create(EUnit.N), "Zugfestigkeit",
+                                                                   ServiceHolder100.Create(EUnit.Force_Force), "Zugfestigkeit",
                                                                    StringTable.GetChar(6307),
                                                                    StringTable.GetChar(6146)));
             }
@@ -328,7 +328,7 @@ namespace RALDATIA.Eurocode
             if (aCalcRess != null)
             {
                 CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6261), StringTable.GetChar(6274), matN_c_Rd,
-                                                                   ServiceHolder100.Create(EUnit.N), "Siehe Eurocode 1993-1-1",
+                                                                   ServiceHolder100.Create(EUnit.Force_Force), "Siehe Eurocode 1993-1-1",
                                                                    StringTable.GetChar(6307),
                                                                    StringTable.GetChar(6146)));
             }
@@ -348,7 +348,7 @@ namespace RALDATIA.Eurocode
             if (aCalcRess != null)
             {
                 CCalcRes.AddToResultlist(aCalcRess, new CCheckRes(StringTable.GetChar(6348), StringTable.GetChar(6361), eta,
-                                                                   StringTable.GetChar(6205), ServiceHolder100.Create(EUnit.nd), OK,
+                                                                   StringTable.GetChar(6205), ServiceHolder100.Create(EUnit.None), OK,
                                                                    "3.2.6",
                                                                    StringTable.GetChar(6394),
                                                                    StringTable.GetChar(6146)));
@@ -427,7 +427,7 @@ namespace RALDATIA.Eurocode
             bool OK = eta <= 1.0;
 
             CCalcRes.AddToResultlist(aCalcRess, new CCheckRes(StringTable.GetChar(6522), StringTable.GetChar(6535), eta,
-                                                               StringTable.GetChar(6205), ServiceHolder100.Create(EUnit.nd), OK,
+                                                               StringTable.GetChar(6205), ServiceHolder100.Create(EUnit.None), OK,
                                                                "plastische Momententragfähigkeit",
                                                                StringTable.GetChar(6394),
                                                                StringTable.GetChar(6146)));
@@ -443,7 +443,7 @@ namespace RALDATIA.Eurocode
             double matV_c_Rd = A_v * f_y / Math.Sqrt(3.0) / gammaMo;
 
             CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6568), StringTable.GetChar(6581), matV_c_Rd,
-                                                               ServiceHolder100.Create(EUnit.N), "6.2.6",
+                                                               ServiceHolder100.Create(EUnit.Force_Force), "6.2.6",
                                                                StringTable.GetChar(6614),
                                                                StringTable.GetChar(6146)));
 
@@ -538,7 +538,7 @@ namespace RALDATIA.Eurocode
                 CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6696),
                                                                    StringTable.GetChar(6713),
                                                                    gammaM0,
-                                                                   ServiceHolder100.Create(EUnit.nd),
+                                                                   ServiceHolder100.Create(EUnit.None),
                                                                    "6.2.5.(2)a)",
                                                                    StringTable.GetChar(6760),
                                                                    StringTable.GetChar(6146)));
@@ -556,7 +556,7 @@ namespace RALDATIA.Eurocode
                 CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6797),
                                                                    StringTable.GetChar(6814),
                                                                    gammaM1,
-                                                                   ServiceHolder100.Create(EUnit.nd),
+                                                                   ServiceHolder100.Create(EUnit.None),
                                                                    "Elastische, plastische Grenzmommente",
                                                                    StringTable.GetChar(6760),
                                                                    StringTable.GetChar(6146)));
@@ -574,7 +574,7 @@ namespace RALDATIA.Eurocode
                 CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6861),
                                                                    StringTable.GetChar(6878),
                                                                    gammaM2,
-                                                                   ServiceHolder100.Create(EUnit.nd),
+                                                                   ServiceHolder100.Create(EUnit.None),
                                                                    "6.2.5d)",
                                                                    StringTable.GetChar(6760),
                                                                    StringTable.GetChar(6146)));
@@ -622,7 +622,7 @@ namespace RALDATIA.Eurocode
                 CCalcRes.AddToResultlist(aCalcRess, new CDoubleRes(StringTable.GetChar(6925),
                                                                    StringTable.GetChar(6938),
                                                                    kyy,
-                                                                   ServiceHolder100.Create(EUnit.nd),
+                                                                   ServiceHolder100.Create(EUnit.None),
                                                                    "Nachweis gegen Instabilität",
                                                                    StringTable.GetChar(6971),
                                                                    StringTable.GetChar(6146)));

@@ -1,5 +1,4 @@
-using RALDATIA.Eurocode.ECModel;
-using RALDATIA.Library.Boiler;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Library.Language;
 using Singletons;
 

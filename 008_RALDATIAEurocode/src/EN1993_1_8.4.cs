@@ -18,16 +18,16 @@ namespace RALDATIA.Eurocode
 
 			if(aCalcRess != null)
 			{
-				CCalcRes res = CCalcResFactory.SetupCalcRes(StringTable.GetChar(10475), StringTable.GetChar(10482), k_b, EUnit.NU, StringTable.GetChar(10509), StringTable.GetChar(10544), "Strength");
+				CCalcRes res = CCalcResFactory.SetupCalcRes(StringTable.GetChar(10475), StringTable.GetChar(10482), k_b, EUnit.None, StringTable.GetChar(10509), StringTable.GetChar(10544), "Strength");
 				aCalcRess.Add(res);
 
 				res = CCalcResFactory.SetupCalcRes(StringTable.GetChar(10581), StringTable.GetChar(10588), L_b, EUnit.m, StringTable.GetChar(10615), "", "Strength");
 				aCalcRess.Add(res);
 
-				res = CCalcResFactory.SetupCalcRes(StringTable.GetChar(10650), StringTable.GetChar(10667), S_lim_rigid, EUnit.NU, StringTable.GetChar(10704), StringTable.GetChar(10544), "Strength");
+				res = CCalcResFactory.SetupCalcRes(StringTable.GetChar(10650), StringTable.GetChar(10667), S_lim_rigid, EUnit.None, StringTable.GetChar(10704), StringTable.GetChar(10544), "Strength");
 				aCalcRess.Add(res);
 
-				res = CCalcResFactory.SetupCalcRes(StringTable.GetChar(10749), StringTable.GetChar(10766), S_lim_pinned, EUnit.NU, StringTable.GetChar(10803), StringTable.GetChar(10544), "Strength");
+				res = CCalcResFactory.SetupCalcRes(StringTable.GetChar(10749), StringTable.GetChar(10766), S_lim_pinned, EUnit.None, StringTable.GetChar(10803), StringTable.GetChar(10544), "Strength");
 				aCalcRess.Add(res);
 			}
 

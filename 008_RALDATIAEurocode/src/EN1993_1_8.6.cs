@@ -39,16 +39,16 @@ namespace RALDATIA.Eurocode
             if (aCalcRess!= null)
             {
                 //Bolt end
-                CCalcRes result_L_eff_nc = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11298), StringTable.GetChar(11319), L_eff_nc, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(11360), StringTable.GetChar(11409), StringTable.GetChar(7088)));
-                CCalcRes result_L_eff_cp = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11464), StringTable.GetChar(11485), L_eff_cp, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(11526), StringTable.GetChar(11409), StringTable.GetChar(7088)));
-                CCalcRes result_L_eff_nc_0 = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11575), StringTable.GetChar(11596), L_eff_nc_0, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(11637), StringTable.GetChar(11409), StringTable.GetChar(7088))); 
-                ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11686), StringTable.GetChar(11707), L_eff_nc_1, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(11748), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                CCalcRes result_L_eff_nc = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11298), StringTable.GetChar(11319), L_eff_nc, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11360), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                CCalcRes result_L_eff_cp = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11464), StringTable.GetChar(11485), L_eff_cp, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11526), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                CCalcRes result_L_eff_nc_0 = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11575), StringTable.GetChar(11596), L_eff_nc_0, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11637), StringTable.GetChar(11409), StringTable.GetChar(7088))); 
+                ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11686), StringTable.GetChar(11707), L_eff_nc_1, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11748), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 //User resolution
-                ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11797), StringTable.GetChar(11812), L_eff_1, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(11847), StringTable.GetChar(11409), StringTable.GetChar(7088)));
-                ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11890), StringTable.GetChar(11905), L_eff_2, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(11940), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11797), StringTable.GetChar(11812), L_eff_1, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11847), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11890), StringTable.GetChar(11905), L_eff_2, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11940), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 // The results are added to aCalcRess in the order created here, so reordering
                 // these calls changes the report order.
-                CCalcRes result_L_eff = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11983), StringTable.GetChar(11994), L_eff, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(12025), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                CCalcRes result_L_eff = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11983), StringTable.GetChar(11994), L_eff, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(12025), StringTable.GetChar(11409), StringTable.GetChar(7088)));
             }
 
             return L_eff;
@@ -86,19 +86,19 @@ namespace RALDATIA.Eurocode
             //Calc results
             if (aCalcRess != null)
             {
-                CCalcRes result_L_eff_nc = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11298), StringTable.GetChar(11319), L_eff_nc, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(11360), StringTable.GetChar(11409), StringTable.GetChar(7088)));
-                CCalcRes result_L_eff_cp = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11464), StringTable.GetChar(11485), L_eff_cp, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(11526), StringTable.GetChar(11409), StringTable.GetChar(7088)));
-                CCalcRes result_L_eff_nc_0 = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(12064), StringTable.GetChar(12085), L_eff_nc_0, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(12126), StringTable.GetChar(11409), StringTable.GetChar(7088)));
-                CCalcRes result_L_eff_nc_1 = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11575), StringTable.GetChar(11596), L_eff_nc_1, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(11637), StringTable.GetChar(11409), StringTable.GetChar(7088)));
-                ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11686), StringTable.GetChar(11707), L_eff_nc_2, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(11748), StringTable.GetChar(11409), StringTable.GetChar(7088)));
-                CCalcRes result_L_eff_pk = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(12175), StringTable.GetChar(12196), L_eff_pk, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(12237), StringTable.GetChar(11409), StringTable.GetChar(7088)));
-                CCalcRes result_L_eff_nc_3 = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(12286), StringTable.GetChar(12307), L_eff_nc_3, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(12348), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                CCalcRes result_L_eff_nc = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11298), StringTable.GetChar(11319), L_eff_nc, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11360), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                CCalcRes result_L_eff_cp = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11464), StringTable.GetChar(11485), L_eff_cp, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11526), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                CCalcRes result_L_eff_nc_0 = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(12064), StringTable.GetChar(12085), L_eff_nc_0, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(12126), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                CCalcRes result_L_eff_nc_1 = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11575), StringTable.GetChar(11596), L_eff_nc_1, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11637), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11686), StringTable.GetChar(11707), L_eff_nc_2, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11748), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                CCalcRes result_L_eff_pk = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(12175), StringTable.GetChar(12196), L_eff_pk, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(12237), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                CCalcRes result_L_eff_nc_3 = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(12286), StringTable.GetChar(12307), L_eff_nc_3, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(12348), StringTable.GetChar(11409), StringTable.GetChar(7088)));
 
                 //User resolution
-                ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11797), StringTable.GetChar(11812), L_eff_1, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(11847), StringTable.GetChar(11409), StringTable.GetChar(7088)));
-                ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11890), StringTable.GetChar(11905), L_eff_2, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(11940), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11797), StringTable.GetChar(11812), L_eff_1, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11847), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11890), StringTable.GetChar(11905), L_eff_2, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11940), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 // The recording order here matches the computation order above.
-                CCalcRes result_L_eff = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11983), StringTable.GetChar(11994), L_eff, ServiceHolder100.Create(EUnit.L), StringTable.GetChar(12025), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                CCalcRes result_L_eff = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11983), StringTable.GetChar(11994), L_eff, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(12025), StringTable.GetChar(11409), StringTable.GetChar(7088)));
             }
 
 

@@ -97,7 +97,7 @@ namespace RALDATIA.Eurocode
             if(aCalcRess != null)
             {
                 CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._128,
-                    erg, EUnit.mm, Formulas._6_44, Tx._15, Tx._24));
+                    erg, EUnit.Dim_Length, Formulas._6_44, Tx._15, Tx._24));
             }
 
             return erg;
@@ -116,7 +116,7 @@ namespace RALDATIA.Eurocode
             if(aCalcRess != null)
             {
                 CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._128,
-                    erg, EUnit.mm, Formulas._6_44, Tx._15, Tx._24));
+                    erg, EUnit.Dim_Length, Formulas._6_44, Tx._15, Tx._24));
             }
 
             return erg;
@@ -134,7 +134,7 @@ namespace RALDATIA.Eurocode
             if(aCalcRess != null)
             {
                 CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._128,
-                    erg, EUnit.mm, Formulas._6_44, Tx._15, Tx._24));
+                    erg, EUnit.Dim_Length, Formulas._6_44, Tx._15, Tx._24));
             }
 
             return erg;
@@ -242,7 +242,7 @@ namespace RALDATIA.Eurocode
             if(aCalcRess != null)
             {
                 CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._136,
-                    erg, EUnit.N, Formulas._6_9a, Tx._15, Tx._24));
+                    erg, EUnit.Force_Force, Formulas._6_9a, Tx._15, Tx._24));
             }
 
             return erg;
@@ -282,7 +282,7 @@ namespace RALDATIA.Eurocode
             if(aCalcRess != null)
             {
                 CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._141,
-                    erg, EUnit.mm, Formulas._6_49,
+                    erg, EUnit.Dim_Length, Formulas._6_49,
                     new string('=', 15) + Tx.r_n + ' ' + Tx._142, Tx._24));
             }
 
@@ -302,7 +302,7 @@ namespace RALDATIA.Eurocode
             if(aCalcRess != null)
             {
                 CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._128,
-                    erg, EUnit.mm, Formulas._6_44, Tx._15, Tx._24));
+                    erg, EUnit.Dim_Length, Formulas._6_44, Tx._15, Tx._24));
             }
 
             return erg;
@@ -326,7 +326,7 @@ namespace RALDATIA.Eurocode
             if(aCalcRess != null)
             {
                 CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._143,
-                    erg, EUnit.N, Formulas._6_9, Tx._15, Tx._24));
+                    erg, EUnit.Force_Force, Formulas._6_9, Tx._15, Tx._24));
             }
 
             return erg;
@@ -401,7 +401,7 @@ namespace RALDATIA.Eurocode
             if(aCalcRess != null)
             {
                 CCalcRes cCalcRes1 = CCalcRes.AddToResultlist(aCalcRess, CCalcResFactory.SetupCalcRes(Proc._217, Tx._144,
-                    erg, EUnit.mm, Formulas._6_49,
+                    erg, EUnit.Dim_Length, Formulas._6_49,
                     new string('=', 15) + Tx.r_n + ' ' + Tx._DataGeometryObjects_147, Tx._24));
             }
 

@@ -49,25 +49,25 @@ namespace RALDATIA.Eurocode
             if (aCalcRess != null)
             {
                 CCalcRes aCalcRes = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11298), StringTable.GetChar(11319),
-                    L_eff_cp, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(11360), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_cp, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11360), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11464), StringTable.GetChar(11485),
-                    L_eff_cp2, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(11526), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_cp2, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11526), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(12064), StringTable.GetChar(12085),
-                    L_eff_cp3, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(12126), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_cp3, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(12126), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11575), StringTable.GetChar(11596),
-                    L_eff_nc_x, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(11637), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_nc_x, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11637), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11686), StringTable.GetChar(11707),
-                    L_eff_nc_ly, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(11748), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_nc_ly, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11748), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(12175), StringTable.GetChar(12196),
-                    L_eff_nc_p, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(12237), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_nc_p, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(12237), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(12286), StringTable.GetChar(12307),
-                    L_eff_nc_q, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(12348), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_nc_q, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(12348), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11797), StringTable.GetChar(11812),
-                    L_eff_1, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(11847), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_1, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11847), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11890), StringTable.GetChar(11905),
-                    L_eff_2, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(11940), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_2, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11940), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11983), StringTable.GetChar(11994),
-                    L_eff, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(12025), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(12025), StringTable.GetChar(11409), StringTable.GetChar(7088)));
             }
 
             return L_eff;
@@ -110,17 +110,17 @@ namespace RALDATIA.Eurocode
             {
                 // Entries are appended in the order the values were derived, all in millimetres.
                 CCalcRes aCalcRes = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11186), StringTable.GetChar(11197),
-                    L_eff_nc, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(11218), StringTable.GetChar(11257), StringTable.GetChar(7088)));
+                    L_eff_nc, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11218), StringTable.GetChar(11257), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11298), StringTable.GetChar(11319),
-                    L_eff_cp, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(11360), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_cp, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11360), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11575), StringTable.GetChar(11596),
-                    L_eff_2, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(11637), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_2, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11637), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11797), StringTable.GetChar(11812),
-                    L_eff_1, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(11847), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_1, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11847), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11890), StringTable.GetChar(11905),
-                    L_eff_2, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(11940), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff_2, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(11940), StringTable.GetChar(11409), StringTable.GetChar(7088)));
                 ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(11983), StringTable.GetChar(11994),
-                    L_eff, ServiceHolder100.Create(EUnit.mm), StringTable.GetChar(12025), StringTable.GetChar(11409), StringTable.GetChar(7088)));
+                    L_eff, ServiceHolder100.Create(EUnit.Dim_Length), StringTable.GetChar(12025), StringTable.GetChar(11409), StringTable.GetChar(7088)));
             }
 
             return L_eff;

@@ -1,9 +1,6 @@
 using RALDATIA.DocumentOutputLib;
-using RALDATIA.Eurocode.EN1993_1_8;
+using static RALDATIA.Eurocode.EN1993_1_8;
 using RALDATIA.Helper;
-using RALDATIA.Helper.AutomConstrModel;
-using RALDATIA.Library.LanguageLib;
-using RALDATIA.Library.Resources;
 using RALDATIA.Library.Units;
 using Singletons;
 using System.Collections.Generic;

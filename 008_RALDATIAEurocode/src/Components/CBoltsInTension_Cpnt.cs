@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RALDATIA.Library.Help;
 using RALDATIA.DocumentOutputLib;
 using RALDATIA.Helper;
 using RALDATIA.Library.Language;

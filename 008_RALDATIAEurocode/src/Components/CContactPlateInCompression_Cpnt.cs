@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using RALDATIA.DocumentOutputLib;
-using RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Helper;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using RALDATIA;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;
-using RALDATIA.Eurocode.Reporting;
 using RALDATIA.Helper;
-using RALDATIA.Level3;
 using DLL = RALDATIA.Helper.Dll.EC3;
 using Res = Eurocodes.Reporting.EC3.EC3_Namings;
 
@@ -128,8 +126,8 @@ namespace RALDATIA.Eurocode.Components
                     // effective length was supplied. A NaN value suppresses both.
                     if (!double.IsNaN(m_L_eff_min))
                     {
-                        aOutput.OutSameLine(EC3_Basics.ReportLog(aOutput).ReportLog_Param_SimplifyRes(StandardDTR.LengthParam, DLL.CEC3_Basics.UnitConvertValue(m_L_eff_min, EUnit.mm), mm, Sym.L_eff_min), !m_gamma_m0.IsEqual(0));
-                        aOutput.OutSameLine(EC3_Basics.ReportLog(aOutput).ReportLog_Param_SimplifyRes(StandardDTR.FactorParam, DLL.CEC3_Basics.UnitConvertValue(k_4_or_5, EUnit.mm), mm, Sym.k_4_or_5, "4or5"));
+                        aOutput.OutSameLine(EC3_Basics.ReportLog(aOutput).ReportLog_Param_SimplifyRes(StandardDTR.LengthParam, DLL.CEC3_Basics.UnitConvertValue(m_L_eff_min, EUnit.Dim_Length), mm, Sym.L_eff_min), !m_gamma_m0.IsEqual(0));
+                        aOutput.OutSameLine(EC3_Basics.ReportLog(aOutput).ReportLog_Param_SimplifyRes(StandardDTR.FactorParam, DLL.CEC3_Basics.UnitConvertValue(k_4_or_5, EUnit.Dim_Length), mm, Sym.k_4_or_5, "4or5"));
                     }
                 }
             }

@@ -10,8 +10,7 @@ namespace RALDATIA.Eurocode.Components
     using RALDATIA.Library.Language;
     using RALDATIA.Library.Units;
 
-    using ECCoP2DocOutput;
-    using ECModel;
+    using static RALDATIA.Eurocode.ECModel;
 
 
 
@@ -167,7 +166,7 @@ namespace RALDATIA.Eurocode.Components
                         Check_B = new CCheckRes(CoPStep.Step_J7_Col_Web_In_Tension_3, "", "w_1 ≥ t_{wp}", w1 >= t_wp, CoPStep.Step_J7_Col_Web_In_Tension_14, "", CoPStep.OutputTargetDest);
                         if (!Check_B.bRes)
                         {
-                            AppendMessage(CoP2Messages, new CMsg(EMsgType.Error, EDataMsgOrigin.Calculation, null, "Msg_J7_Col_Web_In_Tension_WebPlateWeld", CUnit.Format(EUnit.mm, t_wp)));
+                            AppendMessage(CoP2Messages, new CMsg(EMsgType.Error, EDataMsgOrigin.Calculation, null, "Msg_J7_Col_Web_In_Tension_WebPlateWeld", CUnit.Format(EUnit.Dim_Length, t_wp)));
                         }
 
                         if (Check_B.bRes)
@@ -186,7 +185,7 @@ namespace RALDATIA.Eurocode.Components
                         Check_B = new CCheckRes(CoPStep.Step_J7_Col_Web_In_Tension_3, "", "w_1 ≥ \\frac{t_{wp}}{\\sqrt2}", w1 >= t_wp / Math.Sqrt(2.0), CoPStep.Step_J7_Col_Web_In_Tension_14, "", CoPStep.OutputTargetDest);
                         if (!Check_B.bRes)
                         {
-                            AppendMessage(CoP2Messages, new CMsg(EMsgType.Error, EDataMsgOrigin.Calculation, null, "Msg_J7_Col_Web_In_Tension_WebPlateWeld", CUnit.Format(EUnit.mm, t_wp / Math.Sqrt(2.0))));
+                            AppendMessage(CoP2Messages, new CMsg(EMsgType.Error, EDataMsgOrigin.Calculation, null, "Msg_J7_Col_Web_In_Tension_WebPlateWeld", CUnit.Format(EUnit.Dim_Length, t_wp / Math.Sqrt(2.0))));
                         }
 
                         if (Check_B.bRes)
@@ -319,7 +318,7 @@ namespace RALDATIA.Eurocode.Components
                 if (CoP2_HasWebPlates)
                 {
                     aOutput.AddHeading(LangTermMgr.GetText(CLng.EDest.Output, PPLangCoP2.id_sHeading_StiffenedWebPlates));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_w1_InTens, t_wp, CUnit.Get(EUnit.mm), "t_{wp}", ""));
+                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_w1_InTens, t_wp, CUnit.Get(EUnit.Dim_Length), "t_{wp}", ""));
                 }
             }
             else if (aOutputSection == EOutputSection.Output_Out)
@@ -330,13 +329,13 @@ namespace RALDATIA.Eurocode.Components
                 {
                     aOutput.AddText(LangTermMgr.GetText(CLng.EDest.Output, PPLangCoP2.id_sOutput_StiffenedWebPlates)).SetColor(AppSettings.sheetLightBlue);
                 }
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_b_effcwt, b_eff_t_wc, CUnit.Get(EUnit.mm), "b_{eff,t,wc}", "EN 1993-1-8, 6.2.6.3"));
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_Ac, f_y, CUnit.Get(EUnit.mm2), "A_{vc}", "EN 1993-1-1, 6.2.6"));
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_Avc, A_vc, CUnit.Get(EUnit.mm2), "A_{vc} + A_{s}", ""));
+                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_b_effcwt, b_eff_t_wc, CUnit.Get(EUnit.Dim_Length), "b_{eff,t,wc}", "EN 1993-1-8, 6.2.6.3"));
+                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_Ac, f_y, CUnit.Get(EUnit.Cross_Length2), "A_{vc}", "EN 1993-1-1, 6.2.6"));
+                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_Avc, A_vc, CUnit.Get(EUnit.Cross_Length2), "A_{vc} + A_{s}", ""));
                 aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_omega1, omega_1, CUnit.Get(EUnit.None), "\\omega_1", "EN 1993-1-8, Table 6.3"));
                 aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_omega2, omega_2, CUnit.Get(EUnit.None), "\\omega_2", "EN 1993-1-8, Table 6.3"));
                 aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_omega, omega, CUnit.Get(EUnit.None), "\\omega", "EN 1993-1-8, Table 6.3"));
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_Fwc, F_wc_Rd, CUnit.Get(EUnit.N), "F_{t,wc,Rd}", "EN 1993-1-8, 6.2.6.3"));
+                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_Fwc, F_wc_Rd, CUnit.Get(EUnit.Force_Force), "F_{t,wc,Rd}", "EN 1993-1-8, 6.2.6.3"));
 
                 // Check_C, Check_D and Check_E are created only when a stiffener is present. This
                 // block reads them under the same flag, so DoCalculate must run before output.
@@ -346,13 +345,13 @@ namespace RALDATIA.Eurocode.Components
                     // can be collapsed into an expandable section.
                     int totalOutSect = aOutput.SectionCount;
                     IHeading lHeading_HorizontalStiffener = aOutput.AddHeading(LangTermMgr.GetText(CLng.EDest.Output, PPLangCoP2.id_sHeading_WebStiffener));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_bs, b_s, CUnit.Get(EUnit.mm), "b_s", ""));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_ts, t_s, CUnit.Get(EUnit.mm), "t_s", ""));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_fys, f_ys, CUnit.Get(EUnit.N_mm2), "f_{y,s}", ""));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_aws, w, CUnit.Get(EUnit.mm), "a_{w,s}", ""));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_hb, h_b, CUnit.Get(EUnit.mm), "h_b", ""));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_fyb, f_yb, CUnit.Get(EUnit.N_mm2), "f_{y,b}", ""));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_ts, t_sc, CUnit.Get(EUnit.mm), "t_{f,b}", ""));
+                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_bs, b_s, CUnit.Get(EUnit.Dim_Length), "b_s", ""));
+                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_ts, t_s, CUnit.Get(EUnit.Dim_Length), "t_s", ""));
+                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_fys, f_ys, CUnit.Get(EUnit.Stress_Stress), "f_{y,s}", ""));
+                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_aws, w, CUnit.Get(EUnit.Dim_Length), "a_{w,s}", ""));
+                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_hb, h_b, CUnit.Get(EUnit.Dim_Length), "h_b", ""));
+                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_fyb, f_yb, CUnit.Get(EUnit.Stress_Stress), "f_{y,b}", ""));
+                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_ts, t_sc, CUnit.Get(EUnit.Dim_Length), "t_{f,b}", ""));
 
                     aOutput.AddText(Check_C.ToText(CLng.EDest.Output)).SetColor(Check_C.bRes ? AppSettings.sheetGreen : AppSettings.sheetRed).SetIndent(1.0);
                     aOutput.AddText(Check_D.ToText(CLng.EDest.Output)).SetColor(Check_D.bRes ? AppSettings.sheetGreen : AppSettings.sheetRed).SetIndent(1.0);
@@ -360,7 +359,7 @@ namespace RALDATIA.Eurocode.Components
                     aOutput.CreateExpandableSection();
                 }
 
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_FcwtRd, DesignResistance, CUnit.Get(EUnit.N), "F_{t,wc,Rd}", "")).SetBold(true);
+                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_FcwtRd, DesignResistance, CUnit.Get(EUnit.Force_Force), "F_{t,wc,Rd}", "")).SetBold(true);
 
                 // k3 is printed only when CoP2Abbreviate.NotLessThan returns false for L_eff_min.
                 if (!CoP2Abbreviate.NotLessThan(L_eff_min))

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RALDATIA.Helper;
 using RALDATIA.Library.Messages;
-using RALDATIA.Library.Settings;
 using RALDATIA.DocumentOutputLib;
 
 namespace RALDATIA.Eurocode.Components

@@ -1,0 +1,109 @@
+// Hidden tables and proxies (see CONVENTIONS.md): declared with the types their call sites need;
+// nothing assigns them, so a job that reaches one stops there.
+using System;
+using System.Collections.Generic;
+using RALDATIA.Library.Units;
+using RALDATIA.Eurocode;
+
+namespace Singletons
+{
+    internal static class CalcResultsHolder
+    {
+        internal static RALDATIA.Eurocode.CCalcRess Value;
+    }
+    internal static class DoubleArrayFactory
+    {
+        internal static Func<int, double[]> CreateArray;
+    }
+    internal static class InstanceHolder018
+    {
+        internal static Func<RALDATIA.Eurocode.CCalcRess, string, string, RALDATIA.Eurocode.CCalcRes> GetRes;
+    }
+    internal static class InstanceHolder141
+    {
+        internal static Func<double, double> Sqrt;
+    }
+    internal static class Marker18
+    {
+        internal static Func<string, string, double, RALDATIA.Library.Units.CUnit, string, string, string, RALDATIA.Eurocode.CCalcRes> Create;
+    }
+    internal static class NumericConstants
+    {
+        internal static Func<int, double> GetDouble;
+        internal static Func<int, int> GetInt;
+    }
+    internal static class ServiceHolder100
+    {
+        internal static Func<RALDATIA.Library.Units.EUnit, RALDATIA.Library.Units.CUnit> Create;
+    }
+    internal static class ServiceHolder15
+    {
+        internal static Func<double, bool> IsNullOrNaN;
+        internal static Func<double, bool> IsUndefined;
+    }
+    internal static class ServiceHolder43
+    {
+        internal static Func<RALDATIA.Eurocode.CCalcRess, RALDATIA.Eurocode.CCalcRes, RALDATIA.Eurocode.CCalcRes> CreateResult;
+    }
+    internal static class ServiceHolder71
+    {
+        internal static Func<System.Collections.Generic.SortedList<System.Tuple<double, double, double>, double>> Create;
+    }
+    internal static class SingletonHolder0012
+    {
+        internal static Func<double, double, double> Max;
+    }
+    internal static class SingletonHolder002
+    {
+        internal static Func<double, double, double> Min;
+    }
+    internal static class SingletonHolder015
+    {
+        internal static Func<double, RALDATIA.Eurocode.CCalcRess, double> Get_epsilon;
+    }
+    internal static class SingletonHolder023
+    {
+        internal static Func<RALDATIA.Eurocode.CCalcRess, double> GetGamma_M0;
+    }
+    internal static class SingletonHolder024
+    {
+        internal static Func<string, string, bool, string, string, string, RALDATIA.Eurocode.CCalcRes> Create;
+    }
+    internal static class SingletonHolder056
+    {
+        internal static Func<string, System.Exception> Create;
+    }
+    internal static class SingletonHolder0612
+    {
+        internal static Func<RALDATIA.Library.Language.CLng.EDest, string, string> GetText;
+    }
+    internal static class SingletonHolder081
+    {
+        internal static Func<string, string, double, string, double, RALDATIA.Library.Units.CUnit, bool, string, string, string, RALDATIA.Eurocode.CCalcRes> Create;
+    }
+    internal static class SingletonHolder115
+    {
+        internal static Func<RALDATIA.Eurocode.CCheckRes, object> Clone;
+    }
+    internal static class SingletonHolder131
+    {
+        internal static Func<double, double> Invoke;
+    }
+    internal static class SingletonHolder1362
+    {
+        internal static Func<RALDATIA.Library.Units.CUnit, double, string> FormatValue;
+    }
+    internal static class SingletonHolder83
+    {
+        internal delegate double D_Minimum(out int a0, double[] a1);
+        internal static D_Minimum Minimum;
+    }
+    internal static class StringArrayHolder
+    {
+        internal static string[] Value;
+    }
+    internal static class StringTable
+    {
+        internal static Func<int, string> GetChar;
+    }
+}

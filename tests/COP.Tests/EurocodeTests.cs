@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using RALDATIA.Eurocode;
+using RALDATIA.Library.Messages;
+using RALDATIA.Library.Units;
+using Xunit;
+
+namespace COP.Tests
+{
+    public class EurocodeTests
+    {
+        private static CCalcRess NewLog()
+        {
+            return new CCalcRess(new CMessages(), new CMessages());
+        }
+
+        // EN 1993-1-8 Table 7.11, RHS T-joint: chord face failure with the chord stress factor k_n.
+        [Fact]
+        public void RhsJointChordFaceFailureUsesChordStressFactor()
+        {
+            double k_n = EN1993_1_8.Chapter7.Tables_7_10_to_7_14.k_n(0.5, 0.75);
+            Assert.Equal(0.8, k_n, 12);
+            Assert.Equal(1.0, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.k_n(-0.2, 0.75));
+
+            // f_y0 = 355 N/mm², t_0 = 10 mm, brace at 90°, eta = 1, gamma_M5 = 1 (SI units).
+            double N_CFF = EN1993_1_8.Chapter7.Table_7_11.N_CFF(k_n, 0.75, 355e6, 0.01, 90.0, 1.0, 1.0);
+            Assert.Equal(463232.79267, N_CFF, 4);
+            // Above beta = 0.85 chord face failure no longer applies.
+            Assert.Equal(0.0, EN1993_1_8.Chapter7.Table_7_11.N_CFF(k_n, 0.9, 355e6, 0.01, 90.0, 1.0, 1.0));
+        }
+
+        // The result list as the joint calculations read it back: by caption and name, by output path.
+        [Fact]
+        public void CalcRessFindsResultsByCaptionNameAndPath()
+        {
+            CCalcRess log = NewLog();
+            CCalcRes.AddToResultlist(log, CCalcResFactory.SetupCalcRes("F_v_Rd", "Bolt", 94e3, EUnit.kN, "", "", "EC3"));
+            CCalcRes.AddCalcRes(log, CCalcResFactory.SetupCalcRes("a", "Weld", 0.004, EUnit.Dim_Length, "", "", "Welds"));
+
+            Assert.Equal(new[] { "Bolt", "Weld" }, log.GetNames().ToArray());
+            Assert.Equal(94e3, Assert.IsType<CDoubleRes>(log.GetRes("Bolt", "F_v_Rd")).Value);
+            Assert.Null(log.GetRes("Weld", "F_v_Rd"));
+            Assert.NotNull(log.GetRes("", "a"));
+            Assert.Equal(new[] { "EC3", "Welds" }, log.GetOutputPaths());
+            Assert.Single(log.GetResults("Welds"));
+            Assert.Equal(log.Log, CCalcRess.GetNew(log, null).Log);
+        }
+
+        // Every member of EN1993_1_8 first runs its type initializer, which builds the bolt table
+        // through a hidden proxy (ServiceHolder71.Create): bolt, weld and T-stub checks stop there.
+        [Fact]
+        public void BoltChecksStopAtHiddenTableInEN1993_1_8Initializer()
+        {
+            CCalcRess log = NewLog();
+            TypeInitializationException ex = Assert.Throws<TypeInitializationException>(() =>
+                EN1993_1_8.DesignCheck_F_v_F_t(50e3, 100e3, 70e3, 100e3, log));
+            Assert.IsType<NullReferenceException>(ex.InnerException);
+            Assert.Empty(log);
+        }
+    }
+}
