@@ -22,19 +22,40 @@ namespace Singletons
     internal static class InstanceHolder141
     {
         internal static Func<double, double> Sqrt;
+        internal static Func<double, double> c283b5baba80840766773ca39747f4854;
     }
     internal static class Marker18
     {
         internal static Func<string, string, double, RALDATIA.Library.Units.CUnit, string, string, string, RALDATIA.Eurocode.CCalcRes> Create;
+    }
+    internal static class Marker63
+    {
+        internal static Func<System.Resources.ResourceManager, string, System.Globalization.CultureInfo, string> GetString;
     }
     internal static class NumericConstants
     {
         internal static Func<int, double> GetDouble;
         internal static Func<int, int> GetInt;
     }
+    internal static class PageTypeHandle
+    {
+        internal static Func<System.RuntimeTypeHandle> GetTypeHandle;
+    }
+    internal static class ServiceHolder09
+    {
+        internal static Func<System.Resources.ResourceManager> GetResourceManager;
+    }
     internal static class ServiceHolder100
     {
         internal static Func<RALDATIA.Library.Units.EUnit, RALDATIA.Library.Units.CUnit> Create;
+    }
+    internal static class ServiceHolder114
+    {
+        internal static Action<RALDATIA.Library.Language.CLanguage, string, string> Register;
+    }
+    internal static class ServiceHolder138
+    {
+        internal static Func<System.Type, System.Reflection.Assembly> GetAssembly;
     }
     internal static class ServiceHolder15
     {
@@ -44,6 +65,10 @@ namespace Singletons
     internal static class ServiceHolder43
     {
         internal static Func<RALDATIA.Eurocode.CCalcRess, RALDATIA.Eurocode.CCalcRes, RALDATIA.Eurocode.CCalcRes> CreateResult;
+    }
+    internal static class ServiceHolder60
+    {
+        internal static Func<double, double, double> Pow;
     }
     internal static class ServiceHolder71
     {
@@ -57,9 +82,21 @@ namespace Singletons
     {
         internal static Func<double, double, double> Min;
     }
+    internal static class SingletonHolder0042
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CBoltPattern, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder014
+    {
+        internal static Func<double, double> GetScale;
+    }
     internal static class SingletonHolder015
     {
         internal static Func<double, RALDATIA.Eurocode.CCalcRess, double> Get_epsilon;
+    }
+    internal static class SingletonHolder0212
+    {
+        internal static Func<double, double, double, double, double, double> Interpolate;
     }
     internal static class SingletonHolder023
     {
@@ -81,9 +118,17 @@ namespace Singletons
     {
         internal static Func<string, string, double, string, double, RALDATIA.Library.Units.CUnit, bool, string, string, string, RALDATIA.Eurocode.CCalcRes> Create;
     }
+    internal static class SingletonHolder093
+    {
+        internal static Func<System.RuntimeTypeHandle, System.Type> GetTypeFromHandle;
+    }
     internal static class SingletonHolder115
     {
         internal static Func<RALDATIA.Eurocode.CCheckRes, object> Clone;
+    }
+    internal static class SingletonHolder1232
+    {
+        internal static Func<string, System.Reflection.Assembly, System.Resources.ResourceManager> CreateResourceManager;
     }
     internal static class SingletonHolder131
     {
