@@ -17,22 +17,20 @@ namespace RALDATIA.Eurocode
       /// </summary>
       public void Output( IDocumentOutput aOutput )
       {
-        aOutput.Write( new CText( LNG.CLng.Notches[ 0 ], Anzahl, new CUnit( EUnit.Piece ), "Notches Cutouts", "" ) );
+        aOutput.AddText( CLng.TranslateString( CLng.EDest.Output, "Notches Cutouts" ) + ": " + CUnit.Format( EUnit.Piece, Anzahl ) );
 
         // The two upper variants are gated separately, so a report can list either, both or
         // neither.
         if( HatObenOhneKopfbeton )
-          aOutput.Write( new CText( LNG.CLng.Notches[ 1 ], AnzahlObenOhneKopfbeton, new CUnit( EUnit.Piece ), "Number of notches upper side without covering", "" ) );
+          aOutput.AddText( CLng.TranslateString( CLng.EDest.Output, "Number of notches upper side without covering" ) + ": " + CUnit.Format( EUnit.Piece, AnzahlObenOhneKopfbeton ) );
         if( HatObenMitKopfbeton )
-          aOutput.Write( new CText( LNG.CLng.Notches[ 2 ], AnzahlObenMitKopfbeton, new CUnit( EUnit.Piece ), "Number of notches upper side with covering", "" ) );
+          aOutput.AddText( CLng.TranslateString( CLng.EDest.Output, "Number of notches upper side with covering" ) + ": " + CUnit.Format( EUnit.Piece, AnzahlObenMitKopfbeton ) );
 
-        aOutput.Write( new CText( LNG.CLng.Notches[ 3 ], AnzahlUnten, new CUnit( EUnit.Piece ), "Number of notches lower side", "" ) );
+        aOutput.AddText( CLng.TranslateString( CLng.EDest.Output, "Number of notches lower side" ) + ": " + CUnit.Format( EUnit.Piece, AnzahlUnten ) );
 
         // The cutout flag is appended to a literal English prefix before the language lookup, so
         // the whole string is passed as one key.
-        aOutput.Write( new CText( "",
-                                  CLng.GetText( CLng.EDest.Output, "Notch cutouts used:" + NotchCutoutsUsed.ToString() ),
-                                  CLng.GetText( CLng.EDest.Output, LNG.CLng.Notches[ 5 ] ), "" ) );
+        aOutput.AddText( CLng.TranslateString( CLng.EDest.Output, "Notch cutouts used:" + NotchCutoutsUsed.ToString() ) );
       }
       #endregion
 

@@ -4,7 +4,6 @@ using RALDATIA.Library;
 using RALDATIA.HelperLib;
 using RALDATIA.Library.Units;
 using Singletons;
-using C = MSG.EN1993_1_1_UK.Sections.CSectionComponent;
 
 namespace RALDATIA.Eurocode
 {
@@ -180,10 +179,5 @@ namespace RALDATIA.Eurocode
 			}
 		}
 
-		public  partial class CT_Section : CSteelSection
-		{
-			private string name;
-			private double webHeight,flangeWidth,flangeThickness,webThickness,rootRadius,toeRadius,sectionArea,yieldStrength,ultimateStrength,torsionalInertia,warpingInertia;
-		}
 	}
 }

@@ -2,7 +2,6 @@ using System;
 using RALDATIA.Library.Units;
 using RALDATIA.Helper;
 using RALDATIA.DocumentOutputLib;
-using static RALDATIA.Helper.Utility;
 
 namespace RALDATIA.Eurocode
 {

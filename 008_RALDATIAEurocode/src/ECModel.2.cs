@@ -112,7 +112,7 @@ namespace RALDATIA.Eurocode {
                 }
                 Steelgrade = aSteelgrade;
                 // Both NaN, the default, and infinity fall back to the flange thickness.
-                this.FuThickness = t_fu.IsNaNOrInfinity() ? t_f : t_fu;
+                this.FuThickness = (double.IsNaN(t_fu) || double.IsInfinity(t_fu)) ? t_f : t_fu;
             }
         }
     }

@@ -190,7 +190,7 @@ namespace RALDATIA.Eurocode
                 // as the section turns away from upright. For example, Height 300 at aRotY 30
                 // gives 300 / 0.5 = 600. At 90 it returns Height unchanged, and at 0 the sine is
                 // zero, so the division gives infinity.
-                return Height / Math.Sin(aRotY.ToRadians());
+                return Height / Math.Sin(RALDATIA.Helper.MathHelper.ToRad(aRotY));
             }
 
             /// <summary>

@@ -2,7 +2,6 @@ using System;
 using RALDATIA.Library.Units;
 using RALDATIA.Helper;
 using RALDATIA.DocumentOutputLib;
-using static RALDATIA.Helper.Utility;
 
 
 namespace RALDATIA.Eurocode
@@ -51,25 +50,25 @@ namespace RALDATIA.Eurocode
             protected override void DoOutput(IDocumentOutput aOutput)
             {
                 if (!string.IsNullOrEmpty(Name))
-                    AddParameter(aOutput, new Parameter(Name + ": ", "Steelgrade", Steelgrade.ToString()));
-                // The previous language is held in old and put back at the end, so any return or
-                // throw before that point leaves the output in this language.
-                string old = SetLanguage(aOutput);
-                aOutput.SetText("Sections");
-                AddParameter(aOutput, new Parameter("h", Height, new Unit(EUnit.Dim_Length), "Height", ""));
-                AddParameter(aOutput, new Parameter("b", Width, new Unit(EUnit.Dim_Length), "Width", ""));
-                AddParameter(aOutput, new Parameter("t_w", t_w, new Unit(EUnit.Dim_Length), "Web thickness", ""));
-                AddParameter(aOutput, new Parameter("t_f", t_fo, new Unit(EUnit.Dim_Length), "Flange thickness", ""));
-                AddParameter(aOutput, new Parameter("r", RootRadius, new Unit(EUnit.Dim_Length), "Root radius", ""));
-                AddParameter(aOutput, new Parameter("d", StraightDepth, new Unit(EUnit.Dim_Length), "Depth between fillets", ""));
-                AddParameter(aOutput, new Parameter("f_y,w", YieldStrengthWeb, new Unit(EUnit.Stress_Stress), "Yield strength of the web", ""));
-                AddParameter(aOutput, new Parameter("f_u,w", UltimateStrengthWeb, new Unit(EUnit.Stress_Stress), "Ultimate strength of the web", ""));
-                AddParameter(aOutput, new Parameter("f_y,f", YieldStrengthFlange, new Unit(EUnit.Stress_Stress), "Yield strength of the flange", ""));
-                AddParameter(aOutput, new Parameter("f_u,f", UltimateStrengthFlange, new Unit(EUnit.Stress_Stress), "Ultimate strength of the flange", ""));
+                    aOutput.AddText(Name + ": Steelgrade " + Steelgrade.ToString());
+                // The previous heading is held in old and put back at the end, so any return or
+                // throw before that point leaves the output under this heading.
+                string old = aOutput.Heading;
+                aOutput.Heading = "Sections";
+                aOutput.AddText("h = " + CUnit.Format(EUnit.Dim_Length, Height) + "  Height");
+                aOutput.AddText("b = " + CUnit.Format(EUnit.Dim_Length, Width) + "  Width");
+                aOutput.AddText("t_w = " + CUnit.Format(EUnit.Dim_Length, t_w) + "  Web thickness");
+                aOutput.AddText("t_f = " + CUnit.Format(EUnit.Dim_Length, t_fo) + "  Flange thickness");
+                aOutput.AddText("r = " + CUnit.Format(EUnit.Dim_Length, RootRadius) + "  Root radius");
+                aOutput.AddText("d = " + CUnit.Format(EUnit.Dim_Length, StraightDepth) + "  Depth between fillets");
+                aOutput.AddText("f_y,w = " + CUnit.Format(EUnit.Stress_Stress, YieldStrengthWeb) + "  Yield strength of the web");
+                aOutput.AddText("f_u,w = " + CUnit.Format(EUnit.Stress_Stress, UltimateStrengthWeb) + "  Ultimate strength of the web");
+                aOutput.AddText("f_y,f = " + CUnit.Format(EUnit.Stress_Stress, YieldStrengthFlange) + "  Yield strength of the flange");
+                aOutput.AddText("f_u,f = " + CUnit.Format(EUnit.Stress_Stress, UltimateStrengthFlange) + "  Ultimate strength of the flange");
                 // Area and shear area are computed from the dimensions each time they are read.
-                AddParameter(aOutput, new Parameter("A", Area, new Unit(EUnit.Cross_Length2), "Cross-section area", ""));
-                AddParameter(aOutput, new Parameter("A_v", ShearArea, new Unit(EUnit.Cross_Length2), "Shear area", ""));
-	            aOutput.SetText(old);
+                aOutput.AddText("A = " + CUnit.Format(EUnit.Cross_Length2, Area) + "  Cross-section area");
+                aOutput.AddText("A_v = " + CUnit.Format(EUnit.Cross_Length2, ShearArea) + "  Shear area");
+	            aOutput.Heading = old;
             }
         }
     }
