@@ -15,9 +15,33 @@ namespace Singletons
     {
         internal static Func<int, double[]> CreateArray;
     }
+    internal static class InstanceHolder017
+    {
+        internal static Func<double, double, double> Invoke;
+    }
     internal static class InstanceHolder018
     {
         internal static Func<RALDATIA.Eurocode.CCalcRess, string, string, RALDATIA.Eurocode.CCalcRes> GetRes;
+    }
+    internal static class InstanceHolder034
+    {
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static class InstanceHolder062
+    {
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, object, object> Write;
+    }
+    internal static class InstanceHolder113
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CRect_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class InstanceHolder119
+    {
+        internal static Func<double, double> Invoke;
+    }
+    internal static class InstanceHolder120
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CSolidCircle_Section, double> Invoke;
     }
     internal static class InstanceHolder141
     {
@@ -28,9 +52,29 @@ namespace Singletons
     {
         internal static Func<string, string, double, RALDATIA.Library.Units.CUnit, string, string, string, RALDATIA.Eurocode.CCalcRes> Create;
     }
+    internal static class Marker37
+    {
+        internal static Func<double, double, double> Invoke;
+    }
+    internal static class Marker52
+    {
+        internal static Func<double, double> Invoke;
+    }
+    internal static class Marker55
+    {
+        internal static Func<double, double> Invoke;
+    }
+    internal static class Marker61
+    {
+        internal static Func<double, double, double> Invoke;
+    }
     internal static class Marker63
     {
         internal static Func<System.Resources.ResourceManager, string, System.Globalization.CultureInfo, string> GetString;
+    }
+    internal static class Marker66
+    {
+        internal static Func<double, double, double> Invoke;
     }
     internal static class NumericConstants
     {
@@ -53,6 +97,15 @@ namespace Singletons
     {
         internal static Action<RALDATIA.Library.Language.CLanguage, string, string> Register;
     }
+    internal static class ServiceHolder129
+    {
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static class ServiceHolder135
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CRect_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CRect_Section, double> c283b5baba80840766773ca39747f4854;
+    }
     internal static class ServiceHolder138
     {
         internal static Func<System.Type, System.Reflection.Assembly> GetAssembly;
@@ -62,9 +115,21 @@ namespace Singletons
         internal static Func<double, bool> IsNullOrNaN;
         internal static Func<double, bool> IsUndefined;
     }
+    internal static class ServiceHolder31
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CRect_Section, double> Invoke;
+    }
     internal static class ServiceHolder43
     {
         internal static Func<RALDATIA.Eurocode.CCalcRess, RALDATIA.Eurocode.CCalcRes, RALDATIA.Eurocode.CCalcRes> CreateResult;
+    }
+    internal static class ServiceHolder49
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CSolidCircle_Section, double> Invoke;
+    }
+    internal static class ServiceHolder50
+    {
+        internal static Func<double, double> Invoke;
     }
     internal static class ServiceHolder60
     {
@@ -73,6 +138,10 @@ namespace Singletons
     internal static class ServiceHolder71
     {
         internal static Func<System.Collections.Generic.SortedList<System.Tuple<double, double, double>, double>> Create;
+    }
+    internal static class ServiceHolder81
+    {
+        internal static Func<double, double, double> Invoke;
     }
     internal static class SingletonHolder0012
     {
@@ -106,6 +175,18 @@ namespace Singletons
     {
         internal static Func<string, string, bool, string, string, string, RALDATIA.Eurocode.CCalcRes> Create;
     }
+    internal static class SingletonHolder028
+    {
+        internal static Func<double, double, double> Invoke;
+    }
+    internal static class SingletonHolder0332
+    {
+        internal static Func<double, double, double> Invoke;
+    }
+    internal static class SingletonHolder0382
+    {
+        internal static Func<object, double> Call;
+    }
     internal static class SingletonHolder056
     {
         internal static Func<string, System.Exception> Create;
@@ -114,17 +195,54 @@ namespace Singletons
     {
         internal static Func<RALDATIA.Library.Language.CLng.EDest, string, string> GetText;
     }
+    internal static class SingletonHolder063
+    {
+        internal static Func<string, string, string, string, object> Invoke;
+    }
+    internal static class SingletonHolder075
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CSolidCircle_Section, double> Invoke;
+    }
     internal static class SingletonHolder081
     {
         internal static Func<string, string, double, string, double, RALDATIA.Library.Units.CUnit, bool, string, string, string, RALDATIA.Eurocode.CCalcRes> Create;
+    }
+    internal static class SingletonHolder09
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CSolidCircle_Section, double> Call;
+    }
+    internal static class SingletonHolder0922
+    {
+        internal static Func<double, double> Invoke;
     }
     internal static class SingletonHolder093
     {
         internal static Func<System.RuntimeTypeHandle, System.Type> GetTypeFromHandle;
     }
+    internal static class SingletonHolder106
+    {
+        internal static Func<object, string, string, object> Invoke;
+    }
+    internal static class SingletonHolder1082
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CRect_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder113
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CSolidCircle_Section, string> Invoke;
+    }
+    internal static class SingletonHolder1142
+    {
+        internal static Func<double, double> Invoke;
+    }
     internal static class SingletonHolder115
     {
         internal static Func<RALDATIA.Eurocode.CCheckRes, object> Clone;
+    }
+    internal static class SingletonHolder121
+    {
+        internal static Func<string, double, RALDATIA.Library.Units.CUnit, string, string, object> Invoke;
+        internal static Func<string, double, RALDATIA.Library.Units.CUnit, string, string, object> c283b5baba80840766773ca39747f4854;
     }
     internal static class SingletonHolder1232
     {
@@ -134,9 +252,26 @@ namespace Singletons
     {
         internal static Func<double, double> Invoke;
     }
+    internal static class SingletonHolder1322
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CSolidCircle_Section, double> Call;
+    }
     internal static class SingletonHolder1362
     {
         internal static Func<RALDATIA.Library.Units.CUnit, double, string> FormatValue;
+    }
+    internal static class SingletonHolder15
+    {
+        internal static Func<double, double> Invoke;
+    }
+    internal static class SingletonHolder69
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CRect_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CRect_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder71
+    {
+        internal static Func<string, bool> Invoke;
     }
     internal static class SingletonHolder83
     {
