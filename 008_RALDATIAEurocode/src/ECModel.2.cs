@@ -1,6 +1,5 @@
 using RALDATIA;
-using RALDATIA.Eurocode.EN1993_1_1;
-using DocumentOutputLib;
+using static RALDATIA.Eurocode.EN1993_1_1;
 using RALDATIA.DocumentOutputLib;
 
 namespace RALDATIA.Eurocode {
@@ -95,7 +94,7 @@ namespace RALDATIA.Eurocode {
                 this.Width = b;
                 this.Height = h;
                 this.t_w = t_w;
-                this.t_f = t_f;
+                this.t_fo = t_f;
                 this.isWelded = isWelded;
                 this.YieldStrengthWeb = f_y_w;
                 this.UltimateStrengthWeb = f_u_w;
@@ -105,15 +104,15 @@ namespace RALDATIA.Eurocode {
                 // radius, so r_w is 0 and the value is the angle. A rolled section keeps it as the
                 // root radius with a 90° angle.
                 if (isWelded) {
-                    this.r_w = 0;
+                    this.RootRadius = 0;
                     this.Alpha = r_or_a;
                 } else {
-                    this.r_w = r_or_a;
+                    this.RootRadius = r_or_a;
                     this.Alpha = 90;
                 }
                 Steelgrade = aSteelgrade;
                 // Both NaN, the default, and infinity fall back to the flange thickness.
-                this.FuThickness = t_fu.IsNaNOrInfinity() ? t_f : t_fu;
+                this.FuThickness = (double.IsNaN(t_fu) || double.IsInfinity(t_fu)) ? t_f : t_fu;
             }
         }
     }
