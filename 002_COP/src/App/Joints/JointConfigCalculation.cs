@@ -66,7 +66,7 @@ namespace App.Joints
             return ok;
         }
 
-        protected override void DoOutput(EAction aAction, FW.DocumentOutputLib.IDocumentOutput aOutput)
+        protected override void DoOutput(EAction aAction, RALDATIA.DocumentOutputLib.IDocumentOutput aOutput)
         {
             base.DoOutput(aAction, aOutput);
         }

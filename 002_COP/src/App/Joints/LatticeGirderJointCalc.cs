@@ -311,7 +311,7 @@ namespace App.Joints
         /// third section reads the axial and shear tables for a load case chosen by the base class,
         /// so it needs DoCalculate to have filled that entry.
         /// </summary>
-        protected override void DoOutput(FW.DocumentOutputLib.IDocumentOutput aOutput, RALDATIA.Eurocode.Components.EOutputSection aOutputSection)
+        protected override void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, RALDATIA.Eurocode.Components.EOutputSection aOutputSection)
         {
             OutputTabsWriter.Apply(aOutput, COP.Calculation.OutputHelper.Tabs_100_115_120);
             if ((int)aOutputSection == ConstantTable.GetInt(63808))

@@ -332,7 +332,7 @@ namespace App.Joints
         /// Each output section is handled in one call. The first two branches return early, so the
         /// check tables are written only for their own section.
         /// </summary>
-        protected override void DoOutput(FW.DocumentOutputLib.IDocumentOutput aOutput, RALDATIA.Eurocode.Components.EOutputSection aOutputSection)
+        protected override void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, RALDATIA.Eurocode.Components.EOutputSection aOutputSection)
         {
             OutputTabsWriter.Call(aOutput, COP.Calculation.OutputHelper.Tabs_100_115_120);
 

@@ -239,7 +239,7 @@ namespace App.Joints
         /// layout and weld. Another part is passed to a shared writer. The calculation part gives
         /// each mode step by step and ends with a comparison table.
         /// </summary>
-        protected override void DoOutput(FW.DocumentOutputLib.IDocumentOutput aOutput, RALDATIA.Eurocode.Components.EOutputSection aOutputSection)
+        protected override void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, RALDATIA.Eurocode.Components.EOutputSection aOutputSection)
         {
             OutputTabsWriter.Run(aOutput, COP.Calculation.OutputHelper.Tabs_100_115_120);
             if ((int)aOutputSection == ConstantTable.GetInt(26380))
@@ -335,7 +335,7 @@ namespace App.Joints
                 // The governing value printed here comes from a load case chosen through other
                 // helpers, not from the aLc of the last DoCalculate call.
                 InstanceHolder0702.Run(aOutput, TextFactory.Invoke(StringTable.Get(19486), ResistanceFormatter.Run(V_Rd, BareAnchor.Run(InputBuilder.Run(SingletonHolder1322.Invoke(this)), ConstantTable.GetInt(26608))), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetInt(26612)), StringTable.Get(14659), ""));
-                FW.DocumentOutputLib.ITable table;
+                RALDATIA.DocumentOutputLib.ITable table;
                 string governingCaption;
                 // governingMode holds whatever the last DoCalculate call set. Subtracting the base
                 // offset maps it onto the four captions, and any other result falls back to the

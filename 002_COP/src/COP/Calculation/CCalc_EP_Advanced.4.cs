@@ -25,35 +25,35 @@ namespace COP.Calculation
             OutputHelper.ProcessTabs_Top_Tab100_120_Value(aOutput, OutputHelper.Tabs_100_115_120);
             if (aOutputSection == EOutputSection.COP_CalcVerification)
             {
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(49649)));
-                aOutput.AddText(CLanguage.GetText("", NameAndCrossSection(EStageStructuralElement.After), DataLib.CBase.GetDataLibText(49680), ""));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(49649)));
+                aOutput.AddText(CLanguage.GetText("", NameAndCrossSection(EStageStructuralElement.After), RALDATIA.Library.CBase.GetDataLibText(49680), ""));
                 // The base verification content is written between the introductory text and the
                 // joint figure, so changing the order changes the order in the report.
                 base.DoOutput(aOutput, aOutputSection);
                 // The extra suffix text is appended only for the single-line horizontal type or
                 // for double-sided joints.
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(49357)) +
-                    (ComponentType == EComponentType.EPHorizontal_OnlyOneLine || fIsDoubleSided ? DataLib.CBase.GetDataLibText(7057) : ""));
-                aOutput.AddText(CCalculation.MethodsReferences(String.Format(DataLib.CBase.GetDataLibText(10932), this), EUnit.Empty, DataLib.CBase.GetDataLibText(49396), ""));
-                aOutput.AddText(CCalculation.MethodsReferences(String.Format(DataLib.CBase.GetDataLibText(10935), this), EUnit.Empty, DataLib.CBase.GetDataLibText(49447), ""));
-                aOutput.AddText(CCalculation.MethodsReferences(String.Format(DataLib.CBase.GetDataLibText(21654), this), EUnit.Empty, DataLib.CBase.GetDataLibText(49496), ""));
-                aOutput.AddText(CCalculation.MethodsReferences(String.Format(DataLib.CBase.GetDataLibText(4367), this), EUnit.Empty, DataLib.CBase.GetDataLibText(49553), ""));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(21821)));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(49357)) +
+                    (ComponentType == EComponentType.EPHorizontal_OnlyOneLine || fIsDoubleSided ? RALDATIA.Library.CBase.GetDataLibText(7057) : ""));
+                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(10932), this), EUnit.Empty, RALDATIA.Library.CBase.GetDataLibText(49396), ""));
+                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(10935), this), EUnit.Empty, RALDATIA.Library.CBase.GetDataLibText(49447), ""));
+                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(21654), this), EUnit.Empty, RALDATIA.Library.CBase.GetDataLibText(49496), ""));
+                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(4367), this), EUnit.Empty, RALDATIA.Library.CBase.GetDataLibText(49553), ""));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(21821)));
                 // The last argument is false only for the single-line horizontal type, which also
                 // gets its own two force lines below.
                 Tables.COP_Tables.AddT1_AppliedForces(this, aOutput, ComponentType != EComponentType.EPHorizontal_OnlyOneLine);
-                OutputHelper.Tabs.Tab1_Bitmap(aOutput, EPBitmap, this, CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(49357)), DataLib.CBase.GetDataLibText(49396));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(39601)));
-                aOutput.AddText(CCalculation.MethodsReferences(String.Format(DataLib.CBase.GetDataLibText(1501),
-                    this), EUnit.kNm, DataLib.CBase.GetDataLibText(25250), ""));
-                aOutput.AddText(CCalculation.MethodsReferences(String.Format(DataLib.CBase.GetDataLibText(1593),
-                    this), EUnit.kN, DataLib.CBase.GetDataLibText(25295), ""));
+                OutputHelper.Tabs.Tab1_Bitmap(aOutput, EPBitmap, this, CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(49357)), RALDATIA.Library.CBase.GetDataLibText(49396));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(39601)));
+                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(1501),
+                    this), EUnit.kNm, RALDATIA.Library.CBase.GetDataLibText(25250), ""));
+                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(1593),
+                    this), EUnit.kN, RALDATIA.Library.CBase.GetDataLibText(25295), ""));
                 if (ComponentType == EComponentType.EPHorizontal_OnlyOneLine)
                 {
-                    aOutput.AddText(CCalculation.MethodsReferences(String.Format(DataLib.CBase.GetDataLibText(49618),
-                        this), EUnit.kN, DataLib.CBase.GetDataLibText(25250), ""));
-                    aOutput.AddText(CCalculation.MethodsReferences(String.Format(DataLib.CBase.GetDataLibText(6022),
-                        this), EUnit.kN, DataLib.CBase.GetDataLibText(25295), ""));
+                    aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(49618),
+                        this), EUnit.kN, RALDATIA.Library.CBase.GetDataLibText(25250), ""));
+                    aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(6022),
+                        this), EUnit.kN, RALDATIA.Library.CBase.GetDataLibText(25295), ""));
                 }
             }
             else if (aOutputSection == EOutputSection.COP_StiffnessOrResistance)
@@ -62,13 +62,13 @@ namespace COP.Calculation
             }
             else if (aOutputSection == EOutputSection.COP_Detailing)
             {
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(67974)));
-                aOutput.AddLine(DataLib.CBase.GetDataLibText(2077));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(67974)));
+                aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(2077));
                 // Check Components
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, IsReverse ? DataLib.CBase.GetDataLibText(49774) : DataLib.CBase.GetDataLibText(49729)));
-                aOutput.AddLine(DataLib.CBase.GetDataLibText(3128));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, IsReverse ? RALDATIA.Library.CBase.GetDataLibText(49774) : RALDATIA.Library.CBase.GetDataLibText(49729)));
+                aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(3128));
                 // Check Column Web in shear
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(49819)));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(49819)));
                 // Iterates every entry in ColumnWebInShear and throws if the dictionary is null;
                 // an empty dictionary prints only the surrounding heading. Keys are row indices,
                 // and they are reused for IsEdge and GetComponentLabel.
@@ -78,30 +78,30 @@ namespace COP.Calculation
                     // again to the row shear resistances below.
                     if (IsEdge(col.Key))
                         continue;
-                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(9897)) + DataLib.CBase.GetDataLibText(2798) + GetComponentLabel(col.Key) + DataLib.CBase.GetDataLibText(2854));
+                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(9897)) + RALDATIA.Library.CBase.GetDataLibText(2798) + GetComponentLabel(col.Key) + RALDATIA.Library.CBase.GetDataLibText(2854));
                     OutputHelper.Tabs.Tab1_Bitmap(ColumnWebInShear[col.Key], aOutput, EOutputSection.COP_Detailing);
                 }
-                aOutput.AddLine(DataLib.CBase.GetDataLibText(2077));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(2401)));
-                aOutput.AddLine(DataLib.CBase.GetDataLibText(3128));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(7311)));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(52430)));
+                aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(2077));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(2401)));
+                aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(3128));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(7311)));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(52430)));
                 if (ComponentType == EComponentType.EPHorizontal_OnlyOneLine)
                 {
-                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(52430)) + DataLib.CBase.GetDataLibText(7105));
+                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(52430)) + RALDATIA.Library.CBase.GetDataLibText(7105));
                 }
                 else
                 {
-                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(52487)));
+                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(52487)));
                 }
-                aOutput.AddLine(DataLib.CBase.GetDataLibText(2077));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, IsReverse ? DataLib.CBase.GetDataLibText(13004) : DataLib.CBase.GetDataLibText(8100)));
+                aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(2077));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, IsReverse ? RALDATIA.Library.CBase.GetDataLibText(13004) : RALDATIA.Library.CBase.GetDataLibText(8100)));
                 // Each row from RowsToCheck that is not an edge reads V_Rd[i2], so V_Rd must hold
                 // an entry for every such row index.
                 foreach (int i2 in RowsToCheck())
                     if (!IsEdge(i2))
-                        aOutput.AddText(RowsText(i2, DataLib.CBase.GetDataLibText(2457), DataLib.CBase.GetDataLibText(7554), V_Rd[i2], ""), V_Rd[i2], EUnit.kN);
-                aOutput.AddLine(DataLib.CBase.GetDataLibText(3128));
+                        aOutput.AddText(RowsText(i2, RALDATIA.Library.CBase.GetDataLibText(2457), RALDATIA.Library.CBase.GetDataLibText(7554), V_Rd[i2], ""), V_Rd[i2], EUnit.kN);
+                aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(3128));
                 // The base detailing output comes after this class's own checks.
                 base.DoOutput(aOutput, aOutputSection);
             }
@@ -119,8 +119,8 @@ namespace COP.Calculation
         /// </summary>
         private string GetComponentLabel(int i)
         {
-            return string.Format(DataLib.CBase.GetDataLibText(53888),
-                CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(51578)),
+            return string.Format(RALDATIA.Library.CBase.GetDataLibText(53888),
+                CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(51578)),
                 i + 1,
                 Rows[i].Name);
         }
@@ -129,8 +129,8 @@ namespace COP.Calculation
         /// </summary>
         private string GetRowLabel(int i)
         {
-            return string.Format(DataLib.CBase.GetDataLibText(53943),
-                CLanguage.GetHeadingCalcName(EDest.ALL, DataLib.CBase.GetDataLibText(53962)), i + 1);
+            return string.Format(RALDATIA.Library.CBase.GetDataLibText(53943),
+                CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(53962)), i + 1);
         }
         #endregion
     }

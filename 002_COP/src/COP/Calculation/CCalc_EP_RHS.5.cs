@@ -131,7 +131,7 @@ namespace COP.Calculation
             }
 
             //Find weld with max value
-            Pair<int, CCalc_EP_RHS.Utils> resultsOfUtilMax = this.ResultFrameJointTypeRHSLocalUtil.Select((x, i) => new Pair<int, CCalc_EP_RHS.Utils> (i, x)).WhereMax(y => y.Item2.util_Max).First();
+            Tuple<int, CCalc_EP_RHS.Utils> resultsOfUtilMax = this.ResultFrameJointTypeRHSLocalUtil.Select((x, i) => new Tuple<int, CCalc_EP_RHS.Utils> (i, x)).WhereMax(y => y.Item2.util_Max).First();
 
             this.ResultFrameJointTypeRHSMax = resultsOfUtilMax.Item2;
             this.ResultFrameJointTypeRHSWeldMax = resultsOfUtilMax.Item1;

@@ -44,7 +44,7 @@ namespace COP.Calculation
         protected EN1993_1_1.NationalAnnexes.ENationalAnnex fNA;
 
         protected abstract void DoDataCheck(string connCaption = "", string connCaption2 = "");
-        protected abstract void DoOutput(FW.DocumentOutputLib.IDocumentOutput aOutput, EOutputSection aOutputAction);
+        protected abstract void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, EOutputSection aOutputAction);
 
         public CCalc_Joint(string aName,
                            string aCaption,
@@ -368,7 +368,7 @@ namespace COP.Calculation
         }
 
         #endregion
-        public void Output(FW.DocumentOutputLib.IDocumentOutput aOutput, EOutputSection aOutputAction) {
+        public void Output(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, EOutputSection aOutputAction) {
             // All writes the sections in the order Data, MaterialData, Results. Any other section
             // value writes nothing.
             if (aOutputAction == EOutputSection.All)
@@ -392,7 +392,7 @@ namespace COP.Calculation
         }
 
         protected void OutputLoading(
-            FW.DocumentOutputLib.IDocumentOutput aOutput, 
+            RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, 
             int[] Indexs, 
             string[] Loadings, 
             RALDATIA.Library.Units.CUnit[] Units, 

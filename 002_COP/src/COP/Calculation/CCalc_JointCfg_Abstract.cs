@@ -44,7 +44,7 @@ namespace COP.Calculation
             return true;
         }
 
-        protected override void DoOutput(EAction aAction, FW.DocumentOutputLib.IDocumentOutput aOutput)
+        protected override void DoOutput(EAction aAction, RALDATIA.DocumentOutputLib.IDocumentOutput aOutput)
         {
             // The chapter number is the list position plus one, so a null entry still consumes a
             // number and later chapters keep their positions.
@@ -59,34 +59,34 @@ namespace COP.Calculation
                         if (footingCalcLst[i] != null)
                         {
                             aOutput.AddPara(C.Tx.STEP_BREAK);
-                            FW.DocumentOutputLib.IHeading chapter = aOutput.AddHeading(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.STATIC__CHAPTER) + " " + (i + 1));
+                            RALDATIA.DocumentOutputLib.IHeading chapter = aOutput.AddHeading(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.STATIC__CHAPTER) + " " + (i + 1));
                             // Each section brackets the joint output with selection start and end
                             // calls, so the per-joint writer decides which part to emit through
                             // the EOutputSection value.
                             int startIndex = aOutput.GetSelectionStart();
 
                             aOutput.AddPara(C.Tx.STEP_BREAK);
-                            FW.DocumentOutputLib.IHeading sectionSLS = aOutput.AddHeading(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.JOINT_SLS_SUBHEADER));
+                            RALDATIA.DocumentOutputLib.IHeading sectionSLS = aOutput.AddHeading(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.JOINT_SLS_SUBHEADER));
                             aOutput.GetSelectionStart();
                             footingCalcLst[i].Output(aOutput, RALDATIA.Eurocode.Components.EOutputSection.Static);
                             aOutput.GetSelectionEnd();
                             aOutput.AddPara("");
 
                             aOutput.AddPara(C.Tx.STEP_BREAK);
-                            FW.DocumentOutputLib.IHeading sectionULS = aOutput.AddHeading(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.JOINT_ULS_SUBHEADER));
+                            RALDATIA.DocumentOutputLib.IHeading sectionULS = aOutput.AddHeading(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.JOINT_ULS_SUBHEADER));
                             aOutput.GetSelectionStart();
                             footingCalcLst[i].Output(aOutput, RALDATIA.Eurocode.Components.EOutputSection.Design);
                             aOutput.GetSelectionEnd();
                             aOutput.AddPara("");
 
                             aOutput.AddPara(C.Tx.LINE_BREAK);
-                            FW.DocumentOutputLib.IHeading sectionSketch = aOutput.AddHeading(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.JOINT_SKETCH_SUBHEADER));
+                            RALDATIA.DocumentOutputLib.IHeading sectionSketch = aOutput.AddHeading(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.JOINT_SKETCH_SUBHEADER));
                             // The figure is a fixed 16 by 10 frame with an empty element and 0.5
                             // margin, so the joint sketch drawn next is placed into a frame of
                             // known size.
-                            FW.DocumentOutputLib.IContentElement sketchFrame = aOutput.AddFigure(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.JOINT_SKETCH_TITLE))
+                            RALDATIA.DocumentOutputLib.IContentElement sketchFrame = aOutput.AddFigure(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.JOINT_SKETCH_TITLE))
                                                                                       .SetWidth(16.0)
-                                                                                      .Add(new FW.DocumentOutputLib.CEmptyElement())
+                                                                                      .Add(new RALDATIA.DocumentOutputLib.CEmptyElement())
                                                                                       .SetHeight(10.0)
                                                                                       .SetMargin(0.5);
                             footingCalcLst[i].Sketch.Output(aOutput, C.Tx.LINE_BREAK);

@@ -84,7 +84,7 @@ namespace COP.Calculation
             {
                 Messages.Add
                 (
-                    new CMessage
+                    new CMsg
                     (
                         EMsgType.Error,
                         Msg_Origin,
@@ -108,7 +108,7 @@ namespace COP.Calculation
             {
                 Messages.Add
                 (
-                    new CMessage
+                    new CMsg
                     (
                         EMsgType.Error,
                         Msg_Origin,

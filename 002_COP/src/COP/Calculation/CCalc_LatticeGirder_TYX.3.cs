@@ -71,7 +71,7 @@ namespace COP.Calculation
                                       sLng.Langstring(CLng.EDest.Output, "Länge Flanschplatten-Naht"), "", "");
             if (!Req_l_p.Success)
             {
-                Messages.Add(new CMessage(EMsgType.Failure, EDataMsgOrigin.Failure_Input, null,
+                Messages.Add(new CMsg(EMsgType.Failure, EDataMsgOrigin.Failure_Input, null,
                                           sLng.Langstring(CLng.EDest.Message, "Länge Flanschplatten-Naht >= a + 2 * Flanschblechdicke zu klein! Erf.: {0}"),
                                           new object[] { sLng.WriteValue(EUnit.mm, l_p_req) }));
             }
@@ -81,7 +81,7 @@ namespace COP.Calculation
                                       sLng.Langstring(CLng.EDest.Output, "Flanschblechdicke"), "", "");
             if (!Req_a_p.Success)
             {
-                Messages.Add(new CMessage(EMsgType.Failure, EDataMsgOrigin.Failure_Input, null,
+                Messages.Add(new CMsg(EMsgType.Failure, EDataMsgOrigin.Failure_Input, null,
                                           sLng.Langstring(CLng.EDest.Message, "Flanschblechdicke t < a_p (req)! Erf.: {0}"),
                                           new object[] { sLng.WriteValue(EUnit.mm, a_p_req) }));
             }
