@@ -9,9 +9,6 @@ namespace COP.Calculation
 {
     public partial class CCalc_EP_Advanced : CCalc_EPJoint
     {
-        #region Fields, Constructors and Properties
-        public Dictionary<int, ColumnWebInShear> ColumnWebInShear;
-        #endregion
         #region Methods - Output Report
         /// <summary>
         /// Writes this joint's report sections. Calculation verification and detailing add their

@@ -11,6 +11,10 @@ namespace COP.Calculation
 {
     public partial class CCalc_EP_Advanced : CCalc_EPJoint
     {
+        public CCalc_EP_Advanced(string aName, string aCaption, string figureCaption, List<RALDATIA.Helper.Message> messages, CMessages aLog) :
+            base(aName, aCaption, figureCaption, messages, aLog)
+        { }
+
         private List<CComponentRow> Components;
         private List<CBeamFlangeAndWebInCompression_Cpnt> BeamFlangeCompressionComponents;
         private List<CHaunchFlangeInCompression_Cpnt> HaunchFlangeCompressionComponents;
