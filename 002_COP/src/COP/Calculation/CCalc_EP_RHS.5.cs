@@ -118,14 +118,14 @@ namespace COP.Calculation
                 // governing weld can be found.
                 if (tabLocalUtil.util_Max > 1)
                 {
-                    this.Messages.AddMessage(Translation.EMsgLocalKo.ToMsgType(), EDataMsgOrigin.Calculation, null,
+                    this.Messages.AddMessage(Translation.EMsgLocalKo.ToMsgType(), EDataMsgOrigin.Calc, null,
                        Translation.MsgKoTopWeld, new object[] { Translation.WeldNameQuote + this.TheProfile[weldId].Name + Translation.WeldNameQuote });
                 }
 
                 // Gap check per weld against the joint-wide g_w1 and g_w2.
                 if (MomentByIndex[weldId] > this.g_w1 || ShearByIndex[weldId] > this.g_w2)
                 {
-                    this.Messages.AddMessage(Translation.EMsgEffectiveRowKo.ToMsgType(), EDataMsgOrigin.Calculation, null,
+                    this.Messages.AddMessage(Translation.EMsgEffectiveRowKo.ToMsgType(), EDataMsgOrigin.Calc, null,
                        Translation.MsgKoTooWeld, new object[] { Translation.WeldNameQuote + this.TheProfile[weldId].Name + Translation.WeldNameQuote });
                 }
             }
@@ -140,7 +140,7 @@ namespace COP.Calculation
             if ( this.g_w1 > LimitA 
                 || this.g_w2 > ElasticLimit)
             {
-                this.Messages.AddMessage(Translation.EMsgLimit.ToMsgType(), EDataMsgOrigin.Calculation, null,
+                this.Messages.AddMessage(Translation.EMsgLimit.ToMsgType(), EDataMsgOrigin.Calc, null,
                        Translation.MsgLimitWeld, new object[] { "" });
             }
         }
@@ -149,12 +149,12 @@ namespace COP.Calculation
         {
             // Weld numbers are shown from 1, while index is zero-based and also used to look up
             // the profile.
-            return String.Format(Translation.MsgWeldNumberNameFormat, CLng.Text(EDest.Document, Translation.LabelWeld), (object)(index + 1), this.TheProfile[index].Name);
+            return String.Format(Translation.MsgWeldNumberNameFormat, CLng.Text(EDest.Output, Translation.LabelWeld), (object)(index + 1), this.TheProfile[index].Name);
         }
 
         private string FormatMessageTwo(int index)
         {
-            return String.Format(Translation.MsgWeldNumberFormat, CLng.Text(EDest.Document, Translation.LabelWeldNumber), (object)(index + 1));
+            return String.Format(Translation.MsgWeldNumberFormat, CLng.Text(EDest.Output, Translation.LabelWeldNumber), (object)(index + 1));
         }
 
         internal static string GetFailureModeText(EFailureMode failureMode)

@@ -297,7 +297,7 @@ namespace COP.Calculation
         internal void CalculateLc(int lc) {
             // Only calculation messages are cleared, so input check messages stay when a single
             // load case is recalculated.
-            Msgs.Clear(EDataMsgOrigin.Calculation);
+            Msgs.ClearMsgs(EDataMsgOrigin.Calc);
             DoCalculate(null, lc);
         }
 
