@@ -149,12 +149,12 @@ namespace COP.Calculation
         {
             // Weld numbers are shown from 1, while index is zero-based and also used to look up
             // the profile.
-            return String.Format(Translation.MsgWeldNumberNameFormat, CLng.Text(EDest.Output, Translation.LabelWeld), (object)(index + 1), this.TheProfile[index].Name);
+            return String.Format(Translation.MsgWeldNumberNameFormat, CLng.TranslateString(EDest.Output, Translation.LabelWeld), (object)(index + 1), this.TheProfile[index].Name);
         }
 
         private string FormatMessageTwo(int index)
         {
-            return String.Format(Translation.MsgWeldNumberFormat, CLng.Text(EDest.Output, Translation.LabelWeldNumber), (object)(index + 1));
+            return String.Format(Translation.MsgWeldNumberFormat, CLng.TranslateString(EDest.Output, Translation.LabelWeldNumber), (object)(index + 1));
         }
 
         internal static string GetFailureModeText(EFailureMode failureMode)

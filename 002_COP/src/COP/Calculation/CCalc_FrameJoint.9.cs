@@ -32,10 +32,10 @@ namespace COP.Calculation
       List<string> lBottom = new List<string>();
 
       // Prepare the report header.
-      lHead.Add(CLng.GetText(CLng.EDest.Output, str_ID.D_1020));
+      lHead.Add(CLng.TranslateString(CLng.EDest.Output, str_ID.D_1020));
       lBottom.Add("");
 
-      lHead.Add(CLng.GetText(CLng.EDest.Output, str_ID.D_1096));
+      lHead.Add(CLng.TranslateString(CLng.EDest.Output, str_ID.D_1096));
       lBottom.Add("");
 
       lHead.Add("COP.Calculation.C__Joint.Weld.WeldAnalysisResult");
@@ -44,15 +44,15 @@ namespace COP.Calculation
       lHead.Add("");
       lBottom.Add(MomentUnitText);
 
-      lHead.Add(CLng.GetText(CLng.EDest.Output, "COP.Calculation.CCalc_FrameJoint.Weld.Ratio"));
+      lHead.Add(CLng.TranslateString(CLng.EDest.Output, "COP.Calculation.CCalc_FrameJoint.Weld.Ratio"));
       lBottom.Add("");
 
-      lHead.Add(CLng.GetText(CLng.EDest.Output, "COP.Calculation.CCalc_FrameJoint.Weld.Check"));
+      lHead.Add(CLng.TranslateString(CLng.EDest.Output, "COP.Calculation.CCalc_FrameJoint.Weld.Check"));
       lBottom.Add("");
       #endregion
 
       int nColumns = lHead.Count;
-      ITable oTable = aOutput.AddTableWithHeader(nColumns, string.Format(CLng.GetText(CLng.EDest.Output, "Documents.COO.Weld"), new object[0]));
+      ITable oTable = aOutput.AddTableWithHeader(nColumns, string.Format(CLng.TranslateString(CLng.EDest.Output, "Documents.COO.Weld"), new object[0]));
       // The first two rows form the header: captions, then units. Both lists must keep one entry
       // per column so nColumns matches every row.
       oTable.HeadingRows = 2;

@@ -17,9 +17,9 @@ namespace COP.Calculation
     /// </summary>
     public abstract class CCalc_Joint : CCalculation
     {
-        public static string CheckMark = CLng.GetText(CLng.EDest.Output, "o");
+        public static string CheckMark = CLng.TranslateString(CLng.EDest.Output, "o");
 
-        public static string BallotX = CLng.GetText(CLng.EDest.Output, "n");
+        public static string BallotX = CLng.TranslateString(CLng.EDest.Output, "n");
 
         public enum EConnectionType
         {
@@ -402,7 +402,7 @@ namespace COP.Calculation
             // There are two leading columns for description and unit/name, then one column for
             // each loading. Indexs and Units must be at least as long as Loadings.
             var tableLoadings = aOutput.AddTable(Loadings.Length + 2,
-                                                 string.Format(CLng.GetText(CLng.EDest.Output, aTitel), aArgs));
+                                                 string.Format(CLng.TranslateString(CLng.EDest.Output, aTitel), aArgs));
             tableLoadings.SetAlignment(-1);
             var strTableLoadings = new string[Loadings.Length + 2];
             strTableLoadings[0] = Messages.TXTDescription;

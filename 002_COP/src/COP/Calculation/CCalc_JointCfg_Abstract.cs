@@ -59,32 +59,32 @@ namespace COP.Calculation
                         if (footingCalcLst[i] != null)
                         {
                             aOutput.AddPara(C.Tx.STEP_BREAK);
-                            RALDATIA.DocumentOutputLib.IHeading chapter = aOutput.AddHeading(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.STATIC__CHAPTER) + " " + (i + 1));
+                            RALDATIA.DocumentOutputLib.IHeading chapter = aOutput.AddHeading(RALDATIA.Library.Language.CLng.TranslateString(RALDATIA.Library.Language.CLng.EDest.Output, C.Tx.STATIC__CHAPTER) + " " + (i + 1));
                             // Each section brackets the joint output with selection start and end
                             // calls, so the per-joint writer decides which part to emit through
                             // the EOutputSection value.
                             int startIndex = aOutput.GetSelectionStart();
 
                             aOutput.AddPara(C.Tx.STEP_BREAK);
-                            RALDATIA.DocumentOutputLib.IHeading sectionSLS = aOutput.AddHeading(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.JOINT_SLS_SUBHEADER));
+                            RALDATIA.DocumentOutputLib.IHeading sectionSLS = aOutput.AddHeading(RALDATIA.Library.Language.CLng.TranslateString(RALDATIA.Library.Language.CLng.EDest.Output, C.Tx.JOINT_SLS_SUBHEADER));
                             aOutput.GetSelectionStart();
                             footingCalcLst[i].Output(aOutput, RALDATIA.Eurocode.Components.EOutputSection.Static);
                             aOutput.GetSelectionEnd();
                             aOutput.AddPara("");
 
                             aOutput.AddPara(C.Tx.STEP_BREAK);
-                            RALDATIA.DocumentOutputLib.IHeading sectionULS = aOutput.AddHeading(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.JOINT_ULS_SUBHEADER));
+                            RALDATIA.DocumentOutputLib.IHeading sectionULS = aOutput.AddHeading(RALDATIA.Library.Language.CLng.TranslateString(RALDATIA.Library.Language.CLng.EDest.Output, C.Tx.JOINT_ULS_SUBHEADER));
                             aOutput.GetSelectionStart();
                             footingCalcLst[i].Output(aOutput, RALDATIA.Eurocode.Components.EOutputSection.Design);
                             aOutput.GetSelectionEnd();
                             aOutput.AddPara("");
 
                             aOutput.AddPara(C.Tx.LINE_BREAK);
-                            RALDATIA.DocumentOutputLib.IHeading sectionSketch = aOutput.AddHeading(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.JOINT_SKETCH_SUBHEADER));
+                            RALDATIA.DocumentOutputLib.IHeading sectionSketch = aOutput.AddHeading(RALDATIA.Library.Language.CLng.TranslateString(RALDATIA.Library.Language.CLng.EDest.Output, C.Tx.JOINT_SKETCH_SUBHEADER));
                             // The figure is a fixed 16 by 10 frame with an empty element and 0.5
                             // margin, so the joint sketch drawn next is placed into a frame of
                             // known size.
-                            RALDATIA.DocumentOutputLib.IContentElement sketchFrame = aOutput.AddFigure(RALDATIA.Library.Language.CLng.Get(RALDATIA.Library.Language.CLng.EDest.JNT, C.Tx.JOINT_SKETCH_TITLE))
+                            RALDATIA.DocumentOutputLib.IContentElement sketchFrame = aOutput.AddFigure(RALDATIA.Library.Language.CLng.TranslateString(RALDATIA.Library.Language.CLng.EDest.Output, C.Tx.JOINT_SKETCH_TITLE))
                                                                                       .SetWidth(16.0)
                                                                                       .Add(new RALDATIA.DocumentOutputLib.CEmptyElement())
                                                                                       .SetHeight(10.0)

@@ -413,7 +413,7 @@ namespace COP.Calculation
                 if (!check1.IsOk)
                 {
                     Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
-                        CLng.GetString(CLng.EDest.Messages, "11b72b01e13e"),
+                        CLng.TranslateString(CLng.EDest.Gui, "11b72b01e13e"),
                         new object[]
                         {
                             "7958d8e42130", "b14c7913b0ff", Loads[i].Name,
@@ -425,7 +425,7 @@ namespace COP.Calculation
                 if (!check2.IsOk)
                 {
                     Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
-                        CLng.GetString(CLng.EDest.Messages, "11b72b01e13e"),
+                        CLng.TranslateString(CLng.EDest.Gui, "11b72b01e13e"),
                         new object[]
                         {
                             "7958d8e42130", "f359c61c9dbb", Loads[i].Name,
@@ -466,7 +466,7 @@ namespace COP.Calculation
 
                 Req_a = new CCheckRes("ad8e56e6e980", "", "0991b2496d8b",
                     a_w >= a_req,
-                    CLng.GetString(CLng.EDest.Output, "b68413cfa25f"),
+                    CLng.TranslateString(CLng.EDest.Output, "b68413cfa25f"),
                     "86854968dd9d", "85f82bb67707");
             }
             else
@@ -491,7 +491,7 @@ namespace COP.Calculation
 
                 Req_a = new CCheckRes("ad8e56e6e980", "", "5bdb25631596",
                     a_w >= a_req,
-                    CLng.GetString(CLng.EDest.Output, "b68413cfa25f"),
+                    CLng.TranslateString(CLng.EDest.Output, "b68413cfa25f"),
                     "86854968dd9d", "85f82bb67707");
             }
 
@@ -502,7 +502,7 @@ namespace COP.Calculation
                 if (!Req_a.IsOk)
                 {
                     Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
-                        CLng.GetString(CLng.EDest.Messages, "a9f27100da11"),
+                        CLng.TranslateString(CLng.EDest.Gui, "a9f27100da11"),
                         new object[]
                         {
                             CUnits.FormatLength(EUnit.Length, a_req)
@@ -551,7 +551,7 @@ namespace COP.Calculation
 
                 Req_a_2 = new CCheckRes("ad8e56e6e980", "", "0991b2496d8b",
                     a_w2 >= a_req_2,
-                    CLng.GetString(CLng.EDest.Output, "b68413cfa25f"),
+                    CLng.TranslateString(CLng.EDest.Output, "b68413cfa25f"),
                     "86854968dd9d", "85f82bb67707");
             }
             else
@@ -571,7 +571,7 @@ namespace COP.Calculation
 
                 Req_a_2 = new CCheckRes("ad8e56e6e980", "", "5bdb25631596",
                     a_w2 >= a_req_2,
-                    CLng.GetString(CLng.EDest.Output, "b68413cfa25f"),
+                    CLng.TranslateString(CLng.EDest.Output, "b68413cfa25f"),
                     "86854968dd9d", "85f82bb67707");
             }
 
@@ -583,7 +583,7 @@ namespace COP.Calculation
                 if (!Req_a_2.IsOk)
                 {
                     Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
-                        CLng.GetString(CLng.EDest.Messages, "a9f27100da11"),
+                        CLng.TranslateString(CLng.EDest.Gui, "a9f27100da11"),
                         new object[]
                         {
                             CUnits.FormatLength(EUnit.Length, a_req_2)

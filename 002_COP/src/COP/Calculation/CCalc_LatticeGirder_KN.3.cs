@@ -75,7 +75,7 @@ namespace COP.Calculation
                 "",
                 "mm",
                 (FlangePlate.l_p >= l_p_req),
-                CLng.GetLoc(CLng.EDest.Output, "l"),
+                CLng.TranslateString(CLng.EDest.Output, "l"),
                 "",
                 ""
             );
@@ -89,7 +89,7 @@ namespace COP.Calculation
                         EMsgType.Error,
                         Msg_Origin,
                         null,
-                        CLng.GetLoc(CLng.EDest.Output, "lp_Welds_too_short"),
+                        CLng.TranslateString(CLng.EDest.Output, "lp_Welds_too_short"),
                         new object[] { USLength.ValueUnitStr(EUnit.mm, l_p_req) }
                     )
                 );
@@ -100,7 +100,7 @@ namespace COP.Calculation
                 "",
                 "mm",
                 (FlangePlate.a_p >= a_p_req),
-                CLng.GetLoc(CLng.EDest.Output, "a"),
+                CLng.TranslateString(CLng.EDest.Output, "a"),
                 "",
                 ""
             );
@@ -113,7 +113,7 @@ namespace COP.Calculation
                         EMsgType.Error,
                         Msg_Origin,
                         null,
-                        CLng.GetLoc(CLng.EDest.Output, "ap_Welds_Too_Thick"),
+                        CLng.TranslateString(CLng.EDest.Output, "ap_Welds_Too_Thick"),
                         new object[] { USLength.ValueUnitStr(EUnit.mm, a_p_req) }
                     )
                 );

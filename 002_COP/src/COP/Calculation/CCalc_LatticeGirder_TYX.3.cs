@@ -72,7 +72,7 @@ namespace COP.Calculation
             if (!Req_l_p.Success)
             {
                 Messages.Add(new CMsg(EMsgType.Failure, EDataMsgOrigin.Failure_Input, null,
-                                          sLng.Langstring(CLng.EDest.Message, "Länge Flanschplatten-Naht >= a + 2 * Flanschblechdicke zu klein! Erf.: {0}"),
+                                          sLng.Langstring(CLng.EDest.Gui, "Länge Flanschplatten-Naht >= a + 2 * Flanschblechdicke zu klein! Erf.: {0}"),
                                           new object[] { sLng.WriteValue(EUnit.mm, l_p_req) }));
             }
 
@@ -82,7 +82,7 @@ namespace COP.Calculation
             if (!Req_a_p.Success)
             {
                 Messages.Add(new CMsg(EMsgType.Failure, EDataMsgOrigin.Failure_Input, null,
-                                          sLng.Langstring(CLng.EDest.Message, "Flanschblechdicke t < a_p (req)! Erf.: {0}"),
+                                          sLng.Langstring(CLng.EDest.Gui, "Flanschblechdicke t < a_p (req)! Erf.: {0}"),
                                           new object[] { sLng.WriteValue(EUnit.mm, a_p_req) }));
             }
         }
