@@ -24,13 +24,13 @@ namespace COP.Calculation
 
             #region Initialize variables needed during calculation
 
-            if (SetsOfBoltRows__EP_Advanced == null)
+            if (ComponentRows_Lcs == null)
             {
-                SetsOfBoltRows__EP_Advanced = new Dictionary<int, List<CComponentRow>>();
+                ComponentRows_Lcs = new Dictionary<int, List<CComponentRow>>();
             }
             // Starts this load case with its own row list, kept apart from the rows of other load
             // cases.
-            SetsOfBoltRows__EP_Advanced.CheckAdd(aLc, new List<CComponentRow>());
+            ComponentRows_Lcs.CheckAdd(aLc, new List<CComponentRow>());
             #endregion
 
             #region Calculate bolts
@@ -42,30 +42,30 @@ namespace COP.Calculation
                 // Components.
                 CComponentRow row_part = new CComponentRow(row.Row_xi1, row.Row_Nr);
 
-                SetsOfBoltRows__EP_Advanced.CheckGetValue(aLc).Add(row_part);
+                ComponentRows_Lcs.CheckGetValue(aLc).Add(row_part);
             }
 
             #region Order rows
             // Orders the rows by dimension, largest first. The group loops below read
             // tensionRows[r - k] as rows above row r and tensionRows[r + k] as rows below it, so
             // they rely on this order.
-            SetsOfBoltRows__EP_Advanced.CheckAdd(aLc, SetsOfBoltRows__EP_Advanced.CheckGetValue(aLc).OrderByDescending(GetComponentDimension).ToList());
+            ComponentRows_Lcs.CheckAdd(aLc, ComponentRows_Lcs.CheckGetValue(aLc).OrderByDescending(GetComponentDimension).ToList());
             #endregion
             #endregion
 
             // Compression and tension rows are picked by flag from the same ordered list, so each
             // keeps that order.
-            List<CComponentRow> compressionRows = SetsOfBoltRows__EP_Advanced.CheckGetValue(aLc).Where(IsComponentFlagSet).ToList();
-            List<CComponentRow> tensionRows = SetsOfBoltRows__EP_Advanced.CheckGetValue(aLc).Where(IsComponentFlagEnabled).ToList();
+            List<CComponentRow> compressionRows = ComponentRows_Lcs.CheckGetValue(aLc).Where(IsComponentFlagSet).ToList();
+            List<CComponentRow> tensionRows = ComponentRows_Lcs.CheckGetValue(aLc).Where(IsComponentFlagEnabled).ToList();
 
             if (BetaValuesAdvanced == null) { BetaValuesAdvanced = new Dictionary<int, double>(); }
 
             #region Calculate column web
 
-            if (LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn)
+            if (JointConfig == EJointConfig2.BeamToColumn)
             {
                 // column web in tension
-                for (int row = 0; row < BoltRowCount__2; row++)
+                for (int row = 0; row < BoltRowCount; row++)
                 {
                     List<double> heights = new List<double>();
                     heights.Add(tensionRows[row].Row_xi1);
@@ -87,7 +87,7 @@ namespace COP.Calculation
                     // Plate-bending mode 1 passes ShearAreas[row]; any other mode passes
                     // ResistanceFactors[row].
                     CalculateColumnWebInTension(messages, TitleForColumnWebInTension, IsFirst, IsReverse, PlateBendingRows[row].Mode == 1 ? ShearAreas[row] : ResistanceFactors[row],
-                        BeamWidths[row], ColumnStiffnessForces[row], Column_Section__col, Section__Beamin, WebPlate_t, WebPlate_b, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded,
+                        BeamWidths[row], ColumnStiffnessForces[row], SuppMember_Section, Beam_Section, WebPlate_t, WebPlate_b, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded,
                         gamma_M0, gamma_M1, gamma_M2, xi1, ref cwt, ref lst_cwt_sti, xi1_hi);
 
                     // cwt and lst_cwt_sti are filled by ref in the call above and read straight
@@ -117,10 +117,10 @@ namespace COP.Calculation
                         // z_c is the smaller of the plate extension beyond the haunch and the
                         // weld-plus-plate spread. For example, a_f = 5 and t_p = 20 give 1.414*5 +
                         // 20 = 27.07; with an extension of 15, z_c = 15.
-                        double z_c = Math.Min(Math.Abs(TopExtension__EP + h__UpperHaunch__1), Math.Sqrt(2.0) * a_f_UpperHaunch__1 + dbl_t_p__EP);
-                        L_c = z_c + s_p__UpperHaunch__1 + Math.Sqrt(2.0) * a_f_UpperHaunch__1 + dbl_t_p__EP;
+                        double z_c = Math.Min(Math.Abs(e_pl + h__UpperHaunch__1), Math.Sqrt(2.0) * a_f_UpperHaunch__1 + t_pl);
+                        L_c = z_c + s_p__UpperHaunch__1 + Math.Sqrt(2.0) * a_f_UpperHaunch__1 + t_pl;
                         // The length left on the plate past the haunch and the spread zone.
-                        L_rest = PlateHeight__EP - h__UpperHaunch__1 - z_c;
+                        L_rest = h_pl - h__UpperHaunch__1 - z_c;
                         b_f = b__UpperHaunch__1;
                         t_f = t_f__UpperHaunch__1;
                         isStiffened = IsUpperStiffener__1;
@@ -128,9 +128,9 @@ namespace COP.Calculation
                     }
                     else if (StiffenerHelpers[i].Position == EStiffenerPosition.BeamTopFlange)
                     {
-                        double z_c = Math.Min(Math.Abs(TopExtension__EP), Math.Sqrt(2.0) * a_f_b + dbl_t_p__EP);
-                        L_c = z_c + s_p__Beam + Math.Sqrt(2.0) * a_f_b + dbl_t_p__EP;
-                        L_rest = PlateHeight__EP - z_c;
+                        double z_c = Math.Min(Math.Abs(e_pl), Math.Sqrt(2.0) * a_f_b + t_pl);
+                        L_c = z_c + s_p__Beam + Math.Sqrt(2.0) * a_f_b + t_pl;
+                        L_rest = h_pl - z_c;
                         b_f = b_b;
                         t_f = t_fo_b;
                         // Counts as stiffened when there is no upper stiffener or no upper haunch.
@@ -142,9 +142,9 @@ namespace COP.Calculation
                         // Measured from the bottom flange: h_b is added inside the Min and taken
                         // off again. For example, h_b = 400 with 27.07 spread and a plate end 420
                         // below the top gives min(420, 427.07) - 400 = 20.
-                        double z_c = Math.Min(TopExtension__EP + BeamHeightAtPlate, Math.Sqrt(2.0) * a_f_b + dbl_t_p__EP + h_b) - h_b;
-                        L_c = z_c + s_p__Beam + Math.Sqrt(2.0) * a_f_b + dbl_t_p__EP;
-                        L_rest = PlateHeight__EP - z_c;
+                        double z_c = Math.Min(e_pl + BeamHeightAtPlate, Math.Sqrt(2.0) * a_f_b + t_pl + h_b) - h_b;
+                        L_c = z_c + s_p__Beam + Math.Sqrt(2.0) * a_f_b + t_pl;
+                        L_rest = h_pl - z_c;
                         b_f = b_b;
                         t_f = t_fu_b;
                         isStiffened = !IsLowerStiffener__1 || !Is_LowerHaunch__1;
@@ -154,9 +154,9 @@ namespace COP.Calculation
                     {
                         // Same as the bottom flange, but offset by the lower haunch height as well
                         // as h_b.
-                        double z_c = Math.Min(TopExtension__EP + BeamHeightAtPlate, Math.Sqrt(2.0) * a_f_LowerHaunch__1 + dbl_t_p__EP + h_b + h__LowerHaunch__1) - h_b - h__LowerHaunch__1;
-                        L_c = z_c + s_p__LowerHaunch__1 + Math.Sqrt(2.0) * a_f_LowerHaunch__1 + dbl_t_p__EP;
-                        L_rest = PlateHeight__EP - h__LowerHaunch__1 - z_c;
+                        double z_c = Math.Min(e_pl + BeamHeightAtPlate, Math.Sqrt(2.0) * a_f_LowerHaunch__1 + t_pl + h_b + h__LowerHaunch__1) - h_b - h__LowerHaunch__1;
+                        L_c = z_c + s_p__LowerHaunch__1 + Math.Sqrt(2.0) * a_f_LowerHaunch__1 + t_pl;
+                        L_rest = h_pl - h__LowerHaunch__1 - z_c;
                         b_f = b__LowerHaunch__1;
                         t_f = t_f__LowerHaunch__1;
                         isStiffened = IsLowerStiffener__1;
@@ -173,13 +173,13 @@ namespace COP.Calculation
                     // Ratio for the compression row on its own. The two false flags and empty text
                     // leave the other options off.
                     wc.UpdateUniqueCompression(L_c, CalculateWeightedRatio(aLc, heights), false, false, "", false);
-                    wc.SetWebSection(Column_Section__col, IsColumnEnd, L_rest);
+                    wc.SetWebSection(SuppMember_Section, IsColumnEnd, L_rest);
                     wc.SetFlange(b_f, t_f, f_y_f_b);
                     wc.SetStiffener(stiffener, isStiffened, 0.0);
                     wc.SetWebPlates(WebPlate_t, WebPlate_b, WebPlate_h, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded, WebPlate_a, 0.0, 0.0);
                     wc.SetPartialFactors(gamma_M0, gamma_M1, 1.0, 1.0);
                     // The limit rotation uses the column moment and axial force of this load case.
-                    wc.SetRotation(ComputeLimitRotation(GetColumnMoment(aLc), GetColumnAxialForce(aLc), Column_Section__col), 0.0);
+                    wc.SetRotation(ComputeLimitRotation(GetColumnMoment(aLc), GetColumnAxialForce(aLc), SuppMember_Section), 0.0);
                     wc.Calculate();
 
                     ColumnWebCompressionRows[i].CheckAdd(aLc, wc);
@@ -192,7 +192,7 @@ namespace COP.Calculation
                 // Only the column axial force is set here. The zero geometry values and false
                 // flags are passed as they stand.
                 shearPanel.SetGeometry(0.0, 0.0, 0.0, GetColumnAxialForce(aLc), false, false, false, false);
-                shearPanel.SetSection(Column_Section__col, false, 0.0, 0.0, 0.0);
+                shearPanel.SetSection(SuppMember_Section, false, 0.0, 0.0, 0.0);
                 shearPanel.SetStiffeners(ColumnStiffeners);
                 shearPanel.SetWebPlates(WebPlate_t, WebPlate_b, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded);
                 shearPanel.SetPartialFactors(gamma_M0, 1.0);
@@ -219,10 +219,10 @@ namespace COP.Calculation
                 double t_eff = t_f__UpperHaunch__1 / Math.Sin(angle - Alpha_b);
                 cwc_UpperHaunch__1.UpdateUniqueCompression(t_eff, 0.0, false, false, "", false);
                 cwc_UpperHaunch__1.SetFlange(0.0, 0.0, 0.0);
-                cwc_UpperHaunch__1.SetWebSection(Section__Beamin, false, 0.0);
-                cwc_UpperHaunch__1.SetStiffener(UpperBeamStiffener__1, IsUpperBeamStiffener__1, GetYieldStrength(Beam_Section__beam.Steelgrade, fNA));
+                cwc_UpperHaunch__1.SetWebSection(Beam_Section, false, 0.0);
+                cwc_UpperHaunch__1.SetStiffener(BeamStiffener_UpperHaunch, IsUpperBeamStiffener__1, GetYieldStrength(Beam_Section.Steelgrade, fNA));
                 cwc_UpperHaunch__1.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
-                cwc_UpperHaunch__1.SetRotation(ComputeLimitRotation(GetBeamMoment(aLc), GetBeamAxialForce(aLc), Section__Beamin), 0.0);
+                cwc_UpperHaunch__1.SetRotation(ComputeLimitRotation(GetBeamMoment(aLc), GetBeamAxialForce(aLc), Beam_Section), 0.0);
                 cwc_UpperHaunch__1.Calculate();
                 // Flange resistance scaled by h/L. For example, 500 * 300 / 600 = 250.
                 double F_haunch = HaunchFlangeCompressionComponents.First().F_c_fb_Rd * h__UpperHaunch__1 / L__UpperHaunch__1;
@@ -239,17 +239,17 @@ namespace COP.Calculation
                 double t_eff = t_f__LowerHaunch__1 / Math.Sin(angle - Alpha_b);
                 cwc_LowerHaunch__1.UpdateUniqueCompression(t_eff, 0.0, false, false, "", false);
                 cwc_LowerHaunch__1.SetFlange(0.0, 0.0, 0.0);
-                cwc_LowerHaunch__1.SetWebSection(Section__Beamin, false, 0.0);
-                cwc_LowerHaunch__1.SetStiffener(LowerBeamStiffener__1, IsLowerBeamStiffener__1, GetYieldStrength(Beam_Section__beam.Steelgrade, fNA));
+                cwc_LowerHaunch__1.SetWebSection(Beam_Section, false, 0.0);
+                cwc_LowerHaunch__1.SetStiffener(BeamStiffener_LowerHaunch, IsLowerBeamStiffener__1, GetYieldStrength(Beam_Section.Steelgrade, fNA));
                 cwc_LowerHaunch__1.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
-                cwc_LowerHaunch__1.SetRotation(ComputeLimitRotation(GetBeamMoment(aLc), GetBeamAxialForce(aLc), Section__Beamin), 0.0);
+                cwc_LowerHaunch__1.SetRotation(ComputeLimitRotation(GetBeamMoment(aLc), GetBeamAxialForce(aLc), Beam_Section), 0.0);
                 cwc_LowerHaunch__1.Calculate();
                 double F_haunch = HaunchFlangeCompressionComponents.Last().F_c_fb_Rd * h__LowerHaunch__1 / L__LowerHaunch__1;
                 cwc_LowerHaunch__1.F_haunch_Rd = F_haunch;
                 ColumnWebCompressionSets.Last().CheckAdd(aLc, cwc_LowerHaunch__1);
             }
 
-            if (LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToBeam)
+            if (JointConfig == EJointConfig2.BeamToBeam)
             {
                 // Second beam of a splice: the same haunch steps, using beam 2 geometry and angle.
                 if (StiffenerHelperParts.Any(IsStiffenerKindThree))
@@ -259,10 +259,10 @@ namespace COP.Calculation
                     double t_eff = t_f__UpperHaunch__2 / Math.Sin(angle - Alpha_b__beam2);
                     cwc_UpperHaunch__2.UpdateUniqueCompression(t_eff, 0.0, false, false, "", false);
                     cwc_UpperHaunch__2.SetFlange(0.0, 0.0, 0.0);
-                    cwc_UpperHaunch__2.SetWebSection(Section__Beam2, false, 0.0);
-                    cwc_UpperHaunch__2.SetStiffener(UpperBeamStiffener__2, IsUpperBeamStiffener__2, GetYieldStrength(Beam_Section__beam2.Steelgrade, fNA));
+                    cwc_UpperHaunch__2.SetWebSection(Beam_Section__beam2, false, 0.0);
+                    cwc_UpperHaunch__2.SetStiffener(BeamStiffener_UpperHaunch_2, IsUpperBeamStiffener__2, GetYieldStrength(Beam_Section__beam2.Steelgrade, fNA));
                     cwc_UpperHaunch__2.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
-                    cwc_UpperHaunch__2.SetRotation(ComputeLimitRotation(GetBeam2Moment(aLc), GetBeam2AxialForce(aLc), Section__Beam2), 0.0);
+                    cwc_UpperHaunch__2.SetRotation(ComputeLimitRotation(GetBeam2Moment(aLc), GetBeam2AxialForce(aLc), Beam_Section__beam2), 0.0);
                     cwc_UpperHaunch__2.Calculate();
                     double F_haunch = HaunchFlangeCompressionRows.First().F_c_fb_Rd * h__UpperHaunch__2 / L__UpperHaunch__2;
                     cwc_UpperHaunch__2.F_haunch_Rd = F_haunch;
@@ -276,10 +276,10 @@ namespace COP.Calculation
                     double t_eff = t_f__LowerHaunch__2 / Math.Sin(angle - Alpha_b__beam2);
                     cwc_LowerHaunch__2.UpdateUniqueCompression(t_eff, 0.0, false, false, "", false);
                     cwc_LowerHaunch__2.SetFlange(0.0, 0.0, 0.0);
-                    cwc_LowerHaunch__2.SetWebSection(Section__Beam2, false, 0.0);
-                    cwc_LowerHaunch__2.SetStiffener(LowerBeamStiffener__2, IsLowerBeamStiffener__1, GetYieldStrength(Beam_Section__beam.Steelgrade, fNA));
+                    cwc_LowerHaunch__2.SetWebSection(Beam_Section__beam2, false, 0.0);
+                    cwc_LowerHaunch__2.SetStiffener(BeamStiffener_LowerHaunch_2, IsLowerBeamStiffener__1, GetYieldStrength(Beam_Section.Steelgrade, fNA));
                     cwc_LowerHaunch__2.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
-                    cwc_LowerHaunch__2.SetRotation(ComputeLimitRotation(GetBeam2Moment(aLc), GetBeam2AxialForce(aLc), Section__Beam2), 0.0);
+                    cwc_LowerHaunch__2.SetRotation(ComputeLimitRotation(GetBeam2Moment(aLc), GetBeam2AxialForce(aLc), Beam_Section__beam2), 0.0);
                     cwc_LowerHaunch__2.Calculate();
                     double F_haunch = HaunchFlangeCompressionRows.Last().F_c_fb_Rd * h__LowerHaunch__2 / L__LowerHaunch__2;
                     cwc_LowerHaunch__2.F_haunch_Rd = F_haunch;
@@ -294,8 +294,8 @@ namespace COP.Calculation
             {
                 // Infinity drops these terms out of every Min below for beam-to-beam joints. k_eff
                 // of a compression row is then infinite as well.
-                double F_c_wc = LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn ? ColumnWebCompressionRows[r].CheckGetValue(aLc).F_c_wc_Rd : double.PositiveInfinity;
-                double k_2 = LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn ? ColumnWebCompressionRows[r].CheckGetValue(aLc).k_2 : double.PositiveInfinity;
+                double F_c_wc = JointConfig == EJointConfig2.BeamToColumn ? ColumnWebCompressionRows[r].CheckGetValue(aLc).F_c_wc_Rd : double.PositiveInfinity;
+                double k_2 = JointConfig == EJointConfig2.BeamToColumn ? ColumnWebCompressionRows[r].CheckGetValue(aLc).k_2 : double.PositiveInfinity;
                 compressionRows[r].k_eff = k_2;
 
                 double F_c_1 = double.PositiveInfinity;
@@ -333,7 +333,7 @@ namespace COP.Calculation
 
                 // For a splice, the second beam's compression components at the same index lower
                 // the result further through Min.
-                if (LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToBeam)
+                if (JointConfig == EJointConfig2.BeamToBeam)
                 {
                     if (StiffenerHelperParts[r].Position == EStiffenerPosition.UpperHaunch)
                     {
@@ -376,17 +376,17 @@ namespace COP.Calculation
             {
                 double F_t_ep = PlateBendingComponents[r].F_PlB_Rd;
                 double F_t_wb = BeamWebTensionComponents[r] != null ? BeamWebTensionComponents[r].F_t_wb_Rd : double.PositiveInfinity;
-                double F_t_fc = LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn ? PlateBendingRows[r].F_PlB_Rd : double.PositiveInfinity;
-                double F_t_wc = LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn ? ColumnWebTensionSets[r].CheckGetValue(aLc).F_CWT_Rd : double.PositiveInfinity;
-                double F_t_ep2 = LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToBeam ? PlateBendingParts[r].F_PlB_Rd : double.PositiveInfinity;
-                double F_t_wb2 = LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToBeam ? (BeamWebTensionParts[r] != null ? BeamWebTensionParts[r].F_t_wb_Rd : double.PositiveInfinity) : double.PositiveInfinity;
+                double F_t_fc = JointConfig == EJointConfig2.BeamToColumn ? PlateBendingRows[r].F_PlB_Rd : double.PositiveInfinity;
+                double F_t_wc = JointConfig == EJointConfig2.BeamToColumn ? ColumnWebTensionSets[r].CheckGetValue(aLc).F_CWT_Rd : double.PositiveInfinity;
+                double F_t_ep2 = JointConfig == EJointConfig2.BeamToBeam ? PlateBendingParts[r].F_PlB_Rd : double.PositiveInfinity;
+                double F_t_wb2 = JointConfig == EJointConfig2.BeamToBeam ? (BeamWebTensionParts[r] != null ? BeamWebTensionParts[r].F_t_wb_Rd : double.PositiveInfinity) : double.PositiveInfinity;
 
                 // Row stiffness is springs in series: the sum of the inverses, then inverted.
                 // Column terms count only beam-to-column, the second plate only beam-to-beam. For
                 // example, k = 10 and 10 give 5.
                 double k_eff = 1.0 / (1.0 / PlateBendingComponents[r].k_4_or_5 + 1.0 / BoltsTensionComponents[r].k_10
-                    + (LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn ? 1.0 / ColumnWebTensionSets[r].CheckGetValue(aLc).k_3 + 1.0 / PlateBendingRows[r].k_4_or_5 : 0.0)
-                    + (LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToBeam ? 1.0 / PlateBendingParts[r].k_4_or_5 : 0.0));
+                    + (JointConfig == EJointConfig2.BeamToColumn ? 1.0 / ColumnWebTensionSets[r].CheckGetValue(aLc).k_3 + 1.0 / PlateBendingRows[r].k_4_or_5 : 0.0)
+                    + (JointConfig == EJointConfig2.BeamToBeam ? 1.0 / PlateBendingParts[r].k_4_or_5 : 0.0));
                 tensionRows[r].k_eff = k_eff;
 
                 // groups with the rows above
@@ -405,7 +405,7 @@ namespace COP.Calculation
                     }
                 }
 
-                if (LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn)
+                if (JointConfig == EJointConfig2.BeamToColumn)
                 {
                     for (int g = 1; g < PlateBendingRowGroups[r].Count + 1; g++)
                     {
@@ -419,7 +419,7 @@ namespace COP.Calculation
                         }
                     }
                 }
-                else if (LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToBeam)
+                else if (JointConfig == EJointConfig2.BeamToBeam)
                 {
                     for (int g = 1; g < PlateBendingPartGroups[r].Count + 1; g++)
                     {
@@ -448,10 +448,10 @@ namespace COP.Calculation
             {
                 double F_t_ep = PlateBendingComponents[r].F_PlB_Rd;
                 double F_t_wb = BeamWebTensionComponents[r] != null ? BeamWebTensionComponents[r].F_t_wb_Rd : double.PositiveInfinity;
-                double F_t_fc = LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn ? PlateBendingRows[r].F_PlB_Rd : double.PositiveInfinity;
-                double F_t_wc = LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn ? ColumnWebTensionSets[r].CheckGetValue(aLc).F_CWT_Rd : double.PositiveInfinity;
-                double F_t_ep2 = LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToBeam ? PlateBendingParts[r].F_PlB_Rd : double.PositiveInfinity;
-                double F_t_wb2 = LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToBeam ? (BeamWebTensionParts[r] != null ? BeamWebTensionParts[r].F_t_wb_Rd : double.PositiveInfinity) : double.PositiveInfinity;
+                double F_t_fc = JointConfig == EJointConfig2.BeamToColumn ? PlateBendingRows[r].F_PlB_Rd : double.PositiveInfinity;
+                double F_t_wc = JointConfig == EJointConfig2.BeamToColumn ? ColumnWebTensionSets[r].CheckGetValue(aLc).F_CWT_Rd : double.PositiveInfinity;
+                double F_t_ep2 = JointConfig == EJointConfig2.BeamToBeam ? PlateBendingParts[r].F_PlB_Rd : double.PositiveInfinity;
+                double F_t_wb2 = JointConfig == EJointConfig2.BeamToBeam ? (BeamWebTensionParts[r] != null ? BeamWebTensionParts[r].F_t_wb_Rd : double.PositiveInfinity) : double.PositiveInfinity;
 
                 // groups with the rows below
                 List<double> F_ep_groups = new List<double>();
@@ -482,7 +482,7 @@ namespace COP.Calculation
                     }
                 }
 
-                if (LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn)
+                if (JointConfig == EJointConfig2.BeamToColumn)
                 {
                     List<double> F_fc_groups = new List<double>();
                     for (int k = r + 1; k < PlateBendingRowGroups.Count; k++)
@@ -516,7 +516,7 @@ namespace COP.Calculation
                         }
                     }
                 }
-                else if (LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToBeam)
+                else if (JointConfig == EJointConfig2.BeamToBeam)
                 {
                     List<double> F_ep2_groups = new List<double>();
                     List<double> F_wb2_groups = new List<double>();
@@ -555,7 +555,7 @@ namespace COP.Calculation
             // The check is skipped only under the German annex when the plate or the flange is at
             // or below the thickness limit from bolt diameter and the strength ratio.
             if (!(fNA == ENationalAnnex.Germany
-                && (dbl_t_p__EP <= Bolt.d / ductilityFactor * Math.Sqrt(f_ub / PlateYieldStrength)
+                && (t_pl <= Bolt.d / ductilityFactor * Math.Sqrt(f_ub / f_y_pl)
                     || FlangeThickness <= Bolt.d / ductilityFactor * Math.Sqrt(f_ub / FlangeYieldStrength))))
             {
                 for (int r = 0; r < tensionRows.Count; r++)
@@ -605,7 +605,7 @@ namespace COP.Calculation
                     F_b_Rd[r] = new[]
                     {
                         PlateBearingComponents[r].F_b_Rd_Up,
-                        LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn ? PlateBearingRows[r].F_b_Rd_Down : PlateBearingParts[r].F_b_Rd_Down
+                        JointConfig == EJointConfig2.BeamToColumn ? PlateBearingRows[r].F_b_Rd_Down : PlateBearingParts[r].F_b_Rd_Down
                     }.Min();
                 }
                 else
@@ -613,7 +613,7 @@ namespace COP.Calculation
                     F_b_Rd[r] = new[]
                     {
                         PlateBearingComponents[r].F_b_Rd_Down,
-                        LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn ? PlateBearingRows[r].F_b_Rd_Up : PlateBearingParts[r].F_b_Rd_Up
+                        JointConfig == EJointConfig2.BeamToColumn ? PlateBearingRows[r].F_b_Rd_Up : PlateBearingParts[r].F_b_Rd_Up
                     }.Min();
                 }
             }
@@ -659,7 +659,7 @@ namespace COP.Calculation
             }
             // The joint model is built from this load case's ordered rows, after their resistances
             // and stiffness are set above.
-            JointModels__EP_Advanced.CheckAdd(aLc, CreateJointModel(SetsOfBoltRows__EP_Advanced.CheckGetValue(aLc), UseEC3SimpleStiff));
+            JointModels__EP_Advanced.CheckAdd(aLc, CreateJointModel(ComponentRows_Lcs.CheckGetValue(aLc), UseEC3SimpleStiff));
 
             double eccentricity = CalculateEccentricity(GetBeamMoment(aLc), GetBeamAxialForce(aLc));
             JointResults__EP_Advanced.CheckAdd(aLc, CreateJointResult(JointModels__EP_Advanced.CheckGetValue(aLc), eccentricity));
@@ -671,75 +671,75 @@ namespace COP.Calculation
             ResistanceShears.CheckAdd(aLc, ResistanceMoments.CheckGetValue(aLc) * 2.0 / 3.0);
             ResistanceForces.CheckAdd(aLc, ResistanceMoments.CheckGetValue(aLc));
 
-            if (LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn)
+            if (JointConfig == EJointConfig2.BeamToColumn)
             {
-                if (ColumnShearResistances__EP_Advanced == null)
+                if (V_wp_Rd == null)
                 {
-                    ColumnShearResistances__EP_Advanced = new Dictionary<int, double>();
+                    V_wp_Rd = new Dictionary<int, double>();
                 }
-                ColumnShearResistances__EP_Advanced.CheckAdd(aLc, ColumnWebInShear.CheckGetValue(aLc).F_CWS_Rd_constr_ohneBeta);
+                V_wp_Rd.CheckAdd(aLc, ColumnWebInShear.CheckGetValue(aLc).F_CWS_Rd_constr_ohneBeta);
             }
 
-            if (Ratios__EP_Advanced == null)
+            if (lambda_MN_con == null)
             {
-                Ratios__EP_Advanced = new Dictionary<int, double>();
+                lambda_MN_con = new Dictionary<int, double>();
             }
             // With zero beam moment the ratio falls back to the axial force.
             if (GetBeamMoment(aLc) != 0.0)
             {
-                Ratios__EP_Advanced.CheckAdd(aLc, BoltForcesBearing.CheckGetValue(aLc) / GetBeamMoment(aLc));
+                lambda_MN_con.CheckAdd(aLc, BoltForcesBearing.CheckGetValue(aLc) / GetBeamMoment(aLc));
             }
             else
             {
-                Ratios__EP_Advanced.CheckAdd(aLc, ResistanceForces.CheckGetValue(aLc) / GetBeamAxialForce(aLc));
+                lambda_MN_con.CheckAdd(aLc, ResistanceForces.CheckGetValue(aLc) / GetBeamAxialForce(aLc));
             }
 
-            if (LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToColumn)
+            if (JointConfig == EJointConfig2.BeamToColumn)
             {
-                if (ColumnShearRatios__EP_Advanced == null)
+                if (lambda_wp == null)
                 {
-                    ColumnShearRatios__EP_Advanced = new Dictionary<int, double>();
+                    lambda_wp = new Dictionary<int, double>();
                 }
                 // Zero column web shear stores 0 and avoids a division by zero.
-                ColumnShearRatios__EP_Advanced.CheckAdd(aLc, GetColumnWebShearForce(aLc, 1.0) != 0.0
-                    ? Math.Abs(ColumnShearResistances__EP_Advanced.CheckGetValue(aLc) / GetColumnWebShearForce(aLc, 1.0))
+                lambda_wp.CheckAdd(aLc, GetColumnWebShearForce(aLc, 1.0) != 0.0
+                    ? Math.Abs(V_wp_Rd.CheckGetValue(aLc) / GetColumnWebShearForce(aLc, 1.0))
                     : 0.0);
             }
 
             // Infinity drops the upper haunch term for beam-to-column joints.
-            V_Rd__EP_Advanced.CheckAdd(aLc, new[]
+            V_Rd.CheckAdd(aLc, new[]
             {
                 tensionRows.Sum(GetComponentSize),
                 HaunchHeightLower,
-                LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToBeam ? HaunchHeightUpper : double.PositiveInfinity
+                JointConfig == EJointConfig2.BeamToBeam ? HaunchHeightUpper : double.PositiveInfinity
             }.Min());
 
-            if (ShearRatios__EP_Advanced == null)
+            if (lambda_V_Con == null)
             {
-                ShearRatios__EP_Advanced = new Dictionary<int, double>();
+                lambda_V_Con = new Dictionary<int, double>();
             }
             // Zero beam shear stores 0 and avoids a division by zero.
-            ShearRatios__EP_Advanced.CheckAdd(aLc, GetBeamShearForce(aLc) != 0.0
-                ? Math.Abs(V_Rd__EP_Advanced.CheckGetValue(aLc) / GetBeamShearForce(aLc))
+            lambda_V_Con.CheckAdd(aLc, GetBeamShearForce(aLc) != 0.0
+                ? Math.Abs(V_Rd.CheckGetValue(aLc) / GetBeamShearForce(aLc))
                 : 0.0);
 
-            if (ResultPoints__EP_Advanced == null)
+            if (Stiffness_Result == null)
             {
-                ResultPoints__EP_Advanced = new Dictionary<int, CCalcHelper_S_J_ResultPoint>();
+                Stiffness_Result = new Dictionary<int, CCalcHelper_S_J_ResultPoint>();
             }
 
             // A 1.0 moment is used only when moment and axial force are both zero.
             double M_for_point = GetBeamMoment(aLc) == 0.0 && GetBeamAxialForce(aLc) == 0.0 ? 1.0 : GetBeamMoment(aLc);
-            ResultPoints__EP_Advanced.CheckAdd(aLc, new CCalcHelper_S_J_ResultPoint(SetsOfBoltRows__EP_Advanced.CheckGetValue(aLc), M_for_point, GetBeamAxialForce(aLc)));
+            Stiffness_Result.CheckAdd(aLc, new CCalcHelper_S_J_ResultPoint(ComponentRows_Lcs.CheckGetValue(aLc), M_for_point, GetBeamAxialForce(aLc)));
 
             // Built the same way as above, but with GetComponentSizeValue in place of
-            // GetComponentSize. ComputeBoltRowResistance reads whatever value V_Rd__EP_Advanced
+            // GetComponentSize. ComputeBoltRowResistance reads whatever value V_Rd
             // holds for aLc after this.
-            V_Rd__EP_Advanced.CheckAdd(aLc, new[]
+            V_Rd.CheckAdd(aLc, new[]
             {
                 tensionRows.Sum(GetComponentSizeValue),
                 HaunchHeightLower,
-                LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToBeam ? HaunchHeightUpper : double.PositiveInfinity
+                JointConfig == EJointConfig2.BeamToBeam ? HaunchHeightUpper : double.PositiveInfinity
             }.Min());
             #endregion
 
@@ -753,17 +753,17 @@ namespace COP.Calculation
 
             // Uses the beam steel grade when the beam flange yield is at or below the plate's,
             // else the plate grade.
-            double f_y_weakest = f_y_f_b <= PlateYieldStrength
-                ? GetYieldStrength(Beam_Section__beam.Steelgrade, fNA)
-                : GetYieldStrength(((CSteelSection)Plate_Section__EP).Steelgrade, fNA);
+            double f_y_weakest = f_y_f_b <= f_y_pl
+                ? GetYieldStrength(Beam_Section.Steelgrade, fNA)
+                : GetYieldStrength(((CSteelSection)Plate_Section).Steelgrade, fNA);
 
             double M_Rd_1;
             double V_Rd_1;
             // The final argument 1 marks the first beam side. Its strength inputs are the lower of
             // beam flange and plate.
-            ComputeBoltRowResistance(BoltHelperElements, leverArms, V_Rd__EP_Advanced.CheckGetValue(aLc), PlateBendingComponents, PlateBendingGroups, BeamWebTensionComponents, BeamWebTensionGroups,
+            ComputeBoltRowResistance(BoltHelperElements, leverArms, V_Rd.CheckGetValue(aLc), PlateBendingComponents, PlateBendingGroups, BeamWebTensionComponents, BeamWebTensionGroups,
                 BoltSpacingsTension, BoltSpacingsShear, ColumnWebForces, ColumnWebMoments, h_b, t_w_b, r_b, Is_LowerHaunch__1, Is_LowerGusset__1, h__LowerHaunch__1, t_w__LowerHaunch__1,
-                Is_UpperHaunch__1, Is_UpperGusset__1, h__UpperHaunch__1, t_w__UpperHaunch__1, Math.Min(f_y_f_b, PlateYieldStrength), Math.Min(f_u_f_b, PlateUltimateStrength), f_y_weakest,
+                Is_UpperHaunch__1, Is_UpperGusset__1, h__UpperHaunch__1, t_w__UpperHaunch__1, Math.Min(f_y_f_b, f_y_pl), Math.Min(f_u_f_b, f_u_pl), f_y_weakest,
                 gamma_M0, gamma_M2, fNA, out M_Rd_1, out V_Rd_1, 1);
 
             double M_j_Rd_1;
@@ -776,10 +776,10 @@ namespace COP.Calculation
             {
                 M_j_Rd_1 = -1.0 * M_Rd_1;
             }
-            M_j_Rd__1.CheckAdd(aLc, M_j_Rd_1);
-            V_j_Rd__1.CheckAdd(aLc, V_Rd_1);
+            M_Rd.CheckAdd(aLc, M_j_Rd_1);
+            V_j_Rd.CheckAdd(aLc, V_Rd_1);
 
-            if (LocationOfTheBeamFlangeInCompression__2 == EJointConfig2.BeamToBeam)
+            if (JointConfig == EJointConfig2.BeamToBeam)
             {
                 double f_y_weakest__2 = f_y_f_b__beam2 <= PlateYieldStrength2
                     ? GetYieldStrength(Beam_Section__beam2.Steelgrade, fNA)
@@ -789,7 +789,7 @@ namespace COP.Calculation
                 double V_Rd_2;
                 // The second side of the splice uses the shared leverArms and V_Rd with the beam 2
                 // components.
-                ComputeBoltRowResistance(ShearHelperElements, leverArms, V_Rd__EP_Advanced.CheckGetValue(aLc), PlateBendingParts, PlateBendingPartGroups, BeamWebTensionParts, BeamWebTensionPartGroups,
+                ComputeBoltRowResistance(ShearHelperElements, leverArms, V_Rd.CheckGetValue(aLc), PlateBendingParts, PlateBendingPartGroups, BeamWebTensionParts, BeamWebTensionPartGroups,
                     PlateShearAreas, ConnectionAngles, ColumnWebStiffnessSets, ColumnWebStiffnessGroups, h_b__beam2, t_w_b__beam2, r_b__beam2, Is_LowerHaunch__2, Is_LowerGusset__2, h__LowerHaunch__2, t_w__LowerHaunch__2,
                     Is_UpperHaunch__2, Is_UpperGusset__2, h__UpperHaunch__2, t_w__UpperHaunch__2, Math.Min(f_y_f_b__beam2, PlateYieldStrength2), Math.Min(f_u_f_b__beam2, PlateUltimateStrength2), f_y_weakest__2,
                     gamma_M0, gamma_M2, fNA, out M_Rd_2, out V_Rd_2, 2);
