@@ -49,37 +49,37 @@ namespace COP.Calculation
             // The chapter number is the list position plus one, so a null entry still consumes a
             // number and later chapters keep their positions.
             System.Collections.Generic.List<CCalc_Joint> footingCalcLst = CollectJoints();
-            // Only Static and Design produce a report; every other action writes nothing.
+            // Only the data check and the calculation produce a report; every other action writes nothing.
             switch (aAction)
             {
-                case EAction.Static:
-                case EAction.Design:
+                case EAction.Calculation:
+                case EAction.DataCheck:
                     for (int i = 0; i < footingCalcLst.Count; ++i)
                     {
                         if (footingCalcLst[i] != null)
                         {
-                            aOutput.AddPara(C.Tx.STEP_BREAK);
+                            aOutput.AddText(C.Tx.STEP_BREAK);
                             RALDATIA.DocumentOutputLib.IHeading chapter = aOutput.AddHeading(RALDATIA.Library.Language.CLng.TranslateString(RALDATIA.Library.Language.CLng.EDest.Output, C.Tx.STATIC__CHAPTER) + " " + (i + 1));
                             // Each section brackets the joint output with selection start and end
                             // calls, so the per-joint writer decides which part to emit through
                             // the EOutputSection value.
                             int startIndex = aOutput.GetSelectionStart();
 
-                            aOutput.AddPara(C.Tx.STEP_BREAK);
+                            aOutput.AddText(C.Tx.STEP_BREAK);
                             RALDATIA.DocumentOutputLib.IHeading sectionSLS = aOutput.AddHeading(RALDATIA.Library.Language.CLng.TranslateString(RALDATIA.Library.Language.CLng.EDest.Output, C.Tx.JOINT_SLS_SUBHEADER));
                             aOutput.GetSelectionStart();
                             footingCalcLst[i].Output(aOutput, RALDATIA.Eurocode.Components.EOutputSection.Static);
                             aOutput.GetSelectionEnd();
-                            aOutput.AddPara("");
+                            aOutput.AddText("");
 
-                            aOutput.AddPara(C.Tx.STEP_BREAK);
+                            aOutput.AddText(C.Tx.STEP_BREAK);
                             RALDATIA.DocumentOutputLib.IHeading sectionULS = aOutput.AddHeading(RALDATIA.Library.Language.CLng.TranslateString(RALDATIA.Library.Language.CLng.EDest.Output, C.Tx.JOINT_ULS_SUBHEADER));
                             aOutput.GetSelectionStart();
                             footingCalcLst[i].Output(aOutput, RALDATIA.Eurocode.Components.EOutputSection.Design);
                             aOutput.GetSelectionEnd();
-                            aOutput.AddPara("");
+                            aOutput.AddText("");
 
-                            aOutput.AddPara(C.Tx.LINE_BREAK);
+                            aOutput.AddText(C.Tx.LINE_BREAK);
                             RALDATIA.DocumentOutputLib.IHeading sectionSketch = aOutput.AddHeading(RALDATIA.Library.Language.CLng.TranslateString(RALDATIA.Library.Language.CLng.EDest.Output, C.Tx.JOINT_SKETCH_SUBHEADER));
                             // The figure is a fixed 16 by 10 frame with an empty element and 0.5
                             // margin, so the joint sketch drawn next is placed into a frame of
@@ -91,7 +91,7 @@ namespace COP.Calculation
                                                                                       .SetMargin(0.5);
                             footingCalcLst[i].Sketch.Output(aOutput, C.Tx.LINE_BREAK);
                             aOutput.GetSelectionStart();
-                            aOutput.AddPara("");
+                            aOutput.AddText("");
                             footingCalcLst[i].Output(aOutput, RALDATIA.Eurocode.Components.EOutputSection.Results);
                             aOutput.GetSelectionEnd();
                             // Two end calls close the selection opened after the sketch and the
