@@ -1,20 +1,589 @@
 using System;
+using System.Collections.Generic;
 
 // Hidden tables and proxies of COP.Calculation (see CONVENTIONS.md): declared with the types their
 // call sites need; the data that fills them is not in the sources and nothing assigns them.
 namespace App.Joints
 {
-    internal static class ConstantTable
+    internal static partial class AssetProvider
     {
-        internal static Func<int, int> GetInt;
-        internal static Func<int, double> GetDouble;
+        internal delegate double InvokeHandler(ref int a0, double[] a1); internal static InvokeHandler Invoke;
     }
-
-    internal static class StringTable
+    internal static partial class AudioRegistry
+    {
+        internal static Func<double, double, double, double, object, object, double> Invoke;
+    }
+    internal static partial class BlankBeacon
+    {
+        internal static Func<string, string, string, string, string, string, object> Invoke;
+    }
+    internal static partial class BlockWrapper
+    {
+        internal static Func<object, object, object> Invoke;
+    }
+    internal static partial class CalcHelpers
+    {
+        internal static partial class ConstantTable
+        {
+            internal static Func<int, double> GetDouble;
+            internal static Func<int, int> GetInt;
+            internal static Func<int, int> Value;
+        }
+        internal static partial class DoubleArrayFactory
+        {
+            internal static Func<int, double[]> Create;
+        }
+        internal static partial class InstanceHolder073
+        {
+            internal static Func<object, int, object> Invoke;
+        }
+        internal static partial class InstanceHolder074
+        {
+            internal static Func<object, object> Invoke;
+        }
+        internal static partial class InstanceHolder0872
+        {
+            internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, int, object, RALDATIA.DocumentOutputLib.ITable> Invoke;
+        }
+        internal static partial class LanguageText
+        {
+            internal static Func<RALDATIA.Library.Language.CLng.EDest, object, object> Get;
+        }
+        internal static partial class LineWriter
+        {
+            internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, object> Invoke;
+        }
+        internal static partial class ObjectArrayFactory
+        {
+            internal static Func<int, object[]> Create;
+        }
+        internal static partial class ResistanceFormatter
+        {
+            internal static Func<object, int, double> Invoke;
+        }
+        internal static partial class SingletonHolder014
+        {
+            internal static Func<RALDATIA.Library.Messages.CMessages, RALDATIA.Library.Messages.CMessages, object> Invoke;
+        }
+        internal static partial class SingletonHolder0252
+        {
+            internal static Func<int, int, double[,]> Invoke;
+        }
+        internal static partial class StringTable
+        {
+            internal static Func<int, object> Text;
+        }
+        internal static partial class TableRowWriter
+        {
+            internal static Action<RALDATIA.DocumentOutputLib.ITable, object[]> Invoke;
+        }
+        internal static partial class TableStyler
+        {
+            internal static Action<RALDATIA.DocumentOutputLib.ITable, int> Invoke;
+        }
+    }
+    internal static partial class ComponentReset
+    {
+        internal static Action<object> Run;
+    }
+    internal static partial class ConfigLoader
+    {
+        internal static Func<string, string, bool> Apply;
+    }
+    internal static partial class ConstantTable
+    {
+        internal static Func<int, double> GetDouble;
+        internal static Func<int, int> GetInt;
+        internal static Func<int, int> GetValue;
+        internal static Func<int, int> c2c834c06557f977a433adf66f8e6bc7b;
+        internal static Func<int, double> c3104266abb744d75f7cc0677a909f23d;
+    }
+    internal static partial class ContainsKeyCheck
+    {
+        internal static Func<object, int, bool> Call;
+    }
+    internal static partial class DictionaryWriter
+    {
+        internal static Action<Dictionary<int, double>, int, double> Apply;
+        internal static Action<Dictionary<int, double>, int, double> Call;
+        internal static Action<Dictionary<int, double>, int, double> Invoke;
+        internal static Action<Dictionary<int, double>, int, double> Run;
+        internal static Action<Dictionary<int, double>, int, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class DoubleArrayFactory
+    {
+        internal static Func<int, double[]> Create;
+    }
+    internal static partial class DoubleLengthReader
+    {
+        internal static Func<double[], int> GetLength;
+    }
+    internal static partial class DoubleMath
+    {
+        internal static Func<double, double, double> Call;
+        internal static Func<double, double, double> Invoke;
+    }
+    internal static partial class EmptyElementFactory
+    {
+        internal static Func<object> Call;
+        internal static Func<object> Create;
+        internal static Func<object> Get;
+    }
+    internal static partial class EventGateway
+    {
+        internal static Func<double, double, object> Invoke;
+    }
+    internal static partial class EventLoader
+    {
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Invoke;
+    }
+    internal static partial class FailureModeWriter
+    {
+        internal static Action<object, int, COP.Calculation.EFailureMode> Call;
+    }
+    internal static partial class HeadingTextBuilder
+    {
+        internal static Func<string, string, string, string> Get;
+        internal static Func<string, string, string, object> Invoke;
+    }
+    internal static partial class HeadingWriter
+    {
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string, RALDATIA.DocumentOutputLib.IHeading> Apply;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, object> Call;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, object> Invoke;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Run;
+    }
+    internal static partial class InputBuilder
+    {
+        internal static Func<object, object> Apply;
+        internal static Func<object, object> Run;
+        internal static Func<object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class InstanceHolder0042
+    {
+        internal static Func<object, int, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class InstanceHolder0072
+    {
+        internal static Func<double, double> Invoke;
+    }
+    internal static partial class InstanceHolder0102
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder011
+    {
+        internal static Func<double, bool> Invoke;
+    }
+    internal static partial class InstanceHolder015
+    {
+        internal static Func<List<double>, int, double> Apply;
+        internal static Func<List<double>, int, double> Call;
+    }
+    internal static partial class InstanceHolder0192
+    {
+        internal static Func<IEnumerator<int>, int> Call;
+        internal static Func<IEnumerator<int>, int> Invoke;
+        internal static Func<IEnumerator<int>, int> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class InstanceHolder021
+    {
+        internal static Func<double, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder025
+    {
+        internal static Func<double, double, double, double, double, double, double> Invoke;
+        internal static Func<double, double, double, double, double, double, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class InstanceHolder0262
+    {
+        internal static Func<string, string, double, object, string, string, string, object> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class InstanceHolder030
+    {
+        internal static Func<double, double> Invoke;
+    }
+    internal static partial class InstanceHolder042
+    {
+        internal static Func<string, string, string> Get;
+        internal static Func<string, string, string> Invoke;
+    }
+    internal static partial class InstanceHolder0422
+    {
+        internal static Func<string, int, string> Invoke;
+    }
+    internal static partial class InstanceHolder043
+    {
+        internal static Func<double, double> Invoke;
+        internal static Func<double, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class InstanceHolder0492
+    {
+        internal static Func<double, bool> Call;
+        internal static Func<double, bool> Execute;
+        internal static Func<double, bool> Invoke;
+        internal static Func<double, bool> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class InstanceHolder0702
+    {
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string, object> Call;
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, object, object> Invoke;
+    }
+    internal static partial class InstanceHolder078
+    {
+        internal static Func<double, double> Get;
+        internal static Func<double, double> Invoke;
+    }
+    internal static partial class InstanceHolder0872
+    {
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, int, string, RALDATIA.DocumentOutputLib.ITable> Call;
+    }
+    internal static partial class InstanceHolder0932
+    {
+        internal static Func<List<string>, object[]> Call;
+        internal static Func<List<string>, object[]> Invoke;
+    }
+    internal static partial class InstanceHolder1082
+    {
+        internal static Action<object, int, COP.Calculation.EFailureMode> Call;
+    }
+    internal static partial class InstanceHolder1152
+    {
+        internal static Action<List<string>, string> Call;
+        internal static Action<List<string>, string> Invoke;
+    }
+    internal static partial class InstanceHolder116
+    {
+        internal static Func<COP.Calculation.CComponentRow, object> Apply;
+    }
+    internal static partial class InstanceHolder1192
+    {
+        internal static Func<object, int, object> Apply;
+    }
+    internal static partial class IntArrayFactory
+    {
+        internal static Func<int, int[]> Create;
+    }
+    internal static partial class IterationSolver
+    {
+        internal static Func<double, RALDATIA.Helper.MathHelper.Iteration.Func, double, double> Invoke;
+    }
+    internal static partial class LanguageText
+    {
+        internal static Func<RALDATIA.Library.Language.CLng.EDest, string, string> Call;
+        internal static Func<RALDATIA.Library.Language.CLng.EDest, string, object> Create;
+        internal static Func<RALDATIA.Library.Language.CLng.EDest, string, string> Get;
+        internal static Func<RALDATIA.Library.Language.CLng.EDest, string, string> Invoke;
+        internal static Func<RALDATIA.Library.Language.CLng.EDest, string, string> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class LineWriter
+    {
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Call;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Invoke;
+    }
+    internal static partial class ListClearer
+    {
+        internal static Action<List<string>> Call;
+        internal static Action<List<string>> Invoke;
+    }
+    internal static partial class ListCounter
+    {
+        internal static Func<List<string>, int> Call;
+        internal static Func<List<string>, int> Invoke;
+    }
+    internal static partial class ListDoubleArrayFactory
+    {
+        internal static Func<int, List<double>[]> Create;
+    }
+    internal static partial class ListItemWriter
+    {
+        internal static Action<List<double>, int, double> Apply;
+    }
+    internal static partial class MaxValueFinder
+    {
+        internal static Func<double[], double> Call;
+        internal static Func<double[], double> Invoke;
+    }
+    internal static partial class MutedSentinel
+    {
+        internal static Func<object, List<COP.Calculation.CComponentRow>.Enumerator> Apply;
+    }
+    internal static partial class NetworkCache
+    {
+        internal static Func<IEnumerator<int>, bool> Call;
+        internal static Func<IEnumerator<int>, bool> Invoke;
+        internal static Func<IEnumerator<int>, bool> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class NetworkProvider
+    {
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput> Call;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput> Invoke;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput> Run;
+    }
+    internal static partial class NeutralSentinel
+    {
+        internal static Func<List<double>> Invoke;
+    }
+    internal static partial class ObjectArrayFactory
+    {
+        internal static Func<int, object[]> Create;
+    }
+    internal static partial class OutputTabsWriter
+    {
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, IEnumerable<double>> Apply;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, IEnumerable<double>> Call;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, IEnumerable<double>> Invoke;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, IEnumerable<double>> Run;
+    }
+    internal static partial class OverlapHelper
+    {
+        internal static Func<double, double, double, double, double, double, double> Invoke;
+    }
+    internal static partial class PhysicsGateway
+    {
+        internal delegate object CallHandler(ref int a0); internal static CallHandler Call;
+        internal delegate string GetHandler(ref int a0); internal static GetHandler Get;
+        internal delegate string InvokeHandler(ref int a0); internal static InvokeHandler Invoke;
+    }
+    internal static partial class PlainAnchor
+    {
+        internal static Func<List<double>, List<double>> Invoke;
+    }
+    internal static partial class PlainBeacon
+    {
+        internal static Func<double, double, double, double, double, object, double> Invoke;
+    }
+    internal static partial class PlateFactorCalculator
+    {
+        internal static Func<double, double, double, double, double, double> Invoke;
+    }
+    internal static partial class PowerProvider
+    {
+        internal static Func<double, double, double> Invoke;
+    }
+    internal static partial class PreTextFactory
+    {
+        internal static Func<string, RALDATIA.Library.Messages.CMsg.CMsgPreTxt> Invoke;
+    }
+    internal static partial class QuietToken
+    {
+        internal static Func<object> Invoke;
+    }
+    internal static partial class ResistanceFormatter
+    {
+        internal static Func<Dictionary<int, double>, int, double> Apply;
+        internal static Func<Dictionary<int, double>, int, double> Call;
+        internal static Func<Dictionary<int, double>, int, double> Invoke;
+        internal static Func<Dictionary<int, double>, int, double> Run;
+        internal static Func<Dictionary<int, double>, int, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class RowCurrent
+    {
+        internal delegate COP.Calculation.CComponentRow InvokeHandler(ref List<COP.Calculation.CComponentRow>.Enumerator a0); internal static InvokeHandler Invoke;
+    }
+    internal static partial class RowEnumerator
+    {
+        internal delegate bool InvokeHandler(ref List<COP.Calculation.CComponentRow>.Enumerator a0); internal static InvokeHandler Invoke;
+    }
+    internal static partial class RowLabelFormatter
+    {
+        internal static Func<string, int, int, string> Invoke;
+    }
+    internal static partial class SessionHolder
+    {
+        internal static Func<double[,], int, int, double> Invoke;
+    }
+    internal static partial class SingletonHolder0222
+    {
+        internal static Func<Dictionary<int, double>> Invoke;
+        internal static Func<Dictionary<int, double>> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class SingletonHolder0262
+    {
+        internal static Func<object, object, double, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class SingletonHolder0312
+    {
+        internal static Func<double, double, double> Invoke;
+        internal static Func<double, double, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class SingletonHolder0382
+    {
+        internal static Func<double, double, double, double, double, double, double, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder047
+    {
+        internal static Action<List<double>, double> Apply;
+        internal static Action<List<double>, double> Run;
+    }
+    internal static partial class SingletonHolder048
+    {
+        internal static Action<object> Run;
+    }
+    internal static partial class SingletonHolder056
+    {
+        internal static Func<double, double, double, double, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder064
+    {
+        internal delegate void InvokeHandler(double a0, List<double> a1, double a2, double a3, double a4, bool a5, double a6, double a7, bool a8, double a9, double a10, double a11, double a12, ref double a13, ref List<double> a14, ref double a15, bool a16); internal static InvokeHandler Invoke;
+    }
+    internal static partial class SingletonHolder068
+    {
+        internal static Action<Dictionary<int, double>, int, double> Apply;
+        internal static Action<Dictionary<int, double>, int, double> Call;
+        internal static Action<Dictionary<int, double>, int, double> Invoke;
+        internal static Action<Dictionary<int, double>, int, double> Run;
+        internal static Action<Dictionary<int, double>, int, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder074
+    {
+        internal static Func<object, COP.Calculation.CComponentRow, int> Apply;
+    }
+    internal static partial class SingletonHolder079
+    {
+        internal static Action<object, bool> Call;
+        internal static Action<object, bool> Invoke;
+    }
+    internal static partial class SingletonHolder0832
+    {
+        internal static Func<object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder0842
+    {
+        internal static Action<object> Call;
+    }
+    internal static partial class SingletonHolder089
+    {
+        internal static Func<string, string, COP.Calculation.EFailureMode, string, string, string, object> Invoke;
+        internal static Func<string, string, System.Enum, string, string, string, object> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class SingletonHolder103
+    {
+        internal static Action<IEnumerator<int>> Call;
+        internal static Action<IEnumerator<int>> Invoke;
+        internal static Action<IEnumerator<int>> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder1042
+    {
+        internal static Action<double[,], int, int, double> Invoke;
+    }
+    internal static partial class SingletonHolder109
+    {
+        internal static Func<string, string> Invoke;
+    }
+    internal static partial class SingletonHolder1132
+    {
+        internal static Func<double, double, double, double, double, double, double, double, double, double, double, double> Invoke;
+    }
+    internal static partial class SingletonHolder114
+    {
+        internal static Func<double, double, double> Call;
+        internal static Func<double, double, double> Invoke;
+    }
+    internal static partial class SingletonHolder1152
+    {
+        internal static Func<System.Tuple<double, double>, double> Call;
+    }
+    internal static partial class SingletonHolder1173
+    {
+        internal static Func<COP.Calculation.CComponentRow, bool> Apply;
+    }
+    internal static partial class SingletonHolder1213
+    {
+        internal static Func<System.Tuple<double, double>, double> Call;
+    }
+    internal static partial class SingletonHolder1313
+    {
+        internal static Func<string, string, string, string, object> Get;
+    }
+    internal static partial class SingletonHolder242
+    {
+        internal static Func<COP.Calculation.CComponentRow, object> Apply;
+    }
+    internal static partial class SingletonHolder272
+    {
+        internal static Func<double, bool> Call;
+        internal static Func<double, bool> Invoke;
+    }
+    internal static partial class SingletonHolder352
+    {
+        internal static Func<COP.Calculation.CComponentRow, object> Apply;
+    }
+    internal static partial class SingletonHolder38
+    {
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder392
+    {
+        internal static Func<object, IEnumerator<int>> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder59
+    {
+        internal static Func<double[], double> Call;
+        internal static Func<double[], double> Invoke;
+        internal static Func<double[], double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class SingletonHolder6
+    {
+        internal static Func<Dictionary<int, double>, int, bool> Apply;
+        internal static Func<Dictionary<int, double>, int, bool> Call;
+        internal static Func<Dictionary<int, double>, int, bool> Invoke;
+        internal static Func<Dictionary<int, double>, int, bool> Run;
+        internal static Func<Dictionary<int, double>, int, bool> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class StiffnessLookup
+    {
+        internal static Func<object, int, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class StillMarker
+    {
+        internal static Func<double, double, double, object, double> Invoke;
+    }
+    internal static partial class StillToken
+    {
+        internal static Func<object, int, COP.Calculation.EFailureMode> Call;
+    }
+    internal static partial class StorageGateway
+    {
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput> Call;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput> Invoke;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput> Run;
+    }
+    internal static partial class StringListFactory
+    {
+        internal static Func<List<string>> Get;
+        internal static Func<List<string>> Invoke;
+    }
+    internal static partial class StringTable
     {
         internal static Func<int, string> Get;
         internal static Func<int, string> GetString;
         internal static Func<int, string> GetText;
         internal static Func<int, string> Text;
+        internal static Func<int, string> ccb0c353500998e9e00fa4d34181c3bc1;
+    }
+    internal static partial class TableRowWriter
+    {
+        internal static Action<RALDATIA.DocumentOutputLib.ITable, object[]> Call;
+        internal static Action<RALDATIA.DocumentOutputLib.ITable, object[]> Invoke;
+    }
+    internal static partial class TableStyler
+    {
+        internal static Action<RALDATIA.DocumentOutputLib.ITable, int> Call;
+        internal static Action<RALDATIA.DocumentOutputLib.ITable, int> Invoke;
+    }
+    internal static partial class TextJoiner
+    {
+        internal static Func<string[], object> Invoke;
+    }
+    internal static partial class VoidBeacon
+    {
+        internal static Func<double, double, double, double, double, double, double> Invoke;
+        internal static Func<double, double, double, double, double, double, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class WeldStressCalculator
+    {
+        internal static Func<double, double, double, double, bool, double, double, double> Invoke;
     }
 }
