@@ -384,7 +384,7 @@ namespace App.Joints
             fReducedLeverArm = fBeamHeight - ConstantTable.GetDouble(20976) * fBeamFlangeThickness + fHaunchHeight;
             // Column web components exist only for a beam to column joint; in other configurations
             // their dictionaries hold no entry for this load case.
-            if (fJointConfig == EJointConfig2.BeamToColumn)
+            if (fJointConfig == EJointConfig2.BeCo)
             {
                 // Column web in shear
                 // Create component
@@ -447,7 +447,7 @@ namespace App.Joints
             // does not vary with the load case.
             fContactPlateResistance = fContactPlateInCompression.F_CPC_Rd;
             // Save Results
-            if (fJointConfig == EJointConfig2.BeamToColumn)
+            if (fJointConfig == EJointConfig2.BeCo)
             {
                 double[] compressionValues = DoubleArrayFactory.Create(ConstantTable.GetInt(21092));
                 // If the column web shear check does not apply, a fixed table value stands in for

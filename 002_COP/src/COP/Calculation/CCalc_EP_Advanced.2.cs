@@ -62,7 +62,7 @@ namespace COP.Calculation
 
             #region Calculate column web
 
-            if (JointConfig == EJointConfig2.BeamToColumn)
+            if (JointConfig == EJointConfig2.BeCo)
             {
                 // column web in tension
                 for (int row = 0; row < BoltRowCount; row++)
@@ -249,7 +249,7 @@ namespace COP.Calculation
                 ColumnWebCompressionSets.Last().CheckAdd(aLc, cwc_LowerHaunch__1);
             }
 
-            if (JointConfig == EJointConfig2.BeamToBeam)
+            if (JointConfig == EJointConfig2.BeBe)
             {
                 // Second beam of a splice: the same haunch steps, using beam 2 geometry and angle.
                 if (StiffenerHelperParts.Any(IsStiffenerKindThree))
@@ -294,8 +294,8 @@ namespace COP.Calculation
             {
                 // Infinity drops these terms out of every Min below for beam-to-beam joints. k_eff
                 // of a compression row is then infinite as well.
-                double F_c_wc = JointConfig == EJointConfig2.BeamToColumn ? ColumnWebCompressionRows[r].CheckGetValue(aLc).F_c_wc_Rd : double.PositiveInfinity;
-                double k_2 = JointConfig == EJointConfig2.BeamToColumn ? ColumnWebCompressionRows[r].CheckGetValue(aLc).k_2 : double.PositiveInfinity;
+                double F_c_wc = JointConfig == EJointConfig2.BeCo ? ColumnWebCompressionRows[r].CheckGetValue(aLc).F_c_wc_Rd : double.PositiveInfinity;
+                double k_2 = JointConfig == EJointConfig2.BeCo ? ColumnWebCompressionRows[r].CheckGetValue(aLc).k_2 : double.PositiveInfinity;
                 compressionRows[r].k_eff = k_2;
 
                 double F_c_1 = double.PositiveInfinity;
@@ -333,7 +333,7 @@ namespace COP.Calculation
 
                 // For a splice, the second beam's compression components at the same index lower
                 // the result further through Min.
-                if (JointConfig == EJointConfig2.BeamToBeam)
+                if (JointConfig == EJointConfig2.BeBe)
                 {
                     if (StiffenerHelperParts[r].Position == EStiffenerPosition.UpperHaunch)
                     {
@@ -376,17 +376,17 @@ namespace COP.Calculation
             {
                 double F_t_ep = PlateBendingComponents[r].F_PlB_Rd;
                 double F_t_wb = BeamWebTensionComponents[r] != null ? BeamWebTensionComponents[r].F_t_wb_Rd : double.PositiveInfinity;
-                double F_t_fc = JointConfig == EJointConfig2.BeamToColumn ? PlateBendingRows[r].F_PlB_Rd : double.PositiveInfinity;
-                double F_t_wc = JointConfig == EJointConfig2.BeamToColumn ? ColumnWebTensionSets[r].CheckGetValue(aLc).F_CWT_Rd : double.PositiveInfinity;
-                double F_t_ep2 = JointConfig == EJointConfig2.BeamToBeam ? PlateBendingParts[r].F_PlB_Rd : double.PositiveInfinity;
-                double F_t_wb2 = JointConfig == EJointConfig2.BeamToBeam ? (BeamWebTensionParts[r] != null ? BeamWebTensionParts[r].F_t_wb_Rd : double.PositiveInfinity) : double.PositiveInfinity;
+                double F_t_fc = JointConfig == EJointConfig2.BeCo ? PlateBendingRows[r].F_PlB_Rd : double.PositiveInfinity;
+                double F_t_wc = JointConfig == EJointConfig2.BeCo ? ColumnWebTensionSets[r].CheckGetValue(aLc).F_CWT_Rd : double.PositiveInfinity;
+                double F_t_ep2 = JointConfig == EJointConfig2.BeBe ? PlateBendingParts[r].F_PlB_Rd : double.PositiveInfinity;
+                double F_t_wb2 = JointConfig == EJointConfig2.BeBe ? (BeamWebTensionParts[r] != null ? BeamWebTensionParts[r].F_t_wb_Rd : double.PositiveInfinity) : double.PositiveInfinity;
 
                 // Row stiffness is springs in series: the sum of the inverses, then inverted.
                 // Column terms count only beam-to-column, the second plate only beam-to-beam. For
                 // example, k = 10 and 10 give 5.
                 double k_eff = 1.0 / (1.0 / PlateBendingComponents[r].k_4_or_5 + 1.0 / BoltsTensionComponents[r].k_10
-                    + (JointConfig == EJointConfig2.BeamToColumn ? 1.0 / ColumnWebTensionSets[r].CheckGetValue(aLc).k_3 + 1.0 / PlateBendingRows[r].k_4_or_5 : 0.0)
-                    + (JointConfig == EJointConfig2.BeamToBeam ? 1.0 / PlateBendingParts[r].k_4_or_5 : 0.0));
+                    + (JointConfig == EJointConfig2.BeCo ? 1.0 / ColumnWebTensionSets[r].CheckGetValue(aLc).k_3 + 1.0 / PlateBendingRows[r].k_4_or_5 : 0.0)
+                    + (JointConfig == EJointConfig2.BeBe ? 1.0 / PlateBendingParts[r].k_4_or_5 : 0.0));
                 tensionRows[r].k_eff = k_eff;
 
                 // groups with the rows above
@@ -405,7 +405,7 @@ namespace COP.Calculation
                     }
                 }
 
-                if (JointConfig == EJointConfig2.BeamToColumn)
+                if (JointConfig == EJointConfig2.BeCo)
                 {
                     for (int g = 1; g < PlateBendingRowGroups[r].Count + 1; g++)
                     {
@@ -419,7 +419,7 @@ namespace COP.Calculation
                         }
                     }
                 }
-                else if (JointConfig == EJointConfig2.BeamToBeam)
+                else if (JointConfig == EJointConfig2.BeBe)
                 {
                     for (int g = 1; g < PlateBendingPartGroups[r].Count + 1; g++)
                     {
@@ -448,10 +448,10 @@ namespace COP.Calculation
             {
                 double F_t_ep = PlateBendingComponents[r].F_PlB_Rd;
                 double F_t_wb = BeamWebTensionComponents[r] != null ? BeamWebTensionComponents[r].F_t_wb_Rd : double.PositiveInfinity;
-                double F_t_fc = JointConfig == EJointConfig2.BeamToColumn ? PlateBendingRows[r].F_PlB_Rd : double.PositiveInfinity;
-                double F_t_wc = JointConfig == EJointConfig2.BeamToColumn ? ColumnWebTensionSets[r].CheckGetValue(aLc).F_CWT_Rd : double.PositiveInfinity;
-                double F_t_ep2 = JointConfig == EJointConfig2.BeamToBeam ? PlateBendingParts[r].F_PlB_Rd : double.PositiveInfinity;
-                double F_t_wb2 = JointConfig == EJointConfig2.BeamToBeam ? (BeamWebTensionParts[r] != null ? BeamWebTensionParts[r].F_t_wb_Rd : double.PositiveInfinity) : double.PositiveInfinity;
+                double F_t_fc = JointConfig == EJointConfig2.BeCo ? PlateBendingRows[r].F_PlB_Rd : double.PositiveInfinity;
+                double F_t_wc = JointConfig == EJointConfig2.BeCo ? ColumnWebTensionSets[r].CheckGetValue(aLc).F_CWT_Rd : double.PositiveInfinity;
+                double F_t_ep2 = JointConfig == EJointConfig2.BeBe ? PlateBendingParts[r].F_PlB_Rd : double.PositiveInfinity;
+                double F_t_wb2 = JointConfig == EJointConfig2.BeBe ? (BeamWebTensionParts[r] != null ? BeamWebTensionParts[r].F_t_wb_Rd : double.PositiveInfinity) : double.PositiveInfinity;
 
                 // groups with the rows below
                 List<double> F_ep_groups = new List<double>();
@@ -482,7 +482,7 @@ namespace COP.Calculation
                     }
                 }
 
-                if (JointConfig == EJointConfig2.BeamToColumn)
+                if (JointConfig == EJointConfig2.BeCo)
                 {
                     List<double> F_fc_groups = new List<double>();
                     for (int k = r + 1; k < PlateBendingRowGroups.Count; k++)
@@ -516,7 +516,7 @@ namespace COP.Calculation
                         }
                     }
                 }
-                else if (JointConfig == EJointConfig2.BeamToBeam)
+                else if (JointConfig == EJointConfig2.BeBe)
                 {
                     List<double> F_ep2_groups = new List<double>();
                     List<double> F_wb2_groups = new List<double>();
@@ -605,7 +605,7 @@ namespace COP.Calculation
                     F_b_Rd[r] = new[]
                     {
                         PlateBearingComponents[r].F_b_Rd_Up,
-                        JointConfig == EJointConfig2.BeamToColumn ? PlateBearingRows[r].F_b_Rd_Down : PlateBearingParts[r].F_b_Rd_Down
+                        JointConfig == EJointConfig2.BeCo ? PlateBearingRows[r].F_b_Rd_Down : PlateBearingParts[r].F_b_Rd_Down
                     }.Min();
                 }
                 else
@@ -613,7 +613,7 @@ namespace COP.Calculation
                     F_b_Rd[r] = new[]
                     {
                         PlateBearingComponents[r].F_b_Rd_Down,
-                        JointConfig == EJointConfig2.BeamToColumn ? PlateBearingRows[r].F_b_Rd_Up : PlateBearingParts[r].F_b_Rd_Up
+                        JointConfig == EJointConfig2.BeCo ? PlateBearingRows[r].F_b_Rd_Up : PlateBearingParts[r].F_b_Rd_Up
                     }.Min();
                 }
             }
@@ -671,7 +671,7 @@ namespace COP.Calculation
             ResistanceShears.CheckAdd(aLc, ResistanceMoments.CheckGetValue(aLc) * 2.0 / 3.0);
             ResistanceForces.CheckAdd(aLc, ResistanceMoments.CheckGetValue(aLc));
 
-            if (JointConfig == EJointConfig2.BeamToColumn)
+            if (JointConfig == EJointConfig2.BeCo)
             {
                 if (V_wp_Rd == null)
                 {
@@ -694,7 +694,7 @@ namespace COP.Calculation
                 lambda_MN_con.CheckAdd(aLc, ResistanceForces.CheckGetValue(aLc) / GetBeamAxialForce(aLc));
             }
 
-            if (JointConfig == EJointConfig2.BeamToColumn)
+            if (JointConfig == EJointConfig2.BeCo)
             {
                 if (lambda_wp == null)
                 {
@@ -711,7 +711,7 @@ namespace COP.Calculation
             {
                 tensionRows.Sum(GetComponentSize),
                 HaunchHeightLower,
-                JointConfig == EJointConfig2.BeamToBeam ? HaunchHeightUpper : double.PositiveInfinity
+                JointConfig == EJointConfig2.BeBe ? HaunchHeightUpper : double.PositiveInfinity
             }.Min());
 
             if (lambda_V_Con == null)
@@ -739,7 +739,7 @@ namespace COP.Calculation
             {
                 tensionRows.Sum(GetComponentSizeValue),
                 HaunchHeightLower,
-                JointConfig == EJointConfig2.BeamToBeam ? HaunchHeightUpper : double.PositiveInfinity
+                JointConfig == EJointConfig2.BeBe ? HaunchHeightUpper : double.PositiveInfinity
             }.Min());
             #endregion
 
@@ -748,8 +748,8 @@ namespace COP.Calculation
             List<double> leverArms = new List<double>();
             // Default lever arms pass 0.0. Otherwise the arms come from the first and last
             // compression rows.
-            leverArms.Add(UseDefaultLeverArms ? 0.0 : compressionRows.First().Row_z);
-            leverArms.Add(UseDefaultLeverArms ? 0.0 : compressionRows.Last().Row_z);
+            leverArms.Add(UseDefaultLeverArms ? 0.0 : compressionRows.First().zred);
+            leverArms.Add(UseDefaultLeverArms ? 0.0 : compressionRows.Last().zred);
 
             // Uses the beam steel grade when the beam flange yield is at or below the plate's,
             // else the plate grade.
@@ -779,7 +779,7 @@ namespace COP.Calculation
             M_Rd.CheckAdd(aLc, M_j_Rd_1);
             V_j_Rd.CheckAdd(aLc, V_Rd_1);
 
-            if (JointConfig == EJointConfig2.BeamToBeam)
+            if (JointConfig == EJointConfig2.BeBe)
             {
                 double f_y_weakest__2 = f_y_f_b__beam2 <= PlateYieldStrength2
                     ? GetYieldStrength(Beam_Section__beam2.Steelgrade, fNA)

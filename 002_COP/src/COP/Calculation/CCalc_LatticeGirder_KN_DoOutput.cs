@@ -24,7 +24,7 @@ namespace COP.Calculation
         {
             // Tab stops are set before the section is tested, so every call changes them, even for
             // a section that writes nothing else.
-            OutputHelper.Tabs_100_115_120(aOutput);
+            OutputHelper.ProcessTabs_Top_Tab100_120_Value(aOutput, OutputHelper.Tabs_100_115_120);
             if (aOutputSection == EOutputSection.e_2_Calc)
             {
                 ThrowIfCanceled(aOutput, aOutputSection);

@@ -60,7 +60,7 @@ namespace COP.Calculation
 
   public static class OutputHelper
   {
-    public static readonly System.Collections.Generic.IEnumerable<double> Tabs_100_115_120;
-    public static readonly System.Collections.Generic.IEnumerable<double> Tabs_60;
+    public static readonly System.Collections.Generic.IEnumerable<double> Tabs_100_115_120 = new double[] { 100, 115, 120 };
+    public static readonly System.Collections.Generic.IEnumerable<double> Tabs_60 = new double[] { 60 };
   }
 }
