@@ -25,5 +25,11 @@ namespace App.Joints
         protected override void DoOutput(IDocumentOutput aOutput, EOutputSection aOutputAction)
         {
         }
+
+        // Which kinds of component rows the joint type has; none unless it says otherwise.
+        protected virtual bool HasFlangeCompressionRows => false;
+        protected virtual bool HasWebShearRows => false;
+        protected virtual bool HasWebTensionRows => false;
+        protected virtual bool HasWebCompressionRows => false;
     }
 }

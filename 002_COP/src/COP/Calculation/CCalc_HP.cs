@@ -13,7 +13,7 @@ namespace COP.Calculation
     /// Keeps the header plate, bolt pattern and web weld inputs for the joint calculation. The
     /// SetData methods fill them before preparation.
     /// </summary>
-    public class CCalc_HP : CCalc_FrameJoint
+    public partial class CCalc_HP : CCalc_FrameJoint
     {
         private double mAdjSymbol = 48;
         private  double mStandardWeldSymbol = 8.0;
