@@ -55,7 +55,7 @@ namespace COP.Calculation
       ITable oTable = aOutput.AddTableWithHeader(nColumns, string.Format(CLng.TranslateString(CLng.EDest.Output, "Documents.COO.Weld"), new object[0]));
       // The first two rows form the header: captions, then units. Both lists must keep one entry
       // per column so nColumns matches every row.
-      oTable.HeadingRows = 2;
+      oTable.HeaderRowCount = 2;
       oTable.AddRow(lHead.ToArray());
       oTable.AddRow(lBottom.ToArray());
 

@@ -162,7 +162,7 @@ namespace COP.Calculation
                 // passes the error count below.
                 CMsg rMsg = new CMsg(EMsgType.Comment, EDataMsgOrigin.Error, null, "FehlenLastfall");
                 rMsg.IsRelevantForDesign = true;
-                aMsgs.Add(rMsg);
+                aMsgs.AddMsg(rMsg);
             }
             CheckData("");
             // Only Error messages decide the result; warnings and comments never fail the check.

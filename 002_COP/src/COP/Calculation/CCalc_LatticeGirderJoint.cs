@@ -377,21 +377,21 @@ namespace COP.Calculation
             // exist yet.
             InsertLC(aName, aLc, false);
             CVector load = fLcs[aLc];
-            load.Item(0, N_0_Ed);
-            load.Item(1, M_ip_0_Ed);
-            load.Item(2, M_op_0_Ed);
-            load.Item(3, N_1_Ed);
-            load.Item(4, M_ip_1_Ed);
-            load.Item(5, M_op_1_Ed);
-            load.Item(6, N_2_Ed);
-            load.Item(7, M_ip_2_Ed);
-            load.Item(8, M_op_2_Ed);
-            load.Item(9, N_3_Ed);
-            load.Item(10, M_ip_3_Ed);
-            load.Item(11, M_op_3_Ed);
-            load.Item(12, N_4_Ed);
-            load.Item(13, M_ip_4_Ed);
-            load.Item(14, M_op_4_Ed);
+            load[0] = N_0_Ed;
+            load[1] = M_ip_0_Ed;
+            load[2] = M_op_0_Ed;
+            load[3] = N_1_Ed;
+            load[4] = M_ip_1_Ed;
+            load[5] = M_op_1_Ed;
+            load[6] = N_2_Ed;
+            load[7] = M_ip_2_Ed;
+            load[8] = M_op_2_Ed;
+            load[9] = N_3_Ed;
+            load[10] = M_ip_3_Ed;
+            load[11] = M_op_3_Ed;
+            load[12] = N_4_Ed;
+            load[13] = M_ip_4_Ed;
+            load[14] = M_op_4_Ed;
         }
 
         /// <summary>

@@ -215,7 +215,7 @@ namespace COP.Calculation
 
       if (aAction == EAction.Calculation)
       {
-        CoP2Messages.ClearCalc(EDataMsgOrigin.None);
+        CoP2Messages.ClearMsgs(EDataMsgOrigin.Calc);
         fCalcRess_Calculation.Clear();
         DoReset(aAction);
         fStatus_Calculation = EStatus.None;
@@ -225,7 +225,7 @@ namespace COP.Calculation
       // valid for the data check it ran after.
       if (aAction == EAction.DataCheck)
       {
-        CoP2Messages.ClearDataChk();
+        CoP2Messages.ClearMsgs(EDataMsgOrigin.Check);
         fCalcRess_DataCheck.Clear();
         DoReset(aAction);
         fStatus_DataCheck = EStatus.None;
