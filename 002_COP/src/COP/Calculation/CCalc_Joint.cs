@@ -17,9 +17,9 @@ namespace COP.Calculation
     /// </summary>
     public abstract class CCalc_Joint : CCalculation
     {
-        public static string CheckMark = CLng.GetText(CLng.EDest.Output, "o");
+        public static string CheckMark = CLng.TranslateString(CLng.EDest.Output, "o");
 
-        public static string BallotX = CLng.GetText(CLng.EDest.Output, "n");
+        public static string BallotX = CLng.TranslateString(CLng.EDest.Output, "n");
 
         public enum EConnectionType
         {
@@ -44,7 +44,7 @@ namespace COP.Calculation
         protected EN1993_1_1.NationalAnnexes.ENationalAnnex fNA;
 
         protected abstract void DoDataCheck(string connCaption = "", string connCaption2 = "");
-        protected abstract void DoOutput(FW.DocumentOutputLib.IDocumentOutput aOutput, EOutputSection aOutputAction);
+        protected abstract void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, EOutputSection aOutputAction);
 
         public CCalc_Joint(string aName,
                            string aCaption,
@@ -162,7 +162,7 @@ namespace COP.Calculation
                 // passes the error count below.
                 CMsg rMsg = new CMsg(EMsgType.Comment, EDataMsgOrigin.Error, null, "FehlenLastfall");
                 rMsg.IsRelevantForDesign = true;
-                aMsgs.Add(rMsg);
+                aMsgs.AddMsg(rMsg);
             }
             CheckData("");
             // Only Error messages decide the result; warnings and comments never fail the check.
@@ -297,7 +297,7 @@ namespace COP.Calculation
         internal void CalculateLc(int lc) {
             // Only calculation messages are cleared, so input check messages stay when a single
             // load case is recalculated.
-            Msgs.Clear(EDataMsgOrigin.Calculation);
+            Msgs.ClearMsgs(EDataMsgOrigin.Calc);
             DoCalculate(null, lc);
         }
 
@@ -368,7 +368,7 @@ namespace COP.Calculation
         }
 
         #endregion
-        public void Output(FW.DocumentOutputLib.IDocumentOutput aOutput, EOutputSection aOutputAction) {
+        public void Output(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, EOutputSection aOutputAction) {
             // All writes the sections in the order Data, MaterialData, Results. Any other section
             // value writes nothing.
             if (aOutputAction == EOutputSection.All)
@@ -392,7 +392,7 @@ namespace COP.Calculation
         }
 
         protected void OutputLoading(
-            FW.DocumentOutputLib.IDocumentOutput aOutput, 
+            RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, 
             int[] Indexs, 
             string[] Loadings, 
             RALDATIA.Library.Units.CUnit[] Units, 
@@ -402,7 +402,7 @@ namespace COP.Calculation
             // There are two leading columns for description and unit/name, then one column for
             // each loading. Indexs and Units must be at least as long as Loadings.
             var tableLoadings = aOutput.AddTable(Loadings.Length + 2,
-                                                 string.Format(CLng.GetText(CLng.EDest.Output, aTitel), aArgs));
+                                                 string.Format(CLng.TranslateString(CLng.EDest.Output, aTitel), aArgs));
             tableLoadings.SetAlignment(-1);
             var strTableLoadings = new string[Loadings.Length + 2];
             strTableLoadings[0] = Messages.TXTDescription;

@@ -377,21 +377,21 @@ namespace COP.Calculation
             // exist yet.
             InsertLC(aName, aLc, false);
             CVector load = fLcs[aLc];
-            load.Item(0, N_0_Ed);
-            load.Item(1, M_ip_0_Ed);
-            load.Item(2, M_op_0_Ed);
-            load.Item(3, N_1_Ed);
-            load.Item(4, M_ip_1_Ed);
-            load.Item(5, M_op_1_Ed);
-            load.Item(6, N_2_Ed);
-            load.Item(7, M_ip_2_Ed);
-            load.Item(8, M_op_2_Ed);
-            load.Item(9, N_3_Ed);
-            load.Item(10, M_ip_3_Ed);
-            load.Item(11, M_op_3_Ed);
-            load.Item(12, N_4_Ed);
-            load.Item(13, M_ip_4_Ed);
-            load.Item(14, M_op_4_Ed);
+            load[0] = N_0_Ed;
+            load[1] = M_ip_0_Ed;
+            load[2] = M_op_0_Ed;
+            load[3] = N_1_Ed;
+            load[4] = M_ip_1_Ed;
+            load[5] = M_op_1_Ed;
+            load[6] = N_2_Ed;
+            load[7] = M_ip_2_Ed;
+            load[8] = M_op_2_Ed;
+            load[9] = N_3_Ed;
+            load[10] = M_ip_3_Ed;
+            load[11] = M_op_3_Ed;
+            load[12] = N_4_Ed;
+            load[13] = M_ip_4_Ed;
+            load[14] = M_op_4_Ed;
         }
 
         /// <summary>
@@ -412,8 +412,8 @@ namespace COP.Calculation
 
                 if (!check1.IsOk)
                 {
-                    Log.Add(new CMessage(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
-                        CLng.GetString(CLng.EDest.Messages, "11b72b01e13e"),
+                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
+                        CLng.TranslateString(CLng.EDest.Gui, "11b72b01e13e"),
                         new object[]
                         {
                             "7958d8e42130", "b14c7913b0ff", Loads[i].Name,
@@ -424,8 +424,8 @@ namespace COP.Calculation
 
                 if (!check2.IsOk)
                 {
-                    Log.Add(new CMessage(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
-                        CLng.GetString(CLng.EDest.Messages, "11b72b01e13e"),
+                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
+                        CLng.TranslateString(CLng.EDest.Gui, "11b72b01e13e"),
                         new object[]
                         {
                             "7958d8e42130", "f359c61c9dbb", Loads[i].Name,
@@ -466,7 +466,7 @@ namespace COP.Calculation
 
                 Req_a = new CCheckRes("ad8e56e6e980", "", "0991b2496d8b",
                     a_w >= a_req,
-                    CLng.GetString(CLng.EDest.Output, "b68413cfa25f"),
+                    CLng.TranslateString(CLng.EDest.Output, "b68413cfa25f"),
                     "86854968dd9d", "85f82bb67707");
             }
             else
@@ -491,7 +491,7 @@ namespace COP.Calculation
 
                 Req_a = new CCheckRes("ad8e56e6e980", "", "5bdb25631596",
                     a_w >= a_req,
-                    CLng.GetString(CLng.EDest.Output, "b68413cfa25f"),
+                    CLng.TranslateString(CLng.EDest.Output, "b68413cfa25f"),
                     "86854968dd9d", "85f82bb67707");
             }
 
@@ -501,8 +501,8 @@ namespace COP.Calculation
             {
                 if (!Req_a.IsOk)
                 {
-                    Log.Add(new CMessage(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
-                        CLng.GetString(CLng.EDest.Messages, "a9f27100da11"),
+                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
+                        CLng.TranslateString(CLng.EDest.Gui, "a9f27100da11"),
                         new object[]
                         {
                             CUnits.FormatLength(EUnit.Length, a_req)
@@ -551,7 +551,7 @@ namespace COP.Calculation
 
                 Req_a_2 = new CCheckRes("ad8e56e6e980", "", "0991b2496d8b",
                     a_w2 >= a_req_2,
-                    CLng.GetString(CLng.EDest.Output, "b68413cfa25f"),
+                    CLng.TranslateString(CLng.EDest.Output, "b68413cfa25f"),
                     "86854968dd9d", "85f82bb67707");
             }
             else
@@ -571,7 +571,7 @@ namespace COP.Calculation
 
                 Req_a_2 = new CCheckRes("ad8e56e6e980", "", "5bdb25631596",
                     a_w2 >= a_req_2,
-                    CLng.GetString(CLng.EDest.Output, "b68413cfa25f"),
+                    CLng.TranslateString(CLng.EDest.Output, "b68413cfa25f"),
                     "86854968dd9d", "85f82bb67707");
             }
 
@@ -582,8 +582,8 @@ namespace COP.Calculation
             {
                 if (!Req_a_2.IsOk)
                 {
-                    Log.Add(new CMessage(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
-                        CLng.GetString(CLng.EDest.Messages, "a9f27100da11"),
+                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
+                        CLng.TranslateString(CLng.EDest.Gui, "a9f27100da11"),
                         new object[]
                         {
                             CUnits.FormatLength(EUnit.Length, a_req_2)
