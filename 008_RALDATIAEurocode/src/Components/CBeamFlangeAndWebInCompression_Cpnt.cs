@@ -2,10 +2,9 @@ using RALDATIA.DocumentOutputLib;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;
-using EN1993_1_1;
-using ECModel;
-using EN1993_1_8;
-using RALDATIA.Library.Help;
+using static RALDATIA.Eurocode.EN1993_1_1;
+using static RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.EN1993_1_8;
 using System.Collections.Generic;
 using System;
 using System.Linq;
@@ -204,7 +203,7 @@ namespace RALDATIA.Eurocode.Components
 		{
 			if(aOutputSection == EOutputSection.Title_1)
 			{
-				IHeading subTitle1 = aOutput.AddHeading(CHelp.GetHeading((int)CLng.EDest.eOutput, (int)EFW.UFab.ETitle.eJoint));
+				IHeading subTitle1 = aOutput.AddHeading(CHelp.GetHeading((int)CLng.EDest.Output, (int)EFW.UFab.ETitle.eJoint));
 				CSectionResistance.DoOutputMemberSummery(fSection_Beam, aOutput);
 			}else if(aOutputSection == EOutputSection.Title_5_Results)
 			{
