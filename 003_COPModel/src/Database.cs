@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Linq;
 using RALDATIA.Database;
 using System.IO;
+using RALDATIA.Helper;
 
 namespace COP.Model
 {
@@ -349,9 +350,9 @@ namespace COP.Model
                     // whole; no line is imported and only one error message is added.
                     if ((DbSource.Value == EDatabaseSource.CoP) && (tempDbSource != EDatabaseSource.CoP))
                     {
-                        pendingMessages.Add(Message.Create(EMessageType.Error,
+                        pendingMessages.Add(new ErrorMessage(EMessageType.Error,
                             string.Format(Lang.Language.FwDbImportObjectsIntoCopDb,
-                                FileLogger.GetAppFolder(), importFilename, Environment.StackTrace)));
+                                FWHelper.AppDataPath, importFilename, Environment.StackTrace)));
                     }
                     else
                     {
@@ -400,7 +401,7 @@ namespace COP.Model
                                                     GetDoubleValue(s[12]) / LengthFactor,
                                                     s[13],
                                                     DbSource.Value);
-                                                undoRedoStack.Do<CrossSection>(new CrossSectionAddCommand(Sections), sectionIH, nameof(ImportDatabase));
+                                                undoRedoStack.Do<CrossSection>(InsertDataCommand<CrossSection>.Create(Sections), Sections.Value.Count, sectionIH, nameof(ImportDatabase));
                                                 break;
 
                                             case ID_L:
@@ -408,7 +409,7 @@ namespace COP.Model
                                                 // they are always taken as hot rolled even if
                                                 // another finishing was exported.
                                                 LSection sectionL = new LSection(s[1], s[2], s[3],
-                                                    EFinishingType.HotRolled,
+                                                    EFinishingType.HotFinished,
                                                     GetDoubleValue(s[4]) / LengthFactor,
                                                     GetDoubleValue(s[5]) / LengthFactor,
                                                     GetDoubleValue(s[6]) / LengthFactor,
@@ -417,28 +418,28 @@ namespace COP.Model
                                                     GetDoubleValue(s[9]) / LengthFactor,
                                                     s[10],
                                                     DbSource.Value);
-                                                undoRedoStack.Do<CrossSection>(new CrossSectionAddCommand(Sections), sectionL, nameof(ImportDatabase));
+                                                undoRedoStack.Do<CrossSection>(InsertDataCommand<CrossSection>.Create(Sections), Sections.Value.Count, sectionL, nameof(ImportDatabase));
                                                 break;
 
                                             case ID_RHS:
                                                 RHSSection sectionRhs = new RHSSection(s[1], s[2], s[3], s[4],
-                                                    EFinishingType.HotRolled,
+                                                    EFinishingType.HotFinished,
                                                     GetDoubleValue(s[5]) / LengthFactor,
                                                     GetDoubleValue(s[6]) / LengthFactor,
                                                     GetDoubleValue(s[7]) / LengthFactor,
                                                     s[8],
                                                     DbSource.Value);
-                                                undoRedoStack.Do<CrossSection>(new CrossSectionAddCommand(Sections), sectionRhs, nameof(ImportDatabase));
+                                                undoRedoStack.Do<CrossSection>(InsertDataCommand<CrossSection>.Create(Sections), Sections.Value.Count, sectionRhs, nameof(ImportDatabase));
                                                 break;
 
                                             case ID_CHS:
                                                 CHSSection sectionChs = new CHSSection(s[1], s[2], s[3], s[4],
-                                                    EFinishingType.HotRolled,
+                                                    EFinishingType.HotFinished,
                                                     GetDoubleValue(s[5]) / LengthFactor,
                                                     GetDoubleValue(s[6]) / LengthFactor,
                                                     s[7],
                                                     DbSource.Value);
-                                                undoRedoStack.Do<CrossSection>(new CrossSectionAddCommand(Sections), sectionChs, nameof(ImportDatabase));
+                                                undoRedoStack.Do<CrossSection>(InsertDataCommand<CrossSection>.Create(Sections), Sections.Value.Count, sectionChs, nameof(ImportDatabase));
                                                 break;
 
                                             case ID_PLATE:
@@ -447,7 +448,7 @@ namespace COP.Model
                                                     s[4],
                                                     DbSource.Value);
                                                 undoRedoStack.Do<PlateSection>(
-                                                    new PlateSectionAddCommand(PlateSections), plateSection,
+                                                    InsertDataCommand<PlateSection>.Create(PlateSections), PlateSections.Value.Count, plateSection,
                                                     nameof(ImportDatabase));
                                                 break;
 
@@ -461,7 +462,7 @@ namespace COP.Model
                                                     GetDoubleValue(s[6]) * StressFactor,
                                                     GetDoubleValue(s[7]) * StressFactor,
                                                     DbSource.Value);
-                                                undoRedoStack.Do<SteelGrade>(new SteelGradeAddCommand(SteelGrades), steelGrade, nameof(ImportDatabase));
+                                                undoRedoStack.Do<SteelGrade>(InsertDataCommand<SteelGrade>.Create(SteelGrades), SteelGrades.Value.Count, steelGrade, nameof(ImportDatabase));
                                                 break;
 
                                             case ID_BOLT:
@@ -486,7 +487,7 @@ namespace COP.Model
                                                     GetDoubleValue(s[23]),
                                                     s[24],
                                                     DbSource.Value);
-                                                undoRedoStack.Do<BoltSet>(new BoltSetAddCommand(BoltSets), boltSetBasic, nameof(ImportDatabase));
+                                                undoRedoStack.Do<BoltSet>(InsertDataCommand<BoltSet>.Create(BoltSets), BoltSets.Value.Count, boltSetBasic, nameof(ImportDatabase));
                                                 break;
 
                                             case ID_BCLASS:
@@ -494,18 +495,18 @@ namespace COP.Model
                                                     GetDoubleValue(s[4]) * StressFactor,
                                                     GetDoubleValue(s[5]) * StressFactor,
                                                     DbSource.Value);
-                                                undoRedoStack.Do<BoltClass>(new BoltClassAddCommand(BoltClasses), boltClass, nameof(ImportDatabase));
+                                                undoRedoStack.Do<BoltClass>(InsertDataCommand<BoltClass>.Create(BoltClasses), BoltClasses.Value.Count, boltClass, nameof(ImportDatabase));
                                                 break;
 
                                             // Unknown type codes do not stop the import; the line
                                             // is reported and the next one is read.
                                             default:
-                                                pendingMessages.Add(Message.Create(
+                                                pendingMessages.Add(new ErrorMessage(
                                                     EMessageType.Information,
                                                     string.Format(
                                                         Lang.Language.FwDbCouldNotImportLine,
                                                         fileLine, lineNumberForLogging, importFilename,
-                                                        FileLogger.GetAppFolder(), Environment.StackTrace)));
+                                                        FWHelper.AppDataPath, Environment.StackTrace)));
                                                 break;
                                         }
                                     }
@@ -517,17 +518,17 @@ namespace COP.Model
                 }
                 else
                 {
-                    pendingMessages.Add(Message.Create(
+                    pendingMessages.Add(new ErrorMessage(
                         EMessageType.Error,
-                        string.Format(Lang.Language.FwDbCouldNotFindDbFile, FileLogger.GetAppFolder(), importFilename, Environment.StackTrace)));
+                        string.Format(Lang.Language.FwDbCouldNotFindDbFile, FWHelper.AppDataPath, importFilename, Environment.StackTrace)));
                 }
             }
             catch (Exception e)
             {
-                pendingMessages.Add(Message.Create(
+                pendingMessages.Add(new ErrorMessage(
                     EMessageType.Error,
                     string.Format(Lang.Language.FwDbCouldNotImportLine,
-                        FileLogger.GetAppFolder(), string.Empty, FileName,e, Environment.StackTrace)));
+                        FWHelper.AppDataPath, string.Empty, FileName,e, Environment.StackTrace)));
             }
         }
 
@@ -597,14 +598,14 @@ namespace COP.Model
                 }
 
                 //L
-                if (Sections.Count(c => c.SectionType == ESectionType.L) > 0)
+                if (Sections.Count(c => c.SectionType == ESectionType.Angle) > 0)
                 {
                     exportFile.WriteLine("");
                     exportFile.WriteLine("#L-Sections");
                     exportFile.WriteLine(BuildColumnHeader(10));
                     exportFile.WriteLine("#Name\tInternalName\tSteel\th\tb\ttw\ttf\tr1\tr\tSteelworker");
                     exportFile.WriteLine("#---------------------------------------------------------------");
-                    foreach (LSection section in Sections.Where(c => c.SectionType == ESectionType.L).Cast<LSection>())
+                    foreach (LSection section in Sections.Where(c => c.SectionType == ESectionType.Angle).Cast<LSection>())
                     {
                         exportFile.WriteLine(ID_L + SplitterChar + section.Name.Value +
                                              SplitterChar + section.InternalName.Value +
@@ -758,8 +759,8 @@ namespace COP.Model
             }
             catch (Exception e)
             {
-				pendingAppDataMessages.Add(Message.Create(EMessageType.Error,string.Format( Lang.Language.FwDbErrorUpdatingDbFile, 
-                    FileLogger.GetAppFolder(), exportFilename, FileName,e, Environment.StackTrace)));
+				pendingAppDataMessages.Add(new ErrorMessage(EMessageType.Error,string.Format( Lang.Language.FwDbErrorUpdatingDbFile, 
+                    FWHelper.AppDataPath, exportFilename, FileName,e, Environment.StackTrace)));
             }
         }
 

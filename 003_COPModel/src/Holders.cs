@@ -133,4 +133,28 @@ namespace COP.Model
     {
         internal Func<int, bool, string> GetPointedEC3Material;
     }
+
+    /// <summary>Localized message formats of the database import and export (resource absent).</summary>
+    internal static class Lang
+    {
+        internal static class Language
+        {
+            internal static Func<string, string> Get;
+
+            internal static string FwDatabaseSectionInvalidSize => Get(nameof(FwDatabaseSectionInvalidSize));
+            internal static string FwDbCouldNotFindDbFile => Get(nameof(FwDbCouldNotFindDbFile));
+            internal static string FwDbCouldNotImportLine => Get(nameof(FwDbCouldNotImportLine));
+            internal static string FwDbErrorUpdatingDbFile => Get(nameof(FwDbErrorUpdatingDbFile));
+            internal static string FwDbImportObjectsIntoCopDb => Get(nameof(FwDbImportObjectsIntoCopDb));
+        }
+    }
+
+    /// <summary>Separator and size format of section names (values not in the sources).</summary>
+    internal static class FwConstants
+    {
+        internal static Func<string, string> Get;
+
+        internal static string Splitter => Get(nameof(Splitter));
+        internal static string Format2digit2digit => Get(nameof(Format2digit2digit));
+    }
 }

@@ -17,4 +17,18 @@ namespace COP.Model
     {
         internal const string Meters = "m";
     }
+
+    /// <summary>Numbers in the database text files, written and read in the file's culture.</summary>
+    public static class ConvertHelper
+    {
+        public static double CopStringToDouble(string value, System.Globalization.CultureInfo culture)
+        {
+            return double.Parse(value, System.Globalization.NumberStyles.Float, culture);
+        }
+
+        public static string CopDoubleToString(double value, System.Globalization.CultureInfo culture)
+        {
+            return value.ToString("R", culture);
+        }
+    }
 }
