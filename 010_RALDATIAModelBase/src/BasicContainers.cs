@@ -48,5 +48,49 @@ namespace RALDATIA.ModelBase
             MinValue = minValue;
             MaxValue = maxValue;
         }
+
+        /// <summary>
+        /// Labels the value; the bounds are the defaults of the constructor above.
+        /// </summary>
+        public DoubleContainer(double value, string description, string unit, string key)
+            : this(value)
+        {
+            Description = description;
+            Unit = unit;
+            Key = key;
+        }
+
+        // The labels are not saved with the value; owners set them again after loading.
+        public string Description { get; set; }
+        public string PropertyName { get; set; }
+        public string Unit { get; set; }
+        public string Key { get; set; }
+
+        /// <summary>
+        /// True until set false; kept inverted so a loaded container, whose fields start at their
+        /// defaults, has a value.
+        /// </summary>
+        public bool HasValue
+        {
+            get { return !noValue; }
+            set { noValue = !value; }
+        }
+
+        private bool noValue;
+
+        /// <summary>Value read as millimetres, in metres.</summary>
+        public double MMToM() => Value * 1e-3;
+
+        /// <summary>Value read as megapascals, in pascals.</summary>
+        public double MPAToPa() => Value * 1e6;
+
+        /// <summary>Value read as centimetres, in millimetres.</summary>
+        public double cm2mm() => Value * 10.0;
+    }
+
+    public static class UnitConversion
+    {
+        /// <summary>A moment in newton metres, in meganewton metres.</summary>
+        public static double MENToMNm(this double value) => value * 1e-6;
     }
 }

@@ -10,6 +10,9 @@ namespace RALDATIA.ModelBase
     {
         #region Fields (2) 
 
+        /// <summary>The empty value of T (null for strings), returned where there is no container to read.</summary>
+        public static readonly T Null = default(T);
+
         private T _defaultValue;
 
         private ECheckStatus _dataCheckStatus;

@@ -106,6 +106,15 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void UnitConversionsScaleToTheTargetUnit()
+        {
+            Assert.Equal(0.012, new DoubleContainer(12, 0, 100).MMToM(), 12);
+            Assert.Equal(235e6, new DoubleContainer(235, 0, 1000).MPAToPa(), 3);
+            Assert.Equal(25.0, new DoubleContainer(2.5, 0, 100).cm2mm(), 12);
+            Assert.Equal(0.5, 500000.0.MENToMNm(), 12);
+        }
+
+        [Fact]
         public void SerializationRoundTripKeepsContainerValues()
         {
             string file = Path.GetTempFileName();
