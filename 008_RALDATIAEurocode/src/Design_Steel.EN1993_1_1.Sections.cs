@@ -50,22 +50,22 @@ namespace RALDATIA.Eurocode
 
 			protected override void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput)
 			{
-				if (!string.IsNullOrEmpty(this.Name)) aOutput.AddL(new TextLine(MsgHelper.CreatePatternMessage(s.c_Ec3_SteelStrengthCalc_010__Steelgrade_001, this.Name, s.c_para_En_001(40340), ""), s.c_para_En_001(40377), Steelgrade.ToString()));
+				if (!string.IsNullOrEmpty(this.Name)) aOutput.AddText(string.Format(s.c_Ec3_SteelStrengthCalc_010__Steelgrade_001, this.Name, s.c_para_En_001(40340), "") + " " + s.c_para_En_001(40377) + " " + Steelgrade.ToString());
 
-				// SpecialSigns is replaced only for the property lines below. The previous value
+				// The heading is replaced only for the property lines below. The previous value
 				// is put back afterwards so that later output keeps its own setting.
-				string previousSigns = aOutput.SpecialSigns;
-				aOutput.SpecialSigns = s.c_para_En_001(40382);
+				string previousSigns = aOutput.Heading;
+				aOutput.Heading = s.c_para_En_001(40382);
 
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(32271), this.Area, EUnit.squaremeter, s.c_para_En_001(40385), ""));
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(32197), this.ShearArea, EUnit.squaremeter, s.c_para_En_001(40440), ""));
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41270), this.Thickness, EUnit.m, s.c_para_En_001(41273), ""));
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41320), this.TorsionConstant, EUnit.meter4, s.c_para_En_001(41325), ""));
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41376), this.InertiaZZ, EUnit.meter4, s.c_para_En_001(41381), ""));
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(32447), this.ElasticModulusZ, EUnit.meter3, s.c_para_En_001(41432), ""));
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41487), this.PlasticModulusZ, EUnit.meter3, s.c_para_En_001(41514), ""));
+				aOutput.AddText(s.c_para_En_001(32271) + " = " + CUnit.Format(EUnit.squaremeter, this.Area) + "  " + s.c_para_En_001(40385));
+				aOutput.AddText(s.c_para_En_001(32197) + " = " + CUnit.Format(EUnit.squaremeter, this.ShearArea) + "  " + s.c_para_En_001(40440));
+				aOutput.AddText(s.c_para_En_001(41270) + " = " + CUnit.Format(EUnit.m, this.Thickness) + "  " + s.c_para_En_001(41273));
+				aOutput.AddText(s.c_para_En_001(41320) + " = " + CUnit.Format(EUnit.meter4, this.TorsionConstant) + "  " + s.c_para_En_001(41325));
+				aOutput.AddText(s.c_para_En_001(41376) + " = " + CUnit.Format(EUnit.meter4, this.InertiaZZ) + "  " + s.c_para_En_001(41381));
+				aOutput.AddText(s.c_para_En_001(32447) + " = " + CUnit.Format(EUnit.meter3, this.ElasticModulusZ) + "  " + s.c_para_En_001(41432));
+				aOutput.AddText(s.c_para_En_001(41487) + " = " + CUnit.Format(EUnit.meter3, this.PlasticModulusZ) + "  " + s.c_para_En_001(41514));
 				// If any AddL call above throws, this restore is never reached.
-				aOutput.SpecialSigns = previousSigns;
+				aOutput.Heading = previousSigns;
 			}
 		}
 
@@ -166,16 +166,16 @@ namespace RALDATIA.Eurocode
 			}
 			protected override void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput)
 			{
-				if (!string.IsNullOrEmpty(this.Name)) aOutput.AddL(new TextLine(MsgHelper.CreatePatternMessage(s.c_Ec3_SteelStrengthCalc_010__Steelgrade_001, this.Name, s.c_para_En_001(40340), ""), s.c_para_En_001(40377), Steelgrade.ToString()));
+				if (!string.IsNullOrEmpty(this.Name)) aOutput.AddText(string.Format(s.c_Ec3_SteelStrengthCalc_010__Steelgrade_001, this.Name, s.c_para_En_001(40340), "") + " " + s.c_para_En_001(40377) + " " + Steelgrade.ToString());
 
-				string previousSigns = aOutput.SpecialSigns;
-				aOutput.SpecialSigns = s.c_para_En_001(40382);
+				string previousSigns = aOutput.Heading;
+				aOutput.Heading = s.c_para_En_001(40382);
 
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41575), this.Diameter, EUnit.m, s.c_para_En_001(41578), ""));
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41270), this.Thickness, EUnit.m, s.c_para_En_001(41273), ""));
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(32447), this.ElasticModulusZ, EUnit.meter3, s.c_para_En_001(41432), ""));
-				aOutput.AddL(new TextVariableSIunit(s.c_para_En_001(41487), this.PlasticModulusZ, EUnit.meter3, s.c_para_En_001(41514), ""));
-				aOutput.SpecialSigns = previousSigns;
+				aOutput.AddText(s.c_para_En_001(41575) + " = " + CUnit.Format(EUnit.m, this.Diameter) + "  " + s.c_para_En_001(41578));
+				aOutput.AddText(s.c_para_En_001(41270) + " = " + CUnit.Format(EUnit.m, this.Thickness) + "  " + s.c_para_En_001(41273));
+				aOutput.AddText(s.c_para_En_001(32447) + " = " + CUnit.Format(EUnit.meter3, this.ElasticModulusZ) + "  " + s.c_para_En_001(41432));
+				aOutput.AddText(s.c_para_En_001(41487) + " = " + CUnit.Format(EUnit.meter3, this.PlasticModulusZ) + "  " + s.c_para_En_001(41514));
+				aOutput.Heading = previousSigns;
 			}
 		}
 

@@ -206,12 +206,12 @@ namespace RALDATIA.Eurocode
       }
 
       /// <summary>
-      /// Unlike the angle section, these call Get_I_11 and Get_I_22 with the section itself, not
-      /// with separate inertias and an angle.
+      /// The section is doubly symmetric (ProductOfInertia is zero), so its principal axes are y
+      /// and z: the larger and the smaller of InertiaYY and InertiaZZ.
       /// </summary>
-      public double PrincipalInertia1 { get { return Get_I_11(this); } }
+      public double PrincipalInertia1 { get { return Math.Max(InertiaYY, InertiaZZ); } }
 
-      public double PrincipalInertia2 { get { return Get_I_22(this); } }
+      public double PrincipalInertia2 { get { return Math.Min(InertiaYY, InertiaZZ); } }
 
       /// <summary>
       /// Get the section modulus of the hollow square section around the yy axis.

@@ -152,7 +152,7 @@ namespace RALDATIA.Eurocode {
             }
             // Plate slenderness from the width-to-thickness ratio, scaled by Eps and the square
             // root of the buckling factor; a zero thickness or buckling factor gives infinity.
-            double lamda_P = b_bar / t / (NumericConstants.GetDouble(1400) * Eps * GlobalFunctions.Sqrt(k_Sigma));
+            double lamda_P = b_bar / t / (NumericConstants.GetDouble(1400) * Eps * System.Math.Sqrt(k_Sigma));
             double rho;
             // Below the slenderness limit the full width is effective; above it the reduction
             // factor depends on psi and has a lower bound from the Max call.
@@ -217,7 +217,7 @@ namespace RALDATIA.Eurocode {
                 {
                     k_Sigma = NumericConstants.GetDouble(1628) - NumericConstants.GetDouble(1636) * psi + NumericConstants.GetDouble(1644) * psi * psi;
                 }
-                lamda_P = b_bar / t / (NumericConstants.GetDouble(1652) * Eps * GlobalFunctions.Sqrt(k_Sigma));
+                lamda_P = b_bar / t / (NumericConstants.GetDouble(1652) * Eps * System.Math.Sqrt(k_Sigma));
                 if (lamda_P > NumericConstants.GetDouble(1660))
                 {
                     rho = SingletonHolder0012.Max((lamda_P - NumericConstants.GetDouble(1668)) / lamda_P / lamda_P, NumericConstants.GetDouble(1676));
@@ -254,7 +254,7 @@ namespace RALDATIA.Eurocode {
                 {
                     k_Sigma = NumericConstants.GetDouble(1828) - NumericConstants.GetDouble(1836) * psi + NumericConstants.GetDouble(1844) * psi * psi;
                 }
-                lamda_P = b_bar / t / (NumericConstants.GetDouble(1852) * Eps * GlobalFunctions.Sqrt(k_Sigma));
+                lamda_P = b_bar / t / (NumericConstants.GetDouble(1852) * Eps * System.Math.Sqrt(k_Sigma));
                 if (lamda_P > NumericConstants.GetDouble(1860))
                 {
                     rho = SingletonHolder0012.Max((lamda_P - NumericConstants.GetDouble(1868)) / lamda_P / lamda_P, NumericConstants.GetDouble(1876));

@@ -62,7 +62,7 @@ namespace RALDATIA.Eurocode.Components
             if (aMsgs == null) aMsgs = new CMessages();
             // The result merges this component's own messages with the caller's; a null argument
             // is replaced by an empty collection so only the component's messages are returned.
-            return CoP2Messages + aMsgs;
+            return CoP2Messages.GetMsgs(aMsgs);
         }
         #endregion Messages.
 
@@ -86,7 +86,7 @@ namespace RALDATIA.Eurocode.Components
             // Only Error messages make the check fail; warnings and other types still return true.
             // Errors left in CoP2Messages from an earlier run also count, since the collection is
             // never cleared here.
-            return CoP2Messages.Count(EMsgType.Error) == 0;
+            return CoP2Messages.CountMsgs(EMsgType.Error) == 0;
         }
         #endregion
         #region Calculate

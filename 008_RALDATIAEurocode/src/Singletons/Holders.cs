@@ -48,6 +48,14 @@ namespace Singletons
         internal static Func<double, double> Sqrt;
         internal static Func<double, double> c283b5baba80840766773ca39747f4854;
     }
+    internal static class Marker01
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
+    }
+    internal static class Marker15
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CRHS_Section, double> Get;
+    }
     internal static class Marker18
     {
         internal static Func<string, string, double, RALDATIA.Library.Units.CUnit, string, string, string, RALDATIA.Eurocode.CCalcRes> Create;
@@ -97,6 +105,10 @@ namespace Singletons
     {
         internal static Action<RALDATIA.Library.Language.CLanguage, string, string> Register;
     }
+    internal static class ServiceHolder122
+    {
+        internal static Func<object, double> Get;
+    }
     internal static class ServiceHolder129
     {
         internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string> cdd73245577fa7442e81be98d597f420d;
@@ -119,6 +131,10 @@ namespace Singletons
     {
         internal static Func<RALDATIA.Eurocode.ECModel.CRect_Section, double> Invoke;
     }
+    internal static class ServiceHolder37
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CRHS_Section, double> Get;
+    }
     internal static class ServiceHolder43
     {
         internal static Func<RALDATIA.Eurocode.CCalcRess, RALDATIA.Eurocode.CCalcRes, RALDATIA.Eurocode.CCalcRes> CreateResult;
@@ -131,6 +147,10 @@ namespace Singletons
     {
         internal static Func<double, double> Invoke;
     }
+    internal static class ServiceHolder54
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
+    }
     internal static class ServiceHolder60
     {
         internal static Func<double, double, double> Pow;
@@ -142,6 +162,10 @@ namespace Singletons
     internal static class ServiceHolder81
     {
         internal static Func<double, double, double> Invoke;
+    }
+    internal static class ServiceHolder93
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CRHS_Section, double> Get;
     }
     internal static class SingletonHolder0012
     {
@@ -161,6 +185,7 @@ namespace Singletons
     }
     internal static class SingletonHolder015
     {
+        internal static Func<double, RALDATIA.Eurocode.CCalcRess, double> Calculate;
         internal static Func<double, RALDATIA.Eurocode.CCalcRess, double> Get_epsilon;
     }
     internal static class SingletonHolder0212
@@ -179,6 +204,10 @@ namespace Singletons
     {
         internal static Func<double, double, double> Invoke;
     }
+    internal static class SingletonHolder0322
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
+    }
     internal static class SingletonHolder0332
     {
         internal static Func<double, double, double> Invoke;
@@ -186,10 +215,15 @@ namespace Singletons
     internal static class SingletonHolder0382
     {
         internal static Func<object, double> Call;
+        internal static Func<object, double> Get;
     }
     internal static class SingletonHolder056
     {
         internal static Func<string, System.Exception> Create;
+    }
+    internal static class SingletonHolder0592
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
     }
     internal static class SingletonHolder0612
     {
@@ -218,6 +252,18 @@ namespace Singletons
     internal static class SingletonHolder093
     {
         internal static Func<System.RuntimeTypeHandle, System.Type> GetTypeFromHandle;
+    }
+    internal static class SingletonHolder0992
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
+    }
+    internal static class SingletonHolder100
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CRHS_Section, double> Get;
+    }
+    internal static class SingletonHolder1012
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
     }
     internal static class SingletonHolder106
     {
@@ -248,6 +294,10 @@ namespace Singletons
     {
         internal static Func<string, System.Reflection.Assembly, System.Resources.ResourceManager> CreateResourceManager;
     }
+    internal static class SingletonHolder128
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
+    }
     internal static class SingletonHolder131
     {
         internal static Func<double, double> Invoke;
@@ -273,6 +323,10 @@ namespace Singletons
     {
         internal static Func<string, bool> Invoke;
     }
+    internal static class SingletonHolder73
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CRHS_Section, double> Get;
+    }
     internal static class SingletonHolder83
     {
         internal delegate double D_Minimum(out int a0, double[] a1);
@@ -285,5 +339,10 @@ namespace Singletons
     internal static class StringTable
     {
         internal static Func<int, string> GetChar;
+    }
+    internal static class s
+    {
+        internal static Func<int, string> c_para_En_001;
+        internal static string c_Ec3_SteelStrengthCalc_010__Steelgrade_001;
     }
 }
