@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using RALDATIA.Eurocode;
 using RALDATIA.ModelBase;
 using System;
 using System.Globalization;
 using System.Linq;
 using RALDATIA.Database;
 using System.IO;
-using FW.Service;
 
 namespace COP.Model
 {

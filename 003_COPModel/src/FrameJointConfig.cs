@@ -1,5 +1,5 @@
+using RALDATIA.Helper;
 using devDept.Geometry;
-using RALDATIA.Eurocode;
 using RALDATIA.ModelBase;
 using System;
 using System.Collections.Generic;
@@ -112,7 +112,7 @@ namespace COP.Model
         /// <summary>
         /// Converts the stored degrees to radians with no sign change, unlike Beta1 and Beta2.
         /// </summary>
-        public double CutAngle { get { return Unit.ToRadian(this.CutAngleDeg.Value); } }
+        public double CutAngle { get { return MathHelper.ToRad(this.CutAngleDeg.Value); } }
 
         public DoubleContainer Length1 { get; private set; }
         public DoubleContainer Length2 { get; private set; }
@@ -122,10 +122,10 @@ namespace COP.Model
         /// The degree value is negated before conversion, so the radian angle has the opposite
         /// sign. For example, 30 degrees gives about -0.5236 rad.
         /// </summary>
-        public double Beta1 { get { return Unit.ToRadian(-this.Beta1Deg.Value); } }
+        public double Beta1 { get { return MathHelper.ToRad(-this.Beta1Deg.Value); } }
 
         public DoubleContainer Beta2Deg { get; set; }
-        public double Beta2 { get { return Unit.ToRadian(-this.Beta2Deg.Value); } }
+        public double Beta2 { get { return MathHelper.ToRad(-this.Beta2Deg.Value); } }
 
         [DataMember]
         public BoolContainer IsWebStiffenersActive { get; private set; }
@@ -201,7 +201,7 @@ namespace COP.Model
                     };
                 // Single() is safe here only because the list was created just above with one
                 // element; it throws if the count is not exactly one.
-                this.IHStiffenerGroups.Single().GroupNumber.AcceptNewValue(group);
+                this.IHStiffenerGroups.Single().ID.AcceptNewValue(group);
                 this.IHStiffenerGroups.Single().Stiffeners.Add(
                     new IHStiffener(
                         JointConfigDefaultValues.StiffenerGroup_Plate1_State,
@@ -290,14 +290,14 @@ namespace COP.Model
             this.Beta2Deg = new DoubleContainer(JointConfigDefaultValues.Ctor_JointCfg_Beta, JointConfigDefaultValues.Ctor_JointCfg_CheckBeta_Min, JointConfigDefaultValues.Ctor_JointCfg_CheckBeta_Max, "");
             // The min and max limits are reassigned after every load, so objects from older files
             // pick up the current ranges instead of whatever limits were stored with them.
-            this.VertOffsetData.Min = Member_VertOffset_Min;
-            this.VertOffsetData.Max = Member_VertOffset_Max;
-            this.CutAngleDeg.Min = JointConfigDefaultValues.Ctor_JointCfg_CheckCutAngle_Min;
-            this.CutAngleDeg.Max = JointConfigDefaultValues.Ctor_JointCfg_CheckCutAngle_Max;
-            this.ColumnWebPlate.Thickness.Min = JointConfigDefaultValues.Ctor_ColumnWebPlate_t_Min;
-            this.ColumnWebPlate.Thickness.Max = JointConfigDefaultValues.Ctor_ColumnWebPlate_t_Max;
-            this.ColumnWebPlate.WeldThickness.Min = JointConfigDefaultValues.Ctor_ColumnWebPlate_a_Min;
-            this.ColumnWebPlate.WeldThickness.Max = JointConfigDefaultValues.Ctor_ColumnWebPlate_a_Max;
+            this.VertOffsetData.MinValue = Member_VertOffset_Min;
+            this.VertOffsetData.MaxValue = Member_VertOffset_Max;
+            this.CutAngleDeg.MinValue = JointConfigDefaultValues.Ctor_JointCfg_CheckCutAngle_Min;
+            this.CutAngleDeg.MaxValue = JointConfigDefaultValues.Ctor_JointCfg_CheckCutAngle_Max;
+            this.ColumnWebPlate.Thickness.MinValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_t_Min;
+            this.ColumnWebPlate.Thickness.MaxValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_t_Max;
+            this.ColumnWebPlate.Dimensions.MinValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_a_Min;
+            this.ColumnWebPlate.Dimensions.MaxValue = JointConfigDefaultValues.Ctor_ColumnWebPlate_a_Max;
         }
         #endregion
         #region ToString
