@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using RALDATIA.Eurocode;
+using RALDATIA.Eurocode.Components;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;
 using Xunit;
@@ -56,6 +57,25 @@ namespace COP.Tests
                 EN1993_1_8.DesignCheck_F_v_F_t(50e3, 100e3, 70e3, 100e3, log));
             Assert.IsType<NullReferenceException>(ex.InnerException);
             Assert.Empty(log);
+        }
+
+        // The column web in compression (EN 1993-1-8 6.2.6.2) as 002 drives it: its first step
+        // reads the column's web depth and shear area, which rest on hidden section constants.
+        [Fact]
+        public void ColumnWebInCompressionStopsAtHiddenSectionConstants()
+        {
+            var column = new ECModel.CIH_Section("HEB 300", 0.3, 0.3, 0.011, 0.019, 0.027, 235e6, 360e6, 235e6, 360e6,
+                EN1993_1_1.ESteelgradeFromEC3.S235, false);
+            var web = new ColumnWebInCompression("cwc", "", new CMessages());
+            web.UpdateUniqueCompression(0.1, 1.0, false, false, "", false);
+            web.SetWebSection(column, false, 0.0);
+            web.SetStiffener(null, false, 0.0);
+            web.SetPartialFactors(1.0, 1.0, 1.0, 1.25);
+            web.SetRotation(100e6, 0.0);
+
+            NullReferenceException ex = Assert.Throws<NullReferenceException>(() => web.Calculate());
+            Assert.Contains("CIH_Section", ex.StackTrace);
+            Assert.Equal(0.0, web.F_c_wc_Rd);
         }
     }
 }
