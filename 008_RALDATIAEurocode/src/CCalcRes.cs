@@ -49,11 +49,6 @@ namespace RALDATIA.Eurocode
         public abstract string ToValueString(CLng.EDest aLngDest);
         public abstract string ToValueString(object aObj, CLng.EDest aLngDest);
 
-        public override string ToString()
-        {
-            return ToLongString(CLng.EDest.Output);
-        }
-
         /// <summary> Adds aRes to the list when a list is given, and returns aRes. </summary>
         public static CCalcRes AddToResultlist(CCalcRess aCalcRess, CCalcRes aRes)
         {

@@ -23,10 +23,6 @@ namespace RALDATIA.Eurocode
         public CMessages Log { get; }
         public CMessages Msgs { get; }
 
-        public int Count { get { return fResults.Count; } }
-
-        public CCalcRes this[int aIndex] { get { return fResults[aIndex]; } }
-
         /// <summary> A new, empty list that writes to the log of aOld (if any) and to aMsgs. </summary>
         public static CCalcRess GetNew(CCalcRess aOld, CMessages aMsgs)
         {
@@ -61,12 +57,6 @@ namespace RALDATIA.Eurocode
         public string[] GetOutputPaths()
         {
             return fResults.Select(r => r.Category ?? "").Distinct().ToArray();
-        }
-
-        /// <summary> The results of one output path. </summary>
-        public List<CCalcRes> GetResults(string aPath)
-        {
-            return fResults.Where(r => (r.Category ?? "") == (aPath ?? "")).ToList();
         }
 
         /// <summary> The captions of the results, each once. </summary>

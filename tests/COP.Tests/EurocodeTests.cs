@@ -43,7 +43,6 @@ namespace COP.Tests
             Assert.Null(log.GetRes("Weld", "F_v_Rd"));
             Assert.NotNull(log.GetRes("", "a"));
             Assert.Equal(new[] { "EC3", "Welds" }, log.GetOutputPaths());
-            Assert.Single(log.GetResults("Welds"));
             Assert.Equal(log.Log, CCalcRess.GetNew(log, null).Log);
         }
 
