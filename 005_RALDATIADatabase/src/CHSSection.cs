@@ -21,7 +21,7 @@ namespace RALDATIA.Database
             double d, double t, string availMaterials, EDatabaseSource dbSource)
             : base( name, "", displayName, series, size, finishingType, availMaterials, dbSource)
         {
-            // The geometry properties below read the raw Value rather than GetValue(), so they
+            // The geometry properties below read the stored Value, so they
             // work from the stored value whatever limits are set here.
             this.DepthContainer = new DoubleContainer(d, NumericResource.ReadDouble(1212), NumericResource.ReadDouble(1220), "");
             this.ThicknessContainer = new DoubleContainer(t, NumericResource.ReadDouble(1228), NumericResource.ReadDouble(1236), "");
@@ -46,25 +46,25 @@ namespace RALDATIA.Database
         /// Keresztmetszet távolsága
         /// </summary>
         public override double Height
-        { get { return DepthContainer.GetValue(); } }
+        { get { return DepthContainer.Value; } }
 
         /// <summary>
         /// Keresztmetszet szélessége
         /// </summary>
         public override double Width
-        { get { return DepthContainer.GetValue(); } }
+        { get { return DepthContainer.Value; } }
 
         /// <summary>
         /// Külső átmérő [mm]
         /// </summary>
         public double Depth
-        { get { return DepthContainer.GetValue(); } }
+        { get { return DepthContainer.Value; } }
 
         /// <summary>
         /// Falvastagság [mm]
         /// </summary>
         public double Thickness
-        { get { return ThicknessContainer.GetValue(); } }
+        { get { return ThicknessContainer.Value; } }
 
         /// <summary>
         /// Max falvastagság [mm]
