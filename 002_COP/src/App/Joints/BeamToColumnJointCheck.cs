@@ -135,14 +135,14 @@ namespace App.Joints
             {
                 fBeamFlangeAndWebInCompression_Cpnt_2 = SingletonHolder562.Invoke(StringTable.Get(8290), "", fLog);
                 InputFactory.Call(fBeamFlangeAndWebInCompression_Cpnt_2, fBeamPart, ConstantTable.GetDouble(3244));
-                PartialSafetySetter.Call(fBeamFlangeAndWebInCompression_Cpnt_2, fGM0);
+                PartialSafetySetter.Call(fBeamFlangeAndWebInCompression_Cpnt_2, gamma_M0);
                 fContactPlateInCompression_Cpnt_2 = SingletonHolder037.Invoke(StringTable.Get(3138), "", fLog);
                 ContactPlateInput.Call(fContactPlateInCompression_Cpnt_2, fColumnPart, fColumnPlate, fEndPlate, fConnectionData, fJointConfig);
                 InstanceHolder0342.Call(fContactPlateInCompression_Cpnt_2, fBeamPart);
                 // The column flange thickness here is ftfc, which SetColumnSection copies from its
                 // aLc argument. SetColumnSection must therefore be called before DoPrepare.
                 BlankProbe.Call(fContactPlateInCompression_Cpnt_2, ftfc, fhfc, fhc, ftwc);
-                SingletonHolder332.Call(fContactPlateInCompression_Cpnt_2, fGM0);
+                SingletonHolder332.Call(fContactPlateInCompression_Cpnt_2, gamma_M0);
             }
             else
                 throw SingletonHolder0752.Invoke(StringTable.Get(3145), Array.Empty<object>());
@@ -202,11 +202,11 @@ namespace App.Joints
             // at line 211.
             fpeak54 = fpeak53 / InstanceHolder043.Invoke(ConstantTable.GetDouble(3360)) / (fpeak5 * fReductionFactor);
             fpeak551 = fA0 * fAfb * fpeak54;
-            fpeak552 = fBbeam * teffbeam * ftwbeam / InstanceHolder043.Invoke(ConstantTable.GetDouble(3368)) / fGM0;
+            fpeak552 = fBbeam * teffbeam * ftwbeam / InstanceHolder043.Invoke(ConstantTable.GetDouble(3368)) / gamma_M0;
             fpeak55 = DoubleMath.Invoke(ftwbeam, fLengthB);
             fpeak242 = DoubleMath.Invoke(fLengthA + ConstantTable.GetDouble(3376) * (fOffset + fThickness), teffbeam);
             fpeak232 = SingletonHolder0312.Invoke(fhbeam - fhc, ConstantTable.GetDouble(3384));
-            fpeak2 = fpeak242 * fpeak232 * fpeak55 / fGM0;
+            fpeak2 = fpeak242 * fpeak232 * fpeak55 / gamma_M0;
             fpeak231 = SingletonHolder0312.Invoke(fhbeam - fhc, ConstantTable.GetDouble(3392));
             falfacc = ConstantTable.GetDouble(3400);
             flambdacc = fHeight - ConstantTable.GetDouble(3408) * fThickness;
@@ -250,7 +250,7 @@ namespace App.Joints
                 SingletonHolder110.Call(f1, fColumnPart, fColumnPlate, fStiffenerA, fStiffenerB, ConstantTable.GetDouble(3548));
                 SingletonHolder85.Call(f1, ColumnStiffenerListHolder.ColumnStiffeners);
                 HollowStub.Call(f1, fOpeningA, fOpeningB, fOpeningC, fOpeningD, fOpeningE);
-                SingletonHolder60.Call(f1, fGM0, fDesignSetting);
+                SingletonHolder60.Call(f1, gamma_M0, fDesignSetting);
                 SingletonHolder0192.Call(f1);
                 DictionaryWriter.Call(cBoltShear, aLc, f1.F_CWS_Rd_final);
                 DictionaryWriter.Call(cBolt_FvRd, aLc, f1.k_1);
@@ -263,7 +263,7 @@ namespace App.Joints
                 SingletonHolder104.Call(f, fColumnPart, ConstantTable.GetInt(3568) != 0, ConstantTable.GetDouble(3572), fColumnPlate, fStiffenerA, fStiffenerB);
                 HollowSentinel.Call(f, fStiffenerC, fEndPlate, ConstantTable.GetDouble(3580));
                 IdleProbe.Call(f, fOpeningA, fOpeningB, ColumnOpeningAccess.Invoke(this), fOpeningC, fOpeningD, fOpeningE, BareTag.Invoke(this), ConstantTable.GetDouble(3588), ConstantTable.GetDouble(3596));
-                CompressionWebSettings.Call(f, fGM0, fModulus, fDesignSetting, ConstantTable.GetDouble(3604));
+                CompressionWebSettings.Call(f, gamma_M0, fModulus, fDesignSetting, ConstantTable.GetDouble(3604));
                 CompressionWebForces.Call(f, GetColumnLoading1(aLc), GetColumnLoading2(aLc));
                 SingletonHolder0192.Call(f);
                 DictionaryWriter.Call(cBeamWeb_Ft_Rd, aLc, f.F_CWC_Rd_final);

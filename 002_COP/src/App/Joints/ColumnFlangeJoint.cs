@@ -361,12 +361,12 @@ namespace App.Joints
             {
                 fBeamFlangeAndWebInCompression = SingletonHolder562.Call(StringTable.Get(8290), "", fLog);
                 InputFactory.Invoke(fBeamFlangeAndWebInCompression, fBeam, ConstantTable.GetDouble(20960));
-                BeamFlangeSafetySetter.Invoke(fBeamFlangeAndWebInCompression, fGammaM0);
+                BeamFlangeSafetySetter.Invoke(fBeamFlangeAndWebInCompression, gamma_M0);
                 fContactPlateInCompression = SingletonHolder037.Call(StringTable.Get(3138), "", fLog);
                 ContactPlateJointSetter.Invoke(fContactPlateInCompression, fColumn, fColumnOrientation, fBeamOrientation, fContactPlateType, fJointConfig);
                 InstanceHolder0342.Invoke(fContactPlateInCompression, fBeam);
                 BlankProbe.Invoke(fContactPlateInCompression, fPlateExtent, fPlateWidth, fPlateThickness, fPlateFy);
-                SingletonHolder332.Invoke(fContactPlateInCompression, fGammaM0);
+                SingletonHolder332.Invoke(fContactPlateInCompression, gamma_M0);
             }
             else
             {
@@ -396,7 +396,7 @@ namespace App.Joints
                 SingletonHolder110.Invoke(columnWebInShear, fColumn, fColumnOrientation, fEncasement, fConcrete, ConstantTable.GetDouble(21000));
                 SingletonHolder85.Invoke(columnWebInShear, ColumnStiffenerListHolder.ColumnStiffeners);
                 HollowStub.Invoke(columnWebInShear, fStiffenerTop, fStiffenerBottom, fStiffenerThickness, fStiffenerWidth, fStiffenerWeld);
-                SingletonHolder60.Invoke(columnWebInShear, fGammaM0, fGammaC);
+                SingletonHolder60.Invoke(columnWebInShear, gamma_M0, fGammaC);
                 SingletonHolder0192.Invoke(columnWebInShear);
                 // Save Results
                 DictionaryWriter.Invoke(fColumnWebShearResistance, aLc, columnWebInShear.F_CWS_Rd_final);
@@ -413,7 +413,7 @@ namespace App.Joints
                 SingletonHolder104.Invoke(columnWebInCompression, fColumn, ConstantTable.GetInt(21020) != 0, ConstantTable.GetDouble(21024), fColumnOrientation, fEncasement, fConcrete);
                 HollowSentinel.Invoke(columnWebInCompression, fLoadIntroduction, fBeamOrientation, ConstantTable.GetDouble(21032));
                 IdleProbe.Invoke(columnWebInCompression, fStiffenerTop, fStiffenerBottom, JointInfoReader.Call(this), fStiffenerThickness, fStiffenerWidth, fStiffenerWeld, BareTag.Call(this), ConstantTable.GetDouble(21040), ConstantTable.GetDouble(21048));
-                CompressionSafetySetter.Invoke(columnWebInCompression, fGammaM0, fGammaM1, fGammaC, ConstantTable.GetDouble(21056));
+                CompressionSafetySetter.Invoke(columnWebInCompression, gamma_M0, gamma_M1, fGammaC, ConstantTable.GetDouble(21056));
                 CompressionForceSetter.Invoke(columnWebInCompression, GetAxialForce(aLc), GetBendingMoment(aLc));
                 SingletonHolder0192.Invoke(columnWebInCompression);
                 // Save Results
@@ -558,7 +558,7 @@ namespace App.Joints
             // The weld resistance scales the main thickness by the ratio of lower yield to lower
             // ultimate strength and by the ratio of safety factors, so both minima must be
             // positive.
-            fWeldResistance = fCorrelationFactor / InstanceHolder043.Call(ConstantTable.GetDouble(21348)) * fyMin / fuMin * fGammaM2 / fGammaM0 * fMainThickness;
+            fWeldResistance = fCorrelationFactor / InstanceHolder043.Call(ConstantTable.GetDouble(21348)) * fyMin / fuMin * gamma_M2 / gamma_M0 * fMainThickness;
             // Only for this national annex is the weld resistance bounded by a value from the
             // thicker part; the bound replaces the result and a warning is logged.
             if ((int)fNA == ConstantTable.GetInt(21356))
@@ -610,9 +610,9 @@ namespace App.Joints
             }
 
             fPlateBearingCalcX = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
-            fPlateBearingX = InstanceHolder1162.Call(fMainThickness, fMainFu, SingletonHolder006.Invoke(fBoltPattern), InstanceHolder1172.Invoke(fBoltPattern), InstanceHolder069.Invoke(fBoltPattern), fEndDistance, fPitch1, fBoltEdge, fPitch2, fGammaM2, fPlateBearingCalcX);
+            fPlateBearingX = InstanceHolder1162.Call(fMainThickness, fMainFu, SingletonHolder006.Invoke(fBoltPattern), InstanceHolder1172.Invoke(fBoltPattern), InstanceHolder069.Invoke(fBoltPattern), fEndDistance, fPitch1, fBoltEdge, fPitch2, gamma_M2, fPlateBearingCalcX);
             fPlateBearingCalcY = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
-            fPlateBearingY = InstanceHolder1162.Call(fMainThickness, fMainFu, SingletonHolder006.Invoke(fBoltPattern), InstanceHolder1172.Invoke(fBoltPattern), InstanceHolder069.Invoke(fBoltPattern), fBoltEdge, fPitch2, fEndDistance, fPitch1, fGammaM2, fPlateBearingCalcY);
+            fPlateBearingY = InstanceHolder1162.Call(fMainThickness, fMainFu, SingletonHolder006.Invoke(fBoltPattern), InstanceHolder1172.Invoke(fBoltPattern), InstanceHolder069.Invoke(fBoltPattern), fBoltEdge, fPitch2, fEndDistance, fPitch1, gamma_M2, fPlateBearingCalcY);
             // These factors are the default bolt force shares; the row branches below overwrite
             // both.
             fPlateFactorX = ConstantTable.GetDouble(21540) / fBoltCount;
@@ -634,11 +634,11 @@ namespace App.Joints
             fPlateBearingResistance = ConstantTable.GetDouble(21604) / InstanceHolder043.Call(PowerProvider.Call((ConstantTable.GetDouble(21612) / fBoltCount + fPlateFactorX) / fPlateBearingX, ConstantTable.GetDouble(21620)) + PowerProvider.Call(fPlateFactorY / fPlateBearingY, ConstantTable.GetDouble(21628)));
             // The gross shear uses the full plate area over a constant, yield strength and the
             // square root term.
-            fPlateGrossShear = fMainWidth * fMainThickness / ConstantTable.GetDouble(21636) * fMainFy / InstanceHolder043.Call(ConstantTable.GetDouble(21644)) / fGammaM0;
+            fPlateGrossShear = fMainWidth * fMainThickness / ConstantTable.GetDouble(21636) * fMainFy / InstanceHolder043.Call(ConstantTable.GetDouble(21644)) / gamma_M0;
             // The net area subtracts one hole per bolt column across the width; a negative result
             // means the holes do not fit.
             fPlateNetArea = (fMainWidth - fBoltColumns * fHoleDiameter) * fMainThickness;
-            fPlateNetShear = fPlateNetArea * fMainFu / InstanceHolder043.Call(ConstantTable.GetDouble(21652)) / fGammaM2;
+            fPlateNetShear = fPlateNetArea * fMainFu / InstanceHolder043.Call(ConstantTable.GetDouble(21652)) / gamma_M2;
             if (fBoltRows == ConstantTable.GetInt(21660))
             {
                 // A tension area is only set for one and two rows; for other counts it keeps its
@@ -651,7 +651,7 @@ namespace App.Joints
             }
 
             fShearArea1 = (fMainWidth - fBoltOffset - (fBoltColumns - ConstantTable.GetDouble(21692)) * fHoleDiameter) * fMainThickness;
-            fBlockTearing1 = WeldStressCalculator.Call(fMainFu, fMainFy, fTensionArea1, fShearArea1, ConstantTable.GetInt(21700) != 0, fGammaM0, fGammaM2);
+            fBlockTearing1 = WeldStressCalculator.Call(fMainFu, fMainFy, fTensionArea1, fShearArea1, ConstantTable.GetInt(21700) != 0, gamma_M0, gamma_M2);
             // The second block tearing mode defaults to a table value and is only computed for two
             // rows, so the minimum uses the default otherwise.
             fBlockTearing2 = ConstantTable.GetDouble(21704);
@@ -659,7 +659,7 @@ namespace App.Joints
             {
                 fTensionArea2 = (fPitch2 - fHoleDiameter) * fMainThickness;
                 fShearArea2 = ConstantTable.GetDouble(21716) * (fMainWidth - fBoltOffset - (fBoltColumns - ConstantTable.GetDouble(21724)) * fHoleDiameter) * fMainThickness;
-                fBlockTearing2 = WeldStressCalculator.Call(fMainFu, fMainFy, fTensionArea2, fShearArea2, ConstantTable.GetInt(21732) != 0, fGammaM0, fGammaM2);
+                fBlockTearing2 = WeldStressCalculator.Call(fMainFu, fMainFy, fTensionArea2, fShearArea2, ConstantTable.GetInt(21732) != 0, gamma_M0, gamma_M2);
             }
 
             fBlockTearing = DoubleMath.Call(fBlockTearing1, fBlockTearing2);
@@ -671,7 +671,7 @@ namespace App.Joints
             }
             else
             {
-                fPlateBending = fMainPlasticModulus / fEccentricity * fMainFy / fGammaM0;
+                fPlateBending = fMainPlasticModulus / fEccentricity * fMainFy / gamma_M0;
             }
 
             // For two rows the buckling lever is reduced by a share of the second pitch.
@@ -682,7 +682,7 @@ namespace App.Joints
             // the bending result is reused, so bending must be computed first.
             if (fBucklingLever > fMainThickness / ConstantTable.GetDouble(21780))
             {
-                fPlateBuckling = DoubleMath.Call(fMainPlasticModulus / fEccentricity * fReductionFactor / ConstantTable.GetDouble(21788) / fGammaM1, fMainPlasticModulus / fBucklingLever * fMainFy / fGammaM0);
+                fPlateBuckling = DoubleMath.Call(fMainPlasticModulus / fEccentricity * fReductionFactor / ConstantTable.GetDouble(21788) / gamma_M1, fMainPlasticModulus / fBucklingLever * fMainFy / gamma_M0);
             }
             else
             {
@@ -691,9 +691,9 @@ namespace App.Joints
 
             fBeamBearingCalcX = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
             // Without a notch a fixed edge distance stands in for the beam edge distance.
-            fBeamBearingX = InstanceHolder1162.Call(fBeamTw, fBeamFu, SingletonHolder006.Invoke(fBoltPattern), fBoltDiameter, fHoleDiameter, (fNotch != null) ? fBeamEdgeDistance : ConstantTable.GetDouble(21796), fPitch1, fBeamEndDistance, fPitch2, fGammaM2, fBeamBearingCalcX);
+            fBeamBearingX = InstanceHolder1162.Call(fBeamTw, fBeamFu, SingletonHolder006.Invoke(fBoltPattern), fBoltDiameter, fHoleDiameter, (fNotch != null) ? fBeamEdgeDistance : ConstantTable.GetDouble(21796), fPitch1, fBeamEndDistance, fPitch2, gamma_M2, fBeamBearingCalcX);
             fBeamBearingCalcY = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
-            fBeamBearingY = InstanceHolder1162.Call(fBeamTw, fBeamFu, SingletonHolder006.Invoke(fBoltPattern), fBoltDiameter, fHoleDiameter, fBeamEndDistance, fPitch2, (fNotch != null) ? fBeamEdgeDistance : ConstantTable.GetDouble(21804), fPitch1, fGammaM2, fBeamBearingCalcY);
+            fBeamBearingY = InstanceHolder1162.Call(fBeamTw, fBeamFu, SingletonHolder006.Invoke(fBoltPattern), fBoltDiameter, fHoleDiameter, fBeamEndDistance, fPitch2, (fNotch != null) ? fBeamEdgeDistance : ConstantTable.GetDouble(21804), fPitch1, gamma_M2, fBeamBearingCalcY);
             // The beam bearing factors mirror the plate factors above and must stay in step with
             // them.
             fBeamFactorX = ConstantTable.GetDouble(21812) / fBoltCount;
@@ -720,10 +720,10 @@ namespace App.Joints
                 fBeamShearArea = InstanceHolder1212.Invoke(fBeam, fNotch);
             }
 
-            fBeamGrossShear = fBeamShearArea * fBeamFy / InstanceHolder043.Call(ConstantTable.GetDouble(21908)) / fGammaM0;
+            fBeamGrossShear = fBeamShearArea * fBeamFy / InstanceHolder043.Call(ConstantTable.GetDouble(21908)) / gamma_M0;
             // The beam net area removes one hole per bolt column through the web thickness.
             fBeamNetArea = fBeamShearArea - fBoltColumns * fHoleDiameter * fBeamTw;
-            fBeamNetShear = fBeamNetArea * fBeamFu / InstanceHolder043.Call(ConstantTable.GetDouble(21916)) / fGammaM2;
+            fBeamNetShear = fBeamNetArea * fBeamFu / InstanceHolder043.Call(ConstantTable.GetDouble(21916)) / gamma_M2;
             if (fBoltRows == ConstantTable.GetInt(21924))
             {
                 fBeamTensionArea = fBeamTw * (fBeamEndDistance - fHoleDiameter / ConstantTable.GetDouble(21928));
@@ -736,7 +736,7 @@ namespace App.Joints
             fBeamNetShearArea = fBeamTw * (fBeamEdgeDistance + (fBoltColumns - ConstantTable.GetInt(21956)) * fPitch1 - (fBoltColumns - ConstantTable.GetDouble(21960)) * fHoleDiameter);
             // Beam block tearing adds a tension part with the ultimate strength and a shear part
             // with the yield strength.
-            fBeamBlockTearing = ConstantTable.GetDouble(21968) * fBeamFu * fBeamTensionArea / fGammaM2 + ConstantTable.GetDouble(21976) / InstanceHolder043.Call(ConstantTable.GetDouble(21984)) * fBeamFy * fBeamNetShearArea / fGammaM0;
+            fBeamBlockTearing = ConstantTable.GetDouble(21968) * fBeamFu * fBeamTensionArea / gamma_M2 + ConstantTable.GetDouble(21976) / InstanceHolder043.Call(ConstantTable.GetDouble(21984)) * fBeamFy * fBeamNetShearArea / gamma_M0;
 
             // Without a notch the notched beam resistance is a fixed table value, so it only
             // governs when a notch exists.

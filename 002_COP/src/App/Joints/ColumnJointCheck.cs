@@ -328,13 +328,13 @@ namespace App.Joints
             {
                 fBeamFlangeInCompression = SingletonHolder562.Call(StringTable.Get(8290), "", fLog);
                 InputFactory.Invoke(fBeamFlangeInCompression, SupportedBeam, ConstantTable.GetDouble(4896));
-                GammaInput.Invoke(fBeamFlangeInCompression, GammaM0);
+                GammaInput.Invoke(fBeamFlangeInCompression, gamma_M0);
 
                 fContactPlateInCompression = SingletonHolder037.Call(StringTable.Get(3138), "", fLog);
                 ContactPlateInput.Invoke(fContactPlateInCompression, SupportingColumn, ColumnSteel, ContactPlateData, ContactPlateSteel, JointConfig);
                 InstanceHolder0342.Invoke(fContactPlateInCompression, SupportedBeam);
                 BlankProbe.Invoke(fContactPlateInCompression, fContactGap, fEndPlateHeight, fEndPlateThickness, fEndPlateFy);
-                SingletonHolder332.Invoke(fContactPlateInCompression, GammaM0);
+                SingletonHolder332.Invoke(fContactPlateInCompression, gamma_M0);
                 return;
             }
 
@@ -360,7 +360,7 @@ namespace App.Joints
                 SingletonHolder110.Invoke(webShear, SupportingColumn, ColumnSteel, WebPlate, WebPlateSteel, ConstantTable.GetDouble(4944));
                 SingletonHolder85.Invoke(webShear, ColumnStiffenerListHolder.ColumnStiffeners);
                 HollowStub.Invoke(webShear, StiffenerPlate, StiffenerSteel, StiffenerWidth, StiffenerThickness, StiffenerWeld);
-                SingletonHolder60.Invoke(webShear, GammaM0, NationalAnnex);
+                SingletonHolder60.Invoke(webShear, gamma_M0, NationalAnnex);
                 SingletonHolder0192.Invoke(webShear);
                 DictionaryWriter.Invoke(listFwsRd_final, aLc, webShear.F_CWS_Rd_final);
                 DictionaryWriter.Invoke(listK1, aLc, webShear.k_1);
@@ -374,7 +374,7 @@ namespace App.Joints
                 HollowSentinel.Invoke(webCompression, ContactLength, ContactPlateData, ConstantTable.GetDouble(4976));
                 IdleProbe.Invoke(webCompression, StiffenerPlate, StiffenerSteel, StiffenerReader.Call(this), StiffenerWidth, StiffenerThickness, StiffenerWeld,
                     BareTag.Call(this), ConstantTable.GetDouble(4984), ConstantTable.GetDouble(4992));
-                SafetyInput.Invoke(webCompression, GammaM0, GammaM1, NationalAnnex, ConstantTable.GetDouble(5000));
+                SafetyInput.Invoke(webCompression, gamma_M0, gamma_M1, NationalAnnex, ConstantTable.GetDouble(5000));
                 ColumnLoadInput.Invoke(webCompression, GetColumnAxialForce(aLc), GetColumnMoment(aLc));
                 SingletonHolder0192.Invoke(webCompression);
                 DictionaryWriter.Invoke(listFwcRd_final, aLc, webCompression.F_CWC_Rd_final);
@@ -545,7 +545,7 @@ namespace App.Joints
 
             fTopBearingCalc = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
             fTopBearing = InstanceHolder1162.Call(fTopThickness, fTopFu, SingletonHolder006.Invoke(fTopBolts), fTopBoltDiameter, fTopHoleDiameter,
-                fTopEdgeVertical, fTopPitch, fTopEdgeHorizontal, fTopGauge, GammaM2, fTopBearingCalc);
+                fTopEdgeVertical, fTopPitch, fTopEdgeHorizontal, fTopGauge, gamma_M2, fTopBearingCalc);
             fTopBearingResistance = ConstantTable.GetInt(5308) * fTopBoltCount * fTopBearing;
 
             // bearing at the support
@@ -558,14 +558,14 @@ namespace App.Joints
                     fPanelZone = (PanelZoneKind)ConstantTable.GetInt(5312);
                     fSupportBearingCalc = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
                     fSupportBearing = InstanceHolder1162.Call(ColumnFlangeThickness, ColumnFu, SingletonHolder006.Invoke(fTopBolts), fTopBoltDiameter, fTopHoleDiameter,
-                        ConstantTable.GetDouble(5316), fTopPitch, fSupportEdge, fTopGauge, GammaM2, fSupportBearingCalc);
+                        ConstantTable.GetDouble(5316), fTopPitch, fSupportEdge, fTopGauge, gamma_M2, fSupportBearingCalc);
                 }
                 else if ((int)ConnectionFace == ConstantTable.GetInt(5324))
                 {
                     fPanelZone = (PanelZoneKind)ConstantTable.GetInt(5328);
                     fSupportBearingCalc = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
                     fSupportBearing = InstanceHolder1162.Call(ColumnWebThickness, ColumnFu, SingletonHolder006.Invoke(fTopBolts), fTopBoltDiameter, fTopHoleDiameter,
-                        ConstantTable.GetDouble(5332), fTopPitch, ConstantTable.GetDouble(5340), fTopGauge, GammaM2, fSupportBearingCalc);
+                        ConstantTable.GetDouble(5332), fTopPitch, ConstantTable.GetDouble(5340), fTopGauge, gamma_M2, fSupportBearingCalc);
                 }
             }
             else if ((int)JointConfig == ConstantTable.GetInt(5348))
@@ -573,7 +573,7 @@ namespace App.Joints
                 fPanelZone = (PanelZoneKind)ConstantTable.GetInt(5352);
                 fSupportBearingCalc = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
                 fSupportBearing = InstanceHolder1162.Call(ColumnWebThickness, ColumnFu, SingletonHolder006.Invoke(fTopBolts), fTopBoltDiameter, fTopHoleDiameter,
-                    ConstantTable.GetDouble(5356), fTopPitch, ConstantTable.GetDouble(5364), fTopGauge, GammaM2, fSupportBearingCalc);
+                    ConstantTable.GetDouble(5356), fTopPitch, ConstantTable.GetDouble(5364), fTopGauge, gamma_M2, fSupportBearingCalc);
             }
 
             // The support bearing resistance is divided by a different table value depending on
@@ -581,9 +581,9 @@ namespace App.Joints
             fSupportBearingResistance = ConstantTable.GetInt(5372) * fTopBoltCount * fSupportBearing / (HasSlab ? ConstantTable.GetInt(5380) : ConstantTable.GetInt(5376));
 
             // top plate
-            fTopShearGross = ConstantTable.GetDouble(5384) * fTopHeight * fTopThickness / ConstantTable.GetDouble(5392) * fTopFy / InstanceHolder043.Call(ConstantTable.GetDouble(5400)) / GammaM0;
+            fTopShearGross = ConstantTable.GetDouble(5384) * fTopHeight * fTopThickness / ConstantTable.GetDouble(5392) * fTopFy / InstanceHolder043.Call(ConstantTable.GetDouble(5400)) / gamma_M0;
             fTopNetArea = fTopThickness * (fTopHeight - fTopRows * fTopHoleDiameter);
-            fTopShearNet = ConstantTable.GetDouble(5408) * fTopNetArea * fTopFu / InstanceHolder043.Call(ConstantTable.GetDouble(5416)) / GammaM2;
+            fTopShearNet = ConstantTable.GetDouble(5408) * fTopNetArea * fTopFu / InstanceHolder043.Call(ConstantTable.GetDouble(5416)) / gamma_M2;
 
             // The tension area for block tearing is only set for the single-column and
             // double-column cases. With any other column count it keeps its value from the
@@ -598,10 +598,10 @@ namespace App.Joints
             }
 
             fTopShearArea = fTopThickness * (fTopHeight - fTopEdgeVertical - (fTopRows - ConstantTable.GetDouble(5456)) * fTopHoleDiameter);
-            fTopBlockTearingBase = ConstantTable.GetDouble(5464) * fTopFu * fTopTensionArea / GammaM2
-                + fTopFy * fTopShearArea / InstanceHolder043.Call(ConstantTable.GetDouble(5472)) / GammaM0;
+            fTopBlockTearingBase = ConstantTable.GetDouble(5464) * fTopFu * fTopTensionArea / gamma_M2
+                + fTopFy * fTopShearArea / InstanceHolder043.Call(ConstantTable.GetDouble(5472)) / gamma_M0;
             fTopBlockTearing = ConstantTable.GetDouble(5480) * fTopBlockTearingBase;
-            fTopBending = ConstantTable.GetDouble(5488) * fTopElasticModulus / fTopLeverArm * fTopFy / GammaM0;
+            fTopBending = ConstantTable.GetDouble(5488) * fTopElasticModulus / fTopLeverArm * fTopFy / gamma_M0;
 
             // bottom bolts
             fBottomBoltCalc = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
@@ -631,14 +631,14 @@ namespace App.Joints
             // bearing on the bottom plate
             fBottomBearingVerticalCalc = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
             fBottomBearingVertical = InstanceHolder1162.Call(fBottomThickness, fBottomFu, SingletonHolder006.Invoke(fBottomBolts), fBottomBoltDiameter, fBottomHoleDiameter,
-                fBottomEdgeRemaining, fBottomPitch, fBottomEdgeHorizontal, fBottomGauge, GammaM2, fBottomBearingVerticalCalc);
+                fBottomEdgeRemaining, fBottomPitch, fBottomEdgeHorizontal, fBottomGauge, gamma_M2, fBottomBearingVerticalCalc);
             // The horizontal bearing calc is created with fLog as both arguments, unlike the other
             // calcs.
             fBottomBearingHorizontalCalc = SingletonHolder014.Call(fLog, fLog);
             // Horizontal bearing swaps the roles of the edge, gauge and pitch arguments compared
             // with the vertical call above.
             fBottomBearingHorizontal = InstanceHolder1162.Call(fBottomThickness, fBottomFu, SingletonHolder006.Invoke(fBottomBolts), fBottomBoltDiameter, fBottomHoleDiameter,
-                fBottomEdgeHorizontal, fBottomGauge, fBottomEdgeRemaining, fBottomPitch, GammaM2, fBottomBearingHorizontalCalc);
+                fBottomEdgeHorizontal, fBottomGauge, fBottomEdgeRemaining, fBottomPitch, gamma_M2, fBottomBearingHorizontalCalc);
 
             // Alpha and beta are the vertical and horizontal shares of the bolt force caused by
             // eccentricity. The defaults cover layouts other than one or two columns.
@@ -668,10 +668,10 @@ namespace App.Joints
             // Without a notch, the vertical edge distance on the beam web is replaced by a table
             // value.
             fBeamWebBearingVertical = InstanceHolder1162.Call(BeamWebThickness, BeamFu, SingletonHolder006.Invoke(fBottomBolts), fBottomBoltDiameter, fBottomHoleDiameter,
-                Notch != null ? fBeamWebEdgeVertical : ConstantTable.GetDouble(5716), fBottomPitch, fBeamWebEdgeHorizontal, fBottomGauge, GammaM2, fBeamWebBearingVerticalCalc);
+                Notch != null ? fBeamWebEdgeVertical : ConstantTable.GetDouble(5716), fBottomPitch, fBeamWebEdgeHorizontal, fBottomGauge, gamma_M2, fBeamWebBearingVerticalCalc);
             fBeamWebBearingHorizontalCalc = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
             fBeamWebBearingHorizontal = InstanceHolder1162.Call(BeamWebThickness, BeamFu, SingletonHolder006.Invoke(fBottomBolts), fBottomBoltDiameter, fBottomHoleDiameter,
-                fBeamWebEdgeHorizontal, fBottomGauge, Notch != null ? fBeamWebEdgeVertical : ConstantTable.GetDouble(5724), fBottomPitch, GammaM2, fBeamWebBearingHorizontalCalc);
+                fBeamWebEdgeHorizontal, fBottomGauge, Notch != null ? fBeamWebEdgeVertical : ConstantTable.GetDouble(5724), fBottomPitch, gamma_M2, fBeamWebBearingHorizontalCalc);
 
             fBeamWebAlpha = ConstantTable.GetDouble(5732) / fBottomBoltCount;
             fBeamWebBeta = ConstantTable.GetDouble(5740);
@@ -693,9 +693,9 @@ namespace App.Joints
                 + PowerProvider.Call(fBeamWebBeta / fBeamWebBearingHorizontal, ConstantTable.GetDouble(5832)));
 
             // bottom plate
-            fBottomShearGross = ConstantTable.GetDouble(5840) * fBottomHeight * fBottomThickness / ConstantTable.GetDouble(5848) * fBottomFy / InstanceHolder043.Call(ConstantTable.GetDouble(5856)) / GammaM0;
+            fBottomShearGross = ConstantTable.GetDouble(5840) * fBottomHeight * fBottomThickness / ConstantTable.GetDouble(5848) * fBottomFy / InstanceHolder043.Call(ConstantTable.GetDouble(5856)) / gamma_M0;
             fBottomNetArea = fBottomThickness * (fBottomHeight - fBottomRows * fBottomHoleDiameter);
-            fBottomShearNet = ConstantTable.GetDouble(5864) * fBottomNetArea * fBottomFu / InstanceHolder043.Call(ConstantTable.GetDouble(5872)) / GammaM2;
+            fBottomShearNet = ConstantTable.GetDouble(5864) * fBottomNetArea * fBottomFu / InstanceHolder043.Call(ConstantTable.GetDouble(5872)) / gamma_M2;
 
             if (fBottomColumns == ConstantTable.GetInt(5880))
             {
@@ -707,8 +707,8 @@ namespace App.Joints
             }
 
             fBottomShearArea = fBottomThickness * (fBottomHeight - fBottomEdgeVertical - (fBottomRows - ConstantTable.GetDouble(5912)) * fBottomHoleDiameter);
-            fBottomBlockTearingBase = ConstantTable.GetDouble(5920) * fBottomFu * fBottomTensionArea / GammaM2
-                + fBottomShearArea * fBottomFy / InstanceHolder043.Call(ConstantTable.GetDouble(5928)) / GammaM0;
+            fBottomBlockTearingBase = ConstantTable.GetDouble(5920) * fBottomFu * fBottomTensionArea / gamma_M2
+                + fBottomShearArea * fBottomFy / InstanceHolder043.Call(ConstantTable.GetDouble(5928)) / gamma_M0;
             fBottomBlockTearing = ConstantTable.GetDouble(5936) * fBottomBlockTearingBase;
 
             // Bending of the bottom plate only governs when the plate height is small compared
@@ -719,7 +719,7 @@ namespace App.Joints
             }
             else
             {
-                fBottomBending = ConstantTable.GetDouble(5960) * fBottomElasticModulus / fBottomEccentricity * fBottomFy / GammaM0;
+                fBottomBending = ConstantTable.GetDouble(5960) * fBottomElasticModulus / fBottomEccentricity * fBottomFy / gamma_M0;
             }
 
             fBottomBucklingLever = fBottomColumns == ConstantTable.GetInt(5968) ? fBottomEccentricity - fBottomGauge / ConstantTable.GetDouble(5972) : fBottomEccentricity;
@@ -731,8 +731,8 @@ namespace App.Joints
             if (fBottomBucklingLever > fBottomThickness / ConstantTable.GetDouble(5996))
             {
                 fBottomBuckling = ConstantTable.GetDouble(6004) * DoubleMath.Call(
-                    fBottomElasticModulus / fBottomEccentricity * fBottomReducedFy / ConstantTable.GetDouble(6012) / GammaM1,
-                    fBottomElasticModulus / fBottomBucklingLever * fBottomFy / GammaM0);
+                    fBottomElasticModulus / fBottomEccentricity * fBottomReducedFy / ConstantTable.GetDouble(6012) / gamma_M1,
+                    fBottomElasticModulus / fBottomBucklingLever * fBottomFy / gamma_M0);
             }
             else
             {
@@ -747,9 +747,9 @@ namespace App.Joints
                 fBeamWebArea = InstanceHolder1212.Invoke(SupportedBeam, Notch);
             }
 
-            fBeamWebShear = fBeamWebArea * BeamFy / InstanceHolder043.Call(ConstantTable.GetDouble(6020)) / GammaM0;
+            fBeamWebShear = fBeamWebArea * BeamFy / InstanceHolder043.Call(ConstantTable.GetDouble(6020)) / gamma_M0;
             fBeamWebNetArea = fBeamWebArea - fBottomRows * fBottomHoleDiameter * BeamWebThickness;
-            fBeamWebNetShear = fBeamWebNetArea * BeamFu / InstanceHolder043.Call(ConstantTable.GetDouble(6028)) / GammaM2;
+            fBeamWebNetShear = fBeamWebNetArea * BeamFu / InstanceHolder043.Call(ConstantTable.GetDouble(6028)) / gamma_M2;
 
             if (fBottomColumns == ConstantTable.GetInt(6036))
             {
@@ -761,8 +761,8 @@ namespace App.Joints
             }
 
             fBeamWebShearArea = BeamWebThickness * (fBeamWebEdgeVertical + (fBottomRows - ConstantTable.GetInt(6068)) * fBottomPitch - (fBottomRows - ConstantTable.GetDouble(6072)) * fBottomHoleDiameter);
-            fBeamWebBlockTearing = ConstantTable.GetDouble(6080) * BeamFu * fBeamWebTensionArea / GammaM2
-                + ConstantTable.GetDouble(6088) / InstanceHolder043.Call(ConstantTable.GetDouble(6096)) * BeamFy * fBeamWebShearArea / GammaM0;
+            fBeamWebBlockTearing = ConstantTable.GetDouble(6080) * BeamFu * fBeamWebTensionArea / gamma_M2
+                + ConstantTable.GetDouble(6088) / InstanceHolder043.Call(ConstantTable.GetDouble(6096)) * BeamFy * fBeamWebShearArea / gamma_M0;
 
             // notched beam
             fNotchedResistance = ConstantTable.GetDouble(6104);

@@ -151,7 +151,7 @@ namespace App.Joints
             {
                 fFlangeInCompression = new CBeamFlangeAndWebInCompression_Cpnt(StringTable.Get(3131), "", fLog);
                 InputFactory.Apply(fFlangeInCompression, Beam, ConstantTable.GetDouble(23592));
-                FlangeFactorSetter.Apply(fFlangeInCompression, fGammaM0);
+                FlangeFactorSetter.Apply(fFlangeInCompression, gamma_M0);
             }
             else
                 throw new FwException("Wrong sections");
@@ -178,7 +178,7 @@ namespace App.Joints
             fMinSteelStrength = Math.Min(EventRegistry.Invoke(((CSteelSection)Beam).Steelgrade, fNA), EventRegistry.Invoke(((CSteelSection)Column).Steelgrade, fNA));
             // This is the column web shear resistance A_v·f_y / √(table value) / γM0. It is stored
             // per load case through fWebShearValues for the report.
-            fWebShearValue = fColumnShearArea * fColumnYieldStrength / Math.Sqrt(ConstantTable.GetDouble(23632)) / fGammaM0;
+            fWebShearValue = fColumnShearArea * fColumnYieldStrength / Math.Sqrt(ConstantTable.GetDouble(23632)) / gamma_M0;
             double[] webShearValues = new double[ConstantTable.GetInt(23640)];
             webShearValues[ConstantTable.GetInt(23644)] = fWebShearValue;
             fWebShearValues[aLc] = SingletonHolder59.Invoke(webShearValues);
@@ -190,7 +190,7 @@ namespace App.Joints
             SingletonHolder104.Apply(webCompression, Column, ConstantTable.GetInt(23676) != 0, ConstantTable.GetDouble(23680), fStiffenerThickness, fStiffenerWidth, fStiffenerSteel);
             HollowSentinel.Apply(webCompression, fColumnWebThickness, fColumnFlangeThickness, ConstantTable.GetDouble(23688));
             IdleProbe.Apply(webCompression, fBeamWebThickness, fBeamFlangeWidth, JointBeamAccess.Invoke(this), fBeamRootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(23696), ConstantTable.GetDouble(23704));
-            CompressionMaterialSetter.Apply(webCompression, fGammaM0, fGammaM1, fGammaC, ConstantTable.GetDouble(23712));
+            CompressionMaterialSetter.Apply(webCompression, gamma_M0, gamma_M1, fGammaC, ConstantTable.GetDouble(23712));
             CompressionLoadSetter.Apply(webCompression, GetAxialForce(aLc), GetShearForce(aLc));
             SingletonHolder0192.Apply(webCompression);
             fCompressionConstr[aLc] = webCompression.F_CWC_Rd_constr;
@@ -220,7 +220,7 @@ namespace App.Joints
             TensionStiffenerSetter.Apply(webTension, Column, fStiffenerThickness, fStiffenerWidth);
             TensionBeamSetter.Apply(webTension, fBeamWebThickness, fBeamFlangeWidth, fBeamRootRadius, fBeamSteel, fBeamSpan);
             TensionRowSetter.Apply(webTension, fEndPlateThickness, fRowValue1, fRowValue2, fRowValue3, fRowValue4, fRowValue5, fRowValue6, fRowValue7);
-            TensionMaterialSetter.Apply(webTension, fGammaM0, fGammaM1, fColumnWidth, fGammaC);
+            TensionMaterialSetter.Apply(webTension, gamma_M0, gamma_M1, fColumnWidth, fGammaC);
             SingletonHolder0192.Apply(webTension);
             fTensionResistance[aLc] = webTension.F_CWT_Rd;
             fTensionStiffness[aLc] = webTension.k_3;
@@ -264,7 +264,7 @@ namespace App.Joints
             SingletonHolder110.Apply(webShear, Column, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel, ConstantTable.GetDouble(23812));
             SingletonHolder85.Apply(webShear, ColumnStiffenerListHolder.ColumnStiffeners);
             HollowStub.Apply(webShear, fBeamWebThickness, fBeamFlangeWidth, fBeamRootRadius, fBeamSteel, fBeamSpan);
-            SingletonHolder60.Apply(webShear, fGammaM0, fGammaC);
+            SingletonHolder60.Apply(webShear, gamma_M0, fGammaC);
             SingletonHolder0192.Apply(webShear);
             fShearConstr[aLc] = webShear.F_CWS_Rd_constr;
             fShearFinal[aLc] = webShear.F_CWS_Rd_final;
@@ -326,7 +326,7 @@ namespace App.Joints
             SingletonHolder110.Apply(webShear2, Column, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel, ConstantTable.GetDouble(23984));
             SingletonHolder85.Apply(webShear2, ColumnStiffenerListHolder.ColumnStiffeners);
             HollowStub.Apply(webShear2, fBeamWebThickness, fBeamFlangeWidth, fBeamRootRadius, fBeamSteel, fBeamSpan);
-            SingletonHolder60.Apply(webShear2, fGammaM0, fGammaC);
+            SingletonHolder60.Apply(webShear2, gamma_M0, fGammaC);
             SingletonHolder0192.Apply(webShear2);
             fShear2Constr[aLc] = webShear2.F_CWS_Rd_constr;
             fShear2Final[aLc] = webShear2.F_CWS_Rd_final;
@@ -342,7 +342,7 @@ namespace App.Joints
             TensionSectionSetter.Apply(webTension2, Beam);
             TensionBeamSetter.Apply(webTension2, fBeamWebThickness, fBeamFlangeWidth, fBeamRootRadius, fBeamSteel, fBeamSpan);
             TensionRowSetter.Apply(webTension2, fColumnFlangeThickness, fRowValue1, fRowValue2, fRowValue3, fRowValue4, fRowValue5, fRowValue6, fRowValue7);
-            TensionMaterialSetter.Apply(webTension2, fGammaM0, fGammaM1, fColumnWidth, fGammaC);
+            TensionMaterialSetter.Apply(webTension2, gamma_M0, gamma_M1, fColumnWidth, fGammaC);
             SingletonHolder0192.Apply(webTension2);
             fTension2Resistance[aLc] = webTension2.F_CWT_Rd;
             fTension2Stiffness[aLc] = webTension2.k_3;
@@ -360,7 +360,7 @@ namespace App.Joints
             SingletonHolder104.Apply(webCompression2, Column, fHasStiffener, fStiffenerDepth - Math.Sqrt(ConstantTable.GetDouble(24044)) * fFirstWeldSize, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel);
             HollowSentinel.Apply(webCompression2, fColumnWebHeight, fEndPlateThickness, ConstantTable.GetDouble(24052));
             IdleProbe.Apply(webCompression2, fBeamWebThickness, fBeamFlangeWidth, JointBeamAccess.Invoke(this), fBeamRootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(24060), ConstantTable.GetDouble(24068));
-            CompressionMaterialSetter.Apply(webCompression2, fGammaM0, fGammaM1, fGammaC, ConstantTable.GetDouble(24076));
+            CompressionMaterialSetter.Apply(webCompression2, gamma_M0, gamma_M1, fGammaC, ConstantTable.GetDouble(24076));
             CompressionLoadSetter.Apply(webCompression2, GetAxialForce(aLc), GetShearForce(aLc));
             SingletonHolder0192.Apply(webCompression2);
             fCompression2Constr[aLc] = webCompression2.F_CWC_Rd_constr;
@@ -372,7 +372,7 @@ namespace App.Joints
             SingletonHolder104.Apply(webCompression3, Column, fHasStiffener, fStiffenerDepth - Math.Sqrt(ConstantTable.GetDouble(24096)) * fFirstWeldSize, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel);
             HollowSentinel.Apply(webCompression3, fColumnWebHeight, fEndPlateThickness, ConstantTable.GetDouble(24104));
             IdleProbe.Apply(webCompression3, fBeamWebThickness, fBeamFlangeWidth, JointBeamAccess.Invoke(this), fBeamRootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(24112), ConstantTable.GetDouble(24120));
-            CompressionMaterialSetter.Apply(webCompression3, fGammaM0, fGammaM1, fGammaC, ConstantTable.GetDouble(24128));
+            CompressionMaterialSetter.Apply(webCompression3, gamma_M0, gamma_M1, fGammaC, ConstantTable.GetDouble(24128));
             CompressionLoadSetter.Apply(webCompression3, GetAxialForce(aLc), GetShearForce(aLc));
             SingletonHolder0192.Apply(webCompression3);
             fCompression3Final[aLc] = webCompression3.F_CWC_Rd_final;
@@ -422,7 +422,7 @@ namespace App.Joints
             SingletonHolder104.Apply(webCompression4, Column, fHasStiffener, fStiffenerDepth - Math.Sqrt(ConstantTable.GetDouble(24244)) * fFirstWeldSize, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel);
             HollowSentinel.Apply(webCompression4, fColumnWebHeight, fEndPlateThickness, ConstantTable.GetDouble(24252));
             IdleProbe.Apply(webCompression4, fBeamWebThickness, fBeamFlangeWidth, JointBeamAccess.Invoke(this), fBeamRootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(24260), ConstantTable.GetDouble(24268));
-            CompressionMaterialSetter.Apply(webCompression4, fGammaM0, fGammaM1, fGammaC, ConstantTable.GetDouble(24276));
+            CompressionMaterialSetter.Apply(webCompression4, gamma_M0, gamma_M1, fGammaC, ConstantTable.GetDouble(24276));
             CompressionLoadSetter.Apply(webCompression4, GetAxialForce(aLc), GetShearForce(aLc));
             SingletonHolder0192.Apply(webCompression4);
             fCompression4Stiffness[aLc] = webCompression4.k_2;
@@ -461,8 +461,8 @@ namespace App.Joints
             // for this load case.
             fMaxMoment[aLc] = MaxValueFinder.Invoke(moments);
 
-            fRequiredFirstWeldBase = InstanceHolder025.Invoke(fMinSteelStrength, fGoverningValue1, fGoverningValue2, fGammaM0, fColumnWidth, fBeamFlangeThickness);
-            fRequiredSecondWeld = InstanceHolder025.Invoke(fMinSteelStrength, fGoverningValue1, fGoverningValue2, fGammaM0, fColumnWidth, fSecondFlangeThickness);
+            fRequiredFirstWeldBase = InstanceHolder025.Invoke(fMinSteelStrength, fGoverningValue1, fGoverningValue2, gamma_M0, fColumnWidth, fBeamFlangeThickness);
+            fRequiredSecondWeld = InstanceHolder025.Invoke(fMinSteelStrength, fGoverningValue1, fGoverningValue2, gamma_M0, fColumnWidth, fSecondFlangeThickness);
             // The required first weld is the smaller of the strength-based size and the size
             // scaled from the maximum moment. A zero column width, fMinSteelStrength or
             // fGoverningValue2 makes the second term non-finite. Math.Min then passes NaN through.

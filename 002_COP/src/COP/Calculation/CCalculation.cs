@@ -85,8 +85,8 @@ namespace COP.Calculation
 
       CoP2Messages = new CMessages();
       // Both result containers share the log and CoP2Messages, so data-check and calculation
-      // messages go into one collection. Reset clears that collection per stage with ClearDataChk
-      // or ClearCalc.
+      // messages go into one collection. Reset clears that collection per stage by message origin
+      // (Check or Calc).
       fCalcRess_DataCheck = new CCalcRess(fLog, CoP2Messages);
       fCalcRess_Calculation = new CCalcRess(fLog, CoP2Messages);
     }
