@@ -179,7 +179,7 @@ namespace COP.Calculation
                     wc.SetWebPlates(WebPlate_t, WebPlate_b, WebPlate_h, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded, WebPlate_a, 0.0, 0.0);
                     wc.SetPartialFactors(gamma_M0, gamma_M1, 1.0, 1.0);
                     // The limit rotation uses the column moment and axial force of this load case.
-                    wc.SetRotation(ComputeLimitRotation(GetColumnMoment(aLc), GetColumnAxialForce(aLc), SuppMember_Section), 0.0);
+                    wc.SetRotation(ComputeLimitRotation(M_c1_Ed(aLc), N_c1_Ed(aLc), SuppMember_Section), 0.0);
                     wc.Calculate();
 
                     ColumnWebCompressionRows[i].CheckAdd(aLc, wc);
@@ -191,7 +191,7 @@ namespace COP.Calculation
                 ColumnWebInShear shearPanel = new ColumnWebInShear("", "", fLog);
                 // Only the column axial force is set here. The zero geometry values and false
                 // flags are passed as they stand.
-                shearPanel.SetGeometry(0.0, 0.0, 0.0, GetColumnAxialForce(aLc), false, false, false, false);
+                shearPanel.SetGeometry(0.0, 0.0, 0.0, N_c1_Ed(aLc), false, false, false, false);
                 shearPanel.SetSection(SuppMember_Section, false, 0.0, 0.0, 0.0);
                 shearPanel.SetStiffeners(ColumnStiffeners);
                 shearPanel.SetWebPlates(WebPlate_t, WebPlate_b, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded);
@@ -222,7 +222,7 @@ namespace COP.Calculation
                 cwc_UpperHaunch__1.SetWebSection(Beam_Section, false, 0.0);
                 cwc_UpperHaunch__1.SetStiffener(BeamStiffener_UpperHaunch, IsUpperBeamStiffener__1, GetYieldStrength(Beam_Section.Steelgrade, fNA));
                 cwc_UpperHaunch__1.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
-                cwc_UpperHaunch__1.SetRotation(ComputeLimitRotation(GetBeamMoment(aLc), GetBeamAxialForce(aLc), Beam_Section), 0.0);
+                cwc_UpperHaunch__1.SetRotation(ComputeLimitRotation(M_b_Ed(aLc), N_b_Ed(aLc), Beam_Section), 0.0);
                 cwc_UpperHaunch__1.Calculate();
                 // Flange resistance scaled by h/L. For example, 500 * 300 / 600 = 250.
                 double F_haunch = HaunchFlangeCompressionComponents.First().F_c_fb_Rd * h__UpperHaunch__1 / L__UpperHaunch__1;
@@ -242,7 +242,7 @@ namespace COP.Calculation
                 cwc_LowerHaunch__1.SetWebSection(Beam_Section, false, 0.0);
                 cwc_LowerHaunch__1.SetStiffener(BeamStiffener_LowerHaunch, IsLowerBeamStiffener__1, GetYieldStrength(Beam_Section.Steelgrade, fNA));
                 cwc_LowerHaunch__1.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
-                cwc_LowerHaunch__1.SetRotation(ComputeLimitRotation(GetBeamMoment(aLc), GetBeamAxialForce(aLc), Beam_Section), 0.0);
+                cwc_LowerHaunch__1.SetRotation(ComputeLimitRotation(M_b_Ed(aLc), N_b_Ed(aLc), Beam_Section), 0.0);
                 cwc_LowerHaunch__1.Calculate();
                 double F_haunch = HaunchFlangeCompressionComponents.Last().F_c_fb_Rd * h__LowerHaunch__1 / L__LowerHaunch__1;
                 cwc_LowerHaunch__1.F_haunch_Rd = F_haunch;
@@ -262,7 +262,7 @@ namespace COP.Calculation
                     cwc_UpperHaunch__2.SetWebSection(Beam_Section__beam2, false, 0.0);
                     cwc_UpperHaunch__2.SetStiffener(BeamStiffener_UpperHaunch_2, IsUpperBeamStiffener__2, GetYieldStrength(Beam_Section__beam2.Steelgrade, fNA));
                     cwc_UpperHaunch__2.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
-                    cwc_UpperHaunch__2.SetRotation(ComputeLimitRotation(GetBeam2Moment(aLc), GetBeam2AxialForce(aLc), Beam_Section__beam2), 0.0);
+                    cwc_UpperHaunch__2.SetRotation(ComputeLimitRotation(M_other_Ed(aLc), N_b_other_Ed(aLc), Beam_Section__beam2), 0.0);
                     cwc_UpperHaunch__2.Calculate();
                     double F_haunch = HaunchFlangeCompressionRows.First().F_c_fb_Rd * h__UpperHaunch__2 / L__UpperHaunch__2;
                     cwc_UpperHaunch__2.F_haunch_Rd = F_haunch;
@@ -279,7 +279,7 @@ namespace COP.Calculation
                     cwc_LowerHaunch__2.SetWebSection(Beam_Section__beam2, false, 0.0);
                     cwc_LowerHaunch__2.SetStiffener(BeamStiffener_LowerHaunch_2, IsLowerBeamStiffener__1, GetYieldStrength(Beam_Section.Steelgrade, fNA));
                     cwc_LowerHaunch__2.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
-                    cwc_LowerHaunch__2.SetRotation(ComputeLimitRotation(GetBeam2Moment(aLc), GetBeam2AxialForce(aLc), Beam_Section__beam2), 0.0);
+                    cwc_LowerHaunch__2.SetRotation(ComputeLimitRotation(M_other_Ed(aLc), N_b_other_Ed(aLc), Beam_Section__beam2), 0.0);
                     cwc_LowerHaunch__2.Calculate();
                     double F_haunch = HaunchFlangeCompressionRows.Last().F_c_fb_Rd * h__LowerHaunch__2 / L__LowerHaunch__2;
                     cwc_LowerHaunch__2.F_haunch_Rd = F_haunch;
@@ -600,7 +600,7 @@ namespace COP.Calculation
 
                 // The sign of the beam shear picks the bearing direction. Zero counts as positive,
                 // and the second plate takes the opposite face.
-                if (GetBeamShearForce(aLc) >= 0.0)
+                if (V_b_Ed(aLc) >= 0.0)
                 {
                     F_b_Rd[r] = new[]
                     {
@@ -661,7 +661,7 @@ namespace COP.Calculation
             // and stiffness are set above.
             JointModels__EP_Advanced.CheckAdd(aLc, CreateJointModel(ComponentRows_Lcs.CheckGetValue(aLc), UseEC3SimpleStiff));
 
-            double eccentricity = CalculateEccentricity(GetBeamMoment(aLc), GetBeamAxialForce(aLc));
+            double eccentricity = CalculateEccentricity(M_b_Ed(aLc), N_b_Ed(aLc));
             JointResults__EP_Advanced.CheckAdd(aLc, CreateJointResult(JointModels__EP_Advanced.CheckGetValue(aLc), eccentricity));
 
             BoltForcesTension.CheckAdd(aLc, JointResults__EP_Advanced.CheckGetValue(aLc).M_j_Rd);
@@ -685,13 +685,13 @@ namespace COP.Calculation
                 lambda_MN_con = new Dictionary<int, double>();
             }
             // With zero beam moment the ratio falls back to the axial force.
-            if (GetBeamMoment(aLc) != 0.0)
+            if (M_b_Ed(aLc) != 0.0)
             {
-                lambda_MN_con.CheckAdd(aLc, BoltForcesBearing.CheckGetValue(aLc) / GetBeamMoment(aLc));
+                lambda_MN_con.CheckAdd(aLc, BoltForcesBearing.CheckGetValue(aLc) / M_b_Ed(aLc));
             }
             else
             {
-                lambda_MN_con.CheckAdd(aLc, ResistanceForces.CheckGetValue(aLc) / GetBeamAxialForce(aLc));
+                lambda_MN_con.CheckAdd(aLc, ResistanceForces.CheckGetValue(aLc) / N_b_Ed(aLc));
             }
 
             if (JointConfig == EJointConfig2.BeCo)
@@ -719,8 +719,8 @@ namespace COP.Calculation
                 lambda_V_Con = new Dictionary<int, double>();
             }
             // Zero beam shear stores 0 and avoids a division by zero.
-            lambda_V_Con.CheckAdd(aLc, GetBeamShearForce(aLc) != 0.0
-                ? Math.Abs(V_Rd.CheckGetValue(aLc) / GetBeamShearForce(aLc))
+            lambda_V_Con.CheckAdd(aLc, V_b_Ed(aLc) != 0.0
+                ? Math.Abs(V_Rd.CheckGetValue(aLc) / V_b_Ed(aLc))
                 : 0.0);
 
             if (Stiffness_Result == null)
@@ -729,8 +729,8 @@ namespace COP.Calculation
             }
 
             // A 1.0 moment is used only when moment and axial force are both zero.
-            double M_for_point = GetBeamMoment(aLc) == 0.0 && GetBeamAxialForce(aLc) == 0.0 ? 1.0 : GetBeamMoment(aLc);
-            Stiffness_Result.CheckAdd(aLc, new CCalcHelper_S_J_ResultPoint(ComponentRows_Lcs.CheckGetValue(aLc), M_for_point, GetBeamAxialForce(aLc)));
+            double M_for_point = M_b_Ed(aLc) == 0.0 && N_b_Ed(aLc) == 0.0 ? 1.0 : M_b_Ed(aLc);
+            Stiffness_Result.CheckAdd(aLc, new CCalcHelper_S_J_ResultPoint(ComponentRows_Lcs.CheckGetValue(aLc), M_for_point, N_b_Ed(aLc)));
 
             // Built the same way as above, but with GetComponentSizeValue in place of
             // GetComponentSize. ComputeBoltRowResistance reads whatever value V_Rd
