@@ -18,20 +18,22 @@ namespace COP.Calculation
         private double mAdjSymbol = 48;
         private  double mStandardWeldSymbol = 8.0;
         CWeld mWebWeld;
-        double fw_comp_h;
-        CRect_Section mHeaderPlateSection;
-        Bitmap mHPBitmap;
+        double webWeldSize;
+        CRect_Section section;
+        Bitmap connectionImage;
         double mHPLength;
-        double mHPht;
-        double mHPb;
-        double mHPthk;
-        double mHPe;
+        double sectionArea;
+        double plateLength;
+        double sectionInertia;
+        double sectionModulus;
+        double sectionShearArea;
+        double plateEccentricity;
         double mHPeccentricity;
-        CBoltPattern mBoltPattern;
-        double mBeBp;
+        CBoltPattern boltPattern;
+        double boltPatternEccentricity;
         double mBoltDiameter;
-        int mNb;
-        int mLines;
+        int boltRows;
+        int boltColumns;
         double mBoltHorSpacing;
         double mBoltVerSpacing;
         double mA_bolt;
@@ -94,7 +96,7 @@ namespace COP.Calculation
 
         public void SetData_ConnectionImage(Bitmap connectionImage)
         {
-            mHPBitmap = connectionImage;
+            this.connectionImage = connectionImage;
         }
         /// <summary>
         /// Passing no bitmap sets the picture to null, so calling this after
@@ -102,23 +104,25 @@ namespace COP.Calculation
         /// </summary>
         public void SetData_HeaderPlate(CRect_Section aSection, double L, double e_pl, Bitmap aHPBitmap = null)
         {
-            mHeaderPlateSection = aSection;
-            mHPBitmap = aHPBitmap;
+            section = aSection;
+            connectionImage = aHPBitmap;
             mHPLength = L;
             // The plate height, width and thickness come from the section's h, b and tf, not from
-            // L.
-            mHPht = aSection.h;
-            mHPb = aSection.b;
-            mHPthk = aSection.tf;
-            mHPe = e_pl;
+            // L; its yield and ultimate strength from the section's steel.
+            sectionArea = aSection.h;
+            plateLength = aSection.b;
+            sectionInertia = aSection.tf;
+            sectionModulus = aSection.dblFy;
+            sectionShearArea = aSection.dblFuMax;
+            plateEccentricity = e_pl;
         }
         public void SetData_BoltPattern(CBoltPattern aBoltPattern, double e_bp)
         {
-            mBoltPattern = aBoltPattern;
-            mBeBp = e_bp;
+            boltPattern = aBoltPattern;
+            boltPatternEccentricity = e_bp;
             // Lines and n are truncated to whole numbers by the int cast.
-            mLines = (int)aBoltPattern.Lines;
-            mNb = (int)aBoltPattern.n;
+            boltColumns = (int)aBoltPattern.Lines;
+            boltRows = (int)aBoltPattern.n;
             // The horizontal spacing is read from GS only when there is more than one bolt line,
             // so a single line gives 0 and GS[0] is never touched.
             mBoltHorSpacing = (int)aBoltPattern.Lines > 1 ? aBoltPattern.GS[0] : 0;
@@ -132,7 +136,7 @@ namespace COP.Calculation
             mWebWeld = WebWeld;
             // The weld throat arrives as text in the string's own format and is stored as a number
             // for the capacity checks.
-            fw_comp_h = cFW.ConvertStringEN_To_Double(WebWeld.a);
+            webWeldSize = cFW.ConvertStringEN_To_Double(WebWeld.a);
         }
         protected override void DoPrepare()
         {
