@@ -1,7 +1,6 @@
 using App.Embedded;
 using RALDATIA.Library.DataObj;
 using RALDATIA.Library.Language;
-using RALDATIA.Library.Math;
 using RALDATIA.Library.Units;
 using System;
 
@@ -64,21 +63,21 @@ namespace RALDATIA.Library.Database
             // the unit handler, so values stay unit-aware. All seven properties follow the same
             // argument order, so a new dimension must keep that order.
             this.h_ = new CDoubleProp(StringTable.Get(3510), this, IndexTable.GetDouble(1580), IndexTable.GetDouble(1588), IndexTable.GetDouble(1596),
-                StringTable.Get(3763), StringTable.Get(3510), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1604)));
+                StringTable.Get(3763), StringTable.Get(3510), CUnit.Get((EUnit)IndexTable.GetInt32(1604)));
             this.b_ = new CDoubleProp(StringTable.Get(4206), this, IndexTable.GetDouble(1608), IndexTable.GetDouble(1616), IndexTable.GetDouble(1624),
-                StringTable.Get(3809), StringTable.Get(4206), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1632)));
+                StringTable.Get(3809), StringTable.Get(4206), CUnit.Get((EUnit)IndexTable.GetInt32(1632)));
             this.t_w_ = new CDoubleProp(StringTable.Get(9377), this, IndexTable.GetDouble(1636), IndexTable.GetDouble(1644), IndexTable.GetDouble(1652),
-                StringTable.Get(8818), StringTable.Get(9384), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1660)));
+                StringTable.Get(8818), StringTable.Get(9384), CUnit.Get((EUnit)IndexTable.GetInt32(1660)));
             this.t_f_ = new CDoubleProp(StringTable.Get(9411), this, IndexTable.GetDouble(1664), IndexTable.GetDouble(1672), IndexTable.GetDouble(1680),
-                StringTable.Get(8855), StringTable.Get(9418), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1688)));
+                StringTable.Get(8855), StringTable.Get(9418), CUnit.Get((EUnit)IndexTable.GetInt32(1688)));
             this.r_1_ = new CDoubleProp(StringTable.Get(4215), this, IndexTable.GetDouble(1692), IndexTable.GetDouble(1700), IndexTable.GetDouble(1708),
-                StringTable.Get(4037), StringTable.Get(4220), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1716)));
+                StringTable.Get(4037), StringTable.Get(4220), CUnit.Get((EUnit)IndexTable.GetInt32(1716)));
             this.r_2_ = new CDoubleProp(StringTable.Get(4247), this, IndexTable.GetDouble(1720), IndexTable.GetDouble(1728), IndexTable.GetDouble(1736),
-                StringTable.Get(4101), StringTable.Get(4252), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1744)));
+                StringTable.Get(4101), StringTable.Get(4252), CUnit.Get((EUnit)IndexTable.GetInt32(1744)));
             // The inclination is stored like the lengths, as a unit-aware double property with its
             // own unit. Get_Alpha later converts it into the angle used for the trigonometry.
             this.incl_ = new CDoubleProp(StringTable.Get(10057), this, IndexTable.GetDouble(1748), IndexTable.GetDouble(1756), IndexTable.GetDouble(1764),
-                StringTable.Get(9528), StringTable.Get(10057), UnitHandler.getInstance().getUnit((EUnit)IndexTable.GetInt32(1772)));
+                StringTable.Get(9528), StringTable.Get(10057), CUnit.Get((EUnit)IndexTable.GetInt32(1772)));
         }
 
         /// <summary>
@@ -91,15 +90,15 @@ namespace RALDATIA.Library.Database
             // Each entry pairs a key with its text. The keys in the first five calls match the
             // caption keys passed to the constructor's properties, so changing one side alone
             // breaks the lookup.
-            aLanguage.initLSEntry(StringTable.Get(3763), StringTable.Get(3796));
-            aLanguage.initLSEntry(StringTable.Get(3809), StringTable.Get(3842));
-            aLanguage.initLSEntry(StringTable.Get(8818), StringTable.Get(3952));
-            aLanguage.initLSEntry(StringTable.Get(8855), StringTable.Get(3886));
-            aLanguage.initLSEntry(StringTable.Get(4037), StringTable.Get(9494));
-            aLanguage.initLSEntry(StringTable.Get(4101), StringTable.Get(9511));
-            aLanguage.initLSEntry(StringTable.Get(9528), StringTable.Get(9567));
-            aLanguage.initLSEntry(StringTable.Get(9590), StringTable.Get(9639));
-            aLanguage.initLSEntry(StringTable.Get(9781), StringTable.Get(9830));
+            aLanguage.AddTransStr(StringTable.Get(3763), StringTable.Get(3796));
+            aLanguage.AddTransStr(StringTable.Get(3809), StringTable.Get(3842));
+            aLanguage.AddTransStr(StringTable.Get(8818), StringTable.Get(3952));
+            aLanguage.AddTransStr(StringTable.Get(8855), StringTable.Get(3886));
+            aLanguage.AddTransStr(StringTable.Get(4037), StringTable.Get(9494));
+            aLanguage.AddTransStr(StringTable.Get(4101), StringTable.Get(9511));
+            aLanguage.AddTransStr(StringTable.Get(9528), StringTable.Get(9567));
+            aLanguage.AddTransStr(StringTable.Get(9590), StringTable.Get(9639));
+            aLanguage.AddTransStr(StringTable.Get(9781), StringTable.Get(9830));
         }
 
         /// <summary>
@@ -254,11 +253,11 @@ namespace RALDATIA.Library.Database
             // CU_2 is the flange width left after taking off the web thickness and the horizontal
             // reach of both radii. With an inclination of zero, cos gives 1, so CU_2 is simply b -
             // t_w, for example 100 - 6 = 94.
-            double CU_2 = this.FlangeWidth - this.WebThickness - (this.Root2Radius + this.Root1Radius) * (1.0 - CUMath.cos(CU_1));
+            double CU_2 = this.FlangeWidth - this.WebThickness - (this.Root2Radius + this.Root1Radius) * (1.0 - Math.Cos(CU_1));
             // The result starts at the height, adds the vertical reach of both radii and adds the
             // taper rise over CU_2. With zero inclination the sin term and the taper term vanish,
             // so h = 200 gives 200. The double result is narrowed to float, so it loses precision.
-            return (float)(this.WebHeight + (this.Root2Radius + this.Root1Radius) * CUMath.sin(CU_1) + CU_2 * this.Inclination);
+            return (float)(this.WebHeight + (this.Root2Radius + this.Root1Radius) * Math.Sin(CU_1) + CU_2 * this.Inclination);
         }
 
         /// <summary>
@@ -272,8 +271,8 @@ namespace RALDATIA.Library.Database
             // The flange thickness is reduced by the vertical part of the web fillet and by the
             // taper rise over half the flange width less the fillet. With zero inclination this
             // returns t_f unchanged, for example 10.
-            return (float)(this.FlangeThickness - this.Root1Radius * CUMath.sin(CU_1) - this.Inclination *
-                (this.FlangeWidth / 2.0 - this.Root1Radius + this.Root1Radius * CUMath.cos(CU_1)));
+            return (float)(this.FlangeThickness - this.Root1Radius * Math.Sin(CU_1) - this.Inclination *
+                (this.FlangeWidth / 2.0 - this.Root1Radius + this.Root1Radius * Math.Cos(CU_1)));
         }
 
         /// <summary>
@@ -290,7 +289,7 @@ namespace RALDATIA.Library.Database
         /// The area A of the profile.
         /// </summary>
         /// <value>The area A of the profile.</value>
-        public override double A
+        public override double Area
         {
             // Section values for this profile are not computed. Reading any member that throws
             // raises an exception with the same message, so callers must catch it or avoid these
@@ -302,7 +301,7 @@ namespace RALDATIA.Library.Database
         /// The shear area As of the profile.
         /// </summary>
         /// <value>The shear area As of the profile.</value>
-        public override double A_s
+        public override double ShearArea
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -311,7 +310,7 @@ namespace RALDATIA.Library.Database
         /// The shear area Avz of the profile.
         /// </summary>
         /// <value>The shear area Avz of the profile.</value>
-        public override double A_vz
+        public double A_vz
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -320,7 +319,7 @@ namespace RALDATIA.Library.Database
         /// The shear area Avy of the profile.
         /// </summary>
         /// <value>The shear area Avy of the profile.</value>
-        public override double A_vy
+        public double A_vy
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -329,7 +328,7 @@ namespace RALDATIA.Library.Database
         /// The moment I of the profile.
         /// </summary>
         /// <value>The moment I of the profile.</value>
-        public override double I_yy
+        public override double MomentOfInertiaY
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -338,7 +337,7 @@ namespace RALDATIA.Library.Database
         /// The moment I of the profile.
         /// </summary>
         /// <value>The moment I of the profile.</value>
-        public override double I_zz
+        public override double MomentOfInertiaZ
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -347,7 +346,7 @@ namespace RALDATIA.Library.Database
         /// The centrifugal moment I of the profile.
         /// </summary>
         /// <value>The centrifugal moment I of the profile.</value>
-        public override double I_yz
+        public override double ProductOfInertiaYZ
         {
             // Unlike the other section values, this returns zero instead of throwing, so generic
             // code can read it safely.
@@ -358,36 +357,27 @@ namespace RALDATIA.Library.Database
         /// The main moment I of the profile.
         /// </summary>
         /// <value>The main moment I of the profile.</value>
-        public override double I_11
+        public override double PrincipalInertia1
         {
             // This forwards to the base calculation, which may itself read members that throw
             // here.
-            get { return Get_I11(); }
+            get { return I_11_2(this); }
         }
 
         /// <summary>
         /// The main moment I of the profile.
         /// </summary>
         /// <value>The main moment I of the profile.</value>
-        public override double I_22
+        public override double PrincipalInertia2
         {
-            get { return Get_I22(); }
+            get { return I_22_2(this); }
         }
 
         /// <summary>
         /// The modulus W of the profile.
         /// </summary>
         /// <value>The modulus W of the profile.</value>
-        public override double W_el_y
-        {
-            get { throw new Exception(StringTable.Get(9970)); }
-        }
-
-        /// <summary>
-        /// The modulus W of the profile.
-        /// </summary>
-        /// <value>The modulus W of the profile.</value>
-        public override double W_el_z
+        public override double ElasticModulusY
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -396,7 +386,7 @@ namespace RALDATIA.Library.Database
         /// The modulus W of the profile.
         /// </summary>
         /// <value>The modulus W of the profile.</value>
-        public override double W_pl_y
+        public override double ElasticModulusZ
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -405,7 +395,16 @@ namespace RALDATIA.Library.Database
         /// The modulus W of the profile.
         /// </summary>
         /// <value>The modulus W of the profile.</value>
-        public override double W_pl_z
+        public override double PlasticModulusY
+        {
+            get { throw new Exception(StringTable.Get(9970)); }
+        }
+
+        /// <summary>
+        /// The modulus W of the profile.
+        /// </summary>
+        /// <value>The modulus W of the profile.</value>
+        public override double PlasticModulusZ
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -414,7 +413,7 @@ namespace RALDATIA.Library.Database
         /// The torsional constant I of the profile.
         /// </summary>
         /// <value>The torsional constant I of the profile.</value>
-        public override double I_t
+        public override double TorsionalInertia
         {
             get { throw new Exception(StringTable.Get(9970)); }
         }
@@ -425,9 +424,16 @@ namespace RALDATIA.Library.Database
         /// <value>The maximum height of the profile tapered.</value>
         public override double Height
         {
-            // The height comes from the base height calculation, not from the stored beam-end
-            // height.
+            // The sloped flanges lie within the height h, as in the tapered channel.
             get { return Get_Height(); }
+        }
+
+        /// <summary>
+        /// The overall height of the section: the stored height h.
+        /// </summary>
+        private double Get_Height()
+        {
+            return this.WebHeight;
         }
 
         /// <summary>
@@ -448,7 +454,7 @@ namespace RALDATIA.Library.Database
         public override double t_max
         {
             // The larger of the web and flange thickness. Equal values simply return that value.
-            get { return CUMath.Max(WebThickness, FlangeThickness); }
+            get { return Math.Max(WebThickness, FlangeThickness); }
         }
     }
 }

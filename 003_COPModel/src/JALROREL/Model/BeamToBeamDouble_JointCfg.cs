@@ -1,15 +1,12 @@
 using System;
 using System.Windows;
-using System.Windows.Media.Media3D;
 using System.Runtime.Serialization;
 using RALDATIA.ModelBase;
-using RALDATIA.Eurocode;
-using Database;
 using devDept.Geometry;
-using JALROREL.Calculation;
+using COP.Calculation;
 
 // ================================================
-namespace JALROREL.Model
+namespace COP.Model
 // ================================================
 {
 	#region Klassen
@@ -27,7 +24,7 @@ namespace JALROREL.Model
 		/// Only the reported joint type differs from the base configuration; geometry, angles,
 		/// lengths and plate grade all come from BeamToColumnDouble_JointCfg.
 		/// </summary>
-		public override EJointConfig Type => EJointConfig.BeamToBeam_DoubleSided;
+		public override EJointConfig Type => EJointConfig.B2BD;
 
 
 		/// <summary>
