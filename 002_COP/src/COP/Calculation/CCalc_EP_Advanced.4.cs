@@ -31,10 +31,10 @@ namespace COP.Calculation
                 // for double-sided joints.
                 aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(49357)) +
                     (ComponentType == EComponentType.EPHorizontal_OnlyOneLine || fIsDoubleSided ? RALDATIA.Library.CBase.GetDataLibText(7057) : ""));
-                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(10932), this), EUnit.Empty, RALDATIA.Library.CBase.GetDataLibText(49396), ""));
-                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(10935), this), EUnit.Empty, RALDATIA.Library.CBase.GetDataLibText(49447), ""));
-                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(21654), this), EUnit.Empty, RALDATIA.Library.CBase.GetDataLibText(49496), ""));
-                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(4367), this), EUnit.Empty, RALDATIA.Library.CBase.GetDataLibText(49553), ""));
+                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(10932), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49396), ""));
+                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(10935), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49447), ""));
+                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(21654), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49496), ""));
+                aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(4367), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49553), ""));
                 aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(21821)));
                 // The last argument is false only for the single-line horizontal type, which also
                 // gets its own two force lines below.

@@ -44,7 +44,7 @@ namespace COP.Calculation
     public static string MethodsReferences(string aText, EUnit aUnit, string aReference, string aSuffix)
     {
       string s = aText;
-      if (aUnit != EUnit.Empty) s += " [" + aUnit + "]";
+      if (aUnit != EUnit.None) s += " [" + aUnit + "]";
       if (!String.IsNullOrEmpty(aReference)) s += " (" + aReference + ")";
       return s + aSuffix;
     }
@@ -125,10 +125,11 @@ namespace COP.Calculation
 
   public static class CCalcMaster
   {
-    /// <summary>Writes the messages that a result container holds under one path.</summary>
+    /// <summary>Writes the results that a result container holds under one path, one line each.</summary>
     public static void CalcRessOutputMsg(CCalculation aCalc, CCalcRess aCalcRess, string aPath, IDocumentOutput aOutput)
     {
-      aCalcRess.Output(aOutput, aPath);
+      foreach (CCalcRes res in aCalcRess.GetResults(aPath))
+        aOutput.AddText(res.ToLongString(CLng.EDest.Output));
     }
   }
 }
