@@ -13,13 +13,26 @@ namespace App.Joints
     {
         internal static Func<double, double, double, double, object, object, double> Invoke;
     }
+    internal static partial class BareAnchor
+    {
+        internal static Func<object, int, int> Apply;
+        internal static Func<object, int, int> Run;
+    }
     internal static partial class BlankBeacon
     {
         internal static Func<string, string, string, string, string, string, object> Invoke;
     }
+    internal static partial class BlankPlaceholder
+    {
+        internal static Func<double, int, object> Invoke;
+    }
     internal static partial class BlockWrapper
     {
         internal static Func<object, object, object> Invoke;
+    }
+    internal static partial class BoltRowLayout
+    {
+        internal static Func<double, double, int, double[], double, double, double, double, double, bool, bool, object> Invoke;
     }
     internal static partial class CalcHelpers
     {
@@ -33,6 +46,14 @@ namespace App.Joints
         {
             internal static Func<int, double[]> Create;
         }
+        internal static partial class EventCache
+        {
+            internal static Func<RALDATIA.Eurocode.ECModel.CHollow_Section, double> Get;
+        }
+        internal static partial class IdleAnchor
+        {
+            internal static Action<RALDATIA.Eurocode.CCalcRess[,], int, int, object> Invoke;
+        }
         internal static partial class InstanceHolder073
         {
             internal static Func<object, int, object> Invoke;
@@ -45,6 +66,10 @@ namespace App.Joints
         {
             internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, int, object, RALDATIA.DocumentOutputLib.ITable> Invoke;
         }
+        internal static partial class InstanceHolder1162
+        {
+            internal static Func<double, double, RALDATIA.Eurocode.EN1993_1_8.EBoltClass, double, double, double, double, double, double, double, object, object> Invoke;
+        }
         internal static partial class LanguageText
         {
             internal static Func<RALDATIA.Library.Language.CLng.EDest, object, object> Get;
@@ -52,6 +77,10 @@ namespace App.Joints
         internal static partial class LineWriter
         {
             internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, object> Invoke;
+        }
+        internal static partial class NetworkHolder
+        {
+            internal static Func<RALDATIA.Eurocode.ECModel.CHollow_Section, double> Get;
         }
         internal static partial class ObjectArrayFactory
         {
@@ -61,6 +90,10 @@ namespace App.Joints
         {
             internal static Func<object, int, double> Invoke;
         }
+        internal static partial class SessionLoader
+        {
+            internal static Func<RALDATIA.Library.Units.EUnit, double, object> Get;
+        }
         internal static partial class SingletonHolder014
         {
             internal static Func<RALDATIA.Library.Messages.CMessages, RALDATIA.Library.Messages.CMessages, object> Invoke;
@@ -68,6 +101,14 @@ namespace App.Joints
         internal static partial class SingletonHolder0252
         {
             internal static Func<int, int, double[,]> Invoke;
+        }
+        internal static partial class SingletonHolder1042
+        {
+            internal static Action<double[,], int, int, object> Invoke;
+        }
+        internal static partial class SingletonHolder49
+        {
+            internal static Func<RALDATIA.Eurocode.CCalcRess[,], int, int, object> Invoke;
         }
         internal static partial class StringTable
         {
@@ -81,6 +122,26 @@ namespace App.Joints
         {
             internal static Action<RALDATIA.DocumentOutputLib.ITable, int> Invoke;
         }
+        internal static partial class VoidAnchor
+        {
+            internal static Func<int, int, RALDATIA.Eurocode.CCalcRess[,]> Invoke;
+        }
+    }
+    internal static partial class CalcResultStore
+    {
+        internal static Action<object, int, RALDATIA.Eurocode.CCalcRess> Apply;
+        internal static Action<object, int, RALDATIA.Eurocode.CCalcRess> Call;
+        internal static Action<object, int, RALDATIA.Eurocode.CCalcRess> Invoke;
+        internal static Action<object, int, RALDATIA.Eurocode.CCalcRess> Run;
+        internal static Action<object, int, RALDATIA.Eurocode.CCalcRess> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class CheckResultWriter
+    {
+        internal static Action<Dictionary<int, RALDATIA.Eurocode.CCheckRes>, int, RALDATIA.Eurocode.CCheckRes> Invoke;
+    }
+    internal static partial class CheckTextFactory
+    {
+        internal static Func<string, string, bool, string, string, string, RALDATIA.Eurocode.CCheckRes> Invoke;
     }
     internal static partial class ComponentReset
     {
@@ -92,8 +153,10 @@ namespace App.Joints
     }
     internal static partial class ConstantTable
     {
+        internal static Func<int, double> GetDecimal;
         internal static Func<int, double> GetDouble;
         internal static Func<int, int> GetInt;
+        internal static Func<int, double> GetReal;
         internal static Func<int, int> GetValue;
         internal static Func<int, int> c2c834c06557f977a433adf66f8e6bc7b;
         internal static Func<int, double> c3104266abb744d75f7cc0677a909f23d;
@@ -137,12 +200,21 @@ namespace App.Joints
     {
         internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Invoke;
     }
+    internal static partial class EventRegistry
+    {
+        internal static Func<RALDATIA.Eurocode.EN1993_1_1.ESteelgradeFromEC3, RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes.ENationalAnnex, double> Invoke;
+    }
     internal static partial class FailureModeWriter
     {
         internal static Action<object, int, COP.Calculation.EFailureMode> Call;
     }
+    internal static partial class GraphicFactory
+    {
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, System.Drawing.Bitmap, object, double> Invoke;
+    }
     internal static partial class HeadingTextBuilder
     {
+        internal static Func<string, object, string, object> Call;
         internal static Func<string, string, string, string> Get;
         internal static Func<string, string, string, object> Invoke;
     }
@@ -153,11 +225,28 @@ namespace App.Joints
         internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, object> Invoke;
         internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Run;
     }
+    internal static partial class HollowPlaceholder
+    {
+        internal static Action<RALDATIA.Eurocode.CCalcRess, string> Apply;
+        internal static Action<RALDATIA.Eurocode.CCalcRess, string> Call;
+        internal static Action<RALDATIA.Eurocode.CCalcRess, string> Invoke;
+        internal static Action<RALDATIA.Eurocode.CCalcRess, string> Run;
+        internal static Action<RALDATIA.Eurocode.CCalcRess, string> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class IndexedTextFormatter
+    {
+        internal static Func<string, string, string, string, string> Invoke;
+    }
     internal static partial class InputBuilder
     {
         internal static Func<object, object> Apply;
         internal static Func<object, object> Run;
         internal static Func<object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class InstanceHolder0012
+    {
+        internal static Func<string, string, string, bool, string, string, string, RALDATIA.Eurocode.CCheckRes> Call;
+        internal static Func<string, string, object, bool, string, string, string, RALDATIA.Eurocode.CCheckRes> Invoke;
     }
     internal static partial class InstanceHolder0042
     {
@@ -203,8 +292,14 @@ namespace App.Joints
     {
         internal static Func<double, double> Invoke;
     }
+    internal static partial class InstanceHolder0382
+    {
+        internal static Func<RALDATIA.Library.Units.CUnit, double, string> Call;
+        internal static Func<RALDATIA.Library.Units.CUnit, double, string> Invoke;
+    }
     internal static partial class InstanceHolder042
     {
+        internal static Func<string, string, string> Call;
         internal static Func<string, string, string> Get;
         internal static Func<string, string, string> Invoke;
     }
@@ -237,6 +332,8 @@ namespace App.Joints
     internal static partial class InstanceHolder0872
     {
         internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, int, string, RALDATIA.DocumentOutputLib.ITable> Call;
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, int, object, RALDATIA.DocumentOutputLib.ITable> Invoke;
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, int, string, RALDATIA.DocumentOutputLib.ITable> Run;
     }
     internal static partial class InstanceHolder0932
     {
@@ -256,9 +353,18 @@ namespace App.Joints
     {
         internal static Func<COP.Calculation.CComponentRow, object> Apply;
     }
+    internal static partial class InstanceHolder1162
+    {
+        internal static Func<double, double, object, double, double, double, double, double, double, double, RALDATIA.Eurocode.CCalcRess, double> Call;
+        internal static Func<double, double, object, object, object, double, double, double, double, double, RALDATIA.Eurocode.CCalcRess, double> Invoke;
+    }
     internal static partial class InstanceHolder1192
     {
         internal static Func<object, int, object> Apply;
+    }
+    internal static partial class InstanceHolder130
+    {
+        internal static Func<object, int, double> Invoke;
     }
     internal static partial class IntArrayFactory
     {
@@ -314,6 +420,14 @@ namespace App.Joints
         internal static Func<IEnumerator<int>, bool> Invoke;
         internal static Func<IEnumerator<int>, bool> cdd73245577fa7442e81be98d597f420d;
     }
+    internal static partial class NetworkLoader
+    {
+        internal static Func<RALDATIA.Eurocode.CCheckRes, bool> Apply;
+        internal static Func<RALDATIA.Eurocode.CCheckRes, bool> Call;
+        internal static Func<RALDATIA.Eurocode.CCheckRes, bool> Invoke;
+        internal static Func<RALDATIA.Eurocode.CCheckRes, bool> Run;
+        internal static Func<RALDATIA.Eurocode.CCheckRes, bool> cdd73245577fa7442e81be98d597f420d;
+    }
     internal static partial class NetworkProvider
     {
         internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput> Call;
@@ -338,6 +452,10 @@ namespace App.Joints
     internal static partial class OverlapHelper
     {
         internal static Func<double, double, double, double, double, double, double> Invoke;
+    }
+    internal static partial class PageBreaker
+    {
+        internal static Action<object, RALDATIA.DocumentOutputLib.IDocumentOutput> Invoke;
     }
     internal static partial class PhysicsGateway
     {
@@ -393,10 +511,33 @@ namespace App.Joints
     {
         internal static Func<double[,], int, int, double> Invoke;
     }
+    internal static partial class SessionLoader
+    {
+        internal static Func<RALDATIA.Library.Units.EUnit, double, object> Call;
+        internal static Func<RALDATIA.Library.Units.EUnit, double, object> Create;
+        internal static Func<RALDATIA.Library.Units.EUnit, double, string> Get;
+        internal static Func<RALDATIA.Library.Units.EUnit, double, string> Invoke;
+    }
+    internal static partial class SingletonHolder014
+    {
+        internal static Func<RALDATIA.Library.Messages.CMessages, RALDATIA.Library.Messages.CMessages, RALDATIA.Eurocode.CCalcRess> Call;
+        internal static Func<RALDATIA.Library.Messages.CMessages, RALDATIA.Library.Messages.CMessages, RALDATIA.Eurocode.CCalcRess> Invoke;
+        internal static Func<RALDATIA.Library.Messages.CMessages, RALDATIA.Library.Messages.CMessages, RALDATIA.Eurocode.CCalcRess> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class SingletonHolder0202
+    {
+        internal static Func<RALDATIA.Eurocode.CCalcRess, object, RALDATIA.Eurocode.CCalcRes> Apply;
+        internal static Action<RALDATIA.Eurocode.CCalcRess, object> Call;
+        internal static Action<RALDATIA.Eurocode.CCalcRess, object> cdd73245577fa7442e81be98d597f420d;
+    }
     internal static partial class SingletonHolder0222
     {
         internal static Func<Dictionary<int, double>> Invoke;
         internal static Func<Dictionary<int, double>> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class SingletonHolder0252
+    {
+        internal static Func<int, int, double[,]> Invoke;
     }
     internal static partial class SingletonHolder0262
     {
@@ -419,6 +560,10 @@ namespace App.Joints
     internal static partial class SingletonHolder048
     {
         internal static Action<object> Run;
+    }
+    internal static partial class SingletonHolder050
+    {
+        internal static Action<object, double> Invoke;
     }
     internal static partial class SingletonHolder056
     {
@@ -458,6 +603,12 @@ namespace App.Joints
         internal static Func<string, string, COP.Calculation.EFailureMode, string, string, string, object> Invoke;
         internal static Func<string, string, System.Enum, string, string, string, object> c283b5baba80840766773ca39747f4854;
     }
+    internal static partial class SingletonHolder0932
+    {
+        internal static Func<string, int, string, string, object> Call;
+        internal static Func<string, int, string, string, object> Create;
+        internal static Func<string, int, string, string, object> Get;
+    }
     internal static partial class SingletonHolder103
     {
         internal static Action<IEnumerator<int>> Call;
@@ -470,6 +621,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder109
     {
+        internal static Func<string, object[], object> Get;
         internal static Func<string, string> Invoke;
     }
     internal static partial class SingletonHolder1132
@@ -495,7 +647,18 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder1313
     {
+        internal static Func<string, string, string, string, object> Call;
         internal static Func<string, string, string, string, object> Get;
+    }
+    internal static partial class SingletonHolder1402
+    {
+        internal static Func<Dictionary<int, RALDATIA.Eurocode.CCheckRes>, int, RALDATIA.Eurocode.CCheckRes> Invoke;
+    }
+    internal static partial class SingletonHolder2
+    {
+        internal static Func<object, double, double, object, RALDATIA.Eurocode.CCalcRess, double> Call;
+        internal static Func<object, double, double, object, RALDATIA.Eurocode.CCalcRess, double> Invoke;
+        internal static Func<object, double, double, object, RALDATIA.Eurocode.CCalcRess, double> c283b5baba80840766773ca39747f4854;
     }
     internal static partial class SingletonHolder242
     {
@@ -518,6 +681,17 @@ namespace App.Joints
     {
         internal static Func<object, IEnumerator<int>> cdd73245577fa7442e81be98d597f420d;
     }
+    internal static partial class SingletonHolder40
+    {
+        internal static Action<object, int, RALDATIA.Eurocode.CCalcRess> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder53
+    {
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, System.Drawing.Bitmap, object, string, double, RALDATIA.DocumentOutputLib.IGraphic> Apply;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, System.Drawing.Bitmap, object, string, double> Call;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, System.Drawing.Bitmap, object, object, double> Invoke;
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, System.Drawing.Bitmap, object, string, double> Run;
+    }
     internal static partial class SingletonHolder59
     {
         internal static Func<double[], double> Call;
@@ -531,6 +705,14 @@ namespace App.Joints
         internal static Func<Dictionary<int, double>, int, bool> Invoke;
         internal static Func<Dictionary<int, double>, int, bool> Run;
         internal static Func<Dictionary<int, double>, int, bool> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder70
+    {
+        internal static Func<string, string, int, string, string> Invoke;
+    }
+    internal static partial class SingletonHolder94
+    {
+        internal static Func<RALDATIA.Eurocode.CCheckRes, RALDATIA.Library.Language.CLng.EDest, object> Invoke;
     }
     internal static partial class StiffnessLookup
     {
@@ -573,17 +755,33 @@ namespace App.Joints
         internal static Action<RALDATIA.DocumentOutputLib.ITable, int> Call;
         internal static Action<RALDATIA.DocumentOutputLib.ITable, int> Invoke;
     }
+    internal static partial class TextFactory
+    {
+        internal static Func<string, double, RALDATIA.Library.Units.CUnit, string, string, object> Get;
+    }
     internal static partial class TextJoiner
     {
         internal static Func<string[], object> Invoke;
+    }
+    internal static partial class UnitArrayFactory
+    {
+        internal static Func<int, RALDATIA.Library.Units.CUnit[]> Create;
     }
     internal static partial class VoidBeacon
     {
         internal static Func<double, double, double, double, double, double, double> Invoke;
         internal static Func<double, double, double, double, double, double, double> c283b5baba80840766773ca39747f4854;
     }
+    internal static partial class VoidFlag
+    {
+        internal static Func<RALDATIA.Library.Units.EUnit, object> Call;
+        internal static Func<RALDATIA.Library.Units.EUnit, object> Create;
+        internal static Func<RALDATIA.Library.Units.EUnit, RALDATIA.Library.Units.CUnit> Get;
+        internal static Func<RALDATIA.Library.Units.EUnit, object> c283b5baba80840766773ca39747f4854;
+    }
     internal static partial class WeldStressCalculator
     {
+        internal static Func<double, double, double, double, bool, double, double, double> Call;
         internal static Func<double, double, double, double, bool, double, double, double> Invoke;
     }
 }
