@@ -2,16 +2,12 @@ using System;
 using System.Linq;
 
 using M = RALDATIA.Eurocode.Components;
-using C = RALDATIA.Eurocode.Components.CW;
 using RALDATIA.Library.Messages;
 using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
-using F = RALDATIA.Helper.CF;
 using S = System.String;
-using Q = FW.Math.BaseMath;
 using QT = FW.Math.BaseMath.Trig;
 using L = FW.Math.Math_3D.Linear.CLinOps;
-using T = FW.Math.CTrig;
 using LI = RALDATIA.Library.CFindI;
 using RALDATIA.Helper;
 

@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Linq;
 
 
-using L = Resources.Strings.Language_enUS;
 
 namespace COP.Calculation
 {

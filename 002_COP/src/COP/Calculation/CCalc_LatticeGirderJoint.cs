@@ -417,7 +417,7 @@ namespace COP.Calculation
                         new object[]
                         {
                             "7958d8e42130", "b14c7913b0ff", Loads[i].Name,
-                            CUnits.FormatValue(EUnit.None, ChordStressAtBrace(i) / f_y_0),
+                            CUnit.FormatValue(EUnit.None, ChordStressAtBrace(i) / f_y_0),
                             "00b765ca2c2e"
                         }));
                 }
@@ -429,7 +429,7 @@ namespace COP.Calculation
                         new object[]
                         {
                             "7958d8e42130", "f359c61c9dbb", Loads[i].Name,
-                            CUnits.FormatValue(EUnit.None, -ChordStressAtBrace(i) / f_y_0),
+                            CUnit.FormatValue(EUnit.None, -ChordStressAtBrace(i) / f_y_0),
                             "5e6cae1a1e04"
                         }));
                 }
@@ -505,7 +505,7 @@ namespace COP.Calculation
                         CLng.TranslateString(CLng.EDest.Gui, "a9f27100da11"),
                         new object[]
                         {
-                            CUnits.FormatLength(EUnit.Length, a_req)
+                            CUnit.Format(EUnit.Dim_Length, a_req)
                         }));
                 }
             }
@@ -518,8 +518,8 @@ namespace COP.Calculation
                         string.Concat(braceName, "48c64412a9a1", Environment.NewLine),
                         new object[]
                         {
-                            CUnits.FormatLength(EUnit.Length, a_w),
-                            CUnits.FormatLength(EUnit.Length, a_req)
+                            CUnit.Format(EUnit.Dim_Length, a_w),
+                            CUnit.Format(EUnit.Dim_Length, a_req)
                         }));
                 }
             }
@@ -586,7 +586,7 @@ namespace COP.Calculation
                         CLng.TranslateString(CLng.EDest.Gui, "a9f27100da11"),
                         new object[]
                         {
-                            CUnits.FormatLength(EUnit.Length, a_req_2)
+                            CUnit.Format(EUnit.Dim_Length, a_req_2)
                         }));
                 }
             }
@@ -599,8 +599,8 @@ namespace COP.Calculation
                         string.Concat(braceName, "48c64412a9a1", Environment.NewLine),
                         new object[]
                         {
-                            CUnits.FormatLength(EUnit.Length, a_w2),
-                            CUnits.FormatLength(EUnit.Length, a_req_2)
+                            CUnit.Format(EUnit.Dim_Length, a_w2),
+                            CUnit.Format(EUnit.Dim_Length, a_req_2)
                         }));
                 }
             }

@@ -90,7 +90,7 @@ namespace COP.Calculation
                         Msg_Origin,
                         null,
                         CLng.TranslateString(CLng.EDest.Output, "lp_Welds_too_short"),
-                        new object[] { USLength.ValueUnitStr(EUnit.mm, l_p_req) }
+                        new object[] { CUnit.Format(EUnit.Dim_Length, l_p_req) }
                     )
                 );
             }
@@ -114,7 +114,7 @@ namespace COP.Calculation
                         Msg_Origin,
                         null,
                         CLng.TranslateString(CLng.EDest.Output, "ap_Welds_Too_Thick"),
-                        new object[] { USLength.ValueUnitStr(EUnit.mm, a_p_req) }
+                        new object[] { CUnit.Format(EUnit.Dim_Length, a_p_req) }
                     )
                 );
             }

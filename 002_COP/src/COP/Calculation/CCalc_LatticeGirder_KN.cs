@@ -11,7 +11,6 @@ using RALDATIA.Library.Messages;
 using RALDATIA.Library.Helper;
 using COP;
 using App.Joints;
-using DC = RALDATIA.Library.DocumentOutput.Core;
 
 namespace COP.Calculation
 {

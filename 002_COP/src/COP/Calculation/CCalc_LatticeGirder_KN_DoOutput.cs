@@ -3,7 +3,6 @@ using RALDATIA.Eurocode;
 using RALDATIA.Eurocode.Components;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Units;
-using MSHTuple = System.Tuple<System.Collections.Generic.List<FW.Material.CSteelSection>, System.Collections.Generic.List<double>>;
 
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using RALDATIA.Library;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;
-using DataClasses = COP.Data;
 
 namespace COP.Calculation
 {
@@ -73,7 +72,7 @@ namespace COP.Calculation
             {
                 Messages.Add(new CMsg(EMsgType.Failure, EDataMsgOrigin.Failure_Input, null,
                                           sLng.Langstring(CLng.EDest.Gui, "Länge Flanschplatten-Naht >= a + 2 * Flanschblechdicke zu klein! Erf.: {0}"),
-                                          new object[] { sLng.WriteValue(EUnit.mm, l_p_req) }));
+                                          new object[] { CUnit.Format(EUnit.Dim_Length, l_p_req) }));
             }
 
             Req_a_p = ProtocolSubItem("a_p_(req)", "", "FlangePlate.Welding.Req.a_p",
@@ -83,7 +82,7 @@ namespace COP.Calculation
             {
                 Messages.Add(new CMsg(EMsgType.Failure, EDataMsgOrigin.Failure_Input, null,
                                           sLng.Langstring(CLng.EDest.Gui, "Flanschblechdicke t < a_p (req)! Erf.: {0}"),
-                                          new object[] { sLng.WriteValue(EUnit.mm, a_p_req) }));
+                                          new object[] { CUnit.Format(EUnit.Dim_Length, a_p_req) }));
             }
         }
 
