@@ -160,11 +160,11 @@ namespace COP.Calculation
         /// Unit labels for report headers, in the form opening bracket + unit symbol + closing
         /// bracket. They are rebuilt on every read, so a change of unit setting shows up at once.
         /// </summary>
-        protected string strUnitForce { get { return TXT.OpeningBracket + uForce.ToDisplayString(EValue.None) + TXT.ClosingBracket; } }
-        protected string strUnitMoment { get { return TXT.OpeningBracket + uMoment.ToDisplayString(EValue.None) + TXT.ClosingBracket; } }
-        protected string strCross_Length { get { return TXT.OpeningBracket + uCross_Length.ToDisplayString(EValue.None) + TXT.ClosingBracket; } }
-        protected string strDim_Length { get { return TXT.OpeningBracket + uDim_Length.ToDisplayString(EValue.None) + TXT.ClosingBracket; } }
-        protected string strStiff_ExtensionalStiffness { get { return TXT.OpeningBracket + uStiff_ExtensionalStiffness.ToDisplayString(EValue.None) + TXT.ClosingBracket; } }
+        protected string strUnitForce { get { return TXT.OpeningBracket + uForce.GetUnit() + TXT.ClosingBracket; } }
+        protected string strUnitMoment { get { return TXT.OpeningBracket + uMoment.GetUnit() + TXT.ClosingBracket; } }
+        protected string strCross_Length { get { return TXT.OpeningBracket + uCross_Length.GetUnit() + TXT.ClosingBracket; } }
+        protected string strDim_Length { get { return TXT.OpeningBracket + uDim_Length.GetUnit() + TXT.ClosingBracket; } }
+        protected string strStiff_ExtensionalStiffness { get { return TXT.OpeningBracket + uStiff_ExtensionalStiffness.GetUnit() + TXT.ClosingBracket; } }
 
 
         /// <summary>

@@ -416,8 +416,8 @@ namespace COP.Calculation
             strTableLoadings[0] = strTableLoadings[1] = "";
             for (int l = 0; l < Loadings.Length; l++)
             {
-                // For example, a unit with Value "kN" is shown as "[kN]".
-                strTableLoadings[l + 2] = "[" + Units[l].Value + "]";
+                // For example, a unit with the symbol "kN" is shown as "[kN]".
+                strTableLoadings[l + 2] = "[" + Units[l].GetUnit() + "]";
             }
             tableLoadings.AddRow(strTableLoadings);
 
@@ -431,7 +431,7 @@ namespace COP.Calculation
                 {
                     // Indexs maps each column to its position in the load vector, so it must lie
                     // below Loading_Dim.
-                    strTableLoadings[l + 2] = FW.Unit.GetValueTXTCaption(Units[l], X_c_Ed[Indexs[l]]);
+                    strTableLoadings[l + 2] = Units[l].GetFormattedValue(X_c_Ed[Indexs[l]]);
                 }
                 tableLoadings.AddRow(strTableLoadings);
             }
