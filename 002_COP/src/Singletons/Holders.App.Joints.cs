@@ -5,6 +5,10 @@ using System.Collections.Generic;
 // call sites need; the data that fills them is not in the sources and nothing assigns them.
 namespace App.Joints
 {
+    internal static partial class AssetFactory
+    {
+        internal static Action<Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>, int, RALDATIA.Eurocode.Components.ColumnWebInCompression> Invoke;
+    }
     internal static partial class AssetProvider
     {
         internal delegate double InvokeHandler(ref int a0, double[] a1); internal static InvokeHandler Invoke;
@@ -143,6 +147,15 @@ namespace App.Joints
     {
         internal static Func<string, string, bool, string, string, string, RALDATIA.Eurocode.CCheckRes> Invoke;
     }
+    internal static partial class ColumnWebInCompressionAccess
+    {
+        internal static Func<Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>, Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>.Enumerator> Call;
+        internal static Func<Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>, Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>.Enumerator> Invoke;
+    }
+    internal static partial class ComponentListAdder
+    {
+        internal static Action<List<RALDATIA.Eurocode.Components.ComponentBase>, RALDATIA.Eurocode.Components.ComponentBase> Invoke;
+    }
     internal static partial class ComponentReset
     {
         internal static Action<object> Run;
@@ -164,6 +177,10 @@ namespace App.Joints
     internal static partial class ContainsKeyCheck
     {
         internal static Func<object, int, bool> Call;
+    }
+    internal static partial class ContentFactory
+    {
+        internal static Func<RALDATIA.Eurocode.CCalcRess, string, string, RALDATIA.Eurocode.CCheckRes> Invoke;
     }
     internal static partial class DictionaryWriter
     {
@@ -237,6 +254,10 @@ namespace App.Joints
     {
         internal static Func<string, string, string, string, string> Invoke;
     }
+    internal static partial class InertiaScale
+    {
+        internal static Func<object, double> Get;
+    }
     internal static partial class InputBuilder
     {
         internal static Func<object, object> Apply;
@@ -286,6 +307,7 @@ namespace App.Joints
     }
     internal static partial class InstanceHolder0262
     {
+        internal static Func<string, string, double, string, string, string, string, object> Invoke;
         internal static Func<string, string, double, object, string, string, string, object> c283b5baba80840766773ca39747f4854;
     }
     internal static partial class InstanceHolder030
@@ -319,6 +341,11 @@ namespace App.Joints
         internal static Func<double, bool> Invoke;
         internal static Func<double, bool> c283b5baba80840766773ca39747f4854;
     }
+    internal static partial class InstanceHolder0662
+    {
+        internal delegate RALDATIA.Eurocode.Components.ComponentBase CallHandler(ref KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInCompression> a0); internal static CallHandler Call;
+        internal delegate RALDATIA.Eurocode.Components.ComponentBase RunHandler(ref KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInCompression> a0); internal static RunHandler Run;
+    }
     internal static partial class InstanceHolder0702
     {
         internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string, object> Call;
@@ -339,6 +366,10 @@ namespace App.Joints
     {
         internal static Func<List<string>, object[]> Call;
         internal static Func<List<string>, object[]> Invoke;
+    }
+    internal static partial class InstanceHolder1062
+    {
+        internal static Func<Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>, int, RALDATIA.Eurocode.Components.ComponentBase> Call;
     }
     internal static partial class InstanceHolder1082
     {
@@ -366,6 +397,16 @@ namespace App.Joints
     {
         internal static Func<object, int, double> Invoke;
     }
+    internal static partial class InstanceHolder138
+    {
+        internal delegate bool CallHandler(ref Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>.Enumerator a0); internal static CallHandler Call;
+        internal delegate bool InvokeHandler(ref Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>.Enumerator a0); internal static InvokeHandler Invoke;
+        internal delegate bool RunHandler(ref Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>.Enumerator a0); internal static RunHandler Run;
+    }
+    internal static partial class InstanceHolder141
+    {
+        internal static Func<List<RALDATIA.Eurocode.Components.ComponentBase>, RALDATIA.Eurocode.Components.ComponentBase[]> Invoke;
+    }
     internal static partial class IntArrayFactory
     {
         internal static Func<int, int[]> Create;
@@ -386,6 +427,10 @@ namespace App.Joints
     {
         internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Call;
         internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Invoke;
+    }
+    internal static partial class ListAdder
+    {
+        internal static Action<List<RALDATIA.Eurocode.Components.ComponentBase>, RALDATIA.Eurocode.Components.ComponentBase> Invoke;
     }
     internal static partial class ListClearer
     {
@@ -419,6 +464,10 @@ namespace App.Joints
         internal static Func<IEnumerator<int>, bool> Call;
         internal static Func<IEnumerator<int>, bool> Invoke;
         internal static Func<IEnumerator<int>, bool> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class NetworkHolder
+    {
+        internal static Func<object, double> Get;
     }
     internal static partial class NetworkLoader
     {
@@ -483,9 +532,17 @@ namespace App.Joints
     {
         internal static Func<string, RALDATIA.Library.Messages.CMsg.CMsgPreTxt> Invoke;
     }
+    internal static partial class QuietProbe
+    {
+        internal static Action<RALDATIA.Eurocode.Components.ComponentBase, RALDATIA.DocumentOutputLib.IDocumentOutput, RALDATIA.Eurocode.Components.EOutputSection> Call;
+    }
     internal static partial class QuietToken
     {
         internal static Func<object> Invoke;
+    }
+    internal static partial class RenderBuffer
+    {
+        internal static Func<string, string, RALDATIA.Library.Messages.CMessages, RALDATIA.Eurocode.Components.ColumnWebInCompression> Call;
     }
     internal static partial class ResistanceFormatter
     {
@@ -507,6 +564,10 @@ namespace App.Joints
     {
         internal static Func<string, int, int, string> Invoke;
     }
+    internal static partial class SceneBuilder
+    {
+        internal static Func<object, double> Get;
+    }
     internal static partial class SessionHolder
     {
         internal static Func<double[,], int, int, double> Invoke;
@@ -518,16 +579,28 @@ namespace App.Joints
         internal static Func<RALDATIA.Library.Units.EUnit, double, string> Get;
         internal static Func<RALDATIA.Library.Units.EUnit, double, string> Invoke;
     }
+    internal static partial class SingletonHolder0122
+    {
+        internal static Func<object, double> Get;
+    }
     internal static partial class SingletonHolder014
     {
         internal static Func<RALDATIA.Library.Messages.CMessages, RALDATIA.Library.Messages.CMessages, RALDATIA.Eurocode.CCalcRess> Call;
         internal static Func<RALDATIA.Library.Messages.CMessages, RALDATIA.Library.Messages.CMessages, RALDATIA.Eurocode.CCalcRess> Invoke;
         internal static Func<RALDATIA.Library.Messages.CMessages, RALDATIA.Library.Messages.CMessages, RALDATIA.Eurocode.CCalcRess> c283b5baba80840766773ca39747f4854;
     }
+    internal static partial class SingletonHolder0192
+    {
+        internal static Action<RALDATIA.Eurocode.Components.ComponentBase> Apply;
+        internal static Action<RALDATIA.Eurocode.Components.ComponentBase> Call;
+        internal static Action<RALDATIA.Eurocode.Components.ComponentBase> Invoke;
+        internal static Action<RALDATIA.Eurocode.Components.ComponentBase> cdd73245577fa7442e81be98d597f420d;
+    }
     internal static partial class SingletonHolder0202
     {
         internal static Func<RALDATIA.Eurocode.CCalcRess, object, RALDATIA.Eurocode.CCalcRes> Apply;
         internal static Action<RALDATIA.Eurocode.CCalcRess, object> Call;
+        internal static Action<RALDATIA.Eurocode.CCalcRess, object> Run;
         internal static Action<RALDATIA.Eurocode.CCalcRess, object> cdd73245577fa7442e81be98d597f420d;
     }
     internal static partial class SingletonHolder0222
@@ -547,6 +620,10 @@ namespace App.Joints
     {
         internal static Func<double, double, double> Invoke;
         internal static Func<double, double, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class SingletonHolder0362
+    {
+        internal static Func<RALDATIA.Eurocode.Components.ColumnWebInCompression, object> Call;
     }
     internal static partial class SingletonHolder0382
     {
@@ -572,6 +649,11 @@ namespace App.Joints
     internal static partial class SingletonHolder064
     {
         internal delegate void InvokeHandler(double a0, List<double> a1, double a2, double a3, double a4, bool a5, double a6, double a7, bool a8, double a9, double a10, double a11, double a12, ref double a13, ref List<double> a14, ref double a15, bool a16); internal static InvokeHandler Invoke;
+    }
+    internal static partial class SingletonHolder0652
+    {
+        internal static Func<List<RALDATIA.Eurocode.Components.ComponentBase>> Call;
+        internal static Func<List<RALDATIA.Eurocode.Components.ComponentBase>> Run;
     }
     internal static partial class SingletonHolder068
     {
@@ -609,6 +691,12 @@ namespace App.Joints
         internal static Func<string, int, string, string, object> Create;
         internal static Func<string, int, string, string, object> Get;
     }
+    internal static partial class SingletonHolder1012
+    {
+        internal delegate KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInCompression> CallHandler(ref Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>.Enumerator a0); internal static CallHandler Call;
+        internal delegate KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInCompression> InvokeHandler(ref Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>.Enumerator a0); internal static InvokeHandler Invoke;
+        internal delegate KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInCompression> RunHandler(ref Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>.Enumerator a0); internal static RunHandler Run;
+    }
     internal static partial class SingletonHolder103
     {
         internal static Action<IEnumerator<int>> Call;
@@ -623,6 +711,10 @@ namespace App.Joints
     {
         internal static Func<string, object[], object> Get;
         internal static Func<string, string> Invoke;
+    }
+    internal static partial class SingletonHolder1122
+    {
+        internal static Func<object, double> Get;
     }
     internal static partial class SingletonHolder1132
     {
@@ -669,6 +761,10 @@ namespace App.Joints
         internal static Func<double, bool> Call;
         internal static Func<double, bool> Invoke;
     }
+    internal static partial class SingletonHolder28
+    {
+        internal static Func<object, double> Get;
+    }
     internal static partial class SingletonHolder352
     {
         internal static Func<COP.Calculation.CComponentRow, object> Apply;
@@ -710,6 +806,10 @@ namespace App.Joints
     {
         internal static Func<string, string, int, string, string> Invoke;
     }
+    internal static partial class SingletonHolder88
+    {
+        internal delegate int InvokeHandler(ref KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInCompression> a0); internal static InvokeHandler Invoke;
+    }
     internal static partial class SingletonHolder94
     {
         internal static Func<RALDATIA.Eurocode.CCheckRes, RALDATIA.Library.Language.CLng.EDest, object> Invoke;
@@ -745,6 +845,10 @@ namespace App.Joints
         internal static Func<int, string> Text;
         internal static Func<int, string> ccb0c353500998e9e00fa4d34181c3bc1;
     }
+    internal static partial class SymbolLookup
+    {
+        internal static Func<RALDATIA.Eurocode.Components.ColumnWebInCompression, object> Call;
+    }
     internal static partial class TableRowWriter
     {
         internal static Action<RALDATIA.DocumentOutputLib.ITable, object[]> Call;
@@ -757,6 +861,8 @@ namespace App.Joints
     }
     internal static partial class TextFactory
     {
+        internal static Func<string, double, object, string, string, object> Call;
+        internal static Func<string, double, object, string, string, object> Create;
         internal static Func<string, double, RALDATIA.Library.Units.CUnit, string, string, object> Get;
     }
     internal static partial class TextJoiner
@@ -766,6 +872,10 @@ namespace App.Joints
     internal static partial class UnitArrayFactory
     {
         internal static Func<int, RALDATIA.Library.Units.CUnit[]> Create;
+    }
+    internal static partial class ValueFormatter
+    {
+        internal static Func<RALDATIA.Eurocode.Components.ColumnWebInCompression, object> Call;
     }
     internal static partial class VoidBeacon
     {
