@@ -125,11 +125,12 @@ namespace COP.Calculation
 
   public static class CCalcMaster
   {
-    /// <summary>Writes the results that a result container holds under one path, one line each.</summary>
+    /// <summary>Writes the results that a result container holds under one path (their category), one line each.</summary>
     public static void CalcRessOutputMsg(CCalculation aCalc, CCalcRess aCalcRess, string aPath, IDocumentOutput aOutput)
     {
-      foreach (CCalcRes res in aCalcRess.GetResults(aPath))
-        aOutput.AddText(res.ToLongString(CLng.EDest.Output));
+      foreach (CCalcRes res in aCalcRess)
+        if ((res.Category ?? "") == aPath)
+          aOutput.AddText(res.ToLongString(CLng.EDest.Output));
     }
   }
 }
