@@ -87,7 +87,7 @@ namespace COP.Calculation
                     // Plate-bending mode 1 passes ShearAreas[row]; any other mode passes
                     // ResistanceFactors[row].
                     CalculateColumnWebInTension(messages, TitleForColumnWebInTension, IsFirst, IsReverse, PlateBendingRows[row].Mode == 1 ? ShearAreas[row] : ResistanceFactors[row],
-                        BeamWidths[row], ColumnStiffnessForces[row], SuppMember_Section, Beam_Section, WebPlate_t, WebPlate_b, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded,
+                        BeamWidths[row], ColumnStiffnessForces[row], SuppMember_Section, Beam_Section, t_wp, WebPlate_b, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded,
                         gamma_M0, gamma_M1, gamma_M2, xi1, ref cwt, ref lst_cwt_sti, xi1_hi);
 
                     // cwt and lst_cwt_sti are filled by ref in the call above and read straight
@@ -176,7 +176,7 @@ namespace COP.Calculation
                     wc.SetWebSection(SuppMember_Section, IsColumnEnd, L_rest);
                     wc.SetFlange(b_f, t_f, f_y_f_b);
                     wc.SetStiffener(stiffener, isStiffened, 0.0);
-                    wc.SetWebPlates(WebPlate_t, WebPlate_b, WebPlate_h, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded, WebPlate_a, 0.0, 0.0);
+                    wc.SetWebPlates(t_wp, WebPlate_b, h_wp, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded, a_w_wp, 0.0, 0.0);
                     wc.SetPartialFactors(gamma_M0, gamma_M1, 1.0, 1.0);
                     // The limit rotation uses the column moment and axial force of this load case.
                     wc.SetRotation(ComputeLimitRotation(M_c1_Ed(aLc), N_c1_Ed(aLc), SuppMember_Section), 0.0);
@@ -194,7 +194,7 @@ namespace COP.Calculation
                 shearPanel.SetGeometry(0.0, 0.0, 0.0, N_c1_Ed(aLc), false, false, false, false);
                 shearPanel.SetSection(SuppMember_Section, false, 0.0, 0.0, 0.0);
                 shearPanel.SetStiffeners(ColumnStiffeners);
-                shearPanel.SetWebPlates(WebPlate_t, WebPlate_b, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded);
+                shearPanel.SetWebPlates(t_wp, WebPlate_b, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded);
                 shearPanel.SetPartialFactors(gamma_M0, 1.0);
                 shearPanel.Calculate();
 

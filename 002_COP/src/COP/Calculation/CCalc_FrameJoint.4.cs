@@ -134,6 +134,8 @@ namespace COP.Calculation
         /// 【接合要素：支持部材３，５の腹板】　左側に梁１２のウェブを挟んで取り合う鋼板の有無
         /// <para>計웹:ウェブPLa</para>
         /// </summary>
+        private double webPlateTopZ;
+
         public void SetData_WebPlates(
             bool aIsLeft
             , bool aIsRight
@@ -144,8 +146,8 @@ namespace COP.Calculation
             , double webPlateTopZ
             )
         {
-            Is_WebPlate_Left = aIsLeft;
-            Is_WebPlate_Right = aIsRight;
+            IsLeftWebPlate = aIsLeft;
+            IsRightWebPlate = aIsRight;
             this.t_wp = t_wp;
             this.a_w_wp = a_w_wp;
             WebPlateStyle = style;
