@@ -21,18 +21,18 @@ namespace COP.Calculation
 
             // When there is no resisting moment on the other side, or either moment is zero, the
             // joint counts as one-sided and the factor is 1.0.
-            if (!fIsOtherSideMresist || Get_MForConnected(aLc) == 0.0 || Get_MForConnectedWeb(aLc) == 0.0) // when calculate one side
+            if (!fIsOtherSideMresist || M_b_Ed(aLc) == 0.0 || M_other_Ed(aLc) == 0.0) // when calculate one side
             {
                 return 1.0;
             }
             else
             {
-                double min = Math.Min(Math.Abs(Get_MForConnected(aLc)), Math.Abs(Get_MForConnectedWeb(aLc)));
-                double max = Math.Max(Math.Abs(Get_MForConnected(aLc)), Math.Abs(Get_MForConnectedWeb(aLc)));
+                double min = Math.Min(Math.Abs(M_b_Ed(aLc)), Math.Abs(M_other_Ed(aLc)));
+                double max = Math.Max(Math.Abs(M_b_Ed(aLc)), Math.Abs(M_other_Ed(aLc)));
                 // The sign product turns the ratio into 1 + min/max for moments of opposite sign
                 // and 1 - min/max for moments of the same sign. For example, 100 and -60 give |1 +
                 // 0.6| = 1.6, while 100 and 60 give 0.4.
-                return Math.Abs(1.0 - min / max * Math.Sign(Get_MForConnected(aLc)) * Math.Sign(Get_MForConnectedWeb(aLc)));
+                return Math.Abs(1.0 - min / max * Math.Sign(M_b_Ed(aLc)) * Math.Sign(M_other_Ed(aLc)));
             }
         }
         /// <summary>
@@ -100,9 +100,9 @@ namespace COP.Calculation
             // IsReverse flips the sign convention, so a positive moment counts as negative.
             if (!IsReverse)
             {
-                return Get_MForConnected(aLc) < 0.0;
+                return M_b_Ed(aLc) < 0.0;
             }
-            return Get_MForConnected(aLc) > 0.0;
+            return M_b_Ed(aLc) > 0.0;
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace COP.Calculation
         /// </summary>
         protected bool isPosMoment(int aLc)
         {
-            return Get_MForConnected(aLc) >= 0.0;
+            return M_b_Ed(aLc) >= 0.0;
         }
         internal double ComputeLimitRotation(double c_w, double m, CIH_Section iH)
         {

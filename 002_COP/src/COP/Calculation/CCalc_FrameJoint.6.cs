@@ -58,15 +58,15 @@ namespace COP.Calculation
             {
                 // A fresh result record is added per component before classifying, and the
                 // classifier writes into that record.
-                CalcRess_Stiff.Vervollständigen(xComponentNumber, (new RALDATIA.Eurocode.CCalcRess(fLog, C4Key.GetStr(this))));
-                StiffnessClassification.Vervollständigen(xComponentNumber,
+                CalcRess_Stiff.CheckAdd(xComponentNumber, (new RALDATIA.Eurocode.CCalcRess(fLog, C4Key.GetStr(this))));
+                StiffnessClassification.CheckAdd(xComponentNumber,
                     FrameJoint_Stiffness.FromInitial(
                     S_j_ini, EI_b, L_b, YoungsModule, NModelJoint.JointSways(this), CalcRess_Stiff[xComponentNumber],
                     out S_lim_rigid, out S_lim_pinned));
                 // The limits come back through out parameters and are stored per component,
                 // replacing earlier values.
-                Overwrite(this.S_lim_rigid, xComponentNumber, S_lim_rigid);
-                Overwrite(this.S_lim_pinned, xComponentNumber, S_lim_pinned);
+                SetDict(this.S_lim_rigid, xComponentNumber, S_lim_rigid);
+                SetDict(this.S_lim_pinned, xComponentNumber, S_lim_pinned);
             }
 		}
 		#endregion
@@ -81,9 +81,9 @@ namespace COP.Calculation
 
             if (forceCapacity != double.MaxValue)
             {
-                CalcRess_Strength.Vervollständigen(xComponentNumber,
+                CalcRess_Strength.CheckAdd(xComponentNumber,
                     new RALDATIA.Eurocode.CCalcRess(fLog, C4Key.GetStr(this)));
-                    StrengthClassification.Vervollständigen(xComponentNumber,
+                    StrengthClassification.CheckAdd(xComponentNumber,
                     EvaluationEN1993_1_8Strength.Calculate(
                     forceCapacity, M_pl_b, f_y_f_c, DontOmit_1MTS_fySlabcUnder1p5Rad, CalcRess_Strength[xComponentNumber]));
             }
@@ -92,10 +92,10 @@ namespace COP.Calculation
         #region CalcRotCap
         private void ClassifyRotationCapacity(int xComponentNumber)
         {
-            CalcRess_RotCap.Vervollständigen(xComponentNumber, new RALDATIA.Eurocode.CCalcRess(fLog, C4Key.GetStr(this)));
+            CalcRess_RotCap.CheckAdd(xComponentNumber, new RALDATIA.Eurocode.CCalcRess(fLog, C4Key.GetStr(this)));
             // The rotation capacity is the same for every component, since only Get_phi_Cd() feeds
             // it; only the result record differs.
-            RotationCapacity.Overwrite(xComponentNumber,
+            SetDict(RotationCapacity, xComponentNumber,
                 FrameJoint_RotCap.Calc(
                     Get_phi_Cd(), CalcRess_RotCap[xComponentNumber]));
         }
