@@ -398,9 +398,9 @@ namespace COP.Calculation
         }
 
         /// <summary>
-        /// Loading_Dim = Config.Loads_Joint.maxIndex_of_Loads_Joint + 1; 
+        /// Loading_Dim = the highest load index (EResult) + 1; 
         /// </summary>
-        override protected int Loading_Dim { get => Config.Loads_Joint.maxIndex_of_Loads_Joint + 1; }
+        override protected int Loading_Dim { get => (int)EResult.V_c1 + 1; }
 
         #endregion
 
@@ -413,9 +413,9 @@ namespace COP.Calculation
         {
             // Projects the beam end forces through the angle θ_b so that the axial force lies
             // along the haunched beam axis; with θ_b = 0 this is just the raw N_b.
-            return (Forces_Ed(aLc)[Ec12.N_b])
+            return (Get_X_c_Ed(aLc)[(int)EResult.N_b])
                 * Math.Cos(θ_b)
-                - (Forces_Ed(aLc)[Ec12.V_b])
+                - (Get_X_c_Ed(aLc)[(int)EResult.V_b])
                 * Math.Sin(θ_b);
         }
 
@@ -426,9 +426,9 @@ namespace COP.Calculation
         {
             // Companion projection to N_b_Ed through the same angle; with θ_b = 0 only V_b
             // remains.
-            return (Forces_Ed(aLc)[Ec12.V_b])
+            return (Get_X_c_Ed(aLc)[(int)EResult.V_b])
                 * Math.Cos(θ_b)
-                + (Forces_Ed(aLc)[Ec12.N_b])
+                + (Get_X_c_Ed(aLc)[(int)EResult.N_b])
                 * Math.Sin(θ_b);
         }
 
@@ -438,7 +438,7 @@ namespace COP.Calculation
         /// </summary>
         public double M_b_Ed(int aLc)
         {
-            return Forces_Ed(aLc)[Ec12.M_b];
+            return Get_X_c_Ed(aLc)[(int)EResult.M_b];
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace COP.Calculation
         /// </summary>
         public double M_other_Ed(int aLc)
         {
-            return Forces_Ed(aLc)[Ec12.M_b_other];
+            return Get_X_c_Ed(aLc)[(int)EResult.M_other];
         }
         /// <summary>
         /// 【接合要素：ビーム１３】材料強度による曲げモーメントM_other_EdN（ハンチ影響考慮，危険側）
@@ -465,7 +465,7 @@ namespace COP.Calculation
         /// </summary>
         public double N_c1_Ed(int aLc)
         {
-            return Forces_Ed(aLc)[Ec12.N_c1];
+            return Get_X_c_Ed(aLc)[(int)EResult.N_c1];
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace COP.Calculation
         /// </summary>
         public double M_c1_Ed(int aLc)
         {
-            return Forces_Ed(aLc)[Ec12.M_c1];
+            return Get_X_c_Ed(aLc)[(int)EResult.M_c1];
         }
 
         /// <summary>
@@ -481,7 +481,7 @@ namespace COP.Calculation
         /// </summary>
         public double V_c1_Ed(int aLc)
         {
-            return Forces_Ed(aLc)[Ec12.V_c1];
+            return Get_X_c_Ed(aLc)[(int)EResult.V_c1];
         }
 
         /// <summary>
@@ -491,9 +491,9 @@ namespace COP.Calculation
         {
             // Same projection as for beam 12 but through ϕ_b_other, so the two beams can meet the
             // joint at different angles.
-            return (Forces_Ed(aLc)[Ec12.N_b_other])
+            return (Get_X_c_Ed(aLc)[(int)EResult.N_other])
                 * Math.Cos(ϕ_b_other)
-                - (Forces_Ed(aLc)[Ec12.V_b_other])
+                - (Get_X_c_Ed(aLc)[(int)EResult.V_other])
                 * Math.Sin(ϕ_b_other);
         }
 
@@ -502,9 +502,9 @@ namespace COP.Calculation
         /// </summary>
         public double V_b_other_Ed(int aLc)
         {
-            return (Forces_Ed(aLc)[Ec12.V_b_other])
+            return (Get_X_c_Ed(aLc)[(int)EResult.V_other])
                 * Math.Cos(ϕ_b_other)
-                + (Forces_Ed(aLc)[Ec12.N_b_other])
+                + (Get_X_c_Ed(aLc)[(int)EResult.N_other])
                 * Math.Sin(ϕ_b_other);
         }
       

@@ -137,18 +137,18 @@ namespace COP.Calculation
 
         public void SetLoading(string aName, int aLc, bool aIsConstr, double N_b, double N_other, double V_b, double V_other, double M_b, double M_other, double N_c1, double M_c1, double V_c1)
         {
-            // The load case is registered first so that GetVectorForLC has a vector to fill.
-            base.SetLoadCase(aName, aLc, aIsConstr);
-            var cv = GetVectorForLC(aLc);
-            cv.Set(EResult.V_b, V_b);
-            cv.Set(EResult.V_other, V_other);
-            cv.Set(EResult.M_b, M_b);
-            cv.Set(EResult.M_other, M_other);
-            cv.Set(EResult.N_c1, N_c1);
-            cv.Set(EResult.M_c1, M_c1);
-            cv.Set(EResult.V_c1, V_c1);
-            cv.Set(EResult.N_b, N_b);
-            cv.Set(EResult.N_other, N_other);
+            // The load case is registered first so that Get_X_c_Ed has a vector to fill.
+            base.SetLoading(aName, aLc, aIsConstr);
+            var cv = Get_X_c_Ed(aLc);
+            cv.SetRow((int)EResult.V_b, V_b);
+            cv.SetRow((int)EResult.V_other, V_other);
+            cv.SetRow((int)EResult.M_b, M_b);
+            cv.SetRow((int)EResult.M_other, M_other);
+            cv.SetRow((int)EResult.N_c1, N_c1);
+            cv.SetRow((int)EResult.M_c1, M_c1);
+            cv.SetRow((int)EResult.V_c1, V_c1);
+            cv.SetRow((int)EResult.N_b, N_b);
+            cv.SetRow((int)EResult.N_other, N_other);
         }
         /// <summary>
         /// Clears every per-load-case result before a run so that nothing from an earlier run

@@ -12,6 +12,23 @@ namespace COP.Calculation
   /// <summary>
   /// None is the default value of this enum, so an unassigned failure mode reads as None.
   /// </summary>
+  /// <summary>
+  /// Index of each force of a frame joint's load case in its load vector, in the order
+  /// SetLoading takes them.
+  /// </summary>
+  public enum EResult
+  {
+    N_b,
+    N_other,
+    V_b,
+    V_other,
+    M_b,
+    M_other,
+    N_c1,
+    M_c1,
+    V_c1
+  }
+
   public enum EFailureMode
   {
     None,
