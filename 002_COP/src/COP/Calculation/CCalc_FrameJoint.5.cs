@@ -162,13 +162,13 @@ namespace COP.Calculation
             SetDictionary(M_Rd, aLc);
             // Each entry is overwritten if present and added if not, so repeated runs on the same
             // load case do not throw on a duplicate key.
-            if (stressConcentration.ContainsKey(aLc))
+            if (failureModesById.ContainsKey(aLc))
             {
-                stressConcentration[aLc] = EFailureMode.None;
+                failureModesById[aLc] = EFailureMode.None;
             }
             else
             {
-                stressConcentration.Add(aLc, EFailureMode.None);
+                failureModesById.Add(aLc, EFailureMode.None);
             }
             if (StrengthClassification.ContainsKey(aLc))
             {

@@ -361,6 +361,9 @@ namespace COP.Calculation
         /// <summary>
         /// Web height projection: Only in X direction
         /// </summary>
+        /// <summary>Degrees to radians.</summary>
+        private static double dtr(double aDegrees) { return aDegrees * Math.PI / 180.0; }
+
         protected double h_b_proj { get { return h_b / Math.Cos(dtr(Beam_Inclination)); } }
 
         /// <summary>

@@ -75,6 +75,13 @@ namespace COP.Calculation
     TwoSided
   }
 
+  /// <summary>Brackets around a unit in the report, as in "[kN]".</summary>
+  public static class TXT
+  {
+    public const string OpeningBracket = "[";
+    public const string ClosingBracket = "]";
+  }
+
   public static class OutputHelper
   {
     public static readonly System.Collections.Generic.IEnumerable<double> Tabs_100_115_120 = new double[] { 100, 115, 120 };
