@@ -128,8 +128,8 @@ namespace COP.Calculation
                     }
                     else if (StiffenerHelpers[i].Position == EStiffenerPosition.BeamTopFlange)
                     {
-                        double z_c = Math.Min(Math.Abs(e_pl), Math.Sqrt(2.0) * a_f_b + t_pl);
-                        L_c = z_c + s_p__Beam + Math.Sqrt(2.0) * a_f_b + t_pl;
+                        double z_c = Math.Min(Math.Abs(e_pl), Math.Sqrt(2.0) * a_f + t_pl);
+                        L_c = z_c + s_p__Beam + Math.Sqrt(2.0) * a_f + t_pl;
                         L_rest = h_pl - z_c;
                         b_f = b_b;
                         t_f = t_fo_b;
@@ -142,8 +142,8 @@ namespace COP.Calculation
                         // Measured from the bottom flange: h_b is added inside the Min and taken
                         // off again. For example, h_b = 400 with 27.07 spread and a plate end 420
                         // below the top gives min(420, 427.07) - 400 = 20.
-                        double z_c = Math.Min(e_pl + BeamHeightAtPlate, Math.Sqrt(2.0) * a_f_b + t_pl + h_b) - h_b;
-                        L_c = z_c + s_p__Beam + Math.Sqrt(2.0) * a_f_b + t_pl;
+                        double z_c = Math.Min(e_pl + BeamHeightAtPlate, Math.Sqrt(2.0) * a_f + t_pl + h_b) - h_b;
+                        L_c = z_c + s_p__Beam + Math.Sqrt(2.0) * a_f + t_pl;
                         L_rest = h_pl - z_c;
                         b_f = b_b;
                         t_f = t_fu_b;
