@@ -21,18 +21,18 @@ namespace COP.Calculation
 
             // When there is no resisting moment on the other side, or either moment is zero, the
             // joint counts as one-sided and the factor is 1.0.
-            if (!fIsOtherSideMresist || Get_MForConnected(aLc) == 0.0 || Get_MForConnectedWeb(aLc) == 0.0) // when calculate one side
+            if (!fIsOtherSideMresist || M_b_Ed(aLc) == 0.0 || M_other_Ed(aLc) == 0.0) // when calculate one side
             {
                 return 1.0;
             }
             else
             {
-                double min = Math.Min(Math.Abs(Get_MForConnected(aLc)), Math.Abs(Get_MForConnectedWeb(aLc)));
-                double max = Math.Max(Math.Abs(Get_MForConnected(aLc)), Math.Abs(Get_MForConnectedWeb(aLc)));
+                double min = Math.Min(Math.Abs(M_b_Ed(aLc)), Math.Abs(M_other_Ed(aLc)));
+                double max = Math.Max(Math.Abs(M_b_Ed(aLc)), Math.Abs(M_other_Ed(aLc)));
                 // The sign product turns the ratio into 1 + min/max for moments of opposite sign
                 // and 1 - min/max for moments of the same sign. For example, 100 and -60 give |1 +
                 // 0.6| = 1.6, while 100 and 60 give 0.4.
-                return Math.Abs(1.0 - min / max * Math.Sign(Get_MForConnected(aLc)) * Math.Sign(Get_MForConnectedWeb(aLc)));
+                return Math.Abs(1.0 - min / max * Math.Sign(M_b_Ed(aLc)) * Math.Sign(M_other_Ed(aLc)));
             }
         }
         /// <summary>
@@ -100,9 +100,9 @@ namespace COP.Calculation
             // IsReverse flips the sign convention, so a positive moment counts as negative.
             if (!IsReverse)
             {
-                return Get_MForConnected(aLc) < 0.0;
+                return M_b_Ed(aLc) < 0.0;
             }
-            return Get_MForConnected(aLc) > 0.0;
+            return M_b_Ed(aLc) > 0.0;
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace COP.Calculation
         /// </summary>
         protected bool isPosMoment(int aLc)
         {
-            return Get_MForConnected(aLc) >= 0.0;
+            return M_b_Ed(aLc) >= 0.0;
         }
         internal double ComputeLimitRotation(double c_w, double m, CIH_Section iH)
         {
@@ -137,18 +137,18 @@ namespace COP.Calculation
 
         public void SetLoading(string aName, int aLc, bool aIsConstr, double N_b, double N_other, double V_b, double V_other, double M_b, double M_other, double N_c1, double M_c1, double V_c1)
         {
-            // The load case is registered first so that GetVectorForLC has a vector to fill.
-            base.SetLoadCase(aName, aLc, aIsConstr);
-            var cv = GetVectorForLC(aLc);
-            cv.Set(EResult.V_b, V_b);
-            cv.Set(EResult.V_other, V_other);
-            cv.Set(EResult.M_b, M_b);
-            cv.Set(EResult.M_other, M_other);
-            cv.Set(EResult.N_c1, N_c1);
-            cv.Set(EResult.M_c1, M_c1);
-            cv.Set(EResult.V_c1, V_c1);
-            cv.Set(EResult.N_b, N_b);
-            cv.Set(EResult.N_other, N_other);
+            // The load case is registered first so that Get_X_c_Ed has a vector to fill.
+            base.SetLoading(aName, aLc, aIsConstr);
+            var cv = Get_X_c_Ed(aLc);
+            cv.SetRow((int)EResult.V_b, V_b);
+            cv.SetRow((int)EResult.V_other, V_other);
+            cv.SetRow((int)EResult.M_b, M_b);
+            cv.SetRow((int)EResult.M_other, M_other);
+            cv.SetRow((int)EResult.N_c1, N_c1);
+            cv.SetRow((int)EResult.M_c1, M_c1);
+            cv.SetRow((int)EResult.V_c1, V_c1);
+            cv.SetRow((int)EResult.N_b, N_b);
+            cv.SetRow((int)EResult.N_other, N_other);
         }
         /// <summary>
         /// Clears every per-load-case result before a run so that nothing from an earlier run
@@ -162,13 +162,13 @@ namespace COP.Calculation
             SetDictionary(M_Rd, aLc);
             // Each entry is overwritten if present and added if not, so repeated runs on the same
             // load case do not throw on a duplicate key.
-            if (stressConcentration.ContainsKey(aLc))
+            if (failureModesById.ContainsKey(aLc))
             {
-                stressConcentration[aLc] = EFailureMode.None;
+                failureModesById[aLc] = EFailureMode.None;
             }
             else
             {
-                stressConcentration.Add(aLc, EFailureMode.None);
+                failureModesById.Add(aLc, EFailureMode.None);
             }
             if (StrengthClassification.ContainsKey(aLc))
             {
