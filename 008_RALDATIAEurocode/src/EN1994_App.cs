@@ -7,7 +7,8 @@ using Singletons;
 using System;
 using static RALDATIA.Eurocode.CCalcRess;
 using static RALDATIA.Eurocode.EN1993_App;
-using static RALDATIA.Library.LanguageLib.CResStrings;
+using RALDATIA.Library.Language;
+using static RALDATIA.Library.Language.CResStrings;
 
 namespace RALDATIA.Eurocode
 {
@@ -85,7 +86,7 @@ namespace RALDATIA.Eurocode
 
 			#region Profile
 
-			double I_y = aIHSection.I_y;
+			double I_y = aIHSection.InertiaYY;
 			// Holds the profile height; it gives the distance h + Height/2 of the steel centroid
 			// below the slab top.
 			double A_ui = aIHSection.Height;
@@ -174,26 +175,26 @@ namespace RALDATIA.Eurocode
 
             protected override void DoOutput(IDocumentOutput aOutput)
 			{
-				IText lb_eff = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_b_eff_ec_2) + "={0:| 0.0} {1}{2}{3} ", b_eff, EUnit.Dim_Length, "\t"+ CResStrings.GetString(CResStrings.en_resID.EN_b_eff_dt_1), ""));
-				IText lh = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_h_s1_002) + "={0:| 0.0} {1}{2}{3} ", h, EUnit.Dim_Length, "\t" + CResStrings.GetString(CResStrings.en_resID.EN_h_s2_008), ""));
-				IText ll_eff = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_L_eff_with_0) + "={0:| 0.0} {1}{2}{3} ", L_eff, EUnit.Dim_Length, "\t", ""));
-				IText la_cs = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_a_cs_offset_05) + "={0:| 0.0} {1}{2}{3} ", a_cs, EUnit.Dim_Length, "\t", ""));
+				IText lb_eff = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_b_eff_ec_2) + "={0:| 0.0} {1}{2}{3} ", b_eff, EUnit.Dim_Length, "\t"+ CResStrings.GetString(CResStrings.en_resID.EN_b_eff_dt_1), ""));
+				IText lh = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_h_s1_002) + "={0:| 0.0} {1}{2}{3} ", h, EUnit.Dim_Length, "\t" + CResStrings.GetString(CResStrings.en_resID.EN_h_s2_008), ""));
+				IText ll_eff = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_L_eff_with_0) + "={0:| 0.0} {1}{2}{3} ", L_eff, EUnit.Dim_Length, "\t", ""));
+				IText la_cs = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_a_cs_offset_05) + "={0:| 0.0} {1}{2}{3} ", a_cs, EUnit.Dim_Length, "\t", ""));
 				// The sheeting thickness is printed only for a profiled slab.
 				if (h_ps > 0)
 				{
-					IText lh_ps = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_h_p_thickness_1) + "={0:| 0.0} {1}{2}{3} ", h_ps, EUnit.Dim_Length, "\t", ""));
+					IText lh_ps = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_h_p_thickness_1) + "={0:| 0.0} {1}{2}{3} ", h_ps, EUnit.Dim_Length, "\t", ""));
 				}
 
-				IText le_L = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_e_L_longitudinal_09) + "={0:| 0.0} {1}{2}{3} ", e_L, EUnit.Dim_Length, CResStrings.GetString(CResStrings.en_resID.EN_e_L_long_bar_125) + EOL.GetString(), ""));
-				IText lA_s = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_A_s__cm_3) + "={0:| 0.0} {1}{2}{3} ", A_s, EUnit.Cross_Length2, "", ""));
-				IText la_0 = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_a_transverse_bar_1) + "={0:| 0.0} {1}{2}{3} ", a_0, EUnit.Dim_Length, "", ""));
-				IText lA_s_transveral = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_A_s_per_transversal_1) + "={0:| 0.0} {1}{2}{3} ", A_s_transversal, EUnit.Cross_Length2, CResStrings.GetString(CResStrings.en_resID.EN_A_s_varies_transve_3) + EOL.GetString(), ""));
-				IText lf_y_s = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_fyreinf_k_fsy_50) + "={0:| 0.0} {1}{2}{3}", f_y_s, EUnit.Stress_Stress, EOL.GetString(), ""));
-				IText lf_ck = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_f_ck_characterstic_98) + "={0:| 0.0} {1}{2}{3}", f_ck, EUnit.Stress_Stress, "", ""));
+				IText le_L = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_e_L_longitudinal_09) + "={0:| 0.0} {1}{2}{3} ", e_L, EUnit.Dim_Length, CResStrings.GetString(CResStrings.en_resID.EN_e_L_long_bar_125) + EOL.GetString(), ""));
+				IText lA_s = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_A_s__cm_3) + "={0:| 0.0} {1}{2}{3} ", A_s, EUnit.Cross_Length2, "", ""));
+				IText la_0 = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_a_transverse_bar_1) + "={0:| 0.0} {1}{2}{3} ", a_0, EUnit.Dim_Length, "", ""));
+				IText lA_s_transveral = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_A_s_per_transversal_1) + "={0:| 0.0} {1}{2}{3} ", A_s_transversal, EUnit.Cross_Length2, CResStrings.GetString(CResStrings.en_resID.EN_A_s_varies_transve_3) + EOL.GetString(), ""));
+				IText lf_y_s = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_fyreinf_k_fsy_50) + "={0:| 0.0} {1}{2}{3}", f_y_s, EUnit.Stress_Stress, EOL.GetString(), ""));
+				IText lf_ck = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_f_ck_characterstic_98) + "={0:| 0.0} {1}{2}{3}", f_ck, EUnit.Stress_Stress, "", ""));
 				// The stud count is an integer and is printed without a unit.
-				IText lN_studs = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_N_studs_in_half_po_02) + "={0}{1}{2}", N_studs, EOL.GetString(), ""));
-				IText lk_sc = aOutput.CreateText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_k_sc_on_CC_distanc_6) + "={0:| 0.0} {1}{2}{3}", k_sc, EUnit.Dim_Length, EOL.GetString(), ""));
-				IText ltype = aOutput.CreateText(string.Format("Type_Profile :{0} {1}{2}", EncasedProfile, CResStrings.GetString(CResStrings.en_resID.EN_Encased), ""));
+				IText lN_studs = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_N_studs_in_half_po_02) + "={0}{1}{2}", N_studs, EOL.GetString(), ""));
+				IText lk_sc = aOutput.AddText(string.Format(CResStrings.GetString(CResStrings.en_resID.EN_k_sc_on_CC_distanc_6) + "={0:| 0.0} {1}{2}{3}", k_sc, EUnit.Dim_Length, EOL.GetString(), ""));
+				IText ltype = aOutput.AddText(string.Format("Type_Profile :{0} {1}{2}", EncasedProfile, CResStrings.GetString(CResStrings.en_resID.EN_Encased), ""));
 			}
 		}
 	}

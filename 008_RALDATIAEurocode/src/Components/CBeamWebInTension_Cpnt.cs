@@ -6,10 +6,7 @@ using Singletons;
 using System.Collections.Generic;
 using static RALDATIA.Eurocode.Components.CBeamWebInTension_Cpnt;
 using static RALDATIA.Eurocode.EN1993_App;
-using static RALDATIA.Library.LanguageLib.CResStrings;
-using static RALDATIA.Library.Units.CUnitsFactory;
-using static RALDATIA.Library.Utils.CMathUtils;
-using static RALDATIA.Library.Utils.CMathUtilsEnums;
+using static RALDATIA.Library.Language.CResStrings;
 
 namespace RALDATIA.Eurocode.Components
 {

@@ -139,7 +139,7 @@ namespace RALDATIA.Eurocode.Components
 		{
 			// The Body section reports only the plate inputs and returns, so no results are
 			// written there.
-			if (aOutputSection == EOutputSection.Body)
+			if (aOutputSection == EOutputSection.Data)
 			{
 				InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(31093), m_h_cp, ServiceHolder100.Create((EUnit)NumericConstants.GetInt(12320)), StringTable.GetChar(31122), ""));
 				InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(31217), m_b_cp, ServiceHolder100.Create((EUnit)NumericConstants.GetInt(12324)), StringTable.GetChar(31246), ""));
@@ -149,7 +149,7 @@ namespace RALDATIA.Eurocode.Components
 			}
 			// The Calc section writes nothing; only Result prints the effective dimensions and the
 			// resistance.
-			if (aOutputSection != EOutputSection.Calc && aOutputSection == EOutputSection.Results)
+			if (aOutputSection != EOutputSection.Loading && aOutputSection == EOutputSection.Results)
 			{
 				InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(31611), m_h_eff, ServiceHolder100.Create((EUnit)NumericConstants.GetInt(12344)), StringTable.GetChar(31642), ""));
 				InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(31731), m_b_eff, ServiceHolder100.Create((EUnit)NumericConstants.GetInt(12348)), StringTable.GetChar(31762), ""));

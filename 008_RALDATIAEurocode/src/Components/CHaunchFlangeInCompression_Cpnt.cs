@@ -93,7 +93,7 @@ namespace RALDATIA.Eurocode.Components
 
 		protected override void DoOutput(IDocumentOutput aOutput, EOutputSection aOutputSection)
 		{
-			if (aOutputSection == EOutputSection.Body)
+			if (aOutputSection == EOutputSection.Data)
 			{
 				Marker17.Invoke(aOutput, SingletonHolder0612.GetText((CLng.EDest)NumericConstants.GetInt(12400), StringTable.GetChar(32068)));
 				InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(32123), m_L, ServiceHolder100.Create((EUnit)NumericConstants.GetInt(12404)), StringTable.GetChar(32126), ""));
@@ -105,7 +105,7 @@ namespace RALDATIA.Eurocode.Components
 			}
 			// As in the body branch, only the Result section prints epsilon, b_eff and the
 			// resistance.
-			if (aOutputSection != EOutputSection.Calc && aOutputSection == EOutputSection.Results)
+			if (aOutputSection != EOutputSection.Loading && aOutputSection == EOutputSection.Results)
 			{
 				InstanceHolder129.Invoke(CoP2Messages, aOutput, StringTable.GetChar(17846));
 				InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(6041), m_epsilon, ServiceHolder100.Create((EUnit)NumericConstants.GetInt(12432)), StringTable.GetChar(32549), ""));

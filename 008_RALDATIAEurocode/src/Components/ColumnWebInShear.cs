@@ -492,68 +492,68 @@ namespace RALDATIA.Eurocode.Components
                     CoP2Messages.DoOutput(aOutput, StringTable.GetChar(17846));
 
                     if (HasWebPlates)
-                        aOutput.CreateText(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11388), StringTable.GetChar(21109)))
+                        aOutput.AddText(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11388), StringTable.GetChar(21109)))
                             .AddText(NewLine);
 
-                    aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(26297), d_wc,
+                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(26297), d_wc,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11392)), StringTable.GetChar(26300), ""));
-                    aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(24663), t_wc,
+                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(24663), t_wc,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11396)), StringTable.GetChar(26343), ""));
-                    aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(6041), epsilon,
+                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(6041), epsilon,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11400)), StringTable.GetChar(26390), StringTable.GetChar(26445)));
 
-                    aOutput.CreateText(resSlenderness.GetResult((CLng.EDest)NumericConstants.GetInt(11404)))
+                    aOutput.AddText(resSlenderness.GetResult((CLng.EDest)NumericConstants.GetInt(11404)))
                         .AddText(resSlenderness.CheckRes ? OkSymbol : NotOkSymbol)
                         .SetIndent(NumericConstants.GetDouble(11408));
 
-                    aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(26486), N_j_c2_Ed,
+                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(26486), N_j_c2_Ed,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11416)), StringTable.GetChar(26513), ""));
-                    aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(21182), beta,
+                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(21182), beta,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11420)), StringTable.GetChar(21203), StringTable.GetChar(26592)));
 
                     if (betaIsAssumedAs1)
-                        aOutput.CreateText(GetIndepStringValue(StringTable.GetChar(21228),
+                        aOutput.AddText(GetIndepStringValue(StringTable.GetChar(21228),
                             CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11424), StringTable.GetChar(21231)), StringTable.GetChar(21288)));
 
-                    aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(16598), z_shear,
+                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(16598), z_shear,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11428)), StringTable.GetChar(26625), ""));
 
                     // z may be NaN when no lever arm applies, so it is left out of the report in
                     // that case.
                     if (!double.IsNaN(z))
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(26698), z,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(26698), z,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11432)), StringTable.GetChar(26701), ""));
 
-                    aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(26788), A_vc,
+                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(26788), A_vc,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11436)), StringTable.GetChar(26821), StringTable.GetChar(26906)));
 
                     if (HasWebPlates)
                     {
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(26949), b_s,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(26949), b_s,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11440)), StringTable.GetChar(26976), StringTable.GetChar(27023)));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(20901), t_wp,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(20901), t_wp,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11444)), StringTable.GetChar(27038), ""));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(27087), A_add,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(27087), A_add,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11448)), StringTable.GetChar(27122), StringTable.GetChar(27197)));
-                        aOutput.CreateText(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11452), StringTable.GetChar(27220)))
+                        aOutput.AddText(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11452), StringTable.GetChar(27220)))
                             .AddText(NewLine);
                     }
 
-                    aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(13025), V_wp_Rd,
+                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(13025), V_wp_Rd,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11456)), StringTable.GetChar(27303), StringTable.GetChar(27384)));
 
                     if (hasExternalStiffeners)
                     {
                         aOutput.CreateHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11460), StringTable.GetChar(27419)));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(27498), M_pl_fc_Rd,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(27498), M_pl_fc_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11464)), StringTable.GetChar(27539), StringTable.GetChar(27640)));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(27663), M_pl_st1_Rd,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(27663), M_pl_st1_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11468)), StringTable.GetChar(27708), StringTable.GetChar(27640)));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(27805), M_pl_st2_Rd,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(27805), M_pl_st2_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11472)), StringTable.GetChar(27708), StringTable.GetChar(27640)));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(27850), d_s,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(27850), d_s,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11476)), StringTable.GetChar(27879), ""));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(13171), V_wp_add_Rd,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(13171), V_wp_add_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11480)), StringTable.GetChar(27928), StringTable.GetChar(28019)));
                     }
 
@@ -561,62 +561,62 @@ namespace RALDATIA.Eurocode.Components
                     {
                         aOutput.CreateHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11484), StringTable.GetChar(28054)));
 
-                        aOutput.CreateText(resStiffenerSlenderness.GetResult((CLng.EDest)NumericConstants.GetInt(11488)))
+                        aOutput.AddText(resStiffenerSlenderness.GetResult((CLng.EDest)NumericConstants.GetInt(11488)))
                             .AddText(resStiffenerSlenderness.CheckRes ? OkSymbol : NotOkSymbol)
                             .SetIndent(NumericConstants.GetDouble(11492));
 
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(28129), alpha_st,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28129), alpha_st,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11500)), StringTable.GetChar(28150), ""));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(28203), b_st_eff,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28203), b_st_eff,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11504)), StringTable.GetChar(28238), ""));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(28307), A_st,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28307), A_st,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11508)), StringTable.GetChar(28342), ""));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(28409), V_st_Rd,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28409), V_st_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11512)), StringTable.GetChar(28450), ""));
                     }
 
                     if (isEncased)
                     {
                         aOutput.CreateHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11516), StringTable.GetChar(28545)));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(28614), A_a,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28614), A_a,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11520)), StringTable.GetChar(28617), ""));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(28692), N_pl_Rd,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28692), N_pl_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11524)), StringTable.GetChar(28727), StringTable.GetChar(28804)));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(2924), nu,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(2924), nu,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11528)), StringTable.GetChar(28865), StringTable.GetChar(28910)));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(28969), theta,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28969), theta,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11532)), StringTable.GetChar(28990), StringTable.GetChar(29041)));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(29100), A_c,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29100), A_c,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11536)), StringTable.GetChar(29127), StringTable.GetChar(29204)));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(29263), V_wc_c_Rd,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29263), V_wc_c_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11540)), StringTable.GetChar(29302), StringTable.GetChar(29405)));
                     }
 
-                    aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(18594), F_CWS_Rd_final_ohneBeta,
+                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(18594), F_CWS_Rd_final_ohneBeta,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11544)), StringTable.GetChar(29464), ""))
                         .SetBold(NumericConstants.GetInt(11548) != 0);
 
-                    aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(29535), F_CWS_Rd_final,
+                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29535), F_CWS_Rd_final,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11552)), "", ""));
 
                     if (isEncased)
                     {
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(29586), E_cm,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29586), E_cm,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11556)), StringTable.GetChar(29615), ""));
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(29702), E_a,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29702), E_a,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11560)), StringTable.GetChar(29705), ""));
                     }
 
-                    aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(29786), k_1_a,
+                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29786), k_1_a,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11564)), StringTable.GetChar(18796), StringTable.GetChar(29817)));
 
                     if (isEncased)
                     {
-                        aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(29856), k_1_c,
+                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29856), k_1_c,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11568)), StringTable.GetChar(18796), StringTable.GetChar(29887)));
                     }
 
-                    aOutput.CreateText(GetIndepDoubleValue(StringTable.GetChar(9582), k_1,
+                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(9582), k_1,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11572)), StringTable.GetChar(18796), ""))
                         .SetBold(NumericConstants.GetInt(11576) != 0);
                     break;

@@ -9,6 +9,7 @@ namespace RALDATIA.Eurocode.Components
         BeCo,
         BeBe,
         //1.2
-        Sp
+        Sp,
+        Internal
     }
 }

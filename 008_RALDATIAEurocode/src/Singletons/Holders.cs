@@ -47,10 +47,12 @@ namespace Singletons
     {
         internal static Func<double, double> Sqrt;
         internal static Func<double, double> c283b5baba80840766773ca39747f4854;
+        internal static Func<double, double> Invoke;
     }
     internal static class Marker01
     {
         internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Invoke;
     }
     internal static class Marker15
     {
@@ -126,6 +128,7 @@ namespace Singletons
     {
         internal static Func<double, bool> IsNullOrNaN;
         internal static Func<double, bool> IsUndefined;
+        internal static Func<double, bool> Invoke;
     }
     internal static class ServiceHolder31
     {
@@ -150,6 +153,7 @@ namespace Singletons
     internal static class ServiceHolder54
     {
         internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Invoke;
     }
     internal static class ServiceHolder60
     {
@@ -207,6 +211,7 @@ namespace Singletons
     internal static class SingletonHolder0322
     {
         internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Invoke;
     }
     internal static class SingletonHolder0332
     {
@@ -256,6 +261,7 @@ namespace Singletons
     internal static class SingletonHolder0992
     {
         internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Invoke;
     }
     internal static class SingletonHolder100
     {
@@ -264,6 +270,7 @@ namespace Singletons
     internal static class SingletonHolder1012
     {
         internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Invoke;
     }
     internal static class SingletonHolder106
     {
@@ -297,6 +304,7 @@ namespace Singletons
     internal static class SingletonHolder128
     {
         internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Invoke;
     }
     internal static class SingletonHolder131
     {
@@ -344,5 +352,65 @@ namespace Singletons
     {
         internal static Func<int, string> c_para_En_001;
         internal static string c_Ec3_SteelStrengthCalc_010__Steelgrade_001;
+    }
+    // --- added for the components and EN1994_App (008c) ---
+    internal static class InstanceHolder054
+    {
+        internal static Func<double[], double> Invoke;
+    }
+    internal static class InstanceHolder010
+    {
+        internal static Action<object, bool> Invoke;
+    }
+    internal static class InstanceHolder091
+    {
+        internal static Func<double, double> Invoke;
+    }
+    internal static class SingletonHolder0452
+    {
+        internal static Action<RALDATIA.Eurocode.Components.CHaunchFlangeInCompression_Cpnt, double> Invoke;
+    }
+    internal static class SingletonHolder0662
+    {
+        internal static Func<RALDATIA.Eurocode.Components.CHaunchFlangeInCompression_Cpnt, double> Invoke;
+    }
+    internal static class Marker17
+    {
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Invoke;
+    }
+    internal static class InstanceHolder129
+    {
+        internal static Action<RALDATIA.Library.Messages.CMessages, RALDATIA.DocumentOutputLib.IDocumentOutput, string> Invoke;
+    }
+}
+
+// Language string tables and helpers of the components and EN1994_App (hidden text, see CONVENTIONS.md).
+namespace RALDATIA.EurocodeLanguage.Strings
+{
+    internal static class CLangEC
+    {
+        internal static Func<int, double> StrTab;
+        internal static string[] S;
+    }
+}
+namespace RALDATIA.Library.Language
+{
+    internal static class CResStrings
+    {
+        internal enum en_resID
+        {
+            EN_A_s__cm_3, EN_A_s_per_transversal_1, EN_A_s_varies_transve_3, EN_Encased, EN_L_eff_with_0, EN_N_studs_in_half_po_02, EN_a_cs_offset_05, EN_a_transverse_bar_1, EN_b_eff_dt_1, EN_b_eff_ec_2, EN_e_L_long_bar_125, EN_e_L_longitudinal_09, EN_f_ck_characterstic_98, EN_fyreinf_k_fsy_50, EN_h_p_thickness_1, EN_h_s1_002, EN_h_s2_008, EN_k_sc_on_CC_distanc_6
+        }
+        internal static Func<en_resID, string> GetString;
+    }
+}
+namespace RALDATIA.Eurocode
+{
+    internal static class EN1993_App
+    {
+        internal static class EOL
+        {
+            internal static Func<string> GetString;
+        }
     }
 }
