@@ -114,7 +114,7 @@ namespace RALDATIA.Eurocode.Components
             //--------------------------------------------------------------------------------------
             //---------------------------  For bottom bolt row  -------------------------------------
 
-            F_b_Rd_Bolt_down = GetF_b_Rd(Ft_pl, Ff_u_pl, FBoltClass, FBoltDia, FBoltHoleDia, Fe1, Fp1, Fe2, Fp2, Fgamma_m2, Res_F_b_Rd_down);
+            F_b_Rd_Bolt_down = EN1993_1_8.F_b_Rd(Ft_pl, Ff_u_pl, FBoltClass, FBoltDia, FBoltHoleDia, Fe1, Fp1, Fe2, Fp2, Fgamma_m2, Res_F_b_Rd_down);
 
             // The row resistance is the bolt value times the bolts per column. For example, 3
             // bolts at 50 give 150. Zero bolts give zero.
@@ -126,7 +126,7 @@ namespace RALDATIA.Eurocode.Components
             Res_F_b_Rd_up = new CCalcRess(fLog, CoP2Messages);
 
             // This repeats the bottom-row call with Fe1n and Fp1n in place of Fe1 and Fp1.
-            F_b_Rd_Bolt_up = GetF_b_Rd(Ft_pl, Ff_u_pl, FBoltClass, FBoltDia, FBoltHoleDia, Fe1n, Fp1n, Fe2, Fp2, Fgamma_m2, Res_F_b_Rd_up);
+            F_b_Rd_Bolt_up = EN1993_1_8.F_b_Rd(Ft_pl, Ff_u_pl, FBoltClass, FBoltDia, FBoltHoleDia, Fe1n, Fp1n, Fe2, Fp2, Fgamma_m2, Res_F_b_Rd_up);
             F_b_Rd_Row_up = FnBoltsPerColumn * F_b_Rd_Bolt_up;
         }
 
@@ -134,17 +134,13 @@ namespace RALDATIA.Eurocode.Components
         {
             switch (aOutputSection)
             {
-                case EOutputSection.EPb:
-                    break;
-                case EOutputSection.EPbResult:
-                    break;
                 // The summary reads only the bottom-row report. The top-row results are computed
                 // but not written here.
-                case EOutputSection.ECalcSummary:
-                    IText el = aOutput.AddText(Res_F_b_Rd_down.CalcDesc("", ECLang.S[9455]).Eval(CLng.EDest.Output));
-                    IText em = aOutput.AddText(Res_F_b_Rd_down.CalcDesc("", ECLang.S[9515]).Eval(CLng.EDest.Output));
-                    IText en = aOutput.AddText(Res_F_b_Rd_down.CalcDesc("", ECLang.S[9575]).Eval(CLng.EDest.Output));
-                    IText eo = aOutput.AddText(Res_F_b_Rd_down.CalcDesc("", ECLang.S[9609]).Eval(CLng.EDest.Output));
+                case EOutputSection.Results:
+                    IText el = aOutput.AddText(Res_F_b_Rd_down.GetRes("", ECLang.S[9455]).ToLongString(CLng.EDest.Output));
+                    IText em = aOutput.AddText(Res_F_b_Rd_down.GetRes("", ECLang.S[9515]).ToLongString(CLng.EDest.Output));
+                    IText en = aOutput.AddText(Res_F_b_Rd_down.GetRes("", ECLang.S[9575]).ToLongString(CLng.EDest.Output));
+                    IText eo = aOutput.AddText(Res_F_b_Rd_down.GetRes("", ECLang.S[9609]).ToLongString(CLng.EDest.Output));
                     break;
             }
         }

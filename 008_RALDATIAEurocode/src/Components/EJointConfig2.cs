@@ -10,6 +10,7 @@ namespace RALDATIA.Eurocode.Components
         BeBe,
         //1.2
         Sp,
-        Internal
+        Internal,
+        CTLBeamSection_YZ
     }
 }

@@ -48,6 +48,7 @@ namespace Singletons
         internal static Func<double, double> Sqrt;
         internal static Func<double, double> c283b5baba80840766773ca39747f4854;
         internal static Func<double, double> Invoke;
+        internal static Func<double, double> Evaluate;
     }
     internal static class Marker01
     {
@@ -129,6 +130,7 @@ namespace Singletons
         internal static Func<double, bool> IsNullOrNaN;
         internal static Func<double, bool> IsUndefined;
         internal static Func<double, bool> Invoke;
+        internal static Func<double, bool> IsZero;
     }
     internal static class ServiceHolder31
     {
@@ -221,6 +223,7 @@ namespace Singletons
     {
         internal static Func<object, double> Call;
         internal static Func<object, double> Get;
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> GetSectionValue;
     }
     internal static class SingletonHolder056
     {
@@ -229,6 +232,7 @@ namespace Singletons
     internal static class SingletonHolder0592
     {
         internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> GetWebThickness;
     }
     internal static class SingletonHolder0612
     {
@@ -245,6 +249,7 @@ namespace Singletons
     internal static class SingletonHolder081
     {
         internal static Func<string, string, double, string, double, RALDATIA.Library.Units.CUnit, bool, string, string, string, RALDATIA.Eurocode.CCalcRes> Create;
+        internal static Func<string, string, double, string, double, RALDATIA.Library.Units.CUnit, bool, string, string, string, RALDATIA.Eurocode.CCheckRes> CreateCheck;
     }
     internal static class SingletonHolder09
     {
@@ -262,6 +267,7 @@ namespace Singletons
     {
         internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Get;
         internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CIH_Section, double> GetWebDepth;
     }
     internal static class SingletonHolder100
     {
@@ -296,6 +302,7 @@ namespace Singletons
     {
         internal static Func<string, double, RALDATIA.Library.Units.CUnit, string, string, object> Invoke;
         internal static Func<string, double, RALDATIA.Library.Units.CUnit, string, string, object> c283b5baba80840766773ca39747f4854;
+        internal static Func<string, double, RALDATIA.Library.Units.CUnit, string, string, object> CreateValueLine;
     }
     internal static class SingletonHolder1232
     {
@@ -361,10 +368,12 @@ namespace Singletons
     internal static class InstanceHolder010
     {
         internal static Action<object, bool> Invoke;
+        internal static Action<object, bool> Emphasize;
     }
     internal static class InstanceHolder091
     {
         internal static Func<double, double> Invoke;
+        internal static Func<double, double> Evaluate;
     }
     internal static class SingletonHolder0452
     {
@@ -381,6 +390,67 @@ namespace Singletons
     internal static class InstanceHolder129
     {
         internal static Action<RALDATIA.Library.Messages.CMessages, RALDATIA.DocumentOutputLib.IDocumentOutput, string> Invoke;
+        internal static Action<RALDATIA.Library.Messages.CMessages, RALDATIA.DocumentOutputLib.IDocumentOutput, string> WriteTitle;
+    }
+    internal static class SingletonHolder47
+    {
+        internal static Func<object, object, object> ApplyFormat;
+    }
+    internal static class InstanceHolder100
+    {
+        internal static Func<object> GetFormat;
+    }
+    internal static class ServiceHolder48
+    {
+        internal static Func<RALDATIA.Eurocode.CCheckRes, bool> IsValid;
+    }
+    internal static class SingletonHolder11
+    {
+        internal static Func<double, double, double, bool, double, double, double> Compute;
+    }
+    internal static class SingletonHolder092
+    {
+        internal static Action<RALDATIA.Library.Messages.CMessages, RALDATIA.Library.Messages.CMsg> Add;
+    }
+    internal static class ServiceHolder23
+    {
+        internal static Func<RALDATIA.Library.Messages.EMsgType, RALDATIA.Library.Messages.EDataMsgOrigin, object, string, object[], RALDATIA.Library.Messages.CMsg> CreateMessage;
+    }
+    internal static class SingletonHolder81
+    {
+        internal static Func<RALDATIA.Library.Units.EUnit, double, string> FormatValue;
+    }
+    internal static class SingletonHolder31
+    {
+        internal static Func<object> GetFailFormat;
+    }
+    internal static class ServiceHolder131
+    {
+        internal static Func<object> GetOkFormat;
+    }
+    internal static class SingletonHolder1152
+    {
+        internal static Func<RALDATIA.Eurocode.CCheckRes, RALDATIA.Library.Language.CLng.EDest, string> ToText;
+    }
+    internal static class SingletonHolder045
+    {
+        internal static Action<object, double> Indent;
+    }
+    internal static class SingletonHolder008
+    {
+        internal static Action<object, double> SetIndent;
+    }
+    internal static class ObjectArrayFactory
+    {
+        internal static Func<int, object[]> CreateArray;
+    }
+    internal static class SingletonHolder003
+    {
+        internal static Func<double, double, double, double, double, int, double, double, double, double, double> Compute;
+    }
+    internal static class InstanceHolder013
+    {
+        internal static Func<RALDATIA.Library.Messages.CMessages, IEnumerable<RALDATIA.Library.Messages.CMsg>> GetMessages;
     }
 }
 
