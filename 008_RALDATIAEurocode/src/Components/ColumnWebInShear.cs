@@ -138,13 +138,13 @@ namespace RALDATIA.Eurocode.Components
             this.E_cm = E_cm;
             this.E_a = E_a;
 
-            this.f_y = column.f_y;
-            this.h_c = column.h;
+            this.f_y = column.YieldStrengthWeb;
+            this.h_c = column.Height;
             this.b_fc = column.Width;
-            this.t_fc = column.t_f;
+            this.t_fc = column.t_fo;
             this.t_wc = column.t_w;
             this.d_wc = column.StraightDepth;
-            this.A_vc = column.A_vz;
+            this.A_vc = column.ShearArea;
             this.A_a = column.Area;
         }
 
@@ -162,24 +162,24 @@ namespace RALDATIA.Eurocode.Components
 
             double lowerLimitOfStiffenerDifference = NumericConstants.GetDouble(10824);
 
-            stiffenerExtLeft = stiffeners.Where(c => c.postion == EColumnStiffenerPosition.ExtLeft).FirstOrDefault();
+            stiffenerExtLeft = stiffeners.Where(c => c.Position == EStiffPosition.UpperBeamFlange).FirstOrDefault();
             // The right external stiffener is the last match while the left is the first, so with
             // duplicates the pair spans the outermost ones in list order.
-            stiffenerExtRight = stiffeners.Where(c => c.postion == EColumnStiffenerPosition.ExtRight).LastOrDefault();
+            stiffenerExtRight = stiffeners.Where(c => c.Position == EStiffPosition.LowerBeamFlange).LastOrDefault();
 
             // d_s is the lever arm between the two external stiffeners; it is only measured when
             // both exist, otherwise a fixed fallback is used so the threshold test below decides.
             d_s = (stiffenerExtLeft != null && stiffenerExtRight != null) ?
-                    Math.Abs(stiffenerExtLeft.z - stiffenerExtRight.z) : NumericConstants.GetDouble(10832);
+                    Math.Abs(stiffenerExtLeft.Z - stiffenerExtRight.Z) : NumericConstants.GetDouble(10832);
 
             // External stiffeners count only when their spacing exceeds the lower limit, so two
             // stiffeners at nearly the same z are treated as none; the frame-effect terms later
             // rely on this to avoid dividing by a tiny d_s.
             hasExternalStiffeners = d_s > lowerLimitOfStiffenerDifference;
 
-            // Only the first internal stiffener at the IntRight position is used; any further
+            // Only the first diagonal stiffener is used; any further
             // diagonal stiffeners in the list do not add to the resistance.
-            stiffenerIntCurrent = stiffeners.FirstOrDefault(c => c.postion == EColumnStiffenerPosition.IntRight);
+            stiffenerIntCurrent = stiffeners.FirstOrDefault(c => c.Type == EStiffType.Diagonal);
         }
 
         public void SetData_WebPlates(bool aIsLeft, bool aIsRight, double t_wp, double a_w_wp, EN1993_1_8.EWebPlateStyle aPlateStyle)
@@ -212,9 +212,9 @@ namespace RALDATIA.Eurocode.Components
                 CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(10860), StringTable.GetChar(25370)),
                 StringTable.GetChar(25431), StringTable.GetChar(19224));
 
-            if (!resSlenderness.CheckRes)
+            if (!resSlenderness.Passed)
             {
-                CoP2Messages.Add(new CMsg((EMsgType)NumericConstants.GetInt(10864),
+                CoP2Messages.AddMsg(new CMsg((EMsgType)NumericConstants.GetInt(10864),
                     (EDataMsgOrigin)NumericConstants.GetInt(10868), null, StringTable.GetChar(25478)));
             }
 
@@ -222,9 +222,9 @@ namespace RALDATIA.Eurocode.Components
 
             #region Web plates
 
-            // For Plate1 the usable plate width is reduced by a multiple of the plate thickness;
+            // For fillet-welded plates the usable plate width is reduced by a multiple of the plate thickness;
             // other styles use the full straight web depth.
-            b_s = plateStyle == EN1993_1_8.EWebPlateStyle.Plate1 ? d_wc - NumericConstants.GetDouble(10872) * t_wp : d_wc;
+            b_s = plateStyle == EN1993_1_8.EWebPlateStyle.FilletWelds ? d_wc - NumericConstants.GetDouble(10872) * t_wp : d_wc;
 
             if (isLeft || isRight)
             {
@@ -232,15 +232,15 @@ namespace RALDATIA.Eurocode.Components
                     (t_wp >= t_wc ? 0 : 1) == NumericConstants.GetInt(10880),
                     StringTable.GetChar(25546), "", StringTable.GetChar(19224));
 
-                if (!resWebPlateThickness.CheckRes)
+                if (!resWebPlateThickness.Passed)
                 {
-                    CoP2Messages.Add(new CMsg((EMsgType)NumericConstants.GetInt(10884),
+                    CoP2Messages.AddMsg(new CMsg((EMsgType)NumericConstants.GetInt(10884),
                         (EDataMsgOrigin)NumericConstants.GetInt(10888), null, StringTable.GetChar(25607)));
                 }
 
                 // The weld checks run only when the plate is at least as thick as the web;
                 // otherwise resWebPlateWeld stays unset from this call.
-                if (resWebPlateThickness.CheckRes)
+                if (resWebPlateThickness.Passed)
                 {
                     if ((int)plateStyle == NumericConstants.GetInt(10892))
                     {
@@ -248,26 +248,26 @@ namespace RALDATIA.Eurocode.Components
                             (a_w_wp >= t_wp ? 0 : 1) == NumericConstants.GetInt(10896),
                             StringTable.GetChar(25677), "", StringTable.GetChar(19224));
 
-                        if (!resWebPlateWeld.CheckRes)
+                        if (!resWebPlateWeld.Passed)
                         {
                             object[] weldArgs = new object[NumericConstants.GetInt(10908)];
                             weldArgs[NumericConstants.GetInt(10912)] = CUnit.FormatValue((EUnit)NumericConstants.GetInt(10916), t_wp);
-                            CoP2Messages.Add(new CMsg((EMsgType)NumericConstants.GetInt(10900),
+                            CoP2Messages.AddMsg(new CMsg((EMsgType)NumericConstants.GetInt(10900),
                                 (EDataMsgOrigin)NumericConstants.GetInt(10904), null, StringTable.GetChar(25752), weldArgs));
                         }
                     }
-                    else if (plateStyle == EN1993_1_8.EWebPlateStyle.Plate1)
+                    else if (plateStyle == EN1993_1_8.EWebPlateStyle.FilletWelds)
                     {
                         resWebPlateWeld = new CCheckRes(StringTable.GetChar(25660), "", StringTable.GetChar(19559),
                             (a_w_wp >= t_wp / Math.Sqrt(NumericConstants.GetDouble(10920)) ? 0 : 1) == NumericConstants.GetInt(10928),
                             StringTable.GetChar(25807), "", StringTable.GetChar(19224));
 
-                        if (!resWebPlateWeld.CheckRes)
+                        if (!resWebPlateWeld.Passed)
                         {
                             object[] weldArgs = new object[NumericConstants.GetInt(10940)];
                             weldArgs[NumericConstants.GetInt(10944)] = CUnit.FormatValue((EUnit)NumericConstants.GetInt(10948),
                                 t_wp / Math.Sqrt(NumericConstants.GetDouble(10952)));
-                            CoP2Messages.Add(new CMsg((EMsgType)NumericConstants.GetInt(10932),
+                            CoP2Messages.AddMsg(new CMsg((EMsgType)NumericConstants.GetInt(10932),
                                 (EDataMsgOrigin)NumericConstants.GetInt(10936), null, StringTable.GetChar(25752), weldArgs));
                         }
                     }
@@ -275,7 +275,7 @@ namespace RALDATIA.Eurocode.Components
                     // resWebPlateWeld is only assigned for the two plate styles handled above; any
                     // other style leaves it null or holding a previous run's result when this line
                     // reads it.
-                    if (resWebPlateWeld.CheckRes)
+                    if (resWebPlateWeld.Passed)
                     {
                         // The added shear area is taken as web thickness times b_s, not plate
                         // thickness, so a thicker plate adds no more area than one equal to the
@@ -295,9 +295,9 @@ namespace RALDATIA.Eurocode.Components
                     CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(10968), StringTable.GetChar(25879)),
                     StringTable.GetChar(25940), StringTable.GetChar(19224));
 
-                if (!resWebPlateWidth.CheckRes)
+                if (!resWebPlateWidth.Passed)
                 {
-                    CoP2Messages.Add(new CMsg((EMsgType)NumericConstants.GetInt(10972),
+                    CoP2Messages.AddMsg(new CMsg((EMsgType)NumericConstants.GetInt(10972),
                         (EDataMsgOrigin)NumericConstants.GetInt(10976), null, StringTable.GetChar(25989)));
                 }
             }
@@ -322,13 +322,13 @@ namespace RALDATIA.Eurocode.Components
                 NumericConstants.GetDouble(10996);
 
             M_pl_st1_Rd = hasExternalStiffeners ?
-                NumericConstants.GetDouble(11020) * (stiffenerExtLeft.Width - stiffenerExtLeft.chamfer) * stiffenerExtLeft.thickness * stiffenerExtLeft.thickness
-                    / NumericConstants.GetDouble(11028) * stiffenerExtLeft.f_y / gamma_m0 :
+                NumericConstants.GetDouble(11020) * (stiffenerExtLeft.b - stiffenerExtLeft.e) * stiffenerExtLeft.t * stiffenerExtLeft.t
+                    / NumericConstants.GetDouble(11028) * stiffenerExtLeft.fy / gamma_m0 :
                 NumericConstants.GetDouble(11012);
 
             M_pl_st2_Rd = hasExternalStiffeners ?
-                NumericConstants.GetDouble(11044) * (stiffenerExtRight.Width - stiffenerExtRight.chamfer) * stiffenerExtRight.thickness * stiffenerExtRight.thickness
-                    / NumericConstants.GetDouble(11052) * stiffenerExtRight.f_y / gamma_m0 :
+                NumericConstants.GetDouble(11044) * (stiffenerExtRight.b - stiffenerExtRight.e) * stiffenerExtRight.t * stiffenerExtRight.t
+                    / NumericConstants.GetDouble(11052) * stiffenerExtRight.fy / gamma_m0 :
                 NumericConstants.GetDouble(11036);
 
             // The frame-effect addition is the smaller of two mechanisms: flange moments alone or
@@ -345,22 +345,22 @@ namespace RALDATIA.Eurocode.Components
 
             // The angle is taken as an absolute value so a diagonal sloping either way gives the
             // same positive cosine below; Math.Cos expects radians.
-            alpha_st = HasInternalStiffener ? Math.Abs(stiffenerIntCurrent.angle) : NumericConstants.GetDouble(11084);
+            alpha_st = HasInternalStiffener ? Math.Abs(stiffenerIntCurrent.Theta) : NumericConstants.GetDouble(11084);
 
             // The effective stiffener width is capped by a fraction of the flange outstand (b_fc -
             // t_wc) and then reduced by the chamfer.
             b_st_eff = HasInternalStiffener ?
-                Math.Min(stiffenerIntCurrent.Width, (b_fc - t_wc) / NumericConstants.GetDouble(11100)) - stiffenerIntCurrent.chamfer :
+                Math.Min(stiffenerIntCurrent.b, (b_fc - t_wc) / NumericConstants.GetDouble(11100)) - stiffenerIntCurrent.e :
                 NumericConstants.GetDouble(11092);
 
             A_st = HasInternalStiffener ?
-                NumericConstants.GetDouble(11116) * b_st_eff * stiffenerIntCurrent.thickness :
+                NumericConstants.GetDouble(11116) * b_st_eff * stiffenerIntCurrent.t :
                 NumericConstants.GetDouble(11108);
 
             // The weaker of column and stiffener yield strength governs, and only the horizontal
             // component of the stiffener force (cos alpha_st) adds to the shear resistance.
             V_st_Rd = HasInternalStiffener ?
-                A_st * Math.Cos(alpha_st) * Math.Min(f_y, stiffenerIntCurrent.f_y) / gamma_m0 :
+                A_st * Math.Cos(alpha_st) * Math.Min(f_y, stiffenerIntCurrent.fy) / gamma_m0 :
                 NumericConstants.GetDouble(11124);
 
             if (HasInternalStiffener)
@@ -368,15 +368,15 @@ namespace RALDATIA.Eurocode.Components
                 // The stiffener outstand minus the weld leg is compared against a
                 // width-to-thickness limit scaled by the stiffener's own yield strength.
                 resStiffenerSlenderness = new CCheckRes(StringTable.GetChar(19719), "", StringTable.GetChar(26042),
-                    ((stiffenerIntCurrent.Width - Math.Sqrt(NumericConstants.GetDouble(11132)) * stiffenerIntCurrent.a) / stiffenerIntCurrent.thickness
-                        <= NumericConstants.GetDouble(11140) * Math.Sqrt(NumericConstants.GetDouble(11148) / stiffenerIntCurrent.f_y) ? 0 : 1)
+                    ((stiffenerIntCurrent.b - Math.Sqrt(NumericConstants.GetDouble(11132)) * stiffenerIntCurrent.a_w) / stiffenerIntCurrent.t
+                        <= NumericConstants.GetDouble(11140) * Math.Sqrt(NumericConstants.GetDouble(11148) / stiffenerIntCurrent.fy) ? 0 : 1)
                         == NumericConstants.GetInt(11156),
                     CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11160), StringTable.GetChar(26163)),
                     "", StringTable.GetChar(19224));
 
-                if (!resStiffenerSlenderness.CheckRes)
+                if (!resStiffenerSlenderness.Passed)
                 {
-                    CoP2Messages.Add(new CMsg((EMsgType)NumericConstants.GetInt(11164),
+                    CoP2Messages.AddMsg(new CMsg((EMsgType)NumericConstants.GetInt(11164),
                         (EDataMsgOrigin)NumericConstants.GetInt(11168), null, StringTable.GetChar(26234)));
                 }
             }
@@ -437,7 +437,7 @@ namespace RALDATIA.Eurocode.Components
 
             // The steel stiffness uses the same enlarged shear area as the resistance, so web
             // plates that failed their checks add no stiffness.
-            k_1_a = EN1993_1_8.Stiffness.k_1(A_vc + A_add, beta, z_shear);
+            k_1_a = EN1993_1_8.k_1(A_vc + A_add, beta, z_shear);
             if (isConnectionWithContactPlate)
             {
                 // With a contact plate the steel stiffness is scaled by a fixed factor.
@@ -463,9 +463,9 @@ namespace RALDATIA.Eurocode.Components
             // mirrored calculations do not duplicate warnings.
             if (isFirst && !isReverse)
             {
-                foreach (CMsg message in CoP2Messages.Messages)
+                foreach (CMsg message in CoP2Messages.Msgs)
                 {
-                    globalCMessages.Add(message);
+                    globalCMessages.AddMsg(message);
                 }
             }
 
@@ -476,147 +476,144 @@ namespace RALDATIA.Eurocode.Components
         {
             switch (aOutputSection)
             {
-                case EOutputSection.DN:
-                    aOutput.CreateHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11376), StringTable.GetChar(20783)));
+                case EOutputSection.Data:
+                    aOutput.AddHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11376), StringTable.GetChar(20783)));
                     // The description section returns straight after the column output, unlike the
                     // other sections, which break.
-                    column.DoOutput(aOutput);
+                    column.Output(aOutput);
 
                     return;
 
-                case EOutputSection.Description:
-                    break;
+                case EOutputSection.Results:
 
-                case EOutputSection.Output:
-
-                    CoP2Messages.DoOutput(aOutput, StringTable.GetChar(17846));
+                    CoP2Messages.Output(aOutput, StringTable.GetChar(17846));
 
                     if (HasWebPlates)
                         aOutput.AddText(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11388), StringTable.GetChar(21109)))
-                            .AddText(NewLine);
+                            .AddText(Environment.NewLine);
 
-                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(26297), d_wc,
+                    aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(26297), d_wc,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11392)), StringTable.GetChar(26300), ""));
-                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(24663), t_wc,
+                    aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(24663), t_wc,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11396)), StringTable.GetChar(26343), ""));
-                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(6041), epsilon,
+                    aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(6041), epsilon,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11400)), StringTable.GetChar(26390), StringTable.GetChar(26445)));
 
-                    aOutput.AddText(resSlenderness.GetResult((CLng.EDest)NumericConstants.GetInt(11404)))
-                        .AddText(resSlenderness.CheckRes ? OkSymbol : NotOkSymbol)
+                    aOutput.AddText(resSlenderness.ToLongString((CLng.EDest)NumericConstants.GetInt(11404)))
+                        .AddText(resSlenderness.Passed ? CCheckRes.CheckMark : CCheckRes.BallotX)
                         .SetIndent(NumericConstants.GetDouble(11408));
 
-                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(26486), N_j_c2_Ed,
+                    aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(26486), N_j_c2_Ed,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11416)), StringTable.GetChar(26513), ""));
-                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(21182), beta,
+                    aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(21182), beta,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11420)), StringTable.GetChar(21203), StringTable.GetChar(26592)));
 
                     if (betaIsAssumedAs1)
-                        aOutput.AddText(GetIndepStringValue(StringTable.GetChar(21228),
-                            CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11424), StringTable.GetChar(21231)), StringTable.GetChar(21288)));
+                        aOutput.AddText(CTextRes.ToOutputStr(StringTable.GetChar(21228),
+                            CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11424), StringTable.GetChar(21231)), StringTable.GetChar(21288), ""));
 
-                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(16598), z_shear,
+                    aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(16598), z_shear,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11428)), StringTable.GetChar(26625), ""));
 
                     // z may be NaN when no lever arm applies, so it is left out of the report in
                     // that case.
                     if (!double.IsNaN(z))
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(26698), z,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(26698), z,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11432)), StringTable.GetChar(26701), ""));
 
-                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(26788), A_vc,
+                    aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(26788), A_vc,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11436)), StringTable.GetChar(26821), StringTable.GetChar(26906)));
 
                     if (HasWebPlates)
                     {
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(26949), b_s,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(26949), b_s,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11440)), StringTable.GetChar(26976), StringTable.GetChar(27023)));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(20901), t_wp,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(20901), t_wp,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11444)), StringTable.GetChar(27038), ""));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(27087), A_add,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(27087), A_add,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11448)), StringTable.GetChar(27122), StringTable.GetChar(27197)));
                         aOutput.AddText(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11452), StringTable.GetChar(27220)))
-                            .AddText(NewLine);
+                            .AddText(Environment.NewLine);
                     }
 
-                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(13025), V_wp_Rd,
+                    aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(13025), V_wp_Rd,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11456)), StringTable.GetChar(27303), StringTable.GetChar(27384)));
 
                     if (hasExternalStiffeners)
                     {
-                        aOutput.CreateHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11460), StringTable.GetChar(27419)));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(27498), M_pl_fc_Rd,
+                        aOutput.AddHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11460), StringTable.GetChar(27419)));
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(27498), M_pl_fc_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11464)), StringTable.GetChar(27539), StringTable.GetChar(27640)));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(27663), M_pl_st1_Rd,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(27663), M_pl_st1_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11468)), StringTable.GetChar(27708), StringTable.GetChar(27640)));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(27805), M_pl_st2_Rd,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(27805), M_pl_st2_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11472)), StringTable.GetChar(27708), StringTable.GetChar(27640)));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(27850), d_s,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(27850), d_s,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11476)), StringTable.GetChar(27879), ""));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(13171), V_wp_add_Rd,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(13171), V_wp_add_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11480)), StringTable.GetChar(27928), StringTable.GetChar(28019)));
                     }
 
                     if (HasInternalStiffener)
                     {
-                        aOutput.CreateHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11484), StringTable.GetChar(28054)));
+                        aOutput.AddHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11484), StringTable.GetChar(28054)));
 
-                        aOutput.AddText(resStiffenerSlenderness.GetResult((CLng.EDest)NumericConstants.GetInt(11488)))
-                            .AddText(resStiffenerSlenderness.CheckRes ? OkSymbol : NotOkSymbol)
+                        aOutput.AddText(resStiffenerSlenderness.ToLongString((CLng.EDest)NumericConstants.GetInt(11488)))
+                            .AddText(resStiffenerSlenderness.Passed ? CCheckRes.CheckMark : CCheckRes.BallotX)
                             .SetIndent(NumericConstants.GetDouble(11492));
 
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28129), alpha_st,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(28129), alpha_st,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11500)), StringTable.GetChar(28150), ""));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28203), b_st_eff,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(28203), b_st_eff,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11504)), StringTable.GetChar(28238), ""));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28307), A_st,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(28307), A_st,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11508)), StringTable.GetChar(28342), ""));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28409), V_st_Rd,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(28409), V_st_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11512)), StringTable.GetChar(28450), ""));
                     }
 
                     if (isEncased)
                     {
-                        aOutput.CreateHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11516), StringTable.GetChar(28545)));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28614), A_a,
+                        aOutput.AddHeading(CLng.TranslateString((CLng.EDest)NumericConstants.GetInt(11516), StringTable.GetChar(28545)));
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(28614), A_a,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11520)), StringTable.GetChar(28617), ""));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28692), N_pl_Rd,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(28692), N_pl_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11524)), StringTable.GetChar(28727), StringTable.GetChar(28804)));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(2924), nu,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(2924), nu,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11528)), StringTable.GetChar(28865), StringTable.GetChar(28910)));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(28969), theta,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(28969), theta,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11532)), StringTable.GetChar(28990), StringTable.GetChar(29041)));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29100), A_c,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(29100), A_c,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11536)), StringTable.GetChar(29127), StringTable.GetChar(29204)));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29263), V_wc_c_Rd,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(29263), V_wc_c_Rd,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11540)), StringTable.GetChar(29302), StringTable.GetChar(29405)));
                     }
 
-                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(18594), F_CWS_Rd_final_ohneBeta,
+                    aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(18594), F_CWS_Rd_final_ohneBeta,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11544)), StringTable.GetChar(29464), ""))
                         .SetBold(NumericConstants.GetInt(11548) != 0);
 
-                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29535), F_CWS_Rd_final,
+                    aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(29535), F_CWS_Rd_final,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11552)), "", ""));
 
                     if (isEncased)
                     {
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29586), E_cm,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(29586), E_cm,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11556)), StringTable.GetChar(29615), ""));
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29702), E_a,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(29702), E_a,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11560)), StringTable.GetChar(29705), ""));
                     }
 
-                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29786), k_1_a,
+                    aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(29786), k_1_a,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11564)), StringTable.GetChar(18796), StringTable.GetChar(29817)));
 
                     if (isEncased)
                     {
-                        aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(29856), k_1_c,
+                        aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(29856), k_1_c,
                             CUnit.Create((EUnit)NumericConstants.GetInt(11568)), StringTable.GetChar(18796), StringTable.GetChar(29887)));
                     }
 
-                    aOutput.AddText(GetIndepDoubleValue(StringTable.GetChar(9582), k_1,
+                    aOutput.AddText(CDoubleRes.ToOutputStr(StringTable.GetChar(9582), k_1,
                         CUnit.Create((EUnit)NumericConstants.GetInt(11572)), StringTable.GetChar(18796), ""))
                         .SetBold(NumericConstants.GetInt(11576) != 0);
                     break;
