@@ -76,5 +76,21 @@ namespace COP.Tests
             Assert.Contains("CIH_Section", ex.StackTrace);
             Assert.Equal(0.0, web.F_c_wc_Rd);
         }
+
+        // Beam web in tension (EN 1993-1-8 6.2.6.8): F_t,wb,Rd = b_eff,t,wb t_wb f_y / gamma_M0 is
+        // readable; the stiffness coefficient k_8 read after it is a hidden constant, so the job
+        // stops there with the resistance already set.
+        [Fact]
+        public void BeamWebInTensionResistanceIsSetBeforeHiddenStiffnessConstant()
+        {
+            var web = new CBeamWebInTension_Cpnt("bwt", "", new CMessages());
+            web.SetData_General(150.0);
+            web.SetData_Beam_Web(8.0, 355.0);
+            web.SetData_SafetyFactors(1.0);
+
+            Assert.Throws<NullReferenceException>(() => web.Calculate());
+            Assert.Equal(426000.0, web.F_BWT_Rd, 6);
+            Assert.Equal(0.0, web.k_8);
+        }
     }
 }
