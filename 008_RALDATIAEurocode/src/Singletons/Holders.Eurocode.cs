@@ -47,4 +47,57 @@ namespace RALDATIA.Eurocode
         internal static string _DataGeometryObjects_147;
         internal static string r_n;
     }
+    // 008b: the CT_Section table rows Coefficient11..47 (ECModelCT.cs) are read in no readable line:
+    // hidden, like Coefficient1..10's constants; nothing assigns their sources.
+    public static partial class ECModel
+    {
+        public partial class CT_Section
+        {
+            private static Func<CT_Section, double> Coefficient11Source; private double Coefficient11 => Coefficient11Source(this);
+            private static Func<CT_Section, double> Coefficient12Source; private double Coefficient12 => Coefficient12Source(this);
+            private static Func<CT_Section, double> Coefficient13Source; private double Coefficient13 => Coefficient13Source(this);
+            private static Func<CT_Section, double> Coefficient14Source; private double Coefficient14 => Coefficient14Source(this);
+            private static Func<CT_Section, double> Coefficient15Source; private double Coefficient15 => Coefficient15Source(this);
+            private static Func<CT_Section, double> Coefficient16Source; private double Coefficient16 => Coefficient16Source(this);
+            private static Func<CT_Section, double> Coefficient17Source; private double Coefficient17 => Coefficient17Source(this);
+            private static Func<CT_Section, double> Coefficient18Source; private double Coefficient18 => Coefficient18Source(this);
+            private static Func<CT_Section, double> Coefficient19Source; private double Coefficient19 => Coefficient19Source(this);
+            private static Func<CT_Section, double> Coefficient20Source; private double Coefficient20 => Coefficient20Source(this);
+            private static Func<CT_Section, double> Coefficient21Source; private double Coefficient21 => Coefficient21Source(this);
+            private static Func<CT_Section, double> Coefficient22Source; private double Coefficient22 => Coefficient22Source(this);
+            private static Func<CT_Section, double> Coefficient23Source; private double Coefficient23 => Coefficient23Source(this);
+            private static Func<CT_Section, double> Coefficient24Source; private double Coefficient24 => Coefficient24Source(this);
+            private static Func<CT_Section, double> Coefficient25Source; private double Coefficient25 => Coefficient25Source(this);
+            private static Func<CT_Section, double> Coefficient26Source; private double Coefficient26 => Coefficient26Source(this);
+            private static Func<CT_Section, double> Coefficient27Source; private double Coefficient27 => Coefficient27Source(this);
+            private static Func<CT_Section, double> Coefficient28Source; private double Coefficient28 => Coefficient28Source(this);
+            private static Func<CT_Section, double> Coefficient29Source; private double Coefficient29 => Coefficient29Source(this);
+            private static Func<CT_Section, double> Coefficient30Source; private double Coefficient30 => Coefficient30Source(this);
+            private static Func<CT_Section, double> Coefficient31Source; private double Coefficient31 => Coefficient31Source(this);
+            private static Func<CT_Section, double> Coefficient32Source; private double Coefficient32 => Coefficient32Source(this);
+            private static Func<CT_Section, double> Coefficient33Source; private double Coefficient33 => Coefficient33Source(this);
+            private static Func<CT_Section, double> Coefficient34Source; private double Coefficient34 => Coefficient34Source(this);
+            private static Func<CT_Section, double> Coefficient35Source; private double Coefficient35 => Coefficient35Source(this);
+            private static Func<CT_Section, double> Coefficient36Source; private double Coefficient36 => Coefficient36Source(this);
+            private static Func<CT_Section, double> Coefficient37Source; private double Coefficient37 => Coefficient37Source(this);
+            private static Func<CT_Section, double> Coefficient38Source; private double Coefficient38 => Coefficient38Source(this);
+            private static Func<CT_Section, double> Coefficient39Source; private double Coefficient39 => Coefficient39Source(this);
+            private static Func<CT_Section, double> Coefficient40Source; private double Coefficient40 => Coefficient40Source(this);
+            private static Func<CT_Section, double> Coefficient41Source; private double Coefficient41 => Coefficient41Source(this);
+            private static Func<CT_Section, double> Coefficient42Source; private double Coefficient42 => Coefficient42Source(this);
+            private static Func<CT_Section, double> Coefficient43Source; private double Coefficient43 => Coefficient43Source(this);
+            private static Func<CT_Section, double> Coefficient44Source; private double Coefficient44 => Coefficient44Source(this);
+            private static Func<CT_Section, double> Coefficient45Source; private double Coefficient45 => Coefficient45Source(this);
+            private static Func<CT_Section, double> Coefficient46Source; private double Coefficient46 => Coefficient46Source(this);
+            private static Func<CT_Section, double> Coefficient47Source; private double Coefficient47 => Coefficient47Source(this);
+        }
+    }
+}
+namespace LNG
+{
+    // 008b: the error text table that CConversions reads (hidden strings).
+    internal static class CLng
+    {
+        internal static string[] ERR;
+    }
 }

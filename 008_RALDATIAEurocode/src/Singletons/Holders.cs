@@ -25,6 +25,7 @@ namespace Singletons
     }
     internal static class InstanceHolder034
     {
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Call;
         internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string, object> cdd73245577fa7442e81be98d597f420d;
     }
     internal static class InstanceHolder062
@@ -107,10 +108,12 @@ namespace Singletons
     }
     internal static class ServiceHolder122
     {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Call;
         internal static Func<object, double> Get;
     }
     internal static class ServiceHolder129
     {
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Call;
         internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string> cdd73245577fa7442e81be98d597f420d;
     }
     internal static class ServiceHolder135
@@ -344,5 +347,60 @@ namespace Singletons
     {
         internal static Func<int, string> c_para_En_001;
         internal static string c_Ec3_SteelStrengthCalc_010__Steelgrade_001;
+    }
+    // 008b: CT_Section, CBoltRow, CBoltPattern, CUC/CL sections
+    internal static class InstanceHolder096
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, string> Invoke;
+    }
+    internal static class SingletonHolder005
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class InstanceHolder093
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class ServiceHolder116
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder22
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder0622
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder55
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder032
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+    }
+    internal static class InstanceHolder110
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+    }
+    internal static class SingletonHolder1382
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+    }
+    internal static class ServiceHolder123
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Call;
+    }
+    internal static class ServiceHolder57
+    {
+        internal static Func<string, Exception> c283b5baba80840766773ca39747f4854;
     }
 }
