@@ -43,6 +43,11 @@ namespace RALDATIA.Eurocode
             double TopEdgeDistance;
             double BottomEdgeDistance;
             double ExternalWidth;
+            internal double e_y_axis;
+            double s_2;
+            double n_p;
+            bool HasLeftSide;
+            bool HasRightSide;
             EAdjacentTo TopAdjacentType;
             EAdjacentTo BottomAdjacentType;
             bool ReservedFlagF;
@@ -78,7 +83,7 @@ namespace RALDATIA.Eurocode
             public CBoltRow(int nRHS)
             {
                 RhsRowCount = nRHS;
-                isRHS = true;
+                Is_RHS = true;
             }
             /// <summary>
             /// The Set_ methods return this so calls can be chained. Each top or bottom setter
@@ -149,16 +154,16 @@ namespace RALDATIA.Eurocode
             }
             public CBoltRow Set_HasBoltAbove()
             {
-                this.hasBoltAbove = true;
+                this.HasBoltAbove = true;
                 return this;
             }
             public CBoltRow Set_External(double m_x, double e_x, double w, double e_2)
             {
-                e_x_axis = e_x;
-                this.m_x_axis = m_x;
+                this.e_x = e_x;
+                this.m_x = m_x;
                 this.e_2 = e_2;
                 ExternalWidth = w;
-                isExternal = true;
+                IsExternal = true;
                 return this;
             }
             /// <summary>
@@ -169,17 +174,17 @@ namespace RALDATIA.Eurocode
             {
                 this.Set_External(m_x, e_x, w, e_2);
                 this.m = m;
-                this.usesGussetPlate = true;
+                this.IsWithGusset = true;
                 return this;
             }
             /// <summary>
             /// Needs at least one row in the array, because element 0 supplies the starting
-            /// e_x_axis. With an empty array that read throws.
+            /// e_x. With an empty array that read throws.
             /// </summary>
             public CBoltRow Set_ExternalRHS(CBoltRow[] hBolts_external_RHS)
             {
-                this.isRHS = true;
-                this.isExternal = true;
+                this.Is_RHS = true;
+                this.IsExternal = true;
                 double[] dx = new double[hBolts_external_RHS.Length];
                 double[] dy = new double[hBolts_external_RHS.Length];
                 List<double>[] ds = new List<double>[hBolts_external_RHS.Length];
@@ -188,33 +193,33 @@ namespace RALDATIA.Eurocode
                 double[] dphiDim = new double[hBolts_external_RHS.Length];
                 double[] dx_from_centroid = new double[hBolts_external_RHS.Length];
 
-                e_x_axis = hBolts_external_RHS[0].e_x_axis;
+                e_x = hBolts_external_RHS[0].e_x;
                 // Fills the per-row offsets and the lists that are summed below. The arrays
                 // allocated above are replaced by these out values.
                 ECLib.CalcCentroid(hBolts_external_RHS, out dx, out dy, out dx_from_centroid, out ds, out dphi, out dsDim, out dphiDim);
                 for (int i = 0; i < hBolts_external_RHS.Length; i++)
                 {
-                    // Adds to the current values, so e_x_axis is element 0's value plus every dx.
+                    // Adds to the current values, so e_x is element 0's value plus every dx.
                     // e_y_axis, s_2 and n_p grow on each call and are not reset first.
-                    e_x_axis += dx[i];
+                    e_x += dx[i];
                     e_y_axis += dy[i];
-                    s_2 += ECLib.Sum(ds[i], 0);
-                    n_p += ECLib.Sum(dphi[i], 0);
+                    s_2 += ds[i].Sum();
+                    n_p += dphi[i].Sum();
                 }
                 return this;
             } // Set_ExternalRHS()
             /// <summary>
             /// The effective length towards the external row uses the first horizontal row's
-            /// e_RHS_x_axis and EdgeDistance as the far-side values. The array must not be empty.
+            /// e_x and EdgeDistance as the far-side values. The array must not be empty.
             /// </summary>
             public CBoltRow Set_AdjacentType_Top_ToExternalRHS(CBoltRow[] hBolts_Horizontal, double s_1, double e, double m, double e_1)
             {
                 TopAdjacentType = EAdjacentTo.ExternalBoltRow;
-                this.isRHS = true;
+                this.Is_RHS = true;
                 this.e_2 = e;
                 TopEdgeDistance = e_1;
                 this.m = m;
-                ExternalEffLength = ECLib.GetBoltSpacingOpp(s_1, m, hBolts_Horizontal[0].e_RHS_x_axis, e, hBolts_Horizontal[0].EdgeDistance);
+                ExternalEffLength = Calculation_leff_i(s_1, m, hBolts_Horizontal[0].e_x, e, hBolts_Horizontal[0].EdgeDistance);
                 return this;
             }
             /// <summary>
@@ -224,11 +229,11 @@ namespace RALDATIA.Eurocode
             public CBoltRow Set_AdjacentType_Bottom_ToExternalRHS(CBoltRow[] hBolts_Horizontal, double s_1, double e, double m, double e_1)
             {
                 BottomAdjacentType = EAdjacentTo.ExternalBoltRow;
-                this.isRHS = true;
+                this.Is_RHS = true;
                 this.e_2 = e;
                 BottomEdgeDistance = e_1;
                 this.m = m;
-                ExternalEffLength = ECLib.GetBoltSpacingOpp(s_1, m, hBolts_Horizontal[0].e_RHS_x_axis, e, hBolts_Horizontal[0].EdgeDistance);
+                ExternalEffLength = Calculation_leff_i(s_1, m, hBolts_Horizontal[0].e_x, e, hBolts_Horizontal[0].EdgeDistance);
                 return this;
             }
             /// <summary>
@@ -238,6 +243,7 @@ namespace RALDATIA.Eurocode
             public CBoltRow Set_AdjacentType_Left_ToStiffener_RHS(double m, double m_2, double e)
             {
                 fAdjacentTo_Left = EAdjacentTo.Stiffener;
+                HasLeftSide = true;
                 this.m = m;
                 this.MomentLeft = m_2;
                 this.EdgeDistance = e;
@@ -246,6 +252,7 @@ namespace RALDATIA.Eurocode
             public CBoltRow Set_AdjacentType_Right_ToStiffenerRHS(double m, double m_2, double e)
             {
                 fAdjacentTo_Right = EAdjacentTo.Stiffener;
+                HasRightSide = true;
                 this.m = m;
                 this.MomentRight = m_2;
                 this.EdgeDistance = e;
@@ -254,6 +261,7 @@ namespace RALDATIA.Eurocode
             public CBoltRow Set_AdjacentType_Left_ToEdgeRHS(double m, double e, double e_1)
             {
                 fAdjacentTo_Left = EAdjacentTo.Edge;
+                HasLeftSide = true;
                 this.m = m;
                 this.EdgeDistance = e;
                 this.EdgeRhsLeft = e_1;
@@ -265,6 +273,7 @@ namespace RALDATIA.Eurocode
             public CBoltRow Set_AdjacentType_Right_ToEdgeRHS(double m, double m_otherSide, double e, double e_otherSide, double e_1)
             {
                 fAdjacentTo_Right = EAdjacentTo.Edge;
+                HasRightSide = true;
                 this.m = m;
                 this.EdgeDistance = e;
                 this.EdgeRhsRight = e_1;
@@ -276,19 +285,20 @@ namespace RALDATIA.Eurocode
             /// </summary>
             public CBoltRow Set_AdjacentType_Left_ToCornerBoltRHS(double s_1, double m, double m_otherSide, double e, double e_otherSide)
             {
-                this.isCenterColumn_left = true;
-                this.L_eff_RHS = ECLib.GetBoltSpacingOpp(s_1, m, m_otherSide, e, e_otherSide);
+                this.IsAdjacentToLeft_CornerBolt = true;
+                this.L_eff_RHS = Calculation_leff_i(s_1, m, m_otherSide, e, e_otherSide);
                 return this;
             }
             public CBoltRow Set_AdjacentType_Right_ToCornerBoltRHS(double s_1, double m, double m_otherSide, double e, double e_otherSide)
             {
-                this.isCenterColumn_right = true;
-                this.L_eff_RHS = ECLib.GetBoltSpacingOpp(s_1, m, m_otherSide, e, e_otherSide);
+                this.IsAdjacentToRight_CornerBolt = true;
+                this.L_eff_RHS = Calculation_leff_i(s_1, m, m_otherSide, e, e_otherSide);
                 return this;
             }
             public CBoltRow Set_AdjacentType_Left_ToBoltRHS(double m, double p_2, double e)
             {
                 fAdjacentTo_Left = EAdjacentTo.Bolt;
+                HasLeftSide = true;
                 this.m = m;
                 this.PitchLeft = p_2;
                 this.EdgeDistance = e;
@@ -297,6 +307,7 @@ namespace RALDATIA.Eurocode
             public CBoltRow Set_AdjacentType_Right_ToBoltRHS(double m, double p_2, double e)
             {
                 fAdjacentTo_Right = EAdjacentTo.Bolt;
+                HasRightSide = true;
                 this.m = m;
                 this.PitchRight = p_2;
                 this.EdgeDistance = e;
@@ -304,16 +315,15 @@ namespace RALDATIA.Eurocode
             }
             public CBoltRow Set_HorizontalRow()
             {
-                this.isHorizontalBolt = true;
+                this.IsHorizontalRow = true;
                 return this;
             }
             /// <summary>
-            /// Switches on both the tension and the shear calculation flags together.
+            /// Switches on the normal-force (tension and shear) calculation.
             /// </summary>
             public CBoltRow Set_IsNormalForceCalculation()
             {
-                this.isCalcTension = true;
-                this.isCalcShear = true;
+                this.IsCalculationNormalForce = true;
                 return this;
             }
 		}

@@ -257,7 +257,7 @@ namespace RALDATIA.Eurocode
                                     // Example: a1 = 5, pz = 30, a = 100, useEndDistance false
                                     // gives 150 − (45 + 200) = −95, so the result can come out
                                     // negative.
-                                    double a1 = Calculation_Lambda_1_Dist_from_end_of_element_a1_for_parallel_pattern_of_fasteners_load_len(pz, e1z, a, out b);
+                                    double a1 = EN1993_1_8.Get_Alpha(pz, e1z, a, out b);
                                     return new double[] { a1 * pz - (1.5 * pz + 2.0 * (useEndDistance ? b : a)) };
                                 }
                         }

@@ -46,6 +46,7 @@ namespace Singletons
     }
     internal static class InstanceHolder141
     {
+        internal static Func<double, double> Invoke;
         internal static Func<double, double> Sqrt;
         internal static Func<double, double> c283b5baba80840766773ca39747f4854;
     }
@@ -127,6 +128,7 @@ namespace Singletons
     }
     internal static class ServiceHolder15
     {
+        internal static Func<double, bool> Invoke;
         internal static Func<double, bool> IsNullOrNaN;
         internal static Func<double, bool> IsUndefined;
     }
@@ -402,5 +404,21 @@ namespace Singletons
     internal static class ServiceHolder57
     {
         internal static Func<string, Exception> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder39
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CBoltRow, bool> Invoke;
+    }
+    internal static class SingletonHolder0912
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CBoltRow, bool> Invoke;
+    }
+    internal static class SingletonHolder017
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CBoltRow, bool> Invoke;
+    }
+    internal static class InstanceHolder054
+    {
+        internal static Func<double[], double> Invoke;
     }
 }
