@@ -25,6 +25,7 @@ namespace RALDATIA.Eurocode {
             private bool preStressed;
             private bool is2SidedInRhsJoint;
             private int[] indices;
+            private double p_hM12, p_vM12, y_s, c_p_min_w_DIN, p_c_min_w_out, p_w_min_out, b2, d_s, A_vDIN, A_t;
             /// <summary>
             /// Washer defaults apply only until the public constructor overwrites them with s and
             /// d_2.
@@ -80,6 +81,27 @@ namespace RALDATIA.Eurocode {
                 // Stored as given without a copy, and left null when the caller omits it.
                 indices = n2s;
                 #endregion Supplemental properties for square or Rectangle hollow sections
+            }
+            /// <summary>
+            /// Pattern with its spacing limits (the pattern Reverse makes); hole, washer count, bolt
+            /// class and the flags keep their defaults.
+            /// </summary>
+            public CBoltPattern(string aName, string aDescription, double[] p_x, double[] p_y,
+                double p_hM12, double p_vM12, double y_s, double c_p_min_w_DIN, double p_c_min_w_out, double p_w_min_out, double b2,
+                double d, double d_s, double d_2, double A_s, double A, double A_vDIN, double A_t, int[] n2s, bool is2SidedInRHSJoint) {
+                Name = aName;
+                Description = aDescription;
+                Pitches1 = (double[])p_x.Clone();
+                Pitches2 = (double[])p_y.Clone();
+                this.p_hM12 = p_hM12; this.p_vM12 = p_vM12; this.y_s = y_s; this.c_p_min_w_DIN = c_p_min_w_DIN;
+                this.p_c_min_w_out = p_c_min_w_out; this.p_w_min_out = p_w_min_out; this.b2 = b2; this.d_s = d_s;
+                this.A_vDIN = A_vDIN; this.A_t = A_t;
+                BoltDiameter = d;
+                WasherDiameter = d_2;
+                StressArea = A_s;
+                ShankArea = A;
+                indices = n2s;
+                is2SidedInRhsJoint = is2SidedInRHSJoint;
             }
             #endregion constructors
 

@@ -18,7 +18,7 @@ namespace RALDATIA.Eurocode
         private set { is2SidedInRhsJoint = value; }
       }
 
-      public double d_w => d < lng.d24t ? gamma_M2_4_09 : d_M12;
+      public double d_w => BoltDiameter < lng.d24t ? HeadWidth : WasherDiameter;
 
       public int[] Indices
       {
@@ -26,67 +26,67 @@ namespace RALDATIA.Eurocode
         private set { indices = value; }
       }
 
-      public int FirstRowCount => p_y.Length + 1;
+      public int FirstRowCount => Pitches2.Length + 1;
 
       /// <summary>
       /// Throws whenever Indices is set, so callers must check Indices before using this count.
       /// </summary>
-      public int SecondRowCount => (Indices == null ? p_x.Length : throw new Exception(lng.i5503_ueberruefe)) + 1;
+      public int SecondRowCount => (Indices == null ? Pitches1.Length : throw new Exception(lng.i5503_ueberruefe)) + 1;
 
       /// <summary>
-      /// Position of bolt i_x, starting at -c/2 and adding spacings. Example: c=120 and p_x={60,60}
-      /// give -60, 0 and 60. i_x must not exceed p_x.Length.
+      /// Position of bolt i_x, starting at -c/2 and adding spacings. Example: c=120 and Pitches1={60,60}
+      /// give -60, 0 and 60. i_x must not exceed Pitches1.Length.
       /// </summary>
       public double Get_Pos_x(int i_x)
       {
-        double pos = -c / 2.0;
+        double pos = -Get_Sum_p_x() / 2.0;
         for (int i = 0; i < i_x; i++)
-          pos += p_x[i];
+          pos += Pitches1[i];
         return pos;
       }
 
       public double Get_Pos_y(int i_y)
       {
-        double pos = -w / 2.0;
+        double pos = -Get_Sum_p_y() / 2.0;
         for (int i = 0; i < i_y; i++)
-          pos += p_y[i];
+          pos += Pitches2[i];
         return pos;
       }
 
       public double Get_Sum_p_x()
       {
         double sum = 0.0;
-        for (int i = 0; i < p_x.Length; i = i + 1)
-          sum += p_x[i];
+        for (int i = 0; i < Pitches1.Length; i = i + 1)
+          sum += Pitches1[i];
         return sum;
       }
 
       public double Get_Sum_p_y()
       {
         double sum = 0.0;
-        for (int i = 0; i < p_y.Length; i = i + 1)
-          sum += p_y[i];
+        for (int i = 0; i < Pitches2.Length; i = i + 1)
+          sum += Pitches2[i];
         return sum;
       }
 
       /// <summary>
       /// Sums y² + x² over every bolt, measured from the group centre at half of w and c. This
-      /// assumes n_y and n_z do not exceed p_y.Length+1 and p_x.Length+1, otherwise the position
+      /// assumes FirstRowCount and SecondRowCount do not exceed Pitches2.Length+1 and Pitches1.Length+1, otherwise the position
       /// lookup runs past the spacing arrays.
       /// </summary>
       public double Get_I_p()
       {
         double Ix = 0.0;
-        for (int j = 0; j < n_y; j++)
-          for (int i = 0; i < n_z; i++)
+        for (int j = 0; j < FirstRowCount; j++)
+          for (int i = 0; i < SecondRowCount; i++)
             Ix += Math.Pow(Get_Pos_y(j), 2) + Math.Pow(Get_Pos_x(i), 2);
         return Ix;
       }
 
       public CBoltPattern Reverse()
       {
-        double[] _p_y = new double[p_y.Length];
-        Array.Copy(p_y, _p_y, p_y.Length);
+        double[] _p_y = new double[Pitches2.Length];
+        Array.Copy(Pitches2, _p_y, Pitches2.Length);
         Array.Reverse(_p_y);
         int[] _indices = new int[0];
         if (Indices != null)
@@ -96,9 +96,9 @@ namespace RALDATIA.Eurocode
           Array.Reverse(_indices);
         }
 
-        // Only p_y and Indices are reversed; p_x and all dimensions are passed through unchanged.
+        // Only Pitches2 and Indices are reversed; Pitches1 and all dimensions are passed through unchanged.
         // When Indices is null, the copy gets an empty array rather than null.
-        return new CBoltPattern("reversed " + Name, "reversed " + ShortName, p_x, _p_y, p_hM12, p_vM12, y_s, c_p_min_w_DIN, p_c_min_w_out, p_w_min_out, b2, d, d_s, d_M12, A_s, A_v, A_vDIN, A_t, _indices, true);
+        return new CBoltPattern("reversed " + Name, "reversed " + Description, Pitches1, _p_y, p_hM12, p_vM12, y_s, c_p_min_w_DIN, p_c_min_w_out, p_w_min_out, b2, BoltDiameter, d_s, WasherDiameter, StressArea, ShankArea, A_vDIN, A_t, _indices, true);
       }
 
       public void Output(IDocumentOutput aOutput)
@@ -108,53 +108,47 @@ namespace RALDATIA.Eurocode
 
       public void Output(IDocumentOutput aOutput, bool fullOutput)
       {
-        aOutput.NewParagraph();
-        aOutput.CaptionOutput(CLng.TranslateString(CLng.EDest.Output, "Bolt pattern"));
+        aOutput.AddHeading(CLng.TranslateString(CLng.EDest.Output, "Bolt pattern"));
 
-        aOutput.Text(new CNormText("", Name, "Bolt pattern", ""));
+        aOutput.AddText(Name + "  Bolt pattern");
 
-        // Saves the current table style so it can be restored after the compact "c" table.
-        string tableSpacingNoRows = aOutput.GetTableStyle();
-        aOutput.TableOutput("c");
 
-        aOutput.Text(new CNormText("p_h", p_hM12, new CUnit(EUnit.Dim_Length), "", ""));
-        aOutput.Text(new CNormText("p_v", p_vM12, new CUnit(EUnit.Dim_Length), "", ""));
-        aOutput.Text(new CNormText("c_p,min", c_p_min_w_DIN, new CUnit(EUnit.Dim_Length), "", ""));
+        aOutput.AddText("p_h" + " = " + CUnit.Format(EUnit.Dim_Length, p_hM12));
+        aOutput.AddText("p_v" + " = " + CUnit.Format(EUnit.Dim_Length, p_vM12));
+        aOutput.AddText("c_p,min" + " = " + CUnit.Format(EUnit.Dim_Length, c_p_min_w_DIN));
 
         if (fullOutput)
         {
-          aOutput.Text(new CNormText("c", p_c_min_w_out, new CUnit(EUnit.Dim_Length), "", ""));
-          aOutput.Text(new CNormText("w", p_w_min_out, new CUnit(EUnit.Dim_Length), "", ""));
-          aOutput.Text(new CNormText("SPL", b2, new CUnit(EUnit.Dim_Length), "", ""));
+          aOutput.AddText("c" + " = " + CUnit.Format(EUnit.Dim_Length, p_c_min_w_out));
+          aOutput.AddText("w" + " = " + CUnit.Format(EUnit.Dim_Length, p_w_min_out));
+          aOutput.AddText("SPL" + " = " + CUnit.Format(EUnit.Dim_Length, b2));
         }
 
-        aOutput.Text(new CNormText("min", ECHelper.GetMin(A_vDIN, ECHelper.CalcResults), new CUnit(EUnit.Dim_Length), "", ""));
-        aOutput.Text(new CNormText("max", ECHelper.GetMax(A_vDIN, ECHelper.CalcResults), new CUnit(EUnit.Dim_Length), "", ""));
+        aOutput.AddText("min" + " = " + CUnit.Format(EUnit.Dim_Length, ECHelper.GetMin(A_vDIN, ECHelper.CalcResults)));
+        aOutput.AddText("max" + " = " + CUnit.Format(EUnit.Dim_Length, ECHelper.GetMax(A_vDIN, ECHelper.CalcResults)));
 
-        aOutput.TableOutput(tableSpacingNoRows);
 
-        aOutput.CaptionOutput(CLng.TranslateString(CLng.EDest.Output, "Bolt spacing"));
-        aOutput.Text(new CNormText("n", n_z, new CUnit(EUnit.Dim_Length), "", ""));
-        for (int i = 0; i < p_y.Length; i++)
+        aOutput.AddHeading(CLng.TranslateString(CLng.EDest.Output, "Bolt spacing"));
+        aOutput.AddText("n" + " = " + CUnit.Format(EUnit.Dim_Length, SecondRowCount));
+        for (int i = 0; i < Pitches2.Length; i++)
         {
           string orgText = "p_y,";
           int num = i + 1;
-          aOutput.Text(new CNormText(orgText + num.ToString() + "", p_y[i], new CUnit(EUnit.Dim_Length), "", ""));
+          aOutput.AddText(orgText + num.ToString() + "" + " = " + CUnit.Format(EUnit.Dim_Length, Pitches2[i]));
         }
 
-        if (!is1row)
+        if (!(Pitches1.Length == 0))
         {
-          // When Indices is set, the highest index is printed as the count instead of n_y.
-          aOutput.Text(new CNormText("n", Indices != null ? Indices.Max() : n_y, new CUnit(EUnit.Dim_Length), "", ""));
-          for (int i = 0; i < p_x.Length; i++)
+          // When Indices is set, the highest index is printed as the count instead of FirstRowCount.
+          aOutput.AddText("n" + " = " + CUnit.Format(EUnit.Dim_Length, Indices != null ? Indices.Max() : FirstRowCount));
+          for (int i = 0; i < Pitches1.Length; i++)
           {
             string orgText = "p_x,";
             int num = i + 1;
-            aOutput.Text(new CNormText(orgText + num.ToString() + "", p_x[i], new CUnit(EUnit.Dim_Length), "", ""));
+            aOutput.AddText(orgText + num.ToString() + "" + " = " + CUnit.Format(EUnit.Dim_Length, Pitches1[i]));
           }
         }
 
-        aOutput.EndParagraph();
       }
 
       /// <summary>

@@ -47,6 +47,19 @@ namespace RALDATIA.Eurocode
         internal static string _DataGeometryObjects_147;
         internal static string r_n;
     }
+    // 008b: CBoltPattern's (ECModel.7.cs) bolt-size limit and message text, and its min/max
+    // spacing lookups over the results (hidden).
+    internal static class lng
+    {
+        internal static double d24t;
+        internal static string i5503_ueberruefe;
+    }
+    internal static class ECHelper
+    {
+        internal static CCalcRess CalcResults;
+        internal static Func<double, CCalcRess, double> GetMin;
+        internal static Func<double, CCalcRess, double> GetMax;
+    }
     // 008b: the CT_Section table rows Coefficient11..47 (ECModelCT.cs) are read in no readable line:
     // hidden, like Coefficient1..10's constants; nothing assigns their sources.
     public static partial class ECModel
