@@ -76,5 +76,21 @@ namespace COP.Tests
             Assert.Contains("CIH_Section", ex.StackTrace);
             Assert.Equal(0.0, web.F_c_wc_Rd);
         }
+
+        // An external RHS bolt row built from the external rows: it takes their centroid as its
+        // e_x, and its effective lengths then stop at the hidden pattern constants.
+        [Fact]
+        public void ExternalRhsBoltRowTakesCentroidOfExternalRows()
+        {
+            var rows = new[] {
+                new ECModel.CBoltRow().Set_External(30, 40, 100, 50),
+                new ECModel.CBoltRow().Set_External(30, 70, 100, 50),
+                new ECModel.CBoltRow().Set_External(30, 100, 100, 50) };
+            var row = new ECModel.CBoltRow(3).Set_ExternalRHS(rows);
+
+            Assert.Equal(70.0, row.e_x, 12);
+            Assert.True(row.IsExternal && row.Is_RHS);
+            Assert.Throws<NullReferenceException>(() => row.L_eff(ECModel.CBoltRow.EPatternForm.rect, false, false));
+        }
     }
 }
