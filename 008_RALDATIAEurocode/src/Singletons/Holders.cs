@@ -25,6 +25,7 @@ namespace Singletons
     }
     internal static class InstanceHolder034
     {
+        internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Call;
         internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string, object> cdd73245577fa7442e81be98d597f420d;
     }
     internal static class InstanceHolder062
@@ -45,9 +46,9 @@ namespace Singletons
     }
     internal static class InstanceHolder141
     {
+        internal static Func<double, double> Invoke;
         internal static Func<double, double> Sqrt;
         internal static Func<double, double> c283b5baba80840766773ca39747f4854;
-        internal static Func<double, double> Invoke;
         internal static Func<double, double> Evaluate;
     }
     internal static class Marker01
@@ -110,10 +111,12 @@ namespace Singletons
     }
     internal static class ServiceHolder122
     {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Call;
         internal static Func<object, double> Get;
     }
     internal static class ServiceHolder129
     {
+        internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string> Call;
         internal static Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string> cdd73245577fa7442e81be98d597f420d;
     }
     internal static class ServiceHolder135
@@ -127,9 +130,9 @@ namespace Singletons
     }
     internal static class ServiceHolder15
     {
+        internal static Func<double, bool> Invoke;
         internal static Func<double, bool> IsNullOrNaN;
         internal static Func<double, bool> IsUndefined;
-        internal static Func<double, bool> Invoke;
         internal static Func<double, bool> IsZero;
     }
     internal static class ServiceHolder31
@@ -361,6 +364,73 @@ namespace Singletons
         internal static string c_Ec3_SteelStrengthCalc_010__Steelgrade_001;
     }
     // --- added for the components and EN1994_App (008c) ---
+    // 008b: CT_Section, CBoltRow, CBoltPattern, CUC/CL sections
+    internal static class InstanceHolder096
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, string> Invoke;
+    }
+    internal static class SingletonHolder005
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class InstanceHolder093
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class ServiceHolder116
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder22
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder0622
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder55
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder032
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+    }
+    internal static class InstanceHolder110
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+    }
+    internal static class SingletonHolder1382
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Invoke;
+    }
+    internal static class ServiceHolder123
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, double> Call;
+    }
+    internal static class ServiceHolder57
+    {
+        internal static Func<string, Exception> c283b5baba80840766773ca39747f4854;
+    }
+    internal static class SingletonHolder39
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CBoltRow, bool> Invoke;
+    }
+    internal static class SingletonHolder0912
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CBoltRow, bool> Invoke;
+    }
+    internal static class SingletonHolder017
+    {
+        internal static Func<RALDATIA.Eurocode.ECModel.CBoltRow, bool> Invoke;
+    }
     internal static class InstanceHolder054
     {
         internal static Func<double[], double> Invoke;
