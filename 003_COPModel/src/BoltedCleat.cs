@@ -27,9 +27,9 @@ namespace COP.Model
 
             this.SteelGrade = new StringContainer(steelGrade);
 
-            // Both rows start as parallel patterns on standard holes; only the row differs.
-            this.BoltPattern1 = new BoltPattern(ECleatRow.R1, Section.Tw, EBoltPatternType.Simple, false, "", EBoltHoleType.Standard, "");
-            this.BoltPattern2 = new BoltPattern(ECleatRow.R2, Section.Tw, EBoltPatternType.Simple, false, "", EBoltHoleType.Standard, "");
+            // Both rows start as simple patterns; only the row differs.
+            this.BoltPattern1 = new BoltPattern((int)ECleatRow.R1, "", EBoltPatternType.Simple, false);
+            this.BoltPattern2 = new BoltPattern((int)ECleatRow.R2, "", EBoltPatternType.Simple, false);
         }
 
         #region Properties
@@ -43,6 +43,9 @@ namespace COP.Model
 
         [DataMember()]
         public StringContainer SteelGrade { get; private set; }
+
+        /// <summary>The cleat's angle section from the database, found by series and size; null if it holds none.</summary>
+        public RALDATIA.Database.LSection Section => ApplicationData.Instance.Database.GetDbItem(typeof(RALDATIA.Database.CrossSection), COP.Model.Database.GetSectionName(SectionSeries, SectionSize.Value)) as RALDATIA.Database.LSection;
 
         /// <summary>
         /// Strips spaces and keeps the first four characters, so the stored grade must be at least

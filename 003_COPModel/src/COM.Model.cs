@@ -112,6 +112,7 @@ namespace COP.Model
     /// <summary>
     /// ndef is the first member, so it is the default(EConnectionCategory) value.
     /// </summary>
+    public enum ECleatRow { R1 = 1, R2 = 2 }
     public enum EConnectionCategory { ndef, Any, MomentResisting, NominallyPinned, LatticeGirder }
     public enum EDirection { Up, Down }
     public enum EEnhLimitation {Consider, Ignore, Forbid}
@@ -123,7 +124,7 @@ namespace COP.Model
     public enum EJointConfig { Empty, B2BS, B2BD, B2CS, B2CSTop, B2CD, B2CDTop, BSp, KK, KN, X, XX, YT }
     public enum EJointConfigCategory { Any, BeamToColumn, BeamToBeam, Splice, LatticeGirder }
     public enum EMemberType { Supporting, Supported }
-    public enum EMessageType {Error, Warning}
+    public enum EMessageType {Error, Warning, Information}
     public enum EModelling { Pinned, Continuous, SemiContinuous }
     public enum ENotchType { Upper, Lower, Both, UpperR, LowerR, BothR }
     public enum EOffsetDirection {Auto, Up, Down }

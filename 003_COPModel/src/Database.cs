@@ -576,24 +576,24 @@ namespace COP.Model
                     exportFile.WriteLine("#IH-Sections");
                     exportFile.WriteLine("#The values read for IH-Sections are to be interpreted as follows:");
                     exportFile.WriteLine(BuildColumnHeader(13));
-                    exportFile.WriteLine("#Name\tSeries\tInternalName\tSize\tSteel\tFinishing\th\tb\ttw\ttf\tr\tr1\tSteelworker");
+                    exportFile.WriteLine("#Name\tSeries\tDisplayName\tSize\tName2\tFinishing\th\tb\ttf\ttw\tr\ta\tAvailMaterials");
                     exportFile.WriteLine("#---------------------------------------------------------------");
 
                     foreach (IHSection section in Sections.Where(c => c.SectionType == ESectionType.IH).Cast<IHSection>())
                     {
                         exportFile.WriteLine(ID_IH + SplitterChar + section.Name.Value +
                                              SplitterChar + section.Series.Value +
-                                             SplitterChar + section.InternalName.Value +
+                                             SplitterChar + section.DisplayName.Value +
                                              SplitterChar + section.Size.Value +
-                                             SplitterChar + section.Steel.Value +
-                                             SplitterChar + section.Finishing.Value.ToString() +
-                                             SplitterChar + GetStringValue(section.H.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.B.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.Tw.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.Tf.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.R.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.R1.Value * LengthFactor) +
-                                             SplitterChar + section.StellWorker.Value);
+                                             SplitterChar + section.Name2.Value +
+                                             SplitterChar + section.FinishingType.Value.ToString() +
+                                             SplitterChar + GetStringValue(section.Height2.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.FlangeWidth.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.FlangeThickness.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.WebThickness.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.RootRadius.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.ToeRadius.Value * LengthFactor) +
+                                             SplitterChar + section.AvailMaterials.Value);
                     }
                 }
 
@@ -603,20 +603,20 @@ namespace COP.Model
                     exportFile.WriteLine("");
                     exportFile.WriteLine("#L-Sections");
                     exportFile.WriteLine(BuildColumnHeader(10));
-                    exportFile.WriteLine("#Name\tInternalName\tSteel\th\tb\ttw\ttf\tr1\tr\tSteelworker");
+                    exportFile.WriteLine("#Name\tDisplayName\tSize\th\tb\tt\tr1\tr2\tbeta_u\tAvailMaterials");
                     exportFile.WriteLine("#---------------------------------------------------------------");
                     foreach (LSection section in Sections.Where(c => c.SectionType == ESectionType.Angle).Cast<LSection>())
                     {
                         exportFile.WriteLine(ID_L + SplitterChar + section.Name.Value +
-                                             SplitterChar + section.InternalName.Value +
-                                             SplitterChar + section.Steel.Value +
-                                             SplitterChar + GetStringValue(section.H.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.B.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.Tw.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.Tf.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.R1.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(double.IsNaN(section.R.Value) ? 0.0 : section.R.Value * LengthFactor) +
-                                             SplitterChar + section.StellWorker.Value);
+                                             SplitterChar + section.DisplayName.Value +
+                                             SplitterChar + section.Size.Value +
+                                             SplitterChar + GetStringValue(section.Height3.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.Width2.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.Thickness.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.RootRadius.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(double.IsNaN(section.ToeRadius.Value) ? 0.0 : section.ToeRadius.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.beta_u.Value * LengthFactor) +
+                                             SplitterChar + section.AvailMaterials.Value);
                     }
                 }
 
@@ -626,18 +626,18 @@ namespace COP.Model
                     exportFile.WriteLine("");
                     exportFile.WriteLine("#RHS-Sections");
                     exportFile.WriteLine(BuildColumnHeader(8));
-                    exportFile.WriteLine("#Name\tInternalName\tSize\tSteel\th\tb\tt\tSteelworker");
+                    exportFile.WriteLine("#Name\tDisplayName\tSeries\tSize\th\tb\tt\tAvailMaterials");
                     exportFile.WriteLine("#---------------------------------------------------------------");
                     foreach (RHSSection section in Sections.Where(c => c.SectionType == ESectionType.RHS).Cast<RHSSection>())
                     {
                         exportFile.WriteLine(ID_RHS + SplitterChar + section.Name.Value +
-                                             SplitterChar + section.InternalName.Value +
+                                             SplitterChar + section.DisplayName.Value +
+                                             SplitterChar + section.Series.Value +
                                              SplitterChar + section.Size.Value +
-                                             SplitterChar + section.Steel.Value +
-                                             SplitterChar + GetStringValue(section.H.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.B.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.T.Value * LengthFactor) +
-                                             SplitterChar + section.StellWorker.Value);
+                                             SplitterChar + GetStringValue(section.HeightContainer.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.WidthContainer.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.ThicknessContainer.Value * LengthFactor) +
+                                             SplitterChar + section.AvailMaterials.Value);
                     }
                 }
 
@@ -647,17 +647,17 @@ namespace COP.Model
                     exportFile.WriteLine("");
                     exportFile.WriteLine("#CHS-Sections");
                     exportFile.WriteLine(BuildColumnHeader(7));
-                    exportFile.WriteLine("#Name\tInternalName\tSize\tSteel\tod\tt\tSteelworker");
+                    exportFile.WriteLine("#Name\tDisplayName\tSeries\tSize\tod\tt\tAvailMaterials");
                     exportFile.WriteLine("#---------------------------------------------------------------");
                     foreach (CHSSection section in Sections.Where(c => c.SectionType == ESectionType.CHS).Cast<CHSSection>())
                     {
                         exportFile.WriteLine(ID_CHS + SplitterChar + section.Name.Value +
-                                             SplitterChar + section.InternalName.Value +
+                                             SplitterChar + section.DisplayName.Value +
+                                             SplitterChar + section.Series.Value +
                                              SplitterChar + section.Size.Value +
-                                             SplitterChar + section.Steel.Value +
-                                             SplitterChar + GetStringValue(section.Od.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.T1.Value * LengthFactor) +
-                                             SplitterChar + section.StellWorker.Value);
+                                             SplitterChar + GetStringValue(section.DepthContainer.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.ThicknessContainer.Value * LengthFactor) +
+                                             SplitterChar + section.AvailMaterials.Value);
                     }
                 }
 
@@ -667,14 +667,14 @@ namespace COP.Model
                     exportFile.WriteLine("");
                     exportFile.WriteLine("#Plate");
                     exportFile.WriteLine(BuildColumnHeader(4));
-                    exportFile.WriteLine("#Name\tInternalName\tThickness\tSteelworker");
+                    exportFile.WriteLine("#Name\tDisplayName\tThickness\tAvailMaterials");
                     exportFile.WriteLine("#---------------------------------------------------------------");
                     foreach (PlateSection plateSection in PlateSections)
                     {
                         exportFile.WriteLine(ID_PLATE + SplitterChar + plateSection.Name.Value +
-                                             SplitterChar + plateSection.InternalName.Value +
+                                             SplitterChar + plateSection.DisplayName.Value +
                                              SplitterChar + GetStringValue((double)plateSection.Thickness * LengthFactor) +
-                                             SplitterChar + plateSection.StellWorker.Value);
+                                             SplitterChar + plateSection.AvailMaterials.Value);
                     }
                 }
 
@@ -684,17 +684,17 @@ namespace COP.Model
                     exportFile.WriteLine("");
                     exportFile.WriteLine("#Steel");
                     exportFile.WriteLine(BuildColumnHeader(7));
-                    exportFile.WriteLine("#Name\tInternalName\tDesignation\tfu\tfy1\tfy2\tfy3");
+                    exportFile.WriteLine("#Name\tDisplayName\tStandard\tfy_40\tfu_40\tfy_80\tfu_80");
                     exportFile.WriteLine("#---------------------------------------------------------------");
                     foreach (SteelGrade steelGrade in SteelGrades)
                     {
                         exportFile.WriteLine(ID_STEEL + SplitterChar + steelGrade.Name.Value +
-                                             SplitterChar + steelGrade.InternalName.Value +
-                                             SplitterChar + steelGrade.Designation.Value +
-                                             SplitterChar + GetStringValue(steelGrade.Fu.Value / StressFactor) +
-                                             SplitterChar + GetStringValue(steelGrade.Fyk1.Value / StressFactor) +
-                                             SplitterChar + GetStringValue(steelGrade.Fyk2.Value / StressFactor) +
-                                             SplitterChar + GetStringValue(steelGrade.Fyk3.Value / StressFactor));
+                                             SplitterChar + steelGrade.DisplayName.Value +
+                                             SplitterChar + steelGrade.Standard.Value +
+                                             SplitterChar + GetStringValue(steelGrade.fy_40.Value / StressFactor) +
+                                             SplitterChar + GetStringValue(steelGrade.fu_40.Value / StressFactor) +
+                                             SplitterChar + GetStringValue(steelGrade.fy_80.Value / StressFactor) +
+                                             SplitterChar + GetStringValue(steelGrade.fu_80.Value / StressFactor));
                     }
                 }
 
@@ -703,36 +703,36 @@ namespace COP.Model
                 {
                     exportFile.WriteLine("");
                     exportFile.WriteLine("#Bolt");
-                    exportFile.WriteLine(string.Format("#Icons for BoltType: {0}, {1}", BoltSet.EBoltType.Normal, BoltSet.EBoltType.AntiSlip));
+                    exportFile.WriteLine(string.Format("#Icons for BoltType: {0}, {1}", BoltSet.EBoltType.RawBolt, BoltSet.EBoltType.AntiSlip));
                     exportFile.WriteLine(BuildColumnHeader(24));
-                    exportFile.WriteLine("#Name\tInternalName\tType\tSet1\tF\tAd\tAs\tAd2\tAs2\tM0\tM2A\tM2B\tSet2\tSet3\tSet4\tM3\tM3ser\tM5\tSet5\tStandard\tTB\tTC\tN1\tDescription");
+                    exportFile.WriteLine("#Name\tDisplayName\tType\tSize\td\td_s\td_h\tA\tAs\tHeadHeight\tWrenchSize\tEdgeSize\tStandard\tAvailMaterials\tNutStrength\tNutHeight\tNutWrenchSize\tNutEdgeSize\tNutStandard\tWasherStrength\tWasherD_i\tWasherD_o\tWasherThickness\tWasherStandard");
                     exportFile.WriteLine("#---------------------------------------------------------------");
                     foreach (BoltSet boltSet in BoltSets)
                     {
                         exportFile.WriteLine(ID_BOLT + SplitterChar + boltSet.Name.Value +
-                                             SplitterChar + boltSet.InternalName.Value +
+                                             SplitterChar + boltSet.DisplayName.Value +
                                              SplitterChar + boltSet.Type.Value.ToString() +
-                                             SplitterChar + boltSet.Set1.Value +
-                                             SplitterChar + GetStringValue(boltSet.F.Value) +
-                                             SplitterChar + GetStringValue(boltSet.Ad.Value) +
+                                             SplitterChar + boltSet.Size.Value +
+                                             SplitterChar + GetStringValue(boltSet.Diameter.Value) +
+                                             SplitterChar + GetStringValue(boltSet.DiameterShank.Value) +
+                                             SplitterChar + GetStringValue(boltSet.DiameterHole.Value) +
+                                             SplitterChar + GetStringValue(boltSet.A.Value) +
                                              SplitterChar + GetStringValue(boltSet.As.Value) +
-                                             SplitterChar + GetStringValue(boltSet.Ad2.Value) +
-                                             SplitterChar + GetStringValue(boltSet.As2.Value) +
-                                             SplitterChar + GetStringValue(boltSet.M0.Value) +
-                                             SplitterChar + GetStringValue(boltSet.M2A.Value) +
-                                             SplitterChar + GetStringValue(boltSet.M2B.Value) +
-                                             SplitterChar + boltSet.Set2.Value +
-                                             SplitterChar + boltSet.Set3.Value +
-                                             SplitterChar + boltSet.Set4.Value +
-                                             SplitterChar + GetStringValue(boltSet.M3.Value) +
-                                             SplitterChar + GetStringValue(boltSet.M3ser.Value) +
-                                             SplitterChar + GetStringValue(boltSet.M5.Value) +
-                                             SplitterChar + boltSet.Set5.Value +
+                                             SplitterChar + GetStringValue(boltSet.HeadHeight.Value) +
+                                             SplitterChar + GetStringValue(boltSet.WrenchSize.Value) +
+                                             SplitterChar + GetStringValue(boltSet.EdgeSize.Value) +
                                              SplitterChar + boltSet.Standard.Value +
-                                             SplitterChar + GetStringValue(boltSet.TB.Value) +
-                                             SplitterChar + GetStringValue(boltSet.TC.Value) +
-                                             SplitterChar + GetStringValue(boltSet.N1.Value) +
-                                             SplitterChar + boltSet.Description.Value);
+                                             SplitterChar + boltSet.AvailMaterials.Value +
+                                             SplitterChar + boltSet.NutStrength.Value +
+                                             SplitterChar + GetStringValue(boltSet.NutHeight.Value) +
+                                             SplitterChar + GetStringValue(boltSet.NutWrenchSize.Value) +
+                                             SplitterChar + GetStringValue(boltSet.NutEdgeSize.Value) +
+                                             SplitterChar + boltSet.NutStandard.Value +
+                                             SplitterChar + boltSet.WasherStrength.Value +
+                                             SplitterChar + GetStringValue(boltSet.WasherD_i.Value) +
+                                             SplitterChar + GetStringValue(boltSet.WasherD_o.Value) +
+                                             SplitterChar + GetStringValue(boltSet.WasherThickness.Value) +
+                                             SplitterChar + boltSet.WasherStandard.Value);
                     }
                 }
 
@@ -742,15 +742,15 @@ namespace COP.Model
                     exportFile.WriteLine("");
                     exportFile.WriteLine("#BoltClasses");
                     exportFile.WriteLine(BuildColumnHeader(5));
-                    exportFile.WriteLine("#Name\tInternalName\tDescription\tfyb\tfub");
+                    exportFile.WriteLine("#Name\tDisplayName\tStandard\tfyb\tfub");
                     exportFile.WriteLine("#---------------------------------------------------------------");
                     foreach (BoltClass boltClass in BoltClasses)
                     {
                         exportFile.WriteLine(ID_BCLASS + SplitterChar + boltClass.Name.Value +
-                                             SplitterChar + boltClass.InternalName.Value +
-                                             SplitterChar + boltClass.Description.Value +
-                                             SplitterChar + GetStringValue(boltClass.Fyb.Value / StressFactor) +
-                                             SplitterChar + GetStringValue(boltClass.Fub.Value / StressFactor));
+                                             SplitterChar + boltClass.DisplayName.Value +
+                                             SplitterChar + boltClass.Standard.Value +
+                                             SplitterChar + GetStringValue(boltClass.YieldStrength.Value / StressFactor) +
+                                             SplitterChar + GetStringValue(boltClass.UltimateStrength.Value / StressFactor));
                     }
                 }
                 // The writer is only closed on success; an exception leaves it open until

@@ -1,4 +1,6 @@
 using RALDATIA.ModelBase;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Serialization;
 
 namespace COP.Model
@@ -31,8 +33,7 @@ namespace COP.Model
             // with a valid flange throat.
             FlangeThroatThickness = new DoubleContainer(Default_ThroatThicknessFlange, 0.001, 0.100);
             WebThroatThickness    = new DoubleContainer(Default_ThroatThicknessWeb, 0.001, 0.100);
-            // These entries of the base Criterions collection are indexed by name, so each key
-            // must exist before this constructor runs.
+            // Each named design criterion gets its default.
             DesignCriterion_HorPosition(Criterions["HorizontalAlignment"], EAlign.Center);
             DesignCriterion_HorOffset(Criterions["HorizontalOffsetDirection"], EOffsetDirection.Down);
             DesignCriterion_VertOffset(Criterions["VerticalOffset"], 0.030);
@@ -45,6 +46,24 @@ namespace COP.Model
         }
 
         public override EConnectionCategory Category { get { return EConnectionCategory.MomentResisting; } }
+
+        /// <summary>
+        /// Design criteria of the plate's position and of its additional plates (Cd, Bc), by name;
+        /// the constructor gives each its default.
+        /// </summary>
+        public Dictionary<string, DataContainer> Criterions { get; } = new[] { "HorizontalAlignment", "HorizontalOffsetDirection", "VerticalOffset",
+            "CdHorizontalAlignment", "CdHorizontalOffset", "CdVerticalAlignment", "CdVerticalOffset", "BcHorizontalAlignment", "BcHorizontalOffset" }
+            .ToDictionary(key => key, key => (DataContainer)new ObjectContainer<object>(null));
+
+        static void DesignCriterion_HorPosition(DataContainer criterion, EAlign value) => criterion.Value = value;
+        static void DesignCriterion_HorOffset(DataContainer criterion, EOffsetDirection value) => criterion.Value = value;
+        static void DesignCriterion_VertOffset(DataContainer criterion, double value) => criterion.Value = value;
+        static void DesignCriterion_AddPlateCdHorPosition(DataContainer criterion, EAlign value) => criterion.Value = value;
+        static void DesignCriterion_AddPlateCdHorOffset(DataContainer criterion, double value) => criterion.Value = value;
+        static void DesignCriterion_AddPlateCdVertPosition(DataContainer criterion, EAlign value) => criterion.Value = value;
+        static void DesignCriterion_AddPlateCdVertOffset(DataContainer criterion, double value) => criterion.Value = value;
+        static void DesignCriterion_AddPlateBcHorPosition(DataContainer criterion, EAlign value) => criterion.Value = value;
+        static void DesignCriterion_AddPlateBcHorOffset(DataContainer criterion, double value) => criterion.Value = value;
 
         [System.Runtime.Serialization.DataMember]
         public BoolContainer UseAlternativeTStub { get; private set; }

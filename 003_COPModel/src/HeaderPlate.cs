@@ -28,16 +28,16 @@ namespace COP.Model
         {
             // Members
 
-            this.ThroatThickness = new DoubleContainer(Default_ThroatThickness, ThroatThickness_Min, ThroatThickness_Max, "mm");
+            this.ThroatThickness = new DoubleContainer(Default_ThroatThickness, Plate_ThroatThickness_Min, Plate_ThroatThickness_Max, "mm");
 
             // Validation setup
 
-            this.H.ValidateBy(() => this.H.Value >= Math.Max((this.ThroatThickness.Value + (this.No_App.Value - 1) * this.BoltPattern1.P1) * Math.Sqrt(2), BoltPattern2.P1 + BoltPattern2.P2 + 2 * this.ThroatThickness.Value + 0.01), "Height", "Header plate is too short!");
+            this.UserHeight.ValidateBy(() => this.UserHeight.Value >= Math.Max((this.ThroatThickness.Value + (this.BoltPattern.NRows.Value - 1) * this.BoltPattern.P1) * Math.Sqrt(2), BoltPattern.P1 + BoltPattern.P2 + 2 * this.ThroatThickness.Value + 0.01), "Height", "Header plate is too short!");
             // Same rule as H, applied to H_App. The plate must reach the larger of the
             // weld-plus-bolt span across No_App rows times root 2, and both row-2 spacings plus
             // two throats plus 10 mm. Example: throat 0.006, P1 and P2 0.05 each gives at least
             // 0.122 m.
-            this.H_App.ValidateBy(() => this.H_App.Value >= Math.Max((this.ThroatThickness.Value + (this.No_App.Value - 1) * this.BoltPattern1.P1) * Math.Sqrt(2), BoltPattern2.P1 + BoltPattern2.P2 + 2 * this.ThroatThickness.Value + 0.01), "HeaderPlateHeight", "Header plate is too short!");
+            this.UserHeight.ValidateBy(() => this.UserHeight.Value >= Math.Max((this.ThroatThickness.Value + (this.BoltPattern.NRows.Value - 1) * this.BoltPattern.P1) * Math.Sqrt(2), BoltPattern.P1 + BoltPattern.P2 + 2 * this.ThroatThickness.Value + 0.01), "HeaderPlateHeight", "Header plate is too short!");
         }
 
         public override EConnectionCategory Category => EConnectionCategory.NominallyPinned;
@@ -59,8 +59,8 @@ namespace COP.Model
         [OnDeserialized()]
         private void OnDeserialized(StreamingContext context)
         {
-            this.ThroatThickness.MinValue = ThroatThickness_Min;
-            this.ThroatThickness.MaxValue = ThroatThickness_Max;
+            this.ThroatThickness.MinValue = Plate_ThroatThickness_Min;
+            this.ThroatThickness.MaxValue = Plate_ThroatThickness_Max;
         }
 
         public override String ToString() => "B";

@@ -55,11 +55,9 @@ namespace COP.Model
             ChordSidePlates = new SupplementaryPlate(0, "", steelGradePlates, EWeldType.FilletSingle );
 
             // Reinforcement plates start with their thicknesses marked as having no value.
-            ChordFlangePlate.ThicknessUpper.HasValue = false;
-            ChordFlangePlate.ThicknessLower.HasValue = false;
+            ChordFlangePlate.Thickness.HasValue = false;
 
-            ChordSidePlates.ThicknessUpper.HasValue = false;
-            ChordSidePlates.ThicknessLower.HasValue = false;
+            ChordSidePlates.Thickness.HasValue = false;
         }
 
         public override string ToString()
@@ -114,23 +112,11 @@ namespace COP.Model
             Theta2Deg.MaxValue = 90;
 
             // Assumes both plates were read from the file; a null plate throws here.
-            ChordFlangePlate.WidthUpper.MinValue = 0;
-            ChordFlangePlate.WidthUpper.MaxValue = 1000;
-            ChordFlangePlate.WidthLower.MinValue = 0;
-            ChordFlangePlate.WidthLower.MaxValue = 1000;
-            ChordFlangePlate.WidthEffectiveUpper.MinValue = 0;
-            ChordFlangePlate.WidthEffectiveUpper.MaxValue = 1000;
-            ChordFlangePlate.WidthEffectiveLower.MinValue = 0;
-            ChordFlangePlate.WidthEffectiveLower.MaxValue = 1000;
+            ChordFlangePlate.UserWidth.MinValue = 0;
+            ChordFlangePlate.UserWidth.MaxValue = 1000;
 
-            ChordSidePlates.WidthUpper.MinValue = 0;
-            ChordSidePlates.WidthUpper.MaxValue = 1000;
-            ChordSidePlates.WidthLower.MinValue = 0;
-            ChordSidePlates.WidthLower.MaxValue = 1000;
-            ChordSidePlates.WidthEffectiveUpper.MinValue = 0;
-            ChordSidePlates.WidthEffectiveUpper.MaxValue = 1000;
-            ChordSidePlates.WidthEffectiveLower.MinValue = 0;
-            ChordSidePlates.WidthEffectiveLower.MaxValue = 1000;
+            ChordSidePlates.UserWidth.MinValue = 0;
+            ChordSidePlates.UserWidth.MaxValue = 1000;
         }
 
     }

@@ -124,8 +124,8 @@ namespace COP.Model
 			double sign = (Z_Positive == EDirection.Up) ? BinaryResources.ReadDouble(3780) : BinaryResources.ReadDouble(3772);
 			var vectorsFor_K_K = new Dictionary<int, Vector3D>();
 			double precision = BinaryResources.ReadDouble(3788);
-			double firstAngle = Utility.DegToRad(BinaryResources.ReadDouble(3796)) + Theta1Rad * sign;
-			double secondAngle = Utility.DegToRad(BinaryResources.ReadDouble(3804)) - Theta2Rad * sign;
+			double firstAngle = devDept.Geometry.Utility.DegToRad(BinaryResources.ReadDouble(3796)) + Theta1Rad * sign;
+			double secondAngle = devDept.Geometry.Utility.DegToRad(BinaryResources.ReadDouble(3804)) - Theta2Rad * sign;
 			// Half of the remaining division angle; each diagonal pair is turned by this amount on
 			// opposite sides, so the two pairs end up Phi apart around the chord axis.
 			double halfDivision = (BinaryResources.ReadDouble(3812) - Phi) / BinaryResources.ReadDouble(3820);
@@ -141,7 +141,7 @@ namespace COP.Model
 
 			// The second pair uses the same construction with halfDivision added instead of
 			// subtracted, putting it on the other side of the chord.
-			axis = Vector3D.Cross(VectorHelper.RotateAroundAxis(Vector3D.AxisX, Vector3D.AxisZ, BinaryResources.ReadDouble(3856) - Utility.DegToRad(BinaryResources.ReadDouble(3864)) + halfDivision, BinaryResources.ReadInt32(3872) != 0), Vector3D.AxisZ);
+			axis = Vector3D.Cross(VectorHelper.RotateAroundAxis(Vector3D.AxisX, Vector3D.AxisZ, BinaryResources.ReadDouble(3856) - devDept.Geometry.Utility.DegToRad(BinaryResources.ReadDouble(3864)) + halfDivision, BinaryResources.ReadInt32(3872) != 0), Vector3D.AxisZ);
 			// Keys must match the ones CreateModel reads; a missing key makes the dictionary
 			// lookup there throw.
 			vectorsFor_K_K.Add(BinaryResources.ReadInt32(3876), VectorHelper.Round(VectorHelper.RotateAroundAxis(Vector3D.AxisZ, axis, firstAngle, BinaryResources.ReadInt32(3880) != 0), precision));

@@ -37,23 +37,23 @@ namespace COP.Model
         /// <inheritdoc/>
         public override Dictionary<int, Vector3D> GetDefaultBeamOrBraceVectors(EDirection Z_Positive)
         {
-            // The sign flips the along-axis position of both vectors for the negative direction;
-            // the other arguments stay the same.
+            // The sign flips the angle part of both vectors for the negative direction; the other
+            // arguments stay the same.
             double sgn = Z_Positive == EDirection.Up ? BinaryResources.ReadDouble(4132) : BinaryResources.ReadDouble(4124);
             var result = Holder045.Invoke();
 
             double factor = BinaryResources.ReadDouble(4140);
-            // Start and end differ only by the first term, so the two vectors are that amount
-            // apart along the axis, with the same sign-scaled part added to both.
+            // Start and end differ only by the first term, so the two vectors are turned that
+            // angle apart about the axis, with the same sign-scaled part added to both.
             double alongX_Start = InstanceHolder0692.Invoke(BinaryResources.ReadDouble(4148)) + InstanceHolder0302.Invoke(this) * sgn;
             double alongX_End = InstanceHolder0302.Invoke(this) * sgn;
 
             var vIdn = Holder014.Invoke();
             // Both entries are scaled by the same factor, so their relative size is kept.
             Holder100.Apply(result, BinaryResources.ReadInt32(4156),
-              Vector3DConverter.Invoke(VectorHelper.GetVector(InstanceHolder0072.Invoke(), vIdn, alongX_Start, BinaryResources.ReadInt32(4160) != 0), factor));
+              Vector3DConverter.Invoke(VectorHelper.RotateAroundAxis(InstanceHolder0072.Invoke(), vIdn, alongX_Start, BinaryResources.ReadInt32(4160) != 0), factor));
             Holder100.Apply(result, BinaryResources.ReadInt32(4164),
-              Vector3DConverter.Invoke(VectorHelper.GetVector(InstanceHolder0072.Invoke(), vIdn, alongX_End, BinaryResources.ReadInt32(4168) != 0), factor));
+              Vector3DConverter.Invoke(VectorHelper.RotateAroundAxis(InstanceHolder0072.Invoke(), vIdn, alongX_End, BinaryResources.ReadInt32(4168) != 0), factor));
 
             return result;
         }

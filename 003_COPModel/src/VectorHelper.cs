@@ -37,6 +37,12 @@ namespace COP.Model
             return Normalize(Vector3D.Cross(v1, v2));
         }
 
+        /// <summary>Rounds each component to the nearest multiple of the precision.</summary>
+        internal static Vector3D Round(Vector3D v, double precision)
+        {
+            return new Vector3D(Math.Round(v.X / precision) * precision, Math.Round(v.Y / precision) * precision, Math.Round(v.Z / precision) * precision);
+        }
+
         internal static Vector3D RotateAroundAxis(Vector3D Old_Vector, Vector3D Rotation_Axis, double Rotation_Angle, bool Normalize_Result = true)
         {
             double ux = Rotation_Axis.X;
