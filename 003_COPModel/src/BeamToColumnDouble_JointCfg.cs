@@ -35,14 +35,14 @@ namespace COP.Model
             // The sign of f follows the requested Z direction, so gap1 and gap2 flip sign together
             // when Z is negative; magnitude is the kMM2M factor scaled by the sine of each angle.
             double f = (Z_Positive == EDirection.Up) ? UnitConv.kMM2M : -UnitConv.kMM2M;
-            double gap1 = Beta1_RADIAN.Sin() * f;
-            double gap2 = Beta2_RADIAN.Sin() * f;
+            double gap1 = Math.Sin(Beta1) * f;
+            double gap2 = Math.Sin(Beta2) * f;
 
             var dict = new Dictionary<int, Vector3D>();
             // The top beam direction is Beta1 turned by pi, so it points to the opposite side of
             // the column from the bottom beam, which uses Beta2 unchanged.
-            dict.Add((int)ESnode.Top, VectorHelper.AngleToVectorYZ(Beta1_RADIAN.AdvAdd(Math.PI), true, gap1, IsReducedBeam.AsInt() == 1));
-            dict.Add((int)ESnode.Low, VectorHelper.AngleToVectorYZ(Beta2_RADIAN, true, gap2, IsReducedBeam.AsInt() == 1));
+            dict.Add((int)ESnode.Top, VectorHelper.AngleToVectorYZ(Beta1 + Math.PI, true, gap1, JointVectorTables.IsReducedBeam(this) == 1));
+            dict.Add((int)ESnode.Low, VectorHelper.AngleToVectorYZ(Beta2, true, gap2, JointVectorTables.IsReducedBeam(this) == 1));
             return dict;
         }
 
@@ -50,7 +50,7 @@ namespace COP.Model
         {
 
             StructuralModel m = new StructuralModel(createModelParams.ModelID, Type.GetDescription());
-            int grade = SteelGradePlates.GradeToNumberOnly();
+            int grade = ColumnWebPlate.SteelGrade.Value.GradeToNumberOnly();
             double offsetY = createModelParams.Origin.Y;
             double columnLength = 500;
 

@@ -53,13 +53,13 @@ namespace COP.Model
             double zSign = Z_Positive == default(EDirection) ? C.HEIGHT : -C.HEIGHT; //Z sign for Z+ reference, Z sign for Z- reference
             // The beta correction is scaled by zSign, so the same beta turns the beam the opposite
             // way for the Z- reference.
-            double dir1Sign = this.BetaCorrectionDeg * zSign; //Valid for start beam, Z+ reference, and beta is clockwise
+            double dir1Sign = this.Beta1Deg.Value * zSign; //Valid for start beam, Z+ reference, and beta is clockwise
             var dir = new Dictionary<int, Vector3D>();
 
             // The result is normalized, so the beam direction has unit length whatever the
             // magnitude of dir1Sign.
-            dir.Set(E_MbId.Beam_Start,
-                VectorHelper.GetProjectionHorizontal(Vector3D.AxisX, Vector3D.AxisZ, dir1Sign, E_MbPosition.BeamType == default(E_MbPosition)).Normalize());//should be a vector normal to column
+            dir[(int)E_MbId.Beam_Start] =
+                VectorHelper.GetProjectionHorizontal(Vector3D.AxisX, Vector3D.AxisZ, dir1Sign, E_MbPosition.BeamType == default(E_MbPosition)).Normalize();//should be a vector normal to column
             return dir;
         }
    

@@ -113,6 +113,10 @@ namespace COP.Model
     /// ndef is the first member, so it is the default(EConnectionCategory) value.
     /// </summary>
     public enum ECleatRow { R1 = 1, R2 = 2 }
+    public enum E_MbId { Beam_Start }
+    public enum E_MbPosition { BeamType }
+    public enum ESnode { Top, Low }
+    public enum EJointMember { CH1 }
     public enum EConnectionCategory { ndef, Any, MomentResisting, NominallyPinned, LatticeGirder }
     public enum EDirection { Up, Down }
     public enum EEnhLimitation {Consider, Ignore, Forbid}

@@ -157,4 +157,61 @@ namespace COP.Model
         internal static string Splitter => Get(nameof(Splitter));
         internal static string Format2digit2digit => Get(nameof(Format2digit2digit));
     }
+
+    /// <summary>Z sign of the single beam-to-column joint's default beam vector (value not in the sources).</summary>
+    internal static class C
+    {
+        internal static Func<double> HeightValue;
+
+        internal static double HEIGHT => HeightValue();
+    }
+
+    /// <summary>Length factor of the double beam-to-column joint's default beam vectors (value not in the sources).</summary>
+    internal static class UnitConv
+    {
+        internal static Func<double> kMM2MValue;
+
+        internal static double kMM2M => kMM2MValue();
+    }
+
+    /// <summary>Member ids of the double beam-to-column joint (values not in the sources).</summary>
+    internal static class BeamColumnDouble_JointSElem
+    {
+        internal static Func<string, int> Get;
+
+        internal static int TOP_COLUMN => Get(nameof(TOP_COLUMN));
+        internal static int BOTTOM_COLUMN => Get(nameof(BOTTOM_COLUMN));
+        internal static int TOP_BEAM => Get(nameof(TOP_BEAM));
+        internal static int BOTTOM_BEAM => Get(nameof(BOTTOM_BEAM));
+    }
+
+    /// <summary>Keys of the KN joint's chord vectors (values not in the sources).</summary>
+    internal static class Const
+    {
+        internal static Func<string, int> Get;
+
+        internal static int ID_TopChord_Ichi => Get(nameof(ID_TopChord_Ichi));
+        internal static int ID_BottomChord_Ichi => Get(nameof(ID_BottomChord_Ichi));
+    }
+
+    /// <summary>Calls of the joint configurations' default vectors whose targets no readable line shows.</summary>
+    internal static class JointVectorTables
+    {
+        internal static Func<object, int> IsReducedBeam;
+        internal static Func<object, bool> ECCToNegative;
+        internal static double[] PITT_Normal;
+        internal static double[] PITT_Normal_Op;
+        internal static Func<int> Conf_NodeIDValue;
+        internal static int Conf_NodeID => Conf_NodeIDValue();
+        internal static Func<devDept.Geometry.Vector3D, double, bool, devDept.Geometry.Vector3D> GetCenterPoint;
+    }
+
+    public static partial class VectorHelper
+    {
+        internal static Func<devDept.Geometry.Vector3D, devDept.Geometry.Vector3D, double, bool, devDept.Geometry.Vector3D> GetProjectionHorizontal;
+        internal static Func<double, bool, double, bool, devDept.Geometry.Vector3D> AngleToVectorYZ;
+        internal static Func<devDept.Geometry.Vector3D, devDept.Geometry.Vector3D, double, devDept.Geometry.Vector3D> GetRotatedAboutXYZVector3D;
+        internal static Func<devDept.Geometry.Vector3D, devDept.Geometry.Vector3D, devDept.Geometry.Vector3D, bool, devDept.Geometry.Vector3D> RotateAboutXYZAxisFromCoordinates;
+        internal static Func<devDept.Geometry.Vector3D, devDept.Geometry.Vector3D, RALDATIA.ModelBase.DoubleContainer, devDept.Geometry.Vector3D> GetAdjustedVector;
+    }
 }

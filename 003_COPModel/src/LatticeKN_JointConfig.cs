@@ -5,6 +5,7 @@ using Singletons;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using static COP.Model.JointVectorTables;
 
 namespace COP.Model
 {
@@ -69,29 +70,29 @@ namespace COP.Model
 
             // Math.Abs drops the sign of the stored pitch, so only dirVec decides which side the
             // eccentricity goes to.
-            var pittPosi = Math.Abs(PITT_Normal[Conf_NodeID]) + Eccent * dirVec;
-            var pittPosiOp = Math.Abs(PITT_Normal_Op[Conf_NodeID]) - Eccent * dirVec;
+            var pittPosi = Math.Abs(PITT_Normal[Conf_NodeID]) + Eccentricity.Value * dirVec;
+            var pittPosiOp = Math.Abs(PITT_Normal_Op[Conf_NodeID]) - Eccentricity.Value * dirVec;
 
             #region ■ベクトルを求める
             //上弦材-下弦材
             var v = new Vector3D(0, 0, 0);
             // Arguments are evaluated left to right. Any change GetCenterPoint makes to v is
             // therefore already in the copy built from v.X, v.Y and v.Z.
-            retVectors.Set(Const.ID_TopChord_Ichi, VectorHelper.GetAdjustedVector(
+            retVectors[Const.ID_TopChord_Ichi] = VectorHelper.GetAdjustedVector(
 
                 GetCenterPoint(v, pittPosi, Conf_NodeID != 2),
 
                 new Vector3D(
-                    v.X, v.Y, v.Z), theta1Deg));
+                    v.X, v.Y, v.Z), theta1Deg);
 
             // The same v is reused here, so this result depends on what the call above left in it.
-            retVectors.Set(Const.ID_BottomChord_Ichi, VectorHelper.GetAdjustedVector(
+            retVectors[Const.ID_BottomChord_Ichi] = VectorHelper.GetAdjustedVector(
 
                 GetCenterPoint(v, pittPosiOp, Conf_NodeID != 2),
 
                 new Vector3D(v.X,
                              v.Y,
-                             v.Z), theta2Deg));
+                             v.Z), theta2Deg);
             #endregion
 
             return retVectors;

@@ -52,7 +52,7 @@ namespace COP.Model
             var topVector = Vector3D.AxisY;
             // Rotates the X axis about Y by Theta1Deg, mirrored when ECCToNegative is set, then
             // blends it with Y by sin and cos of rad.
-            var otherMemberDirection = Vector3D.Multiply(VectorHelper.GetRotatedAboutXYZVector3D(Vector3D.AxisX, topVector, this.Theta1Deg * (this.ECCToNegative ? -1 : 1)), Math.Sin(rad)) + topVector * Math.Cos(rad);
+            var otherMemberDirection = Vector3D.Multiply(VectorHelper.GetRotatedAboutXYZVector3D(Vector3D.AxisX, topVector, this.Theta1Deg * (JointVectorTables.ECCToNegative(this) ? -1 : 1)), Math.Sin(rad)) + topVector * Math.Cos(rad);
             // The brace vector is stored under CH1, the only key in the map; callers read it under
             // that key.
             dic.Add((int)EJointMember.CH1, VectorHelper.RotateAboutXYZAxisFromCoordinates(new Vector3D(-0.4, midZ, 0), new Vector3D(0, 0, 0), otherMemberDirection, (int)Z_Positive==(int)EDirection.Up).ToDefaultTolerance());

@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace COP.Model
 {
     /// <summary>Default eccentricity of a member end, as JointConfig.AddMember registers it.</summary>
@@ -29,6 +31,16 @@ namespace COP.Model
         public static string CopDoubleToString(double value, System.Globalization.CultureInfo culture)
         {
             return value.ToString("R", culture);
+        }
+    }
+
+    /// <summary>Steel grade names of the plates.</summary>
+    internal static class SteelGradeHelper
+    {
+        /// <summary>The grade's number alone: the first run of digits, e.g. "S355" gives 355.</summary>
+        internal static int GradeToNumberOnly(this string grade)
+        {
+            return int.Parse(new string(grade.SkipWhile(c => !char.IsDigit(c)).TakeWhile(char.IsDigit).ToArray()));
         }
     }
 }

@@ -28,6 +28,19 @@ namespace COP.Model
         [DataMember]
         public StringListContainer PlatesToBeSelected2 { get; private set; }
 
+        /// <summary>Width and height of one of the four sections of a dividing plate.</summary>
+        public class SectionSize
+        {
+            public double Width { get; set; }
+            public double Height { get; set; }
+        }
+
+        /// <summary>The four sections of a dividing plate (KN joint); not saved, the joint sets them after each load.</summary>
+        public SectionSize Sec1 { get; private set; } = new SectionSize();
+        public SectionSize Sec2 { get; private set; } = new SectionSize();
+        public SectionSize Sec3 { get; private set; } = new SectionSize();
+        public SectionSize Sec4 { get; private set; } = new SectionSize();
+
         /// <summary>
         /// Height, width and thickness come from the defaults. Vertical alignment and offset are
         /// set once the base constructor has run.
@@ -46,6 +59,7 @@ namespace COP.Model
         [OnDeserialized]
         void OnDeserialized(StreamingContext context)
         {
+            Sec1 = new SectionSize(); Sec2 = new SectionSize(); Sec3 = new SectionSize(); Sec4 = new SectionSize();
             // Data saved without a weld type loads it as null, so this falls back to a butt weld.
             if (WeldType == null)
             {

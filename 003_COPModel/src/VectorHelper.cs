@@ -4,7 +4,7 @@ namespace COP.Model
     using System;
     using System.Runtime.CompilerServices;
 
-    public static class VectorHelper
+    public static partial class VectorHelper
     {
         public static Vector3D Normalize(Vector3D V)
         {
