@@ -125,9 +125,9 @@ namespace COP.Model {
 
 			NRows = new IntContainer(1, 1, 10);
 
-			this.BoltRows = new ListContainer<BoltRow>(null);			
+			this.BoltRows = new ListContainer<BoltRow>(new List<BoltRow>());			
 
-			PitchesZ = new ListContainer<BoltPitch>(null);
+			PitchesZ = new ListContainer<BoltPitch>(new List<BoltPitch>());
 			// PitchesZ is filled from NRows, which is why NRows has to be set before this call.
 			InitBoltRows();
 
@@ -135,7 +135,7 @@ namespace COP.Model {
             P2Inner = new DoubleContainer(BoltPattern_Default_P2Inner, BoltPattern_Pitch_Min, 2.2);
             P2Outer = new DoubleContainer(BoltPattern_Default_HoriEdgeDist, BoltPattern_Pitch_Min, 2.2);
 
-			PitchesY = new ListContainer<BoltPitch>(null);
+			PitchesY = new ListContainer<BoltPitch>(new List<BoltPitch>());
 			// NCols starts at 2 just above, so this branch always runs when the constructor builds
 			// the pattern.
 			if (NCols.Value == 2) {

@@ -369,11 +369,9 @@ namespace COP.Model
                                 if (!fileLine.Trim().StartsWith("#"))
                                 {
                                     string[] s = fileLine.Split(SplitterChar);
-                                    // Marker lines split at tab give the whole line in s[0], so
-                                    // this check only skips them if the marker has no quote; with
-                                    // the usual DB_TYPE"x form the line falls to the default case
-                                    // and is reported as information.
-                                    if (s[0] != DbTypeSectionString && s[0] != CultureSectionString)
+                                    // Marker lines (DB_TYPE"x, CULTURE"x) were read in the first pass.
+                                    string marker = fileLine.Split((char)34)[0];
+                                    if (marker != DbTypeSectionString && marker != CultureSectionString)
                                     {
                                         //Section
                                         switch (s[0])
@@ -711,7 +709,7 @@ namespace COP.Model
                     {
                         exportFile.WriteLine(ID_BOLT + SplitterChar + boltSet.Name.Value +
                                              SplitterChar + boltSet.DisplayName.Value +
-                                             SplitterChar + boltSet.Type.Value.ToString() +
+                                             SplitterChar + typeof(BoltSet.EBoltType).FullName + "." + boltSet.Type.Value +
                                              SplitterChar + boltSet.Size.Value +
                                              SplitterChar + GetStringValue(boltSet.Diameter.Value) +
                                              SplitterChar + GetStringValue(boltSet.DiameterShank.Value) +
