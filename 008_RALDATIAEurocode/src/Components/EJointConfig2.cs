@@ -9,6 +9,8 @@ namespace RALDATIA.Eurocode.Components
         BeCo,
         BeBe,
         //1.2
-        Sp
+        Sp,
+        Internal,
+        CTLBeamSection_YZ
     }
 }
