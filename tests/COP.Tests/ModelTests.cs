@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Globalization;
 using System.Linq;
 using COP.Model;
 using devDept.Geometry;
+using RALDATIA.Database;
 using RALDATIA.ModelBase;
 using Xunit;
 
@@ -77,6 +79,66 @@ namespace COP.Tests
             Assert.Throws<NullReferenceException>(() => new Node("N1", 1, 2, 3, EDirection.Down));
             Assert.Throws<NullReferenceException>(() => new MemberRestraints("M1_Start"));
             Assert.Throws<NullReferenceException>(() => new InternalForceData(30012, "M1", "N2"));
+        }
+
+        [Fact]
+        public void DatabaseIsExportedAndImportedBackEqual()
+        {
+            var db = new COP.Model.Database("db.txt", EDatabaseSource.CoP);
+            db.Sections.Value = new List<CrossSection> { new RHSSection("RHS 100x50x5", "RHS 100x50x5 S355", "RHS", "100x50x5", EFinishingType.HotFinished, 0.1, 0.05, 0.005, "S355", EDatabaseSource.CoP) };
+            db.PlateSections.Value = new List<PlateSection>();
+            db.SteelGrades.Value = new List<SteelGrade>();
+            db.BoltSets.Value = new List<BoltSet>();
+            db.BoltClasses.Value = new List<BoltClass>();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            try
+            {
+                var messages = new List<ErrorMessage>();
+                // A comma culture: the CULTURE marker must carry it to the import.
+                db.ExportDatabase(file, messages, CultureInfo.GetCultureInfo("de-DE"), "1.0");
+                var back = new COP.Model.Database("db.txt", EDatabaseSource.CoP);
+                back.Sections.Value = new List<CrossSection>();
+                back.ImportDatabase(file, messages, new UndoRedoStack());
+
+                Assert.Empty(messages);
+                var rhs = Assert.IsType<RHSSection>(Assert.Single(back.Sections.Value));
+                Assert.Equal(("RHS 100x50x5", "RHS 100x50x5 S355", "RHS", "100x50x5", "S355"),
+                    (rhs.Name.Value, rhs.DisplayName.Value, rhs.Series.Value, rhs.Size.Value, rhs.AvailMaterials.Value));
+                Assert.Equal(new[] { 0.1, 0.05, 0.005 }, new[] { rhs.HeightContainer.Value, rhs.WidthContainer.Value, rhs.ThicknessContainer.Value });
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void ConnectionsOfAProjectAreSavedAndLoadedBackEqual()
+        {
+            // The project's connection list is saved through its base type, so the known types of
+            // Connection decide whether a welded connection comes back as itself.
+            var welded = new Welded(4, "W1");
+            welded.ThroatThicknessWeb.Value = 0.006;
+            var connections = new ListContainer<Connection>(new List<Connection> { welded });
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cop");
+            try
+            {
+                SerializationHelper.SerializeToZip(connections, file);
+                var back = SerializationHelper.DeserializeFromZip<ListContainer<Connection>>(file);
+
+                var w = Assert.IsType<Welded>(back.Value[0]);
+                Assert.Equal((4, "W1", 0.006), (w.ID.Value, w.Name.Value, w.ThroatThicknessWeb.Value));
+                Assert.Equal(Welded.ThroatThickness_Max, w.ThroatThicknessWeb.MaxValue);
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void ProjectsAndJointConfigurationsStopAtHiddenDefaults()
+        {
+            // The project's default grade comes from the online product data and its output
+            // settings from the hidden settings table; every joint configuration reads NoID.
+            Assert.Throws<NullReferenceException>(() => new Project());
+            Assert.Throws<NullReferenceException>(() => new Empty_JointCfg(1, "J", 1));
+            Assert.Throws<NullReferenceException>(() => new LatticeYT_JointConfig(1, "J", 1, 45, 0));
+            Assert.Throws<NullReferenceException>(() => new BeamToColumnSingle_JointCfg(1, "J", 1, 0, 1, "S235"));
         }
     }
 }
