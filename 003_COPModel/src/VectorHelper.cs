@@ -4,7 +4,7 @@ namespace COP.Model
     using System;
     using System.Runtime.CompilerServices;
 
-    public static class VectorHelper
+    public static partial class VectorHelper
     {
         public static Vector3D Normalize(Vector3D V)
         {
@@ -35,6 +35,12 @@ namespace COP.Model
             // Parallel or opposite inputs give a zero cross product, which Normalize turns into
             // (0,0,1) instead of failing.
             return Normalize(Vector3D.Cross(v1, v2));
+        }
+
+        /// <summary>Rounds each component to the nearest multiple of the precision.</summary>
+        internal static Vector3D Round(Vector3D v, double precision)
+        {
+            return new Vector3D(Math.Round(v.X / precision) * precision, Math.Round(v.Y / precision) * precision, Math.Round(v.Z / precision) * precision);
         }
 
         internal static Vector3D RotateAroundAxis(Vector3D Old_Vector, Vector3D Rotation_Axis, double Rotation_Angle, bool Normalize_Result = true)
