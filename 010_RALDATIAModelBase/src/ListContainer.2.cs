@@ -6,8 +6,8 @@ namespace RALDATIA.ModelBase
     public partial class ListContainer<T> : DataContainer<List<T>>
     {        
         /// <summary>
-        /// A null argument is stored as null, not as an empty list.
+        /// A null argument starts an empty list, so that Add and Insert work on a new container.
         /// </summary>
-        public ListContainer(List<T> value = null) : base(value) { }               
+        public ListContainer(List<T> value = null) : base(value ?? new List<T>()) { }               
     }
 }

@@ -85,11 +85,7 @@ namespace COP.Tests
         public void DatabaseIsExportedAndImportedBackEqual()
         {
             var db = new COP.Model.Database("db.txt", EDatabaseSource.CoP);
-            db.Sections.Value = new List<CrossSection> { new RHSSection("RHS 100x50x5", "RHS 100x50x5 S355", "RHS", "100x50x5", EFinishingType.HotFinished, 0.1, 0.05, 0.005, "S355", EDatabaseSource.CoP) };
-            db.PlateSections.Value = new List<PlateSection>();
-            db.SteelGrades.Value = new List<SteelGrade>();
-            db.BoltSets.Value = new List<BoltSet>();
-            db.BoltClasses.Value = new List<BoltClass>();
+            db.Sections.Add(new RHSSection("RHS 100x50x5", "RHS 100x50x5 S355", "RHS", "100x50x5", EFinishingType.HotFinished, 0.1, 0.05, 0.005, "S355", EDatabaseSource.CoP));
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             try
             {
@@ -97,7 +93,6 @@ namespace COP.Tests
                 // A comma culture: the CULTURE marker must carry it to the import.
                 db.ExportDatabase(file, messages, CultureInfo.GetCultureInfo("de-DE"), "1.0");
                 var back = new COP.Model.Database("db.txt", EDatabaseSource.CoP);
-                back.Sections.Value = new List<CrossSection>();
                 back.ImportDatabase(file, messages, new UndoRedoStack());
 
                 Assert.Empty(messages);
