@@ -1,21 +1,11 @@
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using COP.Model;
-using DatabaseLib;
-using MessagesLib;
-using OutputLib;
-using COP.ViewModel.Windows;
 using RALDATIA.Eurocode;
-using devDept.Eyeshot.Control;
 using devDept.Eyeshot;
 using devDept.Geometry;
-using devDept.Graphics;
-using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Labels;
 using System.Windows;
-using System.Drawing.Printing;
 using System.Collections.ObjectModel;
-using RALDATIA.Helper.Model;
 
 namespace COP.ViewModel
 {

@@ -10,4 +10,5 @@ namespace Singletons
     internal static class SingletonHolder077 { internal static Func<ResourceManager, string, CultureInfo, string> GetString; }
     internal static class KelpLantern { internal static Func<ResourceManager> GetResourceManager; }
     internal static class ResourceKeys { internal static Func<int, string> GetKeyById; }
+    internal static class SingletonHolder98 { internal static Func<COP.ViewModel.MyEntityList> GetMyEntityList; }
 }

@@ -1,0 +1,149 @@
+using System;
+using System.Windows;
+using DevExpress.Mvvm.DataAnnotations;
+using DevExpress.Mvvm.POCO;
+using COP.Model;
+
+namespace COP.ViewModel
+{
+    /// <summary>
+    /// View model of one main window: it holds the open project, the window's undo/redo history and
+    /// placement, and raises the events on which the window opens its dialogs.
+    /// </summary>
+    [POCOViewModel]
+    public class MainWindowViewModel : COPViewModelBase
+    {
+        private static MainWindowViewModel _default;
+
+        /// <summary>Opens the project file given (a path), or a new project when it is null.</summary>
+        public MainWindowViewModel(object file)
+        {
+            OutputContext = new OutputContext();
+            Project = ProjectViewModel.Create(this, file as string);
+            ShowStartUpWindow = file == null;
+            if (_default == null)
+                _default = this;
+            Current = this;
+        }
+
+        /// <summary>The first main window opened.</summary>
+        public static MainWindowViewModel Default => _default;
+
+        /// <summary>The main window activated last.</summary>
+        public static MainWindowViewModel Current { get; private set; }
+
+        #region Events on which the window opens its dialogs
+        public event EventHandler EditProjectSettingsEvent;
+        public event EventHandler<NewJointConfigurationEventArgs> NewJointConfigurationEvent;
+        public event EventHandler ManageJointConfigsEvent;
+        public event EventHandler ManageConnectionsEvent;
+        public event EventHandler EditConnectionEvent;
+        public event EventHandler<NewLoadCaseEventArgs> NewLoadCaseEvent;
+        public event EventHandler ManageLoadCasesEvent;
+        public event EventHandler ManageIHStiffenerGroupsEvent;
+
+        public void EditProjectSettings() => EditProjectSettingsEvent?.Invoke(this, EventArgs.Empty);
+        public void NewJointConfiguration(NewJointConfigurationEventArgs e) => NewJointConfigurationEvent?.Invoke(this, e);
+        public void ManageJointConfigs() => ManageJointConfigsEvent?.Invoke(this, EventArgs.Empty);
+        public void ManageConnections() => ManageConnectionsEvent?.Invoke(this, EventArgs.Empty);
+        public void EditConnection() => EditConnectionEvent?.Invoke(this, EventArgs.Empty);
+        public void NewLoadCase(NewLoadCaseEventArgs e) => NewLoadCaseEvent?.Invoke(this, e);
+        public void ManageLoadCases() => ManageLoadCasesEvent?.Invoke(this, EventArgs.Empty);
+        public void ManageIHStiffenerGroups() => ManageIHStiffenerGroupsEvent?.Invoke(this, EventArgs.Empty);
+        #endregion
+
+        #region Project
+        public ProjectViewModel Project { get; }
+
+        /// <summary>The project data of the open file.</summary>
+        public Project CurrentProject => Project.Project;
+
+        public string FilePath => Project.FilePath;
+
+        public OutputContext OutputContext { get; }
+
+        public virtual bool IsCalculating { get; set; }
+
+        public virtual bool IsReadOnly { get; set; }
+
+        /// <summary>Name of the page the window shows.</summary>
+        public virtual string ActivePage { get; set; }
+
+        public virtual string Status { get; set; }
+
+        public virtual bool IsBusy { get; set; }
+
+        public void SetBusy()
+        {
+            IsBusy = true;
+        }
+
+        /// <summary>Shows the message given in the status bar and ends the busy state.</summary>
+        public void UpdateStatus(string message)
+        {
+            Status = message;
+            IsBusy = false;
+        }
+
+        /// <summary>Raised when the window is to redraw the open project.</summary>
+        public event EventHandler RefreshViewEvent;
+
+        public void RefreshView() => RefreshViewEvent?.Invoke(this, EventArgs.Empty);
+        #endregion
+
+        #region Window
+        public virtual bool ShowStartUpWindow { get; set; }
+        public virtual bool LoadIndicatorVisible { get; set; }
+        public virtual bool ZoomToComponent { get; set; }
+        public virtual bool IsModuleMainWindow { get; set; }
+        public virtual double XFormsPixelConstant { get; set; } = 1;
+        public virtual double WindowLeft { get; set; }
+        public virtual double WindowTop { get; set; }
+        public virtual double WindowWidth { get; set; }
+        public virtual double WindowHeight { get; set; }
+        public virtual WindowState WindowState { get; set; }
+        public virtual double RestoreLocationLeft { get; set; }
+        public virtual double RestoreLocationTop { get; set; }
+        public virtual double RestoreWidth { get; set; }
+        public virtual double RestoreHeight { get; set; }
+
+        /// <summary>Keeps the normal placement as the one to restore when the window is maximized or minimized.</summary>
+        public void UpdateWindowPlacement()
+        {
+            if (WindowState != WindowState.Normal)
+                return;
+            RestoreLocationLeft = WindowLeft;
+            RestoreLocationTop = WindowTop;
+            RestoreWidth = WindowWidth;
+            RestoreHeight = WindowHeight;
+        }
+
+        public void OnActivatedWindow(MainWindowViewModel mainWindowVM)
+        {
+            Current = mainWindowVM;
+        }
+
+        /// <summary>While suspended, the start window shows no preview of the selected file.</summary>
+        public virtual bool DoNotShowFilePreview { get; set; }
+        public void SuspendFilePreview() => DoNotShowFilePreview = true;
+        public void ResumeFilePreview() => DoNotShowFilePreview = false;
+
+        public void OnClose()
+        {
+            UpdateWindowPlacement();
+        }
+
+        public void OnClosed()
+        {
+            if (Current == this)
+                Current = _default == this ? null : _default;
+            if (_default == this)
+                _default = null;
+        }
+        #endregion
+
+        public RibbonEyeshot GetRibbonEyeshot() => _ribbonEyeshot;
+
+        private readonly RibbonEyeshot _ribbonEyeshot = new RibbonEyeshot();
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Linq;
+using DevExpress.Mvvm.POCO;
+using COP.Model;
+using RALDATIA.ModelBase;
+
+namespace COP.ViewModel
+{
+    /// <summary>
+    /// The project of one main window: its data (the model's Project) and the file it is kept in.
+    /// </summary>
+    public partial class ProjectViewModel : MainWindowViewModelBase
+    {
+        protected ProjectViewModel(MainWindowViewModel mwVM, string filePath)
+        {
+            SetMainWindowViewModel(mwVM);
+            FilePath = filePath;
+        }
+
+        public static ProjectViewModel Create(MainWindowViewModel mwVM, string filePath)
+        {
+            return ViewModelSource.Create(() => new ProjectViewModel(mwVM, filePath));
+        }
+
+        /// <summary>Path of the project file; null while the project has not been saved.</summary>
+        public string FilePath { get; private set; }
+
+        /// <summary>The project data; a new project until Load reads the file.</summary>
+        public Project Project
+        {
+            get { return _project ?? (_project = new Project()); }
+            private set { _project = value; }
+        }
+        private Project _project;
+
+        /// <summary>The joint configurations of the project.</summary>
+        public ListContainer<JointConfig> JointConfigs => Project.JointConfigurations;
+
+        /// <summary>True while the project holds no joint configuration and no connection.</summary>
+        public bool IsEmpty => !JointConfigs.Any() && !Project.Connections.Any();
+
+        /// <summary>Reads the project from FilePath; without a path the project stays new.</summary>
+        public void Load()
+        {
+            if (string.IsNullOrEmpty(FilePath))
+                return;
+            Project = SerializationHelper.DeserializeFromZip<Project>(FilePath);
+        }
+
+        /// <summary>Writes the project to FilePath.</summary>
+        public void Save()
+        {
+            if (string.IsNullOrEmpty(FilePath))
+                throw new InvalidOperationException("ProjectViewModel.Save: no file path");
+            SerializationHelper.SerializeToZip(Project, FilePath);
+        }
+
+        /// <summary>Writes the project to the file given, which becomes its path.</summary>
+        public void SaveAs(string filePath)
+        {
+            FilePath = filePath;
+            Save();
+        }
+    }
+}
