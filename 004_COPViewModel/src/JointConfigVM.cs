@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using COP.Model;
+using DevExpress.Mvvm.DataAnnotations;
+using RALDATIA.ModelBase;
+
+namespace COP.ViewModel
+{
+    /// <summary>
+    /// View model of one joint configuration of the project: the configuration (model) and the
+    /// structural nodes (SNodes) it is made of.
+    /// </summary>
+    [POCOViewModel]
+    public abstract class JointConfigVM : MainWindowViewModelBase
+    {
+        protected JointConfigVM(CreateJointConfigParams createParams, JointConfig jointConfig)
+        {
+            if (createParams == null)
+                throw new ArgumentNullException(nameof(createParams));
+            JointConfig = jointConfig ?? throw new ArgumentNullException(nameof(jointConfig));
+            SetMainWindowViewModel(createParams.MainWindowViewModel);
+            ProjectVM = createParams.Parent;
+            Messages = createParams.Messages;
+            Nodes = new ObservableCollection<SNodeViewModel>(createParams.SNodeVMs ?? new List<SNodeViewModel>());
+        }
+
+        public JointConfig JointConfig { get; }
+
+        /// <summary>The project the configuration belongs to.</summary>
+        public ProjectViewModel ProjectVM { get; }
+
+        /// <summary>The messages the configuration's checks give.</summary>
+        public List<RALDATIA.Helper.Message> Messages { get; }
+
+        public int Id => JointConfig.ID.Value;
+
+        public string Name => JointConfig.Name.Value;
+
+        /// <summary>The structural nodes of the configuration.</summary>
+        public ObservableCollection<SNodeViewModel> Nodes { get; }
+
+        /// <summary>The node the configuration shows (its first one).</summary>
+        public SNodeViewModel SNodeViewModel => Nodes.FirstOrDefault();
+
+        public virtual bool IsSelected { get; set; }
+
+        /// <summary>Brings the node view models in step with their model, and redraws when asked.</summary>
+        public virtual void Update(object sender, bool redraw)
+        {
+            foreach (SNodeViewModel node in Nodes)
+                node.Update();
+            if (redraw)
+                RefreshView();
+        }
+
+        /// <summary>Prepares the 3D drawing of the configuration; a plain configuration adds nothing.</summary>
+        public virtual void Draw3DPrepare(DrawPrepareParams drawPrepareParams)
+        {
+        }
+
+        public override string ToString() => JointConfig.Caption;
+
+        /// <summary>Adds a joint configuration view model to a list, undoably.</summary>
+        public class CreateCommand : ListItemCommand<JointConfigVM>
+        {
+            public CreateCommand(IList<JointConfigVM> list) : base(list, true) { }
+        }
+    }
+
+    /// <summary>View model of a frame joint configuration (beam-to-column, beam-to-beam, splice).</summary>
+    public abstract class FrameJointConfigVM : JointConfigVM
+    {
+        protected FrameJointConfigVM(CreateJointConfigParams createParams, FrameJointConfig frameJointConfig)
+            : base(createParams, frameJointConfig)
+        {
+            FrameJointConfig = frameJointConfig;
+        }
+
+        public FrameJointConfig FrameJointConfig { get; }
+
+        /// <summary>The stiffener groups of the configuration.</summary>
+        public ListContainer<IHStiffenerGroup> IHStiffenerGroups => FrameJointConfig.IHStiffenerGroups;
+    }
+
+    /// <summary>
+    /// Adds an item to a list (or removes it, when made for removal), and takes that back on Undo.
+    /// The list commands of the view models derive from it.
+    /// </summary>
+    public abstract class ListItemCommand<T> : ICommand<T>
+    {
+        private readonly IList<T> _list;
+        private readonly bool _add;
+        private T _item;
+        private int _index;
+
+        protected ListItemCommand(IList<T> list, bool add)
+        {
+            _list = list ?? throw new ArgumentNullException(nameof(list));
+            _add = add;
+        }
+
+        public void Do(T item)
+        {
+            _item = item;
+            if (_add)
+            {
+                _index = _list.Count;
+                _list.Add(item);
+            }
+            else
+            {
+                _index = _list.IndexOf(item);
+                _list.RemoveAt(_index);
+            }
+        }
+
+        public void Undo()
+        {
+            if (_add)
+                _list.Remove(_item);
+            else
+                _list.Insert(_index, _item);
+        }
+
+        public void Redo() => Do(_item);
+    }
+}
