@@ -1,4 +1,3 @@
-using Model.Frames;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using devDept.Graphics;

@@ -1,5 +1,3 @@
-using COP.Model.Coop.Node;
-using COP.Model.Coop.Node.ShearNodeModel.HaunchModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.Remoting.Messaging;
 using System.Windows;
@@ -9,7 +7,6 @@ using devDept.Geometry;
 
 using RALDATIA.Eurocode;
 
-using FW.Common.Type;
 
 namespace COP.ViewModel
 {

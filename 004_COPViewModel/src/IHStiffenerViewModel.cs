@@ -4,7 +4,6 @@ using System.Windows;
 using System.Collections.ObjectModel;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Translators;
 using devDept.Geometry;
 
 
@@ -13,22 +12,9 @@ using COP.Calculation;
 using RALDATIA.Database;
 using RALDATIA.Eurocode;
 using RALDATIA.Helper;
-using LanguageLib;
 using DevExpress.Mvvm;
-using COP.ViewModel.Message;
-using COP.Model.Message;
-using COP.Model.Calculation;
-using DataLib;
-using Result = COP.Model.Calculation.Result;
-using COP.Model.Entities;
-using FW.CrossSectionAnalysis;
-using COP.Model.ConnectionTypes.Connection;
 using DevExpress.Mvvm.POCO;
-using RALDATIA.ModelBase.Entities;
 using RALDATIA.ModelBase;
-using RALDATIA.ModelBase.Loads;
-using RALDATIA.Database.Sections;
-using RALDATIA.Database.Loads;
 
 namespace COP.ViewModel
 {

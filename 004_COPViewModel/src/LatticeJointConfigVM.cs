@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using RALDATIA.Eurocode;
-using FW.HelperGlobal;
 using COP.Calculation;
 using COP.Model;
 using RALDATIA.ModelBase;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using DevExpress.Mvvm.POCO;
 using COP.Model;
+using RALDATIA.Helper;
 using RALDATIA.ModelBase;
 
 namespace COP.ViewModel
@@ -54,6 +55,23 @@ namespace COP.ViewModel
             if (string.IsNullOrEmpty(FilePath))
                 throw new InvalidOperationException("ProjectViewModel.Save: no file path");
             SerializationHelper.SerializeToZip(Project, FilePath);
+        }
+
+        /// <summary>The project is the top of the window's edit controls: it has no parent.</summary>
+        public IEditControlSelectable Parent => null;
+
+        /// <summary>Raised to ask the view to focus the input control of a property of a child view model.</summary>
+        public event Action<object, object, string> FocusInputControlEvent;
+
+        public void SetFocusToInputControl(object childViewModel, object viewModelToFocus, string propertyName)
+        {
+            FocusInputControlEvent?.Invoke(childViewModel, viewModelToFocus, propertyName);
+        }
+
+        /// <summary>Drops the handlers the view attached.</summary>
+        public void Dispose()
+        {
+            FocusInputControlEvent = null;
         }
 
         /// <summary>Writes the project to the file given, which becomes its path.</summary>
