@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
@@ -59,6 +60,9 @@ namespace COP.ViewModel
         public Project CurrentProject => Project.Project;
 
         public string FilePath => Project.FilePath;
+
+        /// <summary>The structural model the project has selected.</summary>
+        public StructuralModel ActiveStructuralModel => CurrentProject.Models.Single(m => m.ID.Value == CurrentProject.SelModelID);
 
         public OutputContext OutputContext { get; }
 
