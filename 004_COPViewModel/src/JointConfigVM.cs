@@ -65,7 +65,7 @@ namespace COP.ViewModel
         /// <summary>Adds a joint configuration view model to a list, undoably.</summary>
         public class CreateCommand : ListItemCommand<JointConfigVM>
         {
-            public CreateCommand(IList<JointConfigVM> list) : base(list, true) { }
+            public CreateCommand(IList<JointConfigVM> list) : base(list) { }
         }
     }
 
@@ -85,45 +85,27 @@ namespace COP.ViewModel
     }
 
     /// <summary>
-    /// Adds an item to a list (or removes it, when made for removal), and takes that back on Undo.
-    /// The list commands of the view models derive from it.
+    /// Adds an item to the end of a list, and takes that item out again on Undo. The create
+    /// commands of the view models derive from it.
     /// </summary>
     public abstract class ListItemCommand<T> : ICommand<T>
     {
         private readonly IList<T> _list;
-        private readonly bool _add;
         private T _item;
-        private int _index;
 
-        protected ListItemCommand(IList<T> list, bool add)
+        protected ListItemCommand(IList<T> list)
         {
             _list = list ?? throw new ArgumentNullException(nameof(list));
-            _add = add;
         }
 
         public void Do(T item)
         {
             _item = item;
-            if (_add)
-            {
-                _index = _list.Count;
-                _list.Add(item);
-            }
-            else
-            {
-                _index = _list.IndexOf(item);
-                _list.RemoveAt(_index);
-            }
+            _list.Add(item);
         }
 
-        public void Undo()
-        {
-            if (_add)
-                _list.Remove(_item);
-            else
-                _list.Insert(_index, _item);
-        }
+        public void Undo() => _list.Remove(_item);
 
-        public void Redo() => Do(_item);
+        public void Redo() => _list.Add(_item);
     }
 }

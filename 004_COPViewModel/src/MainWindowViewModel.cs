@@ -146,6 +146,13 @@ namespace COP.ViewModel
         }
         #endregion
 
+        /// <summary>Shows the folder given in the file explorer of the host.</summary>
+        public void OpenCollectionsFolderHyperlink(string folder)
+        {
+            if (System.IO.Directory.Exists(folder))
+                System.Diagnostics.Process.Start(folder);
+        }
+
         public RibbonEyeshot GetRibbonEyeshot() => _ribbonEyeshot;
 
         private readonly RibbonEyeshot _ribbonEyeshot = new RibbonEyeshot();

@@ -41,9 +41,14 @@ namespace COP.ViewModel
         /// <summary>True while the project holds no joint configuration and no connection.</summary>
         public bool IsEmpty => !JointConfigs.Any() && !Project.Connections.Any();
 
-        /// <summary>Reads the project from FilePath; without a path the project stays new.</summary>
+        /// <summary>
+        /// Reads the project from FilePath, or else from the file chosen on the open-file page;
+        /// without either the project stays new.
+        /// </summary>
         public void Load()
         {
+            if (string.IsNullOrEmpty(FilePath))
+                FilePath = OpenFileViewModel.SelectedFilePath;
             if (string.IsNullOrEmpty(FilePath))
                 return;
             Project = SerializationHelper.DeserializeFromZip<Project>(FilePath);

@@ -44,7 +44,7 @@ namespace COP.ViewModel
         /// <summary>Adds a node view model to a list, undoably.</summary>
         public class CreateCommand : ListItemCommand<SNodeViewModel>
         {
-            public CreateCommand(System.Collections.Generic.IList<SNodeViewModel> list) : base(list, true) { }
+            public CreateCommand(System.Collections.Generic.IList<SNodeViewModel> list) : base(list) { }
         }
     }
 
@@ -128,7 +128,7 @@ namespace COP.ViewModel
         /// <summary>Adds an internal forces view model to a list, undoably.</summary>
         public class CreateCommand : ListItemCommand<InternalForcesViewModel>
         {
-            public CreateCommand(System.Collections.Generic.IList<InternalForcesViewModel> list) : base(list, true) { }
+            public CreateCommand(System.Collections.Generic.IList<InternalForcesViewModel> list) : base(list) { }
         }
     }
 }

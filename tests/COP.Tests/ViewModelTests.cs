@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using COP.ViewModel;
+using RALDATIA.ModelBase;
 using RALDATIA.ViewModelBase;
 using RALDATIA.ViewModelBase.Service;
 using Xunit;
@@ -21,6 +25,28 @@ namespace COP.Tests
             ServiceProvider.RegisterService(second);
 
             Assert.Same(second, ServiceProvider.GetService<IGeneralUIService>());
+        }
+
+        // Every view model's constructor reads Application.Current (WPF), so the items here are
+        // made without it; the commands and the window's undo/redo stack are the program's own.
+        [Fact]
+        public void ViewModelsAddedThroughTheUndoRedoStackAreTakenOutAndPutBackInOrder()
+        {
+            var first = (InternalForcesViewModel)FormatterServices.GetUninitializedObject(typeof(InternalForcesViewModel));
+            var second = (InternalForcesViewModel)FormatterServices.GetUninitializedObject(typeof(InternalForcesViewModel));
+            var list = new List<InternalForcesViewModel>();
+            var stack = new UndoRedoStack();
+
+            stack.Do(new InternalForcesViewModel.CreateCommand(list), first, "Insert");
+            stack.Do(new InternalForcesViewModel.CreateCommand(list), second, "Insert");
+            stack.Undo();
+            Assert.Equal(new[] { first }, list);
+            stack.Redo();
+            Assert.Equal(new[] { first, second }, list);
+            stack.UndoAll();
+            Assert.Empty(list);
+            stack.RedoAll();
+            Assert.Equal(new[] { first, second }, list);
         }
     }
 }
