@@ -52,25 +52,9 @@ namespace COP.ViewModel
     }
 
     /// <summary>Adds a load case to a structural model, and takes it out again on Undo.</summary>
-    public class AddLoadCaseCommand : RALDATIA.ModelBase.ICommand<LoadCase>
+    public class AddLoadCaseCommand : ListItemCommand<LoadCase>
     {
-        private readonly StructuralModel _model;
-        private LoadCase _loadCase;
-
-        public AddLoadCaseCommand(StructuralModel model)
-        {
-            _model = model ?? throw new ArgumentNullException(nameof(model));
-        }
-
-        public void Do(LoadCase loadCase)
-        {
-            _loadCase = loadCase;
-            _model.LoadCases.Add(loadCase);
-        }
-
-        public void Undo() => _model.LoadCases.Remove(_loadCase);
-
-        public void Redo() => _model.LoadCases.Add(_loadCase);
+        public AddLoadCaseCommand(StructuralModel model) : base(model.LoadCases.Value) { }
     }
 
     /// <summary>

@@ -48,5 +48,29 @@ namespace COP.Tests
             stack.RedoAll();
             Assert.Equal(new[] { first, second }, list);
         }
+
+        // Joint configurations stop at their hidden defaults when built, so the project's list
+        // holds configurations made without their constructor.
+        [Fact]
+        public void DeletedJointConfigurationComesBackWhereItStoodOnUndo()
+        {
+            var configs = new ListContainer<COP.Model.JointConfig>();
+            var a = (COP.Model.JointConfig)FormatterServices.GetUninitializedObject(typeof(COP.Model.Empty_JointCfg));
+            var b = (COP.Model.JointConfig)FormatterServices.GetUninitializedObject(typeof(COP.Model.Empty_JointCfg));
+            var c = (COP.Model.JointConfig)FormatterServices.GetUninitializedObject(typeof(COP.Model.Empty_JointCfg));
+            configs.Add(a);
+            configs.Add(b);
+            configs.Add(c);
+            var stack = new UndoRedoStack();
+
+            stack.Do(new RemoveJointConfigCommand(configs), b, "Delete");
+            Assert.Equal(new[] { a, c }, configs);
+            stack.Undo();
+            Assert.Equal(new[] { a, b, c }, configs);
+            stack.Redo();
+            Assert.Equal(new[] { a, c }, configs);
+            Assert.Throws<ArgumentException>(() => stack.Do(new RemoveJointConfigCommand(configs), b, "Delete"));
+            Assert.Equal(1, stack.UndoCount);
+        }
     }
 }

@@ -1,0 +1,88 @@
+using System;
+using System.Linq;
+using COP.Model;
+using DevExpress.Mvvm.DataAnnotations;
+using RALDATIA.ModelBase;
+
+namespace COP.ViewModel
+{
+    /// <summary>
+    /// View model of the manage-joint-configurations dialog (created by its XAML): deletes and
+    /// duplicates the project's joint configurations through the main window's undo/redo stack,
+    /// and undoes and redoes those steps.
+    /// </summary>
+    [POCOViewModel]
+    public class ManageJointCfgsViewModel : COPViewModelBase
+    {
+        public ManageJointCfgsViewModel()
+        {
+        }
+
+        public MainWindowViewModel MainWindow { get; set; }
+
+        private UndoRedoStack Stack => MainWindow.OutputContext.UndoRedoStack;
+
+        public ListContainer<JointConfig> JointConfigs => MainWindow.Project.JointConfigs;
+
+        public virtual JointConfig SelectedJointConfig { get; set; }
+
+        public bool CanDelete() => SelectedJointConfig != null;
+
+        public void Delete()
+        {
+            Stack.Do(new RemoveJointConfigCommand(JointConfigs), SelectedJointConfig, "Delete joint config...");
+            SelectedJointConfig = JointConfigs.FirstOrDefault();
+        }
+
+        public bool CanDuplicate() => SelectedJointConfig != null;
+
+        /// <summary>Adds a copy of the selected configuration under the next free id.</summary>
+        public void Duplicate()
+        {
+            int id = JointConfigs.Max(j => j.ID.Value) + 1;
+            JointConfig copy = SelectedJointConfig.Clone<JointConfig>(id, SelectedJointConfig.SelectedSNodeUniqueID.Value);
+            Stack.Do(new AddJointConfigCommand(JointConfigs), copy, "Duplicate joint config...");
+            SelectedJointConfig = copy;
+        }
+
+        public bool CanUndo() => Stack.CanUndo;
+
+        public void Undo() => Stack.Undo();
+
+        public bool CanRedo() => Stack.CanRedo;
+
+        public void Redo() => Stack.Redo();
+    }
+
+    /// <summary>Takes a joint configuration out of the project's list; Undo puts it back where it stood.</summary>
+    public class RemoveJointConfigCommand : ICommand<JointConfig>
+    {
+        private readonly ListContainer<JointConfig> _jointConfigs;
+        private JointConfig _jointConfig;
+        private int _index;
+
+        public RemoveJointConfigCommand(ListContainer<JointConfig> jointConfigs)
+        {
+            _jointConfigs = jointConfigs ?? throw new ArgumentNullException(nameof(jointConfigs));
+        }
+
+        public void Do(JointConfig jointConfig)
+        {
+            _jointConfig = jointConfig;
+            _index = _jointConfigs.Value.IndexOf(jointConfig);
+            if (_index < 0)
+                throw new ArgumentException("RemoveJointConfigCommand: not in the project", nameof(jointConfig));
+            _jointConfigs.Remove(jointConfig);
+        }
+
+        public void Undo() => _jointConfigs.Insert(_index, _jointConfig);
+
+        public void Redo() => _jointConfigs.Remove(_jointConfig);
+    }
+
+    /// <summary>Adds a joint configuration to the end of the project's list; Undo takes it out.</summary>
+    public class AddJointConfigCommand : ListItemCommand<JointConfig>
+    {
+        public AddJointConfigCommand(ListContainer<JointConfig> jointConfigs) : base(jointConfigs.Value) { }
+    }
+}
