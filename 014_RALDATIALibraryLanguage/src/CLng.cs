@@ -103,6 +103,14 @@ namespace RALDATIA.Library.Language
 		}
 
 
+		/// <summary>One report line: the translated title, the value with its unit, then an optional remark.</summary>
+		public static string GetStrForErwArg(Enum aTitle, double aValue, string aUnit, string aRemark = "")
+		{
+			string lText = TranslateEnumString(EDest.Output, aTitle.GetType(), aTitle.ToString()) + " = " + aValue.ToString("0.###") + " " + aUnit;
+			return string.IsNullOrEmpty(aRemark) ? lText : lText + " " + aRemark;
+		}
+
+
 		/// <param name="aDirectory">Directory where the Language-Files are located</param>
 		/// <param name="allowedLanguages">If not null, only set the defined language cultures in the combobox (if detected).</param>
 		public static string[,] GetLanguageInfo(string aDirectory, string[] allowedLanguages)

@@ -43,7 +43,7 @@ namespace RALDATIA.Eurocode.Components
 			// The log is refreshed before F_t_Rd is computed, because DoOutput reads its tension
 			// results from this log.
 			fLog = CCalcRess.GetNew(fLog, CoP2Messages);
-			F_t_Rd = EC3.F_t_Rd(fBoltClass, fA_s, fgammaM2, fLog);
+			F_t_Rd = EN1993_1_8.F_t_Rd(fBoltClass, fA_s, fgammaM2, fLog);
 		
 			// The factor is 1.5 when exactly two bolts carry tension and 2 for any other count,
 			// times the smaller of A_s and L_b. Example: n2 = 2, A_s = 245, L_b = 60 gives 90.
@@ -52,21 +52,21 @@ namespace RALDATIA.Eurocode.Components
 		
 		protected override void DoOutput(IDocumentOutput aOutput, EOutputSection aOutputSection)
 		{
-			if(aOutputSection == EOutputSection.Title_5_Results)// Skriv ut på dokument..
+			if(aOutputSection == EOutputSection.Results)// Skriv ut på dokument..
 			{
-				aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eFor_A_s, fA_s, "[cm^2]" ));
-				aOutput.AddFormattedText(CLng.GetStr(fLog.GetResultStr("", EN1993_1_8_Res.Keb_8_t1_m6), CLng.EDest.Output));
-				aOutput.AddFormattedText(CLng.GetStr(fLog.GetResultStr("", EN1993_1_8_Res.Keb_8_t2_m6), CLng.EDest.Output), true);
+				aOutput.AddText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eFor_A_s, fA_s, "[cm^2]" ));
+				aOutput.AddText(fLog.GetRes("", EN1993_1_8_Res.Keb_8_t1_m6).ToLongString(CLng.EDest.Output));
+				aOutput.AddText(fLog.GetRes("", EN1993_1_8_Res.Keb_8_t2_m6).ToLongString(CLng.EDest.Output));
 				
 				// A zero bolt length or factor means the value was not given and is left out of
 				// the report.
 				if(fL_b != 0)
 				{
-					aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eFor_L_b, fL_b, "[mm]" ));
+					aOutput.AddText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eFor_L_b, fL_b, "[mm]" ));
 				}
 				if(tensionReductionFactor != 0)
 				{
-					aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UJoint.ETitle.eFork_10, tensionReductionFactor, "[mm]" , "-"), true);
+					aOutput.AddText(CLng.GetStrForErwArg(EFW.UJoint.ETitle.eFork_10, tensionReductionFactor, "[mm]" , "-"));
 				}
 			}
 		}

@@ -16,6 +16,12 @@ namespace RALDATIA.Eurocode
         internal static string _6_9;
         internal static string _6_9a;
     }
+    // 008d: the result names that CBoltsInTension_Cpnt reads back from its log (hidden).
+    internal static class EN1993_1_8_Res
+    {
+        internal static string Keb_8_t1_m6;
+        internal static string Keb_8_t2_m6;
+    }
     internal static class Proc
     {
         internal static string _217;
