@@ -75,7 +75,7 @@ namespace RALDATIA.Eurocode.Components
 		
 		public double k_ini
 		{
-			get { return CSectionGeometry.GetOuterWidth_b(fIPE) * CSectionGeometry.GetAverageWebThickness(fIPE) / (CSectionGeometry.GetOuterWidth_b(fIPE) / DBColumn.Get_K7_Value(this)); }
+			get { return fIPE.Width * fIPE.t_w / (fIPE.Width / k7Factor); }
 		}
 		
 		public double stiffnessfactor
@@ -150,16 +150,16 @@ namespace RALDATIA.Eurocode.Components
 		{
 		    if(fRHS != null)
 		    {
-		    	h = CSectionGeometry.GetOuterDepth_h(fRHS);
-				b = CSectionGeometry.GetOuterWidth_b(fRHS);
-				t = CSectionGeometry.GetWallThickness_t(fRHS);
-				r = CSectionGeometry.GetFilletRadius_r(fRHS);
-				f_y = CSectionMaterial.Get_f_y(fRHS);
-				f_u = CSectionMaterial.Get_f_u(fRHS);
-				sectionClass = CSectionClassification.GetClass_RHS("", b, h, t, r, f_y, Singletons.NumericConstants.GetInt(9172), Singletons.NumericConstants.GetInt(9176), Singletons.NumericConstants.GetInt(9180), Singletons.CalcResultsHolder.Value);
-				W_el = CSectionModulus.GetW_el(fRHS);
-				W_pl = CSectionModulus.GetW_pl(fRHS);
-				W_eff = CSectionModulus.GetW_eff_RHS(fRHS, Singletons.CalcResultsHolder.Value);
+		    	h = fRHS.Height;
+				b = fRHS.Width;
+				t = fRHS.Thickness;
+				r = fRHS.InnerRadius;
+				f_y = fRHS.YieldStrength;
+				f_u = fRHS.UltimateStrength;
+				sectionClass = EN1993_1_1.Classify_RHS("", b, h, t, r, f_y, Singletons.NumericConstants.GetInt(9172), Singletons.NumericConstants.GetInt(9176), Singletons.NumericConstants.GetInt(9180), Singletons.CalcResultsHolder.Value);
+				W_el = fRHS.ElasticModulusY;
+				W_pl = fRHS.PlasticModulusY;
+				W_eff = EN1993_1_5.Get_W_y_eff_RHS(fRHS, Singletons.CalcResultsHolder.Value);
 				
 				double W;
 				// Class 1 and 2 use the plastic modulus, class 3 the elastic one and class 4 the
@@ -178,18 +178,18 @@ namespace RALDATIA.Eurocode.Components
 		    else if (fIPE != null)
 			{
 		    	h = fIPE.Height;
-				b = CSectionGeometry.GetOuterWidth_b(fIPE);
-				t_f = CSectionGeometry.GetFlangeThickness_tf(fIPE);
-				t_w = CSectionGeometry.GetAverageWebThickness(fIPE);
-				r = CSectionGeometry.GetFilletRadius_r(fIPE);
+				b = fIPE.Width;
+				t_f = fIPE.t_fo;
+				t_w = fIPE.t_w;
+				r = fIPE.RootRadius;
 				// The larger yield and ultimate strengths of flange and web are used for the whole
 				// section, and the same f_y is passed for both parts to the classification.
-				f_y = Math.Max(CSectionMaterial.Get_f_y_Flange(fIPE), CSectionMaterial.Get_f_y_Web(fIPE));
-				f_u = Math.Max(CSectionMaterial.Get_f_u_Flange(fIPE), CSectionMaterial.Get_f_u_Web(fIPE));
-				sectionClass = CSectionClassification.GetClass_IH("", b, h, t_f, t_w, r, f_y, f_y, Singletons.NumericConstants.GetDouble(9192), Singletons.NumericConstants.GetDouble(9200), Singletons.NumericConstants.GetDouble(9208), Singletons.CalcResultsHolder.Value);
-				W_el = CSectionModulus.GetW_el(fIPE);
-				W_pl = CSectionModulus.GetW_pl(fIPE);
-				W_eff = CSectionModulus.GetW_eff_IH(fIPE, Singletons.CalcResultsHolder.Value);
+				f_y = Math.Max(fIPE.YieldStrengthFlange, fIPE.YieldStrengthWeb);
+				f_u = Math.Max(fIPE.UltimateStrengthFlange, fIPE.UltimateStrengthWeb);
+				sectionClass = EN1993_1_1.Classify_IH("", b, h, t_f, t_w, r, f_y, f_y, Singletons.NumericConstants.GetDouble(9192), Singletons.NumericConstants.GetDouble(9200), Singletons.NumericConstants.GetDouble(9208), Singletons.CalcResultsHolder.Value);
+				W_el = fIPE.ElasticModulusY;
+				W_pl = fIPE.PlasticModulusY;
+				W_eff = EN1993_1_5.Get_W_y_eff(fIPE, Singletons.CalcResultsHolder.Value);
 				
 				M_c_Rd = (sectionClass <= 2 ? W_pl : sectionClass == 3 ? W_el : W_eff) * f_y / gamma_m0;
 				F_c_fb_Rd = M_c_Rd / (h - t_f) * Math.Cos(fBeam_Inclination);
@@ -201,20 +201,20 @@ namespace RALDATIA.Eurocode.Components
 		
 		protected override void DoOutput(IDocumentOutput aOutput, EOutputSection aOutputSection)
 		{
-			if(aOutputSection == EOutputSection.Title_1)
+			if(aOutputSection == EOutputSection.Data)
 			{
-				IHeading subTitle1 = aOutput.AddHeading(CHelp.GetHeading((int)CLng.EDest.Output, (int)EFW.UFab.ETitle.eJoint));
-				CSectionResistance.DoOutputMemberSummery(fSection_Beam, aOutput);
-			}else if(aOutputSection == EOutputSection.Title_5_Results)
+				IHeading subTitle1 = aOutput.AddHeading(CLng.TranslateEnumString(CLng.EDest.Output, typeof(EFW.UFab.ETitle), EFW.UFab.ETitle.eJoint.ToString()));
+				fSection_Beam.Output(aOutput);
+			}else if(aOutputSection == EOutputSection.Results)
 			{
-			CMessages.DoOutput(CoP2Messages, aOutput,  "EN1993-1-8  Components");
-			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForSectionClass, sectionClass, "-" ));
-			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForW_pl, W_pl, "[mm^3]" ));
-			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForW_el, W_el, "[mm^3]" ));
-			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForW_eff, W_eff, "[mm^3]" ));
-			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForM_c_Rd, M_c_Rd, "[kNm]" ));
-			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForF_c_fb_Rd, F_c_fb_Rd, "[kN]" , "(Used capacity)"), true);
-			aOutput.AddFormattedText(CLng.GetStrForErwArg(EFW.UJoint.ETitle.eFork_7, k7Factor, "[mm]" , "-"), true);
+			CoP2Messages.Output(aOutput,  "EN1993-1-8  Components");
+			aOutput.AddText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForSectionClass, sectionClass, "-" ));
+			aOutput.AddText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForW_pl, W_pl, "[mm^3]" ));
+			aOutput.AddText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForW_el, W_el, "[mm^3]" ));
+			aOutput.AddText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForW_eff, W_eff, "[mm^3]" ));
+			aOutput.AddText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForM_c_Rd, M_c_Rd, "[kNm]" ));
+			aOutput.AddText(CLng.GetStrForErwArg(EFW.UComp.ETitle.eForF_c_fb_Rd, F_c_fb_Rd, "[kN]" , "(Used capacity)"));
+			aOutput.AddText(CLng.GetStrForErwArg(EFW.UJoint.ETitle.eFork_7, k7Factor, "[mm]" , "-"));
 			}
 		}
 	}
