@@ -1,4 +1,5 @@
 using System;
+using RALDATIA.Library.Units;
 
 namespace RALDATIA.Eurocode
 {
@@ -25,28 +26,28 @@ namespace RALDATIA.Eurocode
                 aOutput.Heading = aSecPropText;
                 // Each value line is tagged with the heading text as its description group. The
                 // stress unit is looked up from the global unit settings at output time.
-                aOutput.AddText(RALDATIA.Language.M_Out_ValueLine("f_u", f_u, RALDATIA.Language.M_UnitToString(FWAll.GlobalData.Units.Stress), aSecPropText, ""));
-                aOutput.AddText(RALDATIA.Language.M_Out_ValueLine("f_y", f_y, RALDATIA.Language.M_UnitToString(FWAll.GlobalData.Units.Stress), aSecPropText, ""));
-                aOutput.AddText(RALDATIA.Language.M_Out_ValueLine("E_v", E_v, RALDATIA.Language.M_UnitToString(FWAll.GlobalData.Units.Stress), aSecPropText, ""));
-                aOutput.AddText(RALDATIA.Language.M_Out_ValueLine("E_n", E_n, RALDATIA.Language.M_UnitToString(FWAll.GlobalData.Units.Stress), aSecPropText, ""));
+                aOutput.AddText("f_u = " + CUnit.Format(EUnit.Stress_Stress, WebUltimateStrength) + "  " + aSecPropText);
+                aOutput.AddText("f_y = " + CUnit.Format(EUnit.Stress_Stress, WebYieldStrength) + "  " + aSecPropText);
+                aOutput.AddText("E_v = " + CUnit.Format(EUnit.Stress_Stress, E_v) + "  " + aSecPropText);
+                aOutput.AddText("E_n = " + CUnit.Format(EUnit.Stress_Stress, E_n) + "  " + aSecPropText);
 
                 // Characteristic values are grouped under their own description text but stay
                 // under the same heading.
                 String aCharText = RALDATIA.Language.M_Out_GetFullText(40388);
-                aOutput.AddText(RALDATIA.Language.M_Out_ValueLine("f_uk", f_uk, RALDATIA.Language.M_UnitToString(FWAll.GlobalData.Units.Stress), aCharText, ""));
-                aOutput.AddText(RALDATIA.Language.M_Out_ValueLine("f_yk", f_yk, RALDATIA.Language.M_UnitToString(FWAll.GlobalData.Units.Stress), aCharText, ""));
+                aOutput.AddText("f_uk = " + CUnit.Format(EUnit.Stress_Stress, f_uk) + "  " + aCharText);
+                aOutput.AddText("f_yk = " + CUnit.Format(EUnit.Stress_Stress, f_yk) + "  " + aCharText);
 
                 String aFactorText = RALDATIA.Language.M_Out_GetFullText(40447);
-                aOutput.AddText(RALDATIA.Language.M_Out_ValueLine("gs", gamma_S, RALDATIA.Language.M_UnitToString(FWAll.GlobalData.Units.Stress), aFactorText, ""));
+                aOutput.AddText("gs = " + CUnit.Format(EUnit.Stress_Stress, gamma_S) + "  " + aFactorText);
 
                 // Design values share one description group. e_yv is printed with the strain unit,
                 // while the other lines here use the stress unit.
                 String aDesignValText = RALDATIA.Language.M_Out_GetFullText(40550);
-                aOutput.AddText(RALDATIA.Language.M_Out_ValueLine("f_ud", f_ud, RALDATIA.Language.M_UnitToString(FWAll.GlobalData.Units.Stress), aDesignValText, ""));
-                aOutput.AddText(RALDATIA.Language.M_Out_ValueLine("f_yd", f_yd, RALDATIA.Language.M_UnitToString(FWAll.GlobalData.Units.Stress), aDesignValText, ""));
-                aOutput.AddText(RALDATIA.Language.M_Out_ValueLine("e_yv", e_yv, RALDATIA.Language.M_UnitToString(FWAll.GlobalData.Units.Strain), aDesignValText, ""));
-                aOutput.AddText(RALDATIA.Language.M_Out_ValueLine("E_yv", Area, RALDATIA.Language.M_UnitToString(FWAll.GlobalData.Units.Stress), aDesignValText, ""));
-                aOutput.AddText(RALDATIA.Language.M_Out_ValueLine("r", r, RALDATIA.Language.M_UnitToString(FWAll.GlobalData.Units.Stress), aDesignValText, ""));
+                aOutput.AddText("f_ud = " + CUnit.Format(EUnit.Stress_Stress, f_ud) + "  " + aDesignValText);
+                aOutput.AddText("f_yd = " + CUnit.Format(EUnit.Stress_Stress, f_yd) + "  " + aDesignValText);
+                aOutput.AddText("e_yv = " + CUnit.Format(EUnit.Strain_Strain, e_yv) + "  " + aDesignValText);
+                aOutput.AddText("E_yv = " + CUnit.Format(EUnit.Stress_Stress, Area) + "  " + aDesignValText);
+                aOutput.AddText("r = " + CUnit.Format(EUnit.Stress_Stress, RootRadius) + "  " + aDesignValText);
 
                 aOutput.Heading = aOldHeading;
             }
@@ -152,7 +153,7 @@ namespace RALDATIA.Eurocode
 
             public override double ShearArea
             {
-                get { throw new NotYetImplementedException("A_v"); }
+                get { throw new NotImplementedException("A_v"); }
             }
 
             public double CentroidY
@@ -189,22 +190,22 @@ namespace RALDATIA.Eurocode
 
             public override double ElasticModulusY
             {
-                get { throw new NotYetImplementedException(""); }
+                get { throw new NotImplementedException(""); }
             }
 
             public override double ElasticModulusZ
             {
-                get { throw new NotYetImplementedException(""); }
+                get { throw new NotImplementedException(""); }
             }
 
             public override double PlasticModulusY
             {
-                get { throw new NotYetImplementedException(""); }
+                get { throw new NotImplementedException(""); }
             }
 
             public override double PlasticModulusZ
             {
-                get { throw new NotYetImplementedException(""); }
+                get { throw new NotImplementedException(""); }
             }
 
             /// <summary>

@@ -110,6 +110,28 @@ namespace RALDATIA.Eurocode
             private static Func<CT_Section, double> Coefficient46Source; private double Coefficient46 => Coefficient46Source(this);
             private static Func<CT_Section, double> Coefficient47Source; private double Coefficient47 => Coefficient47Source(this);
         }
+        // 008d: the reinforcement-steel values that CUC_Section's output (ECModel.6.cs) prints: no
+        // readable line gives them (hidden).
+        public partial class CUC_Section
+        {
+            private static Func<CUC_Section, double> E_vSource; private double E_v => E_vSource(this);
+            private static Func<CUC_Section, double> E_nSource; private double E_n => E_nSource(this);
+            private static Func<CUC_Section, double> f_ukSource; private double f_uk => f_ukSource(this);
+            private static Func<CUC_Section, double> f_ykSource; private double f_yk => f_ykSource(this);
+            private static Func<CUC_Section, double> gamma_SSource; private double gamma_S => gamma_SSource(this);
+            private static Func<CUC_Section, double> f_udSource; private double f_ud => f_udSource(this);
+            private static Func<CUC_Section, double> f_ydSource; private double f_yd => f_ydSource(this);
+            private static Func<CUC_Section, double> e_yvSource; private double e_yv => e_yvSource(this);
+        }
+    }
+}
+namespace RALDATIA
+{
+    // 008d: the message and output text tables that CUC_Section's output reads (hidden strings).
+    internal static class Language
+    {
+        internal static Func<int, string> M_MSG_Get;
+        internal static Func<int, string> M_Out_GetFullText;
     }
 }
 namespace LNG
