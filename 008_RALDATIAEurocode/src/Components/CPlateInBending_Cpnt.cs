@@ -1,10 +1,10 @@
 using System.Collections.Generic;
+using System.Linq;
 using RALDATIA;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;
 using RALDATIA.Helper;
 using DLL = RALDATIA.Helper.Dll.EC3;
-using Res = Eurocodes.Reporting.EC3.EC3_Namings;
 
 namespace RALDATIA.Eurocode.Components
 {
@@ -98,11 +98,11 @@ namespace RALDATIA.Eurocode.Components
 
             //E.g. EN 1993-1-8 Table 6.2: effective width, resistance and stiffness of a single bolt-row ("T-Stub")
 
-            F_PlB_Rd = DLL.Comp.PlateInBending_Cpnt.Calc_Tstub(m_m_pl, m_e_min, m_p2, m_L_eff1, m_L_eff2, m_t_pl, m_f_y_pl, m_gamma_m0, m_N_Bolts, m_A_s, m_d_w, m_F_t_Rd, m_L_b_Bolt, m_AlternativeMethod, m_UseHalfTStubModel, out Mode, Res_PlateBending);
+            F_PlB_Rd = EN1993_1_8.Get_F_TStub_Rd(m_m_pl, m_e_min, m_p2, m_L_eff1, m_L_eff2, m_t_pl, m_f_y_pl, m_gamma_m0, m_N_Bolts, m_A_s, m_d_w, m_F_t_Rd, m_L_b_Bolt, m_AlternativeMethod, m_UseHalfTStubModel, out Mode, Res_PlateBending);
 
             // The stiffness coefficient depends only on the minimum effective length, plate
             // thickness and m, not on the bolt data or the half T-stub setting.
-            k_4_or_5 = DLL.Comp.PlateInBending_Cpnt.Calc_k4_k5(m_L_eff_min, m_t_pl, m_m_pl);
+            k_4_or_5 = EN1993_1_8.k_5(m_L_eff_min, m_t_pl, m_m_pl);
         }
         #endregion
 
@@ -110,25 +110,22 @@ namespace RALDATIA.Eurocode.Components
 
         protected override void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, EOutputSection aOutputSection)
         {
-            // Brief results and the result report write nothing here. Only the global
-            // no-calculation section prints values.
-            if (aOutputSection != EOutputSection.os_BriefResults && aOutputSection != EOutputSection.os_ResultReport)
+            // Only the global section prints values; the result sections write nothing here.
+            if (aOutputSection == EOutputSection.All)
             {
-                if (aOutputSection == EOutputSection.os_GlobalNoCalc)
-                {
-                    /////Output coefficient
-                    Res.Param_ComponentCaption(CoP2Messages, aOutput, StandardDTR.cIndependentComponents);
-                    // The resistance is marked as failing when the result holder reports not ok,
-                    // so DoCalculate must run before output.
-                    aOutput.OutSameLine(EC3_Basics.ReportLog(aOutput).ReportLog_Param_SimplifyRes(StandardDTR.TheMostUnsaveParam, DLL.CEC3_Basics.UnitConvertValue(F_PlB_Rd, EUnit.kN), kN, Sym.F_PlB_Rd, "", ""), !Res_PlateBending.bOk);
+                /////Output coefficient
+                aOutput.AddHeading(TransName);
+                CoP2Messages.Output(aOutput, TransName);
+                // The resistance is marked as failing when a check in the result holder failed,
+                // so DoCalculate must run before output.
+                aOutput.AddText(CCheckRes.ToOutputStr("F_PlB_Rd", F_PlB_Rd, "", CUnit.Create(EUnit.kN), Res_PlateBending.OfType<CCheckRes>().All(c => c.Passed), "", ""));
 
-                    // The effective length and stiffness lines are written only when a minimum
-                    // effective length was supplied. A NaN value suppresses both.
-                    if (!double.IsNaN(m_L_eff_min))
-                    {
-                        aOutput.OutSameLine(EC3_Basics.ReportLog(aOutput).ReportLog_Param_SimplifyRes(StandardDTR.LengthParam, DLL.CEC3_Basics.UnitConvertValue(m_L_eff_min, EUnit.Dim_Length), mm, Sym.L_eff_min), !m_gamma_m0.IsEqual(0));
-                        aOutput.OutSameLine(EC3_Basics.ReportLog(aOutput).ReportLog_Param_SimplifyRes(StandardDTR.FactorParam, DLL.CEC3_Basics.UnitConvertValue(k_4_or_5, EUnit.Dim_Length), mm, Sym.k_4_or_5, "4or5"));
-                    }
+                // The effective length and stiffness lines are written only when a minimum
+                // effective length was supplied. A NaN value suppresses both.
+                if (!double.IsNaN(m_L_eff_min))
+                {
+                    aOutput.AddText(CDoubleRes.ToOutputStr("L_eff_min", m_L_eff_min, CUnit.Create(EUnit.Dim_Length), "", ""));
+                    aOutput.AddText(CDoubleRes.ToOutputStr("k_4or5", k_4_or_5, CUnit.Create(EUnit.Dim_Length), "", ""));
                 }
             }
 

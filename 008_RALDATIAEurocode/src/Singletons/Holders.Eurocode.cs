@@ -134,6 +134,16 @@ namespace RALDATIA
         internal static Func<int, string> M_Out_GetFullText;
     }
 }
+namespace RALDATIA.Helper.Dll.EC3
+{
+    // 008d: the host program's global data list that CPlateInBending_Cpnt.UseHalfTStub reads;
+    // nothing in the tree fills it.
+    internal enum EDataList { UseHalfTStub }
+    internal static class DataList
+    {
+        internal static Func<EDataList, double> GetDouble;
+    }
+}
 namespace LNG
 {
     // 008b: the error text table that CConversions reads (hidden strings).
