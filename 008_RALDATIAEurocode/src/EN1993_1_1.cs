@@ -909,7 +909,11 @@ namespace RALDATIA.Eurocode
             S355,
             S420,
             S450,
-            S460
+            S460,
+            S235W,
+            S235H,
+            S355W,
+            S355H
         }
     }
 }

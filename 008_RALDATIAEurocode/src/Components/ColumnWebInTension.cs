@@ -9,6 +9,8 @@ namespace RALDATIA.Eurocode.Components
     using RALDATIA.Library.Messages;
     using RALDATIA.Library.Language;
     using RALDATIA.Library.Units;
+    using System.Drawing;
+    using EurocodeApp;
 
     using static RALDATIA.Eurocode.ECModel;
 
@@ -95,21 +97,21 @@ namespace RALDATIA.Eurocode.Components
         public void SetData_Column_IH(ECModel.CIH_Section aIH_Section, bool aIsEncased, double f_ck)
         {
             colIH_Section = aIH_Section;
-            h_c = colIH_Section.h(); // Height
-            t_f = colIH_Section.t_f();
-            alpha_t = colIH_Section.r();
-            f_y = colIH_Section.f_yk();
-            t_w = colIH_Section.t_w();
-            z_p = colIH_Section.z_p();
+            h_c = colIH_Section.Height; // Height
+            t_f = colIH_Section.t_fo;
+            alpha_t = colIH_Section.RootRadius;
+            f_y = colIH_Section.YieldStrengthWeb;
+            t_w = colIH_Section.t_w;
+            z_p = colIH_Section.StraightDepth;
             beamIsEncased = aIsEncased;
             this.f_ck = f_ck;
         }
 
         public void SetData_Beam_IH(ECModel.CIH_Section aIH_Section)
         {
-            h_b = aIH_Section.h();
-            t_sc = aIH_Section.t_f();
-            f_yb = aIH_Section.f_yk();
+            h_b = aIH_Section.Height;
+            t_sc = aIH_Section.t_fo;
+            f_yb = aIH_Section.YieldStrengthWeb;
         }
 
         public void SetData_Stiffener(bool aIsHoriStiff, double t_st, double b_st, double a_f_st, double a_w_st, double e_st, double f_y_st, double f_u_st)
@@ -154,22 +156,22 @@ namespace RALDATIA.Eurocode.Components
                 // Failing this check stops every plate adjustment. E_0 then stays at t_f and the
                 // calculation goes on as if the column were unplated.
                 Check_A = new CCheckRes(CoPStep.Step_J7_Col_Web_In_Tension_2, "", "t_wp ≥ t_f", t_wp >= t_f, CoPStep.Step_J7_Col_Web_In_Tension_11, "", CoPStep.OutputTargetDest);
-                if (!Check_A.bRes)
+                if (!Check_A.Passed)
                 {
-                    AppendMessage(CoP2Messages, new CMsg(EMsgType.Error, EDataMsgOrigin.Calculation, null, "Msg_J7_Col_Web_In_Tension_WebPlateThickness"));
+                    CoP2Messages.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Calc, null, "Msg_J7_Col_Web_In_Tension_WebPlateThickness"));
                 }
 
-                if (Check_A.bRes)
+                if (Check_A.Passed)
                 {
-                    if (plateStyle == EN1993_1_8.EWebPlateStyle.Doubled)
+                    if (plateStyle == EN1993_1_8.EWebPlateStyle.FullPenetrationWelds)
                     {
                         Check_B = new CCheckRes(CoPStep.Step_J7_Col_Web_In_Tension_3, "", "w_1 ≥ t_{wp}", w1 >= t_wp, CoPStep.Step_J7_Col_Web_In_Tension_14, "", CoPStep.OutputTargetDest);
-                        if (!Check_B.bRes)
+                        if (!Check_B.Passed)
                         {
-                            AppendMessage(CoP2Messages, new CMsg(EMsgType.Error, EDataMsgOrigin.Calculation, null, "Msg_J7_Col_Web_In_Tension_WebPlateWeld", CUnit.Format(EUnit.Dim_Length, t_wp)));
+                            CoP2Messages.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Calc, null, "Msg_J7_Col_Web_In_Tension_WebPlateWeld", CUnit.Format(EUnit.Dim_Length, t_wp)));
                         }
 
-                        if (Check_B.bRes)
+                        if (Check_B.Passed)
                         {
                             // For doubled plates, the effective thickness doubles only when plates
                             // sit on both sides. A single plate on one side leaves it equal to
@@ -178,31 +180,31 @@ namespace RALDATIA.Eurocode.Components
                             d_s = z_p;
                         }
                     }
-                    else if (plateStyle == EN1993_1_8.EWebPlateStyle.Direct)
+                    else if (plateStyle == EN1993_1_8.EWebPlateStyle.FilletWelds)
                     {
                         // For a direct plate the weld only has to reach t_wp/√2, and the error
                         // message reports that same required size.
                         Check_B = new CCheckRes(CoPStep.Step_J7_Col_Web_In_Tension_3, "", "w_1 ≥ \\frac{t_{wp}}{\\sqrt2}", w1 >= t_wp / Math.Sqrt(2.0), CoPStep.Step_J7_Col_Web_In_Tension_14, "", CoPStep.OutputTargetDest);
-                        if (!Check_B.bRes)
+                        if (!Check_B.Passed)
                         {
-                            AppendMessage(CoP2Messages, new CMsg(EMsgType.Error, EDataMsgOrigin.Calculation, null, "Msg_J7_Col_Web_In_Tension_WebPlateWeld", CUnit.Format(EUnit.Dim_Length, t_wp / Math.Sqrt(2.0))));
+                            CoP2Messages.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Calc, null, "Msg_J7_Col_Web_In_Tension_WebPlateWeld", CUnit.Format(EUnit.Dim_Length, t_wp / Math.Sqrt(2.0))));
                         }
 
-                        if (Check_B.bRes)
+                        if (Check_B.Passed)
                         {
                             // Only the S235 and S355 families raise the thickness, by 1.5 and 1.8.
                             // Any other grade keeps E_0 unchanged even though the weld check
                             // passed.
-                            if (colIH_Section.Steelgrade == EN1993_1_1.ESteelGrade.S235 ||
-                                colIH_Section.Steelgrade == EN1993_1_1.ESteelGrade.S235W ||
-                                colIH_Section.Steelgrade == EN1993_1_1.ESteelGrade.S235H
+                            if (colIH_Section.Steelgrade == EN1993_1_1.ESteelgradeFromEC3.S235 ||
+                                colIH_Section.Steelgrade == EN1993_1_1.ESteelgradeFromEC3.S235W ||
+                                colIH_Section.Steelgrade == EN1993_1_1.ESteelgradeFromEC3.S235H
                                 )
                             {
                                 E_0 *= 1.5;
                             }
-                            else if (colIH_Section.Steelgrade == EN1993_1_1.ESteelGrade.S355 ||
-                                     colIH_Section.Steelgrade == EN1993_1_1.ESteelGrade.S355W ||
-                                     colIH_Section.Steelgrade == EN1993_1_1.ESteelGrade.S355H
+                            else if (colIH_Section.Steelgrade == EN1993_1_1.ESteelgradeFromEC3.S355 ||
+                                     colIH_Section.Steelgrade == EN1993_1_1.ESteelgradeFromEC3.S355W ||
+                                     colIH_Section.Steelgrade == EN1993_1_1.ESteelgradeFromEC3.S355H
                                 )
                             {
                                 E_0 *= 1.8;
@@ -268,23 +270,23 @@ namespace RALDATIA.Eurocode.Components
             if (hasHorizontalStiffener)
             {
                 Check_C = new CCheckRes(CoPStep.Step_J7_Col_Web_In_Tension_5, "", "b_s / t_s ≤ 30", f_ys >= f_yb, CoPStep.Step_J7_Col_Web_In_Tension_12, CoPStep.Step_J7_Col_Web_In_Tension_7, CoPStep.OutputTargetDest);
-                if (!Check_C.bRes)
+                if (!Check_C.Passed)
                 {
-                    AppendMessage(CoP2Messages, new CMsg(EMsgType.Error, EDataMsgOrigin.Calculation, null, "Msg_J7_Col_Web_In_Tension_StiffenerGrade"));
+                    CoP2Messages.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Calc, null, "Msg_J7_Col_Web_In_Tension_StiffenerGrade"));
                 }
 
                 Check_D = new CCheckRes(CoPStep.Step_J7_Col_Web_In_Tension_6, "", "t_{st} + 2.0 w  ≤ \\frac{h_b-2.0 r_c}{14}", t_s + 2.0 >= t_sc, CoPStep.Step_J7_Col_Web_In_Tension_15, CoPStep.Step_J7_Col_Web_In_Tension_7, CoPStep.OutputTargetDest);
                 // The data-change request goes into the caller's list only on the first pass when
                 // not reversed, so the same request is not raised several times.
-                if (Check_D.bRes == false && (isFirst && !isReverse))
+                if (Check_D.Passed == false && (isFirst && !isReverse))
                 {
                     messages.Add(new Helper.Message(Helper.Message.Actions.ChangeData, new CDataReference(EurocodeApp.DesignHandling.getNodeComponent(EurocodeApp.DesignHandling.cntNode), "t_st", EC3ColumnWebStiffenerHorizontalEntity.prop_tst())));
                 }
 
                 Check_E = new CCheckRes(CoPStep.Step_J7_Col_Web_In_Tension_8, "", "\\frac{h_c-t_{fc}}{2}  ≤ \\frac{h_b-2 r_c}{4}", b_s + 2.0 >= (h_b - t_f) / 4.0, CoPStep.Step_J7_Col_Web_In_Tension_16, "", CoPStep.OutputTargetDest);
-                if (!Check_E.bRes)
+                if (!Check_E.Passed)
                 {
-                    AppendMessage(CoP2Messages, new CMsg(EMsgType.Error, EDataMsgOrigin.Calculation, null, "Msg_J7_Col_Web_In_Tension_StiffenerWidth"));
+                    CoP2Messages.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Calc, null, "Msg_J7_Col_Web_In_Tension_StiffenerWidth"));
                 }
             }
 
@@ -292,16 +294,16 @@ namespace RALDATIA.Eurocode.Components
             // of 1.0. Otherwise the unstiffened resistance and the k3 derived from L_eff_min, E_0
             // and t_w are used.
             DesignResistance = hasHorizontalStiffener ? 0.0 : F_wc_Rd;
-            BucklingFactorK3 = hasHorizontalStiffener ? 1.0 : ECColumnStiffenerHelper.k3(L_eff_min, E_0, t_w);
+            BucklingFactorK3 = hasHorizontalStiffener ? 1.0 : EN1993_1_8.k_3(L_eff_min, E_0, t_w);
 
 
             // Local messages reach the global list only on the first, non-reversed pass. On other
             // passes they stay in CoP2Messages and still appear in the report.
             if (isFirst && !isReverse)
             {
-                foreach (var tmpCMsg in CoP2Messages.Items)
+                foreach (var tmpCMsg in CoP2Messages.GetMsgList())
                 {
-                    AppendMessage(globalCMessages, tmpCMsg);
+                    globalCMessages.AddMsg(tmpCMsg);
                 }
             }
         }
@@ -310,32 +312,32 @@ namespace RALDATIA.Eurocode.Components
         {
             // The beam section prints the column section, and the web-plate thickness if present.
             // The results section prints the messages, the intermediate values and the checks.
-            if (aOutputSection == EOutputSection.Beam)
+            if (aOutputSection == EOutputSection.Data)
             {
-                IHeading lHeading_ColumnWebInTension = aOutput.AddHeading(LangTermMgr.GetText(CLng.EDest.Output, PPLangCoP2.id_sHeading_ColWebInTension));
+                IHeading lHeading_ColumnWebInTension = aOutput.AddHeading(CLng.TranslateString(CLng.EDest.Output, PPLangCoP2.id_sHeading_ColWebInTension));
                 colIH_Section.Output(aOutput);
 
                 if (CoP2_HasWebPlates)
                 {
-                    aOutput.AddHeading(LangTermMgr.GetText(CLng.EDest.Output, PPLangCoP2.id_sHeading_StiffenedWebPlates));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_w1_InTens, t_wp, CUnit.Get(EUnit.Dim_Length), "t_{wp}", ""));
+                    aOutput.AddHeading(CLng.TranslateString(CLng.EDest.Output, PPLangCoP2.id_sHeading_StiffenedWebPlates));
+                    aOutput.AddText(CDoubleRes.ToOutputStr("t_{wp}", t_wp, CUnit.Create(EUnit.Dim_Length), PPLangCoP2.id_sOutput_w1_InTens, ""));
                 }
             }
-            else if (aOutputSection == EOutputSection.Output_Out)
+            else if (aOutputSection == EOutputSection.Results)
             {
-                CoP2Messages.ListMessages(aOutput, PPLangCoP2.id_ColWebInTensl_Aggregated);
+                CoP2Messages.Output(aOutput, PPLangCoP2.id_ColWebInTensl_Aggregated);
 
                 if (CoP2_HasWebPlates)
                 {
-                    aOutput.AddText(LangTermMgr.GetText(CLng.EDest.Output, PPLangCoP2.id_sOutput_StiffenedWebPlates)).SetColor(AppSettings.sheetLightBlue);
+                    aOutput.AddText(CLng.TranslateString(CLng.EDest.Output, PPLangCoP2.id_sOutput_StiffenedWebPlates)).SetColor(Color.LightBlue);
                 }
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_b_effcwt, b_eff_t_wc, CUnit.Get(EUnit.Dim_Length), "b_{eff,t,wc}", "EN 1993-1-8, 6.2.6.3"));
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_Ac, f_y, CUnit.Get(EUnit.Cross_Length2), "A_{vc}", "EN 1993-1-1, 6.2.6"));
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_Avc, A_vc, CUnit.Get(EUnit.Cross_Length2), "A_{vc} + A_{s}", ""));
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_omega1, omega_1, CUnit.Get(EUnit.None), "\\omega_1", "EN 1993-1-8, Table 6.3"));
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_omega2, omega_2, CUnit.Get(EUnit.None), "\\omega_2", "EN 1993-1-8, Table 6.3"));
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_omega, omega, CUnit.Get(EUnit.None), "\\omega", "EN 1993-1-8, Table 6.3"));
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_Fwc, F_wc_Rd, CUnit.Get(EUnit.Force_Force), "F_{t,wc,Rd}", "EN 1993-1-8, 6.2.6.3"));
+                aOutput.AddText(CDoubleRes.ToOutputStr("b_{eff,t,wc}", b_eff_t_wc, CUnit.Create(EUnit.Dim_Length), PPLangCoP2.id_sOutput_b_effcwt, "EN 1993-1-8, 6.2.6.3"));
+                aOutput.AddText(CDoubleRes.ToOutputStr("A_{vc}", f_y, CUnit.Create(EUnit.Cross_Length2), PPLangCoP2.id_sOutput_Ac, "EN 1993-1-1, 6.2.6"));
+                aOutput.AddText(CDoubleRes.ToOutputStr("A_{vc} + A_{s}", A_vc, CUnit.Create(EUnit.Cross_Length2), PPLangCoP2.id_sOutput_Avc, ""));
+                aOutput.AddText(CDoubleRes.ToOutputStr("\\omega_1", omega_1, CUnit.Create(EUnit.None), PPLangCoP2.id_sOutput_omega1, "EN 1993-1-8, Table 6.3"));
+                aOutput.AddText(CDoubleRes.ToOutputStr("\\omega_2", omega_2, CUnit.Create(EUnit.None), PPLangCoP2.id_sOutput_omega2, "EN 1993-1-8, Table 6.3"));
+                aOutput.AddText(CDoubleRes.ToOutputStr("\\omega", omega, CUnit.Create(EUnit.None), PPLangCoP2.id_sOutput_omega, "EN 1993-1-8, Table 6.3"));
+                aOutput.AddText(CDoubleRes.ToOutputStr("F_{t,wc,Rd}", F_wc_Rd, CUnit.Create(EUnit.Force_Force), PPLangCoP2.id_sOutput_Fwc, "EN 1993-1-8, 6.2.6.3"));
 
                 // Check_C, Check_D and Check_E are created only when a stiffener is present. This
                 // block reads them under the same flag, so DoCalculate must run before output.
@@ -343,28 +345,28 @@ namespace RALDATIA.Eurocode.Components
                 {
                     // The section count is taken before the stiffener heading so that this group
                     // can be collapsed into an expandable section.
-                    int totalOutSect = aOutput.SectionCount;
-                    IHeading lHeading_HorizontalStiffener = aOutput.AddHeading(LangTermMgr.GetText(CLng.EDest.Output, PPLangCoP2.id_sHeading_WebStiffener));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_bs, b_s, CUnit.Get(EUnit.Dim_Length), "b_s", ""));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_ts, t_s, CUnit.Get(EUnit.Dim_Length), "t_s", ""));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_fys, f_ys, CUnit.Get(EUnit.Stress_Stress), "f_{y,s}", ""));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_aws, w, CUnit.Get(EUnit.Dim_Length), "a_{w,s}", ""));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_hb, h_b, CUnit.Get(EUnit.Dim_Length), "h_b", ""));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_fyb, f_yb, CUnit.Get(EUnit.Stress_Stress), "f_{y,b}", ""));
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_ts, t_sc, CUnit.Get(EUnit.Dim_Length), "t_{f,b}", ""));
+                    int totalOutSect = aOutput.GetSelectionStart();
+                    IHeading lHeading_HorizontalStiffener = aOutput.AddHeading(CLng.TranslateString(CLng.EDest.Output, PPLangCoP2.id_sHeading_WebStiffener));
+                    aOutput.AddText(CDoubleRes.ToOutputStr("b_s", b_s, CUnit.Create(EUnit.Dim_Length), PPLangCoP2.id_sOutput_bs, ""));
+                    aOutput.AddText(CDoubleRes.ToOutputStr("t_s", t_s, CUnit.Create(EUnit.Dim_Length), PPLangCoP2.id_sOutput_ts, ""));
+                    aOutput.AddText(CDoubleRes.ToOutputStr("f_{y,s}", f_ys, CUnit.Create(EUnit.Stress_Stress), PPLangCoP2.id_sOutput_fys, ""));
+                    aOutput.AddText(CDoubleRes.ToOutputStr("a_{w,s}", w, CUnit.Create(EUnit.Dim_Length), PPLangCoP2.id_sOutput_aws, ""));
+                    aOutput.AddText(CDoubleRes.ToOutputStr("h_b", h_b, CUnit.Create(EUnit.Dim_Length), PPLangCoP2.id_sOutput_hb, ""));
+                    aOutput.AddText(CDoubleRes.ToOutputStr("f_{y,b}", f_yb, CUnit.Create(EUnit.Stress_Stress), PPLangCoP2.id_sOutput_fyb, ""));
+                    aOutput.AddText(CDoubleRes.ToOutputStr("t_{f,b}", t_sc, CUnit.Create(EUnit.Dim_Length), PPLangCoP2.id_sOutput_ts, ""));
 
-                    aOutput.AddText(Check_C.ToText(CLng.EDest.Output)).SetColor(Check_C.bRes ? AppSettings.sheetGreen : AppSettings.sheetRed).SetIndent(1.0);
-                    aOutput.AddText(Check_D.ToText(CLng.EDest.Output)).SetColor(Check_D.bRes ? AppSettings.sheetGreen : AppSettings.sheetRed).SetIndent(1.0);
-                    aOutput.AddText(Check_E.ToText(CLng.EDest.Output)).SetColor(Check_E.bRes ? AppSettings.sheetGreen : AppSettings.sheetRed).SetIndent(1.0);
-                    aOutput.CreateExpandableSection();
+                    aOutput.AddText(Check_C.ToLongString(CLng.EDest.Output)).SetColor(Check_C.Passed ? Color.Green : Color.Red).SetIndent(1.0);
+                    aOutput.AddText(Check_D.ToLongString(CLng.EDest.Output)).SetColor(Check_D.Passed ? Color.Green : Color.Red).SetIndent(1.0);
+                    aOutput.AddText(Check_E.ToLongString(CLng.EDest.Output)).SetColor(Check_E.Passed ? Color.Green : Color.Red).SetIndent(1.0);
+                    aOutput.GetSelectionEnd();
                 }
 
-                aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_FcwtRd, DesignResistance, CUnit.Get(EUnit.Force_Force), "F_{t,wc,Rd}", "")).SetBold(true);
+                aOutput.AddText(CDoubleRes.ToOutputStr("F_{t,wc,Rd}", DesignResistance, CUnit.Create(EUnit.Force_Force), PPLangCoP2.id_sOutput_FcwtRd, "")).SetBold(true);
 
                 // k3 is printed only when CoP2Abbreviate.NotLessThan returns false for L_eff_min.
                 if (!CoP2Abbreviate.NotLessThan(L_eff_min))
                 {
-                    aOutput.AddText(CoP2DocOutput.FormatValue(PPLangCoP2.id_sOutput_k3_ColWebInTension, BucklingFactorK3, CUnit.Get(EUnit.None), "k_3", "EN 1993-1-8, 6.2.6.3")).SetBold(true);
+                    aOutput.AddText(CDoubleRes.ToOutputStr("k_3", BucklingFactorK3, CUnit.Create(EUnit.None), PPLangCoP2.id_sOutput_k3_ColWebInTension, "EN 1993-1-8, 6.2.6.3")).SetBold(true);
                 }
             }
         }

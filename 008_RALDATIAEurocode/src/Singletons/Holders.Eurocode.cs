@@ -22,6 +22,50 @@ namespace RALDATIA.Eurocode
         internal static string Keb_8_t1_m6;
         internal static string Keb_8_t2_m6;
     }
+    // 008d: ColumnWebInTension's step names and output text ids, and its short-form limit (hidden).
+    internal static class CoPStep
+    {
+        internal static string OutputTargetDest;
+        internal static string Step_J7_Col_Web_In_Tension_2;
+        internal static string Step_J7_Col_Web_In_Tension_3;
+        internal static string Step_J7_Col_Web_In_Tension_5;
+        internal static string Step_J7_Col_Web_In_Tension_6;
+        internal static string Step_J7_Col_Web_In_Tension_7;
+        internal static string Step_J7_Col_Web_In_Tension_8;
+        internal static string Step_J7_Col_Web_In_Tension_11;
+        internal static string Step_J7_Col_Web_In_Tension_12;
+        internal static string Step_J7_Col_Web_In_Tension_14;
+        internal static string Step_J7_Col_Web_In_Tension_15;
+        internal static string Step_J7_Col_Web_In_Tension_16;
+    }
+    internal static class PPLangCoP2
+    {
+        internal static string id_ColWebInTensl_Aggregated;
+        internal static string id_sHeading_ColWebInTension;
+        internal static string id_sHeading_StiffenedWebPlates;
+        internal static string id_sHeading_WebStiffener;
+        internal static string id_sOutput_Ac;
+        internal static string id_sOutput_Avc;
+        internal static string id_sOutput_FcwtRd;
+        internal static string id_sOutput_Fwc;
+        internal static string id_sOutput_StiffenedWebPlates;
+        internal static string id_sOutput_aws;
+        internal static string id_sOutput_b_effcwt;
+        internal static string id_sOutput_bs;
+        internal static string id_sOutput_fyb;
+        internal static string id_sOutput_fys;
+        internal static string id_sOutput_hb;
+        internal static string id_sOutput_k3_ColWebInTension;
+        internal static string id_sOutput_omega;
+        internal static string id_sOutput_omega1;
+        internal static string id_sOutput_omega2;
+        internal static string id_sOutput_ts;
+        internal static string id_sOutput_w1_InTens;
+    }
+    internal static class CoP2Abbreviate
+    {
+        internal static Func<double, bool> NotLessThan;
+    }
     internal static class Proc
     {
         internal static string _217;
