@@ -32,6 +32,8 @@ namespace RALDATIA.Eurocode
       public double d10;
       public double d11;
       public double d12;
+      /// <summary> Notch length along the beam (unit: mm). </summary>
+      public double e_1;
 
       public bool IsCircleOpenings;
       public bool IsBottomFlange;

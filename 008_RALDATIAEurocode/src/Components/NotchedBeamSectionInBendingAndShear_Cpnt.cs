@@ -8,6 +8,7 @@ using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;
 
 using ECLang = RALDATIA.EurocodeLanguage.Strings.CLangEC;
+using static RALDATIA.EurocodeLanguage.Strings.CLangEC;
 
 namespace RALDATIA.Eurocode.Components
 {
@@ -88,12 +89,12 @@ namespace RALDATIA.Eurocode.Components
             {
                 var hc = ECModel.Beams.Section.CHelpFuncs.GetH_c(FIH_Section, FNotches);
                 // Holes count only when the notch end lies close to the first or last bolt line of
-                // the pattern. The tolerance is a multiple of GetA, and a null pattern skips the
+                // the pattern. The tolerance is a multiple of the hole diameter, and a null pattern skips the
                 // deduction.
-                if (FBoltPattern != null && (Math.Abs(ECModel.Beams.Section.CHelpFuncs.Get_e_1(FNotches) - Fpos_x_BoltPattern) < ECLang.StrTab(8980) * FBoltPattern.GetA() || Math.Abs(ECModel.Beams.Section.CHelpFuncs.Get_e_1(FNotches) - Fpos_x_BoltPattern - FBoltPattern.GetLength()) < ECLang.StrTab(8988) * FBoltPattern.GetA()))
+                if (FBoltPattern != null && (Math.Abs(ECModel.Beams.Section.CHelpFuncs.Get_e_1(FNotches) - Fpos_x_BoltPattern) < ECLang.StrTab(8980) * FBoltPattern.HoleDiameter || Math.Abs(ECModel.Beams.Section.CHelpFuncs.Get_e_1(FNotches) - Fpos_x_BoltPattern - FBoltPattern.Get_Sum_p_x()) < ECLang.StrTab(8988) * FBoltPattern.HoleDiameter))
                 {
-                    // The deduction scales the section height by the number of lines times GetA.
-                    hc -= FIH_Section.GetH() * (FBoltPattern.GetNrLines() * FBoltPattern.GetA());
+                    // The deduction scales the section height by the number of rows times the hole diameter.
+                    hc -= FIH_Section.Height * (FBoltPattern.FirstRowCount * FBoltPattern.HoleDiameter);
                 }
                 FresVpl_net = hc * ECModel.Beams.Section.CHelpFuncs.GetF_f(FIH_Section) / Math.Sqrt(ECLang.StrTab(8996)) / ECLang.StrTab(9004) / Fgamma_m0;
                 // For a notched section only Fe and the reduced plastic shear govern.
@@ -101,14 +102,14 @@ namespace RALDATIA.Eurocode.Components
                 return;
             }
 
-            // Unnotched path. The shear area is scaled by GetH over FWeff, so FWeff and Fgamma_m0
+            // Unnotched path. The shear area is scaled by the height over FWeff, so FWeff and Fgamma_m0
             // must not be zero.
-            FresVpl_net = FAv * FIH_Section.GetH() * ECModel.Beams.Section.CHelpFuncs.GetF_f(FIH_Section) / (FWeff * Fgamma_m0 * Math.Sqrt(ECLang.StrTab(9012)));
+            FresVpl_net = FAv * FIH_Section.Height * ECModel.Beams.Section.CHelpFuncs.GetF_f(FIH_Section) / (FWeff * Fgamma_m0 * Math.Sqrt(ECLang.StrTab(9012)));
 
             // The two terms are summed under a square root, so the bending and shear parts combine
             // as stresses. If the sum is zero, FresMpl_net becomes infinite.
             var term1 = Math.Pow(FhNet * (FAnet - ECModel.Beams.Section.CHelpFuncs.Get_y_bottom(FIH_Section)) / FAv, ECLang.StrTab(9020));
-            var term2 = ECLang.StrTab(9028) * Math.Pow(Fy_of_Anet / (FAv * FIH_Section.GetH()), ECLang.StrTab(9036));
+            var term2 = ECLang.StrTab(9028) * Math.Pow(Fy_of_Anet / (FAv * FIH_Section.Height), ECLang.StrTab(9036));
 
             FresMpl_net = ECModel.Beams.Section.CHelpFuncs.GetF_f(FIH_Section) / (Math.Sqrt(term1 + term2) * Fgamma_m0);
 
@@ -124,27 +125,27 @@ namespace RALDATIA.Eurocode.Components
         {
             switch (aOutputSection)
             {
-                case EOutputSection.ENb:
+                case EOutputSection.Data:
                     break;
-                case EOutputSection.ENbResult:
+                case EOutputSection.Loading:
                     break;
-                case EOutputSection.ECalcSummary:
-                    IHeading h = aOutput.AddHeading(CLang.GetText(CLng.EDest.Output, ECLang.S[16747]));
-                    IText e0 = aOutput.AddText(CalcTextNumerical(ECLang.S[16598], FAnet, ch(ECLang.StrTab(9060)), ECLang.S[16828], ""));
-                    IText e1 = aOutput.AddText(CalcTextNumerical(ECLang.S[16913], FAv, ch(ECLang.StrTab(9064)), ECLang.S[16942], ""));
-                    IText e2 = aOutput.AddText(CalcTextNumerical(ECLang.S[17029], FV_Rd_net, ch(ECLang.StrTab(9068)), ECLang.S[17058], ""));
-                    IText e3 = aOutput.AddText(CalcTextNumerical(ECLang.S[17161], FresVc, ch(ECLang.StrTab(9072)), ECLang.S[17190], ""));
-                    IText e4 = aOutput.AddText(CalcTextNumerical(ECLang.S[17293], FhNet, ch(ECLang.StrTab(9076)), ECLang.S[17296], ""));
-                    IText e5 = aOutput.AddText(CalcTextNumerical(ECLang.S[17377], Fe, ch(ECLang.StrTab(9080)), ECLang.S[17428], ""));
+                case EOutputSection.Results:
+                    IHeading h = aOutput.AddHeading(CLng.TranslateString(CLng.EDest.Output, ECLang.S[16747]));
+                    IText e0 = aOutput.AddText(CDoubleRes.ToOutputStr(ECLang.S[16598], FAnet, ch(ECLang.StrTab(9060)), ECLang.S[16828], ""));
+                    IText e1 = aOutput.AddText(CDoubleRes.ToOutputStr(ECLang.S[16913], FAv, ch(ECLang.StrTab(9064)), ECLang.S[16942], ""));
+                    IText e2 = aOutput.AddText(CDoubleRes.ToOutputStr(ECLang.S[17029], FV_Rd_net, ch(ECLang.StrTab(9068)), ECLang.S[17058], ""));
+                    IText e3 = aOutput.AddText(CDoubleRes.ToOutputStr(ECLang.S[17161], FresVc, ch(ECLang.StrTab(9072)), ECLang.S[17190], ""));
+                    IText e4 = aOutput.AddText(CDoubleRes.ToOutputStr(ECLang.S[17293], FhNet, ch(ECLang.StrTab(9076)), ECLang.S[17296], ""));
+                    IText e5 = aOutput.AddText(CDoubleRes.ToOutputStr(ECLang.S[17377], Fe, ch(ECLang.StrTab(9080)), ECLang.S[17428], ""));
 
                     if (ECModel.Beams.Section.CHelpFuncs.IsNotched(FNotches))
                     {
-                        aOutput.AddText(CalcTextNumerical(ECLang.S[17517], FresVpl_net, ch(ECLang.StrTab(9084)), ECLang.S[17568], ""));
+                        aOutput.AddText(CDoubleRes.ToOutputStr(ECLang.S[17517], FresVpl_net, ch(ECLang.StrTab(9084)), ECLang.S[17568], ""));
                     }
                     else
                     {
-                        aOutput.AddText(CalcTextNumerical(ECLang.S[17517], FresVpl_net, ch(ECLang.StrTab(9088)), ECLang.S[17568], ""));
-                        IText e6 = aOutput.AddText(CalcTextNumerical(ECLang.S[17657], FresMpl_net, ch(ECLang.StrTab(9092)), ECLang.S[17708], ""));
+                        aOutput.AddText(CDoubleRes.ToOutputStr(ECLang.S[17517], FresVpl_net, ch(ECLang.StrTab(9088)), ECLang.S[17568], ""));
+                        IText e6 = aOutput.AddText(CDoubleRes.ToOutputStr(ECLang.S[17657], FresMpl_net, ch(ECLang.StrTab(9092)), ECLang.S[17708], ""));
                     }
 
                     break;

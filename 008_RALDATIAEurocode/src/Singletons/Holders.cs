@@ -531,6 +531,8 @@ namespace RALDATIA.EurocodeLanguage.Strings
     {
         internal static Func<int, double> StrTab;
         internal static string[] S;
+        // 008d: the unit of each notched-section output line, from its table number.
+        internal static Func<double, RALDATIA.Library.Units.CUnit> ch;
     }
 }
 namespace RALDATIA.Library.Language
