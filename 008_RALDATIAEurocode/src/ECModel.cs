@@ -73,9 +73,9 @@ namespace RALDATIA.Eurocode
                 mg = CMRow.GetMRow_BoltRow(aBoltRow);
             }
             F_Rd_PlateBending = new CPlateInBending_Cpnt("PlateBending", "PlateBending", null);
-            ECBase.CreateTStub_TstubAL(F_Rd_PlateBending, m, A_s, d_w, F_t_Rd, L_b_Bolt);
-            CPlateInBending_Cpnt.CalcPL_InBending(F_Rd_PlateBending, mg, e_min, e, l_eff1, l_eff2, l_eff_min, t_pl, f_y_pl);
-            CPlateInBending_Cpnt.SetGamma(F_Rd_PlateBending, gamma_m0, alternativeMethod);
+            F_Rd_PlateBending.SetData_Bolts(m, A_s, d_w, F_t_Rd, L_b_Bolt);
+            F_Rd_PlateBending.SetData_Plate(mg, e_min, e, l_eff1, l_eff2, l_eff_min, t_pl, f_y_pl);
+            F_Rd_PlateBending.SetData_General(gamma_m0, alternativeMethod);
             
             // The extra bending trial runs only when the row's Nm flag is set. It must come before
             // GetF_1Modified_BoltRow, which works on the finished component.
@@ -84,7 +84,7 @@ namespace RALDATIA.Eurocode
                 ECTStub.CreateFPlBendingTry_BoltRow(F_Rd_PlateBending);
             }
 
-            CPlateInBending_Cpnt.GetF_1Modified_BoltRow(F_Rd_PlateBending);
+            F_Rd_PlateBending.Calculate();
 
 
             F_Rd_Group_PlateInBending = new List<CPlateInBending_Cpnt>();
@@ -111,21 +111,21 @@ namespace RALDATIA.Eurocode
                 // The bolt count for a group is (i + 2) rows times the bolts per row, or times 2
                 // when the group is forced to two bolts. With i = 1 and m = 4 this gives 12. It
                 // stays m under Nm or the column-minimum method.
-                ECBase.CreateTStub_TstubAL(aPlateInBending, CNm.GetNm_BoltRow(aBoltRow) || isColumnMinMethod(aBoltRow) ? m : ((i + 2) * (force2Bolts != null && force2Bolts[i] ? 2 : m)), A_s, d_w, F_t_Rd, L_b_Bolt);
+                aPlateInBending.SetData_Bolts(CNm.GetNm_BoltRow(aBoltRow) || isColumnMinMethod(aBoltRow) ? m : ((i + 2) * (force2Bolts != null && force2Bolts[i] ? 2 : m)), A_s, d_w, F_t_Rd, L_b_Bolt);
 
                 // The row's e is added to e_min only when the group is forced to two bolts and m
                 // is 2. A forced group then passes e = 0 on the next call.
                 double e_inb = (force2Bolts != null && force2Bolts[i] && m == 2 ? e : 0) + e_min;
 
-                CPlateInBending_Cpnt.CalcPL_InBending(aPlateInBending, mg, e_inb, (force2Bolts != null && force2Bolts[i] ? 0.0 : e), l_eff1_i, l_eff2_i, 0.0, t_pl, f_y_pl);
-                CPlateInBending_Cpnt.SetGamma(aPlateInBending, gamma_m0, alternativeMethod);
+                aPlateInBending.SetData_Plate(mg, e_inb, (force2Bolts != null && force2Bolts[i] ? 0.0 : e), l_eff1_i, l_eff2_i, 0.0, t_pl, f_y_pl);
+                aPlateInBending.SetData_General(gamma_m0, alternativeMethod);
 
                 if (CNm.GetNm_BoltRow(aBoltRow))
                 {
                     ECTStub.CreateFPlBendingTry_BoltRow(aPlateInBending);
                 }
 
-                CPlateInBending_Cpnt.GetF_1Modified_BoltRow(aPlateInBending);
+                aPlateInBending.Calculate();
 
                 F_Rd_Group_PlateInBending.Add(aPlateInBending);
             }
@@ -180,20 +180,20 @@ namespace RALDATIA.Eurocode
             if (z > 0 && z < a)
             {
                 BWT = new CBeamWebInTension_Cpnt("Beam Web In Tension", "", null);
-                ECBeamWebInTension.CBeamWebInTension_Cpnt_SetLeff(BWT, L_eff);
-                ECBeamWebInTension.CBeamWebInTension_Cpnt_SetW(BWT, b, f_y_w_b);
-                ECBeamWebInTension.CBeamWebInTension_Cpnt_SetGamma(BWT, gamma_m0);
-                ECBeamWebInTension.CBeamWebInTension_Cpnt_Calc(BWT);
+                BWT.SetData_General(L_eff);
+                BWT.SetData_Beam_Web(b, f_y_w_b);
+                BWT.SetData_SafetyFactors(gamma_m0);
+                BWT.Calculate();
 
                 // Only every second group length is used (indices 0, 2, ...). This assumes the
                 // list stores pairs.
                 for (int i = 0; i < L_eff_Groups.Count; i += 2)
                 {
                     CBeamWebInTension_Cpnt BWT_Gr = new CBeamWebInTension_Cpnt("Beam Web In Tension", "", null);
-                    ECBeamWebInTension.CBeamWebInTension_Cpnt_SetLeff(BWT_Gr, L_eff_Groups[i]);
-                    ECBeamWebInTension.CBeamWebInTension_Cpnt_SetW(BWT_Gr, b, f_y_w_b);
-                    ECBeamWebInTension.CBeamWebInTension_Cpnt_SetGamma(BWT_Gr, gamma_m0);
-                    ECBeamWebInTension.CBeamWebInTension_Cpnt_Calc(BWT_Gr);
+                    BWT_Gr.SetData_General(L_eff_Groups[i]);
+                    BWT_Gr.SetData_Beam_Web(b, f_y_w_b);
+                    BWT_Gr.SetData_SafetyFactors(gamma_m0);
+                    BWT_Gr.Calculate();
                     BWTs_Gr.Add(BWT_Gr);
                 }
             }
@@ -213,12 +213,12 @@ namespace RALDATIA.Eurocode
         {
             CWT = new ColumnWebInTension("Column Web In Tension", "", null);
 
-            ColumnWebInTension.SetSupportSection(CWT, SuppMember_Section_IH, false, 0.0);
-            ColumnWebInTension.SetBeamSection(CWT, Beam_Section_IH);
-            ColumnWebInTension.SetGamma(CWT, gamma_m0, gamma_m1, gamma_m2, 0.0);
-            ColumnWebInTension.SetWebPlate(CWT, IsLeftWebPlate, IsRightWebPlate, t_wp, a_w_wp, WebPlateStyle);
-            ColumnWebInTension.CalcColumnWebInTension(CWT, L_eff, L_eff_min, beta);
-            ColumnWebInTension.AddMessages(CWT, messages, globalCMessages, isFirst, isReverse);
+            CWT.SetData_Column_IH(SuppMember_Section_IH, false, 0.0);
+            CWT.SetData_Beam_IH(Beam_Section_IH);
+            CWT.SetData_SafetyFactors(gamma_m0, gamma_m1, gamma_m2, 0.0);
+            CWT.SetData_WebPlates(IsLeftWebPlate, IsRightWebPlate, t_wp, a_w_wp, WebPlateStyle);
+            CWT.SetData_General(L_eff, L_eff_min, beta);
+            CWT.DoCalculate(messages, globalCMessages, isFirst, isReverse);
 
             CWTs_Gr = new List<ColumnWebInTension>();
 
@@ -228,10 +228,10 @@ namespace RALDATIA.Eurocode
             {
                 ColumnWebInTension CWT_Gr = new ColumnWebInTension("Column Web In Tension", "", null);
 
-                ColumnWebInTension.SetSupportSection(CWT_Gr, SuppMember_Section_IH, false, 0.0);
-                ColumnWebInTension.SetBeamSection(CWT_Gr, Beam_Section_IH);
-                ColumnWebInTension.SetGamma(CWT_Gr, gamma_m0, gamma_m1, gamma_m2, 0.0);
-                ColumnWebInTension.SetWebPlate(CWT_Gr, IsLeftWebPlate, IsRightWebPlate, t_wp, a_w_wp, WebPlateStyle);
+                CWT_Gr.SetData_Column_IH(SuppMember_Section_IH, false, 0.0);
+                CWT_Gr.SetData_Beam_IH(Beam_Section_IH);
+                CWT_Gr.SetData_SafetyFactors(gamma_m0, gamma_m1, gamma_m2, 0.0);
+                CWT_Gr.SetData_WebPlates(IsLeftWebPlate, IsRightWebPlate, t_wp, a_w_wp, WebPlateStyle);
 
                 ColumnWebInTension CWT_GR = CWT_Gr;
                 double Min_L_eff_Group = L_eff_Groups[j];
@@ -243,11 +243,11 @@ namespace RALDATIA.Eurocode
                     _beta = beta;
 
                 // A group passes 0 as its minimum length and its own beta.
-                ColumnWebInTension.CalcColumnWebInTension(CWT_GR, Min_L_eff_Group, 0, _beta);
+                CWT_GR.SetData_General(Min_L_eff_Group, 0, _beta);
 
                 // Group messages are always added with isFirst false, so only the single-row check
                 // is flagged as first.
-                ColumnWebInTension.AddMessages(CWT_Gr, messages, globalCMessages, false, isReverse);
+                CWT_Gr.DoCalculate(messages, globalCMessages, false, isReverse);
                 CWTs_Gr.Add(CWT_Gr);
             }
         }

@@ -108,5 +108,27 @@ namespace COP.Tests
             Assert.True(row.IsExternal && row.Is_RHS);
             Assert.Throws<NullReferenceException>(() => row.L_eff(ECModel.CBoltRow.EPatternForm.rect, false, false));
         }
+
+        // Beam web in tension for one bolt row and its groups (T-stub set-up of an end plate):
+        // F = L_eff t_w f_y / gamma_M0 with the haunch web where the row lies in a haunch, and
+        // nothing for a row outside the web unless the joint is four-sided.
+        [Fact]
+        public void BeamWebInTensionTStubTakesHaunchWebAndDropsRowsOutsideTheWeb()
+        {
+            // Beam 400 deep, t_w 8, lower haunch 200 deep with t_w 10; row at z = 100 lies in it.
+            ECModel.CreateTStub_BeamWebInTension(150, new System.Collections.Generic.List<double> { 300 }, 400, 8, 355, true, 200, 10,
+                false, 0, 0, 1.0, 100, out double F, out var groups, out double k_8);
+            Assert.Equal(150 * 10 * 355.0, F, 6);
+            Assert.Equal(new[] { 300 * 10 * 355.0 }, groups);
+            Assert.Equal(1.0, k_8);
+
+            // A row above the beam (z = 700 > 600): zero, unless the joint is four-sided.
+            ECModel.CreateTStub_BeamWebInTension(150, new System.Collections.Generic.List<double>(), 400, 8, 355, true, 200, 10,
+                false, 0, 0, 1.0, 700, out F, out groups, out k_8);
+            Assert.Equal(0.0, F);
+            ECModel.CreateTStub_BeamWebInTension(150, new System.Collections.Generic.List<double>(), 400, 8, 355, true, 200, 10,
+                false, 0, 0, 1.0, 700, out F, out groups, out k_8, true);
+            Assert.Equal(150 * 8 * 355.0, F, 6);
+        }
     }
 }

@@ -66,6 +66,17 @@ namespace RALDATIA.Eurocode
     {
         internal static Func<double, bool> NotLessThan;
     }
+    // 008d: the bolt-row values that ECModel.CreateTStub_PlateBending reads through proxies, and
+    // its T-stub trial (hidden).
+    internal static class CBoltMethod { internal static Func<ECModel.CBoltRow, int> GetM_BoltRow; }
+    internal static class CDoWrapper { internal static Func<ECModel.CBoltRow, bool> GetDo_BoltRow; }
+    internal static class CAsSoloRow { internal static Func<ECModel.CBoltRow, bool> GetAsSoloRow_BoltRow; }
+    internal static class CMGlobal { internal static Func<ECModel.CBoltRow, double> GetMGlobal_BoltRow; }
+    internal static class CIsTransform { internal static Func<ECModel.CBoltRow, bool> GetIsTransform_BoltRow; }
+    internal static class CMMinus { internal static Func<ECModel.CBoltRow, double> GetMMinus_BoltRow; }
+    internal static class CMRow { internal static Func<ECModel.CBoltRow, double> GetMRow_BoltRow; }
+    internal static class CNm { internal static Func<ECModel.CBoltRow, bool> GetNm_BoltRow; }
+    internal static class ECTStub { internal static Action<Components.CPlateInBending_Cpnt> CreateFPlBendingTry_BoltRow; }
     internal static class Proc
     {
         internal static string _217;
@@ -154,6 +165,8 @@ namespace RALDATIA.Eurocode
             private static Func<CT_Section, double> Coefficient46Source; private double Coefficient46 => Coefficient46Source(this);
             private static Func<CT_Section, double> Coefficient47Source; private double Coefficient47 => Coefficient47Source(this);
         }
+        // 008d: the bolt-row flag that CreateTStub_PlateBending (ECModel.cs) reads (hidden).
+        private static Func<CBoltRow, bool> isColumnMinMethod;
         // 008d: the reinforcement-steel values that CUC_Section's output (ECModel.6.cs) prints: no
         // readable line gives them (hidden).
         public partial class CUC_Section
