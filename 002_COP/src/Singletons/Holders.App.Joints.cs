@@ -678,7 +678,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder0842
     {
-        internal static Action<object> Call;
+        internal static Action<COP.Calculation.CCalc_Joint> Call;
     }
     internal static partial class SingletonHolder089
     {
@@ -893,5 +893,37 @@ namespace App.Joints
     {
         internal static Func<double, double, double, double, bool, double, double, double> Call;
         internal static Func<double, double, double, double, bool, double, double, double> Invoke;
+    }
+    internal static partial class SingletonHolder130
+    {
+        internal static Action<COP.Calculation.CCalculation, COP.Calculation.CCalculation.EAction> Invoke;
+    }
+    internal static partial class SingletonHolder0392
+    {
+        internal static Action<RALDATIA.Library.Messages.CMessages, RALDATIA.Library.Messages.CMsg> Call;
+    }
+    internal static partial class InstanceHolder024
+    {
+        internal static Func<RALDATIA.Library.Messages.EMsgType, RALDATIA.Library.Messages.EDataMsgOrigin?, RALDATIA.Library.Messages.CMsg.CMsgPreTxt, string, object[], RALDATIA.Library.Messages.CMsg> Invoke;
+    }
+    internal static partial class ListCounter2
+    {
+        internal static Func<List<COP.Calculation.CCalc_Joint>, int> Call;
+    }
+    internal static partial class AssetLoader
+    {
+        internal static Func<List<COP.Calculation.CCalc_Joint>, int, COP.Calculation.CCalc_Joint> Call;
+    }
+    internal static partial class SingletonHolder105
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, bool> Call;
+    }
+    internal static partial class SingletonHolder31
+    {
+        internal static Action<COP.Calculation.CCalc_Joint, RALDATIA.DocumentOutputLib.IDocumentOutput, string> Call;
+    }
+    internal static partial class DocumentOutputDispatcher
+    {
+        internal static Action<COP.Calculation.CCalculation, COP.Calculation.CCalculation.EAction, RALDATIA.DocumentOutputLib.IDocumentOutput> Invoke;
     }
 }

@@ -33,11 +33,11 @@ namespace App.Joints
             if (aAction == EAction.DataCheck)
             {
                 if (!aQuiet)
-                    fLog.AddMsg(new CMsg(EMsgType.Info, EDataMsgOrigin.Calc, new CMsg.CMsgPreTxt(C.Tx.JOINT_CALC), C.Tx.JOINT_DESIGN_START));
+                    fLog.AddMsg(new CMsg(EMsgType.Hint, EDataMsgOrigin.Calc, new CMsg.CMsgPreTxt(C.Tx.JOINT_CALC), C.Tx.JOINT_DESIGN_START));
                 for (int i = 0; i < joints.Count; ++i)
                 {
                     if (!aQuiet)
-                        fLog.AddMsg(new CMsg(EMsgType.Info, EDataMsgOrigin.Calc, new CMsg.CMsgPreTxt(C.Tx.JOINT_ITEM), C.Tx.JOINT_DESIGN_INDEX, i + 1));
+                        fLog.AddMsg(new CMsg(EMsgType.Hint, EDataMsgOrigin.Calc, new CMsg.CMsgPreTxt(C.Tx.JOINT_ITEM), C.Tx.JOINT_DESIGN_INDEX, i + 1));
                     joints[i].Prepare();
                     // Each joint must be prepared before it is verified. The &= keeps checking
                     // every joint after a failure, and the result is false if any joint fails.
@@ -47,17 +47,17 @@ namespace App.Joints
             else if (aAction == EAction.Calculation)
             {
                 if (!aQuiet)
-                    fLog.AddMsg(new CMsg(EMsgType.Info, EDataMsgOrigin.Calc, new CMsg.CMsgPreTxt(C.Tx.JOINT_CALC), C.Tx.JOINT_MN_START));
+                    fLog.AddMsg(new CMsg(EMsgType.Hint, EDataMsgOrigin.Calc, new CMsg.CMsgPreTxt(C.Tx.JOINT_CALC), C.Tx.JOINT_MN_START));
                 for (int i = 0; i < joints.Count; ++i)
                 {
                     if (!aQuiet)
-                        fLog.AddMsg(new CMsg(EMsgType.Info, EDataMsgOrigin.Calc, new CMsg.CMsgPreTxt(C.Tx.JOINT_CALC), C.Tx.JOINT_MN_INDEX, i + 1));
+                        fLog.AddMsg(new CMsg(EMsgType.Hint, EDataMsgOrigin.Calc, new CMsg.CMsgPreTxt(C.Tx.JOINT_CALC), C.Tx.JOINT_MN_INDEX, i + 1));
                     // Only preparation happens here, with no verification, since the M/N helper
                     // needs prepared joint data but not check results.
                     joints[i].Prepare();
                 }
                 if (!aQuiet)
-                    fLog.AddMsg(new CMsg(EMsgType.Info, EDataMsgOrigin.Calc, new CMsg.CMsgPreTxt(C.Tx.JOINT_CALC), C.Tx.JOINT_MN_END, ""));
+                    fLog.AddMsg(new CMsg(EMsgType.Hint, EDataMsgOrigin.Calc, new CMsg.CMsgPreTxt(C.Tx.JOINT_CALC), C.Tx.JOINT_MN_END, ""));
                 // A new helper replaces any earlier one on each MnResults run, so GetCalculation
                 // reflects only the latest joint set.
                 fMnHelper = new Calc_JointConfig_MN_Helper(joints, C.Tx.FOUNDATION, C.Tx.FOUNDATION, Messages, fLog);

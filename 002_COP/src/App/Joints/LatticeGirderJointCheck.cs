@@ -426,7 +426,7 @@ namespace App.Joints
             // An extra text line is added to the results only when the base reports its condition.
             if (InstanceHolder1282.Invoke(this))
             {
-                CCalcRes aRes3 = SingletonHolder0202.Apply(calcResults, BlankBeacon.Invoke(StringTable.GetString(70636), "", LanguageText.Invoke(CLng.EDest.eCo, StringTable.GetString(70655)), "", StringTable.GetString(70785), ""));
+                CCalcRes aRes3 = SingletonHolder0202.Apply(calcResults, BlankBeacon.Invoke(StringTable.GetString(70636), "", LanguageText.Invoke(CLng.EDest.Output, StringTable.GetString(70655)), "", StringTable.GetString(70785), ""));
             }
 
             // Results are stored per load case, so this call must come after every entry for aLc
@@ -445,7 +445,7 @@ namespace App.Joints
             if (aOutputSection == EOutputSection.ePicBrief)
 		    {
 			    DefaultOutput.Invoke(this, aOutput, aOutputSection);
-			    IHeading aHead = HeadingWriter.Apply(aOutput, LanguageText.Invoke(CLng.EDest.eCo, StringTable.GetString(70828)));
+			    IHeading aHead = HeadingWriter.Apply(aOutput, LanguageText.Invoke(CLng.EDest.Output, StringTable.GetString(70828)));
 			    PageBreaker.Apply(fMainSectionOrd, aOutput);
 			    IGraphic picProperties = SingletonHolder53.Apply(aOutput, fMainSectionOrdDiagram, BitmapCaptionProvider.Invoke(this), "", ConstantTable.GetDouble(77192));
 		    }
@@ -456,7 +456,7 @@ namespace App.Joints
 		    else if (aOutputSection == EOutputSection.eCalc)
 		    {
 			    DefaultOutput.Invoke(this, aOutput, aOutputSection);
-			    IHeading aHead1 = HeadingWriter.Apply(aOutput, LanguageText.Invoke(CLng.EDest.eCo, StringTable.GetString(57943)));
+			    IHeading aHead1 = HeadingWriter.Apply(aOutput, LanguageText.Invoke(CLng.EDest.Output, StringTable.GetString(57943)));
 			    IText aTxt1 = SingletonHolder079.Apply(InstanceHolder0702.Apply(aOutput, TextFactory.Invoke(StringTable.GetString(56705), ResistanceFormatter.Apply(AxialForces, BareAnchor.Apply(InputBuilder.Apply(SingletonHolder1322.Invoke(this)), ConstantTable.GetInt(77212))), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77216)), StringTable.GetString(7554), "")), ConstantTable.GetInt(77220) != 0);
 			    IText aTxt2 = SingletonHolder079.Apply(InstanceHolder0702.Apply(aOutput, TextFactory.Invoke(StringTable.GetString(56738), ResistanceFormatter.Apply(ShearForces, BareAnchor.Apply(InputBuilder.Apply(SingletonHolder1322.Invoke(this)), ConstantTable.GetInt(77224))), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77228)), StringTable.GetString(7554), "")), ConstantTable.GetInt(77232) != 0);
 			    DefaultOutput.Invoke(this, aOutput, EOutputSection.eCalc_End_BraceN1Pl_Rk_c_Not);

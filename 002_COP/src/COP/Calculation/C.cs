@@ -22,6 +22,20 @@ namespace COP.Calculation
             public const string JOINT_ULS_SUBHEADER = "JOINT_ULS_SUBHEADER";
             public const string JOINT_SKETCH_SUBHEADER = "JOINT_SKETCH_SUBHEADER";
             public const string JOINT_SKETCH_TITLE = "JOINT_SKETCH_TITLE";
+            public const string TXTDescription = "TXTDescription";
+            public const string TXTReiheEinheit = "TXTReiheEinheit";
+        }
+    }
+
+    /// <summary>
+    /// Plain stand-in for the joint sketch of the report: the sketch is drawn by the 3D viewer,
+    /// which is not part of the calculation, so only its caption line is written.
+    /// </summary>
+    public class CJointSketch
+    {
+        public void Output(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, string aCaption)
+        {
+            aOutput.AddText(aCaption);
         }
     }
 }

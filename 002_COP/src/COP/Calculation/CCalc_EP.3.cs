@@ -32,7 +32,7 @@ namespace COP.Calculation
       if (UpperBoltHelpers.Last() is HelperElement_Bolts)
       {
         if (Joint.Geom.n_Rows_Outside == 0)
-          Messages.Add(new CMsg(EMsgType.Warning, EDataMsgOrigin.Geometry, null, ""));
+          Messages.Add(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, ""));
       }
 
       // A both-sided end plate checks its lower bolt group separately from the upper one. A
@@ -46,7 +46,7 @@ namespace COP.Calculation
         if (UpperBoltHelpers.Last() is HelperElement_Bolts)
         {
           if (Joint.Geom.n_Rows_Outside == 0)
-            Messages.Add(new CMsg(EMsgType.Warning, EDataMsgOrigin.Geometry, null, ""));
+            Messages.Add(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, ""));
         }
       }
       else if (Joint.JointConfig2 == EJointConfig2.Endplate)

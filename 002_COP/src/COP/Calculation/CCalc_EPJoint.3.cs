@@ -31,12 +31,12 @@ namespace COP.Calculation
             {
                 if (L.d(L.LExposedWidth(Column1), ToColumnInclLTB2.GetTubeT().dCenter()) < Consts.t2D * gammaM0)
                 {
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, this,
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, this,
                                          LanguageHelper.Translate(15521)); //'Exposed width of tube is too small to ensure connection in axial direction of column.
                 }
                 if (L.d(L.LExposedWidth(Column1), ToColumnInclLTB3.GetTubeT().dCenter()) < Consts.t2D * gammaM0)
                 {
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, this,
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, this,
                                          LanguageHelper.Translate(15528)); //'Exposed width of tube is too small to ensure connection in axial direction of column.
                 }
             }
@@ -44,7 +44,7 @@ namespace COP.Calculation
             {
                 if (L.d(L.LExposedWidth(Column1), ToColumnInclLTB1.GetTubeT().dCenter()) < Consts.t2D * gammaM0)
                 {
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, this,
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, this,
                     	                 LanguageHelper.Translate(15535)); //'Exposed width of tube is too small to ensure connection in axial direction of column.
                 }
             }
@@ -56,7 +56,7 @@ namespace COP.Calculation
             {
                 if (h_UpperGusset__1 < Consts.h_UpperGusset__1_min)
                 {
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15539));
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15539));
                     //Upper gusset plate height to low.
                 }
             }
@@ -68,7 +68,7 @@ namespace COP.Calculation
                 {
                     if (h_UpperGusset__1 < -GetLCharacteristic())
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15539));
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15539));
                         //Upper gusset plate height to low.
                     }
                 }
@@ -76,7 +76,7 @@ namespace COP.Calculation
                 {
                     if (h_UpperGusset__1 < -GetHCharacteristic())
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15539));
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15539));
                         //Upper gusset plate height to low.
                     }
                 }
@@ -87,7 +87,7 @@ namespace COP.Calculation
             {
                 if (h_LowerGusset__1 < Consts.h_LowerGusset__1_min)
                 {
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15551));
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15551));
                     //Lower gusset plate height to low.
                 }
             }
@@ -95,7 +95,7 @@ namespace COP.Calculation
             {
                 if (h_LowerGusset__1 < -GetLCharacteristic())
                 {
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15551));
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15551));
                     //Lower gusset plate height to low.
                 }
             }
@@ -103,7 +103,7 @@ namespace COP.Calculation
             {
                 if (h_LowerGusset__1 < -GetHCharacteristic())
                 {
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15551));
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15551));
                     //Lower gusset plate height to low.
                 }
             }
@@ -111,12 +111,12 @@ namespace COP.Calculation
             //THICKNESS OF GUSSETS tpl__h /////////////////////////////////////////////////////////////
             if (L.ExposedWidthLessBeam(Column1) < Consts.t2D * gammaM0)
             {
-                CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, this, LanguageHelper.Translate(15557));
+                CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, this, LanguageHelper.Translate(15557));
                 //Column side exposed width is too small to ensure connection.
             }
             if (L.ExposedWidthLessBeam(Column2) < Consts.t2D * gammaM0)
             {
-                CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, this, LanguageHelper.Translate(15559));
+                CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, this, LanguageHelper.Translate(15559));
                 // Stiffeners are too long. Stiffeners on both side of column will touch.
             }
 
@@ -125,7 +125,7 @@ namespace COP.Calculation
             {
                 if (PlateEdgeDistance1 + L.d(ToColumnInclLTB1.GetTubeT()) + BoltPitches[0] - EC_3.gammaM0(Member1) / Consts.gamma_tl1 <= -h__UpperHaunch__1)
                 {
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15597));
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15597));
                     // Stiffeners are too short. Column tube have been reached.
                 }
 
@@ -134,7 +134,7 @@ namespace COP.Calculation
                 {
                     if (PlateEdgeDistance1 + L.d(ToColumnInclLTB1.GetTubeT()) + BoltPitches[0] <= Consts.h_c2_max)
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15599)); // Stiffeners are too low. Gottom plate will couch upper gusset between braces.
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15599)); // Stiffeners are too low. Gottom plate will couch upper gusset between braces.
                     }
                 }
             }
@@ -143,7 +143,7 @@ namespace COP.Calculation
             // terms. The sum must not exceed the exposed width divided by gamma_tl1.
             if (t_UpperGusset__1 / gammaM0 + e1 * QT.tan(LI.DegToRad(45)) + L.a(L.dCenter(Column1)) / Consts.gamma2 + Consts.gamma1 > L.d(L.LExposedWidth(Column1)) / Consts.gamma_tl1)
             {
-                CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(45974));      //Thickness of plates is too high.
+                CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(45974));      //Thickness of plates is too high.
             }
 
 
@@ -152,7 +152,7 @@ namespace COP.Calculation
             if (Is_UpperGusset__1 || L.AngleD(this))
             {
                 if (t_w__UpperHaunch__1 / gammaM0 + a_w_UpperHaunch__1 * QT.tan(LI.DegToRad(45)) + L.a(L.dCenter(Column1)) / Consts.gamma2 + Consts.gamma1 > L.d(L.LExposedWidth(Column1)) / Consts.gamma_tl1)
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(45974));      // Thickness of plates is too high.
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(45974));      // Thickness of plates is too high.
             }
 
 
@@ -160,7 +160,7 @@ namespace COP.Calculation
             if (Is_LowerGusset__1 || Is_LowerHaunch__1)
             {
                 if (t_w_LowerHaunch__1 / gammaM0 + a_w_LowerHaunch__1 * QT.tan(LI.DegToRad(45)) + L.a(L.dCenter(Column1)) / Consts.gamma2 + Consts.gamma1 > L.d(L.LExposedWidth(Column1)) / Consts.gamma_tl1)
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(45974));      // Thickness of plates is too high.
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(45974));      // Thickness of plates is too high.
             }
 
             // Welding of gussets
@@ -175,7 +175,7 @@ namespace COP.Calculation
                     {
                         if (L.u(t_UpperHaunch__1) < L.d(Consts.fux2) * a_f_UpperHaunch__1)
                         {
-                            CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15571));  // Input value for throat thinkness is too low.
+                            CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15571));  // Input value for throat thinkness is too low.
                         }
                     }
                 }
@@ -185,7 +185,7 @@ namespace COP.Calculation
                     // weld type.
                     if (L.u(t_UpperHaunch__1) < L.d(Consts.fux2) * a_fUpperHaunchY__1)
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15571));  // Input value for throat thinkness is too low.
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15571));  // Input value for throat thinkness is too low.
                     }
                 }
 
@@ -201,7 +201,7 @@ namespace COP.Calculation
                     {
                         if (L.u(t_LowerHaunch__1) < L.d(Consts.fux2) * a_f_LowerHaunch__1)
                         {
-                            CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15577));  // Input value for throat thinkness is too low.
+                            CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15577));  // Input value for throat thinkness is too low.
                         }
                     }
                 }
@@ -209,7 +209,7 @@ namespace COP.Calculation
                 {
                     if (L.u(t_LowerHaunch__1) < L.d(Consts.fux2) * a_fUpperHaunchY__1)
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15577)); // Input value for throat thinkness is too low.
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15577)); // Input value for throat thinkness is too low.
                     }
                 }
             }
@@ -217,7 +217,7 @@ namespace COP.Calculation
             // Beam
             if (L.u(a_fBeam) > Consts.fux2)
             {
-                CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15579)); // Input value for throat thinkness is too high.
+                CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15579)); // Input value for throat thinkness is too high.
             }
 
             // This repeats the exposed-width checks from the top of the method with the same
@@ -226,12 +226,12 @@ namespace COP.Calculation
             {
                 if (L.d(L.LExposedWidth(Column1), ToColumnInclLTB2.GetTubeT().dCenter()) < Consts.t2D * gammaM0)
                 {
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, this,
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, this,
                                          LanguageHelper.Translate(15521)); //'Exposed width of tube is too small to ensure connection in axial direction of column.
                 }
                 if (L.d(L.LExposedWidth(Column1), ToColumnInclLTB3.GetTubeT().dCenter()) < Consts.t2D * gammaM0)
                 {
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, this,
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, this,
                                          LanguageHelper.Translate(15528)); //'Exposed width of tube is too small to ensure connection in axial direction of column.
                 }
             }
@@ -239,7 +239,7 @@ namespace COP.Calculation
             {
                 if (L.d(L.LExposedWidth(Column1), ToColumnInclLTB1.GetTubeT().dCenter()) < Consts.t2D * gammaM0)
                 {
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, this,
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, this,
                                          LanguageHelper.Translate(15535)); //'Exposed width of tube is too small to ensure connection in axial direction of column.
                 }
             }
@@ -252,7 +252,7 @@ namespace COP.Calculation
                 {
                     if (h_UpperGusset__2 < Consts.h_UpperGusset__2_min)
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15539));
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15539));
                         //Upper gusset plate height to low.
                     }
                 }
@@ -260,7 +260,7 @@ namespace COP.Calculation
                 {
                     if (h_UpperGusset__2 < -GetLCharacteristic())
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15539));
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15539));
                         //Upper gusset plate height to low.
                     }
                 }
@@ -268,7 +268,7 @@ namespace COP.Calculation
                 {
                     if (h_UpperGusset__2 < -GetHCharacteristic())
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15539));
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15539));
                         //Upper gusset plate height to low.
                     }
                 }
@@ -279,7 +279,7 @@ namespace COP.Calculation
                 {
                     if (h_LowerGusset__2 < Consts.h_LowerGusset__2_min)
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15551));
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15551));
                         //Lower gusset plate height to low.
                     }
                 }
@@ -287,7 +287,7 @@ namespace COP.Calculation
                 {
                     if (h_LowerGusset__2 < -GetLCharacteristic())
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null,
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null,
                                              LanguageHelper.Translate(15551)); //Lower gusset plate height to low.
                     }
                 }
@@ -295,7 +295,7 @@ namespace COP.Calculation
                 {
                     if (h_LowerGusset__2 < -GetHCharacteristic())
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null,
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null,
                                              LanguageHelper.Translate(15551)); //Lower gusset plate height to low.
                     }
                 }
@@ -306,7 +306,7 @@ namespace COP.Calculation
                     // distance plus tube value, minus the gammaM0 term.
                     if (PlateEdgeDistance2 + L.d(ToColumnInclLTB2.GetTubeT()) - EC_3.gammaM0(Member1) / Consts.gamma_tl1 <= -h__UpperHaunch__2)
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15597));
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15597));
                         // Stiffeners are too short. Column tube have been reached.
                     }
 
@@ -315,7 +315,7 @@ namespace COP.Calculation
                     {
                         if (PlateEdgeDistance2 + L.d(ToColumnInclLTB2.GetTubeT()) + BoltPitches[0] <= Consts.h_c2_max)
                         {
-                            CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15599)); // Stiffeners are too low. Gottom plate will couch upper gusset between braces.
+                            CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15599)); // Stiffeners are too low. Gottom plate will couch upper gusset between braces.
                         }
                     }
                 }
@@ -324,7 +324,7 @@ namespace COP.Calculation
                 {
                     // Messages for brace 2 carry text 2077 as the second argument, where brace 1
                     // uses 45974, so the user can tell the two braces apart.
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(2077));
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(2077));
                     // Thickness of plates is too high.
                 }
 
@@ -333,7 +333,7 @@ namespace COP.Calculation
                 {
                     if (t_w__UpperHaunch__2 / gammaM0 + a_w_UpperHaunch__2 * QT.tan(LI.DegToRad(45)) + L.a(L.dCenter(Column1)) / Consts.gamma2 + Consts.gamma1 > L.d(L.LExposedWidth(Column1)) / Consts.gamma_tl1)
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(2077)); // Thickness of plates is too high.
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(2077)); // Thickness of plates is too high.
                     }
                 }
 
@@ -341,7 +341,7 @@ namespace COP.Calculation
                 {
                     if (t_w__LowerHaunch__2 / gammaM0 + a_w_UpperHaunch__2 * QT.tan(LI.DegToRad(45)) + L.a(L.dCenter(Column1)) / Consts.gamma2 + Consts.gamma1 > L.d(L.LExposedWidth(Column1)) / Consts.gamma_tl1)
                     {
-                        CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(2077)); // Thickness of plates is too high.
+                        CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(2077)); // Thickness of plates is too high.
                     }
                 }
 
@@ -350,7 +350,7 @@ namespace COP.Calculation
                 {
                     // The caption is the beam name plus a side text chosen by IsReverse, not
                     // connCaption, so the message points at the beam side concerned.
-                    CMessages.AddMessage(Msg, string.Concat(Beam1.TV.Name, LanguageHelper.Translate(IsReverse ? 46433 : 46416)), EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(45939));
+                    CMessages.AddMessage(Msg, string.Concat(Beam1.TV.Name, LanguageHelper.Translate(IsReverse ? 46433 : 46416)), EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(45939));
                     // This is the only early return. It is the last step of the stiffening-brace
                     // branch, so no later check is skipped by it.
                     return;
@@ -366,7 +366,7 @@ namespace COP.Calculation
                     // the stiffening-brace one.
                     if (L.u(Beam1.HR.Height + e_2 + (Is_LowerHaunch__2 ? h__LowerHaunch__2 : Consts.L_Haunch_min) - (Beam1.HR.tw + (Is_LowerHaunch__1 ? Beam1.HR.tf : Consts.e2_min))) / (SectionHeight + e_1 + L.un(Beam1.HR.tw * 0.5)) > QT.tan(LI.DegToRad(45)))
                     {
-                        CMessages.AddMessage(Msg, string.Concat(Beam1.TV.Name, LanguageHelper.Translate(IsReverse ? 46433 : 46416)), EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(45939));
+                        CMessages.AddMessage(Msg, string.Concat(Beam1.TV.Name, LanguageHelper.Translate(IsReverse ? 46433 : 46416)), EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(45939));
                     }
                 }
                 // If a_UpperGusset__2 is NaN (not given), t_UpperGusset__2 · tan(45°) is used in
@@ -374,7 +374,7 @@ namespace COP.Calculation
                 // 10.
                 if (t_UpperGusset__2 / gammaM0 + (!double.IsNaN(a_UpperGusset__2) ? a_UpperGusset__2 : t_UpperGusset__2 * QT.tan(LI.DegToRad(45))) + L.a(L.dCenter(Column1)) / Consts.gamma2 + Consts.gamma1 > L.d(L.LExposedWidth(Column1)) / Consts.gamma_tl1)
                 {
-                    CMessages.AddMessage(Msg, connCaption, EMsgType.IsFailed, EDataMsgOrigin.MsgDataGrid, null, LanguageHelper.Translate(15655));       // Thickness of plates is too high.
+                    CMessages.AddMessage(Msg, connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15655));       // Thickness of plates is too high.
                 }
             }
         }

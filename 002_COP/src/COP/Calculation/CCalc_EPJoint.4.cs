@@ -45,7 +45,7 @@ namespace COP.Calculation
                             // 5 - 7.07 - 10 = 27.9, which passes.
                             if (HE_S.u - row.u - HE_S.t_s / 2 - u2n * Math.Sqrt(2) - u1n / 2 < 0)
                             {
-                                MessageList.AddMsg(new CMsg(calcTypeStr, EMsgType.Error, EDataMsgOrigin.eGeometric, null,
+                                MessageList.AddMsg(new CMsg(calcTypeStr, EMsgType.Error, EDataMsgOrigin.Check, null,
                                     CMessages.C2Regex(Res.FW_InvalidStiffenerConfig), RowCount));
                             }
                         }
@@ -64,7 +64,7 @@ namespace COP.Calculation
                             // stiffener's u is expected below the row's u.
                             if (row.u - HE_S.u - HE_S.t_s / 2 - u2n * Math.Sqrt(2) - u1n / 2 < 0)
                             {
-                                MessageList.AddMsg(new CMsg(calcTypeStr, EMsgType.Error, EDataMsgOrigin.eGeometric, null,
+                                MessageList.AddMsg(new CMsg(calcTypeStr, EMsgType.Error, EDataMsgOrigin.Check, null,
                                     CMessages.C2Regex(Res.FW_InvalidStiffenerConfig), RowCount));
                             }
                         }
@@ -73,7 +73,7 @@ namespace COP.Calculation
                     // Must use M20 bolts for these joints
                     if (row.Type.M != 20)
                     {
-                        MessageList.AddMsg(new CMsg(calcTypeStr, EMsgType.Error, EDataMsgOrigin.eGeometric, null,
+                        MessageList.AddMsg(new CMsg(calcTypeStr, EMsgType.Error, EDataMsgOrigin.Check, null,
                             CMessages.C2Regex(Res.FW_BoltDiameterMustBeM20), memberStr, RowCount));
                     }
                 }
@@ -89,7 +89,7 @@ namespace COP.Calculation
                     if (HelperElements[0] is HelperElement_Bolts && HelperElements[1] is HelperElement_Bolts
                         || HelperElements[HelperElements.Count - 1] is HelperElement_Bolts && HelperElements[HelperElements.Count - 2] is HelperElement_Bolts)
                     {
-                        MessageList.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.eGeometric, null,
+                        MessageList.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null,
                             CMessages.C2Regex(Res.FW_NoBoltRowsInWeb)));
                     }
                 }

@@ -22,25 +22,25 @@ namespace COP.Calculation
             OutputHelper.ProcessTabs_Top_Tab100_120_Value(aOutput, OutputHelper.Tabs_100_115_120);
             if (aOutputSection == EOutputSection.COP_CalcVerification)
             {
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(49649)));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49649)));
                 aOutput.AddText(CLanguage.GetText("", NameAndCrossSection(EStageStructuralElement.After), RALDATIA.Library.CBase.GetDataLibText(49680), ""));
                 // The base verification content is written between the introductory text and the
                 // joint figure, so changing the order changes the order in the report.
                 base.DoOutput(aOutput, aOutputSection);
                 // The extra suffix text is appended only for the single-line horizontal type or
                 // for double-sided joints.
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(49357)) +
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49357)) +
                     (ComponentType == EComponentType.EPHorizontal_OnlyOneLine || fIsDoubleSided ? RALDATIA.Library.CBase.GetDataLibText(7057) : ""));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(10932), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49396), ""));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(10935), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49447), ""));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(21654), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49496), ""));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(4367), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49553), ""));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(21821)));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(21821)));
                 // The last argument is false only for the single-line horizontal type, which also
                 // gets its own two force lines below.
                 Tables.COP_Tables.AddT1_AppliedForces(this, aOutput, ComponentType != EComponentType.EPHorizontal_OnlyOneLine);
-                OutputHelper.Tabs.Tab1_Bitmap(aOutput, EPBitmap, this, CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(49357)), RALDATIA.Library.CBase.GetDataLibText(49396));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(39601)));
+                OutputHelper.Tabs.Tab1_Bitmap(aOutput, EPBitmap, this, CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49357)), RALDATIA.Library.CBase.GetDataLibText(49396));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(39601)));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(1501),
                     this), EUnit.kNm, RALDATIA.Library.CBase.GetDataLibText(25250), ""));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(1593),
@@ -59,13 +59,13 @@ namespace COP.Calculation
             }
             else if (aOutputSection == EOutputSection.COP_Detailing)
             {
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(67974)));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(67974)));
                 aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(2077));
                 // Check Components
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, IsReverse ? RALDATIA.Library.CBase.GetDataLibText(49774) : RALDATIA.Library.CBase.GetDataLibText(49729)));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, IsReverse ? RALDATIA.Library.CBase.GetDataLibText(49774) : RALDATIA.Library.CBase.GetDataLibText(49729)));
                 aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(3128));
                 // Check Column Web in shear
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(49819)));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49819)));
                 // Iterates every entry in ColumnWebInShear and throws if the dictionary is null;
                 // an empty dictionary prints only the surrounding heading. Keys are row indices,
                 // and they are reused for IsEdge and GetComponentLabel.
@@ -75,24 +75,24 @@ namespace COP.Calculation
                     // again to the row shear resistances below.
                     if (IsEdge(col.Key))
                         continue;
-                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(9897)) + RALDATIA.Library.CBase.GetDataLibText(2798) + GetComponentLabel(col.Key) + RALDATIA.Library.CBase.GetDataLibText(2854));
+                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(9897)) + RALDATIA.Library.CBase.GetDataLibText(2798) + GetComponentLabel(col.Key) + RALDATIA.Library.CBase.GetDataLibText(2854));
                     OutputHelper.Tabs.Tab1_Bitmap(ColumnWebInShear[col.Key], aOutput, EOutputSection.COP_Detailing);
                 }
                 aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(2077));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(2401)));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(2401)));
                 aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(3128));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(7311)));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(52430)));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(7311)));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(52430)));
                 if (ComponentType == EComponentType.EPHorizontal_OnlyOneLine)
                 {
-                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(52430)) + RALDATIA.Library.CBase.GetDataLibText(7105));
+                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(52430)) + RALDATIA.Library.CBase.GetDataLibText(7105));
                 }
                 else
                 {
-                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(52487)));
+                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(52487)));
                 }
                 aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(2077));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.ALL, IsReverse ? RALDATIA.Library.CBase.GetDataLibText(13004) : RALDATIA.Library.CBase.GetDataLibText(8100)));
+                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, IsReverse ? RALDATIA.Library.CBase.GetDataLibText(13004) : RALDATIA.Library.CBase.GetDataLibText(8100)));
                 // Each row from RowsToCheck that is not an edge reads V_Rd[i2], so V_Rd must hold
                 // an entry for every such row index.
                 foreach (int i2 in RowsToCheck())
@@ -117,7 +117,7 @@ namespace COP.Calculation
         private string GetComponentLabel(int i)
         {
             return string.Format(RALDATIA.Library.CBase.GetDataLibText(53888),
-                CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(51578)),
+                CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(51578)),
                 i + 1,
                 Rows[i].Name);
         }
@@ -127,7 +127,7 @@ namespace COP.Calculation
         private string GetRowLabel(int i)
         {
             return string.Format(RALDATIA.Library.CBase.GetDataLibText(53943),
-                CLanguage.GetHeadingCalcName(EDest.ALL, RALDATIA.Library.CBase.GetDataLibText(53962)), i + 1);
+                CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(53962)), i + 1);
         }
         #endregion
     }

@@ -199,7 +199,7 @@ namespace COP.Calculation
             // throw on an empty list, so BoltHelperElements must not be empty here.
             if (BoltHelperElements.Last() is CBoltRow.HelperElement_Bolts || BoltHelperElements.First() is CBoltRow.HelperElement_Bolts)
             {
-                if (NumCS == 0) ErrMessage.Add(new CMsg(EMsgType.Error, EDataMsgOrigin.Model, null,
+                if (NumCS == 0) ErrMessage.Add(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null,
                     "No Column Stiffener found. Not available calculation type."));
             }
 
@@ -211,7 +211,7 @@ namespace COP.Calculation
                     Bolt.d, Math.Max(Bolt.d_0, Bolt.d_w), ErrMessage, "", false, connName);
                 if (ShearHelperElements.Last() is CBoltRow.HelperElement_Bolts || ShearHelperElements.First() is CBoltRow.HelperElement_Bolts)
                 {
-                    if (NumCS == 0) ErrMessage.Add(new CMsg(EMsgType.Error, EDataMsgOrigin.Model, null,
+                    if (NumCS == 0) ErrMessage.Add(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null,
                         "No Column Stiffener found. Not available calculation type."));
                 }
             }

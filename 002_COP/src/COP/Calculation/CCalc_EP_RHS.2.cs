@@ -253,21 +253,21 @@ namespace COP.Calculation
                 // b exceeds its h is flagged Critical.
                 if (h_b / b_b < 0.68 || h_b / b_b > 1)
                 {
-                    AllMess.Add(SM.GetMessage(EMsgType.Critical, EDataMsgOrigin.DC, null, "SectionLimit"));
+                    AllMess.Add(SM.GetMessage(EMsgType.Error, EDataMsgOrigin.Check, null, "SectionLimit"));
                 }
 
                 // The second beam is checked against the same Critical proportion limit, and only
                 // when the first beam is an RHS.
                 if (h_b__beam2 / b_b__beam2 < 0.68 || h_b__beam2 / b_b__beam2 > 1)
                 {
-                    AllMess.Add(SM.GetMessage(EMsgType.Critical, EDataMsgOrigin.DC, null, "SectionLimit"));
+                    AllMess.Add(SM.GetMessage(EMsgType.Error, EDataMsgOrigin.Check, null, "SectionLimit"));
                 }
             }
 
             //check eccentricity limits
             if (Math.Abs(Beam_Section.e_z / (Beam_Section.h + BeamThicknessOne)) > 0.1)
             {
-                AllMess.Add(SM.GetMessage(EMsgType.Critical, EDataMsgOrigin.DC, null, "EccentricityLimit"));
+                AllMess.Add(SM.GetMessage(EMsgType.Error, EDataMsgOrigin.Check, null, "EccentricityLimit"));
             }
 
             // The offset between beam centrelines is half the width difference; for example,
@@ -275,7 +275,7 @@ namespace COP.Calculation
             // is inside the 0.1 limit.
             if (Math.Abs((b_b - b_b__beam2) / 2 / (Beam_Section.h + BeamThicknessOne)) > 0.1)
             {
-                AllMess.Add(SM.GetMessage(EMsgType.Critical, EDataMsgOrigin.DC, null, "EccentricityLimit"));
+                AllMess.Add(SM.GetMessage(EMsgType.Error, EDataMsgOrigin.Check, null, "EccentricityLimit"));
             }
         }
         #endregion

@@ -35,6 +35,8 @@ namespace COP.Calculation
             EndPlate
         }
         public string FigureCaption { get { return fFigureCaption; } }
+        /// <summary>The joint's sketch in the report (the drawing itself is made by the viewer, not here).</summary>
+        public CJointSketch Sketch { get; } = new CJointSketch();
         private SortedList<int, CLcData> fLcs;
         private readonly string fFigureCaption;
         private Dictionary<int, CCalcRess> fMainResults;
@@ -160,7 +162,7 @@ namespace COP.Calculation
                 CMessages aMsgs = Msgs;
                 // This is added as a Comment, not an Error, so a joint without load cases still
                 // passes the error count below.
-                CMsg rMsg = new CMsg(EMsgType.Comment, EDataMsgOrigin.Error, null, "FehlenLastfall");
+                CMsg rMsg = new CMsg(EMsgType.Hint, EDataMsgOrigin.Check, null, "FehlenLastfall");
                 rMsg.IsRelevantForDesign = true;
                 aMsgs.AddMsg(rMsg);
             }
@@ -405,8 +407,8 @@ namespace COP.Calculation
                                                  string.Format(CLng.TranslateString(CLng.EDest.Output, aTitel), aArgs));
             tableLoadings.SetAlignment(-1);
             var strTableLoadings = new string[Loadings.Length + 2];
-            strTableLoadings[0] = Messages.TXTDescription;
-            strTableLoadings[1] = Messages.TXTReiheEinheit;
+            strTableLoadings[0] = CLng.TranslateString(CLng.EDest.Output, C.Tx.TXTDescription);
+            strTableLoadings[1] = CLng.TranslateString(CLng.EDest.Output, C.Tx.TXTReiheEinheit);
             for (int lc = 0; lc < Loadings.Length; lc++)
             { 
                 strTableLoadings[lc + 2] = Loadings[lc];

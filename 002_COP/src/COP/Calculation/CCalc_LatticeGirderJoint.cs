@@ -412,7 +412,7 @@ namespace COP.Calculation
 
                 if (!check1.IsOk)
                 {
-                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
+                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
                         CLng.TranslateString(CLng.EDest.Gui, "11b72b01e13e"),
                         new object[]
                         {
@@ -424,7 +424,7 @@ namespace COP.Calculation
 
                 if (!check2.IsOk)
                 {
-                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
+                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
                         CLng.TranslateString(CLng.EDest.Gui, "11b72b01e13e"),
                         new object[]
                         {
@@ -501,7 +501,7 @@ namespace COP.Calculation
             {
                 if (!Req_a.IsOk)
                 {
-                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
+                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
                         CLng.TranslateString(CLng.EDest.Gui, "a9f27100da11"),
                         new object[]
                         {
@@ -582,7 +582,7 @@ namespace COP.Calculation
             {
                 if (!Req_a_2.IsOk)
                 {
-                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Input), null,
+                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
                         CLng.TranslateString(CLng.EDest.Gui, "a9f27100da11"),
                         new object[]
                         {

@@ -70,7 +70,7 @@ namespace COP.Calculation
                                       sLng.Langstring(CLng.EDest.Output, "Länge Flanschplatten-Naht"), "", "");
             if (!Req_l_p.Success)
             {
-                Messages.Add(new CMsg(EMsgType.Failure, EDataMsgOrigin.Failure_Input, null,
+                Messages.Add(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null,
                                           sLng.Langstring(CLng.EDest.Gui, "Länge Flanschplatten-Naht >= a + 2 * Flanschblechdicke zu klein! Erf.: {0}"),
                                           new object[] { CUnit.Format(EUnit.Dim_Length, l_p_req) }));
             }
@@ -80,7 +80,7 @@ namespace COP.Calculation
                                       sLng.Langstring(CLng.EDest.Output, "Flanschblechdicke"), "", "");
             if (!Req_a_p.Success)
             {
-                Messages.Add(new CMsg(EMsgType.Failure, EDataMsgOrigin.Failure_Input, null,
+                Messages.Add(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null,
                                           sLng.Langstring(CLng.EDest.Gui, "Flanschblechdicke t < a_p (req)! Erf.: {0}"),
                                           new object[] { CUnit.Format(EUnit.Dim_Length, a_p_req) }));
             }

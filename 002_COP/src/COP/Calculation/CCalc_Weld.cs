@@ -137,7 +137,7 @@ namespace COP.Calculation
             // warning.
             if (b_b > SectionWidth)
             {
-                SingletonHolder0392.Call(SingletonHolder05.Invoke(this), MessageHolder.Invoke(EMsgType.Error, EDataMsgOrigin.TEST_GEOMETRIC, null, null, StringTable.GetString(68254)));
+                SingletonHolder0392.Call(SingletonHolder05.Invoke(this), MessageHolder.Invoke(EMsgType.Error, EDataMsgOrigin.Check, null, null, StringTable.GetString(68254)));
             }
 
             // When there is no Haunch!
@@ -153,13 +153,13 @@ namespace COP.Calculation
                         + SingletonHolder652.Invoke(this)
                         + (Is_LowerHaunch__1 ? StorageLoader.Invoke(this) : 0))) / SectionHeight > 0.25))
 
-                        SingletonHolder0392.Call(SingletonHolder05.Invoke(this), SingletonHolder1332.Invoke(InstanceHolder042.Invoke(InputCache.Invoke(this), IsReverse ? StringTable.GetString(46433) : StringTable.GetString(46416)), EMsgType.Warning, EDataMsgOrigin.TEST_GEOMETRIC, null, StringTable.GetString(45939)));
+                        SingletonHolder0392.Call(SingletonHolder05.Invoke(this), SingletonHolder1332.Invoke(InstanceHolder042.Invoke(InputCache.Invoke(this), IsReverse ? StringTable.GetString(46433) : StringTable.GetString(46416)), EMsgType.Warning, EDataMsgOrigin.Check, null, StringTable.GetString(45939)));
             }
 
             // Beam WITH_SLAB is to THE_LEFT!!!
             if (SingletonHolder632.Invoke(this) > 0)
             {
-                SingletonHolder0392.Call(SingletonHolder05.Invoke(this), InstanceHolder024.Invoke(EMsgType.INFORMATION, (EDataMsgOrigin)ConstantTable.GetInt32(60496), null, StringTable.GetString(68293)));
+                SingletonHolder0392.Call(SingletonHolder05.Invoke(this), InstanceHolder024.Invoke(EMsgType.Hint, (EDataMsgOrigin)ConstantTable.GetInt32(60496), null, StringTable.GetString(68293)));
             }
         }
     }

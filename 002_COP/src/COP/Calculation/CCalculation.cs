@@ -263,7 +263,7 @@ namespace COP.Calculation
         if ((aAction == EAction.DataCheck || aAction == EAction.Calculation) && (fStatus_DataCheck == EStatus.None))
         {
           // check for parent static call
-          if (fParent == null) fLog.AddMsg(new CMessage(EMsgType.Info, 0, EDataMsgOrigin.None, this, "DataCheck - BEGIN"));
+          if (fParent == null) fLog.AddMsg(new CMessage(EMsgType.Hint, 0, EDataMsgOrigin.None, this, "DataCheck - BEGIN"));
 
           // error_action names the stage in progress, so the catch block can mark that stage
           // Aborted. It goes back to None once the stage finishes without throwing.
@@ -279,7 +279,7 @@ namespace COP.Calculation
         if ((aAction == EAction.Calculation) && (fStatus_DataCheck == EStatus.Passed))
         {
           // check for parent static call
-          if (fParent == null) fLog.AddMsg(new CMessage(EMsgType.Info, 0, EDataMsgOrigin.None, this, "Calculation - BEGIN"));
+          if (fParent == null) fLog.AddMsg(new CMessage(EMsgType.Hint, 0, EDataMsgOrigin.None, this, "Calculation - BEGIN"));
 
           error_action = EAction.Calculation;
           DoReset(error_action);
@@ -310,24 +310,24 @@ namespace COP.Calculation
           {
             status_string = MsgStatAborted;
           }
-          fLog.AddMsg(new CMessage(EMsgType.Info, 0, EDataMsgOrigin.None, this, "- END: {0}", status_string));
+          fLog.AddMsg(new CMessage(EMsgType.Hint, 0, EDataMsgOrigin.None, this, "- END: {0}", status_string));
 
 
           // dump equations
           CMessages coll = CMessage.ReduceMessagesToEquations(CoP2Messages, false, GlobalLanguageCoPIds.NameId);
-          List<string> equations = coll.GetMsgTexts(CLng.EDest.Console);
+          List<string> equations = coll.GetMsgTexts(CLng.EDest.None);
 
           // The console output of the reduced equation messages is read in groups of four, and
           // only the first two entries of each group are logged. This assumes the count is a
           // multiple of four; otherwise equations[i + 1] can go past the end of the list.
           for (int i = 0; i < equations.Count; i += 4)
           {
-            fLog.AddMsg(new CMessage(EMsgType.NonMsg, 0, EDataMsgOrigin.None, CConverter.RemoveTags(equations[i]), equations[i + 1]));
+            fLog.AddMsg(new CMessage(EMsgType.None, 0, EDataMsgOrigin.None, CConverter.RemoveTags(equations[i]), equations[i + 1]));
           }
 
 
           // dump failed and passed checks
-          fLog.AddMsg(new CMessage(EMsgType.Info, 0, EDataMsgOrigin.None, this, "Calculation procedure finished", "Messages: {0}, failed: {1}", coll.CountMsgs(EMsgType.All), coll.CountMsgs(EMsgType.Fail)));
+          fLog.AddMsg(new CMessage(EMsgType.Hint, 0, EDataMsgOrigin.None, this, "Calculation procedure finished", "Messages: {0}, failed: {1}", coll.Msgs.Count, coll.CountMsgs(EMsgType.Fail)));
         }
         // return value
         return (aPassed) ? true : false;
@@ -363,24 +363,24 @@ namespace COP.Calculation
         // parent's Execute.
         if (fParent == null)
         {
-          fResultMsg = new CMsg(EMsgType.Info, EDataMsgOrigin.None, this, (error_action == EAction.DataCheck) ? MsgStatDataNOk : MsgStatCalcNOk);
+          fResultMsg = new CMsg(EMsgType.Hint, EDataMsgOrigin.None, this, (error_action == EAction.DataCheck) ? MsgStatDataNOk : MsgStatCalcNOk);
           // The status lines count the same reduced message set twice, once for passes and once
           // for fails.
-          fLog.AddMsg(new CMessage(EMsgType.Info, 0, EDataMsgOrigin.None, "{' ',28}- END", ""));
+          fLog.AddMsg(new CMessage(EMsgType.Hint, 0, EDataMsgOrigin.None, "{' ',28}- END", ""));
 
           CMessages messages_temp = CMessage.ReduceMessagesToEquations(CoP2Messages, false);
-          List<string> equations = messages_temp.GetMsgTexts(CLng.EDest.Console);
+          List<string> equations = messages_temp.GetMsgTexts(CLng.EDest.None);
 
           // sub-calculations info
           for (int i = 0; i < equations.Count; i++)
           {
-            fLog.AddMsg(new CMessage(EMsgType.Info, 0, EDataMsgOrigin.None, equations[i]));
+            fLog.AddMsg(new CMessage(EMsgType.Hint, 0, EDataMsgOrigin.None, equations[i]));
           }
 
           CMessages failed_messages = CMessage.ReduceMessagesToEquations(CoP2Messages, false);
 
-          fLog.AddMsg(new CMessage(EMsgType.Info, 0, EDataMsgOrigin.None, this.TransName, "Checks: {0}, pass: {1}", failed_messages.CountMsgs(EMsgType.All), failed_messages.CountMsgs(EMsgType.Pass)));
-          fLog.AddMsg(new CMessage(EMsgType.Info, 0, EDataMsgOrigin.None, this.TransName, "Checks: {0}, fail: {1}", failed_messages.CountMsgs(EMsgType.All), failed_messages.CountMsgs(EMsgType.Fail)));
+          fLog.AddMsg(new CMessage(EMsgType.Hint, 0, EDataMsgOrigin.None, this.TransName, "Checks: {0}, pass: {1}", failed_messages.Msgs.Count, failed_messages.CountMsgs(EMsgType.Pass)));
+          fLog.AddMsg(new CMessage(EMsgType.Hint, 0, EDataMsgOrigin.None, this.TransName, "Checks: {0}, fail: {1}", failed_messages.Msgs.Count, failed_messages.CountMsgs(EMsgType.Fail)));
           return true;
         }
 

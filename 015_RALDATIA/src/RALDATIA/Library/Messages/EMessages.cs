@@ -25,7 +25,9 @@ namespace RALDATIA.Library.Messages
 
         [Description(EDescriptionContext.None, ELanguage.cs, "Chyba")]
         [Description(EDescriptionContext.None, ELanguage.en, "Error")]
-        Error
+        Error,
+        Pass,
+        Fail
     }
 
     /// <summary>
