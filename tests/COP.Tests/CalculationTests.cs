@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using COP.Calculation;
+using RALDATIA.Library.Messages;
 using Xunit;
 
 namespace COP.Tests
@@ -63,6 +64,69 @@ namespace COP.Tests
             Assert.Equal(10, v[2], 10);
             var beta = CCalcHelper_General.Get_beta_Values(new List<CComponentRow> { Row(1, ast: 20) }, 2, 1, 0, v);
             Assert.Equal(0.25, beta[1], 10);
+        }
+
+        private class Calc : CCalculation
+        {
+            private readonly Func<EAction, bool> fRun;
+            public Calc(Func<EAction, bool> aRun, CMessages aLog) : base("c", "c", new List<RALDATIA.Helper.Message>(), aLog) { fRun = aRun; }
+            protected override bool DoExecute(EAction aAction, bool aQuiet, RALDATIA.Eurocode.CCalcRess aCalcRess) => fRun(aAction);
+        }
+
+        [Fact]
+        public void JointCfg_Execute_StopsAtTheHiddenResetProxy()
+        {
+            // The joint configuration resets itself through a hidden proxy before its data check,
+            // so Execute stops there, with the data check marked aborted.
+            var cfg = new CCalc_JointCfg("cfg", "cfg", new List<RALDATIA.Helper.Message>(), new CMessages());
+            var ex = Assert.Throws<NullReferenceException>(() => cfg.Execute(CCalculation.EAction.Both, true));
+            Assert.Contains("CCalc_JointCfg.DoReset", ex.StackTrace);
+            Assert.Equal(CCalculation.EStatus.Aborted, cfg.Status_DataCheck);
+        }
+
+        [Fact]
+        public void Execute_RunsDataCheckThenCalculation_AndReportsTheFailedStage()
+        {
+            var log = new CMessages();
+            var stages = new List<CCalculation.EAction>();
+            var calc = new Calc(a => { stages.Add(a); return a == CCalculation.EAction.DataCheck; }, log);
+            Assert.False(calc.Execute(CCalculation.EAction.Both, true));
+            Assert.Equal(new List<CCalculation.EAction> { CCalculation.EAction.DataCheck, CCalculation.EAction.Calculation }, stages);
+            Assert.Equal(CCalculation.EStatus.Passed, calc.Status_DataCheck);
+            Assert.Equal(CCalculation.EStatus.Failed, calc.Status_Calculation);
+            Assert.True(calc.IsCalcExecuted);
+            Assert.False(calc.IsCalcVerified);
+            Assert.True(log.Msgs.Count > 0);
+
+            // A passed data check is not repeated; resetting it clears the calculation too.
+            calc.Execute(CCalculation.EAction.Calculation, true);
+            Assert.Equal(3, stages.Count);
+            calc.Reset(CCalculation.EAction.DataCheck);
+            Assert.Equal(CCalculation.EStatus.None, calc.Status_DataCheck);
+            Assert.Equal(CCalculation.EStatus.None, calc.Status_Calculation);
+
+            // A failed data check skips the calculation.
+            var failing = new Calc(a => { stages.Add(a); return false; }, log);
+            Assert.False(failing.Execute(CCalculation.EAction.Both, true));
+            Assert.Equal(CCalculation.EAction.DataCheck, stages.Last());
+            Assert.Equal(CCalculation.EStatus.None, failing.Status_Calculation);
+        }
+
+        [Fact]
+        public void Execute_RootAbsorbsAFailingSubCalculation()
+        {
+            var log = new CMessages();
+            var sub = new Calc(a => { if (a == CCalculation.EAction.Calculation) throw new InvalidOperationException("x"); return true; }, log);
+            var root = new Calc(a => sub.Execute(a, true), log);
+            root.AddSubCalc(sub);
+            // The sub-calculation rethrows; the root marks its stage aborted, keeps a result
+            // message and returns normally.
+            Assert.True(root.Execute(CCalculation.EAction.Both, true));
+            Assert.Equal(CCalculation.EStatus.Passed, root.Status_DataCheck);
+            Assert.Equal(CCalculation.EStatus.Aborted, root.Status_Calculation);
+            Assert.Equal(CCalculation.EStatus.Aborted, sub.Status_Calculation);
+            Assert.Equal(CCalculation.MsgStatCalcNOk, root.GetResultMsg().Msg);
+            Assert.Same(sub, root.GetSubCalc("c"));
         }
     }
 }
