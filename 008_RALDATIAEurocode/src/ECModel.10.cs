@@ -29,6 +29,7 @@ namespace RALDATIA.Eurocode
       MorrisLeft,
       MorrisRight,
       TopPlate,
+      UStiffener, VStiffener, WPlateTotal, WPlateOver
     }
     public enum EStiffAlign
     {
@@ -38,6 +39,7 @@ namespace RALDATIA.Eurocode
       Center,
       Bottom,
       BottomMidFlange,
+      Full
     }
     public enum EStiffPosition
     {
@@ -45,7 +47,8 @@ namespace RALDATIA.Eurocode
       UpperBeamFlange,
       LowerBeamFlange,
       UpperHaunchFlange,
-      LowerHaunchFlange
+      LowerHaunchFlange,
+      Other
     }
   }
 }

@@ -183,14 +183,14 @@ namespace COP.Calculation
 					// Moves the stiffener's stored offset from the top beam axis onto the bottom
 					// one. Without a lower haunch the bottom axis is -t_fc/2, so with h_b = 400
 					// and t_fc = 20 the shift is -200 - (-10) = -190.
-					Rel_Y = iSt.Rel_Y - distBottomRelTop;
+					Rel_Y = iSt.Leverarm - distBottomRelTop;
 				}
 				else
 				{
-					double Rel_Y1 = iSt.Rel_Y;
+					double Rel_Y1 = iSt.Leverarm;
 					// U and V stiffeners take the column web thickness off, other types add it.
 					// The sign follows the stiffener type, not IsReverse.
-					if ((iSt.StiffType == EStiffType.UStiffener) || (iSt.StiffType == EStiffType.VStiffener))
+					if ((iSt.Type == EStiffType.UStiffener) || (iSt.Type == EStiffType.VStiffener))
 					{
 						Rel_Y1 -= t_wc;
 					}
@@ -204,50 +204,50 @@ namespace COP.Calculation
 					double Rel_Y2 = h_b / 2 + (Is_UpperHaunch__1 ? (h__UpperHaunch__1 - Z_Beam1UpperHaunch_TopToCentralPlate / 2) : (-Z_Beam1Haunch_TopToCentralPlate / 2));
 					Rel_Y = Rel_Y1 + Rel_Y2;
 				}
-				// The position must be set before the level test below, which reads iSt.Rel_Y.
-				iSt.SetRelPositionAndLength(Rel_Y);
+				// The position must be set before the level test below, which reads iSt.Leverarm.
+				iSt.Leverarm = Rel_Y;
 
 				// The matching tests use the original Rel_Y, so the sign flips the expected level
 				// when the joint is reversed.
 				double sign = IsReverse ? -1 : 1;
-				iSt.StiffPosition = EStiffPosition.Other;
+				iSt.Position = EStiffPosition.Other;
 				// A stiffener matches a level when it is within a quarter of its own thickness.
 				// The upper haunch is tried first, so if two levels fall inside that tolerance the
 				// earlier one wins. A stiffener that matches nothing stays Other.
 				if
 					(
 						Is_UpperHaunch__1 &&
-						(Math.Abs(iSt.Rel_Y + sign * (h_b / 2 + h__UpperHaunch__1 - Z_Beam1UpperHaunch_TopToCentralPlate / 2)) < iSt.Thickness / 4)
+						(Math.Abs(iSt.Leverarm + sign * (h_b / 2 + h__UpperHaunch__1 - Z_Beam1UpperHaunch_TopToCentralPlate / 2)) < iSt.t / 4)
 					)
 				{
-					iSt.StiffPosition = EStiffPosition.UpperHaunch;
+					iSt.Position = EStiffPosition.UpperHaunchFlange;
 				}
 				else if
 					(
-						Math.Abs(iSt.Rel_Y + sign * (h_b / 2 - Z_Beam1Haunch_TopToCentralPlate / 2)) <
-						iSt.Thickness / 4
+						Math.Abs(iSt.Leverarm + sign * (h_b / 2 - Z_Beam1Haunch_TopToCentralPlate / 2)) <
+						iSt.t / 4
 					)
 				{
-					iSt.StiffPosition = EStiffPosition.UpperBeamFlange;
+					iSt.Position = EStiffPosition.UpperBeamFlange;
 				}
 				else if
 					(
-						Math.Abs(iSt.Rel_Y - sign * (h_b / 2 - t_fc / 2)) <
-						iSt.Thickness / 4
+						Math.Abs(iSt.Leverarm - sign * (h_b / 2 - t_fc / 2)) <
+						iSt.t / 4
 					)
 				{
-					iSt.StiffPosition = EStiffPosition.LowerBeamFlange;
+					iSt.Position = EStiffPosition.LowerBeamFlange;
 				}
 				else if
 					(
 						Is_LowerHaunch__1 &&
-						(Math.Abs(iSt.Rel_Y - sign * (h_b / 2 + h__LowerHaunch__1 - Z_Beam1Haunch_BottomToCentralPlate / 2)) < iSt.Thickness / 4)
+						(Math.Abs(iSt.Leverarm - sign * (h_b / 2 + h__LowerHaunch__1 - Z_Beam1Haunch_BottomToCentralPlate / 2)) < iSt.t / 4)
 					)
 				{
-					iSt.StiffPosition = EStiffPosition.LowerHaunch;
+					iSt.Position = EStiffPosition.LowerHaunchFlange;
 				}
 
-				iSt.SetIsReverse(this.IsReverse);
+				iSt.isReverseTEMP = this.IsReverse;
 			}
 		}
 		/// <summary>

@@ -122,7 +122,7 @@ namespace COP.Calculation
         /// <summary>
         /// Is the BeCo version type of joint like Eurocode 3 in this case the detail calculation need to be modified (col -> rp kwc ... 1 + 2, bP, n-B && wp no further propagation)
         /// </summary>
-        public bool IsBeCo { get { return JointConfig == EJointConfig2.Knee; } }
+        public bool IsBeCo { get { return JointConfig == EJointConfig2.BeCo; } }
 
         /// <summary>
         /// The IsBraced flag is stored in the hasOppositeHaunch field, and the flag below is stored
@@ -215,19 +215,19 @@ namespace COP.Calculation
             Beam_Notches = aNotches;
             Beam_Inclination = aInclination;
 
-            f_y_f_b = aIH_Section.F_y_f;
-            f_u_f_b = aIH_Section.F_u_f;
-            f_y_w_b = aIH_Section.F_y_w;
-            f_u_w_b = aIH_Section.F_u_w;
-            b_b = aIH_Section.b;
-            h_b = aIH_Section.h;
-            t_fo_b = aIH_Section.t_f;
-            t_fu_b = aIH_Section.t_f;
+            f_y_f_b = aIH_Section.YieldStrengthFlange;
+            f_u_f_b = aIH_Section.UltimateStrengthFlange;
+            f_y_w_b = aIH_Section.YieldStrengthWeb;
+            f_u_w_b = aIH_Section.UltimateStrengthWeb;
+            b_b = aIH_Section.Width;
+            h_b = aIH_Section.Height;
+            t_fo_b = aIH_Section.t_fo;
+            t_fu_b = aIH_Section.t_fo;
             t_w_b = aIH_Section.t_w;
-            A_v_b = aIH_Section.A_v;
-            r_b = aIH_Section.r;
-            a_b = aIH_Section.alpha;
-            d_b = aIH_Section.d;
+            A_v_b = aIH_Section.ShearArea;
+            r_b = aIH_Section.RootRadius;
+            a_b = aIH_Section.Alpha;
+            d_b = aIH_Section.StraightDepth;
 
             // Beam_Notches must not be null here, because its steel strength decides whether only
             // grade 5 web plates are allowed. Set the notches before this line reads them.
@@ -244,19 +244,19 @@ namespace COP.Calculation
             Beam_Bitmap__beam2 = aSectionBitmap;
             Beam_Inclination__beam2 = aInclination;
 
-            f_y_f_b__beam2 = aIH_Section.F_y_f;
-            f_u_f_b__beam2 = aIH_Section.F_u_f;
-            f_y_w_b__beam2 = aIH_Section.F_y_w;
-            f_u_w_b__beam2 = aIH_Section.F_u_w;
-            b_b__beam2 = aIH_Section.b;
-            h_b__beam2 = aIH_Section.h;
-            t_fo_b__beam2 = aIH_Section.t_f;
-            t_fu_b__beam2 = aIH_Section.t_f;
+            f_y_f_b__beam2 = aIH_Section.YieldStrengthFlange;
+            f_u_f_b__beam2 = aIH_Section.UltimateStrengthFlange;
+            f_y_w_b__beam2 = aIH_Section.YieldStrengthWeb;
+            f_u_w_b__beam2 = aIH_Section.UltimateStrengthWeb;
+            b_b__beam2 = aIH_Section.Width;
+            h_b__beam2 = aIH_Section.Height;
+            t_fo_b__beam2 = aIH_Section.t_fo;
+            t_fu_b__beam2 = aIH_Section.t_fo;
             t_w_b__beam2 = aIH_Section.t_w;
-            r_b__beam2 = aIH_Section.r;
-            a_b__beam2 = aIH_Section.alpha;
-            A_v_b__beam2 = aIH_Section.A_v;
-            d_b__beam2 = aIH_Section.d;
+            r_b__beam2 = aIH_Section.RootRadius;
+            a_b__beam2 = aIH_Section.Alpha;
+            A_v_b__beam2 = aIH_Section.ShearArea;
+            d_b__beam2 = aIH_Section.StraightDepth;
         }
 
         /// <summary>
@@ -274,20 +274,20 @@ namespace COP.Calculation
             Column_Ext_z = Ext_z;
             IsTopOfColumn = aIsTopOfColumn;
 
-            FlangeYieldStrength = aIH_Section.F_y_f;
-            WebYieldStrength = aIH_Section.F_y_w;
-            FlangeUltimateStrength = aIH_Section.F_u_f;
-            WebUltimateStrength = aIH_Section.F_u_w;
-            SectionWidth = aIH_Section.b;
-            SectionHeight = aIH_Section.h;
-            FlangeThickness = aIH_Section.t_f;
+            FlangeYieldStrength = aIH_Section.YieldStrengthFlange;
+            WebYieldStrength = aIH_Section.YieldStrengthWeb;
+            FlangeUltimateStrength = aIH_Section.UltimateStrengthFlange;
+            WebUltimateStrength = aIH_Section.UltimateStrengthWeb;
+            SectionWidth = aIH_Section.Width;
+            SectionHeight = aIH_Section.Height;
+            FlangeThickness = aIH_Section.t_fo;
             WebThickness = aIH_Section.t_w;
-            RootRadius = aIH_Section.r;
-            a_c = aIH_Section.alpha;
-            WebDepth = aIH_Section.d;
-            ShearArea = aIH_Section.A_v;
-            SectionArea = aIH_Section.A;
-            MomentOfInertiaYY = aIH_Section.I_y;
+            RootRadius = aIH_Section.RootRadius;
+            a_c = aIH_Section.Alpha;
+            WebDepth = aIH_Section.StraightDepth;
+            ShearArea = aIH_Section.ShearArea;
+            SectionArea = aIH_Section.Area;
+            MomentOfInertiaYY = aIH_Section.InertiaYY;
             // IsBeCo depends on this value, so the knee-joint detail rules only switch on after
             // the column data has been set.
             JointConfig = (EJointConfig2)this.typeGroup;

@@ -36,18 +36,18 @@ namespace COP.Calculation
             IsMemberSupportWest = aIsTopOfColumn;
 
             //支持部材：柱１Symbols.S_RHS　の材料特性
-            FlangeYieldStrength = WebYieldStrength = aRHS_Section.f_y;
-            FlangeUltimateStrength = WebUltimateStrength = aRHS_Section.f_u;
+            FlangeYieldStrength = WebYieldStrength = aRHS_Section.YieldStrength;
+            FlangeUltimateStrength = WebUltimateStrength = aRHS_Section.UltimateStrength;
 
             //支持部材：柱１Symbols.S_RHS　の断面特性
-            SectionHeight = aRHS_Section.h;
-            SectionWidth = aRHS_Section.b;
+            SectionHeight = aRHS_Section.Height;
+            SectionWidth = aRHS_Section.Width;
             // A rectangular hollow section has one wall thickness, so flange and web both take t.
-            FlangeThickness = aRHS_Section.t;
-            WebThickness = aRHS_Section.t;
-            ShearArea = aRHS_Section.Avz;
-            SectionArea = aRHS_Section.A;
-            MomentOfInertiaYY = aRHS_Section.Iy;
+            FlangeThickness = aRHS_Section.Thickness;
+            WebThickness = aRHS_Section.Thickness;
+            ShearArea = aRHS_Section.ShearArea;
+            SectionArea = aRHS_Section.Area;
+            MomentOfInertiaYY = aRHS_Section.InertiaYY;
 
             // Setting the configuration here fixes which haunch and gusset flags the later detail
             // setters turn on.
@@ -72,19 +72,19 @@ namespace COP.Calculation
             IsMemberSupportWest = aIsTopOfColumn;
 
             //支持部材：柱１Symbols.S_CHS　の材料特性
-            FlangeYieldStrength = WebYieldStrength = aCHS_Section.f_y;
-            FlangeUltimateStrength = WebUltimateStrength = aCHS_Section.f_u;
+            FlangeYieldStrength = WebYieldStrength = aCHS_Section.YieldStrength;
+            FlangeUltimateStrength = WebUltimateStrength = aCHS_Section.UltimateStrength;
 
             //支持部材：柱１Symbols.S_CHS　の断面特性
-            SectionHeight = aCHS_Section.D;
+            SectionHeight = aCHS_Section.Diameter;
             // A circular section is as wide as it is high, so height, width and web depth all take
             // the diameter D.
-            SectionWidth = SectionWidth = aCHS_Section.D;
-            FlangeThickness = WebThickness = aCHS_Section.t;
-            WebDepth = aCHS_Section.D;
-            ShearArea = aCHS_Section.Avz;
-            SectionArea = aCHS_Section.A;
-            MomentOfInertiaYY = aCHS_Section.Iy;
+            SectionWidth = SectionWidth = aCHS_Section.Diameter;
+            FlangeThickness = WebThickness = aCHS_Section.Thickness;
+            WebDepth = aCHS_Section.Diameter;
+            ShearArea = aCHS_Section.ShearArea;
+            SectionArea = aCHS_Section.Area;
+            MomentOfInertiaYY = aCHS_Section.InertiaYY;
 
             // Same configuration rule as the rectangular column, using the circular-column value.
             JointConfig = EJointConfig2.UGC_Flange__4;
@@ -102,21 +102,21 @@ namespace COP.Calculation
             SuppMember_Bitmap = aSectionBitmap;
 
             //支持部材：柱１Symbols.S_IH　の材料特性
-            FlangeYieldStrength = WebYieldStrength = aIH_Section.f_y;
-            FlangeUltimateStrength = WebUltimateStrength = aIH_Section.f_u;
+            FlangeYieldStrength = WebYieldStrength = aIH_Section.YieldStrengthFlange;
+            FlangeUltimateStrength = WebUltimateStrength = aIH_Section.UltimateStrengthFlange;
 
             //支持部材：柱１Symbols.S_IH　の断面特性
-            SectionHeight = aIH_Section.h;
-            SectionWidth = aIH_Section.b;
-            FlangeThickness = aIH_Section.tf;
-            WebThickness = aIH_Section.tw;
+            SectionHeight = aIH_Section.Height;
+            SectionWidth = aIH_Section.Width;
+            FlangeThickness = aIH_Section.t_fo;
+            WebThickness = aIH_Section.t_w;
             // Only the I/H beam sets a root radius; the column setters leave RootRadius as it was.
-            RootRadius = aIH_Section.r;
+            RootRadius = aIH_Section.RootRadius;
 
-            WebDepth = aIH_Section.d;
-            ShearArea = aIH_Section.Avz;
-            SectionArea = aIH_Section.A;
-            MomentOfInertiaYY = aIH_Section.Iy;
+            WebDepth = aIH_Section.StraightDepth;
+            ShearArea = aIH_Section.ShearArea;
+            SectionArea = aIH_Section.Area;
+            MomentOfInertiaYY = aIH_Section.InertiaYY;
 
             // The supporting-beam configuration governs which beam haunch and gusset flags apply
             // afterwards.

@@ -114,14 +114,14 @@ namespace COP.Calculation
         }
         internal double ComputeLimitRotation(double c_w, double m, CIH_Section iH)
         {
-            var a = m / iH.b + Math.Abs(c_w / iH.GetSectionArea * iH.W_z / 2.0);
-            var c = m / iH.b + Math.Abs(c_w) / iH.GetSectionArea * (iH.W_z / 2.0 - Math.Min(iH.t_w, iH.t_f));
+            var a = m / iH.Width + Math.Abs(c_w / iH.Area * iH.ElasticModulusZ / 2.0);
+            var c = m / iH.Width + Math.Abs(c_w) / iH.Area * (iH.ElasticModulusZ / 2.0 - Math.Min(iH.t_w, iH.t_fo));
             double retValue;
             // The S_z based value is used only while both ratios stay below their section limits.
             // Otherwise LimitRatio_c is used.
             if (a < iH.LimitRatio_a && c < iH.LimitRatio_c)
             {
-                retValue = m / iH.b + Math.Abs(c_w) / iH.GetSectionArea * iH.S_z / 2.0;
+                retValue = m / iH.Width + Math.Abs(c_w) / iH.Area * iH.PlasticModulusZ / 2.0;
             }
             else
             {
@@ -172,19 +172,19 @@ namespace COP.Calculation
             }
             if (StrengthClassification.ContainsKey(aLc))
             {
-                StrengthClassification[aLc] = EStrengthClassification.Calculated;
+                StrengthClassification[aLc] = EStrengthClassification.None;
             }
             else
             {
-                StrengthClassification.Add(aLc, EStrengthClassification.Calculated);
+                StrengthClassification.Add(aLc, EStrengthClassification.None);
             }
             if (StiffnessClassification.ContainsKey(aLc))
             {
-                StiffnessClassification[aLc] = EStiffnessClassification.Calculated;
+                StiffnessClassification[aLc] = EStiffnessClassification.None;
             }
             else
             {
-                StiffnessClassification.Add(aLc, EStiffnessClassification.Calculated);
+                StiffnessClassification.Add(aLc, EStiffnessClassification.None);
             }
             SetDictionary(S_j_ini, aLc);
             SetDictionary(Eta, aLc);
@@ -246,7 +246,7 @@ namespace COP.Calculation
             {
                 return StiffnessClassification[aLc];
             }
-            return EStiffnessClassification.NotApplicable;
+            return EStiffnessClassification.None;
         }
         
         internal EStrengthClassification GetStrengthClass(int aLc)
@@ -255,7 +255,7 @@ namespace COP.Calculation
             {
                 return StrengthClassification[aLc];
             }
-            return EStrengthClassification.NotApplicable;
+            return EStrengthClassification.None;
         }
 
         /// <summary>
