@@ -97,7 +97,7 @@ namespace COP.View
             // handler always exists.
             for (var i = 0; i < MaxNumButtons; i = i + 1)
                 if (i < _buttonInfos.Length)
-                    _buttons[i].Content = _buttonInfos[i].Text;
+                    _buttons[i].Content = _buttonInfos[i].Caption;
                 else
                     _buttons[i].Visibility = Visibility.Collapsed;
 

@@ -24,6 +24,8 @@ namespace COP.View
             _defaultCaption = defaultCaption;
         }
 
+        public Type InterfaceType => typeof(IMessageBoxService);
+
         public void ShowError(string message, string caption)
         {
             caption = string.IsNullOrEmpty(caption) ? this._defaultCaption : caption;

@@ -6,10 +6,8 @@ namespace COP.View
     using COP.ViewModel;
     using System.Windows.Media.Effects;
     using COP.Model;
-    using FW.DataFormConverter;
     using DevExpress.Xpf.Grid;
     using static RALDATIA.Helper.SecuredProcessHelper;
-    using COP.ViewModel.原審啟動暨確認;
     using DevExpress.Xpf.Core;
 
     /// <summary>

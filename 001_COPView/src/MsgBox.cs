@@ -73,7 +73,7 @@ namespace COP.View
         /// </summary>
         public static RALDATIA.ViewModelBase.MessageBoxResultEx AskUser(RALDATIA.ViewModelBase.ButtonInfo[] buttonInfos, string question, string message, System.Collections.Generic.List<RALDATIA.ViewModelBase.MessageOption> messageOptions, string note, string caption) 
         {
-            return RALDATIA.ViewModelBase.MessageBoxEx.Show(ActiveWindow(), buttonInfos, question, message, messageOptions, note, caption);
+            return AskUserWindow.ShowDialog(ActiveWindow(), buttonInfos, question, message, messageOptions, note, caption);
         }
 
         /// <summary>
