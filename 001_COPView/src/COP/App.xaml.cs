@@ -23,6 +23,7 @@ namespace COP
         bool IsLocked;
         readonly DXMessageBoxServicePendingMsgs dxMessageBoxSerivce;
         public static bool IsNewWindowCreated;
+        public static string userControl;
         #endregion
 
         public App()

@@ -1,0 +1,11 @@
+namespace COP.View
+{
+    /// <summary>
+    /// Hidden constants of the views: their values are not in the sources. Declared only, nothing
+    /// assigns them.
+    /// </summary>
+    internal static class Constants
+    {
+        internal static string Open;
+    }
+}
