@@ -1,8 +1,10 @@
 using COP.View;
 using COP.ViewModel;
-using Database;
+using RALDATIA.Database;
 using DevExpress.Xpf.Core;
-using FW.HelperClass;
+using RALDATIA.Helper;
+using RALDATIA.HelperClass;
+using RALDATIA.ViewModelBase;
 using System;
 using System.Diagnostics;
 using System.Linq;
@@ -31,8 +33,47 @@ namespace COP
             IsSplashScreenShown = true;
             IsLocked = false;
 
-            // The service is bound to whichever window is active when App is constructed.
-            dxMessageBoxSerivce = new DXMessageBoxServicePendingMsgs(Common.GetActiveWindow());
+            // Messages without a caption of their own take the program's title.
+            dxMessageBoxSerivce = new DXMessageBoxServicePendingMsgs(ProjectInfo.Title);
+        }
+
+        /// <summary>
+        /// COP.exe [project file]: the file named on the command line (or a new project) opens in
+        /// the main window; messages raised while it loads wait until it is shown.
+        /// </summary>
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+            System.IO.Directory.CreateDirectory(FWHelper.AppDataPath);
+            LogFile.Init(System.IO.Path.Combine(FWHelper.AppDataPath, Assembly.GetExecutingAssembly().GetName().Name + ".log"));
+            ExceptionHandlingRegistering();
+            ServiceProvider.RegisterService(dxMessageBoxSerivce);
+
+            if (IsSplashScreenShown)
+            {
+                DXSplashScreen.Show<SplashScreenStartup>(WindowStartupLocation.CenterScreen, null, SplashScreenClosingMode.Async);
+                DXSplashScreen.CallSplashScreenMethod<SplashScreenStartup>(splash => splash.AppVersion.Text = ProjectInfo.CurrentVersion);
+            }
+            SetSplashScreenProgressInfo(COP.Properties.Resources.Loading);
+
+            string file = e.Args.FirstOrDefault();
+            MainWindowViewModel mainWindowVM = new MainWindowViewModel(file);
+            MainWindow mainWindow = new MainWindow(mainWindowVM);
+            MainWindow = mainWindow;
+            mainWindow.Show();
+            if (DXSplashScreen.IsActive)
+            {
+                DXSplashScreen.Close();
+            }
+            mainWindowVM.Project.Load();
+            dxMessageBoxSerivce.FlushPendingMessages();
+
+            DisclaimerWindow disclaimerWindow = new DisclaimerWindow { Owner = mainWindow, DataContext = new DisclaimerViewModel() };
+            disclaimerWindow.ShowDialog();
+            if (!disclaimerWindow.DisclaimerAgreed)
+            {
+                Shutdown();
+            }
         }
 
         // To Set ProgessInfo From Background Task.
@@ -76,13 +117,13 @@ namespace COP
                     // Set String Items                
                     string[] disableSystem = new string[6];
                     disableSystem[0] = Literal.DisableSystem;
-                    disableSystem[1] = Database.ProjectInfo.ModuleName;
+                    disableSystem[1] = ProjectInfo.ModuleName;
                     disableSystem[2] = Literal.Message;
                     disableSystem[3] = e.EventArgs.Data.Message;
                     disableSystem[4] = Literal.TargetMessage;
                     disableSystem[5] = e.EventArgs.Data.From;
 
-                    FW.LogFile.LogWrite.WriteLog(string.Concat(disableSystem));
+                    LogFile.Write(string.Concat(disableSystem));
 
                     Common.ShowMessageBox(e.EventArgs);
                 }
@@ -90,7 +131,7 @@ namespace COP
                 {
                     string message = string.Concat(Literal.CannotNotify, e.Message, Literal.ExceptionMessage, ex.Message);
                         
-                    FW.LogFile.LogWrite.WriteLog(message);
+                    LogFile.Write(message);
                     // Get Message Box Result.
                     MessageBoxResult result = Common.ShowMessageBox(message, ProjectInfo.Title);
                 }
@@ -138,7 +179,7 @@ namespace COP
                 // Call Base Exit.
                 base.OnExit(e);
                 // Close The LogFile.
-                FW.LogFile.LogWrite.CloseLog();
+                LogFile.CloseLog();
             }
             finally
             {
@@ -146,11 +187,11 @@ namespace COP
                 // other value logs MainExe.
                 if(ProjectInfo.IsSilentUpdate == 0)
                 {
-                    FW.LogFile.LogWrite.WriteLog(Literal.SelfUpdater);
+                    LogFile.Write(Literal.SelfUpdater);
                 }
                 else
                 {
-                    FW.LogFile.LogWrite.WriteLog(Literal.MainExe);
+                    LogFile.Write(Literal.MainExe);
                 }
             }
         }
@@ -301,8 +342,8 @@ namespace COP
             }
             finally
             {
-                FW.LogFile.LogWrite.WriteLog(Literal.SystemException);
-                FW.LogFile.LogWrite.WriteLog(logString);
+                LogFile.Write(Literal.SystemException);
+                LogFile.Write(logString);
                 Common.ShowMessageBox(string.Concat(messageString, terminateString), caption, MessageBoxButton.YesNo, MessageBoxImage.Error);
                 // A null argument skips the logging and alert block there, so after an error this
                 // only closes the windows and shuts down.
