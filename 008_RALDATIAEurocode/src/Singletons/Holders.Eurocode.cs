@@ -16,6 +16,67 @@ namespace RALDATIA.Eurocode
         internal static string _6_9;
         internal static string _6_9a;
     }
+    // 008d: the result names that CBoltsInTension_Cpnt reads back from its log (hidden).
+    internal static class EN1993_1_8_Res
+    {
+        internal static string Keb_8_t1_m6;
+        internal static string Keb_8_t2_m6;
+    }
+    // 008d: ColumnWebInTension's step names and output text ids, and its short-form limit (hidden).
+    internal static class CoPStep
+    {
+        internal static string OutputTargetDest;
+        internal static string Step_J7_Col_Web_In_Tension_2;
+        internal static string Step_J7_Col_Web_In_Tension_3;
+        internal static string Step_J7_Col_Web_In_Tension_5;
+        internal static string Step_J7_Col_Web_In_Tension_6;
+        internal static string Step_J7_Col_Web_In_Tension_7;
+        internal static string Step_J7_Col_Web_In_Tension_8;
+        internal static string Step_J7_Col_Web_In_Tension_11;
+        internal static string Step_J7_Col_Web_In_Tension_12;
+        internal static string Step_J7_Col_Web_In_Tension_14;
+        internal static string Step_J7_Col_Web_In_Tension_15;
+        internal static string Step_J7_Col_Web_In_Tension_16;
+    }
+    internal static class PPLangCoP2
+    {
+        internal static string id_ColWebInTensl_Aggregated;
+        internal static string id_sHeading_ColWebInTension;
+        internal static string id_sHeading_StiffenedWebPlates;
+        internal static string id_sHeading_WebStiffener;
+        internal static string id_sOutput_Ac;
+        internal static string id_sOutput_Avc;
+        internal static string id_sOutput_FcwtRd;
+        internal static string id_sOutput_Fwc;
+        internal static string id_sOutput_StiffenedWebPlates;
+        internal static string id_sOutput_aws;
+        internal static string id_sOutput_b_effcwt;
+        internal static string id_sOutput_bs;
+        internal static string id_sOutput_fyb;
+        internal static string id_sOutput_fys;
+        internal static string id_sOutput_hb;
+        internal static string id_sOutput_k3_ColWebInTension;
+        internal static string id_sOutput_omega;
+        internal static string id_sOutput_omega1;
+        internal static string id_sOutput_omega2;
+        internal static string id_sOutput_ts;
+        internal static string id_sOutput_w1_InTens;
+    }
+    internal static class CoP2Abbreviate
+    {
+        internal static Func<double, bool> NotLessThan;
+    }
+    // 008d: the bolt-row values that ECModel.CreateTStub_PlateBending reads through proxies, and
+    // its T-stub trial (hidden).
+    internal static class CBoltMethod { internal static Func<ECModel.CBoltRow, int> GetM_BoltRow; }
+    internal static class CDoWrapper { internal static Func<ECModel.CBoltRow, bool> GetDo_BoltRow; }
+    internal static class CAsSoloRow { internal static Func<ECModel.CBoltRow, bool> GetAsSoloRow_BoltRow; }
+    internal static class CMGlobal { internal static Func<ECModel.CBoltRow, double> GetMGlobal_BoltRow; }
+    internal static class CIsTransform { internal static Func<ECModel.CBoltRow, bool> GetIsTransform_BoltRow; }
+    internal static class CMMinus { internal static Func<ECModel.CBoltRow, double> GetMMinus_BoltRow; }
+    internal static class CMRow { internal static Func<ECModel.CBoltRow, double> GetMRow_BoltRow; }
+    internal static class CNm { internal static Func<ECModel.CBoltRow, bool> GetNm_BoltRow; }
+    internal static class ECTStub { internal static Action<Components.CPlateInBending_Cpnt> CreateFPlBendingTry_BoltRow; }
     internal static class Proc
     {
         internal static string _217;
@@ -104,6 +165,40 @@ namespace RALDATIA.Eurocode
             private static Func<CT_Section, double> Coefficient46Source; private double Coefficient46 => Coefficient46Source(this);
             private static Func<CT_Section, double> Coefficient47Source; private double Coefficient47 => Coefficient47Source(this);
         }
+        // 008d: the bolt-row flag that CreateTStub_PlateBending (ECModel.cs) reads (hidden).
+        private static Func<CBoltRow, bool> isColumnMinMethod;
+        // 008d: the reinforcement-steel values that CUC_Section's output (ECModel.6.cs) prints: no
+        // readable line gives them (hidden).
+        public partial class CUC_Section
+        {
+            private static Func<CUC_Section, double> E_vSource; private double E_v => E_vSource(this);
+            private static Func<CUC_Section, double> E_nSource; private double E_n => E_nSource(this);
+            private static Func<CUC_Section, double> f_ukSource; private double f_uk => f_ukSource(this);
+            private static Func<CUC_Section, double> f_ykSource; private double f_yk => f_ykSource(this);
+            private static Func<CUC_Section, double> gamma_SSource; private double gamma_S => gamma_SSource(this);
+            private static Func<CUC_Section, double> f_udSource; private double f_ud => f_udSource(this);
+            private static Func<CUC_Section, double> f_ydSource; private double f_yd => f_ydSource(this);
+            private static Func<CUC_Section, double> e_yvSource; private double e_yv => e_yvSource(this);
+        }
+    }
+}
+namespace RALDATIA
+{
+    // 008d: the message and output text tables that CUC_Section's output reads (hidden strings).
+    internal static class Language
+    {
+        internal static Func<int, string> M_MSG_Get;
+        internal static Func<int, string> M_Out_GetFullText;
+    }
+}
+namespace RALDATIA.Helper.Dll.EC3
+{
+    // 008d: the host program's global data list that CPlateInBending_Cpnt.UseHalfTStub reads;
+    // nothing in the tree fills it.
+    internal enum EDataList { UseHalfTStub }
+    internal static class DataList
+    {
+        internal static Func<EDataList, double> GetDouble;
     }
 }
 namespace LNG
