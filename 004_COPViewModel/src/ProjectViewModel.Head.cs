@@ -11,7 +11,7 @@ namespace COP.ViewModel
     /// <summary>
     /// The project of one main window: its data (the model's Project) and the file it is kept in.
     /// </summary>
-    public partial class ProjectViewModel : MainWindowViewModelBase
+    public partial class ProjectViewModel : MainWindowViewModelBase, IEditControlSelectable, IDisposable
     {
         protected ProjectViewModel(MainWindowViewModel mwVM, string filePath)
         {
@@ -52,6 +52,9 @@ namespace COP.ViewModel
             if (string.IsNullOrEmpty(FilePath))
                 return;
             Project = SerializationHelper.DeserializeFromZip<Project>(FilePath);
+            // A window that shows a loaded project has left its start page.
+            if (MainWindowVM != null)
+                MainWindowVM.ShowStartUpWindow = false;
         }
 
         /// <summary>Writes the project to FilePath.</summary>
