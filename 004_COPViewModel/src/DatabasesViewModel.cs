@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+using System.Globalization;
+using COP.Model;
+using DevExpress.Mvvm.DataAnnotations;
+using RALDATIA.Database;
+using Database = COP.Model.Database;
+
+namespace COP.ViewModel
+{
+    /// <summary>
+    /// View model of the databases window: the program's database (sections, steel grades, bolts)
+    /// and the user's own one, imported from and exported to CSV files; every import goes through
+    /// the main window's undo/redo stack.
+    /// </summary>
+    [POCOViewModel]
+    public class DatabasesViewModel : MainWindowViewModelBase
+    {
+        public DatabasesViewModel(MainWindowViewModel mainWindowVM)
+        {
+            SetMainWindowViewModel(mainWindowVM);
+            ActiveDatabase = ApplicationData.Instance.Database;
+        }
+
+        /// <summary>The database the window shows.</summary>
+        public virtual Database ActiveDatabase { get; set; }
+
+        public EDatabaseSource ActiveDatabaseSource => ActiveDatabase.DbSource.Value;
+
+        /// <summary>What the last import or export reported.</summary>
+        public List<ErrorMessage> Messages { get; } = new List<ErrorMessage>();
+
+        public void OnDatabaseWindowActivated(Database database)
+        {
+            ActiveDatabase = database ?? ApplicationData.Instance.Database;
+        }
+
+        /// <summary>The window stays open while the database it shows has changes not yet written.</summary>
+        public bool ShouldAbortWindowClosing() => ActiveDatabase.IsModified;
+
+        public void ImportDatabase(string fileName) => Import(ApplicationData.Instance.Database, fileName);
+
+        public void ImportDatabase_UserDef(string fileName) => Import(ApplicationData.Instance.UserDatabase, fileName);
+
+        public void ExportDatabase(string fileName) => Export(ApplicationData.Instance.Database, fileName);
+
+        public void ExportDatabase_UserDef(string fileName) => Export(ApplicationData.Instance.UserDatabase, fileName);
+
+        private void Import(Database database, string fileName)
+        {
+            Messages.Clear();
+            database.ImportDatabase(fileName, Messages, Current);
+            ActiveDatabase = database;
+        }
+
+        private void Export(Database database, string fileName)
+        {
+            Messages.Clear();
+            database.ExportDatabase(fileName, Messages, CultureInfo.CurrentCulture, typeof(DatabasesViewModel).Assembly.GetName().Version.ToString());
+        }
+    }
+}
