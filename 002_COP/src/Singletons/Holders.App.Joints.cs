@@ -926,4 +926,106 @@ namespace App.Joints
     {
         internal static Action<COP.Calculation.CCalculation, COP.Calculation.CCalculation.EAction, RALDATIA.DocumentOutputLib.IDocumentOutput> Invoke;
     }
+    internal static partial class AudioLoader
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, string> Get;
+        internal static Func<COP.Calculation.CCalc_Joint, string> Invoke;
+    }
+    internal static partial class InstanceHolder031
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, string> Get;
+        internal static Func<COP.Calculation.CCalc_Joint, string> Invoke;
+    }
+    internal static partial class JointPosition
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, string> Get;
+        internal static Func<COP.Calculation.CCalc_Joint, string> Invoke;
+    }
+    internal static partial class InstanceHolder1242
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, Dictionary<int, double>> Invoke;
+    }
+    internal static partial class SingletonHolder1322
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, object> Get;
+        internal static Func<COP.Calculation.CCalc_Joint, object> Invoke;
+    }
+    internal static partial class InstanceHolder073
+    {
+        internal static Func<object, int, object> Call;
+        internal static Func<object, int, object> Invoke;
+    }
+    internal static partial class InstanceHolder074
+    {
+        internal static Func<object, string> Call;
+        internal static Func<object, string> Invoke;
+    }
+    internal static partial class SingletonHolder0702
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, int, double> Invoke;
+    }
+    internal static partial class SingletonHolder76
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, int, double> Get;
+        internal static Func<COP.Calculation.CCalc_Joint, int, double> Invoke;
+    }
+    internal static partial class ForceComponentAccessor
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, int, double> Get;
+        internal static Func<COP.Calculation.CCalc_Joint, int, double> Invoke;
+    }
+    internal static partial class ForceValueAccessor
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, int, double> Get;
+    }
+    internal static partial class MomentAccessorFallback
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, int, double> Get;
+    }
+    internal static partial class MemberMomentResolver
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, int, double, double> Invoke;
+    }
+    internal static partial class SingletonHolder0152
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, double> Invoke;
+    }
+    internal static partial class InstanceHolder039
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, int, double> Get;
+    }
+    internal static partial class HollowBeacon
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, int, double> Get;
+    }
+    internal static partial class InstanceHolder1012
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, int, double> Get;
+    }
+    internal static partial class MutedSlot
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, int, double> Get;
+    }
+    internal static partial class SingletonHolder1202
+    {
+        internal static Func<COP.Calculation.CCalc_Joint, int, double> Get;
+    }
+    internal static partial class ConstantTable
+    {
+        internal static Func<int, int> GetInt32;
+    }
+    internal static partial class VoidFlag
+    {
+        internal static Func<RALDATIA.Library.Units.EUnit, RALDATIA.Library.Units.CUnit> Invoke;
+    }
+    internal static partial class InputBuilder
+    {
+        internal static Func<object, object> Call;
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder392
+    {
+        internal static Func<object, IEnumerator<int>> Call;
+        internal static Func<object, IEnumerator<int>> Invoke;
+    }
 }

@@ -172,7 +172,7 @@ namespace COP.Calculation
 					double Z_BottomBeamAxis;
 					if (Is_LowerHaunch__1 == false)
 					{
-						Z_BottomBeamAxis = -t_fc / 2;
+						Z_BottomBeamAxis = -FlangeThickness / 2;
 					}
 					else
 					{
@@ -181,8 +181,8 @@ namespace COP.Calculation
 					double distBottomRelTop = Z_TopBeamAxis - Z_BottomBeamAxis;
 
 					// Moves the stiffener's stored offset from the top beam axis onto the bottom
-					// one. Without a lower haunch the bottom axis is -t_fc/2, so with h_b = 400
-					// and t_fc = 20 the shift is -200 - (-10) = -190.
+					// one. Without a lower haunch the bottom axis is -FlangeThickness/2, so with h_b = 400
+					// and FlangeThickness = 20 the shift is -200 - (-10) = -190.
 					Rel_Y = iSt.Leverarm - distBottomRelTop;
 				}
 				else
@@ -192,11 +192,11 @@ namespace COP.Calculation
 					// The sign follows the stiffener type, not IsReverse.
 					if ((iSt.Type == EStiffType.UStiffener) || (iSt.Type == EStiffType.VStiffener))
 					{
-						Rel_Y1 -= t_wc;
+						Rel_Y1 -= WebThickness;
 					}
 					else
 					{
-						Rel_Y1 += t_wc;
+						Rel_Y1 += WebThickness;
 					}
 					// Distance from the beam axis up to the upper stiffener level. This is h_b/2
 					// plus the haunch depth when there is an upper haunch, otherwise just the half
@@ -232,7 +232,7 @@ namespace COP.Calculation
 				}
 				else if
 					(
-						Math.Abs(iSt.Leverarm - sign * (h_b / 2 - t_fc / 2)) <
+						Math.Abs(iSt.Leverarm - sign * (h_b / 2 - FlangeThickness / 2)) <
 						iSt.t / 4
 					)
 				{
@@ -436,7 +436,7 @@ namespace COP.Calculation
 		}
 		/// <summary>
 		/// Lever arm between the lower and upper stiffener levels of beam 1. It is h_b adjusted at
-		/// each end for haunch depth or half plate thickness. With h_b = 400, t_fc = 20 and no
+		/// each end for haunch depth or half plate thickness. With h_b = 400, FlangeThickness = 20 and no
 		/// haunches, it is 400 - 10 - Z_Beam1Haunch_TopToCentralPlate/2.
 		/// </summary>
 		public Double d_st
@@ -446,7 +446,7 @@ namespace COP.Calculation
 				double dst_ = h_b;
 				if (Is_LowerHaunch__1 == false)
 				{
-					dst_ -= t_fc / 2;
+					dst_ -= FlangeThickness / 2;
 				}
 				else
 				{

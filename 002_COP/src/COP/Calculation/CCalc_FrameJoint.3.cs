@@ -187,7 +187,7 @@ namespace COP.Calculation
         {
             fIsDoubleSided = IsDoubleSided;
 
-            Pos_Z_Beam2RelativeToBeam1Top = aPos_Z_Beam2RelativeToBeam1Top;
+            Pos_Z__Beam2RelativeToBeam1Top = aPos_Z_Beam2RelativeToBeam1Top;
             fIsOtherSideMresist = IsOtherSideMresist;
             L_b = beamLength;
             IsBraced = isbraced;
@@ -195,12 +195,12 @@ namespace COP.Calculation
             fNA = aNA;
             GlobalAnalysis = globalAnalysis;
             JointDesignMethod = aJointDesignMethod;
-            MNInteractionMethodType = MNInteractionMethod;
+            MNInteractionConsideration = MNInteractionMethod;
 
             UseEC3SimpleStiff = useEC3SimpleStiff;
-            Beam_Name_Calc = beamCaption;
+            BeamCaption = beamCaption;
 
-            Z_TopOfBeam_IgnoreflipVertical = beam1TopZ;
+            TopZ_b = beam1TopZ;
         }
 
         /// <summary>
@@ -266,12 +266,12 @@ namespace COP.Calculation
         /// </summary>
         public void SetData_Column_IH(RALDATIA.Eurocode.ECModel.CIH_Section aIH_Section, EConnFace aConnPt, bool aIsTopOfColumn, double Ext_z, bool aIsEncased, double f_ck, double E_cm, System.Drawing.Bitmap aSectionBitmap)
         {
-            Column_Section = aIH_Section;
+            SuppMember_Section = aIH_Section;
             SuppMember_Bitmap = aSectionBitmap;
 
             ConnFace = aConnPt;
 
-            Column_Ext_z = Ext_z;
+            ColExt = Ext_z;
             IsTopOfColumn = aIsTopOfColumn;
 
             FlangeYieldStrength = aIH_Section.YieldStrengthFlange;

@@ -30,10 +30,10 @@ namespace COP.Calculation
             SetItem4SectionType(aRHS_Section);
             SuppMember_Bitmap = aSectionBitmap;
 
-            Ext_z__max = Ext_z;
+            ColExt = Ext_z;
 
             // A column top marks the supporting member as lying on the west side of the joint.
-            IsMemberSupportWest = aIsTopOfColumn;
+            IsTopOfColumn = aIsTopOfColumn;
 
             //支持部材：柱１Symbols.S_RHS　の材料特性
             FlangeYieldStrength = WebYieldStrength = aRHS_Section.YieldStrength;
@@ -67,9 +67,9 @@ namespace COP.Calculation
             SetItem4SectionType(aCHS_Section);
             SuppMember_Bitmap = aSectionBitmap;
 
-            Ext_z__max = Ext_z;
+            ColExt = Ext_z;
 
-            IsMemberSupportWest = aIsTopOfColumn;
+            IsTopOfColumn = aIsTopOfColumn;
 
             //支持部材：柱１Symbols.S_CHS　の材料特性
             FlangeYieldStrength = WebYieldStrength = aCHS_Section.YieldStrength;
@@ -411,12 +411,12 @@ namespace COP.Calculation
         /// </summary>
         public double N_b_Ed(int aLc)
         {
-            // Projects the beam end forces through the angle θ_b so that the axial force lies
-            // along the haunched beam axis; with θ_b = 0 this is just the raw N_b.
+            // Projects the beam end forces through the angle Beam_Inclination so that the axial force lies
+            // along the haunched beam axis; with Beam_Inclination = 0 this is just the raw N_b.
             return (Get_X_c_Ed(aLc)[(int)EResult.N_b])
-                * Math.Cos(θ_b)
+                * Math.Cos(Beam_Inclination)
                 - (Get_X_c_Ed(aLc)[(int)EResult.V_b])
-                * Math.Sin(θ_b);
+                * Math.Sin(Beam_Inclination);
         }
 
         /// <summary>
@@ -424,12 +424,12 @@ namespace COP.Calculation
         /// </summary>
         public double V_b_Ed(int aLc)
         {
-            // Companion projection to N_b_Ed through the same angle; with θ_b = 0 only V_b
+            // Companion projection to N_b_Ed through the same angle; with Beam_Inclination = 0 only V_b
             // remains.
             return (Get_X_c_Ed(aLc)[(int)EResult.V_b])
-                * Math.Cos(θ_b)
+                * Math.Cos(Beam_Inclination)
                 + (Get_X_c_Ed(aLc)[(int)EResult.N_b])
-                * Math.Sin(θ_b);
+                * Math.Sin(Beam_Inclination);
         }
 
         /// <summary>
@@ -489,12 +489,12 @@ namespace COP.Calculation
         /// </summary>
         public double N_b_other_Ed(int aLc)
         {
-            // Same projection as for beam 12 but through ϕ_b_other, so the two beams can meet the
+            // Same projection as for beam 12 but through Beam_Inclination__beam2, so the two beams can meet the
             // joint at different angles.
             return (Get_X_c_Ed(aLc)[(int)EResult.N_other])
-                * Math.Cos(ϕ_b_other)
+                * Math.Cos(Beam_Inclination__beam2)
                 - (Get_X_c_Ed(aLc)[(int)EResult.V_other])
-                * Math.Sin(ϕ_b_other);
+                * Math.Sin(Beam_Inclination__beam2);
         }
 
         /// <summary>
@@ -503,9 +503,9 @@ namespace COP.Calculation
         public double V_b_other_Ed(int aLc)
         {
             return (Get_X_c_Ed(aLc)[(int)EResult.V_other])
-                * Math.Cos(ϕ_b_other)
+                * Math.Cos(Beam_Inclination__beam2)
                 + (Get_X_c_Ed(aLc)[(int)EResult.N_other])
-                * Math.Sin(ϕ_b_other);
+                * Math.Sin(Beam_Inclination__beam2);
         }
       
         /// <summary>

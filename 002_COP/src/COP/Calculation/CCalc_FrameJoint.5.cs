@@ -16,7 +16,7 @@ namespace COP.Calculation
             // A set beta2 takes precedence over the value derived from the moments.
             if (!double.IsNaN(beta2))
             {
-                return beta_();
+                return customBeta;
             }
 
             // When there is no resisting moment on the other side, or either moment is zero, the
@@ -70,7 +70,7 @@ namespace COP.Calculation
         protected bool negMoment()
         {
             bool retValue = false;
-            foreach (int lc in LoadCases.Keys)
+            foreach (int lc in Lcs.Keys)
             {
                 if (isNegMoment(lc))
                 {
@@ -84,7 +84,7 @@ namespace COP.Calculation
         protected bool posMoment()
         {
             bool retValue = false;
-            foreach (int lc in LoadCases.Keys)
+            foreach (int lc in Lcs.Keys)
             {
                 if (isPosMoment(lc))
                 {
@@ -156,10 +156,10 @@ namespace COP.Calculation
         /// </summary>
         protected override void DoCalculate(List<Message> messages, int aLc)
         {
-            SetDictionary(V_Rd, aLc);
-            SetDictionary(M_el_Rd, aLc);
-            SetDictionary(M_pl_Rd, aLc);
-            SetDictionary(M_Rd, aLc);
+            SetDict(V_Rd, aLc, double.NaN);
+            SetDict(M_el_Rd, aLc, double.NaN);
+            SetDict(M_pl_Rd, aLc, double.NaN);
+            SetDict(M_Rd, aLc, double.NaN);
             // Each entry is overwritten if present and added if not, so repeated runs on the same
             // load case do not throw on a duplicate key.
             if (failureModesById.ContainsKey(aLc))
@@ -186,12 +186,12 @@ namespace COP.Calculation
             {
                 StiffnessClassification.Add(aLc, EStiffnessClassification.None);
             }
-            SetDictionary(S_j_ini, aLc);
-            SetDictionary(Eta, aLc);
-            SetDictionary(S_j, aLc);
-            SetDictionary(S_j_pl, aLc);
-            SetDictionary(S_lim_rigid, aLc);
-            SetDictionary(S_lim_pinned, aLc);
+            SetDict(S_j_ini, aLc, double.NaN);
+            SetDict(Eta, aLc, double.NaN);
+            SetDict(S_j, aLc, double.NaN);
+            SetDict(S_j_pl, aLc, double.NaN);
+            SetDict(S_lim_rigid, aLc, double.NaN);
+            SetDict(S_lim_pinned, aLc, double.NaN);
             ResetPointSeries(M_phi_bilin, aLc);
             ResetPointSeries(M_phi_trilin, aLc);
             ResetPointSeries(M_phi_nonlin, aLc);
@@ -272,18 +272,18 @@ namespace COP.Calculation
 
         internal double GetLimitRigid(int aLc)
         {
-            if (StiffnessLimitRigid != null && StiffnessLimitRigid.ContainsKey(aLc))
+            if (S_lim_rigid != null && S_lim_rigid.ContainsKey(aLc))
             {
-                return StiffnessLimitRigid[aLc];
+                return S_lim_rigid[aLc];
             }
             return 0.0;
         }
 
         internal double GetLimitPinned(int aLc)
         {
-            if (StiffnessLimitPinned != null && StiffnessLimitPinned.ContainsKey(aLc))
+            if (S_lim_pinned != null && S_lim_pinned.ContainsKey(aLc))
             {
-                return StiffnessLimitPinned[aLc];
+                return S_lim_pinned[aLc];
             }
             return 0.0;
         }

@@ -51,17 +51,17 @@ namespace COP.Calculation
 		#region Calculate Stiffness
         private void ClassifyStiffness(int xComponentNumber, double S_j_ini)
 		{
-            EI_b = CJoint.aKey.YoungsModule * CalcMisc.CalcDict_GetCurValue(Beam_Section);
+            EI_b = EN1993_1_1.E * Beam_Section.InertiaYY;
             double S_lim_rigid;
             double S_lim_pinned;
             if (S_j_ini != double.MaxValue)
             {
                 // A fresh result record is added per component before classifying, and the
                 // classifier writes into that record.
-                CalcRess_Stiff.CheckAdd(xComponentNumber, (new RALDATIA.Eurocode.CCalcRess(fLog, C4Key.GetStr(this))));
+                CalcRess_Stiff.CheckAdd(xComponentNumber, (new RALDATIA.Eurocode.CCalcRess(fLog, CoP2Messages)));
                 StiffnessClassification.CheckAdd(xComponentNumber,
-                    FrameJoint_Stiffness.FromInitial(
-                    S_j_ini, EI_b, L_b, YoungsModule, NModelJoint.JointSways(this), CalcRess_Stiff[xComponentNumber],
+                    JointClassification_Stiffness(
+                    S_j_ini, EI_b, L_b, IsBraced, Is_Kb_div_Kc_greater_01, CalcRess_Stiff[xComponentNumber],
                     out S_lim_rigid, out S_lim_pinned));
                 // The limits come back through out parameters and are stored per component,
                 // replacing earlier values.
@@ -73,31 +73,31 @@ namespace COP.Calculation
         #region CalcStrength
         private void ClassifyStrength(int xComponentNumber, double forceCapacity)
         {
-            M_pl_b = CSectionCalc.CalcPlasticModulus(Beam_Section) * f_y_f_b;
+            M_pl_b = Beam_Section.PlasticModulusY * f_y_f_b;
             // For L6I the second capacity uses Section_m with FlangeYieldStrength; every other
             // configuration uses the second beam.
-            double f_y_f_c = JointConfig == EJointConfig2.L6I ? CSectionCalc.CalcPlasticModulus(Section_m) * FlangeYieldStrength : 
-                CSectionCalc.CalcPlasticModulus(Beam_Section__beam2) * f_y_f_b__beam2;
+            double f_y_f_c = JointConfig == EJointConfig2.L6I ? SuppMember_Section.PlasticModulusY * FlangeYieldStrength : 
+                Beam_Section__beam2.PlasticModulusY * f_y_f_b__beam2;
 
             if (forceCapacity != double.MaxValue)
             {
                 CalcRess_Strength.CheckAdd(xComponentNumber,
-                    new RALDATIA.Eurocode.CCalcRess(fLog, C4Key.GetStr(this)));
+                    new RALDATIA.Eurocode.CCalcRess(fLog, CoP2Messages));
                     StrengthClassification.CheckAdd(xComponentNumber,
-                    EvaluationEN1993_1_8Strength.Calculate(
-                    forceCapacity, M_pl_b, f_y_f_c, DontOmit_1MTS_fySlabcUnder1p5Rad, CalcRess_Strength[xComponentNumber]));
+                    JointClassification_Strength(
+                    forceCapacity, M_pl_b, f_y_f_c, !IsTopOfColumn, CalcRess_Strength[xComponentNumber]));
             }
         }
         #endregion
         #region CalcRotCap
         private void ClassifyRotationCapacity(int xComponentNumber)
         {
-            CalcRess_RotCap.CheckAdd(xComponentNumber, new RALDATIA.Eurocode.CCalcRess(fLog, C4Key.GetStr(this)));
+            CalcRess_RotCap.CheckAdd(xComponentNumber, new RALDATIA.Eurocode.CCalcRess(fLog, CoP2Messages));
             // The rotation capacity is the same for every component, since only Get_phi_Cd() feeds
             // it; only the result record differs.
             SetDict(RotationCapacity, xComponentNumber,
-                FrameJoint_RotCap.Calc(
-                    Get_phi_Cd(), CalcRess_RotCap[xComponentNumber]));
+                JointClassification_RotationCapacity(
+                    GlobalAnalysis, CalcRess_RotCap[xComponentNumber]));
         }
         #endregion
 

@@ -88,3 +88,16 @@ namespace COP.Calculation
     public static readonly System.Collections.Generic.IEnumerable<double> Tabs_60 = new double[] { 60 };
   }
 }
+namespace COP.Calculation
+{
+  /// <summary>Finds the interaction point of a frame joint whose first value is the target value.</summary>
+  internal class TupleToleranceMatcher
+  {
+    public double TargetValue;
+
+    public bool MatchesTolerance(System.Tuple<double, double, double> aPoint)
+    {
+      return System.Math.Abs(aPoint.Item1 - TargetValue) < 1e-9;
+    }
+  }
+}
