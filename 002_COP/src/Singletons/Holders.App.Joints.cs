@@ -233,7 +233,7 @@ namespace App.Joints
     {
         internal static Func<string, object, string, object> Call;
         internal static Func<string, string, string, string> Get;
-        internal static Func<string, string, string, object> Invoke;
+        internal static Func<object, object, object, string> Invoke;
     }
     internal static partial class HeadingWriter
     {
@@ -710,7 +710,7 @@ namespace App.Joints
     internal static partial class SingletonHolder109
     {
         internal static Func<string, object[], object> Get;
-        internal static Func<string, string> Invoke;
+        internal delegate string InvokeHandler(string a0, params object[] a1); internal static InvokeHandler Invoke;
     }
     internal static partial class SingletonHolder1122
     {
@@ -1021,7 +1021,7 @@ namespace App.Joints
     internal static partial class InputBuilder
     {
         internal static Func<object, object> Call;
-        internal static Func<object, object> Invoke;
+        internal static Func<object, IEnumerable<int>> Invoke;
     }
     internal static partial class SingletonHolder392
     {
