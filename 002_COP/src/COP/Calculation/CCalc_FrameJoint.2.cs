@@ -106,7 +106,7 @@ namespace COP.Calculation
 				{
 					if (columnStiffenerUpperHaunch == null)
 					{
-						columnStiffenerUpperHaunch = ColumnStiffeners.Where(iSt => iSt.BeamHaunchPos == BeamHaunchEPos.Upper).FirstOrDefault();
+						columnStiffenerUpperHaunch = ColumnStiffeners.Where(iSt => iSt.Position == EStiffPosition.UpperHaunchFlange).FirstOrDefault();
 					}
 				}
 				return columnStiffenerUpperHaunch;
@@ -122,7 +122,7 @@ namespace COP.Calculation
 			{
 				if (columnStiffenerUpperBeamFlange == null)
 				{
-					columnStiffenerUpperBeamFlange = ColumnStiffeners.Where(iSt => iSt.BeamHaunchPos == BeamHaunchEPos.None && iSt.BeamFlangePos == BeamFlangeEPos.Upper).FirstOrDefault();
+					columnStiffenerUpperBeamFlange = ColumnStiffeners.Where(iSt => iSt.Position == EStiffPosition.UpperBeamFlange).FirstOrDefault();
 				}
 				return columnStiffenerUpperBeamFlange;
 			}
@@ -133,7 +133,7 @@ namespace COP.Calculation
 			{
 				if (columnStiffenerLowerBeamFlange == null)
 				{
-					columnStiffenerLowerBeamFlange = ColumnStiffeners.Where(iSt => iSt.BeamHaunchPos == BeamHaunchEPos.None && iSt.BeamFlangePos == BeamFlangeEPos.Lower).FirstOrDefault();
+					columnStiffenerLowerBeamFlange = ColumnStiffeners.Where(iSt => iSt.Position == EStiffPosition.LowerBeamFlange).FirstOrDefault();
 				}
 				return columnStiffenerLowerBeamFlange;
 			}
@@ -146,7 +146,7 @@ namespace COP.Calculation
 				{
 					if (columnStiffenerLowerHaunch == null)
 					{
-						columnStiffenerLowerHaunch = ColumnStiffeners.Where(iSt => iSt.BeamHaunchPos == BeamHaunchEPos.Lower).FirstOrDefault();
+						columnStiffenerLowerHaunch = ColumnStiffeners.Where(iSt => iSt.Position == EStiffPosition.LowerHaunchFlange).FirstOrDefault();
 					}
 				}
 				return columnStiffenerLowerHaunch;
@@ -172,17 +172,17 @@ namespace COP.Calculation
 					double Z_BottomBeamAxis;
 					if (Is_LowerHaunch__1 == false)
 					{
-						Z_BottomBeamAxis = -FlangeThickness / 2;
+						Z_BottomBeamAxis = -t_fu_b / 2;
 					}
 					else
 					{
-						Z_BottomBeamAxis = h__LowerHaunch__1 - Z_Beam1Haunch_BottomToCentralPlate / 2;
+						Z_BottomBeamAxis = h__LowerHaunch__1 - t_f__LowerHaunch__1 / 2;
 					}
 					double distBottomRelTop = Z_TopBeamAxis - Z_BottomBeamAxis;
 
 					// Moves the stiffener's stored offset from the top beam axis onto the bottom
-					// one. Without a lower haunch the bottom axis is -FlangeThickness/2, so with h_b = 400
-					// and FlangeThickness = 20 the shift is -200 - (-10) = -190.
+					// one. Without a lower haunch the bottom axis is -t_fu_b/2, so with h_b = 400
+					// and t_fu_b = 20 the shift is -200 - (-10) = -190.
 					Rel_Y = iSt.Leverarm - distBottomRelTop;
 				}
 				else
@@ -201,7 +201,7 @@ namespace COP.Calculation
 					// Distance from the beam axis up to the upper stiffener level. This is h_b/2
 					// plus the haunch depth when there is an upper haunch, otherwise just the half
 					// plate offset below the top.
-					double Rel_Y2 = h_b / 2 + (Is_UpperHaunch__1 ? (h__UpperHaunch__1 - Z_Beam1UpperHaunch_TopToCentralPlate / 2) : (-Z_Beam1Haunch_TopToCentralPlate / 2));
+					double Rel_Y2 = h_b / 2 + (Is_UpperHaunch__1 ? (h__UpperHaunch__1 - t_f__UpperHaunch__1 / 2) : (-t_fo_b / 2));
 					Rel_Y = Rel_Y1 + Rel_Y2;
 				}
 				// The position must be set before the level test below, which reads iSt.Leverarm.
@@ -217,14 +217,14 @@ namespace COP.Calculation
 				if
 					(
 						Is_UpperHaunch__1 &&
-						(Math.Abs(iSt.Leverarm + sign * (h_b / 2 + h__UpperHaunch__1 - Z_Beam1UpperHaunch_TopToCentralPlate / 2)) < iSt.t / 4)
+						(Math.Abs(iSt.Leverarm + sign * (h_b / 2 + h__UpperHaunch__1 - t_f__UpperHaunch__1 / 2)) < iSt.t / 4)
 					)
 				{
 					iSt.Position = EStiffPosition.UpperHaunchFlange;
 				}
 				else if
 					(
-						Math.Abs(iSt.Leverarm + sign * (h_b / 2 - Z_Beam1Haunch_TopToCentralPlate / 2)) <
+						Math.Abs(iSt.Leverarm + sign * (h_b / 2 - t_fo_b / 2)) <
 						iSt.t / 4
 					)
 				{
@@ -232,7 +232,7 @@ namespace COP.Calculation
 				}
 				else if
 					(
-						Math.Abs(iSt.Leverarm - sign * (h_b / 2 - FlangeThickness / 2)) <
+						Math.Abs(iSt.Leverarm - sign * (h_b / 2 - t_fu_b / 2)) <
 						iSt.t / 4
 					)
 				{
@@ -241,7 +241,7 @@ namespace COP.Calculation
 				else if
 					(
 						Is_LowerHaunch__1 &&
-						(Math.Abs(iSt.Leverarm - sign * (h_b / 2 + h__LowerHaunch__1 - Z_Beam1Haunch_BottomToCentralPlate / 2)) < iSt.t / 4)
+						(Math.Abs(iSt.Leverarm - sign * (h_b / 2 + h__LowerHaunch__1 - t_f__LowerHaunch__1 / 2)) < iSt.t / 4)
 					)
 				{
 					iSt.Position = EStiffPosition.LowerHaunchFlange;
@@ -265,10 +265,10 @@ namespace COP.Calculation
 					{
 						beamStiffenerUpperHaunch = new ColumnStiffener
 							(
-								BeamHaunchEPos.Upper, EStiffType.WPlateTotal, EStiffAlign.Full,
+								0, EStiffType.WPlateTotal, EStiffAlign.Full,
 								0, (Math.Max(b__UpperHaunch__1, b_b) - t_w_b) / 2, t_f__UpperHaunch__1, r_b, f_y_f_b,
 								0, 0, 0, f_u_f_b, 0, 0
-							);
+							) { Position = EStiffPosition.UpperHaunchFlange };
 					}
 				}
 				return beamStiffenerUpperHaunch;
@@ -284,10 +284,10 @@ namespace COP.Calculation
 					{
 						beamStiffenerUpperHaunch2 = new ColumnStiffener
 							(
-								BeamHaunchEPos.Upper, EStiffType.WPlateTotal, EStiffAlign.Full,
+								0, EStiffType.WPlateTotal, EStiffAlign.Full,
 								0, (Math.Max(b__UpperHaunch__2, b_b__beam2) - t_w_b__beam2) / 2, t_f__UpperHaunch__2, r_b__beam2, f_y_f_b__beam2,
 								0, 0, 0, f_u_f_b__beam2, 0, 0
-							);
+							) { Position = EStiffPosition.UpperHaunchFlange };
 					}
 				}
 				return beamStiffenerUpperHaunch2;
@@ -304,10 +304,10 @@ namespace COP.Calculation
 				{
 					beamStiffenerLowerHaunch = new ColumnStiffener
 						(
-							BeamHaunchEPos.Lower, EStiffType.WPlateOver, EStiffAlign.Full,
+							0, EStiffType.WPlateOver, EStiffAlign.Full,
 							0, (Math.Max(b__LowerHaunch__1, b_b) - t_w_b) / 2, t_f__LowerHaunch__1, r_b, f_y_f_b,
 							0, 0, 0, f_u_f_b, 0, 0
-						);
+						) { Position = EStiffPosition.LowerHaunchFlange };
 				}
 				return beamStiffenerLowerHaunch;
 			}
@@ -322,10 +322,10 @@ namespace COP.Calculation
 					{
 						beamStiffenerLowerHaunch2 = new ColumnStiffener
 							(
-								BeamHaunchEPos.Lower, EStiffType.WPlateOver, EStiffAlign.Full,
+								0, EStiffType.WPlateOver, EStiffAlign.Full,
 								0, (Math.Max(b__LowerHaunch__2, b_b__beam2) - t_w_b__beam2) / 2, t_f__LowerHaunch__2, r_b__beam2, f_y_f_b__beam2,
 								0, 0, 0, f_u_f_b__beam2, 0, 0
-							);
+							) { Position = EStiffPosition.LowerHaunchFlange };
 					}
 				}
 				return beamStiffenerLowerHaunch2;
@@ -436,8 +436,8 @@ namespace COP.Calculation
 		}
 		/// <summary>
 		/// Lever arm between the lower and upper stiffener levels of beam 1. It is h_b adjusted at
-		/// each end for haunch depth or half plate thickness. With h_b = 400, FlangeThickness = 20 and no
-		/// haunches, it is 400 - 10 - Z_Beam1Haunch_TopToCentralPlate/2.
+		/// each end for haunch depth or half plate thickness. With h_b = 400, t_fu_b = 20 and no
+		/// haunches, it is 400 - 10 - t_fo_b/2.
 		/// </summary>
 		public Double d_st
 		{
@@ -446,13 +446,13 @@ namespace COP.Calculation
 				double dst_ = h_b;
 				if (Is_LowerHaunch__1 == false)
 				{
-					dst_ -= FlangeThickness / 2;
+					dst_ -= t_fu_b / 2;
 				}
 				else
 				{
-					dst_ += h__LowerHaunch__1 - Z_Beam1Haunch_BottomToCentralPlate / 2;
+					dst_ += h__LowerHaunch__1 - t_f__LowerHaunch__1 / 2;
 				}
-				return dst_ + (Is_UpperHaunch__1 ? (h__UpperHaunch__1 - Z_Beam1UpperHaunch_TopToCentralPlate / 2) : (-Z_Beam1Haunch_TopToCentralPlate / 2));
+				return dst_ + (Is_UpperHaunch__1 ? (h__UpperHaunch__1 - t_f__UpperHaunch__1 / 2) : (-t_fo_b / 2));
 			}
 		}
 		/// <summary>
@@ -465,13 +465,13 @@ namespace COP.Calculation
 				double dst_ = h_b__beam2;
 				if (Is_LowerHaunch__2 == false)
 				{
-					dst_ -= t_fcAdded / 2;
+					dst_ -= t_fu_b__beam2 / 2;
 				}
 				else
 				{
-					dst_ += h__LowerHaunch__2 - Z_Beam2Haunch_BottomToCentralPlate / 2;
+					dst_ += h__LowerHaunch__2 - t_f__LowerHaunch__2 / 2;
 				}
-				return dst_ + (Is_UpperHaunch__2 ? (h__UpperHaunch__2 - Z_Beam2UpperHaunch_TopToCentralPlate / 2) : (-Z_Beam2Haunch_TopToCentralPlate / 2));
+				return dst_ + (Is_UpperHaunch__2 ? (h__UpperHaunch__2 - t_f__UpperHaunch__2 / 2) : (-t_fo_b__beam2 / 2));
 			}
 		}
 		public Double a_w_st
