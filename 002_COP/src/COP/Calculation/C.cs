@@ -27,6 +27,13 @@ namespace COP.Calculation
         }
     }
 
+    /// <summary>Ids of the column captions of the frame joint's calculation sheet.</summary>
+    public static class str_ID
+    {
+        public const string D_1020 = "D_1020";
+        public const string D_1096 = "D_1096";
+    }
+
     /// <summary>
     /// Plain stand-in for the joint sketch of the report: the sketch is drawn by the 3D viewer,
     /// which is not part of the calculation, so only its caption line is written.

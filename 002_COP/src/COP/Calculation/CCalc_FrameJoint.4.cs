@@ -27,7 +27,7 @@ namespace COP.Calculation
             , double Ext_z
             , Bitmap aSectionBitmap)
         {
-            SetItem4SectionType(aRHS_Section);
+            SuppMember_Section = aRHS_Section;
             SuppMember_Bitmap = aSectionBitmap;
 
             ColExt = Ext_z;
@@ -64,7 +64,7 @@ namespace COP.Calculation
             , double Ext_z
             , Bitmap aSectionBitmap)
         {
-            SetItem4SectionType(aCHS_Section);
+            SuppMember_Section = aCHS_Section;
             SuppMember_Bitmap = aSectionBitmap;
 
             ColExt = Ext_z;
@@ -98,7 +98,7 @@ namespace COP.Calculation
             CIH_Section aIH_Section
             , Bitmap aSectionBitmap)
         {
-            SetItem4SectionType(aIH_Section);
+            SuppMember_Section = aIH_Section;
             SuppMember_Bitmap = aSectionBitmap;
 
             //支持部材：柱１Symbols.S_IH　の材料特性
@@ -455,8 +455,8 @@ namespace COP.Calculation
         {
             var termM1 = M_other_Ed(aLc);
             // The beam 13 moment is increased by its rotated shear times the eccentricity
-            // Joint4Ecc_Dbc; a zero eccentricity leaves M_other_Ed unchanged.
-            var termM2 = V_b_other_Ed(aLc) * Joint4Ecc_Dbc;
+            // ecc; a zero eccentricity leaves M_other_Ed unchanged.
+            var termM2 = V_b_other_Ed(aLc) * ecc;
             return termM1 + termM2;
         }
 
@@ -512,6 +512,15 @@ namespace COP.Calculation
         /// 【接合要素：支持部材１】材料強度によるせん断力<br/>
         /// FrameJoint_ColumnShearPanel_20170517_result_peppercorn.xlsm 1V2H(1F9) const B3:D17
         /// </summary>
+        /// <summary>
+        /// The lower column moment balances the upper column moment against both beam moments, as
+        /// V_c2_Ed does for the shears.
+        /// </summary>
+        public double M_c2_Ed(int aLc)
+        {
+            return M_c1_Ed(aLc) - M_b_Ed(aLc) - M_other_Ed(aLc);
+        }
+
         public double V_c2_Ed(int aLc)
         {
             // The lower column shear balances the upper column shear against both beam shears

@@ -39,10 +39,10 @@ namespace COP.Calculation
       lBottom.Add("");
 
       lHead.Add("COP.Calculation.C__Joint.Weld.WeldAnalysisResult");
-      lBottom.Add(MomentUnitText);
+      lBottom.Add(strUnitMoment);
 
       lHead.Add("");
-      lBottom.Add(MomentUnitText);
+      lBottom.Add(strUnitMoment);
 
       lHead.Add(CLng.TranslateString(CLng.EDest.Output, "COP.Calculation.CCalc_FrameJoint.Weld.Ratio"));
       lBottom.Add("");
@@ -52,7 +52,7 @@ namespace COP.Calculation
       #endregion
 
       int nColumns = lHead.Count;
-      ITable oTable = aOutput.AddTableWithHeader(nColumns, string.Format(CLng.TranslateString(CLng.EDest.Output, "Documents.COO.Weld"), new object[0]));
+      ITable oTable = aOutput.AddTable(nColumns, string.Format(CLng.TranslateString(CLng.EDest.Output, "Documents.COO.Weld"), new object[0]));
       // The first two rows form the header: captions, then units. Both lists must keep one entry
       // per column so nColumns matches every row.
       oTable.HeaderRowCount = 2;
@@ -70,8 +70,8 @@ namespace COP.Calculation
         lBottom.Add(MemberWelds[nIndex].ToText());
         double d1 = Math.Abs(WeldDesignValue(nIndex));
         double d2 = WeldDesignResistance(nIndex);
-        lBottom.Add(uMoment.FormatValue(d1));
-        lBottom.Add(uMoment.FormatValue(d2));
+        lBottom.Add(uMoment.GetFormattedValue(d1));
+        lBottom.Add(uMoment.GetFormattedValue(d2));
         // Ratio is |d1| / d2; when both are zero it prints 0.00 rather than NaN. With d2 zero and
         // d1 non-zero the division gives infinity. Example: d1 = 12.5, d2 = 50 gives 0.25.
         lBottom.Add(string.Format("{0:0.00}", (object)(d1 == 0.0 && d2 == 0.0 ? 0.0 : Math.Abs(d1) / d2)));
