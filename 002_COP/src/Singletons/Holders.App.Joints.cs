@@ -307,7 +307,7 @@ namespace App.Joints
     }
     internal static partial class InstanceHolder0262
     {
-        internal static Func<string, string, double, string, string, string, string, object> Invoke;
+        internal static Func<string, string, double, object, string, string, string, object> Invoke;
         internal static Func<string, string, double, object, string, string, string, object> c283b5baba80840766773ca39747f4854;
     }
     internal static partial class InstanceHolder030
@@ -1028,4 +1028,553 @@ namespace App.Joints
         internal static Func<object, IEnumerator<int>> Call;
         internal static Func<object, IEnumerator<int>> Invoke;
     }
+}
+// 002f: hidden proxies of the fin plate, header plate, double web cleat and welded joints (see CONVENTIONS.md):
+// declared with the types their call sites need; nothing assigns them.
+namespace App.Joints
+{
+    internal static partial class AngleCalc
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class ArcCosine
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class AssetMonitor
+    {
+        internal static Func<object, object> Call;
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class AudioHolder
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class BareAnchor
+    {
+        internal static Func<object, object, int> Call;
+        internal static Func<object, object, int> Invoke;
+    }
+    internal static partial class BeamComponentHolder
+    {
+        internal static Action<object, object> Call;
+    }
+    internal static partial class BitmapCaptionProvider
+    {
+        internal static Func<object, object> Call;
+        internal static Func<object, object> Create;
+        internal static Func<object, object> Get;
+    }
+    internal static partial class BoltColumnLookup
+    {
+        internal static Func<object, int> Invoke;
+        internal static Func<object, int> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class BoltFactorLookup
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> Run;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class BoltRowLookup
+    {
+        internal static Func<object, int> Invoke;
+        internal static Func<object, int> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class CCalc_HP_Validator
+    {
+        internal static Action<object> PrepareCommon;
+    }
+    internal static partial class ComponentFlags
+    {
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class ConfigBuilder
+    {
+        internal static Func<object, object, RALDATIA.Eurocode.Components.ColumnWebInShear> Call;
+    }
+    internal static partial class CountLimit
+    {
+        internal static Func<object, double> Apply;
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> Run;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class CurrentRatioReader
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class DictionaryEntryReader
+    {
+        internal delegate System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInShear> InvokeHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInShear>.Enumerator a0); internal static InvokeHandler Invoke;
+    }
+    internal static partial class EdgeDistanceReader
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class EventProvider
+    {
+        internal static Func<object> Call;
+        internal static Func<object> Create;
+        internal static Func<object> Get;
+    }
+    internal static partial class HaunchComponentHolder
+    {
+        internal static Func<object, object, object, object, object, object, object, object, object> Call;
+    }
+    internal static partial class HaunchWidthHolder
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class HollowSlot
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InertToken
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InputCache
+    {
+        internal static Func<object, string> Invoke;
+    }
+    internal static partial class InputFactory
+    {
+        internal static Action<object, object, object> Call;
+    }
+    internal static partial class InstanceHolder004
+    {
+        internal static Func<object, object, object> Call;
+    }
+    internal static partial class InstanceHolder0072
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder0102
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class InstanceHolder015
+    {
+        internal static Func<object, object, double> Run;
+    }
+    internal static partial class InstanceHolder024
+    {
+        internal static Func<object, object, object, object, object, object> Execute;
+    }
+    internal static partial class InstanceHolder0492
+    {
+        internal static Func<object, bool> Create;
+    }
+    internal static partial class InstanceHolder051
+    {
+        internal static Func<object, object, object, object, object, object, object, object, object, object, object, object> Invoke;
+    }
+    internal static partial class InstanceHolder0582
+    {
+        internal static Func<object, object, double> Call;
+    }
+    internal static partial class InstanceHolder0622
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder069
+    {
+        internal static Func<object, object> Apply;
+        internal static Func<object, int> Call;
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class InstanceHolder0742
+    {
+        internal static Func<object, RALDATIA.Eurocode.Components.EJointConfig2> Invoke;
+    }
+    internal static partial class InstanceHolder087
+    {
+        internal static Func<object, System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInShear>.Enumerator> Call;
+    }
+    internal static partial class InstanceHolder104
+    {
+        internal static Func<object, int> Invoke;
+    }
+    internal static partial class InstanceHolder108
+    {
+        internal static Func<object, object> Call;
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class InstanceHolder117
+    {
+        internal static Func<object, bool> Call;
+    }
+    internal static partial class InstanceHolder1172
+    {
+        internal static Func<object, object> Apply;
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> Run;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class InstanceHolder119
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class InstanceHolder1212
+    {
+        internal static Func<object, object, double> Apply;
+        internal static Func<object, object, double> Run;
+    }
+    internal static partial class InstanceHolder1262
+    {
+        internal static Func<object, object, object> Invoke;
+    }
+    internal static partial class InstanceHolder137
+    {
+        internal static Func<object, RALDATIA.Eurocode.ECModel.CSteelSection> Invoke;
+    }
+    internal static partial class InstanceHolder145
+    {
+        internal static Func<object, object, double> Call;
+    }
+    internal static partial class InteractionTypeHolder
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class ListCountReader
+    {
+        internal static Func<object, int> Apply;
+    }
+    internal static partial class ListCounter2
+    {
+        internal static Func<object, int> Invoke;
+    }
+    internal static partial class MessageHolder
+    {
+        internal static Func<object, object, object, object, object, RALDATIA.Library.Messages.CMsg> Invoke;
+    }
+    internal static partial class NetworkMonitor
+    {
+        internal static Func<object, object, double> Apply;
+        internal static Func<object, object, double> Call;
+        internal static Func<object, object, double> Run;
+    }
+    internal static partial class ParentLinkReader
+    {
+        internal static Func<object, object> Apply;
+        internal static Func<object, object> Call;
+        internal static Func<object, object> Run;
+    }
+    internal static partial class PhysicsFactory
+    {
+        internal static Func<object> Call;
+        internal static Func<object> Create;
+        internal static Func<object> Get;
+    }
+    internal static partial class PlainFlag
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class PlainHandle
+    {
+        internal static Func<object, double[]> Call;
+        internal static Func<object, double[]> Invoke;
+        internal static Func<object, double[]> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class PlasticFactor
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class QuietProbe
+    {
+        internal static Func<object, object, object, object> Invoke;
+    }
+    internal static partial class RenderProvider
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class ResistanceRecorder
+    {
+        internal static Func<object, object, object, object, object> Invoke;
+    }
+    internal static partial class SceneTracker
+    {
+        internal static Func<object, System.Collections.Generic.Dictionary<int, double>> Call;
+    }
+    internal static partial class SessionCache
+    {
+        internal static Func<object, object> Apply;
+        internal static Func<object, object> Call;
+        internal static Func<object, object> Run;
+    }
+    internal static partial class SingletonHolder001
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> Run;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder0052
+    {
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.CHaunchFlangeInCompression_Cpnt> Invoke;
+    }
+    internal static partial class SingletonHolder006
+    {
+        internal static Func<object, object> Apply;
+        internal static Func<object, object> Call;
+        internal static Func<object, object> Invoke;
+        internal static Func<object, object> Run;
+        internal static Func<object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder0142
+    {
+        internal static Func<object, double> Apply;
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> Run;
+    }
+    internal static partial class SingletonHolder016
+    {
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class SingletonHolder0192
+    {
+        internal static Func<object, object> Run;
+    }
+    internal static partial class SingletonHolder0282
+    {
+        internal delegate bool InvokeHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInTension>.Enumerator a0); internal static InvokeHandler Invoke;
+    }
+    internal static partial class SingletonHolder029
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder030
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0332
+    {
+        internal static Func<object, double> Apply;
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0392
+    {
+        internal static Func<object, object, object> Apply;
+        internal static Func<object, object, object> Invoke;
+        internal static Func<object, object, object> Run;
+    }
+    internal static partial class SingletonHolder05
+    {
+        internal static Func<object, object> Execute;
+        internal static Func<object, RALDATIA.Library.Messages.CMessages> Invoke;
+    }
+    internal static partial class SingletonHolder0532
+    {
+        internal static Func<object, object, object, object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0572
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder0612
+    {
+        internal static Func<object, System.Collections.Generic.Dictionary<int, double>> Call;
+    }
+    internal static partial class SingletonHolder062
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder0732
+    {
+        internal static Func<object, object, object> Invoke;
+    }
+    internal static partial class SingletonHolder081
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0862
+    {
+        internal delegate int InvokeHandler(ref System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInTension> a0); internal static InvokeHandler Invoke;
+    }
+    internal static partial class SingletonHolder092
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> Run;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder093
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0942
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1002
+    {
+        internal delegate System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInTension> InvokeHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInTension>.Enumerator a0); internal static InvokeHandler Invoke;
+    }
+    internal static partial class SingletonHolder106
+    {
+        internal static Func<object, object, object> Call;
+    }
+    internal static partial class SingletonHolder1083
+    {
+        internal delegate bool InvokeHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInShear>.Enumerator a0); internal static InvokeHandler Invoke;
+    }
+    internal static partial class SingletonHolder1092
+    {
+        internal static Action<object> Execute;
+        internal static Action<object> Invoke;
+        internal static Action<object> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class SingletonHolder1123
+    {
+        internal static Func<object, double> Apply;
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Run;
+    }
+    internal static partial class SingletonHolder120
+    {
+        internal delegate int InvokeHandler(ref System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInShear> a0); internal static InvokeHandler Invoke;
+    }
+    internal static partial class SingletonHolder1223
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder1303
+    {
+        internal static Func<object, bool> Create;
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class SingletonHolder1322
+    {
+        internal static Func<object, object> Call;
+        internal static Func<object, object> Create;
+    }
+    internal static partial class SingletonHolder1332
+    {
+        internal static Func<object, object, object, object, object, RALDATIA.Library.Messages.CMsg> Invoke;
+    }
+    internal static partial class SingletonHolder1353
+    {
+        internal static Action<object, object> Apply;
+        internal static Action<object, object> Call;
+        internal static Action<object, object> Run;
+    }
+    internal static partial class SingletonHolder1392
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder172
+    {
+        internal static Action<object, object, object> Invoke;
+    }
+    internal static partial class SingletonHolder212
+    {
+        internal static Func<object, double[]> Invoke;
+        internal static Func<object, double[]> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder35
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder562
+    {
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.CBeamFlangeAndWebInCompression_Cpnt> Invoke;
+    }
+    internal static partial class SingletonHolder63
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder632
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder652
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder702
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder772
+    {
+        internal static Action<object, object, object, object> Apply;
+        internal static Action<object, object, object, object> Call;
+        internal static Action<object, object, object, object> Run;
+    }
+    internal static partial class SingletonHolder792
+    {
+        internal static Func<object, System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInTension>.Enumerator> Call;
+    }
+    internal static partial class SingletonHolder81
+    {
+        internal static Func<object, object, double> Execute;
+        internal static Func<object, object, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class StillSentinel
+    {
+        internal static Func<object, object, object, object> Call;
+        internal static Func<object, object, object, object> Create;
+        internal static Func<object, object, object, object> Get;
+        internal static Func<object, object, object, object> Invoke;
+    }
+    internal static partial class StorageLoader
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class StorageTracker
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class StringArrayFactory
+    {
+        internal static Func<object, string[]> CreateArray;
+    }
+    internal static partial class TextFactory
+    {
+        internal static Func<object, object, object, object, object, string> Invoke;
+    }
+    internal static partial class UtilityHolder1
+    {
+        internal static Func<object, object, double> Call;
+    }
+    internal static partial class UtilityHolder4
+    {
+        internal static Func<object, object, double> Call;
+    }
+    internal static partial class UtilityHolder5
+    {
+        internal static Func<object, object, double> Call;
+    }
+    internal static partial class VacantHandle
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class VacantPlaceholder
+    {
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.NotchedBeamSectionInBendingAndShear_Cpnt> Invoke;
+    }
+    internal static partial class VideoGateway
+    {
+        internal static Action<object, object, object> Apply;
+        internal static Action<object, object, object> Run;
+    }
+    internal static partial class WebPanelForceAccessor
+    {
+        internal static Func<object, object, object, double> Invoke;
+    }
+    internal static partial class WeldWriter
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class MessagesHolder { internal static object Messages; }
+    internal static partial class CalcRessHolder { internal static RALDATIA.Eurocode.CCalcRess Value; }
+    internal static partial class DoubleListHolder { internal static List<double> Value; }
 }

@@ -4,7 +4,7 @@ using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Units;
-using static App.Joints.CalcHelpers;
+using App.Joints;
 
 namespace COP.Calculation
 {

@@ -14,7 +14,7 @@ namespace COP.Calculation
         /// a sketch, a summary-only part, and the full set of resistance checks. Any other section
         /// value gets the tab setup and nothing else.
         /// </summary>
-        protected override void DoOutput(IDocumentOutput aOutput, Components.EOutputSection aOutputSection)
+        protected override void DoOutput(IDocumentOutput aOutput, RALDATIA.Eurocode.Components.EOutputSection aOutputSection)
         {
             // Read once and passed to every ResistanceFormatter call below, so all printed
             // resistances use the same number of digits. Change it here, not per line.
@@ -414,7 +414,7 @@ namespace COP.Calculation
                 // Runs after both summary tables with a section value taken from ConstantTable
                 // instead of aOutputSection, so whatever StillSentinel writes for it follows the
                 // tables.
-                StillSentinel.Create(this, aOutput, (Components.EOutputSection)ConstantTable.GetInt(56372));
+                StillSentinel.Create(this, aOutput, (RALDATIA.Eurocode.Components.EOutputSection)ConstantTable.GetInt(56372));
             }
         }
     }

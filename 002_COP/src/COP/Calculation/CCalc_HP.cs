@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using App.Joints;
 using RALDATIA.Helper;
 using RALDATIA.Library.Messages;
 using RALDATIA.Eurocode;
