@@ -79,6 +79,13 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void LibraryItemsStopAtTheHiddenUnitsCaster()
+        {
+            Assert.Throws<System.NullReferenceException>(() => new CSteel("S235", "S235", null, 0, EDataObjFlags.None));
+            Assert.Throws<System.NullReferenceException>(() => new CBoltSet("M20", "M20", null, 0, EDataObjFlags.None));
+        }
+
+        [Fact]
         public void ReadingAnotherElementThrows()
         {
             string lXml = Write(new CIntProp("Count", null, 7, "", ""));
