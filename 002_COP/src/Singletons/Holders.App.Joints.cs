@@ -514,7 +514,7 @@ namespace App.Joints
     }
     internal static partial class PlainAnchor
     {
-        internal static Func<List<double>, List<double>> Invoke;
+        internal static Func<IEnumerable<double>, List<double>> Invoke;
     }
     internal static partial class PlainBeacon
     {
@@ -1031,6 +1031,7 @@ namespace App.Joints
 }
 // 002f: hidden proxies of the fin plate, header plate, double web cleat and welded joints (see CONVENTIONS.md):
 // declared with the types their call sites need; nothing assigns them.
+
 namespace App.Joints
 {
     internal static partial class AngleCalc
@@ -1044,10 +1045,6 @@ namespace App.Joints
     internal static partial class AssetMonitor
     {
         internal static Func<object, object> Call;
-        internal static Func<object, object> Invoke;
-    }
-    internal static partial class AudioHolder
-    {
         internal static Func<object, object> Invoke;
     }
     internal static partial class BareAnchor
@@ -1109,10 +1106,6 @@ namespace App.Joints
     {
         internal delegate System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInShear> InvokeHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInShear>.Enumerator a0); internal static InvokeHandler Invoke;
     }
-    internal static partial class EdgeDistanceReader
-    {
-        internal static Func<object, double> Invoke;
-    }
     internal static partial class EventProvider
     {
         internal static Func<object> Call;
@@ -1126,10 +1119,6 @@ namespace App.Joints
     internal static partial class HaunchWidthHolder
     {
         internal static Func<object, object> Invoke;
-    }
-    internal static partial class HollowSlot
-    {
-        internal static Func<object, double> Call;
     }
     internal static partial class InertToken
     {
@@ -1186,10 +1175,6 @@ namespace App.Joints
         internal static Func<object, int> Call;
         internal static Func<object, double> Invoke;
         internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
-    }
-    internal static partial class InstanceHolder0742
-    {
-        internal static Func<object, RALDATIA.Eurocode.Components.EJointConfig2> Invoke;
     }
     internal static partial class InstanceHolder087
     {
@@ -1333,10 +1318,6 @@ namespace App.Joints
         internal static Func<object, double> Invoke;
         internal static Func<object, double> Run;
     }
-    internal static partial class SingletonHolder016
-    {
-        internal static Func<object, bool> Invoke;
-    }
     internal static partial class SingletonHolder0192
     {
         internal static Func<object, object> Run;
@@ -1409,11 +1390,6 @@ namespace App.Joints
     {
         internal static Func<object, double> Invoke;
     }
-    internal static partial class SingletonHolder0942
-    {
-        internal static Func<object, double> Call;
-        internal static Func<object, double> Invoke;
-    }
     internal static partial class SingletonHolder1002
     {
         internal delegate System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInTension> InvokeHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInTension>.Enumerator a0); internal static InvokeHandler Invoke;
@@ -1446,11 +1422,6 @@ namespace App.Joints
     {
         internal static Func<object, object> Invoke;
     }
-    internal static partial class SingletonHolder1303
-    {
-        internal static Func<object, bool> Create;
-        internal static Func<object, bool> Invoke;
-    }
     internal static partial class SingletonHolder1322
     {
         internal static Func<object, object> Call;
@@ -1465,10 +1436,6 @@ namespace App.Joints
         internal static Action<object, object> Apply;
         internal static Action<object, object> Call;
         internal static Action<object, object> Run;
-    }
-    internal static partial class SingletonHolder1392
-    {
-        internal static Func<object, double> Invoke;
     }
     internal static partial class SingletonHolder172
     {
@@ -1490,14 +1457,6 @@ namespace App.Joints
     internal static partial class SingletonHolder63
     {
         internal static Func<object, double> Invoke;
-    }
-    internal static partial class SingletonHolder632
-    {
-        internal static Func<object, double> Invoke;
-    }
-    internal static partial class SingletonHolder652
-    {
-        internal static Func<object, object> Invoke;
     }
     internal static partial class SingletonHolder702
     {
@@ -1524,10 +1483,6 @@ namespace App.Joints
         internal static Func<object, object, object, object> Create;
         internal static Func<object, object, object, object> Get;
         internal static Func<object, object, object, object> Invoke;
-    }
-    internal static partial class StorageLoader
-    {
-        internal static Func<object, double> Invoke;
     }
     internal static partial class StorageTracker
     {
@@ -1574,6 +1529,58 @@ namespace App.Joints
     {
         internal static Action<object, object> Invoke;
     }
+}
+namespace COP.Calculation
+{
+    internal static partial class AudioHolder
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class EdgeDistanceReader
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class HollowSlot
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder0742
+    {
+        internal static Func<object, RALDATIA.Eurocode.Components.EJointConfig2> Invoke;
+    }
+    internal static partial class SingletonHolder016
+    {
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class SingletonHolder0942
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1303
+    {
+        internal static Func<object, bool> Create;
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class SingletonHolder1392
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder632
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder652
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class StorageLoader
+    {
+        internal static Func<object, double> Invoke;
+    }
+}
+namespace App.Joints
+{
     internal static partial class MessagesHolder { internal static object Messages; }
     internal static partial class CalcRessHolder { internal static RALDATIA.Eurocode.CCalcRess Value; }
     internal static partial class DoubleListHolder { internal static List<double> Value; }

@@ -100,6 +100,7 @@ namespace COP.Calculation
         private double Factor2;
         private double Length3;
         private double Length4;
+        private double Force2;
         private double Width;
         private double Height;
         private double Limit;

@@ -386,7 +386,7 @@ namespace COP.Calculation
         /// </summary>
         private static void AddReportRow( CCalcRess results, int textKey, int symbolKey, double value, int unitKey, int languageKey, int referenceKey )
         {
-            string unit = VoidFlag.Invoke( (EUnit)ConstantTable.GetInt( unitKey ) );
+            var unit = VoidFlag.Invoke( (EUnit)ConstantTable.GetInt( unitKey ) );
             string reference = LanguageText.Invoke( (CLng.EDest)ConstantTable.GetInt( languageKey ), StringTable.Get( referenceKey ) );
             SingletonHolder0202.Apply( results, InstanceHolder0262.Invoke( StringTable.Get( textKey ), StringTable.Get( symbolKey ), value, unit, reference, "", "" ) );
         }

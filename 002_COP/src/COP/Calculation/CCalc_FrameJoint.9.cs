@@ -19,7 +19,8 @@ namespace COP.Calculation
       None,
       MN_EC3_Simple,
       Ec3,
-      MN_Advanced
+      MN_Advanced,
+      INTERNAL
     }
 
     #region -----Private Methods-----

@@ -56,7 +56,7 @@ namespace COP.Calculation
 				// With a lower haunch, compression enters through the haunch flange and the column
 				// web compression part. Without one, the beam flange-and-web compression component
 				// supplies it instead.
-				if (Is_LowerHaunch) 
+				if (Is_LowerHaunch__1) 
 				{
 					// Lower haunch
 					HeadingWriter.Call(aOutput, InstanceHolder042.Invoke(LanguageText.Invoke((CLng.EDest)ConstantTable.GetInt(61868), StringTable.Get(47407)), StringTable.Get(7057)));
@@ -226,7 +226,7 @@ namespace COP.Calculation
 						// The third group depends on the haunch. A lower haunch lists the haunch
 						// flange and column web compression values. Otherwise it lists the design
 						// shear force and the beam compression k_7.
-						if (Is_LowerHaunch) 
+						if (Is_LowerHaunch__1) 
 						{
 							row = ObjectArrayFactory.Create(ConstantTable.GetInt(62172));
 							row[ConstantTable.GetInt(62176)] = LanguageText.Invoke((CLng.EDest)ConstantTable.GetInt(62180), StringTable.Get(35770));
@@ -330,7 +330,7 @@ namespace COP.Calculation
 				InstanceHolder0702.Call(aOutput, TextFactory.Invoke(StringTable.Get(68475), A_v_b, VoidFlag.Invoke((EUnit)ConstantTable.GetInt(62500)), StringTable.Get(40113), ""));
 				// The upper haunch depth is printed for a lower haunch or when SingletonHolder016
 				// holds. The lower haunch depth is always printed.
-				if (Is_LowerHaunch || SingletonHolder016.Invoke(this))
+				if (Is_LowerHaunch__1 || SingletonHolder016.Invoke(this))
 				{
 					InstanceHolder0702.Call(aOutput, TextFactory.Invoke(StringTable.Get(68506), upperHaunchDepth, VoidFlag.Invoke((EUnit)ConstantTable.GetInt(62504)), StringTable.Get(40113), ""));
 				}
@@ -343,8 +343,8 @@ namespace COP.Calculation
 				// printed under the web weld label.
 				double[] weldSizes = DoubleArrayFactory.Create(ConstantTable.GetInt(62520));
 				weldSizes[ConstantTable.GetInt(62524)] = webWeldSize;
-				weldSizes[ConstantTable.GetInt(62528)] = Is_LowerHaunch ? SingletonHolder081.Invoke(this) : ConstantTable.GetDouble(62532);
-				weldSizes[ConstantTable.GetInt(62540)] = SingletonHolder016.Invoke(this) ? a_w_UpperHaunch : ConstantTable.GetDouble(62544);
+				weldSizes[ConstantTable.GetInt(62528)] = Is_LowerHaunch__1 ? SingletonHolder081.Invoke(this) : ConstantTable.GetDouble(62532);
+				weldSizes[ConstantTable.GetInt(62540)] = SingletonHolder016.Invoke(this) ? a_w_UpperHaunch__1 : ConstantTable.GetDouble(62544);
 				InstanceHolder0702.Call(aOutput, TextFactory.Invoke(weldLabel, SingletonHolder59.Invoke(weldSizes), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(62552)), StringTable.Get(5989), ""));
 				InstanceHolder0702.Call(aOutput, TextFactory.Invoke(StringTable.Get(10301), yieldStrengthWeb, VoidFlag.Invoke((EUnit)ConstantTable.GetInt(62556)), StringTable.Get(53376), ""));
 				SingletonHolder079.Call(InstanceHolder0702.Call(aOutput, TextFactory.Invoke(StringTable.Get(2457), ultimateStrengthWeb, VoidFlag.Invoke((EUnit)ConstantTable.GetInt(62560)), StringTable.Get(7554), StringTable.Get(6498))), ConstantTable.GetInt(62564) != 0);
@@ -423,7 +423,7 @@ namespace COP.Calculation
 				// For a lower haunch the weld check is repeated. The chosen size comes from
 				// CurrentRatioReader, but the required size is still taken from
 				// webShearResistances.
-				if (Is_LowerHaunch) 
+				if (Is_LowerHaunch__1) 
 				{
 					// Lower haunch
 					table = InstanceHolder0872.Call(aOutput, ConstantTable.GetInt(62736), LanguageText.Invoke((CLng.EDest)ConstantTable.GetInt(62740), StringTable.Get(55316)));
@@ -465,7 +465,7 @@ namespace COP.Calculation
 				}
 				
 				// The upper haunch check is written only when SingletonHolder016 holds. It
-				// compares a_f_UpperHaunch against the same per-case required size with the same
+				// compares a_f_UpperHaunch__1 against the same per-case required size with the same
 				// greater-or-equal rule.
 				if (SingletonHolder016.Invoke(this)) 
 				{
@@ -487,9 +487,9 @@ namespace COP.Calculation
 							int key = InstanceHolder0192.Call(keyEnumerator);
 							row = ObjectArrayFactory.Create(ConstantTable.GetInt(62836));
 							row[ConstantTable.GetInt(62840)] = InstanceHolder042.Invoke(StringTable.Get(5005), PhysicsGateway.Invoke(ref key));
-							row[ConstantTable.GetInt(62844)] = SessionLoader.Invoke((EUnit)ConstantTable.GetInt(62848), a_f_UpperHaunch);
+							row[ConstantTable.GetInt(62844)] = SessionLoader.Invoke((EUnit)ConstantTable.GetInt(62848), a_f_UpperHaunch__1);
 							row[ConstantTable.GetInt(62852)] = SessionLoader.Invoke((EUnit)ConstantTable.GetInt(62856), ResistanceFormatter.Call(webShearResistances, key));
-							row[ConstantTable.GetInt(62860)] = a_f_UpperHaunch >= ResistanceFormatter.Call(webShearResistances, key)
+							row[ConstantTable.GetInt(62860)] = a_f_UpperHaunch__1 >= ResistanceFormatter.Call(webShearResistances, key)
 								? HeadingTextBuilder.Invoke(StringTable.Get(2369), CCalc_Joint.CheckMark, StringTable.Get(2384))
 								: HeadingTextBuilder.Invoke(StringTable.Get(2345), CCalc_Joint.BallotX, StringTable.Get(2356));
 							TableRowWriter.Call(table, row);

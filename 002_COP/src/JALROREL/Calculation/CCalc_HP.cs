@@ -80,12 +80,12 @@ namespace COP.Calculation
 			minimumPlateRatio = sectionInertia / bearingRatio;
 			shearRatio = plateEccentricity;
 			maximumPlateRatio = sectionInertia / shearRatio;
-			// The plate check depends on the joint configuration. JointConfig2_0 splits on the
+			// The plate check depends on the joint configuration. BeCo splits on the
 			// connected face, flange or web, while the other configuration uses only the section
 			// check and raises its own warning on failure.
-			if (InstanceHolder0742.Invoke(this) == EJointConfig2.JointConfig2_0)
+			if (InstanceHolder0742.Invoke(this) == EJointConfig2.BeCo)
 			{
-				if (ConnFace == EConnFace.Flange)
+				if (ConnFace == EConnFace.IH_F)
 				{
 					plateCheck = InstanceHolder0012.Invoke(StringTable.GetString(20040), "", StringTable.GetString(65203), (InstanceHolder1172.Call(boltPattern) / sectionInertia >= ConstantTable.GetDouble(54560) * InstanceHolder043.Invoke(sectionModulus / boltGroupInertia) ? ConstantTable.GetInt(54580) : (((InstanceHolder1172.Call(boltPattern) / FlangeThickness >= ConstantTable.GetDouble(54568) * InstanceHolder043.Invoke(FlangeYieldStrength / boltGroupInertia)) ? 0 : 1) == ConstantTable.GetInt(54576) ? 1 : 0)) != 0, LanguageText.Invoke((CLng.EDest)ConstantTable.GetInt(54584), StringTable.GetString(65353)), "", StringTable.GetString(13164));
 				}
@@ -165,10 +165,10 @@ namespace COP.Calculation
 			shearResults = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
 			tensionForce = InstanceHolder1162.Invoke(sectionInertia, sectionShearArea, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), boltPatternEccentricity, boltSpacing, (plateLength - edgeDistance) / ConstantTable.GetDouble(54756), edgeDistance, SingletonHolder702.Invoke(this), shearResults);
 			ResistanceRecorder.Invoke(this, V_Rd_2_down, aLc, boltRows * boltColumns * tensionForce);
-			// The column-side bearing resistance uses flange properties for JointConfig2_0 and web
+			// The column-side bearing resistance uses flange properties for BeCo and web
 			// properties for the other configuration. For any third configuration V_Rd_3_down
 			// keeps its seeded value.
-			if (InstanceHolder0742.Invoke(this) == EJointConfig2.JointConfig2_0)
+			if (InstanceHolder0742.Invoke(this) == EJointConfig2.BeCo)
 			{
 				weldResults = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
 				pryingFactor = InstanceHolder1162.Invoke(FlangeThickness, FlangeUltimateStrength, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), ConstantTable.GetDouble(54764), boltSpacing, (SectionWidth - edgeDistance) / ConstantTable.GetDouble(54772), ConstantTable.GetDouble(54780), SingletonHolder702.Invoke(this), weldResults);
@@ -261,7 +261,7 @@ namespace COP.Calculation
 			// fixed value.
 			prying = InstanceHolder1162.Invoke(sectionInertia, sectionShearArea, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), sectionArea - boltPatternEccentricity - (boltColumns > ConstantTable.GetInt(55044) ? (boltColumns - ConstantTable.GetInt(55056)) * boltSpacing : ConstantTable.GetDouble(55048)), boltSpacing, (plateLength - edgeDistance) / ConstantTable.GetDouble(55060), edgeDistance, SingletonHolder702.Invoke(this), tensionResults);
 			ResistanceRecorder.Invoke(this, V_Rd_2_up, aLc, boltRows * boltColumns * prying);
-			if (InstanceHolder0742.Invoke(this) == EJointConfig2.JointConfig2_0)
+			if (InstanceHolder0742.Invoke(this) == EJointConfig2.BeCo)
 			{
 				plateResults = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
 				momentArm = InstanceHolder1162.Invoke(FlangeThickness, FlangeUltimateStrength, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), SingletonHolder1303.Invoke(this) ? (EdgeDistanceReader.Invoke(this) + plateEccentricity + boltPatternEccentricity) : ConstantTable.GetDouble(55068), boltSpacing, (SectionWidth - edgeDistance) / ConstantTable.GetDouble(55076), ConstantTable.GetDouble(55084), SingletonHolder702.Invoke(this), plateResults);
