@@ -38,6 +38,8 @@ namespace RALDATIA.Eurocode
       public bool IsCircleOpenings;
       public bool IsBottomFlange;
       public bool IsOneFlange;
+      /// <summary> Steel grade of the notched beam. </summary>
+      public CSteel Steel;
       public bool IsTopFlangeEdgeNotch;
       public bool IsBothFlangesEdgeNotches;
       /// <summary> Number of flanges cut; zero leaves the section whole. </summary>

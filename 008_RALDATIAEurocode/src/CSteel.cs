@@ -63,6 +63,8 @@ namespace RALDATIA.Eurocode {
             /// Same lookup as fy, over the ultimate-strength lists, with the same ordering and
             /// range rules.
             /// </summary>
+            /// <summary> Nominal ultimate strength of the grade (its value for the thinnest plates). </summary>
+            public double FutkNorm => fuValues[0];
             public double fu(double t) {
                 var t_fu = fuThicknesses.First(limit => limit >= t);
                 var fu_ = fuValues[fuThicknesses.IndexOf(t_fu) - NumericConstants.GetInt(16776)];

@@ -16,6 +16,9 @@ namespace RALDATIA.Eurocode
                 this.a = a;
                 WeldType = aWeldType;
             }
+
+            /// <summary> Weld type and throat thickness, as a row of the weld calculation sheet shows them. </summary>
+            public string ToText() { return WeldType + " a = " + a; }
         }
     }
 }

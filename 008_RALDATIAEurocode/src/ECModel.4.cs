@@ -184,6 +184,10 @@ namespace RALDATIA.Eurocode
                 }
             }
 
+            /// <summary> Section limits of the frame joint's limit rotation (CCalc_FrameJoint.ComputeLimitRotation). </summary>
+            public double LimitRatio_a { get; set; }
+            public double LimitRatio_c { get; set; }
+
             public override double GetHeight(double aRotY)
             {
                 // The angle is taken in degrees and converted before the sine, so the result grows

@@ -1029,3 +1029,28 @@ namespace App.Joints
         internal static Func<object, IEnumerator<int>> Invoke;
     }
 }
+
+// 002e: hidden table and helpers read by the frame joint and the end-plate family.
+namespace COP.Calculation
+{
+    internal static partial class table
+    {
+        internal static Func<string, double> GetDouble;
+    }
+    internal static partial class CCalc_FrameJoint_JointCheck
+    {
+        internal static Action<CCalc_FrameJoint, Dictionary<int, double>> PrepareData;
+    }
+    internal static partial class CommCalc_StiffnessCheck
+    {
+        internal static Action<CCalc_FrameJoint, int> Check;
+    }
+}
+namespace arJP.Framing.Details
+{
+    internal delegate bool Grade5WebPlatesCheck(double beamSectionStrenght);
+    internal static partial class CCalcHelper_Joint
+    {
+        internal static Grade5WebPlatesCheck IsGrade5_WebPlatesOnly;
+    }
+}

@@ -25,6 +25,12 @@ namespace COP.Calculation
             public const string TXTDescription = "TXTDescription";
             public const string TXTReiheEinheit = "TXTReiheEinheit";
         }
+
+        /// <summary>Ids of the values that the frame joint reads from its hidden table.</summary>
+        public static class DOUBLE
+        {
+            public const string ECCENTRICITY = "ECCENTRICITY";
+        }
     }
 
     /// <summary>Ids of the column captions of the frame joint's calculation sheet.</summary>

@@ -37,6 +37,7 @@ namespace COP.Calculation
         public double h_wp { get { return extraValue1; } protected set { extraValue1 = value; } }
         public double t_wp { get { return extraValue2; } protected set { extraValue2 = value; } }
         public double a_w_wp { get { return aWWp; } protected set { aWWp = value; } }
+        public bool IsGrade5_WebPlatesUsed { get; protected set; }
         public EWebPlateStyle WebPlateStyle { get { return webPlateStyle; } protected set { webPlateStyle = value; } }
 
         public double TopZ_wp { get { return topZWp; } protected set { topZWp = value; } }

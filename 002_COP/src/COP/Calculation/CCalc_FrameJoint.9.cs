@@ -92,6 +92,11 @@ namespace COP.Calculation
       return false;
     }
 
+    /// <summary> Welds of the joint by weld number, for the calculation sheet; the joint types that design welds fill them. </summary>
+    protected readonly Dictionary<int, CWeld> MemberWelds = new Dictionary<int, CWeld>();
+    protected virtual double WeldDesignValue(int aWeld) { return 0.0; }
+    protected virtual double WeldDesignResistance(int aWeld) { return 0.0; }
+
     #endregion
 
     #region -----Internal Methods-----

@@ -287,6 +287,8 @@ namespace COP.Calculation
         /// </summary>
         protected double _ecc = ConstantTable.GetDouble(54304);
         private EJointConfig2 jointConfig = (EJointConfig2)ConstantTable.GetInt32(54312);
+        /// <summary> Type group of the joint; SetData_Column_IH takes the joint configuration from it. </summary>
+        protected int typeGroup;
 
         /// <summary>
         /// The display units for force, moment, cross-section length, dimension length and
