@@ -73,6 +73,30 @@ namespace COP.Tests
             protected override bool DoExecute(EAction aAction, bool aQuiet, RALDATIA.Eurocode.CCalcRess aCalcRess) => fRun(aAction);
         }
 
+        private class FrameJoint : CCalc_FrameJoint
+        {
+            public FrameJoint() : base("1", "j", "EP", new List<RALDATIA.Helper.Message>(), new CMessages()) { }
+            protected override void DoDataCheck(string connCaption = "", string connCaption2 = "") { }
+            protected override void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, RALDATIA.Eurocode.Components.EOutputSection aOutputAction) { }
+        }
+
+        [Fact]
+        public void FrameJoint_StopsAtHiddenData_BeforeItsClassification()
+        {
+            // Every frame joint (end plate, cleats, fin plate, ...) reads its default eccentricity,
+            // joint configuration and units from the hidden table while it is constructed.
+            var ex = Assert.Throws<NullReferenceException>(() => new FrameJoint());
+            Assert.Contains("CCalc_FrameJoint..ctor", ex.StackTrace);
+
+            // The limit rotation of the classification reads the beam's area, which rests on
+            // hidden section constants.
+            var joint = (FrameJoint)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(FrameJoint));
+            var beam = new RALDATIA.Eurocode.ECModel.CIH_Section("IPE 300", 0.15, 0.3, 0.0071, 0.0107, 0.015, 235e6, 360e6, 235e6, 360e6,
+                RALDATIA.Eurocode.EN1993_1_1.ESteelgradeFromEC3.S235, false);
+            ex = Assert.Throws<NullReferenceException>(() => joint.ComputeLimitRotation(1e3, 0.01, beam));
+            Assert.Contains("Get_A", ex.StackTrace);
+        }
+
         [Fact]
         public void JointCfg_Execute_StopsAtTheHiddenResetProxy()
         {
