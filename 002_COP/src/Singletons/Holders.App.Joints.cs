@@ -1045,6 +1045,170 @@ namespace COP.Calculation
     {
         internal static Action<CCalc_FrameJoint, int> Check;
     }
+    internal static partial class AudioHolder
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class ComponentNameProvider
+    {
+        internal static Func<CCalc_EPJoint, object> Get;
+    }
+    internal static partial class ConfigCache
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class EdgeDistanceReader
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class EventResolver
+    {
+        internal static Func<CCalc_EPJoint, object> Get;
+    }
+    internal static partial class FrameReaderA
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class FrameReaderB
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class FrameReaderC
+    {
+        internal static Func<CCalc_EPJoint, object> Get;
+    }
+    internal static partial class FrameReaderD
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class FrameReaderE
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class HollowMarker
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class HollowSlot
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder0532
+    {
+        internal static Func<object, int[]> Invoke;
+    }
+    internal static partial class InstanceHolder0742
+    {
+        internal static Func<CCalc_EPJoint, int> Get;
+    }
+    internal static partial class InstanceHolder0842
+    {
+        internal static Func<double, double, double, double, double[], double[]> Get;
+    }
+    internal static partial class InstanceHolder089
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class InstanceHolder090
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class IntArrayLength
+    {
+        internal static Func<int[], int> GetLength;
+    }
+    internal static partial class PhysicsMonitor
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class PhysicsTracker
+    {
+        internal static Func<double, double, double, int[], double[]> Get;
+    }
+    internal static partial class SingletonHolder016
+    {
+        internal static Func<CCalc_EPJoint, bool> Get;
+    }
+    internal static partial class SingletonHolder027
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder0272
+    {
+        internal static Func<CCalc_EPJoint, int> Get;
+    }
+    internal static partial class SingletonHolder0552
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder0722
+    {
+        internal static Func<CCalc_EPJoint, object> Get;
+    }
+    internal static partial class SingletonHolder073
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder078
+    {
+        internal static Func<CCalc_EPJoint, double[]> Get;
+    }
+    internal static partial class SingletonHolder0852
+    {
+        internal static Func<CCalc_EPJoint, object> Get;
+    }
+    internal static partial class SingletonHolder0942
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder0962
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder1303
+    {
+        internal static Func<CCalc_EPJoint, bool> Get;
+    }
+    internal static partial class SingletonHolder1392
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder141
+    {
+        internal static Func<int[], int> Get;
+    }
+    internal static partial class SingletonHolder192
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder41
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder422
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder632
+    {
+        internal static Func<CCalc_EPJoint, object> Get;
+    }
+    internal static partial class SingletonHolder652
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder79
+    {
+        internal static Func<CCalc_EPJoint, double[]> Get;
+    }
+    internal static partial class SpacingProvider
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class StorageLoader
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
 }
 namespace arJP.Framing.Details
 {
@@ -1052,5 +1216,13 @@ namespace arJP.Framing.Details
     internal static partial class CCalcHelper_Joint
     {
         internal static Grade5WebPlatesCheck IsGrade5_WebPlatesOnly;
+    }
+}
+namespace App.Joints
+{
+    internal static partial class SingletonHolder29
+    {
+        internal static Func<COP.Calculation.CCalc_EPJoint, double> Calculate;
+        internal static Func<COP.Calculation.CCalc_EPJoint, double> Get;
     }
 }

@@ -33,7 +33,7 @@ namespace COP.Calculation
                         // Transverse stiffeners get a_s of 0; every other type passes its ac
                         // value.
                         double a_s = (columnStiffener.Type == ColumnStiffenerType.transverseStiffeners) ? 0 : columnStiffener.ac;
-                        helperElements.Add(new CBoltRow.HelperElement(
+                        helperElements.Add(new CBoltRow.HelperElement_Stiffener(
                                     columnStiffener.ParentBoltRow,
                                     aStiffenerType,
                                     columnStiffener.Length,
@@ -52,7 +52,7 @@ namespace COP.Calculation
                     // gets a distance element.
                     for (int c_i = BoltRow2; c_i < BoltRows.Count; c_i += 2)
                     {
-                        helperElements.Add(new CBoltRow.HelperElement(BoltRows[c_i], cStiffenerExt));
+                        helperElements.Add(new CBoltRow.HelperElement_Bolts(BoltRows[c_i], cStiffenerExt));
                     }
                     // Sorting relies on HelperElement's own comparison; stiffener and distance
                     // elements end up mixed in that order, not in insertion order.

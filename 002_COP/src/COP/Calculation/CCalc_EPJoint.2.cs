@@ -31,10 +31,10 @@ namespace COP.Calculation
             // The plate width comes from L, while height, thickness and strengths come from the
             // section.
             b_pl = L;
-            h_pl = aSection.dblDim_H;
-            t_pl = aSection.dblDim_T;
-            f_y_pl = aSection.dblFy;
-            f_u_pl = aSection.dblFuMax;
+            h_pl = aSection.Height;
+            t_pl = aSection.Width;
+            f_y_pl = aSection.YieldStrength;
+            f_u_pl = aSection.UltimateStrength;
             this.e_pl = e_pl;
 
             this.alternativeMethod = alternativeMethod;
@@ -49,38 +49,38 @@ namespace COP.Calculation
             BoltPattern = aBoltPattern;
             this.e_bp = e_bp;
 
-            BoltPitches = BoltPattern.p1;
+            BoltPitches = BoltPattern.Pitches1;
             // A single gage is stored as p3 with p2 set to 0. Gage counts other than one or two
             // leave p2, p3 and BoltCount unchanged.
-            if(BoltPattern.Gages.Length == 1)
+            if(BoltPattern.Pitches2.Length == 1)
             {
                 p2 = 0;
-                p3 = BoltPattern.Gages[0];
+                p3 = BoltPattern.Pitches2[0];
                 BoltCount = CBoltRow.EBoltRowColCount.Four;
             }
-            else if(BoltPattern.Gages.Length == 2)
+            else if(BoltPattern.Pitches2.Length == 2)
             {
-                p2 = BoltPattern.Gages[0];
-                p3 = BoltPattern.Gages[1];
+                p2 = BoltPattern.Pitches2[0];
+                p3 = BoltPattern.Pitches2[1];
                 BoltCount = CBoltRow.EBoltRowColCount.Four;
 
                 // With two unequal gages the method stops here, so the bolt and hole diameters,
                 // areas, stiffness, moment arm, web height and washer count keep the values from
                 // any earlier call.
-                if(BoltPattern.Gages[0] != BoltPattern.Gages[1])
+                if(BoltPattern.Pitches2[0] != BoltPattern.Pitches2[1])
                 {
                     return;
                 }
             }
 
-            d = BoltPattern.Bolt.GetDiameter(CalcRess.Value);
-            d_0 = BoltPattern.Bolt.GetHoleDiameter(CalcRess.Value);
-            Area = BoltPattern.A;
-            TensileStressArea = BoltPattern.A_s;
-            BoltRowStiffness = BoltPattern.k_b;
-            BoltMomentArm = BoltPattern.m_n;
+            d = BoltPattern.BoltDiameter;
+            d_0 = BoltPattern.HoleDiameter;
+            Area = BoltPattern.ShankArea;
+            TensileStressArea = BoltPattern.StressArea;
+            BoltRowStiffness = BoltPattern.BearingFactor;
+            BoltMomentArm = BoltPattern.NutFactor;
 
-            WebHeight = BoltPattern.h_w;
+            WebHeight = BoltPattern.HeadWidth;
             n_Washer = BoltPattern.n_Washer;
         }
         public void SetData_Welds(CWeld FlangeWeld, CWeld WebWeld, bool CompBearing)
@@ -99,16 +99,16 @@ namespace COP.Calculation
         {
             Plate_Section__EP2 = aSection;
             PlateWidth2 = L;
-            PlateHeight2 = aSection.dblDim_H;
-            t_pl__EP2 = aSection.dblDim_T;
-            PlateYieldStrength2 = aSection.dblFy;
-            PlateUltimateStrength2 = aSection.dblFuMax;
+            PlateHeight2 = aSection.Height;
+            t_pl__EP2 = aSection.Width;
+            PlateYieldStrength2 = aSection.YieldStrength;
+            PlateUltimateStrength2 = aSection.UltimateStrength;
             this.PlateEdgeDistance2 = e_pl;
         }
         public void SetData_Welds2(CWeld FlangeWeld2, CWeld WebWeld2)
         {
-            this.FlangeWeld2 = FlangeWeld2;
-            this.WebWeld2 = WebWeld2;
+            this.FlangeWeld__beam2 = FlangeWeld2;
+            this.WebWeld__beam2 = WebWeld2;
         }
         #endregion
     }

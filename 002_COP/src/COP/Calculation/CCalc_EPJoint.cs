@@ -95,7 +95,7 @@ namespace COP.Calculation
             /// Any setting other than a single bolt per row gives the configured multi-column
             /// count; only the single-column setting gives the other one.
             /// </summary>
-            public int BoltColumnCount => this.BoltCount != RALDATIA.Eurocode.ECModel.CBoltRow.EBoltRowColCount._1 ? ConstantTable.GetInt(38568) : ConstantTable.GetInt(38572);
+            public int BoltColumnCount => this.BoltCount != RALDATIA.Eurocode.ECModel.CBoltRow.EBoltRowColCount.One ? ConstantTable.GetInt(38568) : ConstantTable.GetInt(38572);
 
             /// <summary>
             /// The row count is the number of pitches plus a configured constant, since n rows are
@@ -109,6 +109,11 @@ namespace COP.Calculation
             public double e_bp { get; private set; }
 
             public double p2 { get; private set; }
+            public double p3 { get; private set; }
+
+            /// <summary> Bolt and hole diameter of the bolt pattern. </summary>
+            public double d { get; private set; }
+            public double d_0 { get; private set; }
 
             protected double[] _p2s;
 
