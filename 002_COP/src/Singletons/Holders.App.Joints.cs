@@ -1225,4 +1225,67 @@ namespace App.Joints
         internal static Func<COP.Calculation.CCalc_EPJoint, double> Calculate;
         internal static Func<COP.Calculation.CCalc_EPJoint, double> Get;
     }
+    internal static partial class CalcHelpers
+    {
+        internal static partial class CurrentRatioReader
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, double> Get;
+        }
+        internal static partial class EventHolder
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, object> Get;
+        }
+        internal static partial class HeadingTextBuilder
+        {
+            internal static Func<object, string, object, string> Get;
+        }
+        internal static partial class InputBuilder
+        {
+            internal static Func<object, IEnumerable<int>> Invoke;
+        }
+        internal static partial class InstanceHolder0742
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, int> Get;
+        }
+        internal static partial class InstanceHolder0962
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, object> Get;
+        }
+        internal static partial class JointLengthReader
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, double> Get;
+        }
+        internal static partial class LeftJointReader
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, double> Get;
+        }
+        internal static partial class RenderHolder
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, double> Get;
+        }
+        internal static partial class SingletonHolder016
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, bool> Get;
+        }
+        internal static partial class SingletonHolder0792
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, double> Get;
+        }
+        internal static partial class SingletonHolder081
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, double> Get;
+        }
+        internal static partial class SingletonHolder1322
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, object> Get;
+        }
+        internal static partial class SingletonHolder202
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, object> Get;
+        }
+        internal static partial class SingletonHolder742
+        {
+            internal static Func<COP.Calculation.CCalc_EPJoint, object> Get;
+        }
+    }
 }
