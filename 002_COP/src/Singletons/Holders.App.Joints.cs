@@ -926,4 +926,741 @@ namespace App.Joints
     {
         internal static Action<COP.Calculation.CCalculation, COP.Calculation.CCalculation.EAction, RALDATIA.DocumentOutputLib.IDocumentOutput> Invoke;
     }
+    // --- 002c: proxies of BaseJointCheck, BeamFlangeAndWebJointCheck, BeamToColumnJointCheck, ColumnBaseJoint, ColumnFlangeJoint, ColumnJointCheck, ColumnWebJoint ---
+    internal static partial class CountLimit
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> Call;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder001
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> Call;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder0572
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> Call;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class InstanceHolder119
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> Call;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class InstanceHolder1232
+    {
+        internal static Func<object, System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt>.Enumerator> Invoke;
+    }
+    internal static partial class EnumeratorMover
+    {
+        internal delegate bool CallHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt>.Enumerator a0); internal static CallHandler Call;
+    }
+    internal static partial class SingletonHolder04
+    {
+        internal delegate System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt> CallHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt>.Enumerator a0); internal static CallHandler Call;
+        internal delegate System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt> RunHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt>.Enumerator a0); internal static RunHandler Run;
+    }
+    internal static partial class SingletonHolder3
+    {
+        internal delegate RALDATIA.Eurocode.Components.ComponentBase CallHandler(ref System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt> a0); internal static CallHandler Call;
+        internal delegate RALDATIA.Eurocode.Components.ComponentBase RunHandler(ref System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt> a0); internal static RunHandler Run;
+    }
+    internal static partial class SingletonHolder1092
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Run;
+        internal static Action<object> c283b5baba80840766773ca39747f4854;
+        internal static Action<object> Invoke;
+    }
+    internal static partial class SingletonHolder562
+    {
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.CBeamFlangeAndWebInCompression_Cpnt> Call;
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.CBeamFlangeAndWebInCompression_Cpnt> Run;
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.CBeamFlangeAndWebInCompression_Cpnt> Invoke;
+    }
+    internal static partial class InputFactory
+    {
+        internal static Func<object, object, object, double> Invoke;
+        internal static Action<object, object, object> Call;
+        internal static Action<object, object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Action<object, object, object> Apply;
+    }
+    internal static partial class ComponentFactorSetter
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder037
+    {
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.CContactPlateInCompression_Cpnt> Call;
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.CContactPlateInCompression_Cpnt> Invoke;
+    }
+    internal static partial class ContactPlateInitializer
+    {
+        internal static Func<object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder0342
+    {
+        internal static Action<object, object> Invoke;
+        internal static Action<object, object> Call;
+        internal static Action<object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class BlankProbe
+    {
+        internal static Action<object, object, object, object, object> Invoke;
+        internal static Func<object, object, object, object, object, double> Call;
+        internal static Action<object, object, object, object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder332
+    {
+        internal static Action<object, object> Invoke;
+        internal static Action<object, object> Call;
+        internal static Action<object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class AssetGateway
+    {
+        internal static Action<object, object, object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0752
+    {
+        internal static Func<object, object, System.Exception> Call;
+        internal static Func<object, object, System.Exception> Run;
+        internal static Func<object, object, System.Exception> Invoke;
+        internal static Func<object, object, System.Exception> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class InstanceHolder043
+    {
+        internal static Func<double, double> Call;
+    }
+    internal static partial class ResistanceReader
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SlabReinforcementFactory
+    {
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt> Call;
+        internal static Func<object, object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder035
+    {
+        internal static Action<object, object, object> Invoke;
+        internal static Action<object, object, object> Call;
+    }
+    internal static partial class SlabLoadSetter
+    {
+        internal static Action<object, object, object, object, object, object, object> Invoke;
+    }
+    internal static partial class SceneCache
+    {
+        internal static Action<object, object> Invoke;
+        internal static Action<object, object> Call;
+        internal static Action<object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Action<object, object> Apply;
+    }
+    internal static partial class PlainTag
+    {
+        internal static Action<object, object> Invoke;
+        internal static Action<object, object> Call;
+        internal static Action<object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Action<object, object> Apply;
+    }
+    internal static partial class SlabGeometrySetter
+    {
+        internal static Func<object, object, object, object, object, double> Invoke;
+        internal static Action<object, object, object, object, object, object, object> Apply;
+    }
+    internal static partial class ReinforcementSetter
+    {
+        internal static Action<object, object, object> Invoke;
+    }
+    internal static partial class EventRegistry
+    {
+        internal static Func<RALDATIA.Eurocode.EN1993_1_1.ESteelgradeFromEC3, RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes.ENationalAnnex, double> Call;
+    }
+    internal static partial class InstanceHolder025
+    {
+        internal static Func<double, double, double, double, double, double, double> Call;
+    }
+    internal static partial class SingletonHolder05
+    {
+        internal static Func<object, RALDATIA.Library.Messages.CMessages> Call;
+        internal static Func<object, double> Run;
+        internal static Func<object, RALDATIA.Library.Messages.CMessages> Invoke;
+        internal static Func<object, RALDATIA.Library.Messages.CMessages> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class SingletonHolder0392
+    {
+        internal static Func<object, object, double> Invoke;
+        internal static Action<RALDATIA.Library.Messages.CMessages, RALDATIA.Library.Messages.CMsg> cdd73245577fa7442e81be98d597f420d;
+        internal static Action<RALDATIA.Library.Messages.CMessages, RALDATIA.Library.Messages.CMsg> Apply;
+    }
+    internal static partial class MessageFactory
+    {
+        internal static Func<object, object, object, object, object, object, double> Call;
+        internal static Func<object, object, object, object, object, object, double> Run;
+        internal static Func<object, object, object, object, object, object, RALDATIA.Library.Messages.CMsg> Invoke;
+    }
+    internal static partial class InstanceHolder073
+    {
+        internal static Func<object, object, double> Invoke;
+        internal static Func<object, object, double> Call;
+        internal static Func<object, object, double> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, object, double> Apply;
+    }
+    internal static partial class SingletonHolder1322
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Run;
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class InstanceHolder0262
+    {
+        internal static Func<string, string, double, string, string, string, string, object> Call;
+    }
+    internal static partial class SingletonHolder0202
+    {
+        internal static Func<RALDATIA.Eurocode.CCalcRess, object, RALDATIA.Eurocode.CCalcRes> Invoke;
+    }
+    internal static partial class SingletonHolder030
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class SingletonHolder392
+    {
+        internal static Func<object, IEnumerator<int>> Invoke;
+    }
+    internal static partial class InputBuilder
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class VoidMarker
+    {
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class BoltColumnLookup
+    {
+        internal static Func<object, int> Invoke;
+        internal static Func<object, int> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class BoltRowLookup
+    {
+        internal static Func<object, int> Invoke;
+        internal static Func<object, int> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class PlainHandle
+    {
+        internal static Func<object, double[]> Invoke;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder212
+    {
+        internal static Func<object, double[]> Invoke;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class InstanceHolder0782
+    {
+        internal static Func<object, object, double> Run;
+    }
+    internal static partial class SingletonHolder006
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder81
+    {
+        internal static Func<object, object, double> Run;
+        internal static Func<object, object, double> c283b5baba80840766773ca39747f4854;
+        internal static Func<object, object, double> Call;
+    }
+    internal static partial class BoltFactorLookup
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SingletonHolder092
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class VoidTag
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class HoleLookup
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class PlainStub
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class TensileLookup
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class InstanceHolder087
+    {
+        internal static Func<object, System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInShear>.Enumerator> Invoke;
+    }
+    internal static partial class SingletonHolder1083
+    {
+        internal delegate bool RunHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInShear>.Enumerator a0); internal static RunHandler Run;
+        internal delegate bool CallHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInShear>.Enumerator a0); internal static CallHandler Call;
+    }
+    internal static partial class DictionaryEntryReader
+    {
+        internal delegate System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInShear> RunHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInShear>.Enumerator a0); internal static RunHandler Run;
+        internal delegate System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInShear> CallHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInShear>.Enumerator a0); internal static CallHandler Call;
+    }
+    internal static partial class NetworkBuilder
+    {
+        internal delegate RALDATIA.Eurocode.Components.ComponentBase RunHandler(ref System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInShear> a0); internal static RunHandler Run;
+        internal delegate RALDATIA.Eurocode.Components.ComponentBase CallHandler(ref System.Collections.Generic.KeyValuePair<int, RALDATIA.Eurocode.Components.ColumnWebInShear> a0); internal static CallHandler Call;
+    }
+    internal static partial class SlabEntryMover
+    {
+        internal delegate bool RunHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt>.Enumerator a0); internal static RunHandler Run;
+    }
+    internal static partial class ComponentSetup
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class BaseDataCheck
+    {
+        internal static Action<object, object, object> Run;
+    }
+    internal static partial class InstanceHolder0102
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class PartialSafetySetter
+    {
+        internal static Action<object, object> Call;
+    }
+    internal static partial class ContactPlateInput
+    {
+        internal static Action<object, object, object, object, object, object> Call;
+        internal static Action<object, object, object, object, object, object> Invoke;
+    }
+    internal static partial class SingletonHolder602
+    {
+        internal static Func<object, object, object, double> Invoke;
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.ColumnWebInShear> Call;
+    }
+    internal static partial class ShearWebStore
+    {
+        internal static Func<object, object, object, double> Call;
+    }
+    internal static partial class MutedPlaceholder
+    {
+        internal static Action<object, object, object, object, object, object, object, object, object> Call;
+        internal static Action<object, object, object, object, object, object, object, object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Action<object, object, object, object, object, object, object, object, object> Invoke;
+        internal static Func<object, object, object, object, object, object, object, object, object, double> Apply;
+    }
+    internal static partial class SingletonHolder110
+    {
+        internal static Action<object, object, object, object, object, object> Call;
+        internal static Action<object, object, object, object, object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Action<object, object, object, object, object, object> Invoke;
+        internal static Action<object, object, object, object, object, object> Apply;
+    }
+    internal static partial class SingletonHolder85
+    {
+        internal static Action<object, object> Call;
+        internal static Action<object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Action<object, object> Invoke;
+        internal static Action<object, object> Apply;
+    }
+    internal static partial class HollowStub
+    {
+        internal static Action<object, object, object, object, object, object> Call;
+        internal static Action<object, object, object, object, object, object> Invoke;
+        internal static Action<object, object, object, object, object, object> Apply;
+    }
+    internal static partial class SingletonHolder60
+    {
+        internal static Action<object, object, object> Call;
+        internal static Action<object, object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Action<object, object, object> Invoke;
+        internal static Action<object, object, object> Apply;
+    }
+    internal static partial class RenderBuffer
+    {
+        internal static Func<string, string, RALDATIA.Library.Messages.CMessages, RALDATIA.Eurocode.Components.ColumnWebInCompression> Invoke;
+    }
+    internal static partial class AssetFactory
+    {
+        internal static Action<Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInCompression>, int, RALDATIA.Eurocode.Components.ColumnWebInCompression> Call;
+    }
+    internal static partial class SingletonHolder038
+    {
+        internal static Action<object, object, object, object, object, object, object> Call;
+        internal static Action<object, object, object, object, object, object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, object, object, object, object, object, object, double> Invoke;
+        internal static Func<object, object, object, object, object, object, object, double> Apply;
+    }
+    internal static partial class MutedTag
+    {
+        internal static Action<object, object> Call;
+        internal static Action<object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Action<object, object> Invoke;
+        internal static Action<object, object> Apply;
+    }
+    internal static partial class SingletonHolder104
+    {
+        internal static Action<object, object, object, object, object, object, object> Call;
+        internal static Action<object, object, object, object, object, object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Action<object, object, object, object, object, object, object> Invoke;
+        internal static Func<object, object, object, object, object, object, object, double> Apply;
+    }
+    internal static partial class HollowSentinel
+    {
+        internal static Action<object, object, object, object> Call;
+        internal static Action<object, object, object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Action<object, object, object, object> Invoke;
+        internal static Action<object, object, object, object> Apply;
+    }
+    internal static partial class BareTag
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> c283b5baba80840766773ca39747f4854;
+        internal static Func<object, double> Call;
+    }
+    internal static partial class IdleProbe
+    {
+        internal static Action<object, object, object, object, object, object, object, object, object, object> Call;
+        internal static Action<object, object, object, object, object, object, object, object, object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Action<object, object, object, object, object, object, object, object, object, object> Invoke;
+        internal static Action<object, object, object, object, object, object, object, object, object, object> Apply;
+    }
+    internal static partial class ColumnOpeningAccess
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class CompressionWebSettings
+    {
+        internal static Action<object, object, object, object, object> Call;
+    }
+    internal static partial class CompressionWebForces
+    {
+        internal static Action<object, object, object> Call;
+    }
+    internal static partial class BeamFlangeResistance
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SlabReinforcementSetup
+    {
+        internal static Action<object, object, object, object, object, object, object> Call;
+        internal static Action<object, object, object, object, object, object, object> Invoke;
+    }
+    internal static partial class SlabGeometry
+    {
+        internal static Func<object, object, object, object, object, double> Call;
+    }
+    internal static partial class SlabSettings
+    {
+        internal static Action<object, object, object> Call;
+    }
+    internal static partial class SingletonHolder145
+    {
+        internal static Func<object, object, bool> Invoke;
+        internal static Func<object, object, bool> c283b5baba80840766773ca39747f4854;
+        internal static Func<object, object, bool> Call;
+    }
+    internal static partial class SlabReinforcementReader
+    {
+        internal static Func<object, object, double> Call;
+    }
+    internal static partial class VoidFlag
+    {
+        internal static Func<RALDATIA.Library.Units.EUnit, object> Invoke;
+    }
+    internal static partial class FailureModeCheck
+    {
+        internal static Func<object, object, double> Call;
+    }
+    internal static partial class SingletonHolder0562
+    {
+        internal static Func<object, object, double> Call;
+        internal static Func<object, object, double> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, object, double> Invoke;
+        internal static Func<object, object, double> Apply;
+    }
+    internal static partial class InstanceHolder1172
+    {
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder069
+    {
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class c85746f7d9dd30235e566f1d0a6d93da7
+    {
+        internal static Action<object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class cdc3417a17794b057de2d0b940faab3ee
+    {
+        internal static Action<object, object, object, object, object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SessionCache
+    {
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class ce8b46a1e5917e13b5ad0822363d42be1
+    {
+        internal static Func<object, object, object, object, object, object, RALDATIA.Eurocode.CCheckRes> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class ce5db7a481e792f071703b9d97329a8a7
+    {
+        internal static Func<object, object, object, object, object, object, RALDATIA.Library.Messages.CMsg> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class InstanceHolder1162
+    {
+        internal static Func<double, double, object, double, double, double, double, double, double, double, RALDATIA.Eurocode.CCalcRess, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class c7ce893498e20c4d7dc1b9f9813ca61f3
+    {
+        internal static Func<object, double> c283b5baba80840766773ca39747f4854;
+    }
+    internal static partial class cea0e5fff82ad6a3d7aea729ecc3a922e
+    {
+        internal static Action<object, object, object, object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class cdf51b0bd423f154fd46e152ba8214eb5
+    {
+        internal static Action<object, object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class cd277914602afab710f458df6f3568e57
+    {
+        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class cbe3d8914f15997edcd915edc1dd0969e
+    {
+        internal static Action<object, object, object, object, object, object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class c7f2af328cf90431f01ff7e1f80290159
+    {
+        internal static Func<object, object, object, object, object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class ce8d40a849cbefaf43c9c37f7f76851eb
+    {
+        internal static Action<object, object, object> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class ce77f862e4147f9544c78f47ca231b056
+    {
+        internal static Func<object, object, double> cdd73245577fa7442e81be98d597f420d;
+    }
+    internal static partial class SlabEnumeratorStep
+    {
+        internal delegate bool CallHandler(ref System.Collections.Generic.Dictionary<int, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt>.Enumerator a0); internal static CallHandler Call;
+    }
+    internal static partial class BeamFlangeSafetySetter
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class ContactPlateJointSetter
+    {
+        internal static Action<object, object, object, object, object, object> Invoke;
+    }
+    internal static partial class ShearComponentWriter
+    {
+        internal static Func<object, object, object, double> Invoke;
+    }
+    internal static partial class JointInfoReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class CompressionSafetySetter
+    {
+        internal static Action<object, object, object, object, object> Invoke;
+    }
+    internal static partial class CompressionForceSetter
+    {
+        internal static Action<object, object, object> Invoke;
+    }
+    internal static partial class BeamFlangeResistanceReader
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SlabSafetySetter
+    {
+        internal static Action<object, object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0142
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0332
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder085
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class ArcCosine
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class AngleCalc
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder0312
+    {
+        internal static Func<double, double, double> Call;
+    }
+    internal static partial class PowerProvider
+    {
+        internal static Func<double, double, double> Call;
+    }
+    internal static partial class SingletonHolder1123
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder1212
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class VacantPlaceholder
+    {
+        internal static Func<object, object, object, double> Call;
+    }
+    internal static partial class SingletonHolder772
+    {
+        internal static Action<object, object, object, object> Invoke;
+    }
+    internal static partial class SingletonHolder1353
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class PlasticFactor
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class ParentLinkReader
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class ConfigDictionaryCheck
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder089
+    {
+        internal static Func<string, string, COP.Calculation.EFailureMode, string, string, string, object> Call;
+    }
+    internal static partial class GammaInput
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class ShearComponentStore
+    {
+        internal static Action<object, object, object> Invoke;
+    }
+    internal static partial class StiffenerReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SafetyInput
+    {
+        internal static Action<object, object, object, object, object> Invoke;
+    }
+    internal static partial class ColumnLoadInput
+    {
+        internal static Action<object, object, object> Invoke;
+    }
+    internal static partial class FlangeResistanceReader
+    {
+        internal static Func<object, double> Invoke;
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SlabComponentFactory
+    {
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt> Call;
+    }
+    internal static partial class SlabLoadInput
+    {
+        internal static Action<object, object, object, object, object, object, object> Invoke;
+    }
+    internal static partial class SlabGeometryInput
+    {
+        internal static Action<object, object, object, object, object> Invoke;
+    }
+    internal static partial class SlabCodeInput
+    {
+        internal static Action<object, object, object> Invoke;
+    }
+    internal static partial class ClassKeyProbe
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class FlangeFactorSetter
+    {
+        internal static Action<object, object> Apply;
+    }
+    internal static partial class JointBeamAccess
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class CompressionMaterialSetter
+    {
+        internal static Action<object, object, object, object, object> Apply;
+    }
+    internal static partial class CompressionLoadSetter
+    {
+        internal static Action<object, object, object> Apply;
+    }
+    internal static partial class SingletonHolder99
+    {
+        internal static Action<object, object, object, object> Apply;
+    }
+    internal static partial class TensionSectionSetter
+    {
+        internal static Action<object, object> Apply;
+    }
+    internal static partial class TensionStiffenerSetter
+    {
+        internal static Action<object, object, object, object> Apply;
+    }
+    internal static partial class TensionBeamSetter
+    {
+        internal static Action<object, object, object, object, object, object> Apply;
+    }
+    internal static partial class TensionRowSetter
+    {
+        internal static Action<object, object, object, object, object, object, object, object, object> Apply;
+    }
+    internal static partial class TensionMaterialSetter
+    {
+        internal static Action<object, object, object, object, object> Apply;
+    }
+    internal static partial class SlabPositionSetter
+    {
+        internal static Func<object, object, object, object, object, double> Apply;
+    }
+    internal static partial class SlabMaterialSetter
+    {
+        internal static Action<object, object, object> Apply;
+    }
+    internal static partial class OptionalValueCheck
+    {
+        internal static Func<object, object, double> Apply;
+    }
 }
