@@ -1105,10 +1105,10 @@ namespace App.Joints
     }
     internal static partial class InstanceHolder073
     {
-        internal static Func<object, object, double> Invoke;
-        internal static Func<object, object, double> Call;
-        internal static Func<object, object, double> cdd73245577fa7442e81be98d597f420d;
-        internal static Func<object, object, double> Apply;
+        internal static Func<object, int, COP.Calculation.CCalc_Joint.CLcData> Invoke;
+        internal static Func<object, int, COP.Calculation.CCalc_Joint.CLcData> Call;
+        internal static Func<object, int, COP.Calculation.CCalc_Joint.CLcData> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, int, COP.Calculation.CCalc_Joint.CLcData> Apply;
     }
     internal static partial class SingletonHolder1322
     {
@@ -1662,5 +1662,9 @@ namespace App.Joints
     internal static partial class OptionalValueCheck
     {
         internal static Func<object, object, double> Apply;
+    }
+    internal static partial class CalcRessHolder
+    {
+        internal static object Value;
     }
 }

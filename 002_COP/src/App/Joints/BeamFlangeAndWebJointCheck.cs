@@ -28,6 +28,8 @@ namespace App.Joints
         double sectionProperty3;
         double sectionProperty4;
         double eccentricity;
+        bool CheckOffset;
+        double OffsetLimit;
 
         CBoltPattern boltPattern;
         double boltPatternPosition;
@@ -436,7 +438,7 @@ namespace App.Joints
                         int row = InstanceHolder0192.Invoke(rows);
                         if (checkWebShear)
                         {
-                            if (InstanceHolder073.Invoke(SingletonHolder1322.Run(this), row).IsWebRow)
+                            if (InstanceHolder073.Invoke(SingletonHolder1322.Run(this), row).IsResolved)
                             {
                                 // Position test is at or above the threshold, like the flange
                                 // compression scan.
@@ -504,7 +506,7 @@ namespace App.Joints
                         int row = InstanceHolder0192.Invoke(rows);
                         if (checkWebCompression)
                         {
-                            if (InstanceHolder073.Invoke(SingletonHolder1322.Run(this), row).IsWebRow)
+                            if (InstanceHolder073.Invoke(SingletonHolder1322.Run(this), row).IsResolved)
                             {
                                 if (GetRowPosition(row) < ConstantTable.GetDouble(8272))
                                     return ConstantTable.GetInt(8280) != 0;
@@ -542,6 +544,16 @@ namespace App.Joints
             // would stay unset.
             this.eccentricity = eccentricity;
         }
+
+        internal void SetData_OffsetCheck(bool checkOffset, double offsetLimit)
+        {
+            CheckOffset = checkOffset;
+            OffsetLimit = offsetLimit;
+        }
+
+        // The load case's own value (its one load, Loading_Dim being 1) decides on which side of
+        // the threshold it acts.
+        double GetRowPosition(int aLc) => Get_X_c_Ed(aLc)[0];
 
         /// <summary>
         /// Caches the bolt pattern and the values derived from it. Call this again whenever the
@@ -751,19 +763,19 @@ namespace App.Joints
         /// </summary>
         protected override void DoPrepare()
         {
-            // The base preparation runs first, so it can set BeamSection and ColumnSection before
+            // The base preparation runs first, so it can set Beam and Column before
             // they are tested.
             SingletonHolder1092.Run(this);
-            if (BeamSection != null)
+            if (Beam != null)
             {
-                if (ColumnSection != null)
+                if (Column != null)
                 {
                     compressionComponent = SingletonHolder562.Run(StringTable.Get(3131), "", fLog);
                     // The component takes the beam section only; the column section is needed only
                     // for the guard above.
-                    InputFactory.Invoke(compressionComponent, BeamSection, ConstantTable.GetDouble(8320));
+                    InputFactory.Invoke(compressionComponent, Beam, ConstantTable.GetDouble(8320));
                     // Component settings are applied last, after its inputs are set.
-                    ComponentSetup.Invoke(compressionComponent, ComponentSettings);
+                    ComponentSetup.Invoke(compressionComponent, gamma_M0);
                     return;
                 }
             }
@@ -777,7 +789,7 @@ namespace App.Joints
         protected override void DoDataCheck(string beamCaption, string braceCaption2)
         {
             BaseDataCheck.Run(this, beamCaption, braceCaption2);
-            if (JointConfig == default(EJointConfig2))
+            if (fJointConfig == default(EJointConfig2))
             {
                 // Eccentricity is negated, so only an offset in the negative direction larger than
                 // OffsetLimit warns. For example, with a limit of 10, an eccentricity of -12 warns
