@@ -1119,7 +1119,7 @@ namespace App.Joints
     }
     internal static partial class InstanceHolder0262
     {
-        internal static Func<string, string, double, string, string, string, string, object> Call;
+        internal static Func<string, string, double, object, string, string, string, object> Call;
     }
     internal static partial class SingletonHolder0202
     {

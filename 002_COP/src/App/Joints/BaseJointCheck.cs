@@ -65,6 +65,21 @@ namespace App.Joints
         private double beamFlangeResistance;
         private double contactPlateResistance;
         private double leverArm;
+        private bool contactValueA;
+        private bool contactValueB;
+        private double contactValueC;
+        private double heightOffsetA;
+        private double heightOffsetB;
+        private double lengthOffset;
+        private double widthFactor;
+        private double weldFactor;
+        private double thicknessA;
+        private double thicknessB;
+        private double thicknessC;
+        private double thicknessD;
+        private double thicknessE;
+        private double thicknessF;
+        private double thicknessG;
         /// <summary>
         /// Keyed by load case. DoCalculate adds a new slab reinforcement component here on every
         /// call, and GetAllComponents lists these in key order after the beam flange component.
@@ -134,6 +149,30 @@ namespace App.Joints
             basePlateValueC = SingletonHolder0572.Invoke(this.basePlateSection);
         }
 
+        internal void SetData_SupportingMember(bool isColumnEncased, bool isBottomStiff, double b_st)
+        {
+            contactValueA = isColumnEncased;
+            contactValueB = isBottomStiff;
+            contactValueC = b_st;
+        }
+
+        internal void SetData_Dimensions(double heightOffsetA, double heightOffsetB, double lengthOffset, double widthFactor, double weldFactor,
+            double thicknessA, double thicknessB, double thicknessC, double thicknessD, double thicknessE, double thicknessF, double thicknessG)
+        {
+            this.heightOffsetA = heightOffsetA;
+            this.heightOffsetB = heightOffsetB;
+            this.lengthOffset = lengthOffset;
+            this.widthFactor = widthFactor;
+            this.weldFactor = weldFactor;
+            this.thicknessA = thicknessA;
+            this.thicknessB = thicknessB;
+            this.thicknessC = thicknessC;
+            this.thicknessD = thicknessD;
+            this.thicknessE = thicknessE;
+            this.thicknessF = thicknessF;
+            this.thicknessG = thicknessG;
+        }
+
         /// <summary>
         /// The sizes are read once here. Later changes to the weld objects are not picked up until
         /// SetWelds is called again.
@@ -195,19 +234,19 @@ namespace App.Joints
         protected override void DoPrepare()
         {
             SingletonHolder1092.Call(this);
-            if ((primarySection != null) && (secondarySection != null))
+            if ((Beam != null) && (Column != null))
             {
                 beamFlangeComponent = SingletonHolder562.Call(StringTable.Get(3131), "", fLog);
-                InputFactory.Invoke(this.beamFlangeComponent, primarySection, ConstantTable.GetDouble(1992));
-                ComponentFactorSetter.Invoke(this.beamFlangeComponent, partialFactor);
+                InputFactory.Invoke(this.beamFlangeComponent, Beam, ConstantTable.GetDouble(1992));
+                ComponentFactorSetter.Invoke(this.beamFlangeComponent, gamma_M0);
                 contactPlateComponent = SingletonHolder037.Call(StringTable.Get(3138), "", fLog);
                 // The contact plate is built from the secondary section and then linked to the
                 // primary one. The base plate, plate and weld values must already be set at this
                 // point.
-                ContactPlateInitializer.Invoke(this.contactPlateComponent, secondarySection, contactValueA, contactValueB, contactValueC, concreteValue);
-                InstanceHolder0342.Invoke(this.contactPlateComponent, primarySection);
+                ContactPlateInitializer.Invoke(this.contactPlateComponent, Column, contactValueA, contactValueB, contactValueC, fJointConfig);
+                InstanceHolder0342.Invoke(this.contactPlateComponent, Beam);
                 BlankProbe.Invoke(this.contactPlateComponent, this.basePlateValue, this.basePlateValueA, this.basePlateValueB, this.basePlateValueC);
-                SingletonHolder332.Invoke(this.contactPlateComponent, partialFactor);
+                SingletonHolder332.Invoke(this.contactPlateComponent, gamma_M0);
                 AssetGateway.Invoke(this.contactPlateComponent, plateValueB, columnOffset3, weld3Size);
             }
             else
@@ -226,17 +265,17 @@ namespace App.Joints
             // The lever arm is measured from the joint height, less a multiple of the joint
             // thickness, plus and minus the height offsets. The moment resistance and the
             // stiffness both depend on it, the stiffness on its square.
-            this.leverArm = jointHeight - ConstantTable.GetDouble(2008) * jointThickness + heightOffsetA + heightOffsetB - heightOffsetC;
+            this.leverArm = Beam.Height - ConstantTable.GetDouble(2008) * Beam.t_fo + heightOffsetA + heightOffsetB - fReinforcementCover;
             this.areaProduct = this.plateFactor * (this.columnValueA - this.columnOffset1);
-            this.force1 = this.areaProduct * this.columnValueC / partialFactor;
-            this.force2 = ((this.plateFactor * this.columnOffset2) * this.columnValueC) / partialFactor;
+            this.force1 = this.areaProduct * this.columnValueC / gamma_M0;
+            this.force2 = ((this.plateFactor * this.columnOffset2) * this.columnValueC) / gamma_M0;
             // The effective length drops below zero if the offsets, joint thickness and
             // lengthOffset add up to more than columnValueA. force3 then turns negative.
-            this.effectiveLength = (((this.columnValueA - this.columnOffset1) - this.columnOffset3) - jointThickness) - lengthOffset;
+            this.effectiveLength = (((this.columnValueA - this.columnOffset1) - this.columnOffset3) - Beam.t_fo) - lengthOffset;
             double effectiveArea = this.effectiveLength * this.thicknessA;
-            // This divides by partialFactor and by a function of a constant. A zero partialFactor
+            // This divides by gamma_M0 and by a function of a constant. A zero gamma_M0
             // gives infinity, and force1 and force2 divide by it too.
-            this.force3 = (effectiveArea * this.thicknessB) / (InstanceHolder043.Call(ConstantTable.GetDouble(2016)) * partialFactor);
+            this.force3 = (effectiveArea * this.thicknessB) / (InstanceHolder043.Call(ConstantTable.GetDouble(2016)) * gamma_M0);
             double[] columnForces = DoubleArrayFactory.Create(ConstantTable.GetInt(2024));
             columnForces[ConstantTable.GetInt(2028)] = this.force1;
             columnForces[ConstantTable.GetInt(2032)] = this.force2;
@@ -250,13 +289,13 @@ namespace App.Joints
             // stiffness therefore never carry over from another case.
             CSlabReinforcement_Cpnt slabReinforcement = SlabReinforcementFactory.Call(StringTable.Get(3268), "", fLog);
             InstanceHolder035.Invoke(this.slabReinforcements1, aLc, slabReinforcement);
-            SlabLoadSetter.Invoke(slabReinforcement, GetSlabValueA(aLc), slabValue, concreteValue, GetSlabValueB(aLc), GetSlabValueC(aLc), ConstantTable.GetInt(2040) != 0);
-            SceneCache.Invoke(slabReinforcement, secondarySection);
-            PlainTag.Invoke(slabReinforcement, primarySection);
-            SlabGeometrySetter.Invoke(slabReinforcement, slabProfile, ConstantTable.GetDouble(2044), jointHeight / ConstantTable.GetDouble(2052) + slabProfile.h - heightOffsetC, jointHeight - jointThickness / ConstantTable.GetDouble(2060) + slabProfile.h - heightOffsetC);
-            ReinforcementSetter.Invoke(slabReinforcement, reinforcementValueA, reinforcementValueB);
+            SlabLoadSetter.Invoke(slabReinforcement, GetBeta(aLc), fIsDoubleSided, fJointConfig, GetM_Ed(aLc), GetM_Ed_other(aLc), ConstantTable.GetInt(2040) != 0);
+            SceneCache.Invoke(slabReinforcement, Column);
+            PlainTag.Invoke(slabReinforcement, Beam);
+            SlabGeometrySetter.Invoke(slabReinforcement, fSlab, ConstantTable.GetDouble(2044), Beam.Height / ConstantTable.GetDouble(2052) + fSlab.h - fReinforcementCover, Beam.Height - Beam.t_fo / ConstantTable.GetDouble(2060) + fSlab.h - fReinforcementCover);
+            ReinforcementSetter.Invoke(slabReinforcement, fGammaC, fGammaS);
             SingletonHolder0192.Invoke(slabReinforcement);
-            DictionaryWriter.Invoke(this.slabResistance, aLc, slabReinforcement.F_SRT_Rd);
+            DictionaryWriter.Invoke(this.slabResistance, aLc, slabReinforcement.SlabTensileResistance);
             DictionaryWriter.Invoke(this.slabStiffness, aLc, slabReinforcement.k_13);
             this.contactPlateResistance = this.contactPlateComponent.F_CPC_Rd;
             double[] compressionValues = DoubleArrayFactory.Create(ConstantTable.GetInt(2068));
@@ -285,27 +324,27 @@ namespace App.Joints
             // The steel grade comes from the part whose thickness matches the combined result.
             // When both thicknesses are equal, the first-named part's grade is used, because the
             // equality test is exact.
-            this.weldStrength1 = EventRegistry.Call((this.minThickness2 == thicknessD) ? secondarySection.Steelgrade : primarySection.Steelgrade, fNA);
-            this.weldStrength2 = EventRegistry.Call((this.minThickness4 == thicknessE) ? primarySection.Steelgrade : columnSection.Steelgrade, fNA);
-            this.weldStrength3 = EventRegistry.Call((this.minThickness6 == thicknessG) ? primarySection.Steelgrade : columnSection.Steelgrade, fNA);
+            this.weldStrength1 = EventRegistry.Call((this.minThickness2 == thicknessD) ? Column.Steelgrade : Beam.Steelgrade, fNA);
+            this.weldStrength2 = EventRegistry.Call((this.minThickness4 == thicknessE) ? Beam.Steelgrade : columnSection.Steelgrade, fNA);
+            this.weldStrength3 = EventRegistry.Call((this.minThickness6 == thicknessG) ? Beam.Steelgrade : columnSection.Steelgrade, fNA);
             double[] momentValues = DoubleArrayFactory.Create(ConstantTable.GetInt(2096));
             momentValues[ConstantTable.GetInt(2100)] = ResistanceFormatter.Invoke(this.momentResistance, aLc);
             // The governing moment is the largest value in momentValues. Only one slot is filled
             // here, so any other slots keep the array's initial values.
             DictionaryWriter.Invoke(this.governingMoment, aLc, MaxValueFinder.Call(momentValues));
-            this.weld3Limit = InstanceHolder025.Call(this.weldStrength3, this.minThickness5, this.minThickness6, partialFactor, weldFactor, jointThickness);
+            this.weld3Limit = InstanceHolder025.Call(this.weldStrength3, this.minThickness5, this.minThickness6, gamma_M0, weldFactor, Beam.t_fo);
             // The required weld3 size combines weld3Limit with a size derived from the governing
             // moment. This uses the moment for the current load case, so governingMoment must be
             // written first.
-            DictionaryWriter.Invoke(this.requiredWeld3, aLc, DoubleMath.Call(this.weld3Limit, ResistanceFormatter.Invoke(this.governingMoment, aLc) / (this.minThickness6 / InstanceHolder043.Call(ConstantTable.GetDouble(2104)) / (this.weldStrength3 * weldFactor) * (ConstantTable.GetDouble(2112) * widthFactor - thicknessA - ConstantTable.GetDouble(2120) * lengthOffset) * (jointHeight - jointThickness))));
-            this.requiredWeld1 = InstanceHolder025.Call(this.weldStrength1, this.minThickness1, this.minThickness2, partialFactor, weldFactor, this.thicknessA);
-            this.requiredWeld2 = InstanceHolder025.Call(this.weldStrength2, this.minThickness3, this.minThickness4, partialFactor, weldFactor, this.thicknessA);
+            DictionaryWriter.Invoke(this.requiredWeld3, aLc, DoubleMath.Call(this.weld3Limit, ResistanceFormatter.Invoke(this.governingMoment, aLc) / (this.minThickness6 / InstanceHolder043.Call(ConstantTable.GetDouble(2104)) / (this.weldStrength3 * weldFactor) * (ConstantTable.GetDouble(2112) * widthFactor - thicknessA - ConstantTable.GetDouble(2120) * lengthOffset) * (Beam.Height - Beam.t_fo))));
+            this.requiredWeld1 = InstanceHolder025.Call(this.weldStrength1, this.minThickness1, this.minThickness2, gamma_M0, weldFactor, this.thicknessA);
+            this.requiredWeld2 = InstanceHolder025.Call(this.weldStrength2, this.minThickness3, this.minThickness4, gamma_M0, weldFactor, this.thicknessA);
             // Minimum weld sizes apply only under one national annex. Under any other annex the
             // computed requirements stand as they are.
             if ((int)fNA == ConstantTable.GetInt(2128))
             {
                 // The minimum weld3 size depends on the joint thickness only.
-                double weld3Minimum = ((InstanceHolder043.Call(jointThickness) * ConstantTable.GetDouble(2132)) - ConstantTable.GetDouble(2140)) / ConstantTable.GetDouble(2148);
+                double weld3Minimum = ((InstanceHolder043.Call(Beam.t_fo) * ConstantTable.GetDouble(2132)) - ConstantTable.GetDouble(2140)) / ConstantTable.GetDouble(2148);
                 if (ResistanceFormatter.Invoke(this.requiredWeld3, aLc) < weld3Minimum)
                 {
                     CMessages calcMessages = SingletonHolder05.Call(this);
@@ -411,7 +450,7 @@ namespace App.Joints
             HollowPlaceholder.Invoke(calcResults, StringTable.Get(3978));
             // The moment resistance is reported only for active load cases that have a stored
             // value.
-            if (InstanceHolder073.Invoke(SingletonHolder1322.Call(this), aLc).IsActive)
+            if (InstanceHolder073.Invoke(SingletonHolder1322.Call(this), aLc).IsResolved)
             {
                 if (SingletonHolder6.Invoke(this.momentResistance, aLc))
                 {

@@ -404,7 +404,7 @@ namespace App.Joints
                                 // Only rows at or above the threshold position count here.
                                 // HasWebTensionRows uses a strict below test against its own
                                 // threshold.
-                                if (GetRowPosition(row) >= ConstantTable.GetDouble(8224))
+                                if (GetM_Ed(row) >= ConstantTable.GetDouble(8224))
                                     return ConstantTable.GetInt(8232) != 0;
                             }
                         }
@@ -442,7 +442,7 @@ namespace App.Joints
                             {
                                 // Position test is at or above the threshold, like the flange
                                 // compression scan.
-                                if (GetRowPosition(row) >= ConstantTable.GetDouble(8240))
+                                if (GetM_Ed(row) >= ConstantTable.GetDouble(8240))
                                     return ConstantTable.GetInt(8248) != 0;
                             }
                         }
@@ -475,7 +475,7 @@ namespace App.Joints
                         {
                             if (VoidMarker.Invoke(InstanceHolder073.Invoke(SingletonHolder1322.Run(this), row)))
                             {
-                                if (GetRowPosition(row) < ConstantTable.GetDouble(8256))
+                                if (GetM_Ed(row) < ConstantTable.GetDouble(8256))
                                     return ConstantTable.GetInt(8264) != 0;
                             }
                         }
@@ -508,7 +508,7 @@ namespace App.Joints
                         {
                             if (InstanceHolder073.Invoke(SingletonHolder1322.Run(this), row).IsResolved)
                             {
-                                if (GetRowPosition(row) < ConstantTable.GetDouble(8272))
+                                if (GetM_Ed(row) < ConstantTable.GetDouble(8272))
                                     return ConstantTable.GetInt(8280) != 0;
                             }
                         }
@@ -550,10 +550,6 @@ namespace App.Joints
             CheckOffset = checkOffset;
             OffsetLimit = offsetLimit;
         }
-
-        // The load case's own value (its one load, Loading_Dim being 1) decides on which side of
-        // the threshold it acts.
-        double GetRowPosition(int aLc) => Get_X_c_Ed(aLc)[0];
 
         /// <summary>
         /// Caches the bolt pattern and the values derived from it. Call this again whenever the

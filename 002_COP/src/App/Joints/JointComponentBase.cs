@@ -13,30 +13,59 @@ namespace App.Joints
     /// </summary>
     internal abstract class JointComponentBase : COP.Calculation.CCalc_Joint
     {
-        // The members the joint types share: the supported beam, the supporting column and the
-        // joint configuration, set by SetData_Joint.
-        protected RALDATIA.Eurocode.ECModel.CSection Beam;
-        protected RALDATIA.Eurocode.ECModel.CSection Column;
+        // The members the joint types share: the supported beam, the supporting column, the joint
+        // configuration and whether beams join on both sides (SetData_Joint); the slab
+        // (SetData_Slab); per load case the slab's beta and the moments of both sides
+        // (SetData_Loading, in that order); the rotational stiffness per load case.
+        protected RALDATIA.Eurocode.ECModel.CIH_Section Beam;
+        protected RALDATIA.Eurocode.ECModel.CIH_Section Column;
         protected EJointConfig2 fJointConfig;
+        protected bool fIsDoubleSided;
+        protected RALDATIA.Eurocode.EN1994_App.CSlab_Section fSlab;
+        protected double fReinforcementCover;
+        protected double fGammaC;
+        protected double fGammaS;
+        protected readonly Dictionary<int, double> fStiffness = new Dictionary<int, double>();
+        protected readonly Dictionary<int, double> fStiffness2 = new Dictionary<int, double>();
 
         protected JointComponentBase(string aName, string aCaption, string figureCaption, List<Message> messages, CMessages aLog)
             : base(aName, aCaption, figureCaption, messages, aLog)
         {
         }
 
-        internal void SetData_Joint(RALDATIA.Eurocode.ECModel.CSection beam, RALDATIA.Eurocode.ECModel.CSection column, EJointConfig2 jointConfig)
+        internal void SetData_Joint(RALDATIA.Eurocode.ECModel.CIH_Section beam, RALDATIA.Eurocode.ECModel.CIH_Section column, EJointConfig2 jointConfig, bool isDoubleSided)
         {
             Beam = beam;
             Column = column;
             fJointConfig = jointConfig;
+            fIsDoubleSided = isDoubleSided;
         }
 
-        // A load case of the joint with its loads (as many as Loading_Dim).
-        internal void SetData_Loading(string aName, int aLc, bool aIsConstrState, params double[] aLoads)
+        internal void SetData_Slab(RALDATIA.Eurocode.EN1994_App.CSlab_Section slab, double reinforcementCover, double gammaC, double gammaS)
+        {
+            fSlab = slab;
+            fReinforcementCover = reinforcementCover;
+            fGammaC = gammaC;
+            fGammaS = gammaS;
+        }
+
+        internal void SetData_Loading(string aName, int aLc, bool aIsConstrState, double beta, double M_Ed, double M_Ed_other)
         {
             SetLoading(aName, aLc, aIsConstrState);
-            for (int i = 0; i < aLoads.Length; i++)
-                Get_X_c_Ed(aLc)[i] = aLoads[i];
+            Get_X_c_Ed(aLc)[0] = beta;
+            Get_X_c_Ed(aLc)[1] = M_Ed;
+            Get_X_c_Ed(aLc)[2] = M_Ed_other;
+        }
+
+        protected override int Loading_Dim => 3;
+        protected double GetBeta(int aLc) => Get_X_c_Ed(aLc)[0];
+        protected double GetM_Ed(int aLc) => Get_X_c_Ed(aLc)[1];
+        protected double GetM_Ed_other(int aLc) => Get_X_c_Ed(aLc)[2];
+
+        protected void SetStiffness(int aLc, double value, double value2)
+        {
+            SetDict(fStiffness, aLc, value);
+            SetDict(fStiffness2, aLc, value2);
         }
 
         protected override void DoDataCheck(string connCaption = "", string connCaption2 = "")
