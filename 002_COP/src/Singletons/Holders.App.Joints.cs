@@ -1386,7 +1386,7 @@ namespace App.Joints
     }
     internal static partial class VoidFlag
     {
-        internal static Func<RALDATIA.Library.Units.EUnit, object> Invoke;
+        internal static Func<RALDATIA.Library.Units.EUnit, string> Invoke;
     }
     internal static partial class FailureModeCheck
     {
@@ -1397,7 +1397,7 @@ namespace App.Joints
         internal static Func<object, object, double> Call;
         internal static Func<object, object, double> cdd73245577fa7442e81be98d597f420d;
         internal static Func<object, object, double> Invoke;
-        internal static Func<object, object, double> Apply;
+        internal static Func<object, object, COP.Calculation.EFailureMode> Apply;
     }
     internal static partial class InstanceHolder1172
     {
@@ -1661,10 +1661,14 @@ namespace App.Joints
     }
     internal static partial class OptionalValueCheck
     {
-        internal static Func<object, object, double> Apply;
+        internal static Func<object, object, bool> Apply;
     }
     internal static partial class CalcRessHolder
     {
         internal static object Value;
+    }
+    internal static partial class ColumnStiffenerListHolder
+    {
+        internal static List<RALDATIA.Eurocode.ECModel.ColumnStiffener> ColumnStiffeners;
     }
 }

@@ -68,11 +68,7 @@ namespace App.Joints
         private bool contactValueA;
         private bool contactValueB;
         private double contactValueC;
-        private double heightOffsetA;
-        private double heightOffsetB;
         private double lengthOffset;
-        private double widthFactor;
-        private double weldFactor;
         private double thicknessA;
         private double thicknessB;
         private double thicknessC;
@@ -156,14 +152,9 @@ namespace App.Joints
             contactValueC = b_st;
         }
 
-        internal void SetData_Dimensions(double heightOffsetA, double heightOffsetB, double lengthOffset, double widthFactor, double weldFactor,
-            double thicknessA, double thicknessB, double thicknessC, double thicknessD, double thicknessE, double thicknessF, double thicknessG)
+        internal void SetData_Dimensions(double lengthOffset, double thicknessA, double thicknessB, double thicknessC, double thicknessD, double thicknessE, double thicknessF, double thicknessG)
         {
-            this.heightOffsetA = heightOffsetA;
-            this.heightOffsetB = heightOffsetB;
             this.lengthOffset = lengthOffset;
-            this.widthFactor = widthFactor;
-            this.weldFactor = weldFactor;
             this.thicknessA = thicknessA;
             this.thicknessB = thicknessB;
             this.thicknessC = thicknessC;
@@ -265,7 +256,7 @@ namespace App.Joints
             // The lever arm is measured from the joint height, less a multiple of the joint
             // thickness, plus and minus the height offsets. The moment resistance and the
             // stiffness both depend on it, the stiffness on its square.
-            this.leverArm = Beam.Height - ConstantTable.GetDouble(2008) * Beam.t_fo + heightOffsetA + heightOffsetB - fReinforcementCover;
+            this.leverArm = Beam.Height - ConstantTable.GetDouble(2008) * Beam.t_fo + fDeckHeight + fSlabThickness - fReinforcementCover;
             this.areaProduct = this.plateFactor * (this.columnValueA - this.columnOffset1);
             this.force1 = this.areaProduct * this.columnValueC / gamma_M0;
             this.force2 = ((this.plateFactor * this.columnOffset2) * this.columnValueC) / gamma_M0;
@@ -332,13 +323,13 @@ namespace App.Joints
             // The governing moment is the largest value in momentValues. Only one slot is filled
             // here, so any other slots keep the array's initial values.
             DictionaryWriter.Invoke(this.governingMoment, aLc, MaxValueFinder.Call(momentValues));
-            this.weld3Limit = InstanceHolder025.Call(this.weldStrength3, this.minThickness5, this.minThickness6, gamma_M0, weldFactor, Beam.t_fo);
+            this.weld3Limit = InstanceHolder025.Call(this.weldStrength3, this.minThickness5, this.minThickness6, gamma_M0, gamma_M2, Beam.t_fo);
             // The required weld3 size combines weld3Limit with a size derived from the governing
             // moment. This uses the moment for the current load case, so governingMoment must be
             // written first.
-            DictionaryWriter.Invoke(this.requiredWeld3, aLc, DoubleMath.Call(this.weld3Limit, ResistanceFormatter.Invoke(this.governingMoment, aLc) / (this.minThickness6 / InstanceHolder043.Call(ConstantTable.GetDouble(2104)) / (this.weldStrength3 * weldFactor) * (ConstantTable.GetDouble(2112) * widthFactor - thicknessA - ConstantTable.GetDouble(2120) * lengthOffset) * (Beam.Height - Beam.t_fo))));
-            this.requiredWeld1 = InstanceHolder025.Call(this.weldStrength1, this.minThickness1, this.minThickness2, gamma_M0, weldFactor, this.thicknessA);
-            this.requiredWeld2 = InstanceHolder025.Call(this.weldStrength2, this.minThickness3, this.minThickness4, gamma_M0, weldFactor, this.thicknessA);
+            DictionaryWriter.Invoke(this.requiredWeld3, aLc, DoubleMath.Call(this.weld3Limit, ResistanceFormatter.Invoke(this.governingMoment, aLc) / (this.minThickness6 / InstanceHolder043.Call(ConstantTable.GetDouble(2104)) / (this.weldStrength3 * gamma_M2) * (ConstantTable.GetDouble(2112) * Column.Height - thicknessA - ConstantTable.GetDouble(2120) * lengthOffset) * (Beam.Height - Beam.t_fo))));
+            this.requiredWeld1 = InstanceHolder025.Call(this.weldStrength1, this.minThickness1, this.minThickness2, gamma_M0, gamma_M2, this.thicknessA);
+            this.requiredWeld2 = InstanceHolder025.Call(this.weldStrength2, this.minThickness3, this.minThickness4, gamma_M0, gamma_M2, this.thicknessA);
             // Minimum weld sizes apply only under one national annex. Under any other annex the
             // computed requirements stand as they are.
             if ((int)fNA == ConstantTable.GetInt(2128))

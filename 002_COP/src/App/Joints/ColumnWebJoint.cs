@@ -29,6 +29,25 @@ namespace App.Joints
         double fSlabLeverArm;
         double fSlabMidLeverArm;
         double fCompressionLeverArm;
+        EConnFace fConnFace;
+        double fEndPlateThickness;
+        double fSecondFlangeThickness;
+        double fColumnWebOffset;
+        double fColumnWebHeight;
+        double fBeamSteel;
+        double fBeamSpan;
+        double fLeftCapacity;
+        double fRightCapacity;
+        double fLeftMoment;
+        double fRightMoment;
+        double fRowValue1, fRowValue2, fRowValue3, fRowValue4, fRowValue5, fRowValue6, fRowValue7;
+        bool fHasStiffener;
+        double fStiffenerThickness;
+        double fStiffenerWidth;
+        double fStiffenerDepth;
+        double fStiffenerSteel;
+        private Dictionary<int, string> fFailureMode1 = new Dictionary<int, string>();
+        private Dictionary<int, string> fFailureMode2 = new Dictionary<int, string>();
         private Dictionary<int, ColumnWebInShear> fWebShear = new Dictionary<int, ColumnWebInShear>();
         private Dictionary<int, ColumnWebInShear> fWebShear2 = new Dictionary<int, ColumnWebInShear>();
         private Dictionary<int, ColumnWebInCompression> fWebCompression = new Dictionary<int, ColumnWebInCompression>();
@@ -105,6 +124,33 @@ namespace App.Joints
             this.fWeldOption = weldOption;
         }
 
+        internal void SetData_Stiffener(bool hasStiffener, double thickness, double width, double depth, double steel)
+        {
+            fHasStiffener = hasStiffener;
+            fStiffenerThickness = thickness;
+            fStiffenerWidth = width;
+            fStiffenerDepth = depth;
+            fStiffenerSteel = steel;
+        }
+
+        internal void SetData_Dimensions(EConnFace connFace, double endPlateThickness, double secondFlangeThickness, double columnWebOffset, double columnWebHeight,
+            double beamSteel, double beamSpan, double leftCapacity, double rightCapacity, double leftMoment, double rightMoment, double[] rowValues)
+        {
+            fConnFace = connFace;
+            fEndPlateThickness = endPlateThickness;
+            fSecondFlangeThickness = secondFlangeThickness;
+            fColumnWebOffset = columnWebOffset;
+            fColumnWebHeight = columnWebHeight;
+            fBeamSteel = beamSteel;
+            fBeamSpan = beamSpan;
+            fLeftCapacity = leftCapacity;
+            fRightCapacity = rightCapacity;
+            fLeftMoment = leftMoment;
+            fRightMoment = rightMoment;
+            fRowValue1 = rowValues[0]; fRowValue2 = rowValues[1]; fRowValue3 = rowValues[2]; fRowValue4 = rowValues[3];
+            fRowValue5 = rowValues[4]; fRowValue6 = rowValues[5]; fRowValue7 = rowValues[6];
+        }
+
         /// <summary>
         /// This collects every component built so far across all calculated load cases, plus the
         /// flange component. That component is null until DoPrepare has run.
@@ -154,7 +200,7 @@ namespace App.Joints
                 FlangeFactorSetter.Apply(fFlangeInCompression, gamma_M0);
             }
             else
-                throw new FwException("Wrong sections");
+                throw new CException("Wrong sections");
 
         }
 
@@ -169,27 +215,27 @@ namespace App.Joints
             // The flange-centre lever arm is the beam height less one flange thickness, for
             // example 400 − 20 = 380. The slab arms below add deck height and slab terms to the
             // same base.
-            fLeverArm = fBeamHeight - fBeamFlangeThickness;
-            fSlabLeverArm = fBeamHeight - fBeamFlangeThickness / ConstantTable.GetDouble(23608) + fDeckHeight + fSlabThickness - fReinforcementCover;
-            fSlabMidLeverArm = fBeamHeight - fBeamFlangeThickness / ConstantTable.GetDouble(23616) + fDeckHeight + fSlabThickness / ConstantTable.GetDouble(23624);
+            fLeverArm = Beam.Height - Beam.t_fo;
+            fSlabLeverArm = Beam.Height - Beam.t_fo / ConstantTable.GetDouble(23608) + fDeckHeight + fSlabThickness - fReinforcementCover;
+            fSlabMidLeverArm = Beam.Height - Beam.t_fo / ConstantTable.GetDouble(23616) + fDeckHeight + fSlabThickness / ConstantTable.GetDouble(23624);
             // The lower yield strength of beam and column steel governs the required weld size
             // further down. Both casts assume Beam and Column are CSteelSection instances and
             // would throw otherwise.
             fMinSteelStrength = Math.Min(EventRegistry.Invoke(((CSteelSection)Beam).Steelgrade, fNA), EventRegistry.Invoke(((CSteelSection)Column).Steelgrade, fNA));
             // This is the column web shear resistance A_v·f_y / √(table value) / γM0. It is stored
             // per load case through fWebShearValues for the report.
-            fWebShearValue = fColumnShearArea * fColumnYieldStrength / Math.Sqrt(ConstantTable.GetDouble(23632)) / gamma_M0;
+            fWebShearValue = Column.ShearArea * Column.YieldStrengthWeb / Math.Sqrt(ConstantTable.GetDouble(23632)) / gamma_M0;
             double[] webShearValues = new double[ConstantTable.GetInt(23640)];
             webShearValues[ConstantTable.GetInt(23644)] = fWebShearValue;
             fWebShearValues[aLc] = SingletonHolder59.Invoke(webShearValues);
 
             ColumnWebInCompression webCompression = new ColumnWebInCompression(StringTable.Get(20591), "", fLog);
             fWebCompression[aLc] = webCompression;
-            SingletonHolder038.Apply(webCompression, fBeamFlangeThickness + ConstantTable.GetDouble(23648) * Math.Sqrt(ConstantTable.GetDouble(23656)) * fFirstWeldSize, GetBeta(aLc), ConstantTable.GetInt(23664) != 0, ConstantTable.GetInt(23668) != 0, "", ConstantTable.GetInt(23672) != 0);
+            SingletonHolder038.Apply(webCompression, Beam.t_fo + ConstantTable.GetDouble(23648) * Math.Sqrt(ConstantTable.GetDouble(23656)) * fFirstWeldSize, GetBeta(aLc), ConstantTable.GetInt(23664) != 0, ConstantTable.GetInt(23668) != 0, "", ConstantTable.GetInt(23672) != 0);
             MutedTag.Apply(webCompression, Beam);
             SingletonHolder104.Apply(webCompression, Column, ConstantTable.GetInt(23676) != 0, ConstantTable.GetDouble(23680), fStiffenerThickness, fStiffenerWidth, fStiffenerSteel);
-            HollowSentinel.Apply(webCompression, fColumnWebThickness, fColumnFlangeThickness, ConstantTable.GetDouble(23688));
-            IdleProbe.Apply(webCompression, fBeamWebThickness, fBeamFlangeWidth, JointBeamAccess.Invoke(this), fBeamRootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(23696), ConstantTable.GetDouble(23704));
+            HollowSentinel.Apply(webCompression, Column.t_w, Column.t_fo, ConstantTable.GetDouble(23688));
+            IdleProbe.Apply(webCompression, Beam.t_w, Beam.Width, JointBeamAccess.Invoke(this), Beam.RootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(23696), ConstantTable.GetDouble(23704));
             CompressionMaterialSetter.Apply(webCompression, gamma_M0, gamma_M1, fGammaC, ConstantTable.GetDouble(23712));
             CompressionLoadSetter.Apply(webCompression, GetAxialForce(aLc), GetShearForce(aLc));
             SingletonHolder0192.Apply(webCompression);
@@ -202,28 +248,28 @@ namespace App.Joints
             // The effective width of the tension web is the beam flange thickness plus a weld term
             // scaled from the first weld size, plus a term from column radius and flange
             // thickness.
-            double flangeWidth = fBeamFlangeThickness + ConstantTable.GetDouble(23720) * Math.Sqrt(ConstantTable.GetDouble(23728)) * fFirstWeldSize + ConstantTable.GetDouble(23736) * (fColumnRadius + fLeftFlangeThickness);
+            double flangeWidth = Beam.t_fo + ConstantTable.GetDouble(23720) * Math.Sqrt(ConstantTable.GetDouble(23728)) * fFirstWeldSize + ConstantTable.GetDouble(23736) * (Column.RootRadius + Column.t_fo);
             double extraWidth;
             // Without a stiffener the extra width is a plain multiple of radius plus flange
             // thickness. With one it is also limited by the stiffener depth.
             if (!fHasStiffener)
             {
-                extraWidth = ConstantTable.GetDouble(23744) * (fColumnRadius + fLeftFlangeThickness);
+                extraWidth = ConstantTable.GetDouble(23744) * (Column.RootRadius + Column.t_fo);
             }
             else
             {
-                extraWidth = Math.Min(ConstantTable.GetDouble(23752) * (fColumnRadius + fLeftFlangeThickness), fStiffenerDepth);
+                extraWidth = Math.Min(ConstantTable.GetDouble(23752) * (Column.RootRadius + Column.t_fo), fStiffenerDepth);
             }
             double effectiveWidth = flangeWidth + extraWidth;
             SingletonHolder99.Apply(webTension, effectiveWidth, effectiveWidth, GetBeta(aLc));
             TensionSectionSetter.Apply(webTension, Beam);
             TensionStiffenerSetter.Apply(webTension, Column, fStiffenerThickness, fStiffenerWidth);
-            TensionBeamSetter.Apply(webTension, fBeamWebThickness, fBeamFlangeWidth, fBeamRootRadius, fBeamSteel, fBeamSpan);
+            TensionBeamSetter.Apply(webTension, Beam.t_w, Beam.Width, Beam.RootRadius, fBeamSteel, fBeamSpan);
             TensionRowSetter.Apply(webTension, fEndPlateThickness, fRowValue1, fRowValue2, fRowValue3, fRowValue4, fRowValue5, fRowValue6, fRowValue7);
-            TensionMaterialSetter.Apply(webTension, gamma_M0, gamma_M1, fColumnWidth, fGammaC);
+            TensionMaterialSetter.Apply(webTension, gamma_M0, gamma_M1, gamma_M2, fGammaC);
             SingletonHolder0192.Apply(webTension);
-            fTensionResistance[aLc] = webTension.F_CWT_Rd;
-            fTensionStiffness[aLc] = webTension.k_3;
+            fTensionResistance[aLc] = webTension.DesignResistance;
+            fTensionStiffness[aLc] = webTension.BucklingFactorK3;
 
             // This is read per load case from the shared flange component, and all three
             // compression minima use it.
@@ -231,13 +277,13 @@ namespace App.Joints
 
             CSlabReinforcement_Cpnt slabTension = new CSlabReinforcement_Cpnt(StringTable.Get(3268), "", fLog);
             fSlabReinforcement[aLc] = slabTension;
-            SlabGeometrySetter.Apply(slabTension, GetBeta(aLc), fReinforcementArea, fReinforcementSteel, GetEffectiveSlabWidth(aLc), GetSlabForce(aLc), ConstantTable.GetInt(23760) != 0);
+            SlabGeometrySetter.Apply(slabTension, GetBeta(aLc), fIsDoubleSided, fJointConfig, GetM_Ed(aLc), GetM_Ed_other(aLc), ConstantTable.GetInt(23760) != 0);
             SceneCache.Apply(slabTension, Column);
             PlainTag.Apply(slabTension, Beam);
-            SlabPositionSetter.Apply(slabTension, fSlab, ConstantTable.GetDouble(23764), fBeamHeight / ConstantTable.GetDouble(23772) + fSlab.h - fReinforcementCover, fBeamHeight - fBeamFlangeThickness / ConstantTable.GetDouble(23780) + fSlab.h - fReinforcementCover);
+            SlabPositionSetter.Apply(slabTension, fSlab, ConstantTable.GetDouble(23764), Beam.Height / ConstantTable.GetDouble(23772) + fSlab.h - fReinforcementCover, Beam.Height - Beam.t_fo / ConstantTable.GetDouble(23780) + fSlab.h - fReinforcementCover);
             SlabMaterialSetter.Apply(slabTension, fGammaC, fGammaS);
             SingletonHolder0192.Apply(slabTension);
-            fSlabTensionResistance[aLc] = slabTension.F_SRT_Rd;
+            fSlabTensionResistance[aLc] = slabTension.SlabTensileResistance;
             fSlabTensionStiffness[aLc] = slabTension.k_13;
 
             // When the test on the web tension stiffness holds, the equivalent lever arm falls
@@ -260,10 +306,10 @@ namespace App.Joints
             // Web shear needs the equivalent lever arm, so this block must stay after
             // fEquivalentLeverArm is set. The second lever arm passed is the smaller of the
             // equivalent arm and the arm to the deck top.
-            MutedPlaceholder.Apply(webShear, GetBeta(aLc), fEquivalentLeverArm[aLc], Math.Min(fEquivalentLeverArm[aLc], fBeamHeight - fBeamFlangeThickness / ConstantTable.GetDouble(23788) + fDeckHeight), GetShearLoad(aLc), ConstantTable.GetInt(23796) != 0, ConstantTable.GetInt(23800) != 0, ConstantTable.GetInt(23804) != 0, ConstantTable.GetInt(23808) != 0);
+            MutedPlaceholder.Apply(webShear, GetBeta(aLc), fEquivalentLeverArm[aLc], Math.Min(fEquivalentLeverArm[aLc], Beam.Height - Beam.t_fo / ConstantTable.GetDouble(23788) + fDeckHeight), GetColumnAxialForce(aLc), ConstantTable.GetInt(23796) != 0, ConstantTable.GetInt(23800) != 0, ConstantTable.GetInt(23804) != 0, ConstantTable.GetInt(23808) != 0);
             SingletonHolder110.Apply(webShear, Column, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel, ConstantTable.GetDouble(23812));
             SingletonHolder85.Apply(webShear, ColumnStiffenerListHolder.ColumnStiffeners);
-            HollowStub.Apply(webShear, fBeamWebThickness, fBeamFlangeWidth, fBeamRootRadius, fBeamSteel, fBeamSpan);
+            HollowStub.Apply(webShear, Beam.t_w, Beam.Width, Beam.RootRadius, fBeamSteel, fBeamSpan);
             SingletonHolder60.Apply(webShear, gamma_M0, fGammaC);
             SingletonHolder0192.Apply(webShear);
             fShearConstr[aLc] = webShear.F_CWS_Rd_constr;
@@ -322,10 +368,10 @@ namespace App.Joints
 
             ColumnWebInShear webShear2 = new ColumnWebInShear(StringTable.Get(39254), "", fLog);
             fWebShear2[aLc] = webShear2;
-            MutedPlaceholder.Apply(webShear2, GetBeta(aLc), fBeamHeight - fBeamFlangeThickness / ConstantTable.GetDouble(23952) + fDeckHeight + fSlabThickness, fBeamHeight - fBeamFlangeThickness / ConstantTable.GetDouble(23960) + fDeckHeight, GetShearLoad(aLc), ConstantTable.GetInt(23968) != 0, ConstantTable.GetInt(23972) != 0, ConstantTable.GetInt(23976) != 0, ConstantTable.GetInt(23980) != 0);
+            MutedPlaceholder.Apply(webShear2, GetBeta(aLc), Beam.Height - Beam.t_fo / ConstantTable.GetDouble(23952) + fDeckHeight + fSlabThickness, Beam.Height - Beam.t_fo / ConstantTable.GetDouble(23960) + fDeckHeight, GetColumnAxialForce(aLc), ConstantTable.GetInt(23968) != 0, ConstantTable.GetInt(23972) != 0, ConstantTable.GetInt(23976) != 0, ConstantTable.GetInt(23980) != 0);
             SingletonHolder110.Apply(webShear2, Column, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel, ConstantTable.GetDouble(23984));
             SingletonHolder85.Apply(webShear2, ColumnStiffenerListHolder.ColumnStiffeners);
-            HollowStub.Apply(webShear2, fBeamWebThickness, fBeamFlangeWidth, fBeamRootRadius, fBeamSteel, fBeamSpan);
+            HollowStub.Apply(webShear2, Beam.t_w, Beam.Width, Beam.RootRadius, fBeamSteel, fBeamSpan);
             SingletonHolder60.Apply(webShear2, gamma_M0, fGammaC);
             SingletonHolder0192.Apply(webShear2);
             fShear2Constr[aLc] = webShear2.F_CWS_Rd_constr;
@@ -336,30 +382,30 @@ namespace App.Joints
             fWebTension2[aLc] = webTension2;
             // The second tension row uses only the base width with no stiffener-dependent extra,
             // unlike the first row.
-            double effectiveWidth2 = fBeamFlangeThickness + ConstantTable.GetDouble(23992) * Math.Sqrt(ConstantTable.GetDouble(24000)) * fFirstWeldSize + ConstantTable.GetDouble(24008) * (fColumnRadius + fLeftFlangeThickness);
+            double effectiveWidth2 = Beam.t_fo + ConstantTable.GetDouble(23992) * Math.Sqrt(ConstantTable.GetDouble(24000)) * fFirstWeldSize + ConstantTable.GetDouble(24008) * (Column.RootRadius + Column.t_fo);
             SingletonHolder99.Apply(webTension2, effectiveWidth2, effectiveWidth2, GetBeta(aLc));
             TensionStiffenerSetter.Apply(webTension2, Column, fStiffenerThickness, fStiffenerWidth);
             TensionSectionSetter.Apply(webTension2, Beam);
-            TensionBeamSetter.Apply(webTension2, fBeamWebThickness, fBeamFlangeWidth, fBeamRootRadius, fBeamSteel, fBeamSpan);
-            TensionRowSetter.Apply(webTension2, fColumnFlangeThickness, fRowValue1, fRowValue2, fRowValue3, fRowValue4, fRowValue5, fRowValue6, fRowValue7);
-            TensionMaterialSetter.Apply(webTension2, gamma_M0, gamma_M1, fColumnWidth, fGammaC);
+            TensionBeamSetter.Apply(webTension2, Beam.t_w, Beam.Width, Beam.RootRadius, fBeamSteel, fBeamSpan);
+            TensionRowSetter.Apply(webTension2, Column.t_fo, fRowValue1, fRowValue2, fRowValue3, fRowValue4, fRowValue5, fRowValue6, fRowValue7);
+            TensionMaterialSetter.Apply(webTension2, gamma_M0, gamma_M1, gamma_M2, fGammaC);
             SingletonHolder0192.Apply(webTension2);
-            fTension2Resistance[aLc] = webTension2.F_CWT_Rd;
-            fTension2Stiffness[aLc] = webTension2.k_3;
+            fTension2Resistance[aLc] = webTension2.DesignResistance;
+            fTension2Stiffness[aLc] = webTension2.BucklingFactorK3;
             // The slab compression resistance is read from the slab tension component built
             // earlier, not from slabCompression further down. That component must therefore
             // already have been calculated by SingletonHolder0192.
-            fSlabCompressionResistance[aLc] = slabTension.F_SLC_Rd;
+            fSlabCompressionResistance[aLc] = slabTension.SlabCompressionResistance;
 
             ColumnWebInCompression webCompression2 = new ColumnWebInCompression(StringTable.Get(20762), "", fLog);
             fWebCompression2[aLc] = webCompression2;
-            SingletonHolder038.Apply(webCompression2, fBeamFlangeThickness + ConstantTable.GetDouble(24016) * Math.Sqrt(ConstantTable.GetDouble(24024)) * fFirstWeldSize, GetBeta(aLc), ConstantTable.GetInt(24032) != 0, ConstantTable.GetInt(24036) != 0, "", ConstantTable.GetInt(24040) != 0);
+            SingletonHolder038.Apply(webCompression2, Beam.t_fo + ConstantTable.GetDouble(24016) * Math.Sqrt(ConstantTable.GetDouble(24024)) * fFirstWeldSize, GetBeta(aLc), ConstantTable.GetInt(24032) != 0, ConstantTable.GetInt(24036) != 0, "", ConstantTable.GetInt(24040) != 0);
             MutedTag.Apply(webCompression2, Beam);
             // The stiffener depth is reduced by a weld term before use. A large first weld size
             // can make this argument negative.
             SingletonHolder104.Apply(webCompression2, Column, fHasStiffener, fStiffenerDepth - Math.Sqrt(ConstantTable.GetDouble(24044)) * fFirstWeldSize, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel);
             HollowSentinel.Apply(webCompression2, fColumnWebHeight, fEndPlateThickness, ConstantTable.GetDouble(24052));
-            IdleProbe.Apply(webCompression2, fBeamWebThickness, fBeamFlangeWidth, JointBeamAccess.Invoke(this), fBeamRootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(24060), ConstantTable.GetDouble(24068));
+            IdleProbe.Apply(webCompression2, Beam.t_w, Beam.Width, JointBeamAccess.Invoke(this), Beam.RootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(24060), ConstantTable.GetDouble(24068));
             CompressionMaterialSetter.Apply(webCompression2, gamma_M0, gamma_M1, fGammaC, ConstantTable.GetDouble(24076));
             CompressionLoadSetter.Apply(webCompression2, GetAxialForce(aLc), GetShearForce(aLc));
             SingletonHolder0192.Apply(webCompression2);
@@ -371,7 +417,7 @@ namespace App.Joints
             MutedTag.Apply(webCompression3, Beam);
             SingletonHolder104.Apply(webCompression3, Column, fHasStiffener, fStiffenerDepth - Math.Sqrt(ConstantTable.GetDouble(24096)) * fFirstWeldSize, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel);
             HollowSentinel.Apply(webCompression3, fColumnWebHeight, fEndPlateThickness, ConstantTable.GetDouble(24104));
-            IdleProbe.Apply(webCompression3, fBeamWebThickness, fBeamFlangeWidth, JointBeamAccess.Invoke(this), fBeamRootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(24112), ConstantTable.GetDouble(24120));
+            IdleProbe.Apply(webCompression3, Beam.t_w, Beam.Width, JointBeamAccess.Invoke(this), Beam.RootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(24112), ConstantTable.GetDouble(24120));
             CompressionMaterialSetter.Apply(webCompression3, gamma_M0, gamma_M1, fGammaC, ConstantTable.GetDouble(24128));
             CompressionLoadSetter.Apply(webCompression3, GetAxialForce(aLc), GetShearForce(aLc));
             SingletonHolder0192.Apply(webCompression3);
@@ -421,7 +467,7 @@ namespace App.Joints
             MutedTag.Apply(webCompression4, Beam);
             SingletonHolder104.Apply(webCompression4, Column, fHasStiffener, fStiffenerDepth - Math.Sqrt(ConstantTable.GetDouble(24244)) * fFirstWeldSize, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel);
             HollowSentinel.Apply(webCompression4, fColumnWebHeight, fEndPlateThickness, ConstantTable.GetDouble(24252));
-            IdleProbe.Apply(webCompression4, fBeamWebThickness, fBeamFlangeWidth, JointBeamAccess.Invoke(this), fBeamRootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(24260), ConstantTable.GetDouble(24268));
+            IdleProbe.Apply(webCompression4, Beam.t_w, Beam.Width, JointBeamAccess.Invoke(this), Beam.RootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(24260), ConstantTable.GetDouble(24268));
             CompressionMaterialSetter.Apply(webCompression4, gamma_M0, gamma_M1, fGammaC, ConstantTable.GetDouble(24276));
             CompressionLoadSetter.Apply(webCompression4, GetAxialForce(aLc), GetShearForce(aLc));
             SingletonHolder0192.Apply(webCompression4);
@@ -429,12 +475,12 @@ namespace App.Joints
 
             CSlabReinforcement_Cpnt slabCompression = new CSlabReinforcement_Cpnt(StringTable.Get(20797), "", fLog);
             fSlabReinforcement2[aLc] = slabCompression;
-            SlabGeometrySetter.Apply(slabCompression, GetBeta(aLc), fReinforcementArea, fReinforcementSteel, GetEffectiveSlabWidth(aLc), GetSlabForce(aLc), ConstantTable.GetInt(24284) != 0);
+            SlabGeometrySetter.Apply(slabCompression, GetBeta(aLc), fIsDoubleSided, fJointConfig, GetM_Ed(aLc), GetM_Ed_other(aLc), ConstantTable.GetInt(24284) != 0);
             SceneCache.Apply(slabCompression, Column);
             PlainTag.Apply(slabCompression, Beam);
             // The slab compression component is positioned with the compression zone depth,
             // whereas the tension component uses a table value in the same argument.
-            SlabPositionSetter.Apply(slabCompression, fSlab, fCompressionZoneDepth[aLc], fBeamHeight / ConstantTable.GetDouble(24288) + fSlab.h - fReinforcementCover, fBeamHeight - fBeamFlangeThickness / ConstantTable.GetDouble(24296) + fSlab.h - fReinforcementCover);
+            SlabPositionSetter.Apply(slabCompression, fSlab, fCompressionZoneDepth[aLc], Beam.Height / ConstantTable.GetDouble(24288) + fSlab.h - fReinforcementCover, Beam.Height - Beam.t_fo / ConstantTable.GetDouble(24296) + fSlab.h - fReinforcementCover);
             SlabMaterialSetter.Apply(slabCompression, fGammaC, fGammaS);
             SingletonHolder0192.Apply(slabCompression);
             fSlabCompressionStiffness[aLc] = slabCompression.k_13_c;
@@ -461,19 +507,19 @@ namespace App.Joints
             // for this load case.
             fMaxMoment[aLc] = MaxValueFinder.Invoke(moments);
 
-            fRequiredFirstWeldBase = InstanceHolder025.Invoke(fMinSteelStrength, fGoverningValue1, fGoverningValue2, gamma_M0, fColumnWidth, fBeamFlangeThickness);
-            fRequiredSecondWeld = InstanceHolder025.Invoke(fMinSteelStrength, fGoverningValue1, fGoverningValue2, gamma_M0, fColumnWidth, fSecondFlangeThickness);
+            fRequiredFirstWeldBase = InstanceHolder025.Invoke(fMinSteelStrength, fGoverningValue1, fGoverningValue2, gamma_M0, gamma_M2, Beam.t_fo);
+            fRequiredSecondWeld = InstanceHolder025.Invoke(fMinSteelStrength, fGoverningValue1, fGoverningValue2, gamma_M0, gamma_M2, fSecondFlangeThickness);
             // The required first weld is the smaller of the strength-based size and the size
             // scaled from the maximum moment. A zero column width, fMinSteelStrength or
             // fGoverningValue2 makes the second term non-finite. Math.Min then passes NaN through.
-            double requiredFirstWeld = Math.Min(fRequiredFirstWeldBase, fMaxMoment[aLc] / (fGoverningValue2 / Math.Sqrt(ConstantTable.GetDouble(24364)) / (fMinSteelStrength * fColumnWidth) * (ConstantTable.GetDouble(24372) * fColumnDepth - fSecondFlangeThickness - ConstantTable.GetDouble(24380) * fColumnWebOffset) * (fBeamHeight - fBeamFlangeThickness)));
+            double requiredFirstWeld = Math.Min(fRequiredFirstWeldBase, fMaxMoment[aLc] / (fGoverningValue2 / Math.Sqrt(ConstantTable.GetDouble(24364)) / (fMinSteelStrength * gamma_M2) * (ConstantTable.GetDouble(24372) * Column.Height - fSecondFlangeThickness - ConstantTable.GetDouble(24380) * fColumnWebOffset) * (Beam.Height - Beam.t_fo)));
             // Minimum weld sizes are enforced only when the national annex value matches this
             // table entry. For any other annex the computed sizes stand unchanged.
             if ((int)fNA == ConstantTable.GetInt(24388))
             {
                 // The minimum first weld comes from the thicker of the beam flange and the column
                 // flange on the connected face, taken through SingletonHolder0312.
-                double minFirstWeld = (Math.Sqrt(SingletonHolder0312.Invoke(fBeamFlangeThickness, fConnFace == EConnFace.EConnFaceLeft ? fLeftFlangeThickness : fRightFlangeThickness) * ConstantTable.GetDouble(24392)) - ConstantTable.GetDouble(24400)) / ConstantTable.GetDouble(24408);
+                double minFirstWeld = (Math.Sqrt(SingletonHolder0312.Invoke(Beam.t_fo, fConnFace == EConnFace.IH_F ? Column.t_fo : Column.t_w) * ConstantTable.GetDouble(24392)) - ConstantTable.GetDouble(24400)) / ConstantTable.GetDouble(24408);
                 if (requiredFirstWeld < minFirstWeld)
                 {
                     CMessages msgs = SingletonHolder05.Invoke(this);
@@ -491,7 +537,7 @@ namespace App.Joints
                 }
                 // The minimum second weld follows the same rule, using the second flange thickness
                 // instead of the beam flange thickness.
-                double minSecondWeld = (Math.Sqrt(SingletonHolder0312.Invoke(fSecondFlangeThickness, fConnFace == EConnFace.EConnFaceLeft ? fLeftFlangeThickness : fRightFlangeThickness) * ConstantTable.GetDouble(24456)) - ConstantTable.GetDouble(24464)) / ConstantTable.GetDouble(24472);
+                double minSecondWeld = (Math.Sqrt(SingletonHolder0312.Invoke(fSecondFlangeThickness, fConnFace == EConnFace.IH_F ? Column.t_fo : Column.t_w) * ConstantTable.GetDouble(24456)) - ConstantTable.GetDouble(24464)) / ConstantTable.GetDouble(24472);
                 if (fRequiredSecondWeld < minSecondWeld)
                 {
                     CMessages msgs = SingletonHolder05.Invoke(this);
@@ -560,9 +606,9 @@ namespace App.Joints
             // threshold the composite results are shown when the load case is active, and fMoment1
             // otherwise. Below it the second-configuration results are shown when active, and
             // fMoment2 otherwise.
-            if (GetEffectiveSlabWidth(aLc) >= ConstantTable.GetDouble(24600))
+            if (GetM_Ed(aLc) >= ConstantTable.GetDouble(24600))
             {
-                if (InstanceHolder073.Apply(SingletonHolder1322.Invoke(this), aLc).IsActive)
+                if (InstanceHolder073.Apply(SingletonHolder1322.Invoke(this), aLc).IsResolved)
                 {
                     // Each value is added only if the dictionary holds an entry for this load
                     // case.
@@ -588,7 +634,7 @@ namespace App.Joints
                     CCalcRes calcRes = SingletonHolder0202.Apply(calcResults, InstanceHolder0262.Invoke(StringTable.Get(345), StringTable.Get(21211), fMoment1[aLc], VoidFlag.Invoke((EUnit)ConstantTable.GetInt(24620)), "", "", ""));
                 }
             }
-            else if (InstanceHolder073.Apply(SingletonHolder1322.Invoke(this), aLc).IsActive)
+            else if (InstanceHolder073.Apply(SingletonHolder1322.Invoke(this), aLc).IsResolved)
             {
                 if (SingletonHolder6.Apply(fMoment3, aLc))
                 {

@@ -15,13 +15,16 @@ namespace App.Joints
     {
         // The members the joint types share: the supported beam, the supporting column, the joint
         // configuration and whether beams join on both sides (SetData_Joint); the slab
-        // (SetData_Slab); per load case the slab's beta and the moments of both sides
-        // (SetData_Loading, in that order); the rotational stiffness per load case.
+        // (SetData_Slab); per load case the slab's beta, the moments of both sides, the beam's axial
+        // and shear force and the column's axial force (SetData_Loading, in that order); the
+        // rotational stiffness per load case.
         protected RALDATIA.Eurocode.ECModel.CIH_Section Beam;
         protected RALDATIA.Eurocode.ECModel.CIH_Section Column;
         protected EJointConfig2 fJointConfig;
         protected bool fIsDoubleSided;
         protected RALDATIA.Eurocode.EN1994_App.CSlab_Section fSlab;
+        protected double fDeckHeight;
+        protected double fSlabThickness;
         protected double fReinforcementCover;
         protected double fGammaC;
         protected double fGammaS;
@@ -41,26 +44,34 @@ namespace App.Joints
             fIsDoubleSided = isDoubleSided;
         }
 
-        internal void SetData_Slab(RALDATIA.Eurocode.EN1994_App.CSlab_Section slab, double reinforcementCover, double gammaC, double gammaS)
+        internal void SetData_Slab(RALDATIA.Eurocode.EN1994_App.CSlab_Section slab, double deckHeight, double slabThickness, double reinforcementCover, double gammaC, double gammaS)
         {
             fSlab = slab;
+            fDeckHeight = deckHeight;
+            fSlabThickness = slabThickness;
             fReinforcementCover = reinforcementCover;
             fGammaC = gammaC;
             fGammaS = gammaS;
         }
 
-        internal void SetData_Loading(string aName, int aLc, bool aIsConstrState, double beta, double M_Ed, double M_Ed_other)
+        internal void SetData_Loading(string aName, int aLc, bool aIsConstrState, double beta, double M_Ed, double M_Ed_other, double N_Ed, double V_Ed, double N_c_Ed)
         {
             SetLoading(aName, aLc, aIsConstrState);
             Get_X_c_Ed(aLc)[0] = beta;
             Get_X_c_Ed(aLc)[1] = M_Ed;
             Get_X_c_Ed(aLc)[2] = M_Ed_other;
+            Get_X_c_Ed(aLc)[3] = N_Ed;
+            Get_X_c_Ed(aLc)[4] = V_Ed;
+            Get_X_c_Ed(aLc)[5] = N_c_Ed;
         }
 
-        protected override int Loading_Dim => 3;
+        protected override int Loading_Dim => 6;
         protected double GetBeta(int aLc) => Get_X_c_Ed(aLc)[0];
         protected double GetM_Ed(int aLc) => Get_X_c_Ed(aLc)[1];
         protected double GetM_Ed_other(int aLc) => Get_X_c_Ed(aLc)[2];
+        protected double GetAxialForce(int aLc) => Get_X_c_Ed(aLc)[3];
+        protected double GetShearForce(int aLc) => Get_X_c_Ed(aLc)[4];
+        protected double GetColumnAxialForce(int aLc) => Get_X_c_Ed(aLc)[5];
 
         protected void SetStiffness(int aLc, double value, double value2)
         {
