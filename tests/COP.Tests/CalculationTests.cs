@@ -128,5 +128,25 @@ namespace COP.Tests
             Assert.Equal(CCalculation.MsgStatCalcNOk, root.GetResultMsg().Msg);
             Assert.Same(sub, root.GetSubCalc("c"));
         }
+
+        // 002c: the App.Joints joint types (internal, built here as the program's own calls build them).
+        private static CCalc_Joint NewJoint(string aType) => (CCalc_Joint)Activator.CreateInstance(
+            typeof(CCalculation).Assembly.GetType("App.Joints." + aType, true), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
+            new object[] { "j", "j", "j", new List<RALDATIA.Helper.Message>(), new CMessages() }, null);
+
+        [Theory]
+        [InlineData("BaseJointCheck", "DoPrepare")]
+        [InlineData("BeamFlangeAndWebJointCheck", ".ctor")]
+        [InlineData("ColumnWebJoint", "DoPrepare")]
+        public void AppJoint_StopsAtHiddenData(string aType, string aWhere)
+        {
+            // The joint configuration builds each joint and prepares it before its check. Each
+            // App.Joints type stops at its first hidden table or proxy: its own field constants,
+            // or the hidden base preparation that its DoPrepare starts with.
+            var ex = Record.Exception(() => NewJoint(aType).Prepare());
+            if (ex is System.Reflection.TargetInvocationException) ex = ex.InnerException;
+            Assert.IsType<NullReferenceException>(ex);
+            Assert.Contains("App.Joints." + aType + "." + aWhere, ex.StackTrace);
+        }
     }
 }
