@@ -11,7 +11,7 @@ namespace COP.ViewModel
     /// <summary>
     /// The project of one main window: its data (the model's Project) and the file it is kept in.
     /// </summary>
-    public partial class ProjectViewModel : MainWindowViewModelBase
+    public partial class ProjectViewModel : MainWindowViewModelBase, IEditControlSelectable, IDisposable
     {
         protected ProjectViewModel(MainWindowViewModel mwVM, string filePath)
         {
@@ -41,12 +41,20 @@ namespace COP.ViewModel
         /// <summary>True while the project holds no joint configuration and no connection.</summary>
         public bool IsEmpty => !JointConfigs.Any() && !Project.Connections.Any();
 
-        /// <summary>Reads the project from FilePath; without a path the project stays new.</summary>
+        /// <summary>
+        /// Reads the project from FilePath, or else from the file chosen on the open-file page;
+        /// without either the project stays new.
+        /// </summary>
         public void Load()
         {
             if (string.IsNullOrEmpty(FilePath))
+                FilePath = OpenFileViewModel.SelectedFilePath;
+            if (string.IsNullOrEmpty(FilePath))
                 return;
             Project = SerializationHelper.DeserializeFromZip<Project>(FilePath);
+            // A window that shows a loaded project has left its start page.
+            if (MainWindowVM != null)
+                MainWindowVM.ShowStartUpWindow = false;
         }
 
         /// <summary>Writes the project to FilePath.</summary>

@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using COP.ViewModel;
+using RALDATIA.ModelBase;
 using RALDATIA.ViewModelBase;
 using RALDATIA.ViewModelBase.Service;
 using Xunit;
@@ -21,6 +25,52 @@ namespace COP.Tests
             ServiceProvider.RegisterService(second);
 
             Assert.Same(second, ServiceProvider.GetService<IGeneralUIService>());
+        }
+
+        // Every view model's constructor reads Application.Current (WPF), so the items here are
+        // made without it; the commands and the window's undo/redo stack are the program's own.
+        [Fact]
+        public void ViewModelsAddedThroughTheUndoRedoStackAreTakenOutAndPutBackInOrder()
+        {
+            var first = (InternalForcesViewModel)FormatterServices.GetUninitializedObject(typeof(InternalForcesViewModel));
+            var second = (InternalForcesViewModel)FormatterServices.GetUninitializedObject(typeof(InternalForcesViewModel));
+            var list = new List<InternalForcesViewModel>();
+            var stack = new UndoRedoStack();
+
+            stack.Do(new InternalForcesViewModel.CreateCommand(list), first, "Insert");
+            stack.Do(new InternalForcesViewModel.CreateCommand(list), second, "Insert");
+            stack.Undo();
+            Assert.Equal(new[] { first }, list);
+            stack.Redo();
+            Assert.Equal(new[] { first, second }, list);
+            stack.UndoAll();
+            Assert.Empty(list);
+            stack.RedoAll();
+            Assert.Equal(new[] { first, second }, list);
+        }
+
+        // Joint configurations stop at their hidden defaults when built, so the project's list
+        // holds configurations made without their constructor.
+        [Fact]
+        public void DeletedJointConfigurationComesBackWhereItStoodOnUndo()
+        {
+            var configs = new ListContainer<COP.Model.JointConfig>();
+            var a = (COP.Model.JointConfig)FormatterServices.GetUninitializedObject(typeof(COP.Model.Empty_JointCfg));
+            var b = (COP.Model.JointConfig)FormatterServices.GetUninitializedObject(typeof(COP.Model.Empty_JointCfg));
+            var c = (COP.Model.JointConfig)FormatterServices.GetUninitializedObject(typeof(COP.Model.Empty_JointCfg));
+            configs.Add(a);
+            configs.Add(b);
+            configs.Add(c);
+            var stack = new UndoRedoStack();
+
+            stack.Do(new RemoveJointConfigCommand(configs), b, "Delete");
+            Assert.Equal(new[] { a, c }, configs);
+            stack.Undo();
+            Assert.Equal(new[] { a, b, c }, configs);
+            stack.Redo();
+            Assert.Equal(new[] { a, c }, configs);
+            Assert.Throws<ArgumentException>(() => stack.Do(new RemoveJointConfigCommand(configs), b, "Delete"));
+            Assert.Equal(1, stack.UndoCount);
         }
     }
 }
