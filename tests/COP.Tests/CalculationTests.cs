@@ -137,6 +137,7 @@ namespace COP.Tests
         [Theory]
         [InlineData("BaseJointCheck", "DoPrepare")]
         [InlineData("BeamFlangeAndWebJointCheck", ".ctor")]
+        [InlineData("BeamToColumnJointCheck", "DoPrepare")]
         [InlineData("ColumnWebJoint", "DoPrepare")]
         public void AppJoint_StopsAtHiddenData(string aType, string aWhere)
         {

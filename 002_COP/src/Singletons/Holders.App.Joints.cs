@@ -682,7 +682,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder089
     {
-        internal static Func<string, string, COP.Calculation.EFailureMode, string, string, string, object> Invoke;
+        internal static Func<string, string, System.Enum, string, string, string, object> Invoke;
         internal static Func<string, string, System.Enum, string, string, string, object> c283b5baba80840766773ca39747f4854;
     }
     internal static partial class SingletonHolder0932
@@ -1144,7 +1144,7 @@ namespace App.Joints
     internal static partial class SlabReinforcementFactory
     {
         internal static Func<object, object, object, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt> Call;
-        internal static Func<object, object, object, double> Invoke;
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt> Invoke;
     }
     internal static partial class InstanceHolder035
     {
@@ -1232,9 +1232,11 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder392
     {
+        
     }
     internal static partial class InputBuilder
     {
+        
     }
     internal static partial class VoidMarker
     {
@@ -1352,7 +1354,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder602
     {
-        internal static Func<object, object, object, double> Invoke;
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.ColumnWebInShear> Invoke;
         internal static Func<object, object, object, RALDATIA.Eurocode.Components.ColumnWebInShear> Call;
     }
     internal static partial class ShearWebStore
@@ -1479,20 +1481,21 @@ namespace App.Joints
     }
     internal static partial class SlabReinforcementReader
     {
-        internal static Func<object, object, double> Call;
+        internal static Func<object, object, RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt> Call;
     }
     internal static partial class VoidFlag
     {
+        
     }
     internal static partial class FailureModeCheck
     {
-        internal static Func<object, object, double> Call;
+        internal static Func<object, object, bool> Call;
     }
     internal static partial class SingletonHolder0562
     {
-        internal static Func<object, object, double> Call;
-        internal static Func<object, object, double> cdd73245577fa7442e81be98d597f420d;
-        internal static Func<object, object, double> Invoke;
+        internal static Func<object, object, object> Call;
+        internal static Func<object, object, object> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, object, object> Invoke;
         internal static Func<object, object, COP.Calculation.EFailureMode> Apply;
     }
     internal static partial class InstanceHolder1172
@@ -1660,7 +1663,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder089
     {
-        internal static Func<string, string, COP.Calculation.EFailureMode, string, string, string, object> Call;
+        internal static Func<string, string, System.Enum, string, string, string, object> Call;
     }
     internal static partial class GammaInput
     {

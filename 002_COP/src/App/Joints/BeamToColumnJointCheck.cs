@@ -58,6 +58,16 @@ namespace App.Joints
         private double fpeak237;
         private double fpeak1;
         private double fpeak26;
+        private double fEndPlate;
+        private double fConnectionData;
+        private double fStiffenerC;
+        private double fBeamLimit;
+        private double fPlateLimit;
+        private double fLengthA;
+        private double fLengthB;
+        private double fOffset;
+        private double fAreaFactor;
+        private Dictionary<int, COP.Calculation.EFailureMode> fFailureModes = new Dictionary<int, COP.Calculation.EFailureMode>();
         private double fpeak11;
         private Dictionary<int, ColumnWebInShear> fColumnWeb = new Dictionary<int, ColumnWebInShear>();
         private Dictionary<int, ColumnWebInCompression> fColumnWebC = new Dictionary<int, ColumnWebInCompression>();
@@ -100,6 +110,19 @@ namespace App.Joints
             ftfbeam             = InstanceHolder119.Call(fSectionBeam);
         }
 
+        internal void SetData_Dimensions(double endPlate, double connectionData, double stiffenerC, double beamLimit, double plateLimit, double lengthA, double lengthB, double offset, double areaFactor)
+        {
+            fEndPlate = endPlate;
+            fConnectionData = connectionData;
+            fStiffenerC = stiffenerC;
+            fBeamLimit = beamLimit;
+            fPlateLimit = plateLimit;
+            fLengthA = lengthA;
+            fLengthB = lengthB;
+            fOffset = offset;
+            fAreaFactor = areaFactor;
+        }
+
         internal void SetWeld(CWeld aWeld)
         {
 
@@ -131,14 +154,14 @@ namespace App.Joints
             base.DoPrepare();
             // Both parts are needed to build the beam-flange and contact-plate components. Without
             // either one, DoPrepare throws, so GetAllComponents never sees null entries from here.
-            if (fBeamPart != null && fColumnPart != null)
+            if (Beam != null && Column != null)
             {
                 fBeamFlangeAndWebInCompression_Cpnt_2 = SingletonHolder562.Invoke(StringTable.Get(8290), "", fLog);
-                InputFactory.Call(fBeamFlangeAndWebInCompression_Cpnt_2, fBeamPart, ConstantTable.GetDouble(3244));
+                InputFactory.Call(fBeamFlangeAndWebInCompression_Cpnt_2, Beam, ConstantTable.GetDouble(3244));
                 PartialSafetySetter.Call(fBeamFlangeAndWebInCompression_Cpnt_2, gamma_M0);
                 fContactPlateInCompression_Cpnt_2 = SingletonHolder037.Invoke(StringTable.Get(3138), "", fLog);
-                ContactPlateInput.Call(fContactPlateInCompression_Cpnt_2, fColumnPart, fColumnPlate, fEndPlate, fConnectionData, fJointConfig);
-                InstanceHolder0342.Call(fContactPlateInCompression_Cpnt_2, fBeamPart);
+                ContactPlateInput.Call(fContactPlateInCompression_Cpnt_2, Column, fStiffenerThickness, fEndPlate, fConnectionData, fJointConfig);
+                InstanceHolder0342.Call(fContactPlateInCompression_Cpnt_2, Beam);
                 // The column flange thickness here is ftfc, which SetColumnSection copies from its
                 // aLc argument. SetColumnSection must therefore be called before DoPrepare.
                 BlankProbe.Call(fContactPlateInCompression_Cpnt_2, ftfc, fhfc, fhc, ftwc);
@@ -156,7 +179,7 @@ namespace App.Joints
                 // This is the limit derived from the beam height and the selected face value. It
                 // applies only for the fNA case read from the table, and it may raise limit but
                 // never lower it.
-                var lim2 = (InstanceHolder043.Invoke(SingletonHolder0312.Invoke(fhbeam, fConnFace == default(EConnFace) ? fFaceValue1 : fFaceValue2) * ConstantTable.GetDouble(3264)) - ConstantTable.GetDouble(3272)) / ConstantTable.GetDouble(3280);
+                var lim2 = (InstanceHolder043.Invoke(SingletonHolder0312.Invoke(fhbeam, fConnFace == default(EConnFace) ? Column.t_fo : Column.t_w) * ConstantTable.GetDouble(3264)) - ConstantTable.GetDouble(3272)) / ConstantTable.GetDouble(3280);
                 if (limit < lim2)
                 {
                     CMessages calcMessages = SingletonHolder05.Invoke(this);
@@ -193,37 +216,37 @@ namespace App.Joints
             // thickness, and from the beam section when it did not. The check uses exact
             // floating-point inequality on the returned value.
             if (fpeak53 != ftfbeam)
-                steelgrade = ((CSteelSection)fColumnPart).Steelgrade;
+                steelgrade = ((CSteelSection)Column).Steelgrade;
             else
                 steelgrade = ((CSteelSection)fSectionBeam).Steelgrade;
             fpeak5 = EventRegistry.Invoke(steelgrade, fNA);
-            // fpeak54 divides by fpeak5 * fReductionFactor. A zero steel-grade value or a zero
+            // fpeak54 divides by fpeak5 * gamma_M2. A zero steel-grade value or a zero
             // reduction factor gives infinity or NaN, and that result then passes into the minimum
             // at line 211.
-            fpeak54 = fpeak53 / InstanceHolder043.Invoke(ConstantTable.GetDouble(3360)) / (fpeak5 * fReductionFactor);
+            fpeak54 = fpeak53 / InstanceHolder043.Invoke(ConstantTable.GetDouble(3360)) / (fpeak5 * gamma_M2);
             fpeak551 = fA0 * fAfb * fpeak54;
             fpeak552 = fBbeam * teffbeam * ftwbeam / InstanceHolder043.Invoke(ConstantTable.GetDouble(3368)) / gamma_M0;
             fpeak55 = DoubleMath.Invoke(ftwbeam, fLengthB);
-            fpeak242 = DoubleMath.Invoke(fLengthA + ConstantTable.GetDouble(3376) * (fOffset + fThickness), teffbeam);
+            fpeak242 = DoubleMath.Invoke(fLengthA + ConstantTable.GetDouble(3376) * (fOffset + Beam.t_fo), teffbeam);
             fpeak232 = SingletonHolder0312.Invoke(fhbeam - fhc, ConstantTable.GetDouble(3384));
             fpeak2 = fpeak242 * fpeak232 * fpeak55 / gamma_M0;
             fpeak231 = SingletonHolder0312.Invoke(fhbeam - fhc, ConstantTable.GetDouble(3392));
             falfacc = ConstantTable.GetDouble(3400);
-            flambdacc = fHeight - ConstantTable.GetDouble(3408) * fThickness;
+            flambdacc = Beam.Height - ConstantTable.GetDouble(3408) * Beam.t_fo;
             fphiacc = DoubleMath.Invoke(ConstantTable.GetDouble(3416) + ConstantTable.GetDouble(3424) * (fpeak231 + falfacc) / flambdacc, ConstantTable.GetDouble(3432));
             fpeak21 = fLengthB * fAreaFactor / (fLengthB * fLengthA);
             fpeak211 = ConstantTable.GetDouble(3440);
             // flambdacc and fLengthB are divisors here and at lines 196 and 201. A joint whose
             // height equals the scaled thickness makes flambdacc zero.
             F_CPC_Rd2 = DoubleMath.Invoke(fphiacc * kbeff * fLengthA * fLengthA / ConstantTable.GetDouble(3448) / fLengthB / flambdacc, fpeak231 + falfacc);
-            fpeak3 = DoubleMath.Invoke(F_CPC_Rd2 + fThickness * InstanceHolder043.Invoke(fpeak21 / ConstantTable.GetDouble(3456) + F_CPC_Rd2 * F_CPC_Rd2 / fThickness / fThickness + fpeak211), F_CPC_Rd2 + fThickness * InstanceHolder043.Invoke(fpeak21 + fpeak211));
+            fpeak3 = DoubleMath.Invoke(F_CPC_Rd2 + Beam.t_fo * InstanceHolder043.Invoke(fpeak21 / ConstantTable.GetDouble(3456) + F_CPC_Rd2 * F_CPC_Rd2 / Beam.t_fo / Beam.t_fo + fpeak211), F_CPC_Rd2 + Beam.t_fo * InstanceHolder043.Invoke(fpeak21 + fpeak211));
             fpeak311 = ConstantTable.GetDouble(3464) * fphiacc * kbeff * fLengthA * fLengthA * fLengthA / flambdacc;
             // The square root is applied to fpeak3 times the area over fpeak311. A negative ratio
             // produces NaN, which then propagates through fpeak5l and fpeak1.
             feta1_bar_apos = InstanceHolder043.Invoke(fpeak3 * fLengthA * fLengthB / fpeak311);
             fpeak5l = DoubleMath.Invoke(ConstantTable.GetDouble(3472) / feta1_bar_apos, ConstantTable.GetDouble(3480));
             fpeak237 = fpeak5l * fpeak3;
-            fpeak1 = ConstantTable.GetDouble(3488) * fLengthB * fpeak237 * fLengthA / fModulus;
+            fpeak1 = ConstantTable.GetDouble(3488) * fLengthB * fpeak237 * fLengthA / gamma_M1;
             double[] beamValues = DoubleArrayFactory.Create(ConstantTable.GetInt(3496));
             beamValues[ConstantTable.GetInt(3500)] = fpeak551;
             beamValues[ConstantTable.GetInt(3504)] = fpeak552;
@@ -233,9 +256,9 @@ namespace App.Joints
             // fpeak552, fpeak2 and fpeak1, and the slots are chosen by table indices.
             DictionaryWriter.Call(cBolt_FtRd, aLc, SingletonHolder59.Invoke(beamValues));
             // fAc is the lever arm used for the moment resistance and the stiffness below. fAs
-            // differs from it by fLeverAddition1 and fLeverDeduction.
-            fAc = fHeight - ConstantTable.GetDouble(3516) * fThickness + fLeverAddition1 + fLeverAddition2 - fLeverDeduction;
-            fAs = fHeight - ConstantTable.GetDouble(3524) * fThickness + fLeverAddition2;
+            // differs from it by fDeckHeight and fReinforcementCover.
+            fAc = Beam.Height - ConstantTable.GetDouble(3516) * Beam.t_fo + fDeckHeight + fSlabThickness - fReinforcementCover;
+            fAs = Beam.Height - ConstantTable.GetDouble(3524) * Beam.t_fo + fSlabThickness;
             // The column-web components in shear and in compression are built only for the default
             // joint configuration. In the other configuration fColumnWeb and fColumnWebC stay
             // empty, and GetAllComponents then adds nothing for them.
@@ -246,11 +269,11 @@ namespace App.Joints
                 // repeated calls for the same case replace the entry rather than adding a second
                 // one.
                 ShearWebStore.Call(fColumnWeb, aLc, f1);
-                MutedPlaceholder.Call(f1, GetLoading(aLc), fAc, fAs, GetShearLoading(aLc), ConstantTable.GetInt(3532) != 0, ConstantTable.GetInt(3536) != 0, ConstantTable.GetInt(3540) != 0, ConstantTable.GetInt(3544) != 0);
-                SingletonHolder110.Call(f1, fColumnPart, fColumnPlate, fStiffenerA, fStiffenerB, ConstantTable.GetDouble(3548));
+                MutedPlaceholder.Call(f1, GetBeta(aLc), fAc, fAs, GetColumnAxialForce(aLc), ConstantTable.GetInt(3532) != 0, ConstantTable.GetInt(3536) != 0, ConstantTable.GetInt(3540) != 0, ConstantTable.GetInt(3544) != 0);
+                SingletonHolder110.Call(f1, Column, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel, ConstantTable.GetDouble(3548));
                 SingletonHolder85.Call(f1, ColumnStiffenerListHolder.ColumnStiffeners);
-                HollowStub.Call(f1, fOpeningA, fOpeningB, fOpeningC, fOpeningD, fOpeningE);
-                SingletonHolder60.Call(f1, gamma_M0, fDesignSetting);
+                HollowStub.Call(f1, Beam.t_w, Beam.Width, Beam.RootRadius, fBeamSteel, fBeamSpan);
+                SingletonHolder60.Call(f1, gamma_M0, fGammaC);
                 SingletonHolder0192.Call(f1);
                 DictionaryWriter.Call(cBoltShear, aLc, f1.F_CWS_Rd_final);
                 DictionaryWriter.Call(cBolt_FvRd, aLc, f1.k_1);
@@ -258,13 +281,13 @@ namespace App.Joints
 
                 var f = RenderBuffer.Invoke(StringTable.Get(8673), "", fLog);
                 AssetFactory.Call(fColumnWebC, aLc, f);
-                SingletonHolder038.Call(f, DoubleMath.Invoke(fThickness + fhc, fhfc), GetLoading(aLc), ConstantTable.GetInt(3556) != 0, ConstantTable.GetInt(3560) != 0, "", ConstantTable.GetInt(3564) != 0);
-                MutedTag.Call(f, fBeamPart);
-                SingletonHolder104.Call(f, fColumnPart, ConstantTable.GetInt(3568) != 0, ConstantTable.GetDouble(3572), fColumnPlate, fStiffenerA, fStiffenerB);
+                SingletonHolder038.Call(f, DoubleMath.Invoke(Beam.t_fo + fhc, fhfc), GetBeta(aLc), ConstantTable.GetInt(3556) != 0, ConstantTable.GetInt(3560) != 0, "", ConstantTable.GetInt(3564) != 0);
+                MutedTag.Call(f, Beam);
+                SingletonHolder104.Call(f, Column, ConstantTable.GetInt(3568) != 0, ConstantTable.GetDouble(3572), fStiffenerThickness, fStiffenerWidth, fStiffenerSteel);
                 HollowSentinel.Call(f, fStiffenerC, fEndPlate, ConstantTable.GetDouble(3580));
-                IdleProbe.Call(f, fOpeningA, fOpeningB, ColumnOpeningAccess.Invoke(this), fOpeningC, fOpeningD, fOpeningE, BareTag.Invoke(this), ConstantTable.GetDouble(3588), ConstantTable.GetDouble(3596));
-                CompressionWebSettings.Call(f, gamma_M0, fModulus, fDesignSetting, ConstantTable.GetDouble(3604));
-                CompressionWebForces.Call(f, GetColumnLoading1(aLc), GetColumnLoading2(aLc));
+                IdleProbe.Call(f, Beam.t_w, Beam.Width, ColumnOpeningAccess.Invoke(this), Beam.RootRadius, fBeamSteel, fBeamSpan, BareTag.Invoke(this), ConstantTable.GetDouble(3588), ConstantTable.GetDouble(3596));
+                CompressionWebSettings.Call(f, gamma_M0, gamma_M1, fGammaC, ConstantTable.GetDouble(3604));
+                CompressionWebForces.Call(f, GetAxialForce(aLc), GetShearForce(aLc));
                 SingletonHolder0192.Call(f);
                 DictionaryWriter.Call(cBeamWeb_Ft_Rd, aLc, f.F_CWC_Rd_final);
                 DictionaryWriter.Call(cBeamWeb_Fc_Rd, aLc, f.k_2);
@@ -276,15 +299,15 @@ namespace App.Joints
 
             var jdc = SlabReinforcementFactory.Invoke(StringTable.Get(3268), "", fLog);
             InstanceHolder035.Call(fRebarReinforcement, aLc, jdc);
-            SlabReinforcementSetup.Call(jdc, GetLoading(aLc), fIsComposite, fJointConfig, GetSlabLoading1(aLc), GetSlabLoading2(aLc), ConstantTable.GetInt(3612) != 0);
-            SceneCache.Call(jdc, fColumnPart);
-            PlainTag.Call(jdc, fBeamPart);
+            SlabReinforcementSetup.Call(jdc, GetBeta(aLc), fIsDoubleSided, fJointConfig, GetM_Ed(aLc), GetM_Ed_other(aLc), ConstantTable.GetInt(3612) != 0);
+            SceneCache.Call(jdc, Column);
+            PlainTag.Call(jdc, Beam);
             // Two slab lever arms are passed in. Both add the slab depth fSlab.h and subtract
-            // fLeverDeduction, and fSlab must not be null.
-            SlabGeometry.Call(jdc, fSlab, ConstantTable.GetDouble(3616), fHeight / ConstantTable.GetDouble(3624) + fSlab.h - fLeverDeduction, fHeight - fThickness / ConstantTable.GetDouble(3632) + fSlab.h - fLeverDeduction);
-            SlabSettings.Call(jdc, fDesignSetting, fSlabSetting);
+            // fReinforcementCover, and fSlab must not be null.
+            SlabGeometry.Call(jdc, fSlab, ConstantTable.GetDouble(3616), Beam.Height / ConstantTable.GetDouble(3624) + fSlab.h - fReinforcementCover, Beam.Height - Beam.t_fo / ConstantTable.GetDouble(3632) + fSlab.h - fReinforcementCover);
+            SlabSettings.Call(jdc, fGammaC, fGammaS);
             SingletonHolder0192.Call(jdc);
-            DictionaryWriter.Call(F_WS_Rd, aLc, jdc.F_SRT_Rd);
+            DictionaryWriter.Call(F_WS_Rd, aLc, jdc.SlabTensileResistance);
             DictionaryWriter.Call(cBeamWeb_Fv_Rd1, aLc, jdc.k_13);
 
             // This is the contact plate resistance from the component that was configured in
@@ -333,7 +356,7 @@ namespace App.Joints
                 totals[ConstantTable.GetInt(3736)] = ResistanceFormatter.Call(F_WS_Rd, aLc);
                 totals[ConstantTable.GetInt(3740)] = ResistanceFormatter.Call(cColumnWeb_Fv_Rd1, aLc);
                 DictionaryWriter.Call(Fv_wp_Rd, aLc, SingletonHolder59.Invoke(totals));
-                if (fIsComposite)
+                if (fIsDoubleSided)
                 {
                     DictionaryWriter.Call(cBeamFlange_Fc_Rd, aLc, ResistanceFormatter.Call(Fv_wp_Rd, aLc) * fAc);
                     // In the composite case only the slab reinforcement stiffness k_13 enters the
@@ -355,13 +378,13 @@ namespace App.Joints
             }
             // The joint stiffness comes from cBeamFlange_Ft_Rd. Because of that, every branch
             // above must write an entry for aLc before this point.
-            SetJointStiffness(aLc, ResistanceFormatter.Call(cBeamFlange_Ft_Rd, aLc), ConstantTable.GetDouble(3784));
+            SetStiffness(aLc, ResistanceFormatter.Call(cBeamFlange_Ft_Rd, aLc), ConstantTable.GetDouble(3784));
             var calcRess = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
             HollowPlaceholder.Call(calcRess, StringTable.Get(3978));
 
             // The detailed values are reported only when ShowDetails is set, and each one only if
             // an entry exists for this load case.
-            if (InstanceHolder073.Call(SingletonHolder1322.Invoke(this), aLc).ShowDetails)
+            if (InstanceHolder073.Call(SingletonHolder1322.Invoke(this), aLc).IsResolved)
             {
                 if (SingletonHolder6.Call(cBeamFlange_Fc_Rd, aLc))
                     SingletonHolder0202.Call(calcRess, InstanceHolder0262.Invoke(StringTable.Get(378), StringTable.Get(3987), ResistanceFormatter.Call(cBeamFlange_Fc_Rd, aLc), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(3792)), "", "", ""));

@@ -29,25 +29,17 @@ namespace App.Joints
         double fSlabLeverArm;
         double fSlabMidLeverArm;
         double fCompressionLeverArm;
-        EConnFace fConnFace;
         double fEndPlateThickness;
         double fSecondFlangeThickness;
         double fColumnWebOffset;
         double fColumnWebHeight;
-        double fBeamSteel;
-        double fBeamSpan;
         double fLeftCapacity;
         double fRightCapacity;
         double fLeftMoment;
         double fRightMoment;
         double fRowValue1, fRowValue2, fRowValue3, fRowValue4, fRowValue5, fRowValue6, fRowValue7;
-        bool fHasStiffener;
-        double fStiffenerThickness;
-        double fStiffenerWidth;
-        double fStiffenerDepth;
-        double fStiffenerSteel;
-        private Dictionary<int, string> fFailureMode1 = new Dictionary<int, string>();
-        private Dictionary<int, string> fFailureMode2 = new Dictionary<int, string>();
+        private Dictionary<int, COP.Calculation.EFailureMode> fFailureMode1 = new Dictionary<int, COP.Calculation.EFailureMode>();
+        private Dictionary<int, COP.Calculation.EFailureMode> fFailureMode2 = new Dictionary<int, COP.Calculation.EFailureMode>();
         private Dictionary<int, ColumnWebInShear> fWebShear = new Dictionary<int, ColumnWebInShear>();
         private Dictionary<int, ColumnWebInShear> fWebShear2 = new Dictionary<int, ColumnWebInShear>();
         private Dictionary<int, ColumnWebInCompression> fWebCompression = new Dictionary<int, ColumnWebInCompression>();
@@ -124,25 +116,13 @@ namespace App.Joints
             this.fWeldOption = weldOption;
         }
 
-        internal void SetData_Stiffener(bool hasStiffener, double thickness, double width, double depth, double steel)
+        internal void SetData_Dimensions(double endPlateThickness, double secondFlangeThickness, double columnWebOffset, double columnWebHeight,
+            double leftCapacity, double rightCapacity, double leftMoment, double rightMoment, double[] rowValues)
         {
-            fHasStiffener = hasStiffener;
-            fStiffenerThickness = thickness;
-            fStiffenerWidth = width;
-            fStiffenerDepth = depth;
-            fStiffenerSteel = steel;
-        }
-
-        internal void SetData_Dimensions(EConnFace connFace, double endPlateThickness, double secondFlangeThickness, double columnWebOffset, double columnWebHeight,
-            double beamSteel, double beamSpan, double leftCapacity, double rightCapacity, double leftMoment, double rightMoment, double[] rowValues)
-        {
-            fConnFace = connFace;
             fEndPlateThickness = endPlateThickness;
             fSecondFlangeThickness = secondFlangeThickness;
             fColumnWebOffset = columnWebOffset;
             fColumnWebHeight = columnWebHeight;
-            fBeamSteel = beamSteel;
-            fBeamSpan = beamSpan;
             fLeftCapacity = leftCapacity;
             fRightCapacity = rightCapacity;
             fLeftMoment = leftMoment;

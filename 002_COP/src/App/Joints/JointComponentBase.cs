@@ -14,7 +14,8 @@ namespace App.Joints
     internal abstract class JointComponentBase : COP.Calculation.CCalc_Joint
     {
         // The members the joint types share: the supported beam, the supporting column, the joint
-        // configuration and whether beams join on both sides (SetData_Joint); the slab
+        // configuration, whether beams join on both sides, the beam's steel and span and the
+        // column face the beam joins (SetData_Joint); the column's stiffener (SetData_Stiffener); the slab
         // (SetData_Slab); per load case the slab's beta, the moments of both sides, the beam's axial
         // and shear force and the column's axial force (SetData_Loading, in that order); the
         // rotational stiffness per load case.
@@ -22,6 +23,14 @@ namespace App.Joints
         protected RALDATIA.Eurocode.ECModel.CIH_Section Column;
         protected EJointConfig2 fJointConfig;
         protected bool fIsDoubleSided;
+        protected double fBeamSteel;
+        protected double fBeamSpan;
+        protected EConnFace fConnFace;
+        protected bool fHasStiffener;
+        protected double fStiffenerThickness;
+        protected double fStiffenerWidth;
+        protected double fStiffenerDepth;
+        protected double fStiffenerSteel;
         protected RALDATIA.Eurocode.EN1994_App.CSlab_Section fSlab;
         protected double fDeckHeight;
         protected double fSlabThickness;
@@ -36,12 +45,24 @@ namespace App.Joints
         {
         }
 
-        internal void SetData_Joint(RALDATIA.Eurocode.ECModel.CIH_Section beam, RALDATIA.Eurocode.ECModel.CIH_Section column, EJointConfig2 jointConfig, bool isDoubleSided)
+        internal void SetData_Joint(RALDATIA.Eurocode.ECModel.CIH_Section beam, RALDATIA.Eurocode.ECModel.CIH_Section column, EJointConfig2 jointConfig, bool isDoubleSided, double beamSteel, double beamSpan, EConnFace connFace)
         {
             Beam = beam;
             Column = column;
             fJointConfig = jointConfig;
             fIsDoubleSided = isDoubleSided;
+            fBeamSteel = beamSteel;
+            fBeamSpan = beamSpan;
+            fConnFace = connFace;
+        }
+
+        internal void SetData_Stiffener(bool hasStiffener, double thickness, double width, double depth, double steel)
+        {
+            fHasStiffener = hasStiffener;
+            fStiffenerThickness = thickness;
+            fStiffenerWidth = width;
+            fStiffenerDepth = depth;
+            fStiffenerSteel = steel;
         }
 
         internal void SetData_Slab(RALDATIA.Eurocode.EN1994_App.CSlab_Section slab, double deckHeight, double slabThickness, double reinforcementCover, double gammaC, double gammaS)
