@@ -28,6 +28,8 @@ namespace App.Joints
         double sectionProperty3;
         double sectionProperty4;
         double eccentricity;
+        bool CheckOffset;
+        double OffsetLimit;
 
         CBoltPattern boltPattern;
         double boltPatternPosition;
@@ -402,7 +404,7 @@ namespace App.Joints
                                 // Only rows at or above the threshold position count here.
                                 // HasWebTensionRows uses a strict below test against its own
                                 // threshold.
-                                if (GetRowPosition(row) >= ConstantTable.GetDouble(8224))
+                                if (GetM_Ed(row) >= ConstantTable.GetDouble(8224))
                                     return ConstantTable.GetInt(8232) != 0;
                             }
                         }
@@ -436,11 +438,11 @@ namespace App.Joints
                         int row = InstanceHolder0192.Invoke(rows);
                         if (checkWebShear)
                         {
-                            if (InstanceHolder073.Invoke(SingletonHolder1322.Run(this), row).IsWebRow)
+                            if (InstanceHolder073.Invoke(SingletonHolder1322.Run(this), row).IsResolved)
                             {
                                 // Position test is at or above the threshold, like the flange
                                 // compression scan.
-                                if (GetRowPosition(row) >= ConstantTable.GetDouble(8240))
+                                if (GetM_Ed(row) >= ConstantTable.GetDouble(8240))
                                     return ConstantTable.GetInt(8248) != 0;
                             }
                         }
@@ -473,7 +475,7 @@ namespace App.Joints
                         {
                             if (VoidMarker.Invoke(InstanceHolder073.Invoke(SingletonHolder1322.Run(this), row)))
                             {
-                                if (GetRowPosition(row) < ConstantTable.GetDouble(8256))
+                                if (GetM_Ed(row) < ConstantTable.GetDouble(8256))
                                     return ConstantTable.GetInt(8264) != 0;
                             }
                         }
@@ -504,9 +506,9 @@ namespace App.Joints
                         int row = InstanceHolder0192.Invoke(rows);
                         if (checkWebCompression)
                         {
-                            if (InstanceHolder073.Invoke(SingletonHolder1322.Run(this), row).IsWebRow)
+                            if (InstanceHolder073.Invoke(SingletonHolder1322.Run(this), row).IsResolved)
                             {
-                                if (GetRowPosition(row) < ConstantTable.GetDouble(8272))
+                                if (GetM_Ed(row) < ConstantTable.GetDouble(8272))
                                     return ConstantTable.GetInt(8280) != 0;
                             }
                         }
@@ -541,6 +543,12 @@ namespace App.Joints
             // The parameter shadows the field, so the this. prefix is needed; without it the field
             // would stay unset.
             this.eccentricity = eccentricity;
+        }
+
+        internal void SetData_OffsetCheck(bool checkOffset, double offsetLimit)
+        {
+            CheckOffset = checkOffset;
+            OffsetLimit = offsetLimit;
         }
 
         /// <summary>
@@ -751,19 +759,19 @@ namespace App.Joints
         /// </summary>
         protected override void DoPrepare()
         {
-            // The base preparation runs first, so it can set BeamSection and ColumnSection before
+            // The base preparation runs first, so it can set Beam and Column before
             // they are tested.
             SingletonHolder1092.Run(this);
-            if (BeamSection != null)
+            if (Beam != null)
             {
-                if (ColumnSection != null)
+                if (Column != null)
                 {
                     compressionComponent = SingletonHolder562.Run(StringTable.Get(3131), "", fLog);
                     // The component takes the beam section only; the column section is needed only
                     // for the guard above.
-                    InputFactory.Invoke(compressionComponent, BeamSection, ConstantTable.GetDouble(8320));
+                    InputFactory.Invoke(compressionComponent, Beam, ConstantTable.GetDouble(8320));
                     // Component settings are applied last, after its inputs are set.
-                    ComponentSetup.Invoke(compressionComponent, ComponentSettings);
+                    ComponentSetup.Invoke(compressionComponent, gamma_M0);
                     return;
                 }
             }
@@ -777,7 +785,7 @@ namespace App.Joints
         protected override void DoDataCheck(string beamCaption, string braceCaption2)
         {
             BaseDataCheck.Run(this, beamCaption, braceCaption2);
-            if (JointConfig == default(EJointConfig2))
+            if (fJointConfig == default(EJointConfig2))
             {
                 // Eccentricity is negated, so only an offset in the negative direction larger than
                 // OffsetLimit warns. For example, with a limit of 10, an eccentricity of -12 warns
