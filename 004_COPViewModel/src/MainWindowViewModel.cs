@@ -37,6 +37,7 @@ namespace COP.ViewModel
         public event EventHandler EditProjectSettingsEvent;
         public event EventHandler<NewJointConfigurationEventArgs> NewJointConfigurationEvent;
         public event EventHandler ManageJointConfigsEvent;
+        public event EventHandler<NewConnectionEventArgs> NewConnectionEvent;
         public event EventHandler ManageConnectionsEvent;
         public event EventHandler EditConnectionEvent;
         public event EventHandler<NewLoadCaseEventArgs> NewLoadCaseEvent;
@@ -46,6 +47,7 @@ namespace COP.ViewModel
         public void EditProjectSettings() => EditProjectSettingsEvent?.Invoke(this, EventArgs.Empty);
         public void NewJointConfiguration(NewJointConfigurationEventArgs e) => NewJointConfigurationEvent?.Invoke(this, e);
         public void ManageJointConfigs() => ManageJointConfigsEvent?.Invoke(this, EventArgs.Empty);
+        public void NewConnection(NewConnectionEventArgs e) => NewConnectionEvent?.Invoke(this, e);
         public void ManageConnections() => ManageConnectionsEvent?.Invoke(this, EventArgs.Empty);
         public void EditConnection() => EditConnectionEvent?.Invoke(this, EventArgs.Empty);
         public void NewLoadCase(NewLoadCaseEventArgs e) => NewLoadCaseEvent?.Invoke(this, e);

@@ -54,30 +54,36 @@ namespace COP.ViewModel
         public void Redo() => Stack.Redo();
     }
 
-    /// <summary>Takes a joint configuration out of the project's list; Undo puts it back where it stood.</summary>
-    public class RemoveJointConfigCommand : ICommand<JointConfig>
+    /// <summary>Takes an item out of a project list; Undo puts it back where it stood.</summary>
+    public class RemoveListItemCommand<T> : ICommand<T>
     {
-        private readonly ListContainer<JointConfig> _jointConfigs;
-        private JointConfig _jointConfig;
+        private readonly ListContainer<T> _list;
+        private T _item;
         private int _index;
 
-        public RemoveJointConfigCommand(ListContainer<JointConfig> jointConfigs)
+        public RemoveListItemCommand(ListContainer<T> list)
         {
-            _jointConfigs = jointConfigs ?? throw new ArgumentNullException(nameof(jointConfigs));
+            _list = list ?? throw new ArgumentNullException(nameof(list));
         }
 
-        public void Do(JointConfig jointConfig)
+        public void Do(T item)
         {
-            _jointConfig = jointConfig;
-            _index = _jointConfigs.Value.IndexOf(jointConfig);
+            _item = item;
+            _index = _list.Value.IndexOf(item);
             if (_index < 0)
-                throw new ArgumentException("RemoveJointConfigCommand: not in the project", nameof(jointConfig));
-            _jointConfigs.Remove(jointConfig);
+                throw new ArgumentException(GetType().Name + ": not in the project", nameof(item));
+            _list.Remove(item);
         }
 
-        public void Undo() => _jointConfigs.Insert(_index, _jointConfig);
+        public void Undo() => _list.Insert(_index, _item);
 
-        public void Redo() => _jointConfigs.Remove(_jointConfig);
+        public void Redo() => _list.Remove(_item);
+    }
+
+    /// <summary>Takes a joint configuration out of the project's list; Undo puts it back where it stood.</summary>
+    public class RemoveJointConfigCommand : RemoveListItemCommand<JointConfig>
+    {
+        public RemoveJointConfigCommand(ListContainer<JointConfig> jointConfigs) : base(jointConfigs) { }
     }
 
     /// <summary>Adds a joint configuration to the end of the project's list; Undo takes it out.</summary>

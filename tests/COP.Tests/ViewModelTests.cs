@@ -72,5 +72,21 @@ namespace COP.Tests
             Assert.Throws<ArgumentException>(() => stack.Do(new RemoveJointConfigCommand(configs), b, "Delete"));
             Assert.Equal(1, stack.UndoCount);
         }
+
+        [Fact]
+        public void NewConnectionIsACopyOfTheChosenConfigurationUnderTheNextFreeId()
+        {
+            var connections = new ListContainer<COP.Model.Connection>();
+            var stack = new UndoRedoStack();
+            Assert.Equal(1, NewConnectionViewModel.NextConnectionID(connections));
+            connections.Add(new COP.Model.Welded(4, "W"));
+
+            COP.Model.Connection copy = connections.Value[0].Clone(NewConnectionViewModel.NextConnectionID(connections));
+            stack.Do(new AddConnectionCommand(connections), copy, "Insert");
+            Assert.Equal(new[] { 4, 5 }, new[] { connections.Value[0].ID.Value, connections.Value[1].ID.Value });
+            Assert.Equal("W", connections.Value[1].Name.Value);
+            stack.Undo();
+            Assert.Single(connections);
+        }
     }
 }
