@@ -88,5 +88,14 @@ namespace COP.Tests
             stack.Undo();
             Assert.Single(connections);
         }
+
+        [Fact]
+        public void EnterValidatesOnlyANumberInAForceCell()
+        {
+            Assert.True(ForcesDataViewModel.CheckIfEdited("12.5", "My"));
+            Assert.False(ForcesDataViewModel.CheckIfEdited("abc", "My"));
+            Assert.False(ForcesDataViewModel.CheckIfEdited("12.5", "Load"));
+            Assert.False(ForcesDataViewModel.CheckIfEdited("12.5", null));
+        }
     }
 }
