@@ -37,29 +37,29 @@ namespace COP.ViewModel
                             {
                                 // The current row count is the baseline; each new row or pitch is
                                 // appended after it, so existing rows keep their settings.
-                                int iCnt = Model.BoltsH.Items.Count;
-                                if (Model.NumOfBolt_Horz.Value > iCnt)
+                                int iCnt = Model.BoltRows.Value.Count;
+                                if (Model.NRows.Value > iCnt)
                                 {
                                     // A new row copies the bolt count of the last row, or gets 1
                                     // when there are no rows yet.
-                                    int bolts = iCnt > 0 ? Model.BoltsH.Last().NumOfBolts.Value : 1;
+                                    int bolts = iCnt > 0 ? Model.BoltRows.Last().NCol.Value : 1;
                                     // A new pitch copies the last horizontal pitch length, or 40
                                     // when there are none.
-                                    double d = Model.BoltPitches_H.Items.Count > 0 ? Model.BoltPitches_H.Last().Length.Value : 40;
-                                    for (int i = iCnt; i < Model.NumOfBolt_Horz.Value; i++)
+                                    double d = Model.PitchesZ.Value.Count > 0 ? Model.PitchesZ.Last().Pitch.Value : 40;
+                                    for (int i = iCnt; i < Model.NRows.Value; i++)
                                     {
                                         // Each new row sits one pitch beyond the last row view
                                         // model, e.g. last row at 120 with d = 40 puts the next
                                         // row at 160. BoltRows grows inside this loop, so Last()
                                         // moves forward on every pass.
                                         double dist = (BoltRows.Count > 0 ? BoltRows.Last().Position : 0) + d;
-                                        if (Model.NumOfBolt_Horz.Value > 0)
+                                        if (Model.NRows.Value > 0)
                                         {
                                             BoltRow br = new BoltRow(bolts);
                                             // The model row is added before its view model so that
                                             // both lists hold the same BoltRow instance at the
                                             // same index.
-                                            Current.Do(Model.BoltsH.AddCommand,
+                                            Current.Do(Model.BoltRows.AddCommand,
                                                 br,
                                                 ResourceKeys.GetKeyById(33429));
                                             Current.Do(BoltRows.AddCommand,
@@ -71,12 +71,12 @@ namespace COP.ViewModel
                                     // One pitch for each added row, skipping index 0 because the
                                     // first row has no gap before it. Going from 0 to 3 rows adds
                                     // 2 pitches; going from 2 to 4 adds 2.
-                                    for (int i = iCnt; i < Model.NumOfBolt_Horz.Value; i++)
+                                    for (int i = iCnt; i < Model.NRows.Value; i++)
                                     {
-                                        if (i > 0 && Model.NumOfBolt_Horz.Value > 1)
+                                        if (i > 0 && Model.NRows.Value > 1)
                                         {
                                             BoltPitch bp = new BoltPitch(d);
-                                            Current.Do(Model.BoltPitches_H.AddCommand,
+                                            Current.Do(Model.PitchesZ.AddCommand,
                                                 bp,
                                                 ResourceKeys.GetKeyById(33429));
                                             Current.Do(BoltPitches_Horz.AddCommand,
@@ -85,19 +85,19 @@ namespace COP.ViewModel
                                         }
                                     }
                                 }
-                                else if (Model.NumOfBolt_Horz.Value < iCnt)
+                                else if (Model.NRows.Value < iCnt)
                                 {
                                     // Rows are taken off the end, view model first and then model,
                                     // so the two lists stay paired by index.
-                                    for (int i = iCnt; i > Model.NumOfBolt_Horz.Value; i--)
+                                    for (int i = iCnt; i > Model.NRows.Value; i--)
                                     {
                                         if (BoltRows.Any())
                                         {
                                             Current.Do(BoltRows.RemoveCommand,
                                                 BoltRows.Last(),
                                                 ResourceKeys.GetKeyById(33429));
-                                            Current.Do(Model.BoltsH.RemoveCommand,
-                                                Model.BoltsH.Last(),
+                                            Current.Do(Model.BoltRows.RemoveCommand,
+                                                Model.BoltRows.Last(),
                                                 ResourceKeys.GetKeyById(33429));
                                         }
                                     }
@@ -106,15 +106,15 @@ namespace COP.ViewModel
                                     // to 1 removes both pitches. When the count drops to 0 the
                                     // pitch list simply runs out, and the Any() check stops the
                                     // loop from removing from an empty list.
-                                    for (int i = iCnt; i > Model.NumOfBolt_Horz.Value; i--)
+                                    for (int i = iCnt; i > Model.NRows.Value; i--)
                                     {
                                         if (BoltPitches_Horz.Any())
                                         {
                                             Current.Do(BoltPitches_Horz.RemoveCommand,
                                                 BoltPitches_Horz.Last(),
                                                 ResourceKeys.GetKeyById(33429));
-                                            Current.Do(Model.BoltPitches_H.RemoveCommand,
-                                                Model.BoltPitches_H.Last(),
+                                            Current.Do(Model.PitchesZ.RemoveCommand,
+                                                Model.PitchesZ.Last(),
                                                 ResourceKeys.GetKeyById(33429));
                                         }
                                     }
@@ -142,21 +142,21 @@ namespace COP.ViewModel
                             {
                                 // The vertical count is derived as pitches + 1, since n bolts
                                 // across have n - 1 gaps between them.
-                                int iCnt = Model.BoltPitches_V.Items.Count + 1;
-                                if (Model.NumOfBolt_Vert.Value > iCnt)
+                                int iCnt = Model.PitchesY.Value.Count + 1;
+                                if (Model.NCols.Value > iCnt)
                                 {
-                                    double d = Model.BoltPitches_V.Items.Count > 0 ? Model.BoltPitches_V.Last().Length.Value : 40;
-                                    for (int i = iCnt; i < Model.NumOfBolt_Vert.Value; i++)
+                                    double d = Model.PitchesY.Value.Count > 0 ? Model.PitchesY.Last().Pitch.Value : 40;
+                                    for (int i = iCnt; i < Model.NCols.Value; i++)
                                     {
-                                        if (i > 0 && Model.NumOfBolt_Vert.Value > 1)
+                                        if (i > 0 && Model.NCols.Value > 1)
                                         {
                                             BoltPitch bp = new BoltPitch(d);
                                             // Going from 2 to 3 bolts across inserts the new pitch
                                             // at the front instead of appending it, so the spacing
                                             // that already existed ends up second.
-                                            if (iCnt == 2 && Model.NumOfBolt_Vert.Value == 3 && i == 2)
+                                            if (iCnt == 2 && Model.NCols.Value == 3 && i == 2)
                                             {
-                                                Current.Do(Model.BoltPitches_V.InsertCommand,
+                                                Current.Do(Model.PitchesY.InsertCommand,
                                                     0,
                                                     bp,
                                                     ResourceKeys.GetKeyById(33429));
@@ -167,7 +167,7 @@ namespace COP.ViewModel
                                             }
                                             else
                                             {
-                                                Current.Do(Model.BoltPitches_V.AddCommand,
+                                                Current.Do(Model.PitchesY.AddCommand,
                                                     bp,
                                                     ResourceKeys.GetKeyById(33429));
                                                 Current.Do(BoltPitches_Vert.AddCommand,
@@ -177,9 +177,9 @@ namespace COP.ViewModel
                                         }
                                     }
                                 }
-                                else if (Model.NumOfBolt_Vert.Value < iCnt)
+                                else if (Model.NCols.Value < iCnt)
                                 {
-                                    for (int i = iCnt; i > Model.NumOfBolt_Vert.Value; i--)
+                                    for (int i = iCnt; i > Model.NCols.Value; i--)
                                     {
                                         if (BoltPitches_Vert.Any())
                                         {
@@ -187,13 +187,13 @@ namespace COP.ViewModel
                                             // drops the first pitch, so the pitch that remains is
                                             // the one appended last. Every other reduction trims
                                             // from the end.
-                                            if (iCnt == 3 && Model.NumOfBolt_Vert.Value == 2 && i == 3)
+                                            if (iCnt == 3 && Model.NCols.Value == 2 && i == 3)
                                             {
                                                 Current.Do(BoltPitches_Vert.RemoveCommand,
                                                     BoltPitches_Vert.First(),
                                                     ResourceKeys.GetKeyById(33429));
-                                                Current.Do(Model.BoltPitches_V.RemoveCommand,
-                                                    Model.BoltPitches_V.First(),
+                                                Current.Do(Model.PitchesY.RemoveCommand,
+                                                    Model.PitchesY.First(),
                                                     ResourceKeys.GetKeyById(33429));
                                             }
                                             else
@@ -201,8 +201,8 @@ namespace COP.ViewModel
                                                 Current.Do(BoltPitches_Vert.RemoveCommand,
                                                     BoltPitches_Vert.Last(),
                                                     ResourceKeys.GetKeyById(33429));
-                                                Current.Do(Model.BoltPitches_V.RemoveCommand,
-                                                    Model.BoltPitches_V.Last(),
+                                                Current.Do(Model.PitchesY.RemoveCommand,
+                                                    Model.PitchesY.Last(),
                                                     ResourceKeys.GetKeyById(33429));
                                             }
                                         }
@@ -210,23 +210,23 @@ namespace COP.ViewModel
                                 }
 
                                 // Any change to the vertical layout rebuilds every row, because
-                                // each row's bolt count equals NumOfBolt_Vert. Both the view-model
+                                // each row's bolt count equals NCols. Both the view-model
                                 // list and the model list are cleared, each through its own
                                 // command, so undo restores both.
                                 Current.Do<IList<BoltRowViewModel>>(bolt_rows.ClearCommand,
                                     null,
                                     ResourceKeys.GetKeyById(33429));
-                                Current.Do<BoltRow>(Model.BoltsH.ClearCommand,
+                                Current.Do<BoltRow>(Model.BoltRows.ClearCommand,
                                     null,
                                     ResourceKeys.GetKeyById(33429));
                                 // Row positions are taken from the model after the pitches above
-                                // have been updated. l needs at least NumOfBolt_Horz entries, or
+                                // have been updated. l needs at least NRows entries, or
                                 // l[i] throws.
                                 double[] l = Model.GetRowPositions(unit_rate);
-                                for (int i = 0; i < Model.NumOfBolt_Horz.Value; i++)
+                                for (int i = 0; i < Model.NRows.Value; i++)
                                 {
-                                    BoltRow br = new BoltRow(Model.NumOfBolt_Vert.Value);
-                                    Current.Do(Model.BoltsH.AddCommand,
+                                    BoltRow br = new BoltRow(Model.NCols.Value);
+                                    Current.Do(Model.BoltRows.AddCommand,
                                         br,
                                         ResourceKeys.GetKeyById(33429));
                                     Current.Do(BoltRows.AddCommand,
@@ -238,43 +238,43 @@ namespace COP.ViewModel
                         case EBoltPatternType.AngleBrace:
                             {
                                 // An AngleBrace always rebuilds its vertical pitches from the
-                                // gauges. 2 bolts give [Gauge1], 3 give [Gauge2, Gauge1, Gauge2],
+                                // gauges. 2 bolts give [P2Inner], 3 give [P2Outer, P2Inner, P2Outer],
                                 // and any other count leaves the pitch list empty.
                                 Current.Do<IList<BoltPitchViewModel>>(BoltPitches_Vert.ClearCommand,
                                     null,
                                     ResourceKeys.GetKeyById(33429));
-                                Current.Do<BoltPitch>(Model.BoltPitches_V.ClearCommand,
+                                Current.Do<BoltPitch>(Model.PitchesY.ClearCommand,
                                     null,
                                     ResourceKeys.GetKeyById(33429));
                                 BoltPitch bp;
-                                if (Model.NumOfBolt_Vert.Value == 2)
+                                if (Model.NCols.Value == 2)
                                 {
-                                    bp = new BoltPitch(Model.Gauge1.Value);
-                                    Current.Do(Model.BoltPitches_V.AddCommand,
+                                    bp = new BoltPitch(Model.P2Inner.Value);
+                                    Current.Do(Model.PitchesY.AddCommand,
                                         bp,
                                         ResourceKeys.GetKeyById(33429));
                                     Current.Do(BoltPitches_Vert.AddCommand,
                                         new BoltPitchViewModel(Parent, bp),
                                         ResourceKeys.GetKeyById(33429));
                                 }
-                                else if (Model.NumOfBolt_Vert.Value == 3)
+                                else if (Model.NCols.Value == 3)
                                 {
-                                    bp = new BoltPitch(Model.Gauge2.Value);
-                                    Current.Do(Model.BoltPitches_V.AddCommand,
+                                    bp = new BoltPitch(Model.P2Outer.Value);
+                                    Current.Do(Model.PitchesY.AddCommand,
                                         bp,
                                         ResourceKeys.GetKeyById(33429));
                                     Current.Do(BoltPitches_Vert.AddCommand,
                                         new BoltPitchViewModel(Parent, bp),
                                         ResourceKeys.GetKeyById(33429));
-                                    bp = new BoltPitch(Model.Gauge1.Value);
-                                    Current.Do(Model.BoltPitches_V.AddCommand,
+                                    bp = new BoltPitch(Model.P2Inner.Value);
+                                    Current.Do(Model.PitchesY.AddCommand,
                                         bp,
                                         ResourceKeys.GetKeyById(33429));
                                     Current.Do(BoltPitches_Vert.AddCommand,
                                         new BoltPitchViewModel(Parent, bp),
                                         ResourceKeys.GetKeyById(33429));
-                                    bp = new BoltPitch(Model.Gauge2.Value);
-                                    Current.Do(Model.BoltPitches_V.AddCommand,
+                                    bp = new BoltPitch(Model.P2Outer.Value);
+                                    Current.Do(Model.PitchesY.AddCommand,
                                         bp,
                                         ResourceKeys.GetKeyById(33429));
                                     Current.Do(BoltPitches_Vert.AddCommand,
@@ -287,14 +287,14 @@ namespace COP.ViewModel
                                 Current.Do<IList<BoltRowViewModel>>(bolt_rows.ClearCommand,
                                     null,
                                     ResourceKeys.GetKeyById(33429));
-                                Current.Do<BoltRow>(Model.BoltsH.ClearCommand,
+                                Current.Do<BoltRow>(Model.BoltRows.ClearCommand,
                                     null,
                                     ResourceKeys.GetKeyById(33429));
                                 double[] l = Model.GetRowPositions(unit_rate);
-                                for (int i = 0; i < Model.NumOfBolt_Horz.Value; i++)
+                                for (int i = 0; i < Model.NRows.Value; i++)
                                 {
-                                    BoltRow br = new BoltRow(Model.NumOfBolt_Vert.Value);
-                                    Current.Do(Model.BoltsH.AddCommand,
+                                    BoltRow br = new BoltRow(Model.NCols.Value);
+                                    Current.Do(Model.BoltRows.AddCommand,
                                         br,
                                         ResourceKeys.GetKeyById(33429));
                                     Current.Do(BoltRows.AddCommand,
