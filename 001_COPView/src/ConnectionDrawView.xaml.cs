@@ -3,7 +3,6 @@ using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using devDept.Graphics;
-using Eyeshot.Extensions.Model.ViewModels;
 using System;
 using System.ComponentModel;
 using System.Windows;

@@ -1,5 +1,4 @@
 using COP.Model;
-using COP.Model.Properties;
 using COP.ViewModel;
 using DevExpress.Xpf.Core;
 using Microsoft.Win32;
