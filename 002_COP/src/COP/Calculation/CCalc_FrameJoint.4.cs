@@ -27,13 +27,13 @@ namespace COP.Calculation
             , double Ext_z
             , Bitmap aSectionBitmap)
         {
-            SetItem4SectionType(aRHS_Section);
+            SuppMember_Section = aRHS_Section;
             SuppMember_Bitmap = aSectionBitmap;
 
-            Ext_z__max = Ext_z;
+            ColExt = Ext_z;
 
             // A column top marks the supporting member as lying on the west side of the joint.
-            IsMemberSupportWest = aIsTopOfColumn;
+            IsTopOfColumn = aIsTopOfColumn;
 
             //支持部材：柱１Symbols.S_RHS　の材料特性
             FlangeYieldStrength = WebYieldStrength = aRHS_Section.YieldStrength;
@@ -64,12 +64,12 @@ namespace COP.Calculation
             , double Ext_z
             , Bitmap aSectionBitmap)
         {
-            SetItem4SectionType(aCHS_Section);
+            SuppMember_Section = aCHS_Section;
             SuppMember_Bitmap = aSectionBitmap;
 
-            Ext_z__max = Ext_z;
+            ColExt = Ext_z;
 
-            IsMemberSupportWest = aIsTopOfColumn;
+            IsTopOfColumn = aIsTopOfColumn;
 
             //支持部材：柱１Symbols.S_CHS　の材料特性
             FlangeYieldStrength = WebYieldStrength = aCHS_Section.YieldStrength;
@@ -98,7 +98,7 @@ namespace COP.Calculation
             CIH_Section aIH_Section
             , Bitmap aSectionBitmap)
         {
-            SetItem4SectionType(aIH_Section);
+            SuppMember_Section = aIH_Section;
             SuppMember_Bitmap = aSectionBitmap;
 
             //支持部材：柱１Symbols.S_IH　の材料特性
@@ -411,12 +411,12 @@ namespace COP.Calculation
         /// </summary>
         public double N_b_Ed(int aLc)
         {
-            // Projects the beam end forces through the angle θ_b so that the axial force lies
-            // along the haunched beam axis; with θ_b = 0 this is just the raw N_b.
+            // Projects the beam end forces through the angle Beam_Inclination so that the axial force lies
+            // along the haunched beam axis; with Beam_Inclination = 0 this is just the raw N_b.
             return (Get_X_c_Ed(aLc)[(int)EResult.N_b])
-                * Math.Cos(θ_b)
+                * Math.Cos(Beam_Inclination)
                 - (Get_X_c_Ed(aLc)[(int)EResult.V_b])
-                * Math.Sin(θ_b);
+                * Math.Sin(Beam_Inclination);
         }
 
         /// <summary>
@@ -424,12 +424,12 @@ namespace COP.Calculation
         /// </summary>
         public double V_b_Ed(int aLc)
         {
-            // Companion projection to N_b_Ed through the same angle; with θ_b = 0 only V_b
+            // Companion projection to N_b_Ed through the same angle; with Beam_Inclination = 0 only V_b
             // remains.
             return (Get_X_c_Ed(aLc)[(int)EResult.V_b])
-                * Math.Cos(θ_b)
+                * Math.Cos(Beam_Inclination)
                 + (Get_X_c_Ed(aLc)[(int)EResult.N_b])
-                * Math.Sin(θ_b);
+                * Math.Sin(Beam_Inclination);
         }
 
         /// <summary>
@@ -455,8 +455,8 @@ namespace COP.Calculation
         {
             var termM1 = M_other_Ed(aLc);
             // The beam 13 moment is increased by its rotated shear times the eccentricity
-            // Joint4Ecc_Dbc; a zero eccentricity leaves M_other_Ed unchanged.
-            var termM2 = V_b_other_Ed(aLc) * Joint4Ecc_Dbc;
+            // ecc; a zero eccentricity leaves M_other_Ed unchanged.
+            var termM2 = V_b_other_Ed(aLc) * ecc;
             return termM1 + termM2;
         }
 
@@ -489,12 +489,12 @@ namespace COP.Calculation
         /// </summary>
         public double N_b_other_Ed(int aLc)
         {
-            // Same projection as for beam 12 but through ϕ_b_other, so the two beams can meet the
+            // Same projection as for beam 12 but through Beam_Inclination__beam2, so the two beams can meet the
             // joint at different angles.
             return (Get_X_c_Ed(aLc)[(int)EResult.N_other])
-                * Math.Cos(ϕ_b_other)
+                * Math.Cos(Beam_Inclination__beam2)
                 - (Get_X_c_Ed(aLc)[(int)EResult.V_other])
-                * Math.Sin(ϕ_b_other);
+                * Math.Sin(Beam_Inclination__beam2);
         }
 
         /// <summary>
@@ -503,15 +503,24 @@ namespace COP.Calculation
         public double V_b_other_Ed(int aLc)
         {
             return (Get_X_c_Ed(aLc)[(int)EResult.V_other])
-                * Math.Cos(ϕ_b_other)
+                * Math.Cos(Beam_Inclination__beam2)
                 + (Get_X_c_Ed(aLc)[(int)EResult.N_other])
-                * Math.Sin(ϕ_b_other);
+                * Math.Sin(Beam_Inclination__beam2);
         }
       
         /// <summary>
         /// 【接合要素：支持部材１】材料強度によるせん断力<br/>
         /// FrameJoint_ColumnShearPanel_20170517_result_peppercorn.xlsm 1V2H(1F9) const B3:D17
         /// </summary>
+        /// <summary>
+        /// The lower column moment balances the upper column moment against both beam moments, as
+        /// V_c2_Ed does for the shears.
+        /// </summary>
+        public double M_c2_Ed(int aLc)
+        {
+            return M_c1_Ed(aLc) - M_b_Ed(aLc) - M_other_Ed(aLc);
+        }
+
         public double V_c2_Ed(int aLc)
         {
             // The lower column shear balances the upper column shear against both beam shears
