@@ -33,7 +33,7 @@ namespace COP.View
             // A null DataContext falls back to MainWindowViewModel.Default. The click handlers use
             // _mainVM and _userSettings, so they assume Loaded has already run.
             _mainVM = model == null ? MainWindowViewModel.Default : model.MainVM;
-            _userSettings = UserSettings.Default;
+            _userSettings = ApplicationData.Instance.UserSettings;
         }
 
         #endregion Constructor
@@ -57,7 +57,7 @@ namespace COP.View
             Tuple<ImageSource, string, string, string> selected = RecentFoldersList.SelectedItem as Tuple<ImageSource, string, string, string>;
             // With nothing selected, or an item of another type, the last save-as folder from user
             // settings is opened.
-            _mainVM.OpenCollectionsFolderHyperlink(selected == null ? _userSettings.LastSaveAsFolder : selected.Item2);
+            _mainVM.OpenCollectionsFolderHyperlink(selected == null ? _userSettings.CurrentUserPath.Value : selected.Item2);
         }
 
         #endregion Event Handling

@@ -1,4 +1,5 @@
 using COP.View;
+using COP.Model;
 using COP.ViewModel;
 using RALDATIA.Database;
 using DevExpress.Xpf.Core;
@@ -58,7 +59,7 @@ namespace COP
 
             string file = e.Args.FirstOrDefault();
             MainWindowViewModel mainWindowVM = new MainWindowViewModel(file);
-            MainWindow mainWindow = new MainWindow(mainWindowVM);
+            View.MainWindow mainWindow = new View.MainWindow(mainWindowVM);
             MainWindow = mainWindow;
             mainWindow.Show();
             if (DXSplashScreen.IsActive)
@@ -68,11 +69,15 @@ namespace COP
             mainWindowVM.Project.Load();
             dxMessageBoxSerivce.FlushPendingMessages();
 
-            DisclaimerWindow disclaimerWindow = new DisclaimerWindow { Owner = mainWindow, DataContext = new DisclaimerViewModel() };
-            disclaimerWindow.ShowDialog();
-            if (!disclaimerWindow.DisclaimerAgreed)
+            // The disclaimer centres itself on its owner's screen, so it opens after the main window.
+            if (ApplicationData.Instance.UserSettings.ShowDisclaimer.Value)
             {
-                Shutdown();
+                DisclaimerWindow disclaimerWindow = new DisclaimerWindow { Owner = mainWindow, DataContext = new DisclaimerViewModel() };
+                disclaimerWindow.ShowDialog();
+                if (!disclaimerWindow.DisclaimerAgreed)
+                {
+                    Shutdown();
+                }
             }
         }
 
@@ -148,7 +153,7 @@ namespace COP
                 // the second pass closes the rest.
                 foreach (Window win in Application.Current.Windows)
                 {
-                    if (win is MainWindow)
+                    if (win is View.MainWindow)
                     {
                         // The direct cast requires the DataContext of every MainWindow to be a
                         // MainWindowViewModel or null.
@@ -270,7 +275,7 @@ namespace COP
             {
                 foreach (Window win in Application.Current.Windows)
                 {
-                    if (win is MainWindow)
+                    if (win is View.MainWindow)
                     {
                         MainWindowViewModel winVM = (MainWindowViewModel)win.DataContext;
                         if (winVM != null && winVM.IsModuleMainWindow)
