@@ -8,4 +8,9 @@ namespace COP.View
     {
         internal static string Open;
     }
+
+    internal static class ConstHelper
+    {
+        internal static string PROJECTEXTENSION;
+    }
 }

@@ -283,6 +283,14 @@ namespace COP.View
       this.Close();
     }
 
+    /// <summary>
+    /// A joint configuration view switched its page: the window's views are refreshed.
+    /// </summary>
+    public void OnJointConfigPageChanged()
+    {
+      this._mainWindowVM.RefreshView();
+    }
+
     #region RIBBON_SHOW/HIDE_TOGGLE-BUTTONS
 
     private void BtnShowHideStructure_ItemClick(object sender, ItemClickEventArgs e)
@@ -295,7 +303,7 @@ namespace COP.View
 
     private void MainWindowVM_EditDatabasesEvent(Object sender, EditDatabasesEventArgs e)
     {
-      DatabasesWindow databasesWindow = new DatabasesWindow(this._mainWindowVM, e.clickedItem);
+      DatabasesWindow databasesWindow = new DatabasesWindow(new DatabasesViewModel(this._mainWindowVM));
       // Each dialog is owned by this window and placed with Manual startup location, so it uses
       // its own Left/Top. ShowDialog blocks until it closes, and its result is not used.
       databasesWindow.Owner = this;

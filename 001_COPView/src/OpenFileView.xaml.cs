@@ -38,7 +38,7 @@ namespace COP.View
             // once, even if the control is loaded again.
             this.Loaded -= OpenFileView_Loaded;
             this.mainWindow = Window.GetWindow(this) as MainWindow;
-            this._UserSettings = RALDATIA.Helper.SettingsHelper.LoadSettings<UserSettings>(UserSettings.GetDefaultSettingsFilePath());
+            this._UserSettings = ApplicationData.Instance.UserSettings;
         }
 
         private void LastFilesItem_MouseDoubleClick(object sender, MouseButtonEventArgs e)
@@ -90,7 +90,7 @@ namespace COP.View
             string path = null;
             if (null == selectedFolder)
             {
-                path = Environment.ExpandEnvironmentVariables(this._UserSettings.InitialDirectory);
+                path = Environment.ExpandEnvironmentVariables(this._UserSettings.CurrentUserPath.Value);
             }
             else
             {
@@ -126,8 +126,8 @@ namespace COP.View
         {
             if (!RALDATIA.Helper.IOHelper.IsFileValid(filename))
             {
-                this.MessageBoxService.ShowMessage(string.Format(Properties.Resources.KeineGüligeDatei, Path.GetFileName(filename)), "");
-                this._UserSettings.RemoveEntries(this._UserSettings.LastFilesAfterLoad, StringTable.GetString(17512));
+                this.MessageBoxService.ShowNotification(string.Format(Properties.Resources.KeineGüligeDatei, Path.GetFileName(filename)), "");
+                this._UserSettings.CleanUpLastFile();
                 return;
             }
             MainWindow _mainWin = this.mainWindow;
@@ -214,10 +214,10 @@ namespace COP.View
         }
         private void BtnCleanList_Click(object sender, RoutedEventArgs e)
         {
-            // The history is cleared only when the message box returns 0.
-            if (this.MessageBoxService.ShowMessage(Properties.Resources.CleanUpTheLastFileList, "") == 0)
+            // The history is cleared only when the user confirms.
+            if (this.MessageBoxService.AskForConfirmation(Properties.Resources.CleanUpTheLastFileList, "") == MessageBoxResult.OK)
             {
-                this._UserSettings.ClearLastFilesList();
+                this._UserSettings.SetLastFiles(new List<string>());
             }
         }
 
