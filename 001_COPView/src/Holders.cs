@@ -13,4 +13,18 @@ namespace COP.View
     {
         internal static string PROJECTEXTENSION;
     }
+
+    internal static class DESC
+    {
+        internal static string IH_STIFF_ID_DIAPHRAGM;
+    }
+
+    internal static class Consts
+    {
+        internal static class EyeShotCacheKey
+        {
+            internal static string CutXPlaneIsPostive;
+            internal static string CutXPlaneIsNegative;
+        }
+    }
 }
