@@ -250,7 +250,7 @@ namespace COP.Calculation
 							row[ConstantTable.GetInt(62248)] = StringTable.Get(5158);
 							row[ConstantTable.GetInt(62252)] = SessionLoader.Invoke((EUnit)ConstantTable.GetInt(62256), designShearForce);
 							row[ConstantTable.GetInt(62260)] = StringTable.Get(5195);
-							row[ConstantTable.GetInt(62264)] = SessionLoader.Invoke((EUnit)ConstantTable.GetInt(62268), beamFlangeAndWebCompressionComponent.k_7);
+							row[ConstantTable.GetInt(62264)] = SessionLoader.Invoke((EUnit)ConstantTable.GetInt(62268), beamFlangeAndWebCompressionComponent.k7Factor);
 							TableRowWriter.Call(table, row);
 						}
 						
