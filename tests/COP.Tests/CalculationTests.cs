@@ -173,5 +173,31 @@ namespace COP.Tests
             Assert.IsType<NullReferenceException>(ex);
             Assert.Contains("App.Joints." + aType + "." + aWhere, ex.StackTrace);
         }
+
+        // 002f: the shear joints (fin plate, double web cleats, welded). The program builds each one
+        // and hands it its plate, bolt and weld data; the frame joint's constructor already stops at
+        // the hidden table, and past it each joint's first setter stops at its own hidden proxy.
+        [Theory]
+        [InlineData(typeof(CCalc_FP), "SetData_FinPlate")]
+        [InlineData(typeof(CCalc_DWC), "SetData_WebCleats")]
+        [InlineData(typeof(CCalc_Weld), "SetData_Welds")]
+        public void ShearJoint_StopsAtHiddenData(Type aType, string aSetter)
+        {
+            var ex = Record.Exception(() => Activator.CreateInstance(aType, "j", "j", "j", new List<RALDATIA.Helper.Message>(), new CMessages()));
+            Assert.IsType<NullReferenceException>(ex.InnerException);
+            Assert.Contains("CCalc_FrameJoint..ctor", ex.InnerException.StackTrace);
+
+            var joint = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(aType);
+            var plate = new RALDATIA.Eurocode.ECModel.CRect_Section(0.1, 0.2, 235e6, 360e6, RALDATIA.Eurocode.EN1993_1_1.ESteelgradeFromEC3.S235);
+            var weld = new RALDATIA.Eurocode.ECModel.CWeld(0.004, RALDATIA.Eurocode.EN1993_1_8.EWeldType.Fillet);
+            ex = Record.Exception(() =>
+            {
+                if (joint is CCalc_FP fp) fp.SetData_FinPlate(plate, 0.2, 0.05, 0.01);
+                else if (joint is CCalc_DWC dwc) dwc.SetData_WebCleats(plate, 0.2, plate, 0.2, 0.01, 0.05, 0.01);
+                else ((CCalc_Weld)joint).SetData_Welds(weld, weld, false);
+            });
+            Assert.IsType<NullReferenceException>(ex);
+            Assert.Contains(aType.Name + "." + aSetter, ex.StackTrace);
+        }
     }
 }
