@@ -174,7 +174,7 @@ namespace COP.Tests
             Assert.Contains("App.Joints." + aType + "." + aWhere, ex.StackTrace);
         }
 
-        // 002f: the shear joints (fin plate, double web cleats, welded). The program builds each one
+        // 002f: the shear joints (fin plate, double web cleats, welded, header plate). The program builds each one
         // and hands it its plate, bolt and weld data; the frame joint's constructor already stops at
         // the hidden table, and past it each joint's first setter stops at its own hidden proxy.
         [Theory]
@@ -198,6 +198,21 @@ namespace COP.Tests
             });
             Assert.IsType<NullReferenceException>(ex);
             Assert.Contains(aType.Name + "." + aSetter, ex.StackTrace);
+        }
+
+        [Fact]
+        public void HeaderPlate_TakesItsData_AndStopsAtTheHiddenProxyOfItsCalculation()
+        {
+            // The header plate's setters hold no hidden call: plate and weld are taken as given (a
+            // bolt pattern already stops at 008's hidden constants when built); its calculation
+            // starts with a hidden proxy.
+            var joint = (CCalc_HP)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CCalc_HP));
+            joint.SetData_HeaderPlate(new RALDATIA.Eurocode.ECModel.CRect_Section(0.01, 0.2, 235e6, 360e6, RALDATIA.Eurocode.EN1993_1_1.ESteelgradeFromEC3.S235), 0.15, 0.05);
+            joint.SetData_Welds(new RALDATIA.Eurocode.ECModel.CWeld(0.004, RALDATIA.Eurocode.EN1993_1_8.EWeldType.Fillet));
+            var ex = Record.Exception(() => typeof(CCalc_HP).GetMethod("DoCalculate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(joint, new object[] { new List<RALDATIA.Helper.Message>(), 1 }));
+            Assert.IsType<NullReferenceException>(ex.InnerException);
+            Assert.Contains("CCalc_HP.DoCalculate", ex.InnerException.StackTrace);
         }
     }
 }

@@ -2311,7 +2311,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder0532
     {
-        internal static Func<object, object, object, object, object> Invoke;
+        internal static Func<object, object, object, object, double> Invoke;
     }
     internal static partial class SingletonHolder0612
     {

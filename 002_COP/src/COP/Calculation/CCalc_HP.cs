@@ -93,6 +93,12 @@ namespace COP.Calculation
         Dictionary<int, CCheckRes> mProductBolt = new Dictionary<int, CCheckRes>();
         Dictionary<int, double> mccld1 = new Dictionary<int, double>();
         Dictionary<int, double> mccld2 = new Dictionary<int, double>();
+        // Results of DoCalculate, read by DoOutput (the plate, bolt, weld and notch checks per load case).
+        double anchorArea, anchorDiameter, anchorStrength, axialLoad, bearingLength, bearingRatio, bearingStress, bearingWidth, boltGroupInertia, boltGroupModulus, boltGroupPolarInertia, concreteStrength, governingRatio, grossArea, maximumPlateRatio, minimumPlateRatio, momentArm, momentLoad, netArea, partialFactor, plateThickness, prying, pryingFactor, shearLoad, shearRatio, tensionForce, tensionRatio, ultimateStrength, utilisation, weldLength, weldStrength, weldThroat, yieldStrength;
+        CCalcRess bearingResults, plateResults, shearResults, tensionResults, weldResults;
+        CCheckRes boltCheck, plateCheck, weldCheck;
+        Dictionary<int, double> boltValues, weldValues;
+        NotchedBeamSectionInBendingAndShear_Cpnt notchedBeamComponent;
         public CCalc_HP(string aName, string aCaption, string figureCaption, List<Message> messages, CMessages aLog) : base(aName, aCaption, figureCaption, messages, aLog) { }
 
         public void SetData_ConnectionImage(Bitmap connectionImage)
@@ -108,36 +114,32 @@ namespace COP.Calculation
             section = aSection;
             connectionImage = aHPBitmap;
             mHPLength = L;
-            // The plate height, width and thickness come from the section's h, b and tf, not from
-            // L; its yield and ultimate strength from the section's steel.
-            sectionArea = aSection.h;
-            plateLength = aSection.b;
-            sectionInertia = aSection.tf;
-            sectionModulus = aSection.dblFy;
-            sectionShearArea = aSection.dblFuMax;
+            // As for the end plate: the section is the plate's cross-section (Height, and Width as
+            // the thickness) and L its width; yield and ultimate strength from the section's steel.
+            sectionArea = aSection.Height;
+            plateLength = L;
+            sectionInertia = aSection.Width;
+            sectionModulus = aSection.YieldStrength;
+            sectionShearArea = aSection.UltimateStrength;
             plateEccentricity = e_pl;
         }
         public void SetData_BoltPattern(CBoltPattern aBoltPattern, double e_bp)
         {
             boltPattern = aBoltPattern;
             boltPatternEccentricity = e_bp;
-            // Lines and n are truncated to whole numbers by the int cast.
-            boltColumns = (int)aBoltPattern.Lines;
-            boltRows = (int)aBoltPattern.n;
-            // The horizontal spacing is read from GS only when there is more than one bolt line,
-            // so a single line gives 0 and GS[0] is never touched.
-            mBoltHorSpacing = (int)aBoltPattern.Lines > 1 ? aBoltPattern.GS[0] : 0;
-            mBoltVerSpacing = aBoltPattern.p1;
-            mBoltDiameter = aBoltPattern.m_bolt.d;
-            // The bolt area is computed from mBoltDiameter, so the diameter must be set first.
-            mA_bolt = Material.Tables.CodeLeader.CCL_DesignMethods.Circle_Area(mBoltDiameter, Math.PI);
+            // The pitch arrays hold the spacings between bolt columns and between rows.
+            boltColumns = aBoltPattern.Pitches2.Length + 1;
+            boltRows = aBoltPattern.Pitches1.Length + 1;
+            // A single bolt column (or row) has no spacing and gives 0.
+            mBoltHorSpacing = boltColumns > 1 ? aBoltPattern.Pitches2[0] : 0;
+            mBoltVerSpacing = boltRows > 1 ? aBoltPattern.Pitches1[0] : 0;
+            mBoltDiameter = aBoltPattern.BoltDiameter;
+            mA_bolt = aBoltPattern.ShankArea;
         }
         public void SetData_Welds(CWeld WebWeld)
         {
             mWebWeld = WebWeld;
-            // The weld throat arrives as text in the string's own format and is stored as a number
-            // for the capacity checks.
-            webWeldSize = cFW.ConvertStringEN_To_Double(WebWeld.a);
+            webWeldSize = WebWeld.a;
         }
         protected override void DoPrepare()
         {

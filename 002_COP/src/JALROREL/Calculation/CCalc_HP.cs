@@ -50,7 +50,7 @@ namespace COP.Calculation
 			}
 			else if (boltRows == ConstantTable.GetInt(54532))
 			{
-				ultimateStrength = partialFactor + edgeDistance;
+				ultimateStrength = partialFactor + mBoltHorSpacing;
 			}
 			bearingWidth = sectionArea - boltPatternEccentricity - HollowSlot.Call(boltPattern);
 			tensionRatio = SingletonHolder0312.Invoke(EventRegistry.Invoke(RenderProvider.Invoke(this).Steelgrade, fNA), EventRegistry.Invoke(InstanceHolder137.Invoke(this).Steelgrade, fNA));
@@ -163,7 +163,7 @@ namespace COP.Calculation
 			plateThickness = SingletonHolder2.Invoke(SingletonHolder006.Call(boltPattern), boltGroupModulus, boltGroupPolarInertia, SessionCache.Call(boltPattern), bearingResults);
 			ResistanceRecorder.Invoke(this, V_Rd_1, aLc, ConstantTable.GetDouble(54748) * boltRows * boltColumns * plateThickness);
 			shearResults = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
-			tensionForce = InstanceHolder1162.Invoke(sectionInertia, sectionShearArea, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), boltPatternEccentricity, boltSpacing, (plateLength - edgeDistance) / ConstantTable.GetDouble(54756), edgeDistance, SingletonHolder702.Invoke(this), shearResults);
+			tensionForce = InstanceHolder1162.Invoke(sectionInertia, sectionShearArea, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), boltPatternEccentricity, mBoltVerSpacing, (plateLength - mBoltHorSpacing) / ConstantTable.GetDouble(54756), mBoltHorSpacing, SingletonHolder702.Invoke(this), shearResults);
 			ResistanceRecorder.Invoke(this, V_Rd_2_down, aLc, boltRows * boltColumns * tensionForce);
 			// The column-side bearing resistance uses flange properties for BeCo and web
 			// properties for the other configuration. For any third configuration V_Rd_3_down
@@ -171,13 +171,13 @@ namespace COP.Calculation
 			if (InstanceHolder0742.Invoke(this) == EJointConfig2.BeCo)
 			{
 				weldResults = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
-				pryingFactor = InstanceHolder1162.Invoke(FlangeThickness, FlangeUltimateStrength, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), ConstantTable.GetDouble(54764), boltSpacing, (SectionWidth - edgeDistance) / ConstantTable.GetDouble(54772), ConstantTable.GetDouble(54780), SingletonHolder702.Invoke(this), weldResults);
+				pryingFactor = InstanceHolder1162.Invoke(FlangeThickness, FlangeUltimateStrength, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), ConstantTable.GetDouble(54764), mBoltVerSpacing, (SectionWidth - mBoltHorSpacing) / ConstantTable.GetDouble(54772), ConstantTable.GetDouble(54780), SingletonHolder702.Invoke(this), weldResults);
 				ResistanceRecorder.Invoke(this, V_Rd_3_down, aLc, boltRows * boltColumns * pryingFactor);
 			}
 			else if ((int)InstanceHolder0742.Invoke(this) == ConstantTable.GetInt(54788))
 			{
 				weldResults = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
-				pryingFactor = InstanceHolder1162.Invoke(WebThickness, WebUltimateStrength, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), ConstantTable.GetDouble(54792), boltSpacing, ConstantTable.GetDouble(54800), ConstantTable.GetDouble(54808), SingletonHolder702.Invoke(this), weldResults);
+				pryingFactor = InstanceHolder1162.Invoke(WebThickness, WebUltimateStrength, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), ConstantTable.GetDouble(54792), mBoltVerSpacing, ConstantTable.GetDouble(54800), ConstantTable.GetDouble(54808), SingletonHolder702.Invoke(this), weldResults);
 				ResistanceRecorder.Invoke(this, V_Rd_3_down, aLc, boltRows * boltColumns * pryingFactor);
 			}
 			ResistanceRecorder.Invoke(this, V_Rd_4, aLc, ConstantTable.GetDouble(54816) * sectionArea * sectionInertia / ConstantTable.GetDouble(54824) * sectionModulus / InstanceHolder043.Invoke(ConstantTable.GetDouble(54832)) / PlasticFactor.Invoke(this));
@@ -191,7 +191,7 @@ namespace COP.Calculation
 			}
 			else if (boltRows == ConstantTable.GetInt(54868))
 			{
-				shearLoad = sectionInertia * (edgeDistance + concreteStrength - ConstantTable.GetDouble(54872) * InstanceHolder069.Call(boltPattern) / ConstantTable.GetDouble(54880));
+				shearLoad = sectionInertia * (mBoltHorSpacing + concreteStrength - ConstantTable.GetDouble(54872) * InstanceHolder069.Call(boltPattern) / ConstantTable.GetDouble(54880));
 			}
 			momentLoad = sectionInertia * (sectionArea - bearingWidth - (boltColumns - ConstantTable.GetDouble(54888)) * InstanceHolder069.Call(boltPattern));
 			// Block tearing uses a different leading factor and flag when the section is short
@@ -259,18 +259,18 @@ namespace COP.Calculation
 			// The eccentricity passed here depends on boltColumns. With more than the threshold
 			// number of columns it subtracts the extra column spacing, and otherwise it uses a
 			// fixed value.
-			prying = InstanceHolder1162.Invoke(sectionInertia, sectionShearArea, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), sectionArea - boltPatternEccentricity - (boltColumns > ConstantTable.GetInt(55044) ? (boltColumns - ConstantTable.GetInt(55056)) * boltSpacing : ConstantTable.GetDouble(55048)), boltSpacing, (plateLength - edgeDistance) / ConstantTable.GetDouble(55060), edgeDistance, SingletonHolder702.Invoke(this), tensionResults);
+			prying = InstanceHolder1162.Invoke(sectionInertia, sectionShearArea, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), sectionArea - boltPatternEccentricity - (boltColumns > ConstantTable.GetInt(55044) ? (boltColumns - ConstantTable.GetInt(55056)) * mBoltVerSpacing : ConstantTable.GetDouble(55048)), mBoltVerSpacing, (plateLength - mBoltHorSpacing) / ConstantTable.GetDouble(55060), mBoltHorSpacing, SingletonHolder702.Invoke(this), tensionResults);
 			ResistanceRecorder.Invoke(this, V_Rd_2_up, aLc, boltRows * boltColumns * prying);
 			if (InstanceHolder0742.Invoke(this) == EJointConfig2.BeCo)
 			{
 				plateResults = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
-				momentArm = InstanceHolder1162.Invoke(FlangeThickness, FlangeUltimateStrength, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), SingletonHolder1303.Invoke(this) ? (EdgeDistanceReader.Invoke(this) + plateEccentricity + boltPatternEccentricity) : ConstantTable.GetDouble(55068), boltSpacing, (SectionWidth - edgeDistance) / ConstantTable.GetDouble(55076), ConstantTable.GetDouble(55084), SingletonHolder702.Invoke(this), plateResults);
+				momentArm = InstanceHolder1162.Invoke(FlangeThickness, FlangeUltimateStrength, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), SingletonHolder1303.Invoke(this) ? (EdgeDistanceReader.Invoke(this) + plateEccentricity + boltPatternEccentricity) : ConstantTable.GetDouble(55068), mBoltVerSpacing, (SectionWidth - mBoltHorSpacing) / ConstantTable.GetDouble(55076), ConstantTable.GetDouble(55084), SingletonHolder702.Invoke(this), plateResults);
 				ResistanceRecorder.Invoke(this, V_Rd_3_up, aLc, boltRows * boltColumns * momentArm);
 			}
 			else if ((int)InstanceHolder0742.Invoke(this) == ConstantTable.GetInt(55092))
 			{
 				plateResults = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
-				momentArm = InstanceHolder1162.Invoke(WebThickness, WebUltimateStrength, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), ConstantTable.GetDouble(55096), boltSpacing, ConstantTable.GetDouble(55104), ConstantTable.GetDouble(55112), SingletonHolder702.Invoke(this), plateResults);
+				momentArm = InstanceHolder1162.Invoke(WebThickness, WebUltimateStrength, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), ConstantTable.GetDouble(55096), mBoltVerSpacing, ConstantTable.GetDouble(55104), ConstantTable.GetDouble(55112), SingletonHolder702.Invoke(this), plateResults);
 				ResistanceRecorder.Invoke(this, V_Rd_3_up, aLc, boltRows * boltColumns * momentArm);
 			}
 			grossArea = shearLoad;
@@ -282,13 +282,13 @@ namespace COP.Calculation
 			// three-argument reduction as the summaries.
 			if (SingletonHolder1303.Invoke(this))
 			{
-				bearingStress = (SectionWidth - edgeDistance - InstanceHolder069.Call(boltPattern)) * FlangeThickness;
+				bearingStress = (SectionWidth - mBoltHorSpacing - InstanceHolder069.Call(boltPattern)) * FlangeThickness;
 				anchorDiameter = ConstantTable.GetDouble(55140) * (EdgeDistanceReader.Invoke(this) + eccentricity + HollowSlot.Call(boltPattern) - (boltColumns - ConstantTable.GetDouble(55148)) * InstanceHolder069.Call(boltPattern)) * FlangeThickness;
 				anchorArea = WeldStressCalculator.Invoke(FlangeUltimateStrength, FlangeYieldStrength, bearingStress, anchorDiameter, ConstantTable.GetInt(55156) != 0, PlasticFactor.Invoke(this), SingletonHolder702.Invoke(this));
 				anchorStrength = (SectionWidth - ConstantTable.GetDouble(55160) * InstanceHolder069.Call(boltPattern)) * FlangeThickness;
 				weldThroat = (EdgeDistanceReader.Invoke(this) + eccentricity + HollowSlot.Call(boltPattern)) * WebThickness;
 				weldLength = WeldStressCalculator.Invoke(FlangeUltimateStrength, FlangeYieldStrength, anchorStrength, weldThroat, ConstantTable.GetInt(55168) != 0, PlasticFactor.Invoke(this), SingletonHolder702.Invoke(this));
-				weldStrength = (edgeDistance - InstanceHolder069.Call(boltPattern)) * FlangeThickness;
+				weldStrength = (mBoltHorSpacing - InstanceHolder069.Call(boltPattern)) * FlangeThickness;
 				utilisation = anchorDiameter + weldThroat;
 				governingRatio = WeldStressCalculator.Invoke(FlangeUltimateStrength, FlangeYieldStrength, weldStrength, utilisation, ConstantTable.GetInt(55172) != 0, PlasticFactor.Invoke(this), SingletonHolder702.Invoke(this));
 				Dictionary<int, double> vRd_3 = V_Rd_13_up;
