@@ -52,7 +52,7 @@ namespace App.Joints
         }
         internal static partial class EventCache
         {
-            internal static Func<RALDATIA.Eurocode.ECModel.CHollow_Section, double> Get;
+            internal static Func<RALDATIA.Eurocode.ECModel.CSteelSection, double> Get;
         }
         internal static partial class IdleAnchor
         {
@@ -84,7 +84,7 @@ namespace App.Joints
         }
         internal static partial class NetworkHolder
         {
-            internal static Func<RALDATIA.Eurocode.ECModel.CHollow_Section, double> Get;
+            internal static Func<RALDATIA.Eurocode.ECModel.CSteelSection, double> Get;
         }
         internal static partial class ObjectArrayFactory
         {
@@ -927,3 +927,125 @@ namespace App.Joints
         internal static Action<COP.Calculation.CCalculation, COP.Calculation.CCalculation.EAction, RALDATIA.DocumentOutputLib.IDocumentOutput> Invoke;
     }
 }
+
+// 002d begin: tables and proxies that the lattice-girder joints call (hidden; nothing assigns them)
+namespace App.Joints
+{
+    internal static partial class BareAnchor
+    {
+        internal static Func<object, object, int> Invoke;
+    }
+    internal static partial class ConstantTable
+    {
+        internal static Func<object, int> GetInt32;
+        internal static Func<object, int> Lookup;
+    }
+    internal static partial class InertiaScale
+    {
+        internal static Func<object, double> Read;
+    }
+    internal static partial class InputBuilder
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class NetworkHolder
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder1122
+    {
+        internal static Func<object, double> Read;
+    }
+    internal static partial class SingletonHolder28
+    {
+        internal static Func<object, double> Read;
+    }
+    internal static partial class VoidFlag
+    {
+        internal static Func<object, string> Invoke;
+    }
+    internal static partial class CalcHelpers
+    {
+        internal static partial class ChsDepthReader
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class ChsDiameterReader
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class ConditionCheck
+        {
+            internal static Func<object, bool> Call;
+        }
+        internal static partial class ConstantTable
+        {
+            internal static Func<object, int> GetInt32;
+        }
+        internal static partial class IhAreaHolder
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class IhWidthReader
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class InertiaScale
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class InstanceHolder085
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class InstanceHolder133
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class IsXSetter
+        {
+            internal static Action<object, object> Call;
+        }
+        internal static partial class NetworkResolver
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class NeutralProbe
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class RhsHeightReader
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder0122
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder019
+        {
+            internal static Action<object, object> Call;
+        }
+        internal static partial class SingletonHolder065
+        {
+            internal static Action<object, object> Call;
+        }
+        internal static partial class SingletonHolder1122
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder124
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder28
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder822
+        {
+            internal static Func<object, double> Get;
+        }
+    }
+}
+// 002d end

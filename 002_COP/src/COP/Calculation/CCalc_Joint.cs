@@ -32,7 +32,8 @@ namespace COP.Calculation
             FinPlate,
             HeaderPlate,
             WebCleats,
-            EndPlate
+            EndPlate,
+            WeldThroatThicknessUnknown
         }
         public string FigureCaption { get { return fFigureCaption; } }
         /// <summary>The joint's sketch in the report (the drawing itself is made by the viewer, not here).</summary>

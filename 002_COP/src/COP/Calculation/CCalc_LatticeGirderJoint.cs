@@ -81,32 +81,36 @@ namespace COP.Calculation
         /// <summary>
         /// Falls back to 0.16 when the chord is a CHS or not yet set, since a CHS has no width.
         /// </summary>
-        protected double b_0 { get { return (Chord_Section_as_RHS != null) ? Chord_Section_as_RHS.b : (Chord_Section_as_IH != null) ? Chord_Section_as_IH.b : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.b : 16.000E-02; } }
+        protected double b_0 { get { return (Chord_Section_as_RHS != null) ? Chord_Section_as_RHS.Width : (Chord_Section_as_IH != null) ? Chord_Section_as_IH.Width : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.Width : 16.000E-02; } }
         /// <summary>
         /// For a CHS the outer diameter serves as height. Falls back to 0.1 with no chord.
         /// </summary>
-        protected double h_0 { get { return (Chord_Section_as_RHS != null) ? Chord_Section_as_RHS.h : (Chord_Section_as_IH != null) ? Chord_Section_as_IH.h : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.h : (Chord_Section_as_CHS != null) ? Chord_Section_as_CHS.d : 10.000E-02; } }
+        protected double h_0 { get { return (Chord_Section_as_RHS != null) ? Chord_Section_as_RHS.Height : (Chord_Section_as_IH != null) ? Chord_Section_as_IH.Height : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.Height : (Chord_Section_as_CHS != null) ? Chord_Section_as_CHS.Diameter : 10.000E-02; } }
         /// <summary>
         /// Only valid for a CHS chord; any other chord leaves the cast null.
         /// </summary>
-        protected double d_0 { get { return Chord_Section_as_CHS.d; } }
+        protected double d_0 { get { return Chord_Section_as_CHS.Diameter; } }
         /// <summary>
         /// Clear web depth between the root radii. Example: h 0.30, t 0.012, r 0.027 gives 0.30 -
         /// 0.024 - 0.054 = 0.222.
         /// </summary>
         protected double d_w_0 { get { return h_0 - 2 * t_0 - 2 * r_0; } }
-        protected double t_0 { get { return (Chord_Section_as_RHS != null) ? Chord_Section_as_RHS.t : (Chord_Section_as_CHS != null) ? Chord_Section_as_CHS.t : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.t : 1.000E-02; } }
-        protected double t_w_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.s : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.s : 1.000E-02; } }
-        protected double t_f_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.tf : 1.000E-02; } }
+        protected double t_0 { get { return (Chord_Section_as_RHS != null) ? Chord_Section_as_RHS.Thickness : (Chord_Section_as_CHS != null) ? Chord_Section_as_CHS.Thickness : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.FlangeThickness : 1.000E-02; } }
+        protected double t_w_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.t_w : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.WebThickness : 1.000E-02; } }
+        protected double t_f_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.t_fo : 1.000E-02; } }
         /// <summary>
         /// ri_0 and ro_0 need an RHS chord.
         /// </summary>
-        protected double ri_0 { get { return Chord_Section_as_RHS.ri; } }
-        protected double ro_0 { get { return Chord_Section_as_RHS.ro; } }
+        protected double ri_0 { get { return Chord_Section_as_RHS.InnerRadius; } }
+        protected double ro_0 { get { return Chord_Section_as_RHS.OuterRadius; } }
         /// <summary>
         /// Needs an I/H or UC chord; any other chord type reaches a null UC reference.
         /// </summary>
-        protected double r_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.r : Chord_Section_as_UC.r; } }
+        /// <summary>
+        /// Second moment of area about z of a hollow or I/H chord.
+        /// </summary>
+        protected double I_z_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.I_zz : ((CHollow_Section)Chord_Section).InertiaZZ; } }
+        protected double r_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.RootRadius : Chord_Section_as_UC.RootRadius; } }
 
         public double a_w { get; protected set; }
         public double a_w2 { get; protected set; }
@@ -187,36 +191,36 @@ namespace COP.Calculation
         {
             Chord_Section = aRHS_Section;
             Chord_Bitmap = aSectionBitmap;
-            f_y_0 = aRHS_Section.f_y;
-            f_u_0 = aRHS_Section.f_u;
-            A_0 = aRHS_Section.A;
+            f_y_0 = aRHS_Section.YieldStrength;
+            f_u_0 = aRHS_Section.UltimateStrength;
+            A_0 = aRHS_Section.Area;
         }
 
         public void SetData_Chord(CCHS_Section aCHS_Section, System.Drawing.Bitmap aSectionBitmap)
         {
             Chord_Section = aCHS_Section;
             Chord_Bitmap = aSectionBitmap;
-            f_y_0 = aCHS_Section.f_y;
-            f_u_0 = aCHS_Section.f_u;
-            A_0 = aCHS_Section.A;
+            f_y_0 = aCHS_Section.YieldStrength;
+            f_u_0 = aCHS_Section.UltimateStrength;
+            A_0 = aCHS_Section.Area;
         }
 
         public void SetData_Chord(CIH_Section aIH_Section, System.Drawing.Bitmap aSectionBitmap)
         {
             Chord_Section = aIH_Section;
             Chord_Bitmap = aSectionBitmap;
-            f_y_0 = aIH_Section.f_y;
-            f_u_0 = aIH_Section.f_u;
-            A_0 = aIH_Section.A;
+            f_y_0 = aIH_Section.YieldStrengthFlange;
+            f_u_0 = aIH_Section.UltimateStrengthFlange;
+            A_0 = aIH_Section.Area;
         }
 
         internal void SetDataChordUC(CUC_Section aUC_Section, System.Drawing.Bitmap aSectionBitmap)
         {
             Chord_Section = aUC_Section;
             Chord_Bitmap = aSectionBitmap;
-            f_y_0 = aUC_Section.f_y;
-            f_u_0 = aUC_Section.f_u;
-            A_0 = aUC_Section.A;
+            f_y_0 = aUC_Section.FlangeYieldStrength;
+            f_u_0 = aUC_Section.FlangeUltimateStrength;
+            A_0 = aUC_Section.Area;
         }
 
         protected abstract double[] RelevantYieldStressesForReduction { get; }
@@ -231,39 +235,39 @@ namespace COP.Calculation
         /// Slot layout: 0-2 chord, 3-5 brace 1, 6-8 brace 2, 9-11 brace 3, 12-14 brace 4. Each
         /// group holds N, M_ip, M_op.
         /// </summary>
-        public double N_0_Ed(int aLc) { return fLcs[aLc][0]; }
+        public double N_0_Ed(int aLc) { return Get_X_c_Ed(aLc)[0]; }
 
-        public double M_ip_0_Ed(int aLc) { return fLcs[aLc][1]; }
+        public double M_ip_0_Ed(int aLc) { return Get_X_c_Ed(aLc)[1]; }
 
-        public double M_op_0_Ed(int aLc) { return fLcs[aLc][2]; }
+        public double M_op_0_Ed(int aLc) { return Get_X_c_Ed(aLc)[2]; }
 
         /// <summary>
         /// Braces 1 and 2 read each other's slots when the numbering is swapped. Braces 3 and 4 are
         /// never swapped.
         /// </summary>
-        public double N_1_Ed(int aLc) { return (!IsBraceNumberingChanged) ? fLcs[aLc][3] : fLcs[aLc][6]; }
+        public double N_1_Ed(int aLc) { return (!IsBraceNumberingChanged) ? Get_X_c_Ed(aLc)[3] : Get_X_c_Ed(aLc)[6]; }
 
-        public double M_ip_1_Ed(int aLc) { return (!IsBraceNumberingChanged) ? fLcs[aLc][4] : fLcs[aLc][7]; }
+        public double M_ip_1_Ed(int aLc) { return (!IsBraceNumberingChanged) ? Get_X_c_Ed(aLc)[4] : Get_X_c_Ed(aLc)[7]; }
 
-        public double M_op_1_Ed(int aLc) { return (!IsBraceNumberingChanged) ? fLcs[aLc][5] : fLcs[aLc][8]; }
+        public double M_op_1_Ed(int aLc) { return (!IsBraceNumberingChanged) ? Get_X_c_Ed(aLc)[5] : Get_X_c_Ed(aLc)[8]; }
 
-        public double N_2_Ed(int aLc) { return (!IsBraceNumberingChanged) ? fLcs[aLc][6] : fLcs[aLc][3]; }
+        public double N_2_Ed(int aLc) { return (!IsBraceNumberingChanged) ? Get_X_c_Ed(aLc)[6] : Get_X_c_Ed(aLc)[3]; }
 
-        public double M_ip_2_Ed(int aLc) { return (!IsBraceNumberingChanged) ? fLcs[aLc][7] : fLcs[aLc][4]; }
+        public double M_ip_2_Ed(int aLc) { return (!IsBraceNumberingChanged) ? Get_X_c_Ed(aLc)[7] : Get_X_c_Ed(aLc)[4]; }
 
-        public double M_op_2_Ed(int aLc) { return (!IsBraceNumberingChanged) ? fLcs[aLc][8] : fLcs[aLc][5]; }
+        public double M_op_2_Ed(int aLc) { return (!IsBraceNumberingChanged) ? Get_X_c_Ed(aLc)[8] : Get_X_c_Ed(aLc)[5]; }
 
-        public double N_3_Ed(int aLc) { return fLcs[aLc][9]; }
+        public double N_3_Ed(int aLc) { return Get_X_c_Ed(aLc)[9]; }
 
-        public double M_ip_3_Ed(int aLc) { return fLcs[aLc][10]; }
+        public double M_ip_3_Ed(int aLc) { return Get_X_c_Ed(aLc)[10]; }
 
-        public double M_op_3_Ed(int aLc) { return fLcs[aLc][11]; }
+        public double M_op_3_Ed(int aLc) { return Get_X_c_Ed(aLc)[11]; }
 
-        public double N_4_Ed(int aLc) { return fLcs[aLc][12]; }
+        public double N_4_Ed(int aLc) { return Get_X_c_Ed(aLc)[12]; }
 
-        public double M_ip_4_Ed(int aLc) { return fLcs[aLc][13]; }
+        public double M_ip_4_Ed(int aLc) { return Get_X_c_Ed(aLc)[13]; }
 
-        public double M_op_4_Ed(int aLc) { return fLcs[aLc][14]; }
+        public double M_op_4_Ed(int aLc) { return Get_X_c_Ed(aLc)[14]; }
 
         /// <summary>
         /// Limits the chord stress to ±f_y_0 so the derived ratio stays within [-1, 1].
@@ -287,7 +291,7 @@ namespace COP.Calculation
         /// </summary>
         internal double ChordStressAtBrace(int aChordLc)
         {
-            return N_0_Ed(aChordLc) / A_0 - Math.Abs(M_ip_0_Ed(aChordLc)) / Chord_Section.I_y - Math.Abs(M_op_0_Ed(aChordLc)) / Chord_Section.I_z;
+            return N_0_Ed(aChordLc) / A_0 - Math.Abs(M_ip_0_Ed(aChordLc)) / Chord_Section.InertiaYY - Math.Abs(M_op_0_Ed(aChordLc)) / I_z_0;
         }
 
         internal double ClampedBraceStress(int aChordLc)
@@ -309,7 +313,7 @@ namespace COP.Calculation
         /// </summary>
         internal double BraceStressWithShear(int aChordLc)
         {
-            return (N_0_Ed(aChordLc) - SumOf_NiEd_CosTheta_i_For_Sigma_p(aChordLc)) / A_0 - Math.Sqrt(Math.Pow(M_ip_0_Ed(aChordLc) / Chord_Section.I_y, 2) + Math.Pow(M_op_0_Ed(aChordLc) / Chord_Section.I_z, 2));
+            return (N_0_Ed(aChordLc) - SumOf_NiEd_CosTheta_i_For_Sigma_p(aChordLc)) / A_0 - Math.Sqrt(Math.Pow(M_ip_0_Ed(aChordLc) / Chord_Section.InertiaYY, 2) + Math.Pow(M_op_0_Ed(aChordLc) / I_z_0, 2));
         }
 
         /// <summary>
@@ -345,6 +349,15 @@ namespace COP.Calculation
         /// Plastic shear resistance A_v·f_y/√3/γ_M0. Example: A_v 1e-3 m², f_y 355e6 Pa, γ_M0 1.0
         /// gives about 205 kN.
         /// </summary>
+        /// <summary>
+        /// Smallest resistance of the failure modes that apply; a mode that does not apply is 0,
+        /// and with none left the result is 9e99 (no resistance computed).
+        /// </summary>
+        protected static double MinApplicable(params double[] aModes)
+        {
+            return aModes.Where(x => x > 0).DefaultIfEmpty(9e99).Min();
+        }
+
         protected double V_pl_Rd_0(double A_v)
         {
             return V_pl_Rd_0(A_v, f_y_0);
@@ -352,12 +365,12 @@ namespace COP.Calculation
 
         protected double V_pl_Rd_0(double A_v, double f_y)
         {
-            return A_v * f_y / Math.Sqrt(3) / gamma_M0();
+            return A_v * f_y / Math.Sqrt(3) / gamma_M0;
         }
 
         protected double N_pl_Rd_0(double A, double f_y)
         {
-            return A * f_y / gamma_M0();
+            return A * f_y / gamma_M0;
         }
 
         /// <summary>
@@ -375,8 +388,8 @@ namespace COP.Calculation
         {
             // The load case must be inserted before fLcs[aLc] is read, or the vector does not
             // exist yet.
-            InsertLC(aName, aLc, false);
-            CVector load = fLcs[aLc];
+            SetLoading(aName, aLc, false);
+            CVector load = Get_X_c_Ed(aLc);
             load[0] = N_0_Ed;
             load[1] = M_ip_0_Ed;
             load[2] = M_op_0_Ed;
@@ -400,35 +413,35 @@ namespace COP.Calculation
         /// </summary>
         protected override void DoDataCheck(string braceCaption, string braceCaption2)
         {
-            for (int i = 0; i < Loads.Count; i++)
+            for (int i = 0; i < Lcs.Count; i++)
             {
                 var check1 = new CCheckRes("780fb6549f1b", "",
-                    ChordStressAtBrace(Loads.Keys.ElementAt(i)) <= f_y_0, "", "", "");
+                    ChordStressAtBrace(Lcs.Keys.ElementAt(i)) <= f_y_0, "", "", "");
                 Check_sigma_0_Ed_List.Add(check1);
 
                 var check2 = new CCheckRes("cce372b14081", "",
-                    ChordStressAtBrace(Loads.Keys.ElementAt(i)) >= -f_y_0, "", "", "");
+                    ChordStressAtBrace(Lcs.Keys.ElementAt(i)) >= -f_y_0, "", "", "");
                 Check_sigma_0_Ed_List.Add(check2);
 
-                if (!check1.IsOk)
+                if (!check1.Passed)
                 {
-                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
+                    Msgs.AddMsg(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
                         CLng.TranslateString(CLng.EDest.Gui, "11b72b01e13e"),
                         new object[]
                         {
-                            "7958d8e42130", "b14c7913b0ff", Loads[i].Name,
+                            "7958d8e42130", "b14c7913b0ff", Lcs[i].Name,
                             CUnit.FormatValue(EUnit.None, ChordStressAtBrace(i) / f_y_0),
                             "00b765ca2c2e"
                         }));
                 }
 
-                if (!check2.IsOk)
+                if (!check2.Passed)
                 {
-                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
+                    Msgs.AddMsg(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
                         CLng.TranslateString(CLng.EDest.Gui, "11b72b01e13e"),
                         new object[]
                         {
-                            "7958d8e42130", "f359c61c9dbb", Loads[i].Name,
+                            "7958d8e42130", "f359c61c9dbb", Lcs[i].Name,
                             CUnit.FormatValue(EUnit.None, -ChordStressAtBrace(i) / f_y_0),
                             "5e6cae1a1e04"
                         }));
@@ -450,7 +463,7 @@ namespace COP.Calculation
 
             f_y__a_req = fy;
 
-            beta_w__a_req = aSteelGrades[index].betaw(fNA);
+            beta_w__a_req = beta_w(aSteelGrades[index], fNA);
 
             t__a_req = t;
 
@@ -460,7 +473,7 @@ namespace COP.Calculation
             {
                 a_req = t / NoOfWelds;
 
-                weldType_req = EWeldType.FullPenetration;
+                weldType_req = EWeldType.Butt;
 
                 a_req = Math.Max(a_req, 3.0E-03);
 
@@ -473,9 +486,9 @@ namespace COP.Calculation
             {
                 // Throat for full wall strength: √2·f_y/f_u·β_w·γ_M2/γ_M0·t/n. Example: 355/490,
                 // β_w 0.9, γ_M2 1.25, γ_M0 1.0, t 6 mm, n 1 gives about 6.9 mm.
-                a_req = Math.Sqrt(2) * f_y__a_req / f_u__a_req * beta_w__a_req * gamma_M2() / gamma_M0() * t__a_req / NoOfWelds;
+                a_req = Math.Sqrt(2) * f_y__a_req / f_u__a_req * beta_w__a_req * gamma_M2 / gamma_M0 * t__a_req / NoOfWelds;
 
-                weldType_req = (isPlate) ? EWeldType.FilletOrDoublePenetration : EWeldType.FilletOrPartialPenetration;
+                weldType_req = (isPlate) ? EWeldType.Fillet_Ds : EWeldType.Fillet;
 
                 a_req = Math.Max(a_req, 3.0E-03);
 
@@ -499,9 +512,9 @@ namespace COP.Calculation
             // Otherwise both the given and the required size go to the user messages.
             if (fConnectionType.Contains(EConnectionType.WeldThroatThicknessUnknown))
             {
-                if (!Req_a.IsOk)
+                if (!Req_a.Passed)
                 {
-                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
+                    Msgs.AddMsg(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
                         CLng.TranslateString(CLng.EDest.Gui, "a9f27100da11"),
                         new object[]
                         {
@@ -511,7 +524,7 @@ namespace COP.Calculation
             }
             else
             {
-                if (!Req_a.IsOk)
+                if (!Req_a.Passed)
                 {
                     List<RALDATIA.Helper.Message> messages = Messages;
                     messages.Add(new RALDATIA.Helper.Message(Message.Actions.Error,
@@ -537,7 +550,7 @@ namespace COP.Calculation
 
             f_y__a_req_2 = fy;
 
-            beta_w__a_req_2 = aSteelGrades[index].betaw(fNA);
+            beta_w__a_req_2 = beta_w(aSteelGrades[index], fNA);
 
             t__a_req_2 = t;
 
@@ -545,7 +558,7 @@ namespace COP.Calculation
             {
                 a_req_2 = t / NoOfWelds;
 
-                weldType_req_2 = EWeldType.FullPenetration;
+                weldType_req_2 = EWeldType.Butt;
 
                 a_req_2 = Math.Max(a_req_2, 3.0E-03);
 
@@ -556,9 +569,9 @@ namespace COP.Calculation
             }
             else
             {
-                a_req_2 = Math.Sqrt(2) * f_y__a_req_2 / f_u__a_req_2 * beta_w__a_req_2 * gamma_M2() / gamma_M0() * t__a_req_2 / NoOfWelds;
+                a_req_2 = Math.Sqrt(2) * f_y__a_req_2 / f_u__a_req_2 * beta_w__a_req_2 * gamma_M2 / gamma_M0 * t__a_req_2 / NoOfWelds;
 
-                weldType_req_2 = (isPlate) ? EWeldType.FilletOrDoublePenetration : EWeldType.FilletOrPartialPenetration;
+                weldType_req_2 = (isPlate) ? EWeldType.Fillet_Ds : EWeldType.Fillet;
 
                 a_req_2 = Math.Max(a_req_2, 3.0E-03);
 
@@ -580,9 +593,9 @@ namespace COP.Calculation
             a_req_testor = Math.Max(a_req, a_req_2);
             if (fConnectionType.Contains(EConnectionType.WeldThroatThicknessUnknown))
             {
-                if (!Req_a_2.IsOk)
+                if (!Req_a_2.Passed)
                 {
-                    Log.Add(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
+                    Msgs.AddMsg(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
                         CLng.TranslateString(CLng.EDest.Gui, "a9f27100da11"),
                         new object[]
                         {
@@ -592,7 +605,7 @@ namespace COP.Calculation
             }
             else
             {
-                if (!Req_a_2.IsOk)
+                if (!Req_a_2.Passed)
                 {
                     var Messages = this.Messages;
                     Messages.Add(new RALDATIA.Helper.Message(Message.Actions.Error,
@@ -806,6 +819,18 @@ namespace COP.Calculation
         private double force_to_replace_plus_minus = 1.000E-02;
 
         protected double a_req_2 = 1.000E-02;
+
+        /// <summary>
+        /// Wall thickness at the weld for the annex minimum throat; NaN takes the chord wall t_0.
+        /// </summary>
+        protected double t_0_Weld = double.NaN;
+
+        /// <summary>
+        /// Runs after the last load case, before the resistances are collected from MainResults.
+        /// </summary>
+        protected virtual void AfterCalc()
+        {
+        }
 
         protected RALDATIA.Eurocode.CCheckRes fCheck_sigma0;
         protected RALDATIA.Eurocode.CCheckRes Req_a;

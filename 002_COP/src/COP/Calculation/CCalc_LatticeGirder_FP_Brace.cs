@@ -520,6 +520,28 @@ namespace COP.Calculation
         /// <summary>
         /// This joint always carries a single brace.
         /// </summary>
+        /// <summary>
+        /// Data: the chord, brace and fin plate sections and the plate picture. Results: per load
+        /// case the brace's tension and compression resistance and the governing failure mode.
+        /// </summary>
+        protected override void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, RALDATIA.Eurocode.Components.EOutputSection aOutputSection)
+        {
+            if (aOutputSection == RALDATIA.Eurocode.Components.EOutputSection.Data)
+            {
+                Chord_Section.Output(aOutput);
+                Brace_Section.Output(aOutput);
+                Plate_Section.Output(aOutput);
+                aOutput.AddGraphic(FPBitmap, Name, FigureCaption, 1.0);
+            }
+            else if (aOutputSection == RALDATIA.Eurocode.Components.EOutputSection.Results)
+            {
+                var table = aOutput.AddTable(4, TransName);
+                table.AddRow("", "N_1,t,Rd", "N_1,c,Rd", "");
+                foreach (int lc in Lcs.Keys)
+                    table.AddRow(Lcs[lc].Name, N_1_t_Rd[lc], N_1_c_Rd[lc], FailureMode_down);
+            }
+        }
+
         protected override int Get_NBraces()
         {
             return ConstantTable.GetInt(65016);

@@ -1,3 +1,4 @@
+using RALDATIA.Eurocode;
 using RALDATIA.Library;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Messages;
@@ -69,7 +70,7 @@ namespace COP.Calculation
             // a_p of at least 3 mm.
             a_p_req = Math.Max(a_p_req, 3);
 
-            Req_l_p = new CUC_Length
+            Req_l_p = new CCheckRes
             (
                 "lp,req",
                 "",
@@ -80,21 +81,21 @@ namespace COP.Calculation
                 ""
             );
             // A failed check only adds an error message; the throat check below still runs.
-            if (!Req_l_p.Ok)
+            if (!Req_l_p.Passed)
             {
-                Messages.Add
+                Msgs.AddMsg
                 (
                     new CMsg
                     (
                         EMsgType.Error,
-                        Msg_Origin,
+                        EDataMsgOrigin.Check,
                         null,
                         CLng.TranslateString(CLng.EDest.Output, "lp_Welds_too_short"),
                         new object[] { CUnit.Format(EUnit.Dim_Length, l_p_req) }
                     )
                 );
             }
-            Req_a_p = new CUC_Length
+            Req_a_p = new CCheckRes
             (
                 "ap,req",
                 "",
@@ -104,14 +105,14 @@ namespace COP.Calculation
                 "",
                 ""
             );
-            if (!Req_a_p.Ok)
+            if (!Req_a_p.Passed)
             {
-                Messages.Add
+                Msgs.AddMsg
                 (
                     new CMsg
                     (
                         EMsgType.Error,
-                        Msg_Origin,
+                        EDataMsgOrigin.Check,
                         null,
                         CLng.TranslateString(CLng.EDest.Output, "ap_Welds_Too_Thick"),
                         new object[] { CUnit.Format(EUnit.Dim_Length, a_p_req) }
@@ -193,5 +194,36 @@ namespace COP.Calculation
             SidePlates.f_yp,
             DivPlate.f_yp
         };
+
+        /// <summary>
+        /// A K or N gap joint of two RHS braces on an RHS chord for one load case (EN 1993-1-8,
+        /// Table 7.12): chord face, chord shear, brace and punching shear failure of each brace
+        /// (the smallest that applies is its resistance) and the chord in the gap (N_0_Rd).
+        /// Brace 1 is ChordSection and brace 2 Brace1Section, as SetData_Braces orders them.
+        /// </summary>
+        protected override void DoCalculate(System.Collections.Generic.List<RALDATIA.Helper.Message> messages, int aLc)
+        {
+            double theta1 = Theta1 * 180.0 / Math.PI, theta2 = Theta2 * 180.0 / Math.PI;
+            double t_1 = ChordThickness, t_2 = Brace1Thickness;
+            double f_y1 = ((RALDATIA.Eurocode.ECModel.CRHS_Section)ChordSection).YieldStrength;
+            double f_y2 = ((RALDATIA.Eurocode.ECModel.CRHS_Section)Brace1Section).YieldStrength;
+            double gamma = b_0 / (2 * t_0);
+            beta = (ChordWidth + Brace1Width + ChordHeight + Brace1Height) / (4 * b_0);
+            double k_n = EN1993_1_8.Chapter7.Tables_7_10_to_7_14.k_n(ChordStressRatio(aLc), beta);
+            double A_v = EN1993_1_8.Chapter7.Table_7_12.A_v0(h_0, b_0, t_0, EN1993_1_8.Chapter7.Table_7_12.alpha(gap, t_0));
+            SetDict(N_CFF1, aLc, EN1993_1_8.Chapter7.Table_7_12.N_CFF(k_n, f_y_0, t_0, gamma, theta1, ChordWidth, Brace1Width, ChordHeight, Brace1Height, b_0, gamma_M5));
+            SetDict(N_CFF2, aLc, N_CFF1[aLc] * Math.Sin(Theta1) / Math.Sin(Theta2));
+            SetDict(N_CSF1, aLc, EN1993_1_8.Chapter7.Table_7_12.N_CSF_i(f_y_0, A_v, theta1, gamma_M5));
+            SetDict(N_CSF2, aLc, EN1993_1_8.Chapter7.Table_7_12.N_CSF_i(f_y_0, A_v, theta2, gamma_M5));
+            SetDict(N_BF1, aLc, EN1993_1_8.Chapter7.Table_7_12.N_BF(f_y1, t_1, ChordHeight, ChordWidth, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_eff(f_y1, t_1, ChordWidth, b_0, t_0, f_y_0), gamma_M5));
+            SetDict(N_BF2, aLc, EN1993_1_8.Chapter7.Table_7_12.N_BF(f_y2, t_2, Brace1Height, Brace1Width, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_eff(f_y2, t_2, Brace1Width, b_0, t_0, f_y_0), gamma_M5));
+            SetDict(N_PSF1, aLc, EN1993_1_8.Chapter7.Table_7_12.N_PSF(f_y_0, t_0, theta1, ChordHeight, ChordWidth, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_ep(ChordWidth, b_0, t_0), beta, gamma, gamma_M5));
+            SetDict(N_PSF2, aLc, EN1993_1_8.Chapter7.Table_7_12.N_PSF(f_y_0, t_0, theta2, Brace1Height, Brace1Width, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_ep(Brace1Width, b_0, t_0), beta, gamma, gamma_M5));
+            SetDict(N_0_Rd, aLc, EN1993_1_8.Chapter7.Table_7_12.N_CSF_0(A_0, A_v, f_y_0, Math.Abs(N_1_Ed(aLc) * Math.Sin(Theta1)), V_pl_Rd_0(A_v), gamma_M5));
+            SetDict(N_1_t_Rd, aLc, MinApplicable(N_CFF1[aLc], N_CSF1[aLc], N_BF1[aLc], N_PSF1[aLc]));
+            SetDict(N_1_c_Rd, aLc, N_1_t_Rd[aLc]);
+            SetDict(N_2_t_Rd, aLc, MinApplicable(N_CFF2[aLc], N_CSF2[aLc], N_BF2[aLc], N_PSF2[aLc]));
+            SetDict(N_2_c_Rd, aLc, N_2_t_Rd[aLc]);
+        }
     }
 }

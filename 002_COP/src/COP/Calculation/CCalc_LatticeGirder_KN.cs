@@ -8,7 +8,7 @@ using RALDATIA;
 using RALDATIA.Eurocode;
 using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Library.Messages;
-using RALDATIA.Library.Helper;
+using RALDATIA.Helper;
 using COP;
 using App.Joints;
 

@@ -14,9 +14,9 @@ namespace COP.Calculation
     public partial class CCalc_LatticeGirder_KN : CCalc_LatticeGirderJoint
     {
         /// <summary>
-        /// Writes the report for one output section only. e_2_Calc writes the headings, the
-        /// geometry, the sketches and the gap or overlap line. e_2_Formula only checks for
-        /// cancellation. e_2_UE writes the forces, the resistances and the bending moments. Any
+        /// Writes the report for one output section only. Data writes the headings, the
+        /// geometry, the sketches and the gap or overlap line. MaterialData only checks for
+        /// cancellation. Results writes the forces, the resistances and the bending moments. Any
         /// other section gets only the tab setup below.
         /// </summary>
         protected override void DoOutput(IDocumentOutput aOutput, EOutputSection aOutputSection)
@@ -24,7 +24,7 @@ namespace COP.Calculation
             // Tab stops are set before the section is tested, so every call changes them, even for
             // a section that writes nothing else.
             OutputHelper.ProcessTabs_Top_Tab100_120_Value(aOutput, OutputHelper.Tabs_100_115_120);
-            if (aOutputSection == EOutputSection.e_2_Calc)
+            if (aOutputSection == EOutputSection.Data)
             {
                 ThrowIfCanceled(aOutput, aOutputSection);
 
@@ -38,15 +38,15 @@ namespace COP.Calculation
                     // the method.
                     if (IsegC.IsNullOrEqual(lambda_ov))
                     {
-                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", CLanguage.Instance) + " " + _L[79650]);
+                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", System.Globalization.CultureInfo.CurrentCulture) + " " + _L[79650]);
                     }
                     else
                     {
-                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", CLanguage.Instance) + " " + _L[79713]);
+                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", System.Globalization.CultureInfo.CurrentCulture) + " " + _L[79713]);
                     }
 
                     Paragraph(aOutput, _L[79798] + " " + IntersectionNumber + Language_Output.BracketsSpace + _L[79843], false);
-                    ChordSection.DoOutput_2D_Geometry(aOutput);
+                    ChordSection.Output(aOutput);
 
                     Paragraph(aOutput, _L[9631] + " " + IntersectionNumber + Language_Output.BracketsSpace + _L[5989], false);
                     IGraphic Graphic_1 = aOutput.AddGraphic(Brace1Bitmap, Graphic_Brace_Col_1, Graphic_Brace_Row_1, OutputHelper.WidthGraph_Nodes_Nr3);
@@ -56,16 +56,16 @@ namespace COP.Calculation
                     // one in layout.
                     if (IsegC.IsNullOrEqual(lambda_ov))
                     {
-                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", CLanguage.Instance) + " " + _L[79870]);
+                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", System.Globalization.CultureInfo.CurrentCulture) + " " + _L[79870]);
 
                     }
                     else
                     {
-                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", CLanguage.Instance) + " " + _L[79933]);
+                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", System.Globalization.CultureInfo.CurrentCulture) + " " + _L[79933]);
                     }
 
                     _ = Paragraph(aOutput, _L[80016] + " " + IntersectionNumber + Language_Output.BracketsSpace + _L[79843], false);
-                    Brace1Section.DoOutput_2D_Geometry(aOutput);
+                    Brace1Section.Output(aOutput);
 
                     Paragraph(aOutput, _L[9631] + " " + IntersectionNumber + Language_Output.BracketsSpace + _L[5989], false);
                     IGraphic Graphic_3 = aOutput.AddGraphic(Brace2Bitmap, Graphic_Brace_Col_2, Graphic_Brace_Row_2, OutputHelper.WidthGraph_Nodes_Nr3);
@@ -76,16 +76,16 @@ namespace COP.Calculation
                     // differs from the one used in the unchanged order.
                     if (IsegC.IsNullOrEqual(lambda_ov))
                     {
-                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", CLanguage.Instance) + " " + _L[79650]);
+                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", System.Globalization.CultureInfo.CurrentCulture) + " " + _L[79650]);
 
                     }
                     else
                     {
-                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", CLanguage.Instance) + " " + _L[80061]);
+                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", System.Globalization.CultureInfo.CurrentCulture) + " " + _L[80061]);
                     }
 
                     Paragraph(aOutput, _L[80016] + " " + IntersectionNumber + Language_Output.BracketsSpace + _L[79843], false);
-                    Brace1Section.DoOutput_2D_Geometry(aOutput);
+                    Brace1Section.Output(aOutput);
 
                     Paragraph(aOutput, _L[9631] + " " + IntersectionNumber + Language_Output.BracketsSpace + _L[5989], false);
                     aOutput.AddGraphic(Brace2Bitmap, Graphic_Brace_Col_2, Graphic_Brace_Row_2, OutputHelper.WidthGraph_Nodes_Nr3);
@@ -95,22 +95,22 @@ namespace COP.Calculation
                     // follow here.
                     if (IsegC.IsNullOrEqual(lambda_ov))
                     {
-                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", CLanguage.Instance) + " " + _L[79870]);
+                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", System.Globalization.CultureInfo.CurrentCulture) + " " + _L[79870]);
 
                     }
                     else
                     {
-                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", CLanguage.Instance) + " " + _L[80144]);
+                        _ = Heading2(aOutput, CurrentOutputSection.ToString("F", System.Globalization.CultureInfo.CurrentCulture) + " " + _L[80144]);
                     }
 
                     Paragraph(aOutput, _L[79798] + " " + IntersectionNumber + Language_Output.BracketsSpace + _L[79843], false);
-                    ChordSection.DoOutput_2D_Geometry(aOutput);
+                    ChordSection.Output(aOutput);
 
                     Paragraph(aOutput, _L[9631] + " " + IntersectionNumber + Language_Output.BracketsSpace + _L[5989], false);
                     aOutput.AddGraphic(Brace1Bitmap, Graphic_Brace_Col_1, Graphic_Brace_Row_1, OutputHelper.WidthGraph_Nodes_Nr3);
 
                 }
-                _ = Heading2(aOutput, CurrentOutputSection.ToString("F", CLanguage.Instance) + " " + _L[80229]);
+                _ = Heading2(aOutput, CurrentOutputSection.ToString("F", System.Globalization.CultureInfo.CurrentCulture) + " " + _L[80229]);
                 _ = Paragraph(aOutput, _L[80304] + " " + Brace1Diameter + Language_Output.BracketsSpace + _L[80229], true);
 
                 // Only a gap above 0.001 counts as a gap. A gap of 0.0005, for example, falls
@@ -119,8 +119,8 @@ namespace COP.Calculation
                 {
 
                     _ = Paragraph(aOutput, _L[74486] + "   " + gap + Language_Output.Math_mm + " " + _L[80307], false);
-                    // Both returns end the e_2_Calc section here. The cancellation check at the
-                    // end of the method is therefore reached only from e_2_UE.
+                    // Both returns end the Data section here. The cancellation check at the
+                    // end of the method is therefore reached only from Results.
                     return;
                 }
 
@@ -130,7 +130,7 @@ namespace COP.Calculation
                 return;
 
             }
-            if (aOutputSection == EOutputSection.e_2_Formula)
+            if (aOutputSection == EOutputSection.MaterialData)
             {
                 ThrowIfCanceled(aOutput, aOutputSection);
                 return;
@@ -138,14 +138,14 @@ namespace COP.Calculation
             // Force and resistance listing. Each value line is written only when
             // IsegC.IsNullOrEqual does not hold for it, so empty entries leave no line in the
             // report.
-            if (aOutputSection == EOutputSection.e_2_UE)
+            if (aOutputSection == EOutputSection.Results)
             {
-                aOutput.InputWord(_S._Nbsp);
+                aOutput.AddText(_S._Nbsp);
                 // Captures the current output position before the 10 pt spacer. It is written back
                 // later to close the indented block. It is reassigned at each branch below, so
                 // each block restores its own captured position.
-                string _nbsp = aOutput.GetCurrentPosition();
-                aOutput.InputWord(_S.Nbsp_10pt);
+                string _nbsp = OutputHelper.GetCurrentPosition(aOutput);
+                aOutput.AddText(_S.Nbsp_10pt);
                 IHeading Heading_vg = Heading2(aOutput, _L[80397]);
                 OutputHelper._Indent(aOutput);
                 _ = Heading2(aOutput, _L[80428]);
@@ -155,7 +155,7 @@ namespace COP.Calculation
                 }
                 // Needs more than the usual check: t_1_eff must also exceed 0.001 mm, so a value
                 // of 0.0005 mm is left out.
-                if (!IsegC.IsNullOrEqual(t_1_eff) && ((t_1_eff > (C_mm)1E-3)))
+                if (!IsegC.IsNullOrEqual(t_1_eff) && ((t_1_eff > 1E-3)))
                 {
                     _ = Paragraph(aOutput, _L[80500] + " " + Math_ToHtml(t_1_eff) + Language_Output.BracketsSpace + _L[80545], false);
                 }
@@ -281,14 +281,14 @@ namespace COP.Calculation
                 // block the order is the reverse. The resulting layout depends on that order, so
                 // keep it as it is.
                 _ = OutputHelper._Increment(aOutput);
-                aOutput.InputWord(_nbsp);
+                aOutput.AddText(_nbsp);
                 _ = Heading2(aOutput, _L[57943]);
                 // The gap layout lists forces and resistances for both braces. The overlap layout
                 // further down lists brace 1 only, under a heading chosen by the numbering.
                 if (IsegC.IsNullOrEqual(lambda_ov))
                 {
-                    _nbsp = aOutput.GetCurrentPosition();
-                    aOutput.InputWord(_S.Nbsp_10pt);
+                    _nbsp = OutputHelper.GetCurrentPosition(aOutput);
+                    aOutput.AddText(_S.Nbsp_10pt);
                     OutputHelper._Indent(aOutput);
                     _ = Heading2(aOutput, _L[81458]);
                     // Written without the null check used elsewhere, so this line always appears
@@ -410,7 +410,7 @@ namespace COP.Calculation
                         }
                     }
                     _ = Heading2(aOutput, _L[82079]);
-                    aOutput.InputWord(_nbsp);
+                    aOutput.AddText(_nbsp);
                     _ = OutputHelper._Increment(aOutput);
                     // The resistance lines follow the same swap as the forces, so each printed
                     // resistance matches the brace named in its label.
@@ -420,40 +420,40 @@ namespace COP.Calculation
                         // layout.
                         if (bShowResistanceHeader)
                         {
-                            Output.AddEmptyLine(Paragraph(aOutput, _L[70655], false));
+                            OutputHelper.AddEmptyLine(Paragraph(aOutput, _L[70655], false));
                         }
                         // N_0_Rd is printed only when it is nonzero at ResultDigits precision. The
                         // four brace resistances below are always printed, even when they are
                         // zero.
                         if (Math_IsNonZero(N_0_Rd, ResultDigits))
                         {
-                            Output.SetMultipleOutput(Paragraph(aOutput, _L[69803] + " " + Math_Round(N_0_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[81458], false), true);
+                            OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[69803] + " " + Math_Round(N_0_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[81458], false), true);
                         }
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[70443] + " " + Math_Round(N_1_t_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79650], false), true);
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[70495] + " " + Math_Round(N_1_c_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79650], false), true);
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[70547] + " " + Math_Round(N_2_t_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79870], false), true);
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[70599] + " " + Math_Round(N_2_c_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79870], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[70443] + " " + Math_Round(N_1_t_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79650], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[70495] + " " + Math_Round(N_1_c_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79650], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[70547] + " " + Math_Round(N_2_t_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79870], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[70599] + " " + Math_Round(N_2_c_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79870], false), true);
                     }
                     else
                     {
                         if (bShowResistanceHeader)
                         {
-                            Output.AddEmptyLine(Paragraph(aOutput, _L[70655], false));
+                            OutputHelper.AddEmptyLine(Paragraph(aOutput, _L[70655], false));
                         }
                         if (Math_IsNonZero(N_0_Rd, ResultDigits))
                         {
-                            Output.SetMultipleOutput(Paragraph(aOutput, _L[69803] + " " + Math_Round(N_0_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[81458], false), true);
+                            OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[69803] + " " + Math_Round(N_0_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[81458], false), true);
                         }
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[70443] + " " + Math_Round(N_2_t_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79650], false), true);
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[70495] + " " + Math_Round(N_2_c_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79650], false), true);
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[70547] + " " + Math_Round(N_1_t_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79870], false), true);
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[70599] + " " + Math_Round(N_1_c_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79870], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[70443] + " " + Math_Round(N_2_t_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79650], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[70495] + " " + Math_Round(N_2_c_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79650], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[70547] + " " + Math_Round(N_1_t_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79870], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[70599] + " " + Math_Round(N_1_c_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79870], false), true);
                     }
                 }
                 else
                 {
-                    _nbsp = aOutput.GetCurrentPosition();
-                    aOutput.InputWord(_S.Nbsp_10pt);
+                    _nbsp = OutputHelper.GetCurrentPosition(aOutput);
+                    aOutput.AddText(_S.Nbsp_10pt);
                     OutputHelper._Indent(aOutput);
                     if (!IsBraceNumberingChanged)
                     {
@@ -518,24 +518,24 @@ namespace COP.Calculation
                     // heading.
                     if (bShowResistanceHeader)
                     {
-                        Output.AddEmptyLine(Paragraph(aOutput, _L[70655], false));
+                        OutputHelper.AddEmptyLine(Paragraph(aOutput, _L[70655], false));
                     }
                     // The indent is raised before the resistance heading here, which is the
                     // reverse of the gap layout order.
                     _ = OutputHelper._Increment(aOutput);
                     _ = Heading2(aOutput, _L[82079]);
-                    aOutput.InputWord(_nbsp);
+                    aOutput.AddText(_nbsp);
                     // Only the brace 1 resistances are printed in the overlap layout. The
                     // numbering changes only the label and suffix, never which values are shown.
                     if (!IsBraceNumberingChanged)
                     {
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[70443] + " " + Math_Round(N_1_t_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79713], false), true);
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[70495] + " " + Math_Round(N_1_c_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79713], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[70443] + " " + Math_Round(N_1_t_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79713], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[70495] + " " + Math_Round(N_1_c_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[79713], false), true);
                     }
                     else
                     {
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[70547] + " " + Math_Round(N_1_t_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[80144], false), true);
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[70599] + " " + Math_Round(N_1_c_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[80144], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[70547] + " " + Math_Round(N_1_t_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[80144], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[70599] + " " + Math_Round(N_1_c_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[80144], false), true);
                     }
                 }
                 // The moment section appears unless all four moment resistances round to empty at
@@ -599,10 +599,10 @@ namespace COP.Calculation
                         _ = Heading2(aOutput, _L[82079]);
                         // The moment resistances are always printed once the section is open, even
                         // when one of them is zero.
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[79321] + " " + Math_Round(M_1_ip_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[7554], false), true);
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[79360] + " " + Math_Round(M_1_op_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[7554], false), true);
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[79399] + " " + Math_Round(M_2_ip_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[7554], false), true);
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[79438] + " " + Math_Round(M_2_op_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[7554], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[79321] + " " + Math_Round(M_1_ip_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[7554], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[79360] + " " + Math_Round(M_1_op_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[7554], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[79399] + " " + Math_Round(M_2_ip_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[7554], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[79438] + " " + Math_Round(M_2_op_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[7554], false), true);
                     }
                     else
                     {
@@ -630,16 +630,21 @@ namespace COP.Calculation
                         _ = Heading2(aOutput, _L[82079]);
                         // Only the two brace 1 moment resistances are printed in the overlap
                         // layout.
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[79321] + " " + Math_Round(M_1_ip_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[7554], false), true);
-                        Output.SetMultipleOutput(Paragraph(aOutput, _L[79360] + " " + Math_Round(M_1_op_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[7554], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[79321] + " " + Math_Round(M_1_ip_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[7554], false), true);
+                        OutputHelper.SetMultipleOutput(Paragraph(aOutput, _L[79360] + " " + Math_Round(M_1_op_Rd, ResultDigits) + Language_Output.BracketsSpace + _L[7554], false), true);
                     }
                     // Ends the indent opened under the moment section heading.
                     _ = OutputHelper._Increment(aOutput);
                 }
-                // The cancellation check here runs only for e_2_UE but is reported under
-                // e_4_Drawing, not the current section.
-                ThrowIfCanceled(aOutput, EOutputSection.e_4_Drawing);
+                // The cancellation check here runs only for Results but is reported under
+                // Drawing, not the current section.
+                ThrowIfCanceled(aOutput, EOutputSection.Drawing);
             }
         }
+
+        // The report lines of this output, written through the document's own members.
+        private static IText Paragraph(IDocumentOutput aOutput, string aText, bool aBold) => aOutput.AddText(aText).SetBold(aBold);
+
+        private static IHeading Heading2(IDocumentOutput aOutput, string aText) => aOutput.AddHeading(aText);
     }
 }

@@ -1,6 +1,7 @@
 using System;
 
 using RALDATIA;
+using RALDATIA.Eurocode;
 using RALDATIA.Library;
 using RALDATIA.Library.Language;
 using RALDATIA.Library.Messages;
@@ -65,23 +66,23 @@ namespace COP.Calculation
             // FlangePlate.a_p.
             a_p_req = Math.Max(a_p_req, 0.0);
             // A failed length check only adds a message; the thickness check below still runs.
-            Req_l_p = ProtocolSubItem("l,w,_p_(req)", "", "FlangePlate.Welding.Req.l_p",
+            Req_l_p = new CCheckRes("l,w,_p_(req)", "", "FlangePlate.Welding.Req.l_p",
                                       FlangePlate.l_p >= l_p_req,
-                                      sLng.Langstring(CLng.EDest.Output, "Länge Flanschplatten-Naht"), "", "");
-            if (!Req_l_p.Success)
+                                      CLng.TranslateString(CLng.EDest.Output, "Länge Flanschplatten-Naht"), "", "");
+            if (!Req_l_p.Passed)
             {
-                Messages.Add(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null,
-                                          sLng.Langstring(CLng.EDest.Gui, "Länge Flanschplatten-Naht >= a + 2 * Flanschblechdicke zu klein! Erf.: {0}"),
+                Msgs.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null,
+                                          CLng.TranslateString(CLng.EDest.Gui, "Länge Flanschplatten-Naht >= a + 2 * Flanschblechdicke zu klein! Erf.: {0}"),
                                           new object[] { CUnit.Format(EUnit.Dim_Length, l_p_req) }));
             }
 
-            Req_a_p = ProtocolSubItem("a_p_(req)", "", "FlangePlate.Welding.Req.a_p",
+            Req_a_p = new CCheckRes("a_p_(req)", "", "FlangePlate.Welding.Req.a_p",
                                       FlangePlate.a_p >= a_p_req,
-                                      sLng.Langstring(CLng.EDest.Output, "Flanschblechdicke"), "", "");
-            if (!Req_a_p.Success)
+                                      CLng.TranslateString(CLng.EDest.Output, "Flanschblechdicke"), "", "");
+            if (!Req_a_p.Passed)
             {
-                Messages.Add(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null,
-                                          sLng.Langstring(CLng.EDest.Gui, "Flanschblechdicke t < a_p (req)! Erf.: {0}"),
+                Msgs.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null,
+                                          CLng.TranslateString(CLng.EDest.Gui, "Flanschblechdicke t < a_p (req)! Erf.: {0}"),
                                           new object[] { CUnit.Format(EUnit.Dim_Length, a_p_req) }));
             }
         }
@@ -90,6 +91,10 @@ namespace COP.Calculation
         /// The brace count depends on chord position and on whether the joint is multiplanar: 2 or
         /// 4 on the bottom chord, 6 or 9 otherwise.
         /// </summary>
+        // Whether the joint sits on the bottom chord (hidden).
+        private static Func<CCalc_LatticeGirder_TYX, bool> IsBottomChordSource;
+        private bool IsBottomChord() => IsBottomChordSource(this);
+
         protected override int Get_NBraces()
         {
             if (IsBottomChord())
@@ -124,32 +129,56 @@ namespace COP.Calculation
             {
                 if (iBrace == 2 || iBrace == 5 || iBrace == 8)
                 {
-                    return TransverseForceReduction(4, aLc);
+                    return base.Get_N_i_Rd(4, aLc);
                 }
             }
             else            
             {
                 if (iBrace == 3)
                 {
-                    return TransverseForceReduction(4, aLc);
+                    return base.Get_N_i_Rd(4, aLc);
                 }
             }
             
-            return TransverseForceReduction(iBrace, aLc);
+            return base.Get_N_i_Rd(iBrace, aLc);
             
         }
 
         protected override double Get_M_ip_i_Rd(int iBrace, int aLc)
         {
             // Every brace gets the same in-plane reduction case, so iBrace is not used.
-            return BendingMomentReduction(1, aLc);
+            return base.Get_M_ip_i_Rd(1, aLc);
         }
 
         protected override double Get_M_op_i_Rd(int iBrace, int aLc)
         {
-            return BendingMomentReduction(2, aLc);
+            return base.Get_M_op_i_Rd(2, aLc);
         }
 
 
+
+        /// <summary>
+        /// Brace 1 of a T, Y or X joint of an RHS brace on an RHS chord for one load case (EN
+        /// 1993-1-8, Table 7.11): chord face, chord side wall (with chord shear), brace and
+        /// punching shear failure; the smallest that applies is the brace resistance.
+        /// </summary>
+        protected override void DoCalculate(System.Collections.Generic.List<RALDATIA.Helper.Message> messages, int aLc)
+        {
+            double theta = Theta1 * 180.0 / Math.PI;
+            double f_y1 = ((RALDATIA.Eurocode.ECModel.CRHS_Section)brace1Section).YieldStrength;
+            double n = ChordStressRatio(aLc);
+            beta = Brace1Width / b_0;
+            double eta = Brace1Height / b_0;
+            double k_n = EN1993_1_8.Chapter7.Tables_7_10_to_7_14.k_n(n, beta);
+            double f_b = (N_1_Ed(aLc) >= 0) ? f_y_0 : EN1993_1_8.Chapter7.Table_7_11.chi(EN1993_1_8.Chapter7.Table_7_11.lambdaBar(h_0, t_0, f_y_0, theta), EN1993_1_8.Chapter7.Table_7_11.alpha_ImpFactor()) * f_y_0;
+            SetDict(N_CFF1, aLc, EN1993_1_8.Chapter7.Table_7_11.N_CFF(k_n, beta, f_y_0, t_0, theta, eta, gamma_M5));
+            SetDict(N_CWF1, aLc, EN1993_1_8.Chapter7.Table_7_11.N_CWF(n, f_b, f_y_0, 0, t_0, h_0, Chord_Section.ShearArea, theta, Brace1Height, beta, eta, IsX, gamma_M5, out double n_csf));
+            SetDict(N_CSF1, aLc, n_csf);
+            SetDict(N_BF1, aLc, EN1993_1_8.Chapter7.Table_7_11.N_BF(f_y1, Brace1Thickness, Brace1Height, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_eff(f_y1, Brace1Thickness, Brace1Width, b_0, t_0, f_y_0), beta, gamma_M5));
+            SetDict(N_PSF1, aLc, EN1993_1_8.Chapter7.Table_7_11.N_PSF(f_y_0, t_0, theta, Brace1Height, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_ep(Brace1Width, b_0, t_0), beta, b_0 / (2 * t_0), gamma_M5));
+            double n_Rd = MinApplicable(N_CFF1[aLc], N_CWF1[aLc], N_CSF1[aLc], N_BF1[aLc], N_PSF1[aLc]);
+            SetDict(N_1_t_Rd, aLc, n_Rd);
+            SetDict(N_1_c_Rd, aLc, n_Rd);
+        }
     }
 }

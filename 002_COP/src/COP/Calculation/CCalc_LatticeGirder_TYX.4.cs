@@ -18,7 +18,7 @@ namespace COP.Calculation
         {
             // Tab stops are set before any branch so every section, including the default output,
             // is laid out with the same columns.
-            Tab(aOutput, Tabs_100_115_120);
+            ProcessTabs_Top_Tab100_120_Value(aOutput, Tabs_100_115_120);
             // Geometry section: base output first, then the first brace's data, and the second
             // brace's data only when the joint is multiplanar.
             if ((int)aOutputSection == ConstantTable.GetInt(83412))

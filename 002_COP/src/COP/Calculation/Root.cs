@@ -86,5 +86,20 @@ namespace COP.Calculation
   {
     public static readonly System.Collections.Generic.IEnumerable<double> Tabs_100_115_120 = new double[] { 100, 115, 120 };
     public static readonly System.Collections.Generic.IEnumerable<double> Tabs_60 = new double[] { 60 };
+
+    /// <summary>Sets the tab stops for the lines that follow (on an empty paragraph: the document has no global tabs).</summary>
+    public static void ProcessTabs_Top_Tab100_120_Value(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, System.Collections.Generic.IEnumerable<double> aTabs)
+    {
+      aOutput.AddText("").SetTabs(aTabs);
+    }
+
+    // Hidden report helpers of the lattice-girder output (no readable line gives them; nothing assigns them).
+    internal static System.Action<RALDATIA.DocumentOutputLib.IDocumentOutput> _Indent;
+    internal static System.Func<RALDATIA.DocumentOutputLib.IDocumentOutput, object> _Increment;
+    internal static System.Func<RALDATIA.DocumentOutputLib.IDocumentOutput, string> GetCurrentPosition;
+    internal static System.Action<RALDATIA.DocumentOutputLib.IText, bool> SetMultipleOutput;
+    internal static System.Action<RALDATIA.DocumentOutputLib.IText> AddEmptyLine;
+    private static System.Func<double> WidthGraph_Nodes_Nr3Source;
+    internal static double WidthGraph_Nodes_Nr3 => WidthGraph_Nodes_Nr3Source();
   }
 }

@@ -1,0 +1,387 @@
+using System;
+using System.Collections.Generic;
+
+// Hidden tables and proxies of COP.Calculation (see CONVENTIONS.md): declared with the types their
+// call sites need; the data that fills them is not in the sources and nothing assigns them.
+
+// 002d begin: the lattice-girder joints
+namespace COP.Calculation
+{
+    internal static partial class AngleReductionFactor
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class ArcCosine
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class BitmapCaptionProvider
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class BoltColumnLookup
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class BoltFactorLookup
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class BoltRowLookup
+    {
+        internal static Func<object, int> Call;
+    }
+    internal static partial class CalcRessHolder
+    {
+        internal static object Value;
+    }
+    internal static partial class ChsDepthReader
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class ChsDiameterReader
+    {
+        internal static Func<object, double> Get;
+        internal static Func<object, double> Read;
+    }
+    internal static partial class ConditionCheck
+    {
+        internal static Func<object, bool> Call;
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class CountLimit
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class DefaultOutput
+    {
+        internal static Action<object, object, object> Call;
+    }
+    internal static partial class ForceProvider
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class HollowSlot
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class HollowToken
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class IhWidthReader
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InstanceHolder0162
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder0242
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder032
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder038
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class InstanceHolder0522
+    {
+        internal static Func<object, System.Exception> Invoke;
+    }
+    internal static partial class InstanceHolder059
+    {
+        internal static Action<object, object, object> Invoke;
+    }
+    internal static partial class InstanceHolder063
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InstanceHolder069
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class InstanceHolder094
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder096
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InstanceHolder1052
+    {
+        internal static Func<object, int> Invoke;
+    }
+    internal static partial class InstanceHolder115
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder1172
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class InstanceHolder119
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder1282
+    {
+        internal static Func<object, bool> Call;
+    }
+    internal static partial class IsegC
+    {
+        internal static Func<object, bool> IsNullOrEqual;
+    }
+    internal static partial class Language_Output
+    {
+        internal static string BracketsSpace;
+        internal static string Math_mm;
+    }
+    internal static partial class LimitedValueProvider
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class MemberLengthProvider
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class MutedToken
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class NetworkResolver
+    {
+        internal static Func<object, double> Read;
+    }
+    internal static partial class NeutralPlaceholder
+    {
+        internal static Func<object, object, object, object, object, object, RALDATIA.Library.Messages.CMsg> Invoke;
+    }
+    internal static partial class NeutralProbe
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class PitchSetter
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class PlainHandle
+    {
+        internal static Func<object, double[]> Call;
+    }
+    internal static partial class PlasticFactor
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class PlateWidthSetter
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class RenderBuilder
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class RhsHeightReader
+    {
+        internal static Func<object, double> Get;
+        internal static Func<object, double> Read;
+    }
+    internal static partial class SecondDimensionProvider
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SessionCache
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class ShearForceCalc
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class Sin
+    {
+        internal static Func<object, double> RadFromDeg;
+    }
+    internal static partial class SingletonHolder001
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder006
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class SingletonHolder0082
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder01
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0142
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder019
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder023
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder030
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder05
+    {
+        internal static Func<object, RALDATIA.Library.Messages.CMessages> Invoke;
+    }
+    internal static partial class SingletonHolder054
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0572
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder065
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder092
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder0942
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1092
+    {
+        internal static Action<object> Invoke;
+    }
+    internal static partial class SingletonHolder11
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder124
+    {
+        internal static Func<object, double> Read;
+    }
+    internal static partial class SingletonHolder1262
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder13
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1322
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class SingletonHolder134
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder1363
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder14
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder149
+    {
+        internal static Func<object, bool> Call;
+    }
+    internal static partial class SingletonHolder212
+    {
+        internal static Func<object, double[]> Call;
+    }
+    internal static partial class SingletonHolder302
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder46
+    {
+        internal static Func<object, object, double> Call;
+    }
+    internal static partial class SingletonHolder472
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder58
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder702
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder762
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder81
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder91
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class ThicknessReader
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class VacantStub
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class WeldThroatReader
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class _S
+    {
+        internal static string Nbsp_10pt;
+        internal static string _Nbsp;
+    }
+    internal static partial class sLng
+    {
+        internal static Func<object, object, string> Langstring;
+    }
+    // The texts and values that the K/N joint's report reads (hidden).
+    public partial class CCalc_LatticeGirder_KN
+    {
+        private static IReadOnlyList<string> _L;
+        private static Func<Dictionary<int, double>, double> GetNsrValue;
+        private static Func<double, string> Math_ToHtml;
+        private static Func<Dictionary<int, double>, int, string> Math_Round;
+        private static Func<Dictionary<int, double>, int, bool> Math_IsNonZero;
+        private static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, RALDATIA.Eurocode.Components.EOutputSection> ThrowIfCanceled;
+        private static Func<CCalc_LatticeGirder_KN, int> ResultDigitsSource; private int ResultDigits => ResultDigitsSource(this);
+        private static Func<CCalc_LatticeGirder_KN, double> CurrentOutputSectionSource; private double CurrentOutputSection => CurrentOutputSectionSource(this);
+        private static Func<CCalc_LatticeGirder_KN, string> IntersectionNumberSource; private string IntersectionNumber => IntersectionNumberSource(this);
+        private static Func<CCalc_LatticeGirder_KN, bool> bShowResistanceHeaderSource; private bool bShowResistanceHeader => bShowResistanceHeaderSource(this);
+        private static Func<CCalc_LatticeGirder_KN, double> ngCSource; private double ngC => ngCSource(this);
+        private static Func<CCalc_LatticeGirder_KN, double> t_1_effSource; private double t_1_eff => t_1_effSource(this);
+        private static Func<CCalc_LatticeGirder_KN, double> t_2_effSource; private double t_2_eff => t_2_effSource(this);
+        private static Func<CCalc_LatticeGirder_KN, string> Graphic_Brace_Col_1Source; private string Graphic_Brace_Col_1 => Graphic_Brace_Col_1Source(this);
+        private static Func<CCalc_LatticeGirder_KN, string> Graphic_Brace_Row_1Source; private string Graphic_Brace_Row_1 => Graphic_Brace_Row_1Source(this);
+        private static Func<CCalc_LatticeGirder_KN, string> Graphic_Brace_Col_2Source; private string Graphic_Brace_Col_2 => Graphic_Brace_Col_2Source(this);
+        private static Func<CCalc_LatticeGirder_KN, string> Graphic_Brace_Row_2Source; private string Graphic_Brace_Row_2 => Graphic_Brace_Row_2Source(this);
+    }
+}
+// 002d end
