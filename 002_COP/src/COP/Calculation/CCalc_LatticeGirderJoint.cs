@@ -386,7 +386,7 @@ namespace COP.Calculation
 
         public void SetLoading(string aName, int aLc, double N_0_Ed, double M_ip_0_Ed, double M_op_0_Ed, double N_1_Ed, double M_ip_1_Ed, double M_op_1_Ed, double N_2_Ed, double M_ip_2_Ed, double M_op_2_Ed, double N_3_Ed, double M_ip_3_Ed, double M_op_3_Ed, double N_4_Ed, double M_ip_4_Ed, double M_op_4_Ed)
         {
-            // The load case must be inserted before fLcs[aLc] is read, or the vector does not
+            // The load case must be inserted before Get_X_c_Ed(aLc) is read, or the vector does not
             // exist yet.
             SetLoading(aName, aLc, false);
             CVector load = Get_X_c_Ed(aLc);
@@ -425,11 +425,11 @@ namespace COP.Calculation
 
                 if (!check1.Passed)
                 {
-                    Msgs.AddMsg(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
+                    fLog.AddMsg(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
                         CLng.TranslateString(CLng.EDest.Gui, "11b72b01e13e"),
                         new object[]
                         {
-                            "7958d8e42130", "b14c7913b0ff", Lcs[i].Name,
+                            "7958d8e42130", "b14c7913b0ff", Lcs.Values[i].Name,
                             CUnit.FormatValue(EUnit.None, ChordStressAtBrace(i) / f_y_0),
                             "00b765ca2c2e"
                         }));
@@ -437,11 +437,11 @@ namespace COP.Calculation
 
                 if (!check2.Passed)
                 {
-                    Msgs.AddMsg(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
+                    fLog.AddMsg(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
                         CLng.TranslateString(CLng.EDest.Gui, "11b72b01e13e"),
                         new object[]
                         {
-                            "7958d8e42130", "f359c61c9dbb", Lcs[i].Name,
+                            "7958d8e42130", "f359c61c9dbb", Lcs.Values[i].Name,
                             CUnit.FormatValue(EUnit.None, -ChordStressAtBrace(i) / f_y_0),
                             "5e6cae1a1e04"
                         }));
@@ -463,7 +463,7 @@ namespace COP.Calculation
 
             f_y__a_req = fy;
 
-            beta_w__a_req = beta_w(aSteelGrades[index], fNA);
+            beta_w__a_req = EN1993_1_8.beta_w(aSteelGrades[index], fNA);
 
             t__a_req = t;
 
@@ -514,7 +514,7 @@ namespace COP.Calculation
             {
                 if (!Req_a.Passed)
                 {
-                    Msgs.AddMsg(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
+                    fLog.AddMsg(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
                         CLng.TranslateString(CLng.EDest.Gui, "a9f27100da11"),
                         new object[]
                         {
@@ -550,7 +550,7 @@ namespace COP.Calculation
 
             f_y__a_req_2 = fy;
 
-            beta_w__a_req_2 = beta_w(aSteelGrades[index], fNA);
+            beta_w__a_req_2 = EN1993_1_8.beta_w(aSteelGrades[index], fNA);
 
             t__a_req_2 = t;
 
@@ -595,7 +595,7 @@ namespace COP.Calculation
             {
                 if (!Req_a_2.Passed)
                 {
-                    Msgs.AddMsg(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
+                    fLog.AddMsg(new CMsg(EMsgType.Error, new System.Nullable<EDataMsgOrigin>(EDataMsgOrigin.Check), null,
                         CLng.TranslateString(CLng.EDest.Gui, "a9f27100da11"),
                         new object[]
                         {

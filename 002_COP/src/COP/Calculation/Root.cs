@@ -103,3 +103,16 @@ namespace COP.Calculation
     internal static double WidthGraph_Nodes_Nr3 => WidthGraph_Nodes_Nr3Source();
   }
 }
+namespace COP.Calculation
+{
+  /// <summary>Finds the interaction point of a frame joint whose first value is the target value.</summary>
+  internal class TupleToleranceMatcher
+  {
+    public double TargetValue;
+
+    public bool MatchesTolerance(System.Tuple<double, double, double> aPoint)
+    {
+      return System.Math.Abs(aPoint.Item1 - TargetValue) < 1e-9;
+    }
+  }
+}
