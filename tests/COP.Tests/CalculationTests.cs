@@ -129,4 +129,128 @@ namespace COP.Tests
             Assert.Same(sub, root.GetSubCalc("c"));
         }
     }
+
+    // 002d: the lattice-girder joints (CCalc_LatticeGirderJoint and its K/N, T/Y/X and fin-plate brace joints).
+    public class LatticeGirderTests
+    {
+        private static readonly System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var m = t.GetMethod(name, Any | System.Reflection.BindingFlags.DeclaredOnly);
+                if (m != null) return m.Invoke(o, args);
+            }
+            throw new MissingMethodException(name);
+        }
+
+        private static T Get<T>(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, Any | System.Reflection.BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        private static void Set(object o, string name, object value)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, Any | System.Reflection.BindingFlags.DeclaredOnly);
+                if (f != null) { f.SetValue(o, value); return; }
+            }
+            throw new MissingFieldException(name);
+        }
+
+        // CHS 219.1x10 in m, S355 (Pa); the RHS section values stop at a hidden term.
+        private static RALDATIA.Eurocode.ECModel.CCHS_Section Chs()
+            => new RALDATIA.Eurocode.ECModel.CCHS_Section("CHS", 0.2191, 0.01, 355e6, 490e6, RALDATIA.Eurocode.EN1993_1_1.ESteelgradeFromEC3.S355);
+
+        private static CCalc_LatticeGirder_FP_Brace FinPlateBrace()
+        {
+            var j = new CCalc_LatticeGirder_FP_Brace("J", "J", "", new List<RALDATIA.Helper.Message>(), new CMessages());
+            j.SetData_Chord(Chs(), null);
+            return j;
+        }
+
+        [Fact]
+        public void ChordStress_SignsClampsAndRatio()
+        {
+            var j = FinPlateBrace();
+            var chs = Chs();
+            // Chord: N = -100 kN, M_ip = +-1 kNm, M_op = 0.5 kNm; both moments add compression whatever their sign.
+            j.SetLoading("LC1", 0, -100e3, 1e3, 0.5e3, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+            j.SetLoading("LC2", 1, -100e3, -1e3, 0.5e3, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+            double expected = -100e3 / chs.Area - 1.5e3 / chs.InertiaYY;
+            Assert.Equal(expected, (double)Call(j, "ChordStressAtBrace", 0), 3);
+            Assert.Equal(expected, (double)Call(j, "ChordStressAtBrace", 1), 3);
+            // A chord load beyond yield is clamped to -f_y.
+            j.SetLoading("LC3", 2, -10 * 355e6 * chs.Area, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(-355e6, (double)Call(j, "ClampedChordStress", 2), 3);
+            // Until a ratio is registered the ratio is the stored 0.01; NaN derives it from the load (compression positive).
+            Assert.Equal(0.01, (double)Call(j, "ChordStressRatio", 0), 12);
+            Call(j, "RegisterLoadingCase", "LC4", 3, double.NaN, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0);
+            Assert.Equal(-expected / 355e6, (double)Call(j, "ChordStressRatio", 0), 9);
+            Assert.Equal(1.0, (double)Call(j, "ChordStressRatio", 2), 9);
+            // Swapped brace numbering reads brace 1 from brace 2's slots and back.
+            j.SetLoading("LC5", 4, 0, 0, 0, 1, 2, 3, 4, 5, 6, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(1, j.N_1_Ed(4));
+            Set(j, "IsBraceNumberingChanged", true);
+            Assert.Equal(4, j.N_1_Ed(4));
+            Assert.Equal(3, j.M_op_2_Ed(4));
+        }
+
+        // K/N and T/Y/X joints read table constants in their constructors (hidden): their weld checks run on an instance made without it.
+        private static T Bare<T>() where T : CCalc_LatticeGirderJoint
+        {
+            var j = (T)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(T));
+            var plate = new CCalc_LatticeGirderJoint.SupplPlate();
+            plate.SetValues(10, 100, 200, 355, 490, RALDATIA.Eurocode.EN1993_1_1.ESteelgradeFromEC3.S355, 10);
+            Set(j, "FlangePlate", plate);
+            Set(j, "beta_w__a_req", 0.9);
+            return j;
+        }
+
+        [Fact]
+        public void FlangePlateWelds_TYX_CompressionAndTension()
+        {
+            var tyx = Bare<CCalc_LatticeGirder_TYX>();
+            Call(tyx, "DoCheckFlangePlateWelds_TYX", 490.0, 200.0, Math.PI / 3, 1.25, -100e3);
+            Assert.Equal(Math.Sqrt(3 * Math.Pow(Math.Cos(Math.PI / 3), 2)) * 100e3 * 0.9 * 1.25 / (490 * 200), Get<double>(tyx, "a_p_req"), 9);
+            Assert.Equal(20, Get<double>(tyx, "l_p_req"), 12);
+            Assert.True(Get<RALDATIA.Eurocode.CCheckRes>(tyx, "Req_a_p").Passed);
+            // Tension takes the larger of the combined term and the sine-only term.
+            Call(tyx, "DoCheckFlangePlateWelds_TYX", 490.0, 200.0, Math.PI / 3, 1.25, 100e3);
+            double sin = Math.Sin(Math.PI / 3), cos = Math.Cos(Math.PI / 3);
+            Assert.Equal(Math.Max(Math.Sqrt(2 * sin * sin + 3 * cos * cos) * 100e3 * 0.9 * 1.25 / (490 * 200), sin * 100e3 * 1.25 / (Math.Sqrt(2) * 0.9 * 490 * 200)),
+                Get<double>(tyx, "a_p_req"), 9);
+        }
+
+        [Fact]
+        public void Joint_ThroughItsEntry_StopsAtHiddenData()
+        {
+            // The fin-plate brace joint is made and loaded as the program does; its data check and its
+            // calculation stop at hidden proxies of their own.
+            var j = FinPlateBrace();
+            j.SetLoading("LC1", 0, -100e3, 0, 0, 50e3, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+            var e = Assert.Throws<NullReferenceException>(() => j.DataCheck());
+            Assert.Contains("CCalc_LatticeGirder_FP_Brace.DoDataCheck", e.StackTrace);
+            e = Assert.Throws<NullReferenceException>(() => j.Calculate());
+            Assert.Contains("CCalc_LatticeGirder_FP_Brace.DoCalculate", e.StackTrace);
+            // The shared weld check stops at EN1993_1_8's hidden bolt table (its type initializer, reached through beta_w).
+            var w = Assert.Throws<System.Reflection.TargetInvocationException>(() => Call(j, "DoCheckWelds", 355e6, new[] { 490e6 }, 0.006, 1,
+                new[] { RALDATIA.Eurocode.EN1993_1_1.ESteelgradeFromEC3.S355 }, false, false, "B1"));
+            Assert.IsType<TypeInitializationException>(w.InnerException);
+            // The K/N and T/Y/X joints stop in their constructors at the table constants, and the K/N
+            // flange-plate weld check at its hidden degree conversion.
+            Assert.Throws<NullReferenceException>(() => new CCalc_LatticeGirder_KN("K", "K", "", new List<RALDATIA.Helper.Message>(), new CMessages()));
+            Assert.Throws<NullReferenceException>(() => new CCalc_LatticeGirder_TYX("T", "T", "", new List<RALDATIA.Helper.Message>(), new CMessages()));
+            w = Assert.Throws<System.Reflection.TargetInvocationException>(() => Call(Bare<CCalc_LatticeGirder_KN>(), "DoCheckFlangePlateWelds_KN", 490.0, 200.0, 60.0, 45.0, 1.25, 300e3, -240e3));
+            Assert.IsType<NullReferenceException>(w.InnerException);
+            Assert.Contains("DoCheckFlangePlateWelds_KN", w.InnerException.StackTrace);
+        }
+    }
 }
