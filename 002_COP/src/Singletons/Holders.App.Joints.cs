@@ -1035,27 +1035,226 @@ namespace App.Joints
 {
     internal static partial class BareAnchor
     {
+        internal static Func<object, object, int> Call;
         internal static Func<object, object, int> Invoke;
+    }
+    internal static partial class BareBadge
+    {
+        internal static Func<object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class BareToken
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class BitmapCaptionProvider
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class ChsDepthReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class ChsDiameterReader
+    {
+        internal static Func<object, double> Call;
     }
     internal static partial class ConstantTable
     {
         internal static Func<object, int> Lookup;
     }
+    internal static partial class DefaultOutput
+    {
+        internal static Action<object, object, object> Invoke;
+    }
+    internal static partial class EPlateOrientation
+    {
+        private static Func<COP.Calculation.CCalc_Joint.EMemberConfig> OutsideSource; internal static COP.Calculation.CCalc_Joint.EMemberConfig Outside => OutsideSource();
+    }
+    internal static partial class ForceProvider
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class HollowToken
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class IhWidthReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class IhYieldStressReader
+    {
+        internal static Func<object, double> Call;
+    }
     internal static partial class InertiaScale
     {
         internal static Func<object, double> Read;
+    }
+    internal static partial class InnerPlateFactor
+    {
+        internal static Func<object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder007
+    {
+        internal static Action<object> Call;
+    }
+    internal static partial class InstanceHolder034
+    {
+        internal static Func<object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder0412
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class InstanceHolder063
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder085
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder096
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder111
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder1222
+    {
+        internal delegate double InvokeHandler(object a0, object a1, object a2, object a3, object a4, object a5, object a6, object a7, object a8, object a9, object a10, object a11, object a12, ref double a13); internal static InvokeHandler Invoke;
+    }
+    internal static partial class InstanceHolder1282
+    {
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class InstanceHolder133
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class MemberLengthProvider
+    {
+        internal static Func<object, double> Invoke;
     }
     internal static partial class NetworkHolder
     {
         internal static Func<object, double> Call;
     }
+    internal static partial class NeutralProbe
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class PageBreaker
+    {
+        internal static Action<object, object> Call;
+    }
+    internal static partial class PhysicsHolder
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class RenderBuilder
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class RhsHeightReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class ScaleProvider
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SceneBuilder
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder009
+    {
+        internal static Func<object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0122
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder019
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder028
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder030
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder05
+    {
+        internal static Func<object, RALDATIA.Library.Messages.CMessages> Invoke;
+    }
+    internal static partial class SingletonHolder06
+    {
+        internal static Func<object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder065
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0942
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1092
+    {
+        internal static Action<object> Invoke;
+    }
     internal static partial class SingletonHolder1122
     {
+        internal static Func<object, double> Call;
         internal static Func<object, double> Read;
+    }
+    internal static partial class SingletonHolder124
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder1363
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1382
+    {
+        internal static Func<object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1393
+    {
+        internal static Func<object, object, object, object, object> Invoke;
+    }
+    internal static partial class SingletonHolder22
+    {
+        internal static Func<object, object, object, object, double> Invoke;
     }
     internal static partial class SingletonHolder28
     {
+        internal static Func<object, double> Call;
         internal static Func<object, double> Read;
+    }
+    internal static partial class SingletonHolder472
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class TextFactory
+    {
+        internal delegate string InvokeHandler(params object[] a); internal static InvokeHandler Invoke;
+    }
+    internal static partial class VacantToken
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class WidthProvider
+    {
+        internal static Func<object, double> Invoke;
     }
     internal static partial class CalcHelpers
     {

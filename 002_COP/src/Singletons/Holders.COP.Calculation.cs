@@ -33,7 +33,7 @@ namespace COP.Calculation
     }
     internal static partial class CalcRessHolder
     {
-        internal static object Value;
+        private static Func<object> ValueSource; internal static object Value => ValueSource();
     }
     internal static partial class ChsDepthReader
     {
@@ -139,8 +139,8 @@ namespace COP.Calculation
     }
     internal static partial class Language_Output
     {
-        internal static string BracketsSpace;
-        internal static string Math_mm;
+        private static Func<string> BracketsSpaceSource; internal static string BracketsSpace => BracketsSpaceSource();
+        private static Func<string> Math_mmSource; internal static string Math_mm => Math_mmSource();
     }
     internal static partial class LimitedValueProvider
     {
@@ -355,12 +355,8 @@ namespace COP.Calculation
     }
     internal static partial class _S
     {
-        internal static string Nbsp_10pt;
-        internal static string _Nbsp;
-    }
-    internal static partial class sLng
-    {
-        internal static Func<object, object, string> Langstring;
+        private static Func<string> Nbsp_10ptSource; internal static string Nbsp_10pt => Nbsp_10ptSource();
+        private static Func<string> _NbspSource; internal static string _Nbsp => _NbspSource();
     }
     // The texts and values that the K/N joint's report reads (hidden).
     public partial class CCalc_LatticeGirder_KN
