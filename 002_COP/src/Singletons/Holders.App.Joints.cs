@@ -2035,6 +2035,10 @@ namespace App.Joints
 // 002d begin: tables and proxies that the lattice-girder joints call (hidden; nothing assigns them)
 namespace App.Joints
 {
+    internal static partial class ArcCosine
+    {
+        internal static Func<object, double> Invoke;
+    }
     internal static partial class BareAnchor
     {
         internal static Func<object, object, int> Call;
@@ -2051,6 +2055,18 @@ namespace App.Joints
     internal static partial class BitmapCaptionProvider
     {
         internal static Func<object, object> Invoke;
+    }
+    internal static partial class BoltColumnLookup
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class BoltFactorLookup
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class BoltRowLookup
+    {
+        internal static Func<object, int> Call;
     }
     internal static partial class ChsDepthReader
     {
@@ -2074,7 +2090,7 @@ namespace App.Joints
     }
     internal static partial class ForceProvider
     {
-        internal static Func<object, double> Invoke;
+        internal static Func<object, object> Invoke;
     }
     internal static partial class HollowToken
     {
@@ -2112,6 +2128,10 @@ namespace App.Joints
     {
         internal static Func<object, double> Call;
     }
+    internal static partial class InstanceHolder069
+    {
+        internal static Func<object, object> Call;
+    }
     internal static partial class InstanceHolder085
     {
         internal static Func<object, double> Call;
@@ -2123,6 +2143,10 @@ namespace App.Joints
     internal static partial class InstanceHolder111
     {
         internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder1172
+    {
+        internal static Func<object, object> Call;
     }
     internal static partial class InstanceHolder1222
     {
@@ -2156,7 +2180,11 @@ namespace App.Joints
     {
         internal static Func<object, double> Invoke;
     }
-    internal static partial class RenderBuilder
+    internal static partial class PlainHandle
+    {
+        internal static Func<object, double[]> Call;
+    }
+    internal static partial class PlasticFactor
     {
         internal static Func<object, double> Invoke;
     }
@@ -2172,6 +2200,14 @@ namespace App.Joints
     {
         internal static Func<object, double> Call;
     }
+    internal static partial class SessionCache
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class SingletonHolder006
+    {
+        internal static Func<object, object> Call;
+    }
     internal static partial class SingletonHolder009
     {
         internal static Func<object, object, object, double> Invoke;
@@ -2180,21 +2216,13 @@ namespace App.Joints
     {
         internal static Func<object, double> Call;
     }
-    internal static partial class SingletonHolder019
+    internal static partial class SingletonHolder0142
     {
-        internal static Action<object, object> Invoke;
+        internal static Func<object, double> Call;
     }
     internal static partial class SingletonHolder028
     {
         internal static Func<object, object, double> Invoke;
-    }
-    internal static partial class SingletonHolder030
-    {
-        internal static Func<object, object> Invoke;
-    }
-    internal static partial class SingletonHolder05
-    {
-        internal static Func<object, RALDATIA.Library.Messages.CMessages> Invoke;
     }
     internal static partial class SingletonHolder06
     {
@@ -2204,13 +2232,13 @@ namespace App.Joints
     {
         internal static Action<object, object> Invoke;
     }
+    internal static partial class SingletonHolder092
+    {
+        internal static Func<object, double> Call;
+    }
     internal static partial class SingletonHolder0942
     {
         internal static Func<object, double> Invoke;
-    }
-    internal static partial class SingletonHolder1092
-    {
-        internal static Action<object> Invoke;
     }
     internal static partial class SingletonHolder1122
     {
@@ -2233,6 +2261,10 @@ namespace App.Joints
     {
         internal static Func<object, object, object, object, object> Invoke;
     }
+    internal static partial class SingletonHolder212
+    {
+        internal static Func<object, double[]> Call;
+    }
     internal static partial class SingletonHolder22
     {
         internal static Func<object, object, object, object, double> Invoke;
@@ -2242,13 +2274,13 @@ namespace App.Joints
         internal static Func<object, double> Call;
         internal static Func<object, double> Read;
     }
-    internal static partial class SingletonHolder472
+    internal static partial class SingletonHolder81
     {
         internal static Func<object, object, double> Invoke;
     }
     internal static partial class TextFactory
     {
-        internal delegate string InvokeHandler(params object[] a); internal static InvokeHandler Invoke;
+        internal static Func<object, object, object, object, object, string> Invoke;
     }
     internal static partial class VacantToken
     {

@@ -11,29 +11,9 @@ namespace COP.Calculation
     {
         internal static Func<object, object, double> Invoke;
     }
-    internal static partial class ArcCosine
-    {
-        internal static Func<object, double> Invoke;
-    }
     internal static partial class BitmapCaptionProvider
     {
         internal static Func<object, object> Call;
-    }
-    internal static partial class BoltColumnLookup
-    {
-        internal static Func<object, object> Call;
-    }
-    internal static partial class BoltFactorLookup
-    {
-        internal static Func<object, double> Call;
-    }
-    internal static partial class BoltRowLookup
-    {
-        internal static Func<object, int> Call;
-    }
-    internal static partial class CalcRessHolder
-    {
-        private static Func<object> ValueSource; internal static object Value => ValueSource();
     }
     internal static partial class ChsDepthReader
     {
@@ -48,10 +28,6 @@ namespace COP.Calculation
     {
         internal static Func<object, bool> Call;
         internal static Func<object, bool> Invoke;
-    }
-    internal static partial class CountLimit
-    {
-        internal static Func<object, object> Call;
     }
     internal static partial class DefaultOutput
     {
@@ -101,10 +77,6 @@ namespace COP.Calculation
     {
         internal static Func<object, double> Get;
     }
-    internal static partial class InstanceHolder069
-    {
-        internal static Func<object, object> Call;
-    }
     internal static partial class InstanceHolder094
     {
         internal static Func<object, double> Call;
@@ -120,14 +92,6 @@ namespace COP.Calculation
     internal static partial class InstanceHolder115
     {
         internal static Func<object, object, double> Invoke;
-    }
-    internal static partial class InstanceHolder1172
-    {
-        internal static Func<object, object> Call;
-    }
-    internal static partial class InstanceHolder119
-    {
-        internal static Func<object, double> Call;
     }
     internal static partial class InstanceHolder1282
     {
@@ -171,14 +135,6 @@ namespace COP.Calculation
     {
         internal static Action<object, object> Invoke;
     }
-    internal static partial class PlainHandle
-    {
-        internal static Func<object, double[]> Call;
-    }
-    internal static partial class PlasticFactor
-    {
-        internal static Func<object, double> Invoke;
-    }
     internal static partial class PlateWidthSetter
     {
         internal static Action<object, object> Invoke;
@@ -197,10 +153,6 @@ namespace COP.Calculation
     {
         internal static Func<object, double> Call;
     }
-    internal static partial class SessionCache
-    {
-        internal static Func<object, object> Call;
-    }
     internal static partial class ShearForceCalc
     {
         internal static Func<object, object, double> Invoke;
@@ -208,14 +160,6 @@ namespace COP.Calculation
     internal static partial class Sin
     {
         internal static Func<object, double> RadFromDeg;
-    }
-    internal static partial class SingletonHolder001
-    {
-        internal static Func<object, double> Call;
-    }
-    internal static partial class SingletonHolder006
-    {
-        internal static Func<object, object> Call;
     }
     internal static partial class SingletonHolder0082
     {
@@ -225,10 +169,6 @@ namespace COP.Calculation
     {
         internal static Func<object, double> Invoke;
     }
-    internal static partial class SingletonHolder0142
-    {
-        internal static Func<object, double> Call;
-    }
     internal static partial class SingletonHolder019
     {
         internal static Action<object, object> Invoke;
@@ -237,37 +177,17 @@ namespace COP.Calculation
     {
         internal static Action<object, object> Invoke;
     }
-    internal static partial class SingletonHolder030
-    {
-        internal static Func<object, object> Invoke;
-    }
-    internal static partial class SingletonHolder05
-    {
-        internal static Func<object, RALDATIA.Library.Messages.CMessages> Invoke;
-    }
     internal static partial class SingletonHolder054
     {
         internal static Func<object, object, double> Invoke;
-    }
-    internal static partial class SingletonHolder0572
-    {
-        internal static Func<object, double> Call;
     }
     internal static partial class SingletonHolder065
     {
         internal static Action<object, object> Invoke;
     }
-    internal static partial class SingletonHolder092
-    {
-        internal static Func<object, double> Call;
-    }
     internal static partial class SingletonHolder0942
     {
         internal static Func<object, double> Invoke;
-    }
-    internal static partial class SingletonHolder1092
-    {
-        internal static Action<object> Invoke;
     }
     internal static partial class SingletonHolder11
     {
@@ -285,10 +205,6 @@ namespace COP.Calculation
     {
         internal static Func<object, double> Invoke;
     }
-    internal static partial class SingletonHolder1322
-    {
-        internal static Func<object, object> Call;
-    }
     internal static partial class SingletonHolder134
     {
         internal static Action<object, object> Invoke;
@@ -304,10 +220,6 @@ namespace COP.Calculation
     internal static partial class SingletonHolder149
     {
         internal static Func<object, bool> Call;
-    }
-    internal static partial class SingletonHolder212
-    {
-        internal static Func<object, double[]> Call;
     }
     internal static partial class SingletonHolder302
     {
@@ -332,10 +244,6 @@ namespace COP.Calculation
     internal static partial class SingletonHolder762
     {
         internal static Func<object, double> Invoke;
-    }
-    internal static partial class SingletonHolder81
-    {
-        internal static Func<object, object, double> Invoke;
     }
     internal static partial class SingletonHolder91
     {
