@@ -606,6 +606,26 @@ namespace COP.Model {
         }
 
 		/// <summary>
+		/// Positions of the bolt rows from the first row (at 0), each the sum of the pitches above
+		/// it (Pz), multiplied by unitRate.
+		/// </summary>
+		public double[] GetRowPositions(double unitRate) {
+			double[] pz = Pz;
+			double[] positions = new double[Math.Max(NRows.Value, 0)];
+			for (int i = 1; i < positions.Length; i++) {
+				positions[i] = positions[i - 1] + pz[i - 1] * unitRate;
+			}
+			return positions;
+		}
+
+		/// <summary>
+		/// True when the edit control selected is the item, or, with includePattern, this pattern.
+		/// </summary>
+		public bool IsSelected(object selectedEditControl, object item, bool includePattern) {
+			return selectedEditControl != null && (selectedEditControl == item || includePattern && selectedEditControl == this);
+		}
+
+		/// <summary>
 		/// Returns a vector of the number of Bolts in each row of the bolt pattern
 		/// </summary>
 		/// <returns>Number of bolts per row.</returns>

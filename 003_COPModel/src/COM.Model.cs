@@ -108,7 +108,7 @@ namespace COP.Model
     }
 
     public enum EAlign { Top, TopMidFlange, Center, Bottom, BottomMidFlange }
-    public enum EBoltPatternType { Simple, HorizontalSymmetrical }
+    public enum EBoltPatternType { Simple, HorizontalSymmetrical, Rectangle, AngleBrace }
     /// <summary>
     /// ndef is the first member, so it is the default(EConnectionCategory) value.
     /// </summary>

@@ -80,6 +80,15 @@ namespace RALDATIA.ModelBase
             Value.Clear();
         }
 
+        /// <summary>Undoable changes of the list, for UndoRedoStack.Do.</summary>
+        public ICommand<T> AddCommand => new ListChangeCommand<T>(Value, ListChangeCommand<T>.EKind.Add);
+
+        public ICommand<T> RemoveCommand => new ListChangeCommand<T>(Value, ListChangeCommand<T>.EKind.Remove);
+
+        public IInsertCommand<T> InsertCommand => InsertListItemCommand<T>.Create(Value);
+
+        public ICommand<T> ClearCommand => new ListChangeCommand<T>(Value, ListChangeCommand<T>.EKind.Clear);
+
         /// <summary>
         /// Returns false at once when the counts differ. The value argument must not be null.
         /// </summary>
