@@ -287,5 +287,10 @@ namespace COP.Calculation
         private static Func<CCalc_LatticeGirder_KN, string> Graphic_Brace_Col_2Source; private string Graphic_Brace_Col_2 => Graphic_Brace_Col_2Source(this);
         private static Func<CCalc_LatticeGirder_KN, string> Graphic_Brace_Row_2Source; private string Graphic_Brace_Row_2 => Graphic_Brace_Row_2Source(this);
     }
+    // Whether the T/Y/X joint sits on the bottom chord (hidden; Get_NBraces reads it).
+    public partial class CCalc_LatticeGirder_TYX
+    {
+        private static Func<CCalc_LatticeGirder_TYX, bool> IsBottomChordSource; private bool IsBottomChord() => IsBottomChordSource(this);
+    }
 }
 // 002d end

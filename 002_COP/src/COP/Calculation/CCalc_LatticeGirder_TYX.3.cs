@@ -91,10 +91,6 @@ namespace COP.Calculation
         /// The brace count depends on chord position and on whether the joint is multiplanar: 2 or
         /// 4 on the bottom chord, 6 or 9 otherwise.
         /// </summary>
-        // Whether the joint sits on the bottom chord (hidden).
-        private static Func<CCalc_LatticeGirder_TYX, bool> IsBottomChordSource;
-        private bool IsBottomChord() => IsBottomChordSource(this);
-
         protected override int Get_NBraces()
         {
             if (IsBottomChord())
