@@ -52,7 +52,7 @@ namespace App.Joints
         }
         internal static partial class EventCache
         {
-            internal static Func<RALDATIA.Eurocode.ECModel.CHollow_Section, double> Get;
+            internal static Func<RALDATIA.Eurocode.ECModel.CSteelSection, double> Get;
         }
         internal static partial class IdleAnchor
         {
@@ -84,7 +84,7 @@ namespace App.Joints
         }
         internal static partial class NetworkHolder
         {
-            internal static Func<RALDATIA.Eurocode.ECModel.CHollow_Section, double> Get;
+            internal static Func<RALDATIA.Eurocode.ECModel.CSteelSection, double> Get;
         }
         internal static partial class ObjectArrayFactory
         {
@@ -2031,6 +2031,350 @@ namespace App.Joints
         }
     }
 }
+
+// 002d begin: tables and proxies that the lattice-girder joints call (hidden; nothing assigns them)
+namespace App.Joints
+{
+    internal static partial class ArcCosine
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class BareAnchor
+    {
+        internal static Func<object, object, int> Call;
+        internal static Func<object, object, int> Invoke;
+    }
+    internal static partial class BareBadge
+    {
+        internal static Func<object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class BareToken
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class BitmapCaptionProvider
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class BoltColumnLookup
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class BoltFactorLookup
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class BoltRowLookup
+    {
+        internal static Func<object, int> Call;
+    }
+    internal static partial class ChsDepthReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class ChsDiameterReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class ConstantTable
+    {
+        internal static Func<object, int> Lookup;
+    }
+    internal static partial class DefaultOutput
+    {
+        internal static Action<object, object, object> Invoke;
+    }
+    internal static partial class EPlateOrientation
+    {
+        private static Func<COP.Calculation.CCalc_Joint.EMemberConfig> OutsideSource; internal static COP.Calculation.CCalc_Joint.EMemberConfig Outside => OutsideSource();
+    }
+    internal static partial class ForceProvider
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class HollowToken
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class IhWidthReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class IhYieldStressReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InertiaScale
+    {
+        internal static Func<object, double> Read;
+    }
+    internal static partial class InnerPlateFactor
+    {
+        internal static Func<object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder007
+    {
+        internal static Action<object> Call;
+    }
+    internal static partial class InstanceHolder034
+    {
+        internal static Func<object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder0412
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class InstanceHolder063
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder069
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder085
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder096
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder111
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder1172
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder1222
+    {
+        internal delegate double InvokeHandler(object a0, object a1, object a2, object a3, object a4, object a5, object a6, object a7, object a8, object a9, object a10, object a11, object a12, ref double a13); internal static InvokeHandler Invoke;
+    }
+    internal static partial class InstanceHolder1282
+    {
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class InstanceHolder133
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class MemberLengthProvider
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class NetworkHolder
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class NeutralProbe
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class PageBreaker
+    {
+        internal static Action<object, object> Call;
+    }
+    internal static partial class PhysicsHolder
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class PlainHandle
+    {
+        internal static Func<object, double[]> Call;
+    }
+    internal static partial class PlasticFactor
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class RhsHeightReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class ScaleProvider
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SceneBuilder
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SessionCache
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class SingletonHolder006
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class SingletonHolder009
+    {
+        internal static Func<object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0122
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder0142
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder028
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder06
+    {
+        internal static Func<object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder065
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder092
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder0942
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1122
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Read;
+    }
+    internal static partial class SingletonHolder124
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder1363
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1382
+    {
+        internal static Func<object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1393
+    {
+        internal static Func<object, object, object, object, object> Invoke;
+    }
+    internal static partial class SingletonHolder212
+    {
+        internal static Func<object, double[]> Call;
+    }
+    internal static partial class SingletonHolder22
+    {
+        internal static Func<object, object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder28
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Read;
+    }
+    internal static partial class SingletonHolder81
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class TextFactory
+    {
+        internal static Func<object, object, object, object, object, string> Invoke;
+    }
+    internal static partial class VacantToken
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class WidthProvider
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class CalcHelpers
+    {
+        internal static partial class ChsDepthReader
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class ChsDiameterReader
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class ConditionCheck
+        {
+            internal static Func<object, bool> Call;
+        }
+        internal static partial class ConstantTable
+        {
+            internal static Func<object, int> GetInt32;
+        }
+        internal static partial class IhAreaHolder
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class IhWidthReader
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class InertiaScale
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class InstanceHolder085
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class InstanceHolder133
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class IsXSetter
+        {
+            internal static Action<object, object> Call;
+        }
+        internal static partial class NetworkResolver
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class NeutralProbe
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class RhsHeightReader
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder0122
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder019
+        {
+            internal static Action<object, object> Call;
+        }
+        internal static partial class SingletonHolder065
+        {
+            internal static Action<object, object> Call;
+        }
+        internal static partial class SingletonHolder1122
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder124
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder28
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder822
+        {
+            internal static Func<object, double> Get;
+        }
+    }
+}
+// 002d end
 // 002f: hidden proxies of the fin plate, header plate, double web cleat and welded joints (see CONVENTIONS.md):
 // declared with the types their call sites need; nothing assigns them.
 
@@ -2040,29 +2384,14 @@ namespace App.Joints
     {
         internal static Func<object, double> Invoke;
     }
-    internal static partial class ArcCosine
-    {
-        internal static Func<object, double> Invoke;
-    }
     internal static partial class AssetMonitor
     {
         internal static Func<object, object> Call;
         internal static Func<object, object> Invoke;
     }
-    internal static partial class BareAnchor
-    {
-        internal static Func<object, object, int> Call;
-        internal static Func<object, object, int> Invoke;
-    }
     internal static partial class BeamComponentHolder
     {
         internal static Action<object, object> Call;
-    }
-    internal static partial class BitmapCaptionProvider
-    {
-        internal static Func<object, object> Call;
-        internal static Func<object, object> Create;
-        internal static Func<object, object> Get;
     }
     internal static partial class BoltFactorLookup
     {
@@ -2154,7 +2483,6 @@ namespace App.Joints
     internal static partial class InstanceHolder069
     {
         internal static Func<object, object> Apply;
-        internal static Func<object, int> Call;
     }
     internal static partial class InstanceHolder087
     {
@@ -2176,7 +2504,6 @@ namespace App.Joints
     internal static partial class InstanceHolder1172
     {
         internal static Func<object, object> Apply;
-        internal static Func<object, double> Call;
         internal static Func<object, double> Run;
     }
     internal static partial class InstanceHolder1212
@@ -2234,14 +2561,6 @@ namespace App.Joints
     {
         internal static Func<object, object> Invoke;
     }
-    internal static partial class PlainHandle
-    {
-        internal static Func<object, double[]> Call;
-    }
-    internal static partial class PlasticFactor
-    {
-        internal static Func<object, double> Invoke;
-    }
     internal static partial class QuietProbe
     {
         internal static Func<object, object, object, object> Invoke;
@@ -2261,7 +2580,6 @@ namespace App.Joints
     internal static partial class SessionCache
     {
         internal static Func<object, object> Apply;
-        internal static Func<object, object> Call;
         internal static Func<object, object> Run;
     }
     internal static partial class SingletonHolder001
@@ -2275,13 +2593,11 @@ namespace App.Joints
     internal static partial class SingletonHolder006
     {
         internal static Func<object, object> Apply;
-        internal static Func<object, object> Call;
         internal static Func<object, object> Run;
     }
     internal static partial class SingletonHolder0142
     {
         internal static Func<object, double> Apply;
-        internal static Func<object, double> Call;
         internal static Func<object, double> Run;
     }
     internal static partial class SingletonHolder0192
@@ -2397,10 +2713,6 @@ namespace App.Joints
     {
         internal static Func<object, double> Invoke;
     }
-    internal static partial class SingletonHolder702
-    {
-        internal static Func<object, double> Invoke;
-    }
     internal static partial class SingletonHolder772
     {
         internal static Action<object, object, object, object> Apply;
@@ -2429,10 +2741,6 @@ namespace App.Joints
     internal static partial class StringArrayFactory
     {
         internal static Func<object, string[]> CreateArray;
-    }
-    internal static partial class TextFactory
-    {
-        internal static Func<object, object, object, object, object, string> Invoke;
     }
     internal static partial class UtilityHolder1
     {
@@ -2474,13 +2782,14 @@ namespace COP.Calculation
     {
         internal static Func<object, double> Invoke;
     }
+    internal static partial class BitmapCaptionProvider
+    {
+        internal static Func<object, object> Create;
+        internal static Func<object, object> Get;
+    }
     internal static partial class EdgeDistanceReader
     {
         internal static Func<object, double> Invoke;
-    }
-    internal static partial class HollowSlot
-    {
-        internal static Func<object, double> Call;
     }
     internal static partial class InstanceHolder0742
     {
@@ -2493,7 +2802,6 @@ namespace COP.Calculation
     internal static partial class SingletonHolder0942
     {
         internal static Func<object, double> Call;
-        internal static Func<object, double> Invoke;
     }
     internal static partial class SingletonHolder1303
     {

@@ -81,11 +81,11 @@ namespace COP.Calculation
         /// <summary>
         /// Falls back to 0.16 when the chord is a CHS or not yet set, since a CHS has no width.
         /// </summary>
-        protected double b_0 { get { return (Chord_Section_as_RHS != null) ? Chord_Section_as_RHS.Width : (Chord_Section_as_IH != null) ? Chord_Section_as_IH.Width : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.b : 16.000E-02; } }
+        protected double b_0 { get { return (Chord_Section_as_RHS != null) ? Chord_Section_as_RHS.Width : (Chord_Section_as_IH != null) ? Chord_Section_as_IH.Width : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.Width : 16.000E-02; } }
         /// <summary>
         /// For a CHS the outer diameter serves as height. Falls back to 0.1 with no chord.
         /// </summary>
-        protected double h_0 { get { return (Chord_Section_as_RHS != null) ? Chord_Section_as_RHS.Height : (Chord_Section_as_IH != null) ? Chord_Section_as_IH.Height : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.h : (Chord_Section_as_CHS != null) ? Chord_Section_as_CHS.Diameter : 10.000E-02; } }
+        protected double h_0 { get { return (Chord_Section_as_RHS != null) ? Chord_Section_as_RHS.Height : (Chord_Section_as_IH != null) ? Chord_Section_as_IH.Height : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.Height : (Chord_Section_as_CHS != null) ? Chord_Section_as_CHS.Diameter : 10.000E-02; } }
         /// <summary>
         /// Only valid for a CHS chord; any other chord leaves the cast null.
         /// </summary>
@@ -95,8 +95,8 @@ namespace COP.Calculation
         /// 0.024 - 0.054 = 0.222.
         /// </summary>
         protected double d_w_0 { get { return h_0 - 2 * t_0 - 2 * r_0; } }
-        protected double t_0 { get { return (Chord_Section_as_RHS != null) ? Chord_Section_as_RHS.Thickness : (Chord_Section_as_CHS != null) ? Chord_Section_as_CHS.Thickness : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.t : 1.000E-02; } }
-        protected double t_w_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.t_w : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.s : 1.000E-02; } }
+        protected double t_0 { get { return (Chord_Section_as_RHS != null) ? Chord_Section_as_RHS.Thickness : (Chord_Section_as_CHS != null) ? Chord_Section_as_CHS.Thickness : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.FlangeThickness : 1.000E-02; } }
+        protected double t_w_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.t_w : (Chord_Section_as_UC != null) ? Chord_Section_as_UC.WebThickness : 1.000E-02; } }
         protected double t_f_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.t_fo : 1.000E-02; } }
         /// <summary>
         /// ri_0 and ro_0 need an RHS chord.
@@ -106,7 +106,11 @@ namespace COP.Calculation
         /// <summary>
         /// Needs an I/H or UC chord; any other chord type reaches a null UC reference.
         /// </summary>
-        protected double r_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.RootRadius : Chord_Section_as_UC.r; } }
+        /// <summary>
+        /// Second moment of area about z of a hollow or I/H chord.
+        /// </summary>
+        protected double I_z_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.I_zz : ((CHollow_Section)Chord_Section).InertiaZZ; } }
+        protected double r_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.RootRadius : Chord_Section_as_UC.RootRadius; } }
 
         public double a_w { get; protected set; }
         public double a_w2 { get; protected set; }
@@ -214,9 +218,9 @@ namespace COP.Calculation
         {
             Chord_Section = aUC_Section;
             Chord_Bitmap = aSectionBitmap;
-            f_y_0 = aUC_Section.f_y;
-            f_u_0 = aUC_Section.f_u;
-            A_0 = aUC_Section.A;
+            f_y_0 = aUC_Section.FlangeYieldStrength;
+            f_u_0 = aUC_Section.FlangeUltimateStrength;
+            A_0 = aUC_Section.Area;
         }
 
         protected abstract double[] RelevantYieldStressesForReduction { get; }
@@ -287,7 +291,7 @@ namespace COP.Calculation
         /// </summary>
         internal double ChordStressAtBrace(int aChordLc)
         {
-            return N_0_Ed(aChordLc) / A_0 - Math.Abs(M_ip_0_Ed(aChordLc)) / Chord_Section.InertiaYY - Math.Abs(M_op_0_Ed(aChordLc)) / Chord_Section.I_z;
+            return N_0_Ed(aChordLc) / A_0 - Math.Abs(M_ip_0_Ed(aChordLc)) / Chord_Section.InertiaYY - Math.Abs(M_op_0_Ed(aChordLc)) / I_z_0;
         }
 
         internal double ClampedBraceStress(int aChordLc)
@@ -309,7 +313,7 @@ namespace COP.Calculation
         /// </summary>
         internal double BraceStressWithShear(int aChordLc)
         {
-            return (N_0_Ed(aChordLc) - SumOf_NiEd_CosTheta_i_For_Sigma_p(aChordLc)) / A_0 - Math.Sqrt(Math.Pow(M_ip_0_Ed(aChordLc) / Chord_Section.InertiaYY, 2) + Math.Pow(M_op_0_Ed(aChordLc) / Chord_Section.I_z, 2));
+            return (N_0_Ed(aChordLc) - SumOf_NiEd_CosTheta_i_For_Sigma_p(aChordLc)) / A_0 - Math.Sqrt(Math.Pow(M_ip_0_Ed(aChordLc) / Chord_Section.InertiaYY, 2) + Math.Pow(M_op_0_Ed(aChordLc) / I_z_0, 2));
         }
 
         /// <summary>
@@ -345,6 +349,15 @@ namespace COP.Calculation
         /// Plastic shear resistance A_v·f_y/√3/γ_M0. Example: A_v 1e-3 m², f_y 355e6 Pa, γ_M0 1.0
         /// gives about 205 kN.
         /// </summary>
+        /// <summary>
+        /// Smallest resistance of the failure modes that apply; a mode that does not apply is 0,
+        /// and with none left the result is 9e99 (no resistance computed).
+        /// </summary>
+        protected static double MinApplicable(params double[] aModes)
+        {
+            return aModes.Where(x => x > 0).DefaultIfEmpty(9e99).Min();
+        }
+
         protected double V_pl_Rd_0(double A_v)
         {
             return V_pl_Rd_0(A_v, f_y_0);
@@ -806,6 +819,18 @@ namespace COP.Calculation
         private double force_to_replace_plus_minus = 1.000E-02;
 
         protected double a_req_2 = 1.000E-02;
+
+        /// <summary>
+        /// Wall thickness at the weld for the annex minimum throat; NaN takes the chord wall t_0.
+        /// </summary>
+        protected double t_0_Weld = double.NaN;
+
+        /// <summary>
+        /// Runs after the last load case, before the resistances are collected from MainResults.
+        /// </summary>
+        protected virtual void AfterCalc()
+        {
+        }
 
         protected RALDATIA.Eurocode.CCheckRes fCheck_sigma0;
         protected RALDATIA.Eurocode.CCheckRes Req_a;
