@@ -138,6 +138,7 @@ namespace COP.Tests
         [InlineData("BaseJointCheck", "DoPrepare")]
         [InlineData("BeamFlangeAndWebJointCheck", ".ctor")]
         [InlineData("BeamToColumnJointCheck", "DoPrepare")]
+        [InlineData("ColumnFlangeJoint", "DoPrepare")]
         [InlineData("ColumnWebJoint", "DoPrepare")]
         public void AppJoint_StopsAtHiddenData(string aType, string aWhere)
         {

@@ -1128,7 +1128,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder0752
     {
-        internal static Func<object, object, System.Exception> Call;
+        internal delegate System.Exception CallHandler(object a0, params object[] a1); internal static CallHandler Call;
         internal static Func<object, object, System.Exception> Run;
         internal static Func<object, object, System.Exception> Invoke;
         internal static Func<object, object, System.Exception> c283b5baba80840766773ca39747f4854;
@@ -1639,7 +1639,7 @@ namespace App.Joints
     }
     internal static partial class VacantPlaceholder
     {
-        internal static Func<object, object, object, double> Call;
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.NotchedBeamSectionInBendingAndShear_Cpnt> Call;
     }
     internal static partial class SingletonHolder772
     {
@@ -1659,7 +1659,7 @@ namespace App.Joints
     }
     internal static partial class ConfigDictionaryCheck
     {
-        internal static Func<object, object, double> Invoke;
+        internal static Func<object, object, bool> Invoke;
     }
     internal static partial class SingletonHolder089
     {
@@ -1769,5 +1769,9 @@ namespace App.Joints
     internal static partial class ColumnStiffenerListHolder
     {
         internal static List<RALDATIA.Eurocode.ECModel.ColumnStiffener> ColumnStiffeners;
+    }
+    internal static partial class MessagesHolder
+    {
+        internal static RALDATIA.Library.Messages.CMessages Messages;
     }
 }

@@ -114,6 +114,16 @@ namespace App.Joints
 
         private Double fWeldStress;
 
+        internal void SetData_Dimensions(RALDATIA.Eurocode.ECModel.CNotches notch, double loadIntroduction, double beamOrientation, double contactPlateType, double maxPlateWidth, bool checkPlateWidth)
+        {
+            fNotch = notch;
+            fLoadIntroduction = loadIntroduction;
+            fBeamOrientation = beamOrientation;
+            fContactPlateType = contactPlateType;
+            fMaxPlateWidth = maxPlateWidth;
+            fCheckPlateWidth = checkPlateWidth;
+        }
+
         internal void SetWeld(CWeld weld)
         {
             fWeld = weld;
@@ -317,6 +327,13 @@ namespace App.Joints
         private NotchedBeamSectionInBendingAndShear_Cpnt fNotchedBeam;
 
         private Double fNotchedBeamResistance;
+        private RALDATIA.Eurocode.ECModel.CNotches fNotch;
+        private double fLoadIntroduction;
+        private double fBeamOrientation;
+        private double fContactPlateType;
+        private double fMaxPlateWidth;
+        private bool fCheckPlateWidth;
+        private Dictionary<int, COP.Calculation.EFailureMode> fFailureModes = new Dictionary<int, COP.Calculation.EFailureMode>();
 
         private System.Collections.Generic.Dictionary<int, ColumnWebInShear> fColumnWebInShear = new System.Collections.Generic.Dictionary<int, ColumnWebInShear>();
 
@@ -357,14 +374,14 @@ namespace App.Joints
             // Get column's Components
             SingletonHolder1092.Call(this);
             // Prepare Components
-            if (fBeam != null && fColumn != null)
+            if (Beam != null && Column != null)
             {
                 fBeamFlangeAndWebInCompression = SingletonHolder562.Call(StringTable.Get(8290), "", fLog);
-                InputFactory.Invoke(fBeamFlangeAndWebInCompression, fBeam, ConstantTable.GetDouble(20960));
+                InputFactory.Invoke(fBeamFlangeAndWebInCompression, Beam, ConstantTable.GetDouble(20960));
                 BeamFlangeSafetySetter.Invoke(fBeamFlangeAndWebInCompression, gamma_M0);
                 fContactPlateInCompression = SingletonHolder037.Call(StringTable.Get(3138), "", fLog);
-                ContactPlateJointSetter.Invoke(fContactPlateInCompression, fColumn, fColumnOrientation, fBeamOrientation, fContactPlateType, fJointConfig);
-                InstanceHolder0342.Invoke(fContactPlateInCompression, fBeam);
+                ContactPlateJointSetter.Invoke(fContactPlateInCompression, Column, fStiffenerThickness, fBeamOrientation, fContactPlateType, fJointConfig);
+                InstanceHolder0342.Invoke(fContactPlateInCompression, Beam);
                 BlankProbe.Invoke(fContactPlateInCompression, fPlateExtent, fPlateWidth, fPlateThickness, fPlateFy);
                 SingletonHolder332.Invoke(fContactPlateInCompression, gamma_M0);
             }
@@ -380,8 +397,8 @@ namespace App.Joints
             // The full lever arm includes the slab offset and reinforcement cover for composite
             // action; the reduced arm leaves them out and is passed only to the column web in
             // shear.
-            fLeverArm = fBeamHeight - ConstantTable.GetDouble(20968) * fBeamFlangeThickness + fSlabOffset + fHaunchHeight - fReinforcementCover;
-            fReducedLeverArm = fBeamHeight - ConstantTable.GetDouble(20976) * fBeamFlangeThickness + fHaunchHeight;
+            fLeverArm = Beam.Height - ConstantTable.GetDouble(20968) * Beam.t_fo + fSlabThickness + fDeckHeight - fReinforcementCover;
+            fReducedLeverArm = Beam.Height - ConstantTable.GetDouble(20976) * Beam.t_fo + fDeckHeight;
             // Column web components exist only for a beam to column joint; in other configurations
             // their dictionaries hold no entry for this load case.
             if (fJointConfig == EJointConfig2.BeCo)
@@ -392,10 +409,10 @@ namespace App.Joints
                 // The component is stored by load case before it is configured, so an entry
                 // already present for this load case is replaced.
                 ShearComponentWriter.Invoke(fColumnWebInShear, aLc, columnWebInShear);
-                MutedPlaceholder.Invoke(columnWebInShear, GetActions(aLc), fLeverArm, fReducedLeverArm, GetShearForce(aLc), ConstantTable.GetInt(20984) != 0, ConstantTable.GetInt(20988) != 0, ConstantTable.GetInt(20992) != 0, ConstantTable.GetInt(20996) != 0);
-                SingletonHolder110.Invoke(columnWebInShear, fColumn, fColumnOrientation, fEncasement, fConcrete, ConstantTable.GetDouble(21000));
+                MutedPlaceholder.Invoke(columnWebInShear, GetBeta(aLc), fLeverArm, fReducedLeverArm, GetColumnAxialForce(aLc), ConstantTable.GetInt(20984) != 0, ConstantTable.GetInt(20988) != 0, ConstantTable.GetInt(20992) != 0, ConstantTable.GetInt(20996) != 0);
+                SingletonHolder110.Invoke(columnWebInShear, Column, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel, ConstantTable.GetDouble(21000));
                 SingletonHolder85.Invoke(columnWebInShear, ColumnStiffenerListHolder.ColumnStiffeners);
-                HollowStub.Invoke(columnWebInShear, fStiffenerTop, fStiffenerBottom, fStiffenerThickness, fStiffenerWidth, fStiffenerWeld);
+                HollowStub.Invoke(columnWebInShear, Beam.t_w, Beam.Width, Beam.RootRadius, fBeamSteel, fBeamSpan);
                 SingletonHolder60.Invoke(columnWebInShear, gamma_M0, fGammaC);
                 SingletonHolder0192.Invoke(columnWebInShear);
                 // Save Results
@@ -408,13 +425,13 @@ namespace App.Joints
                 AssetFactory.Invoke(fColumnWebInCompression, aLc, columnWebInCompression);
                 // The loaded width is the smaller of the flange plus plate thickness and the plate
                 // width.
-                SingletonHolder038.Invoke(columnWebInCompression, DoubleMath.Call(fBeamFlangeThickness + fPlateThickness, fPlateWidth), GetActions(aLc), ConstantTable.GetInt(21008) != 0, ConstantTable.GetInt(21012) != 0, "", ConstantTable.GetInt(21016) != 0);
-                MutedTag.Invoke(columnWebInCompression, fBeam);
-                SingletonHolder104.Invoke(columnWebInCompression, fColumn, ConstantTable.GetInt(21020) != 0, ConstantTable.GetDouble(21024), fColumnOrientation, fEncasement, fConcrete);
+                SingletonHolder038.Invoke(columnWebInCompression, DoubleMath.Call(Beam.t_fo + fPlateThickness, fPlateWidth), GetBeta(aLc), ConstantTable.GetInt(21008) != 0, ConstantTable.GetInt(21012) != 0, "", ConstantTable.GetInt(21016) != 0);
+                MutedTag.Invoke(columnWebInCompression, Beam);
+                SingletonHolder104.Invoke(columnWebInCompression, Column, ConstantTable.GetInt(21020) != 0, ConstantTable.GetDouble(21024), fStiffenerThickness, fStiffenerWidth, fStiffenerSteel);
                 HollowSentinel.Invoke(columnWebInCompression, fLoadIntroduction, fBeamOrientation, ConstantTable.GetDouble(21032));
-                IdleProbe.Invoke(columnWebInCompression, fStiffenerTop, fStiffenerBottom, JointInfoReader.Call(this), fStiffenerThickness, fStiffenerWidth, fStiffenerWeld, BareTag.Call(this), ConstantTable.GetDouble(21040), ConstantTable.GetDouble(21048));
+                IdleProbe.Invoke(columnWebInCompression, Beam.t_w, Beam.Width, JointInfoReader.Call(this), Beam.RootRadius, fBeamSteel, fBeamSpan, BareTag.Call(this), ConstantTable.GetDouble(21040), ConstantTable.GetDouble(21048));
                 CompressionSafetySetter.Invoke(columnWebInCompression, gamma_M0, gamma_M1, fGammaC, ConstantTable.GetDouble(21056));
-                CompressionForceSetter.Invoke(columnWebInCompression, GetAxialForce(aLc), GetBendingMoment(aLc));
+                CompressionForceSetter.Invoke(columnWebInCompression, GetAxialForce(aLc), GetShearForce(aLc));
                 SingletonHolder0192.Invoke(columnWebInCompression);
                 // Save Results
                 DictionaryWriter.Invoke(fColumnWebCompressionResistance, aLc, columnWebInCompression.F_CWC_Rd_final);
@@ -430,17 +447,17 @@ namespace App.Joints
             // Create component
             CSlabReinforcement_Cpnt slabReinforcement = SlabReinforcementFactory.Call(StringTable.Get(3268), "", fLog);
             InstanceHolder035.Invoke(fSlabReinforcement, aLc, slabReinforcement);
-            SlabReinforcementSetup.Invoke(slabReinforcement, GetActions(aLc), fComposite, fJointConfig, GetSlabForce(aLc), GetSlabMoment(aLc), ConstantTable.GetInt(21064) != 0);
-            SceneCache.Invoke(slabReinforcement, fColumn);
-            PlainTag.Invoke(slabReinforcement, fBeam);
+            SlabReinforcementSetup.Invoke(slabReinforcement, GetBeta(aLc), fIsDoubleSided, fJointConfig, GetM_Ed(aLc), GetM_Ed_other(aLc), ConstantTable.GetInt(21064) != 0);
+            SceneCache.Invoke(slabReinforcement, Column);
+            PlainTag.Invoke(slabReinforcement, Beam);
             // The two lever values place the reinforcement from half the beam height and from the
             // beam height minus half the flange thickness, both measured up through the slab less
             // the cover.
-            SlabGeometrySetter.Invoke(slabReinforcement, fSlab, ConstantTable.GetDouble(21068), fBeamHeight / ConstantTable.GetDouble(21076) + fSlab.h - fReinforcementCover, fBeamHeight - fBeamFlangeThickness / ConstantTable.GetDouble(21084) + fSlab.h - fReinforcementCover);
+            SlabGeometrySetter.Invoke(slabReinforcement, fSlab, ConstantTable.GetDouble(21068), Beam.Height / ConstantTable.GetDouble(21076) + fSlab.h - fReinforcementCover, Beam.Height - Beam.t_fo / ConstantTable.GetDouble(21084) + fSlab.h - fReinforcementCover);
             SlabSafetySetter.Invoke(slabReinforcement, fGammaC, fGammaS);
             SingletonHolder0192.Invoke(slabReinforcement);
             // Save Results
-            DictionaryWriter.Invoke(fSlabResistance, aLc, slabReinforcement.F_SRT_Rd);
+            DictionaryWriter.Invoke(fSlabResistance, aLc, slabReinforcement.SlabTensileResistance);
             DictionaryWriter.Invoke(fSlabStiffness, aLc, slabReinforcement.k_13);
 
             // The contact plate resistance comes from the component set up in DoPrepare, so it
@@ -487,7 +504,7 @@ namespace App.Joints
                 DictionaryWriter.Invoke(fGoverningForce, aLc, SingletonHolder59.Call(forceValues));
                 // Without composite action and without a column web, there is no tension path, so
                 // the moment resistance and both stiffnesses are set to fixed table values.
-                if (fComposite)
+                if (fIsDoubleSided)
                 {
                     DictionaryWriter.Invoke(fMomentResistance, aLc, ResistanceFormatter.Invoke(fGoverningForce, aLc) * fLeverArm);
                     // Only the slab spring is left in the stiffness sum for a composite joint
@@ -517,7 +534,7 @@ namespace App.Joints
                 fBeamEdgeDistance -= SingletonHolder0332.Invoke(fNotch);
             }
 
-            fBeamDistance = InstanceHolder085.Invoke(fBeam) - fMainOffset - CountLimit.Invoke(fMainSection);
+            fBeamDistance = InstanceHolder085.Invoke(Beam) - fMainOffset - CountLimit.Invoke(fMainSection);
             // The eccentricity is measured from the bolt group's centre, at half the pattern
             // extent from the bolt edge.
             fEccentricity = fMainLength - fBoltEdge - SingletonHolder0142.Invoke(fBoltPattern) / ConstantTable.GetDouble(21256);
@@ -550,11 +567,11 @@ namespace App.Joints
                 }
             }
 
-            Double fyMin = DoubleMath.Call(fMainFy, fColumnFy);
-            Double fuMin = DoubleMath.Call(fMainFu, fColumnFu);
+            Double fyMin = DoubleMath.Call(fMainFy, Column.YieldStrengthFlange);
+            Double fuMin = DoubleMath.Call(fMainFu, Column.UltimateStrengthFlange);
             // The correlation factor takes the steel grade of whichever part has the lower
             // ultimate strength; if the two strengths are equal, the main section is used.
-            fCorrelationFactor = EventRegistry.Call((fuMin == fMainFu) ? ((CSteelSection)fMainSection).Steelgrade : ((CSteelSection)fColumn).Steelgrade, fNA);
+            fCorrelationFactor = EventRegistry.Call((fuMin == fMainFu) ? ((CSteelSection)fMainSection).Steelgrade : ((CSteelSection)Column).Steelgrade, fNA);
             // The weld resistance scales the main thickness by the ratio of lower yield to lower
             // ultimate strength and by the ratio of safety factors, so both minima must be
             // positive.
@@ -563,7 +580,7 @@ namespace App.Joints
             // thicker part; the bound replaces the result and a warning is logged.
             if ((int)fNA == ConstantTable.GetInt(21356))
             {
-                Double limitedResistance = (InstanceHolder043.Call(SingletonHolder0312.Call(fMainThickness, (fConnFace == EConnFace.Left) ? fLeftThickness : fRightThickness) * ConstantTable.GetDouble(21360)) - ConstantTable.GetDouble(21368)) / ConstantTable.GetDouble(21376);
+                Double limitedResistance = (InstanceHolder043.Call(SingletonHolder0312.Call(fMainThickness, (fConnFace == EConnFace.IH_F) ? Column.t_fo : Column.t_w) * ConstantTable.GetDouble(21360)) - ConstantTable.GetDouble(21368)) / ConstantTable.GetDouble(21376);
                 if (fWeldResistance < limitedResistance)
                 {
                     object[] limitArgs = ObjectArrayFactory.Create(ConstantTable.GetInt(21396));
@@ -691,9 +708,9 @@ namespace App.Joints
 
             fBeamBearingCalcX = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
             // Without a notch a fixed edge distance stands in for the beam edge distance.
-            fBeamBearingX = InstanceHolder1162.Call(fBeamTw, fBeamFu, SingletonHolder006.Invoke(fBoltPattern), fBoltDiameter, fHoleDiameter, (fNotch != null) ? fBeamEdgeDistance : ConstantTable.GetDouble(21796), fPitch1, fBeamEndDistance, fPitch2, gamma_M2, fBeamBearingCalcX);
+            fBeamBearingX = InstanceHolder1162.Call(Beam.t_w, Beam.UltimateStrengthWeb, SingletonHolder006.Invoke(fBoltPattern), fBoltDiameter, fHoleDiameter, (fNotch != null) ? fBeamEdgeDistance : ConstantTable.GetDouble(21796), fPitch1, fBeamEndDistance, fPitch2, gamma_M2, fBeamBearingCalcX);
             fBeamBearingCalcY = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
-            fBeamBearingY = InstanceHolder1162.Call(fBeamTw, fBeamFu, SingletonHolder006.Invoke(fBoltPattern), fBoltDiameter, fHoleDiameter, fBeamEndDistance, fPitch2, (fNotch != null) ? fBeamEdgeDistance : ConstantTable.GetDouble(21804), fPitch1, gamma_M2, fBeamBearingCalcY);
+            fBeamBearingY = InstanceHolder1162.Call(Beam.t_w, Beam.UltimateStrengthWeb, SingletonHolder006.Invoke(fBoltPattern), fBoltDiameter, fHoleDiameter, fBeamEndDistance, fPitch2, (fNotch != null) ? fBeamEdgeDistance : ConstantTable.GetDouble(21804), fPitch1, gamma_M2, fBeamBearingCalcY);
             // The beam bearing factors mirror the plate factors above and must stay in step with
             // them.
             fBeamFactorX = ConstantTable.GetDouble(21812) / fBoltCount;
@@ -712,31 +729,31 @@ namespace App.Joints
             // This is the same vector combination as the plate bearing, using the beam web bearing
             // values.
             fBeamBearingResistance = ConstantTable.GetDouble(21876) / InstanceHolder043.Call(PowerProvider.Call((ConstantTable.GetDouble(21884) / fBoltCount + fBeamFactorX) / fBeamBearingX, ConstantTable.GetDouble(21892)) + PowerProvider.Call(fBeamFactorY / fBeamBearingY, ConstantTable.GetDouble(21900)));
-            fBeamShearArea = SingletonHolder1123.Invoke(fBeam);
+            fBeamShearArea = SingletonHolder1123.Invoke(Beam);
             if (fNotch != null)
             {
                 // A notch replaces the beam shear area with the reduced area from the notched
                 // section.
-                fBeamShearArea = InstanceHolder1212.Invoke(fBeam, fNotch);
+                fBeamShearArea = InstanceHolder1212.Invoke(Beam, fNotch);
             }
 
-            fBeamGrossShear = fBeamShearArea * fBeamFy / InstanceHolder043.Call(ConstantTable.GetDouble(21908)) / gamma_M0;
+            fBeamGrossShear = fBeamShearArea * Beam.YieldStrengthWeb / InstanceHolder043.Call(ConstantTable.GetDouble(21908)) / gamma_M0;
             // The beam net area removes one hole per bolt column through the web thickness.
-            fBeamNetArea = fBeamShearArea - fBoltColumns * fHoleDiameter * fBeamTw;
-            fBeamNetShear = fBeamNetArea * fBeamFu / InstanceHolder043.Call(ConstantTable.GetDouble(21916)) / gamma_M2;
+            fBeamNetArea = fBeamShearArea - fBoltColumns * fHoleDiameter * Beam.t_w;
+            fBeamNetShear = fBeamNetArea * Beam.UltimateStrengthWeb / InstanceHolder043.Call(ConstantTable.GetDouble(21916)) / gamma_M2;
             if (fBoltRows == ConstantTable.GetInt(21924))
             {
-                fBeamTensionArea = fBeamTw * (fBeamEndDistance - fHoleDiameter / ConstantTable.GetDouble(21928));
+                fBeamTensionArea = Beam.t_w * (fBeamEndDistance - fHoleDiameter / ConstantTable.GetDouble(21928));
             }
             else if (fBoltRows == ConstantTable.GetInt(21936))
             {
-                fBeamTensionArea = fBeamTw * (fPitch2 + fBeamEndDistance - ConstantTable.GetDouble(21940) * fHoleDiameter / ConstantTable.GetDouble(21948));
+                fBeamTensionArea = Beam.t_w * (fPitch2 + fBeamEndDistance - ConstantTable.GetDouble(21940) * fHoleDiameter / ConstantTable.GetDouble(21948));
             }
 
-            fBeamNetShearArea = fBeamTw * (fBeamEdgeDistance + (fBoltColumns - ConstantTable.GetInt(21956)) * fPitch1 - (fBoltColumns - ConstantTable.GetDouble(21960)) * fHoleDiameter);
+            fBeamNetShearArea = Beam.t_w * (fBeamEdgeDistance + (fBoltColumns - ConstantTable.GetInt(21956)) * fPitch1 - (fBoltColumns - ConstantTable.GetDouble(21960)) * fHoleDiameter);
             // Beam block tearing adds a tension part with the ultimate strength and a shear part
             // with the yield strength.
-            fBeamBlockTearing = ConstantTable.GetDouble(21968) * fBeamFu * fBeamTensionArea / gamma_M2 + ConstantTable.GetDouble(21976) / InstanceHolder043.Call(ConstantTable.GetDouble(21984)) * fBeamFy * fBeamNetShearArea / gamma_M0;
+            fBeamBlockTearing = ConstantTable.GetDouble(21968) * Beam.UltimateStrengthWeb * fBeamTensionArea / gamma_M2 + ConstantTable.GetDouble(21976) / InstanceHolder043.Call(ConstantTable.GetDouble(21984)) * Beam.YieldStrengthWeb * fBeamNetShearArea / gamma_M0;
 
             // Without a notch the notched beam resistance is a fixed table value, so it only
             // governs when a notch exists.
@@ -744,7 +761,7 @@ namespace App.Joints
             if (fNotch != null)
             {
                 fNotchedBeam = VacantPlaceholder.Call("", "", MessagesHolder.Messages);
-                SingletonHolder772.Invoke(fNotchedBeam, fBeam, fNotch, fGap);
+                SingletonHolder772.Invoke(fNotchedBeam, Beam, fNotch, fGap);
                 SingletonHolder1353.Invoke(fNotchedBeam, PlasticFactor.Call(this));
                 SingletonHolder0192.Invoke(fNotchedBeam);
                 fNotchedBeamResistance = ParentLinkReader.Invoke(fNotchedBeam);
@@ -773,14 +790,14 @@ namespace App.Joints
             fGoverningMode = System.Array.IndexOf<double>(resistances, ResistanceFormatter.Invoke(fShearResistance, aLc)) + ConstantTable.GetInt(22052);
             // Save Results
             // Save displayed result in context
-            SaveStiffness(aLc, ResistanceFormatter.Invoke(fInitialStiffness, aLc), ConstantTable.GetDouble(22056));
+            SetStiffness(aLc, ResistanceFormatter.Invoke(fInitialStiffness, aLc), ConstantTable.GetDouble(22056));
             // -------------------
             CCalcRess calcResults;
             calcResults = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
             HollowPlaceholder.Invoke(calcResults, StringTable.Get(3978));
             // Moment, stiffness and failure mode rows are shown only for detailed output; the
             // shear resistance row is always added when present.
-            if (InstanceHolder073.Invoke(SingletonHolder1322.Call(this), aLc).IsDetailed)
+            if (InstanceHolder073.Invoke(SingletonHolder1322.Call(this), aLc).IsResolved)
             {
                 if (SingletonHolder6.Invoke(fMomentResistance, aLc))
                 {
