@@ -139,6 +139,7 @@ namespace COP.Tests
         [InlineData("BeamFlangeAndWebJointCheck", ".ctor")]
         [InlineData("BeamToColumnJointCheck", "DoPrepare")]
         [InlineData("ColumnFlangeJoint", "DoPrepare")]
+        [InlineData("ColumnJointCheck", "DoPrepare")]
         [InlineData("ColumnWebJoint", "DoPrepare")]
         public void AppJoint_StopsAtHiddenData(string aType, string aWhere)
         {

@@ -1708,7 +1708,7 @@ namespace App.Joints
     }
     internal static partial class ClassKeyProbe
     {
-        internal static Func<object, object, double> Invoke;
+        internal static Func<object, object, bool> Invoke;
     }
     internal static partial class FlangeFactorSetter
     {

@@ -138,6 +138,14 @@ namespace App.Joints
         private double fBeamWebShearArea;
         private NotchedBeamSectionInBendingAndShear_Cpnt fNotchedSection;
         private double fNotchedResistance;
+        private double ContactLength;
+        private double ContactPlateData;
+        private double ContactPlateSteel;
+        private RALDATIA.Eurocode.ECModel.CNotches Notch;
+        private double SupportWidth;
+        private double RotationLimitDepth;
+        private bool CheckRotation;
+        private Dictionary<int, COP.Calculation.EFailureMode> StiffnessClasses = new Dictionary<int, COP.Calculation.EFailureMode>();
 
         /// <summary>
         /// Per-load-case stores keyed by the load case index passed to DoCalculate. Each
@@ -271,6 +279,17 @@ namespace App.Joints
             this.fBottomBoltThread = SingletonHolder092.Invoke(fBottomBolts);
         }
 
+        internal void SetData_Dimensions(double contactLength, double contactPlateData, double contactPlateSteel, RALDATIA.Eurocode.ECModel.CNotches notch, double supportWidth, double rotationLimitDepth, bool checkRotation)
+        {
+            ContactLength = contactLength;
+            ContactPlateData = contactPlateData;
+            ContactPlateSteel = contactPlateSteel;
+            Notch = notch;
+            SupportWidth = supportWidth;
+            RotationLimitDepth = rotationLimitDepth;
+            CheckRotation = checkRotation;
+        }
+
         internal void SetEndPlate(CRect_Section iEndPlateSection, double iGap)
         {
             this.fEndPlate = iEndPlateSection;
@@ -324,15 +343,15 @@ namespace App.Joints
 
             // The components below dereference both members, so calculation cannot start without
             // them.
-            if (SupportedBeam != null && SupportingColumn != null)
+            if (Beam != null && Column != null)
             {
                 fBeamFlangeInCompression = SingletonHolder562.Call(StringTable.Get(8290), "", fLog);
-                InputFactory.Invoke(fBeamFlangeInCompression, SupportedBeam, ConstantTable.GetDouble(4896));
+                InputFactory.Invoke(fBeamFlangeInCompression, Beam, ConstantTable.GetDouble(4896));
                 GammaInput.Invoke(fBeamFlangeInCompression, gamma_M0);
 
                 fContactPlateInCompression = SingletonHolder037.Call(StringTable.Get(3138), "", fLog);
-                ContactPlateInput.Invoke(fContactPlateInCompression, SupportingColumn, ColumnSteel, ContactPlateData, ContactPlateSteel, JointConfig);
-                InstanceHolder0342.Invoke(fContactPlateInCompression, SupportedBeam);
+                ContactPlateInput.Invoke(fContactPlateInCompression, Column, fStiffenerThickness, ContactPlateData, ContactPlateSteel, fJointConfig);
+                InstanceHolder0342.Invoke(fContactPlateInCompression, Beam);
                 BlankProbe.Invoke(fContactPlateInCompression, fContactGap, fEndPlateHeight, fEndPlateThickness, fEndPlateFy);
                 SingletonHolder332.Invoke(fContactPlateInCompression, gamma_M0);
                 return;
@@ -347,35 +366,35 @@ namespace App.Joints
 
             // These lever arms are used by the web shear component and the moment and stiffness
             // results, so they must be set before either of those runs.
-            fLeverArm = BeamHeight - ConstantTable.GetDouble(4912) * BeamFlangeThickness + TopExtension + BottomExtension - DepthReduction;
-            fLeverArmSlab = BeamHeight - ConstantTable.GetDouble(4920) * BeamFlangeThickness + BottomExtension;
+            fLeverArm = Beam.Height - ConstantTable.GetDouble(4912) * Beam.t_fo + fSlabThickness + fDeckHeight - fReinforcementCover;
+            fLeverArmSlab = Beam.Height - ConstantTable.GetDouble(4920) * Beam.t_fo + fDeckHeight;
 
             // column web in shear and in compression
-            if (JointConfig == default(EJointConfig2))
+            if (fJointConfig == default(EJointConfig2))
             {
                 ColumnWebInShear webShear = SingletonHolder602.Call(StringTable.Get(8666), "", fLog);
                 ShearComponentStore.Invoke(listFwsRd, aLc, webShear);
-                MutedPlaceholder.Invoke(webShear, GetJointMoment(aLc), fLeverArm, fLeverArmSlab, GetColumnShear(aLc),
+                MutedPlaceholder.Invoke(webShear, GetBeta(aLc), fLeverArm, fLeverArmSlab, GetColumnAxialForce(aLc),
                     ConstantTable.GetInt(4928) != 0, ConstantTable.GetInt(4932) != 0, ConstantTable.GetInt(4936) != 0, ConstantTable.GetInt(4940) != 0);
-                SingletonHolder110.Invoke(webShear, SupportingColumn, ColumnSteel, WebPlate, WebPlateSteel, ConstantTable.GetDouble(4944));
+                SingletonHolder110.Invoke(webShear, Column, fStiffenerThickness, fStiffenerWidth, fStiffenerSteel, ConstantTable.GetDouble(4944));
                 SingletonHolder85.Invoke(webShear, ColumnStiffenerListHolder.ColumnStiffeners);
-                HollowStub.Invoke(webShear, StiffenerPlate, StiffenerSteel, StiffenerWidth, StiffenerThickness, StiffenerWeld);
-                SingletonHolder60.Invoke(webShear, gamma_M0, NationalAnnex);
+                HollowStub.Invoke(webShear, Beam.t_w, Beam.Width, Beam.RootRadius, fBeamSteel, fBeamSpan);
+                SingletonHolder60.Invoke(webShear, gamma_M0, fGammaC);
                 SingletonHolder0192.Invoke(webShear);
                 DictionaryWriter.Invoke(listFwsRd_final, aLc, webShear.F_CWS_Rd_final);
                 DictionaryWriter.Invoke(listK1, aLc, webShear.k_1);
 
                 ColumnWebInCompression webCompression = RenderBuffer.Call(StringTable.Get(8673), "", fLog);
                 AssetFactory.Invoke(listFwcRd, aLc, webCompression);
-                SingletonHolder038.Invoke(webCompression, DoubleMath.Call(BeamFlangeThickness + fEndPlateThickness, fEndPlateHeight), GetJointMoment(aLc),
+                SingletonHolder038.Invoke(webCompression, DoubleMath.Call(Beam.t_fo + fEndPlateThickness, fEndPlateHeight), GetBeta(aLc),
                     ConstantTable.GetInt(4952) != 0, ConstantTable.GetInt(4956) != 0, "", ConstantTable.GetInt(4960) != 0);
-                MutedTag.Invoke(webCompression, SupportedBeam);
-                SingletonHolder104.Invoke(webCompression, SupportingColumn, ConstantTable.GetInt(4964) != 0, ConstantTable.GetDouble(4968), ColumnSteel, WebPlate, WebPlateSteel);
+                MutedTag.Invoke(webCompression, Beam);
+                SingletonHolder104.Invoke(webCompression, Column, ConstantTable.GetInt(4964) != 0, ConstantTable.GetDouble(4968), fStiffenerThickness, fStiffenerWidth, fStiffenerSteel);
                 HollowSentinel.Invoke(webCompression, ContactLength, ContactPlateData, ConstantTable.GetDouble(4976));
-                IdleProbe.Invoke(webCompression, StiffenerPlate, StiffenerSteel, StiffenerReader.Call(this), StiffenerWidth, StiffenerThickness, StiffenerWeld,
+                IdleProbe.Invoke(webCompression, Beam.t_w, Beam.Width, StiffenerReader.Call(this), Beam.RootRadius, fBeamSteel, fBeamSpan,
                     BareTag.Call(this), ConstantTable.GetDouble(4984), ConstantTable.GetDouble(4992));
-                SafetyInput.Invoke(webCompression, gamma_M0, gamma_M1, NationalAnnex, ConstantTable.GetDouble(5000));
-                ColumnLoadInput.Invoke(webCompression, GetColumnAxialForce(aLc), GetColumnMoment(aLc));
+                SafetyInput.Invoke(webCompression, gamma_M0, gamma_M1, fGammaC, ConstantTable.GetDouble(5000));
+                ColumnLoadInput.Invoke(webCompression, GetAxialForce(aLc), GetShearForce(aLc));
                 SingletonHolder0192.Invoke(webCompression);
                 DictionaryWriter.Invoke(listFwcRd_final, aLc, webCompression.F_CWC_Rd_final);
                 DictionaryWriter.Invoke(listK2, aLc, webCompression.k_2);
@@ -388,15 +407,15 @@ namespace App.Joints
             // slab reinforcement in tension
             CSlabReinforcement_Cpnt slabReinforcement = SlabComponentFactory.Call(StringTable.Get(3268), "", fLog);
             InstanceHolder035.Invoke(listBeamTForce, aLc, slabReinforcement);
-            SlabLoadInput.Invoke(slabReinforcement, GetJointMoment(aLc), HasSlab, JointConfig, GetSlabForceLeft(aLc), GetSlabForceRight(aLc), ConstantTable.GetInt(5008) != 0);
-            SceneCache.Invoke(slabReinforcement, SupportingColumn);
-            PlainTag.Invoke(slabReinforcement, SupportedBeam);
-            SlabGeometryInput.Invoke(slabReinforcement, Slab, ConstantTable.GetDouble(5012),
-                BeamHeight / ConstantTable.GetDouble(5020) + Slab.h - DepthReduction,
-                BeamHeight - BeamFlangeThickness / ConstantTable.GetDouble(5028) + Slab.h - DepthReduction);
-            SlabCodeInput.Invoke(slabReinforcement, NationalAnnex, slabLoadCase);
+            SlabLoadInput.Invoke(slabReinforcement, GetBeta(aLc), fIsDoubleSided, fJointConfig, GetM_Ed(aLc), GetM_Ed_other(aLc), ConstantTable.GetInt(5008) != 0);
+            SceneCache.Invoke(slabReinforcement, Column);
+            PlainTag.Invoke(slabReinforcement, Beam);
+            SlabGeometryInput.Invoke(slabReinforcement, fSlab, ConstantTable.GetDouble(5012),
+                Beam.Height / ConstantTable.GetDouble(5020) + fSlab.h - fReinforcementCover,
+                Beam.Height - Beam.t_fo / ConstantTable.GetDouble(5028) + fSlab.h - fReinforcementCover);
+            SlabCodeInput.Invoke(slabReinforcement, fGammaC, fGammaS);
             SingletonHolder0192.Invoke(slabReinforcement);
-            DictionaryWriter.Invoke(listbeamTForceResis, aLc, slabReinforcement.F_SRT_Rd);
+            DictionaryWriter.Invoke(listbeamTForceResis, aLc, slabReinforcement.SlabTensileResistance);
             DictionaryWriter.Invoke(listK13, aLc, slabReinforcement.k_13);
 
             // The contact plate component is also prepared once in DoPrepare and read here without
@@ -404,7 +423,7 @@ namespace App.Joints
             fContactPlateResistance = fContactPlateInCompression.F_CPC_Rd;
 
             // moment resistance and rotational stiffness
-            if (JointConfig == default(EJointConfig2))
+            if (fJointConfig == default(EJointConfig2))
             {
                 double[] compression = DoubleArrayFactory.Create(ConstantTable.GetInt(5036));
                 // The column web in shear resistance only joins the compression minimum when the
@@ -459,7 +478,7 @@ namespace App.Joints
                 // Without a slab there is no tension component to pair with compression. Moment
                 // resistance and stiffness are then set to fixed table values instead of being
                 // derived.
-                if (HasSlab)
+                if (fIsDoubleSided)
                 {
                     DictionaryWriter.Invoke(listMomentResis, aLc, ResistanceFormatter.Invoke(listMomentForce, aLc) * fLeverArm);
                     DictionaryWriter.Invoke(listStiffness, aLc, stiffnessFactor * fLeverArm * fLeverArm /
@@ -499,10 +518,10 @@ namespace App.Joints
                 fBeamWebEdgeVertical -= SingletonHolder0332.Invoke(Notch);
             }
 
-            fVerticalClearance = InstanceHolder085.Invoke(SupportedBeam) - fVerticalOffset - CountLimit.Invoke(fBottomSection);
+            fVerticalClearance = InstanceHolder085.Invoke(Beam) - fVerticalOffset - CountLimit.Invoke(fBottomSection);
 
             // rotation capacity
-            if (VoidMarker.Invoke(InstanceHolder073.Invoke(SingletonHolder1322.Call(this), aLc)) || (int)JointConfig == ConstantTable.GetInt(5228) && CheckRotation)
+            if (VoidMarker.Invoke(InstanceHolder073.Invoke(SingletonHolder1322.Call(this), aLc)) || (int)fJointConfig == ConstantTable.GetInt(5228) && CheckRotation)
             {
                 fRotationDepth = CountLimit.Invoke(fBottomSection);
                 fRotationCheck = InstanceHolder0012.Call(StringTable.Get(13045), "", StringTable.Get(13054),
@@ -549,36 +568,36 @@ namespace App.Joints
             fTopBearingResistance = ConstantTable.GetInt(5308) * fTopBoltCount * fTopBearing;
 
             // bearing at the support
-            if (JointConfig == default(EJointConfig2))
+            if (fJointConfig == default(EJointConfig2))
             {
                 // Bearing at the support depends on which face is connected: the column flange or
                 // the column web. Each face uses its own thickness and edge distances.
-                if (ConnectionFace == default(EConnFace))
+                if (fConnFace == default(EConnFace))
                 {
                     fPanelZone = (PanelZoneKind)ConstantTable.GetInt(5312);
                     fSupportBearingCalc = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
-                    fSupportBearing = InstanceHolder1162.Call(ColumnFlangeThickness, ColumnFu, SingletonHolder006.Invoke(fTopBolts), fTopBoltDiameter, fTopHoleDiameter,
+                    fSupportBearing = InstanceHolder1162.Call(Column.t_fo, Column.UltimateStrengthFlange, SingletonHolder006.Invoke(fTopBolts), fTopBoltDiameter, fTopHoleDiameter,
                         ConstantTable.GetDouble(5316), fTopPitch, fSupportEdge, fTopGauge, gamma_M2, fSupportBearingCalc);
                 }
-                else if ((int)ConnectionFace == ConstantTable.GetInt(5324))
+                else if ((int)fConnFace == ConstantTable.GetInt(5324))
                 {
                     fPanelZone = (PanelZoneKind)ConstantTable.GetInt(5328);
                     fSupportBearingCalc = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
-                    fSupportBearing = InstanceHolder1162.Call(ColumnWebThickness, ColumnFu, SingletonHolder006.Invoke(fTopBolts), fTopBoltDiameter, fTopHoleDiameter,
+                    fSupportBearing = InstanceHolder1162.Call(Column.t_w, Column.UltimateStrengthFlange, SingletonHolder006.Invoke(fTopBolts), fTopBoltDiameter, fTopHoleDiameter,
                         ConstantTable.GetDouble(5332), fTopPitch, ConstantTable.GetDouble(5340), fTopGauge, gamma_M2, fSupportBearingCalc);
                 }
             }
-            else if ((int)JointConfig == ConstantTable.GetInt(5348))
+            else if ((int)fJointConfig == ConstantTable.GetInt(5348))
             {
                 fPanelZone = (PanelZoneKind)ConstantTable.GetInt(5352);
                 fSupportBearingCalc = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
-                fSupportBearing = InstanceHolder1162.Call(ColumnWebThickness, ColumnFu, SingletonHolder006.Invoke(fTopBolts), fTopBoltDiameter, fTopHoleDiameter,
+                fSupportBearing = InstanceHolder1162.Call(Column.t_w, Column.UltimateStrengthFlange, SingletonHolder006.Invoke(fTopBolts), fTopBoltDiameter, fTopHoleDiameter,
                     ConstantTable.GetDouble(5356), fTopPitch, ConstantTable.GetDouble(5364), fTopGauge, gamma_M2, fSupportBearingCalc);
             }
 
             // The support bearing resistance is divided by a different table value depending on
             // whether a slab is present.
-            fSupportBearingResistance = ConstantTable.GetInt(5372) * fTopBoltCount * fSupportBearing / (HasSlab ? ConstantTable.GetInt(5380) : ConstantTable.GetInt(5376));
+            fSupportBearingResistance = ConstantTable.GetInt(5372) * fTopBoltCount * fSupportBearing / (fIsDoubleSided ? ConstantTable.GetInt(5380) : ConstantTable.GetInt(5376));
 
             // top plate
             fTopShearGross = ConstantTable.GetDouble(5384) * fTopHeight * fTopThickness / ConstantTable.GetDouble(5392) * fTopFy / InstanceHolder043.Call(ConstantTable.GetDouble(5400)) / gamma_M0;
@@ -667,10 +686,10 @@ namespace App.Joints
             fBeamWebBearingVerticalCalc = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
             // Without a notch, the vertical edge distance on the beam web is replaced by a table
             // value.
-            fBeamWebBearingVertical = InstanceHolder1162.Call(BeamWebThickness, BeamFu, SingletonHolder006.Invoke(fBottomBolts), fBottomBoltDiameter, fBottomHoleDiameter,
+            fBeamWebBearingVertical = InstanceHolder1162.Call(Beam.t_w, Beam.UltimateStrengthWeb, SingletonHolder006.Invoke(fBottomBolts), fBottomBoltDiameter, fBottomHoleDiameter,
                 Notch != null ? fBeamWebEdgeVertical : ConstantTable.GetDouble(5716), fBottomPitch, fBeamWebEdgeHorizontal, fBottomGauge, gamma_M2, fBeamWebBearingVerticalCalc);
             fBeamWebBearingHorizontalCalc = SingletonHolder014.Call(fLog, SingletonHolder05.Call(this));
-            fBeamWebBearingHorizontal = InstanceHolder1162.Call(BeamWebThickness, BeamFu, SingletonHolder006.Invoke(fBottomBolts), fBottomBoltDiameter, fBottomHoleDiameter,
+            fBeamWebBearingHorizontal = InstanceHolder1162.Call(Beam.t_w, Beam.UltimateStrengthWeb, SingletonHolder006.Invoke(fBottomBolts), fBottomBoltDiameter, fBottomHoleDiameter,
                 fBeamWebEdgeHorizontal, fBottomGauge, Notch != null ? fBeamWebEdgeVertical : ConstantTable.GetDouble(5724), fBottomPitch, gamma_M2, fBeamWebBearingHorizontalCalc);
 
             fBeamWebAlpha = ConstantTable.GetDouble(5732) / fBottomBoltCount;
@@ -740,29 +759,29 @@ namespace App.Joints
             }
 
             // beam web
-            fBeamWebArea = SingletonHolder1123.Invoke(SupportedBeam);
+            fBeamWebArea = SingletonHolder1123.Invoke(Beam);
             // A notch replaces the gross web shear area with the notched area.
             if (Notch != null)
             {
-                fBeamWebArea = InstanceHolder1212.Invoke(SupportedBeam, Notch);
+                fBeamWebArea = InstanceHolder1212.Invoke(Beam, Notch);
             }
 
-            fBeamWebShear = fBeamWebArea * BeamFy / InstanceHolder043.Call(ConstantTable.GetDouble(6020)) / gamma_M0;
-            fBeamWebNetArea = fBeamWebArea - fBottomRows * fBottomHoleDiameter * BeamWebThickness;
-            fBeamWebNetShear = fBeamWebNetArea * BeamFu / InstanceHolder043.Call(ConstantTable.GetDouble(6028)) / gamma_M2;
+            fBeamWebShear = fBeamWebArea * Beam.YieldStrengthWeb / InstanceHolder043.Call(ConstantTable.GetDouble(6020)) / gamma_M0;
+            fBeamWebNetArea = fBeamWebArea - fBottomRows * fBottomHoleDiameter * Beam.t_w;
+            fBeamWebNetShear = fBeamWebNetArea * Beam.UltimateStrengthWeb / InstanceHolder043.Call(ConstantTable.GetDouble(6028)) / gamma_M2;
 
             if (fBottomColumns == ConstantTable.GetInt(6036))
             {
-                fBeamWebTensionArea = BeamWebThickness * (fBeamWebEdgeHorizontal - fBottomHoleDiameter / ConstantTable.GetDouble(6040));
+                fBeamWebTensionArea = Beam.t_w * (fBeamWebEdgeHorizontal - fBottomHoleDiameter / ConstantTable.GetDouble(6040));
             }
             else if (fBottomColumns == ConstantTable.GetInt(6048))
             {
-                fBeamWebTensionArea = BeamWebThickness * (fBottomGauge + fBeamWebEdgeHorizontal - ConstantTable.GetDouble(6052) * fBottomHoleDiameter / ConstantTable.GetDouble(6060));
+                fBeamWebTensionArea = Beam.t_w * (fBottomGauge + fBeamWebEdgeHorizontal - ConstantTable.GetDouble(6052) * fBottomHoleDiameter / ConstantTable.GetDouble(6060));
             }
 
-            fBeamWebShearArea = BeamWebThickness * (fBeamWebEdgeVertical + (fBottomRows - ConstantTable.GetInt(6068)) * fBottomPitch - (fBottomRows - ConstantTable.GetDouble(6072)) * fBottomHoleDiameter);
-            fBeamWebBlockTearing = ConstantTable.GetDouble(6080) * BeamFu * fBeamWebTensionArea / gamma_M2
-                + ConstantTable.GetDouble(6088) / InstanceHolder043.Call(ConstantTable.GetDouble(6096)) * BeamFy * fBeamWebShearArea / gamma_M0;
+            fBeamWebShearArea = Beam.t_w * (fBeamWebEdgeVertical + (fBottomRows - ConstantTable.GetInt(6068)) * fBottomPitch - (fBottomRows - ConstantTable.GetDouble(6072)) * fBottomHoleDiameter);
+            fBeamWebBlockTearing = ConstantTable.GetDouble(6080) * Beam.UltimateStrengthWeb * fBeamWebTensionArea / gamma_M2
+                + ConstantTable.GetDouble(6088) / InstanceHolder043.Call(ConstantTable.GetDouble(6096)) * Beam.YieldStrengthWeb * fBeamWebShearArea / gamma_M0;
 
             // notched beam
             fNotchedResistance = ConstantTable.GetDouble(6104);
@@ -770,7 +789,7 @@ namespace App.Joints
             if (Notch != null)
             {
                 fNotchedSection = VacantPlaceholder.Call("", "", MessagesHolder.Messages);
-                SingletonHolder772.Invoke(fNotchedSection, SupportedBeam, Notch, fContactThickness);
+                SingletonHolder772.Invoke(fNotchedSection, Beam, Notch, fContactThickness);
                 SingletonHolder1353.Invoke(fNotchedSection, PlasticFactor.Call(this));
                 SingletonHolder0192.Invoke(fNotchedSection);
                 fNotchedResistance = ParentLinkReader.Invoke(fNotchedSection);
@@ -817,7 +836,7 @@ namespace App.Joints
 
             // Moment, stiffness and class are only written out when details are requested. The
             // governing shear resistance is always reported.
-            if (InstanceHolder073.Invoke(SingletonHolder1322.Call(this), aLc).ShowDetails)
+            if (InstanceHolder073.Invoke(SingletonHolder1322.Call(this), aLc).IsResolved)
             {
                 if (SingletonHolder6.Invoke(listMomentResis, aLc))
                 {
