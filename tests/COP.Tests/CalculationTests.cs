@@ -140,6 +140,7 @@ namespace COP.Tests
         [InlineData("BeamToColumnJointCheck", "DoPrepare")]
         [InlineData("ColumnFlangeJoint", "DoPrepare")]
         [InlineData("ColumnJointCheck", "DoPrepare")]
+        [InlineData("ColumnBaseJoint", "DoPrepare")]
         [InlineData("ColumnWebJoint", "DoPrepare")]
         public void AppJoint_StopsAtHiddenData(string aType, string aWhere)
         {

@@ -1255,12 +1255,12 @@ namespace App.Joints
     internal static partial class PlainHandle
     {
         internal static Func<object, double[]> Invoke;
-        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, double[]> cdd73245577fa7442e81be98d597f420d;
     }
     internal static partial class SingletonHolder212
     {
         internal static Func<object, double[]> Invoke;
-        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, double[]> cdd73245577fa7442e81be98d597f420d;
     }
     internal static partial class InstanceHolder0782
     {
@@ -1563,7 +1563,7 @@ namespace App.Joints
     }
     internal static partial class ce77f862e4147f9544c78f47ca231b056
     {
-        internal static Func<object, object, double> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, object, bool> cdd73245577fa7442e81be98d597f420d;
     }
     internal static partial class SlabEnumeratorStep
     {

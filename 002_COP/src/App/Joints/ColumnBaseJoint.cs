@@ -116,6 +116,16 @@ namespace App.Joints
             : base(aName, aCaption, aDescription, aMessages, aLog)
         {
         }
+        private double c5fb459b2d10e1ddc473c450466a1f07a;
+        private double c3843bb3d7bada9b6dacfdef9bf11f875;
+        private double cf0d42b4f89b0be2a761503c48f2bfc56;
+        private double c38f213c8c8fe33676045587bb4192996;
+        private double c064dd7ce2101b913bf976943220c4660;
+        private object c9847a71e48bfe6c58afc1b6bfee13e58;
+        private double cb06fc087d08ce08aed850f411355254a;
+        private double c57ad76b83053bc7bf7fb3fda37d84324;
+        private double cad6033185fdd9d3a3012a54718f3cae9;
+        private Dictionary<int, COP.Calculation.EFailureMode> c5bbda319ad5971d6f4d8beec731e97e4 = new Dictionary<int, COP.Calculation.EFailureMode>();
 
         /// <summary>
         /// Stores the column and plate sections and derives their heights, thicknesses and
@@ -210,6 +220,19 @@ namespace App.Joints
         /// Caches slab geometry. DoPrepare passes slabDesignForce and the slab dimensions to the
         /// contact plate, so this must run before DoPrepare.
         /// </summary>
+        internal void SetData_Dimensions(double a0, double a1, double a2, double a3, double a4, object a5, double a6, double a7, double a8)
+        {
+            c5fb459b2d10e1ddc473c450466a1f07a = a0;
+            c3843bb3d7bada9b6dacfdef9bf11f875 = a1;
+            cf0d42b4f89b0be2a761503c48f2bfc56 = a2;
+            c38f213c8c8fe33676045587bb4192996 = a3;
+            c064dd7ce2101b913bf976943220c4660 = a4;
+            c9847a71e48bfe6c58afc1b6bfee13e58 = a5;
+            cb06fc087d08ce08aed850f411355254a = a6;
+            c57ad76b83053bc7bf7fb3fda37d84324 = a7;
+            cad6033185fdd9d3a3012a54718f3cae9 = a8;
+        }
+
         internal void SetSlabSection
         (RALDATIA.Eurocode.ECModel.CRect_Section aSection, double aCompressionForce)
         {
@@ -250,19 +273,19 @@ namespace App.Joints
         {
             SingletonHolder1092.c283b5baba80840766773ca39747f4854(this);
 
-            if (cbdada9c394aa9bdae3222470b440b1c2 != null)
+            if (Beam != null)
             {
-                if (c904e5fcd43ed2ea62de7a610e508353f != null)
+                if (Column != null)
                 {
                     beamFlangeComponent = new RALDATIA.Eurocode.Components.CBeamFlangeAndWebInCompression_Cpnt("", "", fLog);
-                    InputFactory.cdd73245577fa7442e81be98d597f420d(beamFlangeComponent, cbdada9c394aa9bdae3222470b440b1c2, ConstantTable.c3104266abb744d75f7cc0677a909f23d(19040));
-                    c85746f7d9dd30235e566f1d0a6d93da7.cdd73245577fa7442e81be98d597f420d(beamFlangeComponent, cb0a564673a6b590ae76a349a23004f4f);
+                    InputFactory.cdd73245577fa7442e81be98d597f420d(beamFlangeComponent, Beam, ConstantTable.c3104266abb744d75f7cc0677a909f23d(19040));
+                    c85746f7d9dd30235e566f1d0a6d93da7.cdd73245577fa7442e81be98d597f420d(beamFlangeComponent, gamma_M0);
 
                     contactPlateComponent = new RALDATIA.Eurocode.Components.CContactPlateInCompression_Cpnt("", "", fLog);
-                    cdc3417a17794b057de2d0b940faab3ee.cdd73245577fa7442e81be98d597f420d(contactPlateComponent, c904e5fcd43ed2ea62de7a610e508353f, cae492d965010ad5fd47a92ecd40760e5, c57ad76b83053bc7bf7fb3fda37d84324, cad6033185fdd9d3a3012a54718f3cae9, c7016185341b1f8cf70328d93fb30eb34);
-                    InstanceHolder0342.cdd73245577fa7442e81be98d597f420d(contactPlateComponent, cbdada9c394aa9bdae3222470b440b1c2);
+                    cdc3417a17794b057de2d0b940faab3ee.cdd73245577fa7442e81be98d597f420d(contactPlateComponent, Column, fStiffenerThickness, c57ad76b83053bc7bf7fb3fda37d84324, cad6033185fdd9d3a3012a54718f3cae9, fJointConfig);
+                    InstanceHolder0342.cdd73245577fa7442e81be98d597f420d(contactPlateComponent, Beam);
                     BlankProbe.cdd73245577fa7442e81be98d597f420d(contactPlateComponent, slabDesignForce, slabEffectiveWidth, slabHeight, slabThickness);
-                    SingletonHolder332.cdd73245577fa7442e81be98d597f420d(contactPlateComponent, cb0a564673a6b590ae76a349a23004f4f);
+                    SingletonHolder332.cdd73245577fa7442e81be98d597f420d(contactPlateComponent, gamma_M0);
                     // Returning here skips the throw below; reaching the throw means a required
                     // input was missing.
                     return;
@@ -310,7 +333,7 @@ namespace App.Joints
                 SingletonHolder006.cdd73245577fa7442e81be98d597f420d(boltPattern), boltParamA, boltParamB,
                 0.85, 1,
                 (compressionForce - (boltRows >= 2 ? boltFirstEdge : 0)) / 2,
-                boltFirstEdge, c80022932f1a321a06aa70a6962f655fc, flangeBendingResults);
+                boltFirstEdge, gamma_M2, flangeBendingResults);
             // A group resistance scales linearly with the bolt count; boltCount is columns times
             // rows from SetBoltPattern.
             flangeBendingGroupResistance = boltCount * flangeBendingResistance;
@@ -318,57 +341,57 @@ namespace App.Joints
             // and the connection face. Only the default face, one other face and one other
             // configuration are handled. Any other combination leaves calcCase and
             // plateBendingResistance as they were.
-            if (c7016185341b1f8cf70328d93fb30eb34 == default(RALDATIA.Eurocode.Components.EJointConfig2))
+            if (fJointConfig == default(RALDATIA.Eurocode.Components.EJointConfig2))
             {
-                if (ced7e9e51a3006f1e38668620fb599523 == default(RALDATIA.Eurocode.Components.EConnFace))
+                if (fConnFace == default(RALDATIA.Eurocode.Components.EConnFace))
                 {
                     calcCase = CalcCase.Primary;
                     plateBendingResults = SingletonHolder014.c283b5baba80840766773ca39747f4854(fLog, fLog);
                     // Primary case: factor 1, with leverArm passed as the lever term.
-                    plateBendingResistance = InstanceHolder1162.c283b5baba80840766773ca39747f4854(cc1ed3c7251b73cc8db84f88820d18689,
-                    c54dec201f64d643e61d36a18356ef68f, SingletonHolder006.cdd73245577fa7442e81be98d597f420d(boltPattern), boltParamA,
-                    boltParamB, 1, boltFirstSpacing, leverArm, boltFirstEdge, c80022932f1a321a06aa70a6962f655fc, plateBendingResults);
+                    plateBendingResistance = InstanceHolder1162.c283b5baba80840766773ca39747f4854(Column.t_fo,
+                    Column.UltimateStrengthFlange, SingletonHolder006.cdd73245577fa7442e81be98d597f420d(boltPattern), boltParamA,
+                    boltParamB, 1, boltFirstSpacing, leverArm, boltFirstEdge, gamma_M2, plateBendingResults);
                 }
-                else if ((int)ced7e9e51a3006f1e38668620fb599523 == ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19144))
+                else if ((int)fConnFace == ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19144))
                 {
                     calcCase = CalcCase.Secondary;
                     plateBendingResults = SingletonHolder014.c283b5baba80840766773ca39747f4854(fLog, fLog);
                     // Secondary case: the same formula with the lever term set to 0 and a
                     // different first argument.
-                    plateBendingResistance = InstanceHolder1162.c283b5baba80840766773ca39747f4854(c02a1985cd17b39b64f39d8b21098c8a2,
-                    c54dec201f64d643e61d36a18356ef68f, SingletonHolder006.cdd73245577fa7442e81be98d597f420d(boltPattern), boltParamA,
-                    boltParamB, 1, boltFirstSpacing, 0, boltFirstEdge, c80022932f1a321a06aa70a6962f655fc, plateBendingResults);
+                    plateBendingResistance = InstanceHolder1162.c283b5baba80840766773ca39747f4854(Column.t_w,
+                    Column.UltimateStrengthFlange, SingletonHolder006.cdd73245577fa7442e81be98d597f420d(boltPattern), boltParamA,
+                    boltParamB, 1, boltFirstSpacing, 0, boltFirstEdge, gamma_M2, plateBendingResults);
                 }
             }
-            else if ((int)c7016185341b1f8cf70328d93fb30eb34 == ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19168))
+            else if ((int)fJointConfig == ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19168))
             {
                 calcCase = CalcCase.Tertiary;
                 plateBendingResults = SingletonHolder014.c283b5baba80840766773ca39747f4854(fLog, fLog);
                 // Tertiary case: factor 0.85 and a fixed lever term of 1.
-                plateBendingResistance = InstanceHolder1162.c283b5baba80840766773ca39747f4854(c02a1985cd17b39b64f39d8b21098c8a2,
-                c54dec201f64d643e61d36a18356ef68f, SingletonHolder006.cdd73245577fa7442e81be98d597f420d(boltPattern), boltParamA,
-                boltParamB, 0.85, boltFirstSpacing, 1, boltFirstEdge, c80022932f1a321a06aa70a6962f655fc, plateBendingResults);
+                plateBendingResistance = InstanceHolder1162.c283b5baba80840766773ca39747f4854(Column.t_w,
+                Column.UltimateStrengthFlange, SingletonHolder006.cdd73245577fa7442e81be98d597f420d(boltPattern), boltParamA,
+                boltParamB, 0.85, boltFirstSpacing, 1, boltFirstEdge, gamma_M2, plateBendingResults);
             }
             // With this flag set, the plate bending group resistance is halved. Example: 4 bolts
             // at 10 give 40 without the flag and 20 with it. If neither of the configuration
             // branches above ran, plateBendingResistance keeps its value from the previous load
             // case, or 0 on the first call.
-            plateBendingGroupResistance = boltCount * plateBendingResistance / (c84172b2a65665f8e4dba46820f22cfe7 ? 2 : 1);
+            plateBendingGroupResistance = boltCount * plateBendingResistance / (fIsDoubleSided ? 2 : 1);
             // The effective length is capped by compressionForce. The same cap is applied to
             // bearingLength below.
-            effectiveLength = Math.Min(c3843bb3d7bada9b6dacfdef9bf11f875 + 1 * (cf0d42b4f89b0be2a761503c48f2bfc56 + c31e4357261fdb162b69857e18036f350), compressionForce);
+            effectiveLength = Math.Min(c3843bb3d7bada9b6dacfdef9bf11f875 + 1 * (cf0d42b4f89b0be2a761503c48f2bfc56 + Beam.t_fo), compressionForce);
             // Twice the column height plus mu, capped by the column effective width, then reduced
             // by the slab height. This can be negative when slabHeight is large, which gives a
             // negative webResistance.
             effectiveWidth = Math.Min(2 * columnHeight + mu, columnEffectiveWidth) - slabHeight;
             effectiveThickness = Math.Min(columnFlangeThickness, c38f213c8c8fe33676045587bb4192996);
-            webResistance = effectiveLength * effectiveWidth * effectiveThickness / cb0a564673a6b590ae76a349a23004f4f;
+            webResistance = effectiveLength * effectiveWidth * effectiveThickness / gamma_M0;
             // The bearing length adds twice the plate height to the effective length and is capped
             // again by compressionForce. Example: 100 + 2*20 = 140, or the force if that is
             // smaller.
             bearingLength = Math.Min(effectiveLength + 2 * plateHeight, compressionForce);
             bearingArea = bearingLength * columnEffectiveWidth;
-            bearingResistance = bearingArea * columnFlangeThickness / cb0a564673a6b590ae76a349a23004f4f;
+            bearingResistance = bearingArea * columnFlangeThickness / gamma_M0;
             // Only a message is logged here; no value changes.
             if (c9847a71e48bfe6c58afc1b6bfee13e58 != null)
             {
@@ -383,7 +406,7 @@ namespace App.Joints
             armOffset = ConstantTable.c3104266abb744d75f7cc0677a909f23d(19236);
             // The same term starts compressionLeverArm and tensionLeverArm below. A zero or
             // negative value makes factorA and radiusA divide by zero or flip sign.
-            diagonalDistance = c318c415da135ff701754f62388fffd5f - 2 * c31e4357261fdb162b69857e18036f350;
+            diagonalDistance = Beam.Height - 2 * Beam.t_fo;
             // factorA is a linear function of (armWidth + armOffset) / diagonalDistance, capped
             // from above by a table constant.
             factorA = Math.Min(ConstantTable.c3104266abb744d75f7cc0677a909f23d(19252)
@@ -400,9 +423,9 @@ namespace App.Joints
             // Takes the smaller of two square-root estimates that both start at radiusA. The first
             // divides stiffnessRatio by a table constant and adds (radiusA/t)^2, where t is the
             // common multiplier.
-            radiusZero = Math.Min(radiusA + c31e4357261fdb162b69857e18036f350 * InstanceHolder043.c283b5baba80840766773ca39747f4854(stiffnessRatio / ConstantTable.c3104266abb744d75f7cc0677a909f23d(19300)
-                    + radiusA / c31e4357261fdb162b69857e18036f350 * (radiusA / c31e4357261fdb162b69857e18036f350) + stiffnessOffset),
-                radiusA + c31e4357261fdb162b69857e18036f350 * InstanceHolder043.c283b5baba80840766773ca39747f4854(stiffnessRatio + stiffnessOffset));
+            radiusZero = Math.Min(radiusA + Beam.t_fo * InstanceHolder043.c283b5baba80840766773ca39747f4854(stiffnessRatio / ConstantTable.c3104266abb744d75f7cc0677a909f23d(19300)
+                    + radiusA / Beam.t_fo * (radiusA / Beam.t_fo) + stiffnessOffset),
+                radiusA + Beam.t_fo * InstanceHolder043.c283b5baba80840766773ca39747f4854(stiffnessRatio + stiffnessOffset));
             cubicTerm = 1.5 * factorA * 2.0 * c3843bb3d7bada9b6dacfdef9bf11f875 * c3843bb3d7bada9b6dacfdef9bf11f875 * c3843bb3d7bada9b6dacfdef9bf11f875
                 / diagonalDistance;
             factorAlpha = InstanceHolder043.c283b5baba80840766773ca39747f4854(radiusZero * c3843bb3d7bada9b6dacfdef9bf11f875 * c38f213c8c8fe33676045587bb4192996
@@ -411,7 +434,7 @@ namespace App.Joints
             // division gives +infinity and the cap applies.
             factorBeta = Math.Min(2 / factorAlpha, ConstantTable.c3104266abb744d75f7cc0677a909f23d(19332));
             effectiveRadius = radiusZero * factorBeta;
-            anchorResistance = c38f213c8c8fe33676045587bb4192996 * effectiveRadius * c3843bb3d7bada9b6dacfdef9bf11f875 / c2cedaf26b82848613864de408b2b5a5c;
+            anchorResistance = c38f213c8c8fe33676045587bb4192996 * effectiveRadius * c3843bb3d7bada9b6dacfdef9bf11f875 / gamma_M1;
             // Order matters: minResistanceRow reports a position in this array (bolt group 1 ...
             // anchor 6).
             var resistances = new[] {
@@ -431,30 +454,30 @@ namespace App.Joints
                 Array.IndexOf(resistances, SingletonHolder59.c283b5baba80840766773ca39747f4854(resistances)) + 1;
             // The compression lever arm adds two terms to the shared base and subtracts one.
             // tensionLeverArm keeps only one of the added terms and does not subtract.
-            compressionLeverArm = c318c415da135ff701754f62388fffd5f - 2 * c31e4357261fdb162b69857e18036f350 +
-                cf41a6cf6744faeb86f718bc22414de32 + c726a2ca1157cf5cdce841a4f3e49bd77 -
-                c13d9fa66a9f089865ea33da7f5db31b3;
-            tensionLeverArm = c318c415da135ff701754f62388fffd5f - 2 * c31e4357261fdb162b69857e18036f350 +
-                c726a2ca1157cf5cdce841a4f3e49bd77;
+            compressionLeverArm = Beam.Height - 2 * Beam.t_fo +
+                fSlabThickness + fDeckHeight -
+                fReinforcementCover;
+            tensionLeverArm = Beam.Height - 2 * Beam.t_fo +
+                fDeckHeight;
             RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt slabReinforcement;
             RALDATIA.Eurocode.CCalcRess results;
             // Web shear and web compression components are created only in the default joint
             // configuration. The later branch on the same test reads their dictionaries, so the
             // two tests must stay in step.
-            if (c7016185341b1f8cf70328d93fb30eb34 == default(RALDATIA.Eurocode.Components.EJointConfig2))
+            if (fJointConfig == default(RALDATIA.Eurocode.Components.EJointConfig2))
             {
                 // Column Web in shear
                 var webInShear = new RALDATIA.Eurocode.Components.ColumnWebInShear("", "", fLog);
                 // Add throws if this load case was already calculated.
                 webInShearComponents.Add(aLc, webInShear);
                 MutedPlaceholder.cdd73245577fa7442e81be98d597f420d(webInShear,
-                    c66920b7b5336e53b43efd8cc361f779f(aLc), compressionLeverArm, tensionLeverArm, c9113c7f8166e942fdf5d276b4a2d11e9(aLc)
+                    GetBeta(aLc), compressionLeverArm, tensionLeverArm, GetColumnAxialForce(aLc)
                     , ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19388) != 0, ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19392) != 0
                     , ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19396) != 0, ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19400) != 0);
-                SingletonHolder110.cdd73245577fa7442e81be98d597f420d(webInShear, c904e5fcd43ed2ea62de7a610e508353f, cae492d965010ad5fd47a92ecd40760e5
-                    , c811f8cb9ec27a034729f22ea4ecea4ea, cb3f180bbf1bfe6cbe518d96fd1aced7f, 1);
+                SingletonHolder110.cdd73245577fa7442e81be98d597f420d(webInShear, Column, fStiffenerThickness
+                    , fStiffenerWidth, fStiffenerSteel, 1);
                 SingletonHolder85.cdd73245577fa7442e81be98d597f420d(webInShear, ColumnStiffenerListHolder.ColumnStiffeners);
-                SingletonHolder60.cdd73245577fa7442e81be98d597f420d(webInShear, cb0a564673a6b590ae76a349a23004f4f, c43cf8c5ca22d2fae19a4d3a9460be741);
+                SingletonHolder60.cdd73245577fa7442e81be98d597f420d(webInShear, gamma_M0, fGammaC);
                 SingletonHolder0192.cdd73245577fa7442e81be98d597f420d(webInShear);
 
                 // Resistance and stiffness are read only after SingletonHolder0192 has run on the
@@ -465,18 +488,18 @@ namespace App.Joints
                 var webInCompression = new RALDATIA.Eurocode.Components.ColumnWebInCompression("", "", fLog);
                 webInCompressionComponents.Add(aLc, webInCompression);
                 SingletonHolder038.cdd73245577fa7442e81be98d597f420d(webInCompression,
-                    Math.Min(c31e4357261fdb162b69857e18036f350 + slabHeight, slabEffectiveWidth)
-                    , c66920b7b5336e53b43efd8cc361f779f(aLc), ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19412) != 0
+                    Math.Min(Beam.t_fo + slabHeight, slabEffectiveWidth)
+                    , GetBeta(aLc), ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19412) != 0
                     , ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19416) != 0, "", ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19420) != 0);
-                MutedTag.cdd73245577fa7442e81be98d597f420d(webInCompression, cbdada9c394aa9bdae3222470b440b1c2);
-                SingletonHolder104.cdd73245577fa7442e81be98d597f420d(webInCompression, c904e5fcd43ed2ea62de7a610e508353f, ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19424) != 0
-                    , ConstantTable.c3104266abb744d75f7cc0677a909f23d(19428), cae492d965010ad5fd47a92ecd40760e5, c811f8cb9ec27a034729f22ea4ecea4ea, cb3f180bbf1bfe6cbe518d96fd1aced7f);
+                MutedTag.cdd73245577fa7442e81be98d597f420d(webInCompression, Beam);
+                SingletonHolder104.cdd73245577fa7442e81be98d597f420d(webInCompression, Column, ConstantTable.c2c834c06557f977a433adf66f8e6bc7b(19424) != 0
+                    , ConstantTable.c3104266abb744d75f7cc0677a909f23d(19428), fStiffenerThickness, fStiffenerWidth, fStiffenerSteel);
                 HollowSentinel.cdd73245577fa7442e81be98d597f420d(webInCompression, cb06fc087d08ce08aed850f411355254a, c57ad76b83053bc7bf7fb3fda37d84324, ConstantTable.c3104266abb744d75f7cc0677a909f23d(19436));
-                IdleProbe.cdd73245577fa7442e81be98d597f420d(webInCompression, cd9b3ea6aa07073cbeeb6de2ccdfc7bc5, cc0284559b4a3296d085db41946406e49, c7ce893498e20c4d7dc1b9f9813ca61f3.c283b5baba80840766773ca39747f4854(this)
-                    , cb9b69551bec05c8ee5c30b8a5a928168, c1389fa2cd21cb9294a06aee95b1d681e, cfa138975c218979f73f9eb669369f0b2, BareTag.c283b5baba80840766773ca39747f4854(this)
+                IdleProbe.cdd73245577fa7442e81be98d597f420d(webInCompression, Beam.t_w, Beam.Width, c7ce893498e20c4d7dc1b9f9813ca61f3.c283b5baba80840766773ca39747f4854(this)
+                    , Beam.RootRadius, fBeamSteel, fBeamSpan, BareTag.c283b5baba80840766773ca39747f4854(this)
                     , ConstantTable.c3104266abb744d75f7cc0677a909f23d(19444), ConstantTable.c3104266abb744d75f7cc0677a909f23d(19452));
-                cea0e5fff82ad6a3d7aea729ecc3a922e.cdd73245577fa7442e81be98d597f420d(webInCompression, cb0a564673a6b590ae76a349a23004f4f, c2cedaf26b82848613864de408b2b5a5c, c43cf8c5ca22d2fae19a4d3a9460be741, ConstantTable.c3104266abb744d75f7cc0677a909f23d(19460));
-                cdf51b0bd423f154fd46e152ba8214eb5.cdd73245577fa7442e81be98d597f420d(webInCompression, c7341c62145fb7c3ee0f7c74d85136c24(aLc), c6a2d1ded8e98b8b839616bb7f060247a(aLc));
+                cea0e5fff82ad6a3d7aea729ecc3a922e.cdd73245577fa7442e81be98d597f420d(webInCompression, gamma_M0, gamma_M1, fGammaC, ConstantTable.c3104266abb744d75f7cc0677a909f23d(19460));
+                cdf51b0bd423f154fd46e152ba8214eb5.cdd73245577fa7442e81be98d597f420d(webInCompression, GetAxialForce(aLc), GetShearForce(aLc));
                 SingletonHolder0192.cdd73245577fa7442e81be98d597f420d(webInCompression);
 
                 DictionaryWriter.cdd73245577fa7442e81be98d597f420d(webInCompressionResistance, aLc, webInCompression.F_CWC_Rd_final);
@@ -490,21 +513,21 @@ namespace App.Joints
             slabReinforcement = new RALDATIA.Eurocode.Components.CSlabReinforcement_Cpnt("", "", fLog);
             slabReinforcementComponents.Add(aLc, slabReinforcement);
             cbe3d8914f15997edcd915edc1dd0969e.cdd73245577fa7442e81be98d597f420d(slabReinforcement,
-                c66920b7b5336e53b43efd8cc361f779f(aLc), c84172b2a65665f8e4dba46820f22cfe7, c7016185341b1f8cf70328d93fb30eb34, c497cca20931108da9ff38b700eaf1779(aLc), c6995742c8628a365f731f6314a741754(aLc), true
+                GetBeta(aLc), fIsDoubleSided, fJointConfig, GetM_Ed(aLc), GetM_Ed_other(aLc), true
             );
-            SceneCache.cdd73245577fa7442e81be98d597f420d(slabReinforcement, c904e5fcd43ed2ea62de7a610e508353f);
-            PlainTag.cdd73245577fa7442e81be98d597f420d(slabReinforcement, cbdada9c394aa9bdae3222470b440b1c2);
+            SceneCache.cdd73245577fa7442e81be98d597f420d(slabReinforcement, Column);
+            PlainTag.cdd73245577fa7442e81be98d597f420d(slabReinforcement, Beam);
             // The last two arguments are two positions measured from half and from the full base
             // dimension, both shifted by the section height h, minus the same offset.
-            c7f2af328cf90431f01ff7e1f80290159.cdd73245577fa7442e81be98d597f420d(slabReinforcement, c79b917d46452002402a5cc011a321c52, 0
-                , c318c415da135ff701754f62388fffd5f / 2 + c79b917d46452002402a5cc011a321c52.h - c13d9fa66a9f089865ea33da7f5db31b3
-                , c318c415da135ff701754f62388fffd5f - c31e4357261fdb162b69857e18036f350 / 2 + c79b917d46452002402a5cc011a321c52.h - c13d9fa66a9f089865ea33da7f5db31b3);
-            ce8d40a849cbefaf43c9c37f7f76851eb.cdd73245577fa7442e81be98d597f420d(slabReinforcement, c43cf8c5ca22d2fae19a4d3a9460be741, cf249bceacef4eaea75f48a1b9509fff5);
+            c7f2af328cf90431f01ff7e1f80290159.cdd73245577fa7442e81be98d597f420d(slabReinforcement, fSlab, 0
+                , Beam.Height / 2 + fSlab.h - fReinforcementCover
+                , Beam.Height - Beam.t_fo / 2 + fSlab.h - fReinforcementCover);
+            ce8d40a849cbefaf43c9c37f7f76851eb.cdd73245577fa7442e81be98d597f420d(slabReinforcement, fGammaC, fGammaS);
             SingletonHolder0192.cdd73245577fa7442e81be98d597f420d(slabReinforcement);
 
-            DictionaryWriter.cdd73245577fa7442e81be98d597f420d(slabReinforcementResistance, aLc, slabReinforcement.F_SRT_Rd);
+            DictionaryWriter.cdd73245577fa7442e81be98d597f420d(slabReinforcementResistance, aLc, slabReinforcement.SlabTensileResistance);
             DictionaryWriter.cdd73245577fa7442e81be98d597f420d(slabReinforcementStiffness, aLc, slabReinforcement.k_13);
-            if (c7016185341b1f8cf70328d93fb30eb34 == default(RALDATIA.Eurocode.Components.EJointConfig2))
+            if (fJointConfig == default(RALDATIA.Eurocode.Components.EJointConfig2))
             {
                 // When the predicate is false, web shear is excluded by treating its resistance as
                 // +infinity, so it never governs the minimum.
@@ -551,7 +574,7 @@ namespace App.Joints
                 }));
                 // Without this flag, only slab reinforcement remains in compression, so the
                 // results are set to +infinity and never govern.
-                if (c84172b2a65665f8e4dba46820f22cfe7)
+                if (fIsDoubleSided)
                 {
                     DictionaryWriter.cdd73245577fa7442e81be98d597f420d(tensionResistance, aLc, minResistance[aLc] * compressionLeverArm);
                     // Only slab stiffness enters here, with factor 0.4 in place of 0.8.
@@ -569,13 +592,13 @@ namespace App.Joints
             }
             // Passes this case's compressionResistance on for further use; the dictionary entry is
             // guaranteed to exist because both branches above write it.
-            c7daedc0c6946e32ad15499c9ebffc0ff(aLc, compressionResistance[aLc], 0
+            SetStiffness(aLc, compressionResistance[aLc], 0
                 );
             // --------
             // Messages
             results = SingletonHolder014.c283b5baba80840766773ca39747f4854(fLog, SingletonHolder05.c283b5baba80840766773ca39747f4854(this));
             HollowPlaceholder.cdd73245577fa7442e81be98d597f420d(results, "Zug in Stegen");
-            if (InstanceHolder073.cdd73245577fa7442e81be98d597f420d(SingletonHolder1322.c283b5baba80840766773ca39747f4854(this), aLc).c1fec15874ae2ffe292e34931c20eb1fc)
+            if (InstanceHolder073.cdd73245577fa7442e81be98d597f420d(SingletonHolder1322.c283b5baba80840766773ca39747f4854(this), aLc).IsResolved)
             {
                 // Each value is added to the report only if the dictionary reports one for this
                 // load case.
