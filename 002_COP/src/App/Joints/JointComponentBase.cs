@@ -13,12 +13,13 @@ namespace App.Joints
     /// </summary>
     internal abstract class JointComponentBase : COP.Calculation.CCalc_Joint
     {
-        // The members the joint types share: the supported beam, the supporting column, the joint
-        // configuration, whether beams join on both sides, the beam's steel and span and the
-        // column face the beam joins (SetData_Joint); the column's stiffener (SetData_Stiffener); the slab
-        // (SetData_Slab); per load case the slab's beta, the moments of both sides, the beam's axial
-        // and shear force and the column's axial force (SetData_Loading, in that order); the
-        // rotational stiffness per load case.
+        // The members the joint types share, set as the 008 components' SetData_* take them: the
+        // supported beam, the supporting column, the joint configuration, whether beams join on
+        // both sides, the beam's steel and span and the column face the beam joins (SetData_Joint);
+        // the column's stiffener (SetData_Stiffener); the slab (SetData_Slab); per load case the
+        // slab's beta, the moments of both sides, the two loads of the column web in compression
+        // and the column's axial force (SetData_Loading, in that order); the rotational stiffness
+        // per load case (SetStiffness).
         protected RALDATIA.Eurocode.ECModel.CIH_Section Beam;
         protected RALDATIA.Eurocode.ECModel.CIH_Section Column;
         protected EJointConfig2 fJointConfig;
