@@ -162,6 +162,9 @@ namespace COP.Tests
         [InlineData("BaseJointCheck", "DoPrepare")]
         [InlineData("BeamFlangeAndWebJointCheck", ".ctor")]
         [InlineData("BeamToColumnJointCheck", "DoPrepare")]
+        [InlineData("ColumnFlangeJoint", "DoPrepare")]
+        [InlineData("ColumnJointCheck", "DoPrepare")]
+        [InlineData("ColumnBaseJoint", "DoPrepare")]
         [InlineData("ColumnWebJoint", "DoPrepare")]
         public void AppJoint_StopsAtHiddenData(string aType, string aWhere)
         {
