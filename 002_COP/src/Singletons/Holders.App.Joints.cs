@@ -2831,7 +2831,6 @@ namespace COP.Calculation
 }
 namespace App.Joints
 {
-    internal static partial class MessagesHolder { internal static object Messages; }
     internal static partial class DoubleListHolder { internal static List<double> Value; }
 }
 namespace App.Joints
