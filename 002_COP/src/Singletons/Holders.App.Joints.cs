@@ -562,7 +562,7 @@ namespace App.Joints
     }
     internal static partial class RowLabelFormatter
     {
-        internal static Func<string, int, int, string> Invoke;
+        internal static Func<string, string, string, string> Invoke;
     }
     internal static partial class SceneBuilder
     {
@@ -904,7 +904,7 @@ namespace App.Joints
     }
     internal static partial class InstanceHolder024
     {
-        internal static Func<RALDATIA.Library.Messages.EMsgType, RALDATIA.Library.Messages.EDataMsgOrigin?, RALDATIA.Library.Messages.CMsg.CMsgPreTxt, string, object[], RALDATIA.Library.Messages.CMsg> Invoke;
+        internal delegate RALDATIA.Library.Messages.CMsg InvokeHandler(RALDATIA.Library.Messages.EMsgType a0, RALDATIA.Library.Messages.EDataMsgOrigin? a1, object a2, string a3, params object[] a4); internal static InvokeHandler Invoke;
     }
     internal static partial class ListCounter2
     {
@@ -2029,5 +2029,355 @@ namespace App.Joints
         {
             internal static Func<COP.Calculation.CCalc_EPJoint, object> Get;
         }
+    }
+}
+
+// 002g: hidden proxies read by the end-plate joint CCalc_EP (CCalc_EP.cs/.2/.3/.4, JALROREL pieces, CCalc_EP_Helper).
+namespace App.Joints
+{
+    internal static partial class AssetCache
+    {
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class AudioBuilder
+    {
+        internal static Func<List<Tuple<double, double>>> Invoke;
+    }
+    internal static partial class BeamFlangeReader
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class BeamFlangeReader2
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class ComponentSourceA
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class ComponentSourceB
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class ComponentSourceC
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class ComponentSourceD
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class CurrentRatioReader
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class FactorSource
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class FirstComponents
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class HaunchValueReader
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class HeightSource
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InputFactory
+    {
+        internal static Action<object, object, object> Run;
+    }
+    internal static partial class InstanceHolder004
+    {
+        internal static Action<object, object> Run;
+    }
+    internal static partial class InstanceHolder0082
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class InstanceHolder018
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class InstanceHolder0282
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class InstanceHolder033
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder0602
+    {
+        internal static Func<object, object, object> Call;
+    }
+    internal static partial class InstanceHolder0652
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class InstanceHolder0902
+    {
+        internal static Func<List<RALDATIA.Eurocode.ECModel.CBoltRow.HelperElement_Stiffener>> Invoke;
+    }
+    internal static partial class InstanceHolder092
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Run;
+    }
+    internal static partial class InstanceHolder1032
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class InstanceHolder1272
+    {
+        internal static Func<string, Exception> Invoke;
+    }
+    internal static partial class JointLengthReader
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class LeftJointReader
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class MutedAnchor
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class NameAssigner
+    {
+        internal static Action<object, object> Run;
+    }
+    internal static partial class NullableDoubleReset
+    {
+        internal delegate void ResetHandler(ref double? a0); internal static ResetHandler Reset;
+    }
+    internal static partial class OffsetSource
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class PlainFlag
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class PlasticFactor
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class RenderHolder
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class RenderMonitor
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class RoundingHelper
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SessionResolver
+    {
+        internal static Func<object, object, object> Call;
+    }
+    internal static partial class SingletonHolder0052
+    {
+        internal static Func<string, string, object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0192
+    {
+        internal static Action<object> Run;
+    }
+    internal static partial class SingletonHolder0232
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder029
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0322
+    {
+        internal static Func<List<RALDATIA.Eurocode.Components.CPlateInBending_Cpnt>, object, RALDATIA.Eurocode.Components.CPlateInBending_Cpnt> Call;
+    }
+    internal static partial class SingletonHolder0392
+    {
+        internal static Action<object, object> Run;
+    }
+    internal static partial class SingletonHolder0422
+    {
+        internal static Func<object, object, object, object, object, object, object, RALDATIA.Eurocode.ECModel.CBoltRow.HelperElement_Stiffener> Invoke;
+    }
+    internal static partial class SingletonHolder044
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder052
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0582
+    {
+        internal static Func<List<RALDATIA.Eurocode.ECModel.CBoltRow.HelperElement>, Func<RALDATIA.Eurocode.ECModel.CBoltRow.HelperElement, bool>, IEnumerable<RALDATIA.Eurocode.ECModel.CBoltRow.HelperElement>> Call;
+    }
+    internal static partial class SingletonHolder0742
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder0792
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder081
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0812
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder1010
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1033
+    {
+        internal static Action<object, object> Run;
+    }
+    internal static partial class SingletonHolder1093
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder117
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder1210
+    {
+        internal delegate System.Collections.Generic.List<RALDATIA.Eurocode.ECModel.CBoltRow.HelperElement> InvokeHandler(params object[] a); internal static InvokeHandler Invoke;
+    }
+    internal static partial class SingletonHolder1223
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder144
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder35
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder55
+    {
+        internal static Func<object> Invoke;
+    }
+    internal static partial class SingletonHolder63
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder93
+    {
+        internal static Func<object, object> Call;
+        internal static Func<object, RALDATIA.Eurocode.ECModel.StiffenerType> Run;
+    }
+    internal static partial class StiffenerBuilder
+    {
+        internal static Action<object, object, object, object, object, object, object, object> Run;
+    }
+    internal static partial class StiffenerPropertyReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class StillStub
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class ThicknessSource
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class WarningSinkA
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class WarningSinkB
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class WarningSinkC
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class WidthSource
+    {
+        internal static Func<object, object> Invoke;
+    }
+}
+namespace COP.Calculation
+{
+    internal static partial class AudioHolder
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder089
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class InstanceHolder090
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder016
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder027
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0272
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder078
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0942
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1392
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder41
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder632
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder652
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder79
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SpacingProvider
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class StorageLoader
+    {
+        internal static Func<object, double> Invoke;
     }
 }

@@ -79,35 +79,35 @@ namespace COP.Calculation
     }
     protected internal Dictionary<int, double> F_CWS_Rd
     {
-      get { return columnWebShearResistance; }
-      private set { columnWebShearResistance = value; }
+      get { return valuesByRowA; }
+      private set { valuesByRowA = value; }
     }
     public Dictionary<int, double> F_CWS_Rd_ohne_beta
     {
-      get { return columnWebShearResistanceWithoutBeta; }
-      private set { columnWebShearResistanceWithoutBeta = value; }
+      get { return valuesByRowB; }
+      private set { valuesByRowB = value; }
     }
     #endregion
 
     #region 2. T-Stummel gedrückt
     protected Dictionary<int, double> k_1
     {
-      get { return k1Factors; }
-      private set { k1Factors = value; }
+      get { return valuesByRowC; }
+      private set { valuesByRowC = value; }
     }
     /// <summary>
     /// Row key to a list of values. Callers must not assume one entry per row.
     /// </summary>
     public Dictionary<int, List<double>> F_CWC_Rd
     {
-      get { return columnWebCompressionResistance; }
-      private set { columnWebCompressionResistance = value; }
+      get { return listsByRowA; }
+      private set { listsByRowA = value; }
     }
 
     protected Dictionary<int, List<double>> k_2
     {
-      get { return k2Factors; }
-      private set { k2Factors = value; }
+      get { return listsByRowB; }
+      private set { listsByRowB = value; }
     }
 
     public double BeamFlangeCompressionResistance1
@@ -203,8 +203,8 @@ namespace COP.Calculation
     /// </summary>
     protected List<CPlateInBending_Cpnt>[] ColumnFlangeInBending_Group
     {
-      get { return columnFlangeInBendingGroup; }
-      private set { columnFlangeInBendingGroup = value; }
+      get { return columnFlangeInBendingAll; }
+      private set { columnFlangeInBendingAll = value; }
     }
 
     protected double[] ColumnFlangeBendingResistance
@@ -230,8 +230,8 @@ namespace COP.Calculation
     /// </summary>
     protected Dictionary<int, List<ColumnWebInTension>>[] ColumnWebInTension_Group
     {
-      get { return columnWebInTensionGroup; }
-      private set { columnWebInTensionGroup = value; }
+      get { return columnWebInTensionAll; }
+      private set { columnWebInTensionAll = value; }
     }
     /// <summary>
     /// Stegzugwiderstand der Reihen
@@ -262,8 +262,8 @@ namespace COP.Calculation
     }
     protected List<CPlateInBending_Cpnt>[] EndPlate1Bending_Group
     {
-      get { return endPlate1BendingGroup; }
-      private set { endPlate1BendingGroup = value; }
+      get { return endPlate1InBendingAll; }
+      private set { endPlate1InBendingAll = value; }
     }
 
     protected double[] EndPlate2BendingResistance
@@ -278,8 +278,8 @@ namespace COP.Calculation
     }
     protected List<CPlateInBending_Cpnt>[] EndPlate2Bending_Group
     {
-      get { return endPlate2BendingGroup; }
-      private set { endPlate2BendingGroup = value; }
+      get { return endPlate2InBendingAll; }
+      private set { endPlate2InBendingAll = value; }
     }
 
     protected double[] BeamWebTensionResistance1
@@ -346,8 +346,8 @@ namespace COP.Calculation
     /// </summary>
     public Dictionary<int, EFailureMode>[] FailureModes
     {
-      get { return failureModes; }
-      private set { failureModes = value; }
+      get { return failureModeByRow; }
+      private set { failureModeByRow = value; }
     }
     public bool isElasticBoltForces
     {
@@ -378,8 +378,8 @@ namespace COP.Calculation
     {
       // The setter is not private, so derived classes can replace the whole per-row dictionary,
       // not only read it.
-      get { return plasticMomentByRow; }
-      set { plasticMomentByRow = value; }
+      get { return valuesByRowD; }
+      set { valuesByRowD = value; }
     }
     /// <summary>
     /// Elastisches Moment in Abhängigkeit von N
@@ -387,8 +387,8 @@ namespace COP.Calculation
     protected Dictionary<int, double> M_el_N_Rd
     {
       // Like the plastic moment, this dictionary can be replaced by derived classes.
-      get { return elasticMomentByRow; }
-      set { elasticMomentByRow = value; }
+      get { return valuesByRowE; }
+      set { valuesByRowE = value; }
     }
     public Dictionary<int, double> NormalResistanceByRow
     {
