@@ -47,7 +47,7 @@ namespace COP.Calculation
                     // Clear distance from the column web to where the flange root begins, per
                     // side. Welded sections use sqrt(2)*a_c as the root size, rolled sections use
                     // RootRadius. Example: b_c 200, web 10, RootRadius 18 gives 95 - 14.4 = 80.6.
-                    double cStiffenerExt = (b_c - WebThickness) / 2 - 0.8 * (aColumn.IsWeldedCrossSection ? Math.Sqrt(2) * a_c : RootRadius);
+                    double cStiffenerExt = (SectionWidth - WebThickness) / 2 - 0.8 * (((CIH_Section)SuppMember_Section).IsWelded ? Math.Sqrt(2) * a_c : RootRadius);
                     // Starts at BoltRow2 and steps by two, so only every second row from there
                     // gets a distance element.
                     for (int c_i = BoltRow2; c_i < BoltRows.Count; c_i += 2)
@@ -179,7 +179,7 @@ namespace COP.Calculation
             // carried over.
             RowPositions1 = Array.Empty<double>();
             RowPositions2 = Array.Empty<double>();
-            SetData_BoltPattern_Common(aBoltPattern, e_bp, isReverse);
+            base.SetData_BoltPattern(aBoltPattern, e_bp, isReverse);
         }
 
         #endregion

@@ -25,32 +25,31 @@ namespace COP.Calculation
       base.DoDataCheck(connName, connName2);
 
       // DoDataCheckGeometry
-      CheckBoltRowSpacing(UpperBoltHelpers, Joint.Geom.d_0, Math.Max(Joint.Geom.e_min, Joint.Geom.p_min), Messages, "", true, connName);
+      CheckBoltRowSpacing(UpperBoltHelpers, d_0, Math.Max(RALDATIA.Eurocode.EN1993_1_8.e_1_min(d_0, null), RALDATIA.Eurocode.EN1993_1_8.p_1_min(d_0, null)), Msgs, "", true, connName);
       // Last() throws on an empty sequence, so the upper helper list must hold at least one
       // element here. The warning is raised only when the outermost upper element is a bolt row
       // and no bolt rows lie outside the flange.
       if (UpperBoltHelpers.Last() is HelperElement_Bolts)
       {
         if (Joint.Geom.n_Rows_Outside == 0)
-          Messages.Add(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, ""));
+          Msgs.AddMsg(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, ""));
       }
 
       // A both-sided end plate checks its lower bolt group separately from the upper one. A
-      // single-sided end plate checks the full helper list instead. Any other configuration gets
-      // only the upper group check above.
-      if (Joint.JointConfig2 == EJointConfig2.EndplateBothSided)
+      // single-sided end plate checks the full helper list instead.
+      if (fIsDoubleSided)
       {
         // Same spacing minimum as the upper group. The false flag marks a group other than the
         // upper one.
-        CheckBoltRowSpacing(LowerBoltHelpers, Joint.Geom.d_0, Math.Max(Joint.Geom.e_min, Joint.Geom.p_min), Messages, "", false, connName);
+        CheckBoltRowSpacing(LowerBoltHelpers, d_0, Math.Max(RALDATIA.Eurocode.EN1993_1_8.e_1_min(d_0, null), RALDATIA.Eurocode.EN1993_1_8.p_1_min(d_0, null)), Msgs, "", false, connName);
         if (UpperBoltHelpers.Last() is HelperElement_Bolts)
         {
           if (Joint.Geom.n_Rows_Outside == 0)
-            Messages.Add(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, ""));
+            Msgs.AddMsg(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, ""));
         }
       }
-      else if (Joint.JointConfig2 == EJointConfig2.Endplate)
-        CheckBoltRowSpacing(HelperElements, Joint.Geom.d_0, Math.Max(Joint.Geom.e_min, Joint.Geom.p_min), Messages, "", false, connName);
+      else
+        CheckBoltRowSpacing(HelperElements, d_0, Math.Max(RALDATIA.Eurocode.EN1993_1_8.e_1_min(d_0, null), RALDATIA.Eurocode.EN1993_1_8.p_1_min(d_0, null)), Msgs, "", false, connName);
     }
 
     #endregion
@@ -421,6 +420,17 @@ namespace COP.Calculation
 
 
     #region helper functions
+
+    /// <summary>
+    /// Warns once for each pair of neighbouring elements of the sorted helper list (bolt rows and
+    /// stiffeners, top down) that stand closer than aMinSpacing.
+    /// </summary>
+    private static void CheckBoltRowSpacing(List<HelperElement> aHelpers, double d_0, double aMinSpacing, CMessages aMsgs, string aText, bool isUpper, string connName)
+    {
+      for (int i = 1; i < aHelpers.Count; i++)
+        if (Math.Abs(aHelpers[i].u - aHelpers[i - 1].u) < aMinSpacing)
+          aMsgs.AddMsg(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, aText));
+    }
 
     /// <summary>
     /// Builds one value per dictionary in the array, taken at key selectT, so the result has the
