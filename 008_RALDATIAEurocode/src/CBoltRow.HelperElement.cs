@@ -23,12 +23,24 @@ namespace RALDATIA.Eurocode
             /// <summary> A bolt row of the sequence. </summary>
             public partial class HelperElement_Bolts : HelperElement
             {
+                /// <summary> Free distance m from the web to the root of the flange. </summary>
+                public double m;
+
+                public HelperElement_Bolts(double u, double m) { this.u = u; this.m = m; }
             }
 
             /// <summary> A stiffener of the sequence, t_s thick. </summary>
             public partial class HelperElement_Stiffener : HelperElement
             {
                 public double t_s;
+                public int ParentBoltRow;
+                public StiffenerType Type;
+                public double l, a_s, h;
+
+                public HelperElement_Stiffener(int parentBoltRow, StiffenerType type, double l, double a_s, double t_s, double u, double h)
+                {
+                    ParentBoltRow = parentBoltRow; Type = type; this.l = l; this.a_s = a_s; this.t_s = t_s; this.u = u; this.h = h;
+                }
             }
         }
     }
