@@ -52,7 +52,7 @@ namespace App.Joints
         }
         internal static partial class EventCache
         {
-            internal static Func<RALDATIA.Eurocode.ECModel.CHollow_Section, double> Get;
+            internal static Func<RALDATIA.Eurocode.ECModel.CSteelSection, double> Get;
         }
         internal static partial class IdleAnchor
         {
@@ -84,7 +84,7 @@ namespace App.Joints
         }
         internal static partial class NetworkHolder
         {
-            internal static Func<RALDATIA.Eurocode.ECModel.CHollow_Section, double> Get;
+            internal static Func<RALDATIA.Eurocode.ECModel.CSteelSection, double> Get;
         }
         internal static partial class ObjectArrayFactory
         {
@@ -1128,7 +1128,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder0752
     {
-        internal static Func<object, object, System.Exception> Call;
+        internal delegate System.Exception CallHandler(object a0, params object[] a1); internal static CallHandler Call;
         internal static Func<object, object, System.Exception> Run;
         internal static Func<object, object, System.Exception> Invoke;
         internal static Func<object, object, System.Exception> c283b5baba80840766773ca39747f4854;
@@ -1255,12 +1255,12 @@ namespace App.Joints
     internal static partial class PlainHandle
     {
         internal static Func<object, double[]> Invoke;
-        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, double[]> cdd73245577fa7442e81be98d597f420d;
     }
     internal static partial class SingletonHolder212
     {
         internal static Func<object, double[]> Invoke;
-        internal static Func<object, double> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, double[]> cdd73245577fa7442e81be98d597f420d;
     }
     internal static partial class InstanceHolder0782
     {
@@ -1563,7 +1563,7 @@ namespace App.Joints
     }
     internal static partial class ce77f862e4147f9544c78f47ca231b056
     {
-        internal static Func<object, object, double> cdd73245577fa7442e81be98d597f420d;
+        internal static Func<object, object, bool> cdd73245577fa7442e81be98d597f420d;
     }
     internal static partial class SlabEnumeratorStep
     {
@@ -1639,7 +1639,7 @@ namespace App.Joints
     }
     internal static partial class VacantPlaceholder
     {
-        internal static Func<object, object, object, double> Call;
+        internal static Func<object, object, object, RALDATIA.Eurocode.Components.NotchedBeamSectionInBendingAndShear_Cpnt> Call;
     }
     internal static partial class SingletonHolder772
     {
@@ -1659,7 +1659,7 @@ namespace App.Joints
     }
     internal static partial class ConfigDictionaryCheck
     {
-        internal static Func<object, object, double> Invoke;
+        internal static Func<object, object, bool> Invoke;
     }
     internal static partial class SingletonHolder089
     {
@@ -1708,7 +1708,7 @@ namespace App.Joints
     }
     internal static partial class ClassKeyProbe
     {
-        internal static Func<object, object, double> Invoke;
+        internal static Func<object, object, bool> Invoke;
     }
     internal static partial class FlangeFactorSetter
     {
@@ -1769,6 +1769,10 @@ namespace App.Joints
     internal static partial class ColumnStiffenerListHolder
     {
         internal static List<RALDATIA.Eurocode.ECModel.ColumnStiffener> ColumnStiffeners;
+    }
+    internal static partial class MessagesHolder
+    {
+        internal static RALDATIA.Library.Messages.CMessages Messages;
     }
 }
 
@@ -2032,6 +2036,350 @@ namespace App.Joints
     }
 }
 
+// 002d begin: tables and proxies that the lattice-girder joints call (hidden; nothing assigns them)
+namespace App.Joints
+{
+    internal static partial class ArcCosine
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class BareAnchor
+    {
+        internal static Func<object, object, int> Call;
+        internal static Func<object, object, int> Invoke;
+    }
+    internal static partial class BareBadge
+    {
+        internal static Func<object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class BareToken
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class BitmapCaptionProvider
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class BoltColumnLookup
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class BoltFactorLookup
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class BoltRowLookup
+    {
+        internal static Func<object, int> Call;
+    }
+    internal static partial class ChsDepthReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class ChsDiameterReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class ConstantTable
+    {
+        internal static Func<object, int> Lookup;
+    }
+    internal static partial class DefaultOutput
+    {
+        internal static Action<object, object, object> Invoke;
+    }
+    internal static partial class EPlateOrientation
+    {
+        private static Func<COP.Calculation.CCalc_Joint.EMemberConfig> OutsideSource; internal static COP.Calculation.CCalc_Joint.EMemberConfig Outside => OutsideSource();
+    }
+    internal static partial class ForceProvider
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class HollowToken
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class IhWidthReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class IhYieldStressReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InertiaScale
+    {
+        internal static Func<object, double> Read;
+    }
+    internal static partial class InnerPlateFactor
+    {
+        internal static Func<object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder007
+    {
+        internal static Action<object> Call;
+    }
+    internal static partial class InstanceHolder034
+    {
+        internal static Func<object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder0412
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class InstanceHolder063
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder069
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class InstanceHolder085
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder096
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class InstanceHolder111
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder1172
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class InstanceHolder1222
+    {
+        internal delegate double InvokeHandler(object a0, object a1, object a2, object a3, object a4, object a5, object a6, object a7, object a8, object a9, object a10, object a11, object a12, ref double a13); internal static InvokeHandler Invoke;
+    }
+    internal static partial class InstanceHolder1282
+    {
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class InstanceHolder133
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class MemberLengthProvider
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class NetworkHolder
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class NeutralProbe
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class PageBreaker
+    {
+        internal static Action<object, object> Call;
+    }
+    internal static partial class PhysicsHolder
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class PlainHandle
+    {
+        internal static Func<object, double[]> Call;
+    }
+    internal static partial class PlasticFactor
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class RhsHeightReader
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class ScaleProvider
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SceneBuilder
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SessionCache
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class SingletonHolder006
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class SingletonHolder009
+    {
+        internal static Func<object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0122
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder0142
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder028
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder06
+    {
+        internal static Func<object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder065
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder092
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder0942
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1122
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Read;
+    }
+    internal static partial class SingletonHolder124
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder1363
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1382
+    {
+        internal static Func<object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1393
+    {
+        internal static Func<object, object, object, object, object> Invoke;
+    }
+    internal static partial class SingletonHolder212
+    {
+        internal static Func<object, double[]> Call;
+    }
+    internal static partial class SingletonHolder22
+    {
+        internal static Func<object, object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder28
+    {
+        internal static Func<object, double> Call;
+        internal static Func<object, double> Read;
+    }
+    internal static partial class SingletonHolder81
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class TextFactory
+    {
+        internal static Func<object, object, object, object, object, string> Invoke;
+    }
+    internal static partial class VacantToken
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class WidthProvider
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class CalcHelpers
+    {
+        internal static partial class ChsDepthReader
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class ChsDiameterReader
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class ConditionCheck
+        {
+            internal static Func<object, bool> Call;
+        }
+        internal static partial class ConstantTable
+        {
+            internal static Func<object, int> GetInt32;
+        }
+        internal static partial class IhAreaHolder
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class IhWidthReader
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class InertiaScale
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class InstanceHolder085
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class InstanceHolder133
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class IsXSetter
+        {
+            internal static Action<object, object> Call;
+        }
+        internal static partial class NetworkResolver
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class NeutralProbe
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class RhsHeightReader
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder0122
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder019
+        {
+            internal static Action<object, object> Call;
+        }
+        internal static partial class SingletonHolder065
+        {
+            internal static Action<object, object> Call;
+        }
+        internal static partial class SingletonHolder1122
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder124
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder28
+        {
+            internal static Func<object, double> Get;
+        }
+        internal static partial class SingletonHolder822
+        {
+            internal static Func<object, double> Get;
+        }
+    }
+}
+// 002d end
+
 // 002g: hidden proxies read by the end-plate joint CCalc_EP (CCalc_EP.cs/.2/.3/.4, JALROREL pieces, CCalc_EP_Helper).
 namespace App.Joints
 {
@@ -2161,10 +2509,6 @@ namespace App.Joints
         internal static Func<object, double> Invoke;
     }
     internal static partial class PlainFlag
-    {
-        internal static Func<object, object> Invoke;
-    }
-    internal static partial class PlasticFactor
     {
         internal static Func<object, object> Invoke;
     }
@@ -2347,10 +2691,6 @@ namespace COP.Calculation
     internal static partial class SingletonHolder078
     {
         internal static Func<object, object> Invoke;
-    }
-    internal static partial class SingletonHolder0942
-    {
-        internal static Func<object, double> Invoke;
     }
     internal static partial class SingletonHolder1392
     {
