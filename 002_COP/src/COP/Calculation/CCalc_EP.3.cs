@@ -25,32 +25,31 @@ namespace COP.Calculation
       base.DoDataCheck(connName, connName2);
 
       // DoDataCheckGeometry
-      CheckBoltRowSpacing(UpperBoltHelpers, Joint.Geom.d_0, Math.Max(Joint.Geom.e_min, Joint.Geom.p_min), Messages, "", true, connName);
+      CheckBoltRowSpacing(UpperBoltHelpers, d_0, Math.Max(RALDATIA.Eurocode.EN1993_1_8.e_1_min(d_0, null), RALDATIA.Eurocode.EN1993_1_8.p_1_min(d_0, null)), Msgs, "", true, connName);
       // Last() throws on an empty sequence, so the upper helper list must hold at least one
       // element here. The warning is raised only when the outermost upper element is a bolt row
       // and no bolt rows lie outside the flange.
       if (UpperBoltHelpers.Last() is HelperElement_Bolts)
       {
         if (Joint.Geom.n_Rows_Outside == 0)
-          Messages.Add(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, ""));
+          Msgs.AddMsg(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, ""));
       }
 
       // A both-sided end plate checks its lower bolt group separately from the upper one. A
-      // single-sided end plate checks the full helper list instead. Any other configuration gets
-      // only the upper group check above.
-      if (Joint.JointConfig2 == EJointConfig2.EndplateBothSided)
+      // single-sided end plate checks the full helper list instead.
+      if (fIsDoubleSided)
       {
         // Same spacing minimum as the upper group. The false flag marks a group other than the
         // upper one.
-        CheckBoltRowSpacing(LowerBoltHelpers, Joint.Geom.d_0, Math.Max(Joint.Geom.e_min, Joint.Geom.p_min), Messages, "", false, connName);
+        CheckBoltRowSpacing(LowerBoltHelpers, d_0, Math.Max(RALDATIA.Eurocode.EN1993_1_8.e_1_min(d_0, null), RALDATIA.Eurocode.EN1993_1_8.p_1_min(d_0, null)), Msgs, "", false, connName);
         if (UpperBoltHelpers.Last() is HelperElement_Bolts)
         {
           if (Joint.Geom.n_Rows_Outside == 0)
-            Messages.Add(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, ""));
+            Msgs.AddMsg(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, ""));
         }
       }
-      else if (Joint.JointConfig2 == EJointConfig2.Endplate)
-        CheckBoltRowSpacing(HelperElements, Joint.Geom.d_0, Math.Max(Joint.Geom.e_min, Joint.Geom.p_min), Messages, "", false, connName);
+      else
+        CheckBoltRowSpacing(HelperElements, d_0, Math.Max(RALDATIA.Eurocode.EN1993_1_8.e_1_min(d_0, null), RALDATIA.Eurocode.EN1993_1_8.p_1_min(d_0, null)), Msgs, "", false, connName);
     }
 
     #endregion
@@ -79,35 +78,35 @@ namespace COP.Calculation
     }
     protected internal Dictionary<int, double> F_CWS_Rd
     {
-      get { return columnWebShearResistance; }
-      private set { columnWebShearResistance = value; }
+      get { return valuesByRowA; }
+      private set { valuesByRowA = value; }
     }
     public Dictionary<int, double> F_CWS_Rd_ohne_beta
     {
-      get { return columnWebShearResistanceWithoutBeta; }
-      private set { columnWebShearResistanceWithoutBeta = value; }
+      get { return valuesByRowB; }
+      private set { valuesByRowB = value; }
     }
     #endregion
 
     #region 2. T-Stummel gedrückt
     protected Dictionary<int, double> k_1
     {
-      get { return k1Factors; }
-      private set { k1Factors = value; }
+      get { return valuesByRowC; }
+      private set { valuesByRowC = value; }
     }
     /// <summary>
     /// Row key to a list of values. Callers must not assume one entry per row.
     /// </summary>
     public Dictionary<int, List<double>> F_CWC_Rd
     {
-      get { return columnWebCompressionResistance; }
-      private set { columnWebCompressionResistance = value; }
+      get { return listsByRowA; }
+      private set { listsByRowA = value; }
     }
 
     protected Dictionary<int, List<double>> k_2
     {
-      get { return k2Factors; }
-      private set { k2Factors = value; }
+      get { return listsByRowB; }
+      private set { listsByRowB = value; }
     }
 
     public double BeamFlangeCompressionResistance1
@@ -203,8 +202,8 @@ namespace COP.Calculation
     /// </summary>
     protected List<CPlateInBending_Cpnt>[] ColumnFlangeInBending_Group
     {
-      get { return columnFlangeInBendingGroup; }
-      private set { columnFlangeInBendingGroup = value; }
+      get { return columnFlangeInBendingAll; }
+      private set { columnFlangeInBendingAll = value; }
     }
 
     protected double[] ColumnFlangeBendingResistance
@@ -230,8 +229,8 @@ namespace COP.Calculation
     /// </summary>
     protected Dictionary<int, List<ColumnWebInTension>>[] ColumnWebInTension_Group
     {
-      get { return columnWebInTensionGroup; }
-      private set { columnWebInTensionGroup = value; }
+      get { return columnWebInTensionAll; }
+      private set { columnWebInTensionAll = value; }
     }
     /// <summary>
     /// Stegzugwiderstand der Reihen
@@ -262,8 +261,8 @@ namespace COP.Calculation
     }
     protected List<CPlateInBending_Cpnt>[] EndPlate1Bending_Group
     {
-      get { return endPlate1BendingGroup; }
-      private set { endPlate1BendingGroup = value; }
+      get { return endPlate1InBendingAll; }
+      private set { endPlate1InBendingAll = value; }
     }
 
     protected double[] EndPlate2BendingResistance
@@ -278,8 +277,8 @@ namespace COP.Calculation
     }
     protected List<CPlateInBending_Cpnt>[] EndPlate2Bending_Group
     {
-      get { return endPlate2BendingGroup; }
-      private set { endPlate2BendingGroup = value; }
+      get { return endPlate2InBendingAll; }
+      private set { endPlate2InBendingAll = value; }
     }
 
     protected double[] BeamWebTensionResistance1
@@ -346,8 +345,8 @@ namespace COP.Calculation
     /// </summary>
     public Dictionary<int, EFailureMode>[] FailureModes
     {
-      get { return failureModes; }
-      private set { failureModes = value; }
+      get { return failureModeByRow; }
+      private set { failureModeByRow = value; }
     }
     public bool isElasticBoltForces
     {
@@ -378,8 +377,8 @@ namespace COP.Calculation
     {
       // The setter is not private, so derived classes can replace the whole per-row dictionary,
       // not only read it.
-      get { return plasticMomentByRow; }
-      set { plasticMomentByRow = value; }
+      get { return valuesByRowD; }
+      set { valuesByRowD = value; }
     }
     /// <summary>
     /// Elastisches Moment in Abhängigkeit von N
@@ -387,8 +386,8 @@ namespace COP.Calculation
     protected Dictionary<int, double> M_el_N_Rd
     {
       // Like the plastic moment, this dictionary can be replaced by derived classes.
-      get { return elasticMomentByRow; }
-      set { elasticMomentByRow = value; }
+      get { return valuesByRowE; }
+      set { valuesByRowE = value; }
     }
     public Dictionary<int, double> NormalResistanceByRow
     {
@@ -421,6 +420,17 @@ namespace COP.Calculation
 
 
     #region helper functions
+
+    /// <summary>
+    /// Warns once for each pair of neighbouring elements of the sorted helper list (bolt rows and
+    /// stiffeners, top down) that stand closer than aMinSpacing.
+    /// </summary>
+    private static void CheckBoltRowSpacing(List<HelperElement> aHelpers, double d_0, double aMinSpacing, CMessages aMsgs, string aText, bool isUpper, string connName)
+    {
+      for (int i = 1; i < aHelpers.Count; i++)
+        if (Math.Abs(aHelpers[i].u - aHelpers[i - 1].u) < aMinSpacing)
+          aMsgs.AddMsg(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, aText));
+    }
 
     /// <summary>
     /// Builds one value per dictionary in the array, taken at key selectT, so the result has the
