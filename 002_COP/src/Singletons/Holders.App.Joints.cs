@@ -2379,3 +2379,42 @@ namespace App.Joints
     }
 }
 // 002d end
+// 002h begin: proxies of PlateBoltCheck and Calc_JointConfig_MN_Helper (hidden; nothing assigns them)
+namespace App.Joints
+{
+    internal static partial class SingletonHolder001 { internal static Func<object, double> Run; }
+    internal static partial class CountLimit { internal static Func<object, double> Run; }
+    internal static partial class SingletonHolder0572 { internal static Func<object, double> Run; }
+    internal static partial class InstanceHolder119 { internal static Func<object, double> Run; }
+    internal static partial class InstanceHolder1172 { internal static Func<object, double> Run; }
+    internal static partial class InstanceHolder069 { internal static Func<object, double> Run; }
+    internal static partial class SingletonHolder006 { internal static Func<object, double> Run; }
+    internal static partial class BoltColumnLookup { internal static Func<object, int> Run; }
+    internal static partial class BoltRowLookup { internal static Func<object, int> Run; }
+    internal static partial class SingletonHolder212 { internal static Func<object, double[]> Run; }
+    internal static partial class PlainHandle { internal static Func<object, double[]> Run; }
+    internal static partial class BoltFactorLookup { internal static Func<object, double> Run; }
+    internal static partial class SingletonHolder092 { internal static Func<object, double> Run; }
+    internal static partial class SessionCache { internal static Func<object, double> Run; }
+    internal static partial class PlateThicknessSetter { internal static Action<object, double> Invoke; }
+    internal static partial class SingletonHolder1272 { internal static Action<object, double> Invoke; }
+    internal static partial class SingletonHolder702 { internal static Func<object, double> Invoke; }
+    internal static partial class SingletonHolder1123 { internal static Func<object, double> Run; }
+    internal static partial class RenderProvider { internal static Func<object, object> Invoke; }
+    internal static partial class InstanceHolder137 { internal static Func<object, object> Invoke; }
+    internal static partial class PageBreaker { internal static Action<object, RALDATIA.DocumentOutputLib.IDocumentOutput> Run; }
+    internal static partial class InstanceHolder0702 { internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, object> Run; }
+    internal static partial class SingletonHolder0732 { internal static Action<object, RALDATIA.DocumentOutputLib.IDocumentOutput> Run; }
+    internal static partial class SentinelHolder { internal static Func<object, double> Invoke; }
+    internal static partial class VoidHandle { internal static Func<object, double> Invoke; }
+    internal static partial class WeldOutputWriter { internal static Action<object, RALDATIA.DocumentOutputLib.IDocumentOutput> Run; }
+    internal static partial class StillSentinel { internal static Action<object, RALDATIA.DocumentOutputLib.IDocumentOutput, RALDATIA.Eurocode.Components.EOutputSection> Invoke; }
+    internal static partial class SingletonHolder0932 { internal static Func<string, int, string, string, object> Invoke; }
+    internal static partial class SingletonHolder94 { internal static Func<RALDATIA.Eurocode.CCheckRes, RALDATIA.Library.Language.CLng.EDest, object> Run; }
+    internal static partial class ContentFactory { internal static Func<RALDATIA.Eurocode.CCalcRess, string, string, RALDATIA.Eurocode.CCheckRes> Run; }
+    internal static partial class SingletonHolder1313 { internal static Func<string, string, string, string, object> Invoke; }
+    internal static partial class TableRowWriter { internal delegate void RunHandler(RALDATIA.DocumentOutputLib.ITable a0, params object[] a1); internal static RunHandler Run; }
+    internal static partial class ListCounter2 { internal static Func<List<COP.Calculation.CCalc_Joint>, int> Invoke; }
+    internal static partial class InstanceHolder0072 { internal static Func<bool, double> Call; }
+}
+// 002h end

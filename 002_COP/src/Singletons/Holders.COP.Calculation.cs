@@ -294,3 +294,24 @@ namespace COP.Calculation
     }
 }
 // 002d end
+// 002h begin: proxies of Calc_JointConfig_MN_Helper (hidden; nothing assigns them)
+namespace COP.Calculation
+{
+    internal static partial class FrameJointCaster { internal static Func<CCalc_Joint, CCalc_FrameJoint> Cast; }
+    internal static partial class FrameJointCalcHolder { internal static CCalc_FrameJoint FrameJointCalc; }
+    internal static partial class InstanceHolder104 { internal static Func<object, int> Invoke; }
+    internal static partial class InstanceHolder1262 { internal static Func<object, int, object> Invoke; }
+    internal static partial class PlainFlag { internal static Func<object, bool> Invoke; }
+    internal static partial class SingletonHolder0942 { internal static Func<bool, double> Call; }
+    internal static partial class WebPanelForceAccessor { internal static Func<object, int, double, double> Invoke; }
+    internal static partial class SceneTracker { internal static Func<object, Dictionary<int, double>> Call; }
+    internal static partial class SingletonHolder0612 { internal static Func<object, Dictionary<int, double>> Call; }
+    internal static partial class InstanceHolder117 { internal static Func<object, bool> Call; }
+    internal static partial class UtilityHolder1 { internal static Func<object, int, double> Call; }
+    internal static partial class InstanceHolder0582 { internal static Func<object, int, double> Call; }
+    internal static partial class InstanceHolder145 { internal static Func<object, int, double> Call; }
+    internal static partial class UtilityHolder4 { internal static Func<object, int, double> Call; }
+    internal static partial class UtilityHolder5 { internal static Func<object, int, double> Call; }
+    internal static partial class InstanceHolder0742 { internal static Func<object, int> Invoke; }
+}
+// 002h end

@@ -53,6 +53,9 @@ namespace COP.Calculation {
         }
         #endregion Constructors 
 
+        /// <summary>Called by the joint configuration after construction; every value is read from the joints on demand, so nothing is left to build.</summary>
+        public void Build() { }
+
         #region Properties
         /// <summary>
         /// リブ補剛によって向上する杭フランジの曲げ耐力倍率
