@@ -178,6 +178,35 @@ namespace COP.Tests
         }
     }
 
+    // 002h: the joint configuration of App.Joints, which prepares and checks its joints, then builds the M/N helper.
+    public class JointConfigCalculationTests
+    {
+        private class Joint : CCalc_Joint
+        {
+            public Joint() : base("j", "j", "", new List<RALDATIA.Helper.Message>(), new CMessages()) { }
+            protected override void DoDataCheck(string connCaption = "", string connCaption2 = "") { }
+            protected override void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, RALDATIA.Eurocode.Components.EOutputSection aOutputAction) { }
+        }
+
+        [Fact]
+        public void Execute_ChecksTheJoints_ThenStopsAtTheHiddenFrameJointCast()
+        {
+            var cfg = new App.Joints.JointConfigCalculation("cfg", "cfg", new List<RALDATIA.Helper.Message>(), new CMessages());
+            cfg.AddSubCalc(new Joint());
+            // The data check prepares and checks the joint and passes; the M/N stage aborts, and
+            // the root absorbs it, so no helper is left behind.
+            Assert.True(cfg.Execute(CCalculation.EAction.Both, true));
+            Assert.Equal(CCalculation.EStatus.Passed, cfg.Status_DataCheck);
+            Assert.Equal(CCalculation.EStatus.Aborted, cfg.Status_Calculation);
+            Assert.Null(cfg.GetCalculation());
+            // The stage stops where the helper casts its first joint to a frame joint through a hidden proxy.
+            var run = typeof(App.Joints.JointConfigCalculation).GetMethod("DoExecute", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var ex = Assert.Throws<System.Reflection.TargetInvocationException>(() => run.Invoke(cfg, new object[] { CCalculation.EAction.Calculation, true, null }));
+            Assert.IsType<NullReferenceException>(ex.InnerException);
+            Assert.Contains("Calc_JointConfig_MN_Helper..ctor", ex.InnerException.StackTrace);
+        }
+    }
+
     // 002d: the lattice-girder joints (CCalc_LatticeGirderJoint and its K/N, T/Y/X and fin-plate brace joints).
     public class LatticeGirderTests
     {
