@@ -302,7 +302,6 @@ namespace COP.Calculation
     internal static partial class InstanceHolder104 { internal static Func<object, int> Invoke; }
     internal static partial class InstanceHolder1262 { internal static Func<object, int, object> Invoke; }
     internal static partial class PlainFlag { internal static Func<object, bool> Invoke; }
-    internal static partial class SingletonHolder0942 { internal static Func<bool, double> Call; }
     internal static partial class WebPanelForceAccessor { internal static Func<object, int, double, double> Invoke; }
     internal static partial class SceneTracker { internal static Func<object, Dictionary<int, double>> Call; }
     internal static partial class SingletonHolder0612 { internal static Func<object, Dictionary<int, double>> Call; }
@@ -312,6 +311,5 @@ namespace COP.Calculation
     internal static partial class InstanceHolder145 { internal static Func<object, int, double> Call; }
     internal static partial class UtilityHolder4 { internal static Func<object, int, double> Call; }
     internal static partial class UtilityHolder5 { internal static Func<object, int, double> Call; }
-    internal static partial class InstanceHolder0742 { internal static Func<object, int> Invoke; }
 }
 // 002h end
