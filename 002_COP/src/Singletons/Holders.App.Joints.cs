@@ -2379,7 +2379,7 @@ namespace App.Joints
     }
 }
 // 002d end
-// 002h begin: proxies of PlateBoltCheck and Calc_JointConfig_MN_Helper (hidden; nothing assigns them)
+// 002h begin: proxies of PlateBoltCheck (hidden; nothing assigns them)
 namespace App.Joints
 {
     internal static partial class SingletonHolder0572 { internal static Func<object, double> Run; }
