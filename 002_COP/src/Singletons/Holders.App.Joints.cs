@@ -2379,6 +2379,32 @@ namespace App.Joints
     }
 }
 // 002d end
+// 002h begin: proxies of PlateBoltCheck (hidden; nothing assigns them)
+namespace App.Joints
+{
+    internal static partial class SingletonHolder0572 { internal static Func<object, double> Run; }
+    internal static partial class InstanceHolder119 { internal static Func<object, double> Run; }
+    internal static partial class InstanceHolder069 { internal static Func<object, double> Run; }
+    internal static partial class BoltColumnLookup { internal static Func<object, int> Run; }
+    internal static partial class BoltRowLookup { internal static Func<object, int> Run; }
+    internal static partial class SingletonHolder212 { internal static Func<object, double[]> Run; }
+    internal static partial class PlainHandle { internal static Func<object, double[]> Run; }
+    internal static partial class PlateThicknessSetter { internal static Action<object, double> Invoke; }
+    internal static partial class SingletonHolder1272 { internal static Action<object, double> Invoke; }
+    internal static partial class SingletonHolder702 { internal static Func<object, double> Invoke; }
+    internal static partial class PageBreaker { internal static Action<object, RALDATIA.DocumentOutputLib.IDocumentOutput> Run; }
+    internal static partial class InstanceHolder0702 { internal static Action<RALDATIA.DocumentOutputLib.IDocumentOutput, object> Run; }
+    internal static partial class SingletonHolder0732 { internal static Action<object, RALDATIA.DocumentOutputLib.IDocumentOutput> Run; }
+    internal static partial class SentinelHolder { internal static Func<object, double> Invoke; }
+    internal static partial class VoidHandle { internal static Func<object, double> Invoke; }
+    internal static partial class WeldOutputWriter { internal static Action<object, RALDATIA.DocumentOutputLib.IDocumentOutput> Run; }
+    internal static partial class SingletonHolder0932 { internal static Func<string, int, string, string, object> Invoke; }
+    internal static partial class SingletonHolder94 { internal static Func<RALDATIA.Eurocode.CCheckRes, RALDATIA.Library.Language.CLng.EDest, object> Run; }
+    internal static partial class ContentFactory { internal static Func<RALDATIA.Eurocode.CCalcRess, string, string, RALDATIA.Eurocode.CCheckRes> Run; }
+    internal static partial class SingletonHolder1313 { internal static Func<string, string, string, string, object> Invoke; }
+    internal static partial class TableRowWriter { internal delegate void RunHandler(RALDATIA.DocumentOutputLib.ITable a0, params object[] a1); internal static RunHandler Run; }
+}
+// 002h end
 // 002f: hidden proxies of the fin plate, header plate, double web cleat and welded joints (see CONVENTIONS.md):
 // declared with the types their call sites need; nothing assigns them.
 
