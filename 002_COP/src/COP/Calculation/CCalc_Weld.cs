@@ -131,6 +131,37 @@ namespace COP.Calculation
             }
         }
 
+        /// <summary>
+        /// Per load case: the frame-joint results first, then the column web in shear, compression
+        /// and tension with the column data that the joint holds, as CCalc_EP_Advanced sets them.
+        /// </summary>
+        protected override void DoCalculate(List<RALDATIA.Helper.Message> messages, int aLc)
+        {
+            base.DoCalculate(messages, aLc);
+            designShearForce = V_b_Ed(aLc);
+            upperHaunchDepth = h__UpperHaunch__1;
+
+            ColumnWebInShear shear = new ColumnWebInShear("", "", fLog);
+            shear.SetData_General(0.0, 0.0, 0.0, N_c1_Ed(aLc), false, false);
+            shear.SetData_Column_IH(SuppMember_Section_IH, false, 0.0, 0.0, 0.0);
+            shear.SetData_Stiffener(ColumnStiffeners);
+            shear.SetData_SafetyFactors(gamma_M0, 1.0);
+            shear.Calculate();
+            webShearComponents[aLc] = shear;
+
+            ColumnWebInCompression compression = new ColumnWebInCompression("", "", fLog);
+            compression.SetWebSection(SuppMember_Section_IH, IsTopOfColumn, 0.0);
+            compression.SetPartialFactors(gamma_M0, gamma_M1, 1.0, 1.0);
+            compression.Calculate();
+            webCompressionComponents[aLc] = compression;
+
+            ColumnWebInTension tension = new ColumnWebInTension("", "", fLog);
+            tension.SetData_Column_IH(SuppMember_Section_IH, false, 0.0);
+            tension.SetData_SafetyFactors(gamma_M0, gamma_M1, gamma_M2, 1.0);
+            tension.Calculate();
+            webTensionComponents[aLc] = tension;
+        }
+
         protected override void DoDataCheck(string beamCaption, string braceCaption2)
         {
             // The beam flange wider than the column section is reported as an error, not a
