@@ -78,7 +78,7 @@ namespace COP.View
             // Documents sources.
             if (_dialogResult == StatusHolder.StatusMode.Cancel)
             {
-                if (_databasesVM.ActiveDatabaseSource == EDatabaseSource.Std || _databasesVM.ActiveDatabaseSource == EDatabaseSource.Documents)
+                if (_databasesVM.ActiveDatabaseSource == EDatabaseSource.Standard || _databasesVM.ActiveDatabaseSource == EDatabaseSource.Documents)
                 {
                     e.Cancel = _databasesVM.ShouldAbortWindowClosing();
                 }
@@ -166,8 +166,8 @@ namespace COP.View
             if (gridControl != null)
             {
                 var restriction = _databasesVM.HideEpDatabaseEntries
-                    ? new BinaryOperator("Source", EDatabaseSource.Std)
-                    : new BinaryOperator("Source", (int)EDatabaseSource.Std);
+                    ? new BinaryOperator("Source", EDatabaseSource.Standard)
+                    : new BinaryOperator("Source", (int)EDatabaseSource.Standard);
                 // Replaces any earlier criteria. The result is an OR of three Source terms, Std,
                 // Copy and Documents. Each flag only decides whether that term's operand is the
                 // enum value or its int.

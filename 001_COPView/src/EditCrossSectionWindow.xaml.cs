@@ -72,10 +72,10 @@ namespace COP.View
             WindowStartupLocation = WindowStartupLocation.CenterScreen;
 
             switch (e.EditMode) {
-                case EEditMode.EMcreate:
+                case EEditMode.New:
                     Title = Properties.Resources.CreateCrossSectionTitle;
                     break;
-                case EEditMode.EMedit:
+                case EEditMode.Edit:
                     Title = Properties.Resources.EditCrossSectionTitle;
                     break;
                 default:
@@ -117,7 +117,7 @@ namespace COP.View
             WriteBack();
             // After Apply the dialog stays open in edit mode, so later saves skip the create path.
             vm.OriginalName = vm.Name.Trim();
-            vm.EditMode = EEditMode.EMedit;
+            vm.EditMode = EEditMode.Edit;
             Title = Properties.Resources.EditCrossSectionTitle;
         }
 
@@ -134,7 +134,7 @@ namespace COP.View
 
             // In create mode a section of the original's runtime type must already be in the
             // database; it is removed before the new one is added, else InvalidOperationException.
-            if (vm.EditMode == EEditMode.EMcreate) {
+            if (vm.EditMode == EEditMode.New) {
                 theSect = _database.CrossSections.FirstOrDefault(c => c.GetType().Name == m_oldCrossSection.GetType().Name);
 
                 if (theSect != null) {
@@ -154,7 +154,7 @@ namespace COP.View
             // The callback gets the old section only in create mode, otherwise null.
             _writeBackAction?.Invoke(vm.EditMode,
                                      _database,
-                                     vm.EditMode == EEditMode.EMcreate ? m_oldCrossSection : null,
+                                     vm.EditMode == EEditMode.New ? m_oldCrossSection : null,
                                      theSect,
                                      _snmWpfViewModel);
 

@@ -27,8 +27,8 @@ namespace COP.View
             // InitializeComponent.
             NewLoadCaseViewModel viewModel = DataContext as NewLoadCaseViewModel;
             viewModel.MainWindowVM = mainWindowVM;
-            viewModel.SetExistingLoadCaseNames(LoadCase.FilterNames(e.FactoredType, e.ExistingLoadCaseNames), e.ExistingLoadCaseNames);
-            viewModel.NewLoadCase = new LoadCase(e.NewLoadCaseName, e.FactoredType, 0);
+            viewModel.SetExistingLoadCaseNames(LoadCase.FilterNames(e.FactoredType, e.Names), e.Names);
+            viewModel.NewLoadCase = new LoadCase(e.ID, e.Name, 0);
         }
 
         private void OnLoaded(object sender, RoutedEventArgs e)
