@@ -28,7 +28,7 @@ namespace COP.View
 
             // DataContext comes from the XAML, so this must follow InitializeComponent.
             viewModel = (ManageConnectionsViewModel)DataContext;
-            viewModel.SetMainWindowVM(mainWindowVM);
+            viewModel.SetMainWindowViewModel(mainWindowVM);
         }
 
         void OnLoaded(object sender, RoutedEventArgs e)

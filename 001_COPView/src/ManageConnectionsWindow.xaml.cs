@@ -25,7 +25,7 @@ namespace COP.View
             // InitializeComponent.
             _vm = (ManageConnectionsViewModel)this.DataContext;
 
-            _vm.Init(mainWindowVM);
+            _vm.SetMainWindowViewModel(mainWindowVM);
         }
 
         private void OnLoaded(object sender, RoutedEventArgs e)

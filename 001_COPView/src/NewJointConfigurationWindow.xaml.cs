@@ -24,11 +24,11 @@ namespace COP.View
             // InitializeComponent.
             NewJointCfgViewModel viewModel = DataContext as NewJointCfgViewModel;
             viewModel.MainWindowVM = mainWindowVM;
-            viewModel.JointType = e.JointType;
-            viewModel.SelectedJointCfg = e.SelectedJointCfg;
+            viewModel.JointType = e.ConfigurationCategory;
+            viewModel.SelectedJointCfg = e.ConfigurationID;
             // Makes the preselected configuration the view's current item. If that item is not in
             // the view, no item becomes current.
-            viewModel.JointConfigurationsView.MoveCurrentTo(e.SelectedJointCfg);
+            viewModel.JointConfigurationsView.MoveCurrentTo(e.ConfigurationID);
         }
 
         private void OnLoaded(object sender, RoutedEventArgs e)
