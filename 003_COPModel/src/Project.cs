@@ -225,6 +225,13 @@ namespace COP.Model
         /// </summary>
         public StructuralModel InternalModel { get { return Models.Value[0]; } }
 
+        /// <summary>
+        /// The joint configuration list is being edited in place (F2); not kept in the file.
+        /// </summary>
+        public bool IsEditMode { get; set; }
+
+        public void SwitchIntoEditMode() => IsEditMode = true;
+
         [DataMember]
         public ListContainer<JointConfig> JointConfigurations { get; private set; }
 

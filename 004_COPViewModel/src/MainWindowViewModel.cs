@@ -124,6 +124,12 @@ namespace COP.ViewModel
             RestoreHeight = WindowHeight;
         }
 
+        /// <summary>Set by the load case window when PageUp / PageDown moves the tree view's selection.</summary>
+        public virtual bool TreeViewSelectedLoadCasePreviousPageUp { get; set; }
+        public virtual bool TreeViewSelectedLoadCaseNextPageDown { get; set; }
+
+        public void SwitchOutOfEditMode() => CurrentProject.IsEditMode = false;
+
         public void OnActivatedWindow(MainWindowViewModel mainWindowVM)
         {
             Current = mainWindowVM;
