@@ -65,3 +65,20 @@ namespace COP.ViewModel
         }
     }
 }
+
+namespace COP.ViewModel
+{
+    /// <summary>The main window opens the databases window on it.</summary>
+    public class EditDatabasesEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>The cross-section editor opens on it: the section's view model and the edit mode.</summary>
+    public class EditCrossSectionEventArgs : EditDataEventArgs
+    {
+        public EditCrossSectionEventArgs(EEditMode mode, COPViewModelBase oldViewModel)
+            : base(mode, oldViewModel)
+        {
+        }
+    }
+}

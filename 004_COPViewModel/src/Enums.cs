@@ -194,4 +194,12 @@ namespace COP.ViewModel
         NoStart,
 
     }
+
+    /// <summary>
+    /// How the main window treats a close request: with FromEventArgs it cancels it; the default (0) closes.
+    /// </summary>
+    public enum CloseActionType
+    {
+        FromEventArgs = 1,
+    }
 }

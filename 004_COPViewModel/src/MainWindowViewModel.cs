@@ -43,6 +43,8 @@ namespace COP.ViewModel
         public event EventHandler<NewLoadCaseEventArgs> NewLoadCaseEvent;
         public event EventHandler ManageLoadCasesEvent;
         public event EventHandler ManageIHStiffenerGroupsEvent;
+        public event EventHandler<EditDatabasesEventArgs> EditDatabasesEvent;
+        public event EventHandler<EditCrossSectionEventArgs> EditCrossSectionEvent;
 
         public void EditProjectSettings() => EditProjectSettingsEvent?.Invoke(this, EventArgs.Empty);
         public void NewJointConfiguration(NewJointConfigurationEventArgs e) => NewJointConfigurationEvent?.Invoke(this, e);
@@ -53,6 +55,8 @@ namespace COP.ViewModel
         public void NewLoadCase(NewLoadCaseEventArgs e) => NewLoadCaseEvent?.Invoke(this, e);
         public void ManageLoadCases() => ManageLoadCasesEvent?.Invoke(this, EventArgs.Empty);
         public void ManageIHStiffenerGroups() => ManageIHStiffenerGroupsEvent?.Invoke(this, EventArgs.Empty);
+        public void EditDatabases() => EditDatabasesEvent?.Invoke(this, new EditDatabasesEventArgs());
+        public void EditCrossSection(EditCrossSectionEventArgs e) => EditCrossSectionEvent?.Invoke(this, e);
         #endregion
 
         #region Project
@@ -99,6 +103,8 @@ namespace COP.ViewModel
 
         #region Window
         public virtual bool ShowStartUpWindow { get; set; }
+        /// <summary>With FromEventArgs the window cancels its own close request.</summary>
+        public virtual CloseActionType CloseAction { get; set; }
         public virtual bool LoadIndicatorVisible { get; set; }
         public virtual bool ZoomToComponent { get; set; }
         public virtual bool IsModuleMainWindow { get; set; }
