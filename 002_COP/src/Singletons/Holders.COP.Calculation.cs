@@ -313,3 +313,288 @@ namespace COP.Calculation
     internal static partial class UtilityHolder5 { internal static Func<object, int, double> Call; }
 }
 // 002h end
+
+// 002e: hidden table and helpers read by the frame joint and the end-plate family.
+namespace COP.Calculation
+{
+    internal static partial class table
+    {
+        internal static Func<string, double> GetDouble;
+    }
+    internal static partial class CCalc_FrameJoint_JointCheck
+    {
+        internal static Action<CCalc_FrameJoint, Dictionary<int, double>> PrepareData;
+    }
+    internal static partial class CommCalc_StiffnessCheck
+    {
+        internal static Action<CCalc_FrameJoint, int> Check;
+    }
+    internal static partial class AudioHolder
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class ComponentNameProvider
+    {
+        internal static Func<CCalc_EPJoint, object> Get;
+    }
+    internal static partial class ConfigCache
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class EdgeDistanceReader
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class EventResolver
+    {
+        internal static Func<CCalc_EPJoint, object> Get;
+    }
+    internal static partial class FrameReaderA
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class FrameReaderB
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class FrameReaderC
+    {
+        internal static Func<CCalc_EPJoint, object> Get;
+    }
+    internal static partial class FrameReaderD
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class FrameReaderE
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class HollowMarker
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class HollowSlot
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder0532
+    {
+        internal static Func<object, int[]> Invoke;
+    }
+    internal static partial class InstanceHolder0742
+    {
+        internal static Func<CCalc_EPJoint, int> Get;
+    }
+    internal static partial class InstanceHolder0842
+    {
+        internal static Func<double, double, double, double, double[], double[]> Get;
+    }
+    internal static partial class InstanceHolder089
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class InstanceHolder090
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class IntArrayLength
+    {
+        internal static Func<int[], int> GetLength;
+    }
+    internal static partial class PhysicsMonitor
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class PhysicsTracker
+    {
+        internal static Func<double, double, double, int[], double[]> Get;
+    }
+    internal static partial class SingletonHolder016
+    {
+        internal static Func<CCalc_EPJoint, bool> Get;
+    }
+    internal static partial class SingletonHolder027
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder0272
+    {
+        internal static Func<CCalc_EPJoint, int> Get;
+    }
+    internal static partial class SingletonHolder0552
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder0722
+    {
+        internal static Func<CCalc_EPJoint, object> Get;
+    }
+    internal static partial class SingletonHolder073
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder078
+    {
+        internal static Func<CCalc_EPJoint, double[]> Get;
+    }
+    internal static partial class SingletonHolder0852
+    {
+        internal static Func<CCalc_EPJoint, object> Get;
+    }
+    internal static partial class SingletonHolder0942
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder0962
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder1303
+    {
+        internal static Func<CCalc_EPJoint, bool> Get;
+    }
+    internal static partial class SingletonHolder1392
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder141
+    {
+        internal static Func<int[], int> Get;
+    }
+    internal static partial class SingletonHolder192
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder41
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder422
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder632
+    {
+        internal static Func<CCalc_EPJoint, object> Get;
+    }
+    internal static partial class SingletonHolder652
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class SingletonHolder79
+    {
+        internal static Func<CCalc_EPJoint, double[]> Get;
+    }
+    internal static partial class SpacingProvider
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+    internal static partial class StorageLoader
+    {
+        internal static Func<CCalc_EPJoint, double> Get;
+    }
+}
+
+namespace COP.Calculation
+{
+    internal static partial class AudioHolder
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class BitmapCaptionProvider
+    {
+        internal static Func<object, object> Create;
+        internal static Func<object, object> Get;
+    }
+    internal static partial class EdgeDistanceReader
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder0742
+    {
+        internal static Func<object, RALDATIA.Eurocode.Components.EJointConfig2> Invoke;
+    }
+    internal static partial class SingletonHolder016
+    {
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class SingletonHolder0942
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder1303
+    {
+        internal static Func<object, bool> Create;
+        internal static Func<object, bool> Invoke;
+    }
+    internal static partial class SingletonHolder1392
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder632
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder652
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class StorageLoader
+    {
+        internal static Func<object, double> Invoke;
+    }
+}
+
+namespace COP.Calculation
+{
+    internal static partial class AudioHolder
+    {
+    }
+    internal static partial class InstanceHolder089
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class InstanceHolder090
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder016
+    {
+    }
+    internal static partial class SingletonHolder027
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0272
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder078
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder1392
+    {
+    }
+    internal static partial class SingletonHolder41
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder632
+    {
+    }
+    internal static partial class SingletonHolder652
+    {
+    }
+    internal static partial class SingletonHolder79
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class SpacingProvider
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class StorageLoader
+    {
+    }
+}
