@@ -36,7 +36,7 @@ namespace COP.View
                 throw new ArgumentNullException(nameof(EditCrossSectionEventArgs), $"{nameof(e)} must not be null");
             }
 
-            COPViewModelBase viewModelBase = e.OldValue;
+            COPViewModelBase viewModelBase = e.OldViewModel;
 
             if (viewModelBase is CrossSectionViewModel sectionViewModel) {
                 // The dialog edits a clone, so the caller's section stays unchanged until
@@ -128,17 +128,17 @@ namespace COP.View
 
         public void WriteBack()
         {
-            _undoRedoStack.BeginTransaction();
+            _undoRedoStack.StartCollectMode();
 
             CrossSection theSect;
 
             // In create mode a section of the original's runtime type must already be in the
             // database; it is removed before the new one is added, else InvalidOperationException.
             if (vm.EditMode == EEditMode.New) {
-                theSect = _database.CrossSections.FirstOrDefault(c => c.GetType().Name == m_oldCrossSection.GetType().Name);
+                theSect = _database.Sections.FirstOrDefault(c => c.GetType().Name == m_oldCrossSection.GetType().Name);
 
                 if (theSect != null) {
-                    _undoRedoStack.Do(new RemoveCommand<CrossSection>(_database.CrossSections), theSect, "Create new Cross-section");
+                    _undoRedoStack.Do(new RemoveListItemCommand<CrossSection>(_database.Sections), theSect, "Create new Cross-section");
                 }
                 else {
                     throw new InvalidOperationException("");
@@ -147,9 +147,9 @@ namespace COP.View
 
             // A clone is stored so later edits in the dialog do not reach the database.
             theSect = (CrossSection)vm.ToBase().Clone();
-            _undoRedoStack.Do(new AddCommand<CrossSection>(_database.CrossSections), theSect, "Create new Cross-section");
+            _undoRedoStack.Do(new AddCrossSectionCommand(_database), theSect, "Create new Cross-section");
 
-            _database.ApplyChanges = true;
+            _database.IsModified = true;
 
             // The callback gets the old section only in create mode, otherwise null.
             _writeBackAction?.Invoke(vm.EditMode,
@@ -159,7 +159,7 @@ namespace COP.View
                                      _snmWpfViewModel);
 
             m_oldCrossSection = theSect;
-            _undoRedoStack.SetReferenceAsLatest();
+            _undoRedoStack.EndCollectMode();
         }
     }
 }

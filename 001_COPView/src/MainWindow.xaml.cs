@@ -410,7 +410,7 @@ namespace COP.View
     {
       // This editor works only on a FrameJointConfigVM. Any other active project, or none, ends in
       // InvalidOperationException.
-      var jointConfigVM = this._mainWindowVM.ProjectManager.ActiveProject as FrameJointConfigVM;
+      var jointConfigVM = this._mainWindowVM.Project.ActiveProject as FrameJointConfigVM;
       if (jointConfigVM != null)
       {
         ManageIHStiffenerGroupsWindow manageWindow = new ManageIHStiffenerGroupsWindow(jointConfigVM);

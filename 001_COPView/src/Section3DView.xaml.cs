@@ -63,7 +63,7 @@ namespace COP.View
                 // DataContext is ignored.
                 if (this.DataContext is ICrossSectionView cm)
                 {
-                    model = cm.GetEyeShotModelInstance();
+                    model = cm.CrossSectionVM;
                 }
                 else
                 {
@@ -84,7 +84,7 @@ namespace COP.View
                 {
                     return;
                 }
-                model.RefreshEyeshotModel();//執行刷新模型
+                model.LoadScene();//執行刷新模型
             }
 
         }
@@ -99,7 +99,7 @@ namespace COP.View
                 {
                     if (this.DataContext is ICrossSectionView cm)
                     {
-                        model = cm.GetEyeShotModelInstance();
+                        model = cm.CrossSectionVM;
                     }
                     else
                     {
@@ -110,7 +110,7 @@ namespace COP.View
 
             if(model != null)
             {
-                model.RefreshEyeshotModel();//執行刷新模型
+                model.LoadScene();//執行刷新模型
             }
 
             isInitialized = true;
@@ -124,7 +124,7 @@ namespace COP.View
                 {
                     if (this.DataContext is ICrossSectionView cm)
                     {
-                        model = cm.GetEyeShotModelInstance();
+                        model = cm.CrossSectionVM;
                     }
                     else
                     {
@@ -138,7 +138,7 @@ namespace COP.View
                         RegisterActionEvent(SubscriptionMode.Unsubscribe);
                     }
                     RegisterActionEvent(SubscriptionMode.Subscribe);
-                    model.RefreshEyeshotModel();//執行刷新模型
+                    model.LoadScene();//執行刷新模型
                 }
 
                 if (isFirstCameraLocation)
@@ -167,24 +167,24 @@ namespace COP.View
             {
                 case SubscriptionMode.Subscribe:
 
-                    model.ClearAll += new EventHandler(ClearAllLists);
+                    model.ClearAllListsEvent += new EventHandler(ClearAllLists);
                     model.EyeshotActionEvent += new EventHandler<EyeshotActionEventArgs>(_EyeshotVM_EyeshotActionEvent);
-                    model.LayerAdded += new EventHandler<Layer>(_DxfModel_LayersAdded);
-                    model.EntityAdded += new EventHandler<Entity>(_DxfModel_EntitiesAdded);
-                    model.BlockAdded += new EventHandler<Block>(_DxfModel_BlocksAdded);
-                    model.LayerDeleted += new EventHandler<Layer>(_DxfModel_LayerDeleted);
+                    model.AddLayerEvent += new EventHandler<Layer>(_DxfModel_LayersAdded);
+                    model.AddEntityEvent += new EventHandler<Entity>(_DxfModel_EntitiesAdded);
+                    model.AddBlockEvent += new EventHandler<Block>(_DxfModel_BlocksAdded);
+                    model.RemoveLayerEvent += new EventHandler<Layer>(_DxfModel_LayerDeleted);
 
                     break;
 
                 case SubscriptionMode.Unsubscribe:
 
-                    model.Reset();
-                    model.ClearAll -= new EventHandler(ClearAllLists);
+                    model.ClearScene();
+                    model.ClearAllListsEvent -= new EventHandler(ClearAllLists);
                     model.EyeshotActionEvent -= new EventHandler<EyeshotActionEventArgs>(_EyeshotVM_EyeshotActionEvent);
-                    model.LayerAdded -= new EventHandler<Layer>(_DxfModel_LayersAdded);
-                    model.EntityAdded -= new EventHandler<Entity>(_DxfModel_EntitiesAdded);
-                    model.BlockAdded -= new EventHandler<Block>(_DxfModel_BlocksAdded);
-                    model.LayerDeleted -= new EventHandler<Layer>(_DxfModel_LayerDeleted);
+                    model.AddLayerEvent -= new EventHandler<Layer>(_DxfModel_LayersAdded);
+                    model.AddEntityEvent -= new EventHandler<Entity>(_DxfModel_EntitiesAdded);
+                    model.AddBlockEvent -= new EventHandler<Block>(_DxfModel_BlocksAdded);
+                    model.RemoveLayerEvent -= new EventHandler<Layer>(_DxfModel_LayerDeleted);
                     break;
                 default:
                     break;
@@ -237,9 +237,9 @@ namespace COP.View
 
         private void _EyeshotVM_EyeshotActionEvent(object sender, EyeshotActionEventArgs e)
         {
-            switch (e.ActionType)
+            switch (e.EyeshotAction)
             {
-                case EyeshotActionType.RefreshModel:
+                case EyeshotActionType.Refresh:
                     EyeshotModel.Invalidate();
                     EyeshotModel.Entities.Regen();
                     break;
@@ -255,11 +255,11 @@ namespace COP.View
                 case EyeshotActionType.SetCutPlaneOn:
                     // ActionOption must be a string, or the cast throws. If an option matches
                     // neither key, no plane is enabled, but the view is still invalidated.
-                    if (((string)e.ActionOption).EqualsIgnoreSpaceAndCase(Consts.EyeShotCacheKey.CutXPlaneIsPostive))
+                    if (((string)e.ActionObject).EqualsIgnoreSpaceAndCase(Consts.EyeShotCacheKey.CutXPlaneIsPostive))
                     {
                         EyeshotModel.ClippingPlane1.Enable();
                     }
-                    else if (((string)e.ActionOption).EqualsIgnoreSpaceAndCase(Consts.EyeShotCacheKey.CutXPlaneIsNegative))
+                    else if (((string)e.ActionObject).EqualsIgnoreSpaceAndCase(Consts.EyeShotCacheKey.CutXPlaneIsNegative))
                     {
                         EyeshotModel.ClippingPlane2.Enable();
                     }
@@ -267,11 +267,11 @@ namespace COP.View
                     break;
 
                 case EyeshotActionType.SetCutPlaneOff:
-                    if (((string)e.ActionOption).EqualsIgnoreSpaceAndCase(Consts.EyeShotCacheKey.CutXPlaneIsPostive))
+                    if (((string)e.ActionObject).EqualsIgnoreSpaceAndCase(Consts.EyeShotCacheKey.CutXPlaneIsPostive))
                     {
                         EyeshotModel.ClippingPlane1.Disable();
                     }
-                    else if (((string)e.ActionOption).EqualsIgnoreSpaceAndCase(Consts.EyeShotCacheKey.CutXPlaneIsNegative))
+                    else if (((string)e.ActionObject).EqualsIgnoreSpaceAndCase(Consts.EyeShotCacheKey.CutXPlaneIsNegative))
                     {
                         EyeshotModel.ClippingPlane2.Disable();
                     }

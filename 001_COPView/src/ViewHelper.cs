@@ -14,3 +14,18 @@ namespace COP.View
         }
     }
 }
+
+namespace COP.View
+{
+    public static class MyEventManagerEditCrossSectionCS
+    {
+        /// <summary>
+        /// Hands the view model the cross-section editor edits to the view model that raised the
+        /// edit, as the event's new view model.
+        /// </summary>
+        public static void AddEventHandler(COP.ViewModel.EditCrossSectionEventArgs e, COP.ViewModel.CrossSectionViewModel vm)
+        {
+            e.NewViewModel = vm;
+        }
+    }
+}

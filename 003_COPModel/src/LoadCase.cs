@@ -156,6 +156,15 @@ namespace COP.Model
             return "LoadCase";
         }
 
+        /// <summary>
+        /// The names (of load cases) of the kind given, factored or not. A load case holds no such
+        /// kind here, so each name is of either kind: all of them, in a new list.
+        /// </summary>
+        public static List<string> FilterNames(bool factored, List<string> names)
+        {
+            return new List<string>(names);
+        }
+
         private int GetLoadCaseID()
         {
             string s = string.Format("LF: {0}", this.ID.Value);

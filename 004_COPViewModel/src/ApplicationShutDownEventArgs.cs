@@ -20,5 +20,20 @@ namespace COP.ViewModel
 
         public Process Process { get => _process; private set => _process = value; }
         public string ProcessName { get => _processName; private set => _processName = value; }
+
+        /// <summary>The notice that shuts the program down, when one came with it: what it says and who sent it.</summary>
+        public ShutDownNotice EventArgs { get; set; }
+
+        public string Message => EventArgs?.Data.Message;
+    }
+
+    public class ShutDownNotice
+    {
+        public ShutDownNotice(string message, string from)
+        {
+            Data = (message, from);
+        }
+
+        public (string Message, string From) Data { get; }
     }
 }

@@ -78,7 +78,9 @@ namespace COP.ViewModel {
         SetClippingPlane,
         EditClippingPlane,
         ApplyClippingPlane,
-        ResetControllingView
+        ResetControllingView,
+        SetCutPlaneOn,
+        SetCutPlaneOff
     }
 
     /// <summary>

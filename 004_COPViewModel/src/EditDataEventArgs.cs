@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace COP.ViewModel
 {
@@ -80,5 +81,16 @@ namespace COP.ViewModel
             : base(mode, oldViewModel)
         {
         }
+
+        /// <summary>The database the section is written back into, through UndoRedoStack.</summary>
+        public COP.Model.Database Database { get; set; }
+        /// <summary>The view models of the database's sections, the edited one among them.</summary>
+        public IEnumerable<CrossSectionViewModel> CrossSections { get; set; }
+        public RALDATIA.ModelBase.UndoRedoStack UndoRedoStack { get; set; }
+        public RALDATIA.Database.ESectionType CrossSectionType { get; set; }
+        /// <summary>Called after each write-back: edit mode, database, old section (create mode only), new section, member.</summary>
+        public Action<EEditMode, COP.Model.Database, RALDATIA.Database.CrossSection, RALDATIA.Database.CrossSection, SNodeMemberViewModel> WriteBackAction { get; set; }
+        /// <summary>The member whose section is edited, when a member's editor opened the window.</summary>
+        public SNodeMemberViewModel SnmWpfViewModel { get; set; }
     }
 }

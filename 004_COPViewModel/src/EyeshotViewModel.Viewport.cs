@@ -36,6 +36,15 @@ namespace COP.ViewModel
         public event EventHandler<Block> AddBlockEvent;
         public event EventHandler<EyeshotActionEventArgs> EyeshotActionEvent;
 
+        /// <summary>True while a view is subscribed to the scene's actions.</summary>
+        public bool IsRegistered => EyeshotActionEvent != null;
+
+        /// <summary>Whether the viewports show the coordinate system icon, grid and origin (and rotate about their origin).</summary>
+        public static bool ShowCoordinate { get; set; }
+
+        /// <summary>The view the SetView action turns the viewport to.</summary>
+        public viewType ViewType { get; set; }
+
         /// <summary>True once the scene has been handed to a view.</summary>
         public bool IsInitialized { get; private set; }
 

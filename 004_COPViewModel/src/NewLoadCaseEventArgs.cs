@@ -36,5 +36,8 @@ namespace COP.ViewModel
             get { return names; }
             private set { names = value; }
         }
+
+        /// <summary>Whether the new load case holds factored (design) forces; the names shown are those of its kind.</summary>
+        public bool FactoredType { get; set; }
     }
 }

@@ -38,6 +38,9 @@ namespace COP.ViewModel
         /// <summary>The joint configurations of the project.</summary>
         public ListContainer<JointConfig> JointConfigs => Project.JointConfigurations;
 
+        /// <summary>The joint configuration the window shows; null while none is.</summary>
+        public virtual JointConfigVM ActiveProject { get; set; }
+
         /// <summary>True while the project holds no joint configuration and no connection.</summary>
         public bool IsEmpty => !JointConfigs.Any() && !Project.Connections.Any();
 

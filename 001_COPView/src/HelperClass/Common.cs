@@ -22,6 +22,12 @@ namespace RALDATIA.HelperClass
             return ShowMessageBox(message, caption, MessageBoxButton.OK, MessageBoxImage.Information);
         }
 
+        /// <summary>Shows a shutdown notice: its text, under the program's title.</summary>
+        public static MessageBoxResult ShowMessageBox(COP.ViewModel.ShutDownNotice notice)
+        {
+            return ShowMessageBox(notice.Data.Message, RALDATIA.Database.ProjectInfo.Title, MessageBoxButton.OK, MessageBoxImage.Warning);
+        }
+
         public static MessageBoxResult ShowMessageBox(string message, string caption, MessageBoxButton button, MessageBoxImage icon)
         {
             Window owner = GetActiveWindow();
