@@ -138,7 +138,7 @@ namespace COP.View
                 theSect = _database.Sections.FirstOrDefault(c => c.GetType().Name == m_oldCrossSection.GetType().Name);
 
                 if (theSect != null) {
-                    _undoRedoStack.Do(new RemoveListItemCommand<CrossSection>(_database.Sections), theSect, "Create new Cross-section");
+                    _undoRedoStack.Do(_database.Sections.RemoveCommand, theSect, "Create new Cross-section");
                 }
                 else {
                     throw new InvalidOperationException("");
@@ -147,7 +147,7 @@ namespace COP.View
 
             // A clone is stored so later edits in the dialog do not reach the database.
             theSect = (CrossSection)vm.ToBase().Clone();
-            _undoRedoStack.Do(new AddCrossSectionCommand(_database), theSect, "Create new Cross-section");
+            _undoRedoStack.Do(_database.Sections.AddCommand, theSect, "Create new Cross-section");
 
             _database.IsModified = true;
 

@@ -6,6 +6,7 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.WindowsUI;
 using System;
+using System.Linq;
 using System.Windows;
 
 #endregion
@@ -31,6 +32,7 @@ namespace COP.View
       this.DataContext = this._mainWindowVM = mainWindowVM;
 
       this.InitializeComponent();
+      this.printFileView.DataContext = PrintFileViewModel.Create(mainWindowVM);
 
       // View-model events are subscribed only once the window has loaded. Dialogs are therefore
       // never opened from a window that is not yet shown.
@@ -290,6 +292,76 @@ namespace COP.View
     {
       this._mainWindowVM.RefreshView();
     }
+
+    #region RIBBON BUTTONS: each calls the view-model entry of its job
+
+    private void BtnNewProject_ItemClick(Object sender, ItemClickEventArgs e)
+    {
+      new MainWindow(new MainWindowViewModel(null)).Show();
+    }
+
+    private void BtnSave_ItemClick(Object sender, ItemClickEventArgs e)
+    {
+      if (!string.IsNullOrEmpty(this._mainWindowVM.FilePath))
+      {
+        this._mainWindowVM.Project.Save();
+        return;
+      }
+      var dlg = new Microsoft.Win32.SaveFileDialog { Filter = $"Project files ({ConstHelper.PROJECTEXTENSION})|*{ConstHelper.PROJECTEXTENSION}" };
+      if (dlg.ShowDialog() == true)
+      {
+        this._mainWindowVM.Project.SaveAs(dlg.FileName);
+      }
+    }
+
+    private void BtnProjectSettings_ItemClick(Object sender, ItemClickEventArgs e) => this._mainWindowVM.EditProjectSettings();
+
+    private void BtnNewJointConfiguration_ItemClick(Object sender, ItemClickEventArgs e)
+    {
+      this._mainWindowVM.NewJointConfiguration(new NewJointConfigurationEventArgs(new RALDATIA.ModelBase.IntContainer(0), COP.Model.EJointConfigCategory.Any));
+    }
+
+    private void BtnManageJointConfigs_ItemClick(Object sender, ItemClickEventArgs e) => this._mainWindowVM.ManageJointConfigs();
+
+    private void BtnNewConnection_ItemClick(Object sender, ItemClickEventArgs e) => this._mainWindowVM.NewConnection(new NewConnectionEventArgs(null));
+
+    private void BtnManageConnections_ItemClick(Object sender, ItemClickEventArgs e) => this._mainWindowVM.ManageConnections();
+
+    private void BtnEditConnection_ItemClick(Object sender, ItemClickEventArgs e) => this._mainWindowVM.EditConnection();
+
+    /// <summary>The new load case takes the next number of the active model; its name is typed in the dialog.</summary>
+    private void BtnNewLoadCase_ItemClick(Object sender, ItemClickEventArgs e)
+    {
+      var loadCases = this._mainWindowVM.ActiveStructuralModel.LoadCases.Value;
+      int id = loadCases.Select(l => l.ID.Value).DefaultIfEmpty(0).Max() + 1;
+      this._mainWindowVM.NewLoadCase(new NewLoadCaseEventArgs(id, string.Empty, loadCases.Select(l => l.Name.Value).ToList()));
+    }
+
+    private void BtnManageLoadCases_ItemClick(Object sender, ItemClickEventArgs e) => this._mainWindowVM.ManageLoadCases();
+
+    private void BtnDatabases_ItemClick(Object sender, ItemClickEventArgs e) => this._mainWindowVM.EditDatabases();
+
+    private void BtnManageIHStiffenerGroups_ItemClick(Object sender, ItemClickEventArgs e) => this._mainWindowVM.ManageIHStiffenerGroups();
+
+    private void BtnUndo_ItemClick(Object sender, ItemClickEventArgs e)
+    {
+      if (this._mainWindowVM.OutputContext.UndoRedoStack.CanUndo)
+      {
+        this._mainWindowVM.OutputContext.UndoRedoStack.Undo();
+        this._mainWindowVM.RefreshView();
+      }
+    }
+
+    private void BtnRedo_ItemClick(Object sender, ItemClickEventArgs e)
+    {
+      if (this._mainWindowVM.OutputContext.UndoRedoStack.CanRedo)
+      {
+        this._mainWindowVM.OutputContext.UndoRedoStack.Redo();
+        this._mainWindowVM.RefreshView();
+      }
+    }
+
+    #endregion
 
     #region RIBBON_SHOW/HIDE_TOGGLE-BUTTONS
 

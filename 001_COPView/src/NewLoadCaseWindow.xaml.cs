@@ -43,6 +43,9 @@ namespace COP.View
         {
             // Records that the engineer confirmed, before the window closes.
             status = StatusHolder.StatusMode.OK;
+            NewLoadCaseViewModel viewModel = (NewLoadCaseViewModel)DataContext;
+            if (viewModel.CanAddLoadCase())
+                viewModel.AddLoadCase();
             Close();
         }
 

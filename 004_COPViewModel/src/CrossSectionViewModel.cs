@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 using RALDATIA.Database;
-using Database = COP.Model.Database;
 
 namespace COP.ViewModel
 {
@@ -71,11 +70,5 @@ namespace COP.ViewModel
         }
 
         public CrossSectionViewModel CreateViewModel(CrossSection section) => CrossSectionViewModel.Create(_mwVM, section);
-    }
-
-    /// <summary>Adds a cross-section to the end of a database's sections; Undo takes it out.</summary>
-    public class AddCrossSectionCommand : ListItemCommand<CrossSection>
-    {
-        public AddCrossSectionCommand(Database database) : base(database.Sections.Value) { }
     }
 }

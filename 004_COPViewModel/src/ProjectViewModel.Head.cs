@@ -45,13 +45,13 @@ namespace COP.ViewModel
         public bool IsEmpty => !JointConfigs.Any() && !Project.Connections.Any();
 
         /// <summary>
-        /// Reads the project from FilePath, or else from the file chosen on the open-file page;
+        /// Reads the project from FilePath, or else from the file the open-file page is opening;
         /// without either the project stays new.
         /// </summary>
         public void Load()
         {
             if (string.IsNullOrEmpty(FilePath))
-                FilePath = OpenFileViewModel.SelectedFilePath;
+                FilePath = DevHelper.FilePath;
             if (string.IsNullOrEmpty(FilePath))
                 return;
             Project = SerializationHelper.DeserializeFromZip<Project>(FilePath);
