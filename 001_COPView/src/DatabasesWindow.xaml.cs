@@ -253,6 +253,12 @@ namespace COP.View
             var b = editCross.ShowDialog();
         }
 
+        private void BtnEditCrossSection_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (_databasesVM.CanEditCrossSection())
+                _databasesVM.EditCrossSection();
+        }
+
         private void TableViewIHSections_KeyUp(object sender, KeyEventArgs e)
         {
             // Only the first section grid has this handler, so Enter opens the editor only there.
