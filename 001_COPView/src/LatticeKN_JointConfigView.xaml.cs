@@ -22,8 +22,8 @@ namespace COP.View
             MainWindowViewModel model = (MainWindowViewModel)(this.Parent as Page).DataContext;
             if (model != null)
             {
-                model.UIContext.SplashScreenManager.Show(null, canCancel: false,closeOnNavigation: true );
-                model.RefreshCommand.Execute(null);
+                model.SetBusy();
+                model.RefreshView();
             }
         }
         /// <summary>

@@ -24,10 +24,9 @@ namespace COP.View
             MainWindowViewModel model = (MainWindowViewModel)(this.Parent as Page).DataContext;
             if (model!= null)
             {
-                // Shown before the refresh so it covers the reload; it cannot be cancelled and
-                // closes on navigation.
-                model.UIContext.SplashScreenManager.Show(null, canCancel: false,closeOnNavigation: true );
-                model.RefreshCommand.Execute( null);
+                // Set before the refresh, so the window is busy during the reload.
+                model.SetBusy();
+                model.RefreshView();
             }
         }
 
