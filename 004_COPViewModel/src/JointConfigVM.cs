@@ -70,9 +70,9 @@ namespace COP.ViewModel
     }
 
     /// <summary>View model of a frame joint configuration (beam-to-column, beam-to-beam, splice).</summary>
-    public abstract class FrameJointConfigVM : JointConfigVM
+    public class FrameJointConfigVM : JointConfigVM
     {
-        protected FrameJointConfigVM(CreateJointConfigParams createParams, FrameJointConfig frameJointConfig)
+        public FrameJointConfigVM(CreateJointConfigParams createParams, FrameJointConfig frameJointConfig)
             : base(createParams, frameJointConfig)
         {
             FrameJointConfig = frameJointConfig;
@@ -82,6 +82,9 @@ namespace COP.ViewModel
 
         /// <summary>The stiffener groups of the configuration.</summary>
         public ListContainer<IHStiffenerGroup> IHStiffenerGroups => FrameJointConfig.IHStiffenerGroups;
+
+        /// <summary>View models of the stiffener groups added to the configuration.</summary>
+        public ObservableCollection<IHStiffenerGroupViewModel> HStiffenerPlates { get; } = new ObservableCollection<IHStiffenerGroupViewModel>();
     }
 
     /// <summary>

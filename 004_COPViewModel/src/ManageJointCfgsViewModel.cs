@@ -28,9 +28,17 @@ namespace COP.ViewModel
 
         public bool CanDelete() => SelectedJointConfig != null;
 
+        /// <summary>
+        /// Removes the selected configuration with its nodes and members (ProjectViewModel.RemoveJointConfig);
+        /// one read from a file has no view model yet and is taken out of the list alone.
+        /// </summary>
         public void Delete()
         {
-            Stack.Do(new RemoveJointConfigCommand(JointConfigs), SelectedJointConfig, "Delete joint config...");
+            JointConfigVM jointConfigVM = MainWindow.Project.JointConfigVMs.FirstOrDefault(j => j.JointConfig == SelectedJointConfig);
+            if (jointConfigVM != null)
+                MainWindow.Project.RemoveJointConfiguration(jointConfigVM);
+            else
+                Stack.Do(new RemoveJointConfigCommand(JointConfigs), SelectedJointConfig, "Delete joint config...");
             SelectedJointConfig = JointConfigs.FirstOrDefault();
         }
 

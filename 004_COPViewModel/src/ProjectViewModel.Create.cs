@@ -5,15 +5,13 @@ using RALDATIA.ViewModelBase;
 using COP.Model;
 using COP.Calculation;
 using RALDATIA.Helper;
-using FW.Calculation;
-using Message.Language;
 using RALDATIA.ModelBase;
-using Database.Language.Elements;
-using Database.Language.Output;
 using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows;
+using devDept.Geometry;
+using RALDATIA.Library.BaseApplication;
 
 namespace COP.ViewModel
 {
@@ -29,8 +27,8 @@ namespace COP.ViewModel
         {                       
             if (actionUndoRedoStack == null)
             {
-                throw new ArgumentNullException(COP.Database.Language.Message.UndoRedo_Stack_Is_Null, this + Helper.TextHelper.AddDot +
-                                    Helper.TextHelper.AddColon + Helper.TextHelper.AddSpace + COP.Database.Language.Message.METHOD + COP.Database.Language.Message.UndoRedo_Stack_Is_Null);
+                throw new ArgumentNullException(Language.UndoRedo_Stack_Is_Null, this + TextHelper.AddDot +
+                                    TextHelper.AddColon + TextHelper.AddSpace + Language.METHOD + Language.UndoRedo_Stack_Is_Null);
             }
             if (addJointConfigParams is AddJointConfigParams jointConfigParams)
             {
@@ -41,9 +39,9 @@ namespace COP.ViewModel
                 // The assembly number stored on the config must match the stiffener number passed
                 // with it. That number is later written to the new stiffener group and to the
                 // project assembly, so a mismatch is rejected before anything is recorded.
-                if (jointConfig.Assembly.Value != stiffenerNumber)
+                if (jointConfig.ID.Value != stiffenerNumber)
                 {
-                    throw new Exception(COP.Database.Language.Message.Value_Is_Not_Valid);
+                    throw new Exception(Language.Value_Is_Not_Valid);
                 }
                 if (mode == UndoRedoActionMode.Do)
                 {
@@ -51,22 +49,22 @@ namespace COP.ViewModel
                     // The drawn entities and the selection are cleared before building. The new
                     // joint is then drawn either as part of a full redraw or on its own, depending
                     // on whether the scene is empty at the end.
-                    this.Graphics.Viewport.Drawer.Entities.Clear();
+                    this.Drawer.Entities.Clear();
                     this.ClearSelection();
                     this.MainWindowViewModel.SetBusy();
-                    actionUndoRedoStack.Do(new JointConfigRepo.CreateCommand(this.Project.JointConfigs), jointConfig, "Insert new joint config...");
+                    actionUndoRedoStack.Do(new AddJointConfigCommand(this.JointConfigs), jointConfig, "Insert new joint config...");
 
                     // The new joint is placed just beyond the existing nodes so it does not
                     // overlap them. In X direction it goes 20 above the highest Z, and otherwise
                     // 20 to the left of the lowest X. For example, a max Z of 3500 gives 3520.
                     // With no nodes it starts at 10000 or -10000.
-                    double coordinate = this.Settings.Direction == EDirection.X
+                    double coordinate = this.Project.Model_Z_Positive.Value == EDirection.Up
                         ? (this.StructuralModelVM.Nodes.Any() ? this.StructuralModelVM.Nodes.Max(n => n.Z) + 20 : 10000)
                         : (this.StructuralModelVM.Nodes.Any() ? this.StructuralModelVM.Nodes.Min(n => n.X) - 20 : -10000);
                     int levelNode = this.StructuralModelVM.NodeCount;
                     // The node count is used as the joint number, with a floor of 1. An empty
                     // model therefore still gets number 1.
-                    jointConfig.Number.Value = Math.Max(1, levelNode);
+                    jointConfig.SelectedSNodeUniqueID.Value = Math.Max(1, levelNode);
 
                     string columnMaterial;
                     string columnSection;
@@ -74,7 +72,7 @@ namespace COP.ViewModel
                     EAlign columnAlign = EAlign.Center;
                     string beamSection;
                     string beamSize;
-                    EAlign beamAlign = EAlign.Minus;
+                    EAlign beamAlign = EAlign.Bottom;
                     // Frame and lattice configs take different default sections, sizes, alignments
                     // and column materials. Any other config type is rejected here, before the
                     // model is built.
@@ -83,24 +81,24 @@ namespace COP.ViewModel
                         // Beam-to-column and beam-to-beam joints use left alignment for both
                         // column and beam. Every other frame type uses a right-aligned column and
                         // keeps the beam's Minus alignment.
-                        if (jointConfig.JointType == EJointType.BeamToColumn || jointConfig.JointType == EJointType.BeamToBeam)
+                        if (jointConfig.Type != EJointConfig.BSp)
                         {
                             columnSection = "Section_A";
                             columnSize = "Size_A";
-                            columnAlign = EAlign.Left;
+                            columnAlign = EAlign.Top;
                             beamSection = "Section_A";
                             beamSize = "Size_B";
-                            beamAlign = EAlign.Left;
+                            beamAlign = EAlign.Top;
                         }
                         else
                         {
                             columnSection = "Section_A";
                             columnSize = "Size_B";
-                            columnAlign = EAlign.Right;
+                            columnAlign = EAlign.Bottom;
                             beamSection = "Section_B";
                             beamSize = "Size_A";
                         }
-                        columnMaterial = ProjectSetting.UseProjectMaterial ? this.Project.ColumnMaterial.ToString() : "Material_A";
+                        columnMaterial = ProjectSetting.UseProjectMaterial ? this.Project.DefaultSteelGradeIHSections.Value : "Material_A";
                     }
                     else if (jointConfig is LatticeJointConfig)
                     {
@@ -108,21 +106,21 @@ namespace COP.ViewModel
                         columnSize = "Size_L1";
                         beamSection = "Section_L";
                         beamSize = "Size_L2";
-                        columnMaterial = ProjectSetting.UseProjectMaterial ? this.Project.LatticeMaterial.ToString() : "Material_L";
+                        columnMaterial = ProjectSetting.UseProjectMaterial ? this.Project.DefaultSteelGradeHollowSections.Value : "Material_L";
                     }
                     else
                     {
                         throw new NotSupportedException();
                     }
-                    string beamMaterial = ProjectSetting.UseProjectMaterial ? this.Project.BeamMaterial.ToString() : "Material_A";
+                    string beamMaterial = ProjectSetting.UseProjectMaterial ? this.Project.DefaultSteelGradePlates.Value : "Material_A";
 
                     // The column and beam choices above feed the model generator, together with
                     // the direction, the level node and the rounded coordinate.
-                    CreateModelParams createModelParams = new CreateModelParams(this.Settings.Direction, null, 1, levelNode, new MinMaxValue(15, Math.Round(coordinate), 13),
+                    CreateModelParams createModelParams = new CreateModelParams(this.Project.Model_Z_Positive.Value, null, 1, levelNode, new Point3D(15, Math.Round(coordinate), 13),
                         columnSection, columnSize, columnAlign, beamSection, beamSize, beamAlign, columnMaterial, beamMaterial);
 
-                    StructuralModel joint = jointConfig.GetJointModel(createModelParams);
-                    StructuralModel structuralModel = this.Project.StructuralModel;
+                    StructuralModel joint = jointConfig.CreateModel(createModelParams);
+                    StructuralModel structuralModel = this.StructuralModelVM.StructuralModel;
                     StructuralModelVM structuralModelVM = this.StructuralModelVM;
 
                     #region เพิ่มข้อมูล Node
@@ -130,7 +128,7 @@ namespace COP.ViewModel
                     // so that members added later can refer to existing nodes.
                     foreach (var node in joint.Nodes)
                     {
-                        actionUndoRedoStack.Do(new FWNodeRepo.CreateCommand(structuralModel.Nodes), node, "Insert new node...");
+                        actionUndoRedoStack.Do(structuralModel.Nodes.AddCommand, node, "Insert new node...");
                         var createNode = new NodeViewModel(this.MainWindowViewModel, node);
                         actionUndoRedoStack.Do(new NodeViewModel.CreateCommand(structuralModelVM.Nodes), createNode, "Insert new node viewmodel...");
                     }
@@ -152,41 +150,41 @@ namespace COP.ViewModel
                         {
                             // The lookup can come back empty. If no member of the new joint has
                             // the same Index, nodeMember is null and the next line but one throws.
-                            SNodeMember nodeMember = jointNode.Members.FirstOrDefault(m => m.Index == sNodeMember.Index);
-                            Member structuralMember = designModelToUpdate.Members.FirstOrDefault(m => m.ID == sNodeMember.MemberID);
-                            Member modelMember = joint.Members.FirstOrDefault(m => m.ID == nodeMember.MemberID);
+                            SNodeMember nodeMember = jointNode.Members.FirstOrDefault(m => m.Index.Value == sNodeMember.Index.Value);
+                            Member structuralMember = designModelToUpdate.Members.FirstOrDefault(m => m.Name.Value == sNodeMember.Name.Value);
+                            Member modelMember = joint.Members.FirstOrDefault(m => m.Name.Value == nodeMember.Name.Value);
 
-                            MemberEccentricity startEccentricity = designModelToUpdate.MemberEccentricities.Single(me => me.ID == structuralMember.StartEccentricityID);
-                            MemberEccentricity modelStartEccentricity = joint.MemberEccentricities.Single(me => me.ID == modelMember.StartEccentricityID);
-                            modelStartEccentricity.CopyFrom(startEccentricity);
-                            MemberEccentricity endEccentricity = designModelToUpdate.MemberEccentricities.Single(me => me.ID == structuralMember.EndEccentricityID);
-                            MemberEccentricity modelEndEccentricity = joint.MemberEccentricities.Single(me => me.ID == modelMember.EndEccentricityID);
-                            modelEndEccentricity.CopyFrom(endEccentricity);
+                            MemberEccentricity startEccentricity = designModelToUpdate.MemberEccs.Single(me => me.Name.Value == structuralMember.Ecc1.Value);
+                            MemberEccentricity modelStartEccentricity = joint.MemberEccs.Single(me => me.Name.Value == modelMember.Ecc1.Value);
+                            modelStartEccentricity.Copy(startEccentricity);
+                            MemberEccentricity endEccentricity = designModelToUpdate.MemberEccs.Single(me => me.Name.Value == structuralMember.Ecc2.Value);
+                            MemberEccentricity modelEndEccentricity = joint.MemberEccs.Single(me => me.Name.Value == modelMember.Ecc2.Value);
+                            modelEndEccentricity.Copy(endEccentricity);
 
-                            MemberRestraints restraints = designModelToUpdate.MemberRestraints.Single(mr => mr.ID == structuralMember.StartRestraintsID);
-                            joint.MemberRestraints.Single(mr => mr.ID == modelMember.StartRestraintsID).CopyFrom(restraints);
-                            restraints = designModelToUpdate.MemberRestraints.Single(mr => mr.ID == structuralMember.EndRestraintsID);
-                            joint.MemberRestraints.Single(mr => mr.ID == modelMember.EndRestraintsID).CopyFrom(restraints);
+                            MemberRestraints restraints = designModelToUpdate.MemberRestraints.Single(mr => mr.Name.Value == structuralMember.Restr1.Value);
+                            joint.MemberRestraints.Single(mr => mr.Name.Value == modelMember.Restr1.Value).Copy(restraints);
+                            restraints = designModelToUpdate.MemberRestraints.Single(mr => mr.Name.Value == structuralMember.Restr2.Value);
+                            joint.MemberRestraints.Single(mr => mr.Name.Value == modelMember.Restr2.Value).Copy(restraints);
                         }
                     }
 
                     // Eccentricities and restraints are inserted before members, so the IDs each
                     // member refers to already exist in the model.
-                    foreach (var memberEccentricity in joint.MemberEccentricities)
+                    foreach (var memberEccentricity in joint.MemberEccs)
                     {
-                        actionUndoRedoStack.Do(new FWMemberEccentricityRepo.CreateCommand(structuralModel.MemberEccentricities), memberEccentricity, "Insert new item...");
+                        actionUndoRedoStack.Do(structuralModel.MemberEccs.AddCommand, memberEccentricity, "Insert new item...");
                         var memberEccentricityVM = new MemberEccentricityViewModel(this.MainWindowViewModel, memberEccentricity);
                         actionUndoRedoStack.Do(new MemberEccentricityViewModel.CreateCommand(structuralModelVM.MemberEccentricities), memberEccentricityVM, "Insert new item viewmodel...");
                     }
                     foreach (var memberRestraint in joint.MemberRestraints)
                     {
-                        actionUndoRedoStack.Do(new FWMemberRestraintsRepo.CreateCommand(structuralModel.MemberRestraints), memberRestraint, "Insert new item...");
+                        actionUndoRedoStack.Do(structuralModel.MemberRestraints.AddCommand, memberRestraint, "Insert new item...");
                         var memberRestraintVM = new MemberRestraintsViewModel(this.MainWindowViewModel, memberRestraint);
                         actionUndoRedoStack.Do(new MemberRestraintsViewModel.CreateCommand(structuralModelVM.MemberRestraints), memberRestraintVM, "Insert new item viewmodel...");
                     }
                     foreach (var member in joint.Members)
                     {
-                        actionUndoRedoStack.Do(new FWMemberRepo.CreateCommand(structuralModel.Members), member, "Insert new member...");
+                        actionUndoRedoStack.Do(structuralModel.Members.AddCommand, member, "Insert new member...");
                         var memberVM = new MemberViewModel(this.MainWindowViewModel, member, structuralModelVM);
                         actionUndoRedoStack.Do(new MemberViewModel.CreateCommand(structuralModelVM.Members), memberVM, "Insert new member viewmodel...");
                         // Each member gets one zero internal-force record per existing load case
@@ -194,12 +192,12 @@ namespace COP.ViewModel
                         // member. With no load cases nothing is added.
                         foreach (var loadCase in structuralModel.LoadCases)
                         {
-                            var theInternalForce = new InternalForceData(loadCase.Number.Value, member.Name.ToString(), member.StartNode.ToString());
-                            actionUndoRedoStack.Do(new FWInternalForceDataRepo.CreateCommand(loadCase.InternalForceDatas), theInternalForce, "Insert new internal force...");
+                            var theInternalForce = new InternalForceData(loadCase.ID.Value, member.Name.ToString(), member.Node1.ToString());
+                            actionUndoRedoStack.Do(loadCase.InternalForces.AddCommand, theInternalForce, "Insert new internal force...");
                             var internalForceVM = new InternalForcesViewModel(this.MainWindowViewModel, theInternalForce);
                             actionUndoRedoStack.Do(new InternalForcesViewModel.CreateCommand(this.InternalForces), internalForceVM, "Insert new internal force viewmodel...");
-                            theInternalForce = new InternalForceData(loadCase.Number.Value, member.Name.ToString(), member.EndNode.ToString());
-                            actionUndoRedoStack.Do(new FWInternalForceDataRepo.CreateCommand(loadCase.InternalForceDatas), theInternalForce, "Insert new internal force...");
+                            theInternalForce = new InternalForceData(loadCase.ID.Value, member.Name.ToString(), member.Node2.ToString());
+                            actionUndoRedoStack.Do(loadCase.InternalForces.AddCommand, theInternalForce, "Insert new internal force...");
                             internalForceVM = new InternalForcesViewModel(this.MainWindowViewModel, theInternalForce);
                             actionUndoRedoStack.Do(new InternalForcesViewModel.CreateCommand(this.InternalForces), internalForceVM, "Insert new internal force viewmodel...");
                         }
@@ -220,15 +218,15 @@ namespace COP.ViewModel
                             {
                                 for (int index = 0; index < memberCount; index++)
                                 {
-                                    SNodeMember nodeMember = sNode.Members.Items[index];
-                                    Member memberToUpdate = structuralModel.Members.FirstOrDefault(m => m.ID == nodeMember.MemberID);
-                                    int memberIndex = jointConfigVM.SNodeViewModel.SNodeMembers[index].MemberIndex;
-                                    Member designMember = designModel.Members.FirstOrDefault(m => m.ID == memberIndex);
-                                    actionUndoRedoStack.Do(ChangeDataCommand<string>.Create(memberToUpdate.Section), (string)designMember.Section, "Update section...");
-                                    actionUndoRedoStack.Do(ChangeDataCommand<string>.Create(memberToUpdate.Material), (string)designMember.Material, "Update material...");
-                                    actionUndoRedoStack.Do(ChangeDataCommand<string>.Create(memberToUpdate.Orientation), (string)designMember.Orientation, "Update orientation...");
-                                    actionUndoRedoStack.Do(ChangeDataCommand<bool>.Create(memberToUpdate.IsRotated), (bool)designMember.IsRotated, "Update rotated...");
-                                    actionUndoRedoStack.Do(ChangeDataCommand<double>.Create(memberToUpdate.RotationAngle), (double)designMember.RotationAngle, "Update rotation angle...");
+                                    SNodeMember nodeMember = sNode.Members.Value[index];
+                                    Member memberToUpdate = structuralModel.Members.FirstOrDefault(m => m.Name.Value == nodeMember.Name.Value);
+                                    string memberIndex = jointConfigVM.SNodeViewModel.SNodeMembers[index].Name;
+                                    Member designMember = designModel.Members.FirstOrDefault(m => m.Name.Value == memberIndex);
+                                    actionUndoRedoStack.Do(ChangeDataCommand<string>.Create(memberToUpdate.SectionSeries), designMember.SectionSeries.Value, "Update section...");
+                                    actionUndoRedoStack.Do(ChangeDataCommand<string>.Create(memberToUpdate.SteelGrade), designMember.SteelGrade.Value, "Update material...");
+                                    actionUndoRedoStack.Do(ChangeDataCommand<string>.Create(memberToUpdate.SectionSize), designMember.SectionSize.Value, "Update orientation...");
+                                    actionUndoRedoStack.Do(ChangeDataCommand<bool>.Create(memberToUpdate.IsRot90), designMember.IsRot90.Value, "Update rotated...");
+                                    actionUndoRedoStack.Do(ChangeDataCommand<double>.Create(memberToUpdate.RotXBase), designMember.RotXBase.Value, "Update rotation angle...");
                                 }
                             }
                         }
@@ -239,7 +237,7 @@ namespace COP.ViewModel
                     SNodeViewModel sNodeViewModel = null;
                     foreach (var sNodeToCreate in joint.SNodes)
                     {
-                        actionUndoRedoStack.Do(new SNodeRepo.CreateCommand(structuralModel.SNodes), sNodeToCreate, "Insert new snode...");
+                        actionUndoRedoStack.Do(structuralModel.SNodes.AddCommand, sNodeToCreate, "Insert new snode...");
                         sNodeViewModel = new SNodeViewModel(this.MainWindowViewModel, sNodeToCreate, this, structuralModelVM);
                         actionUndoRedoStack.Do(new SNodeViewModel.CreateCommand(structuralModelVM.SNodes), sNodeViewModel, "Insert new snode viewmodel...");
                     }
@@ -249,7 +247,7 @@ namespace COP.ViewModel
                     ProjectViewModel vm = this;
                     List<SNodeViewModel> sNodeViewModels = new List<SNodeViewModel>();
                     sNodeViewModels.Add(sNodeViewModel);
-                    var jointCreateParams = new CreateJointConfigParams(mainWindowViewModel, vm, sNodeViewModels, highestConnectionNumber, this.InternalForces, this.StructuralModelVMs, new RoutedEventHandler(OnPopupClose));                                        
+                    var jointCreateParams = new CreateJointConfigParams(mainWindowViewModel, vm, sNodeViewModels, new List<Message>(), this.InternalForces, this.StructuralModelVMs, new RoutedEventHandler(OnPopupClose));                                        
 
                     // This picks the concrete view model class for the config type. Derived
                     // classes must be tested before their base classes, because the first matching
@@ -257,57 +255,57 @@ namespace COP.ViewModel
                     // some steps have already been pushed on the stack.
                     if (jointConfig is BeamToColumnSingleTop_JointCfg beamToColumnSingleTop)
                     {
-                        result = new BeamToColumnSingleTop_JointCfgVM(jointCreateParams, beamToColumnSingleTop);
+                        result = new FrameJointConfigVM(jointCreateParams, beamToColumnSingleTop);
                     }
                     else if (jointConfig is BeamToBeamSingle_JointCfg beamToBeamSingle)
                     {
-                        result = new BeamToBeamSingle_JointCfgVM(jointCreateParams, beamToBeamSingle);
+                        result = new FrameJointConfigVM(jointCreateParams, beamToBeamSingle);
                     }
                     else if (jointConfig is BeamToColumnSingle_JointCfg beamToColumnSingle)
                     {
-                        result = new BeamToColumnSingle_JointCfgVM(jointCreateParams, beamToColumnSingle);
+                        result = new FrameJointConfigVM(jointCreateParams, beamToColumnSingle);
                     }
                     else if (jointConfig is BeamToColumnDoubleTop_JointCfg beamToColumnDoubleTop)
                     {
-                        result = new BeamToColumnDoubleTop_JointCfgVM(jointCreateParams, beamToColumnDoubleTop);
+                        result = new FrameJointConfigVM(jointCreateParams, beamToColumnDoubleTop);
                     }
                     else if (jointConfig is BeamToBeamDouble_JointCfg beamToBeamDouble)
                     {
-                        result = new BeamToBeamDouble_JointCfgVM(jointCreateParams, beamToBeamDouble);
+                        result = new FrameJointConfigVM(jointCreateParams, beamToBeamDouble);
                     }
                     else if (jointConfig is BeamSplice_JointCfg beamSplice)
                     {
-                        result = new BeamSplice_JointCfgVM(jointCreateParams, beamSplice);
+                        result = new FrameJointConfigVM(jointCreateParams, beamSplice);
                     }
                     else if (jointConfig is BeamToColumnDouble_JointCfg beamToColumnDouble)
                     {
-                        result = new BeamToColumnDouble_JointCfgVM(jointCreateParams, beamToColumnDouble);
+                        result = new FrameJointConfigVM(jointCreateParams, beamToColumnDouble);
                     }
                     else if (jointConfig is LatticeKN_JointConfig lattice_KNJointConfig)
                     {
-                        result = new LatticeKN_JointConfigVM(jointCreateParams, lattice_KNJointConfig);
+                        result = new LatticeKNJointCfgVM(jointCreateParams, lattice_KNJointConfig);
                     }
                     else if (jointConfig is LatticeKK_JointConfig lattice_KKJointConfig)
                     {
-                        result = new LatticeKK_JointConfigVM(jointCreateParams, lattice_KKJointConfig);
+                        result = new LatticeKKJointCfgVM(jointCreateParams, lattice_KKJointConfig);
                     }
                     else if (jointConfig is LatticeX_JointConfig lattice_XJointConfig)
                     {
-                        result = new LatticeX_JointConfigVM(jointCreateParams, lattice_XJointConfig);
+                        result = new LatticeXJointCfgVM(jointCreateParams, lattice_XJointConfig);
                     }
                     else if (jointConfig is LatticeXX_JointConfig lattice_XXJointConfig)
                     {
-                        result = new LatticeXX_JointConfigVM(jointCreateParams, lattice_XXJointConfig);
+                        result = new LatticeXXJointCfgVM(jointCreateParams, lattice_XXJointConfig);
                     }
                     else if (jointConfig is LatticeYT_JointConfig lattice_YJointConfig)
                     {
-                        result = new LatticeYT_JointConfigVM(jointCreateParams, lattice_YJointConfig);
+                        result = new LatticeYTJointCfgVM(jointCreateParams, lattice_YJointConfig);
                     }
                     else
                     {
-                        MessageBoxResult messageBox = System.Windows.MessageBox.Show(Message.Language.Message.This_JointConfig + Helper.TextHelper.AddDot + Message.Language.Message.Is_Currently_Not_Supported + Helper.TextHelper.AddDot + "\n" +
-                            jointConfig, ApplicationInfo.Title);
-                        throw new Exception(Message.Language.Message.Please_Contact_Developer + "\n" + jointConfig);
+                        MessageBoxResult messageBox = System.Windows.MessageBox.Show(Language.This_JointConfig + TextHelper.AddDot + Language.Is_Currently_Not_Supported + TextHelper.AddDot + "\n" +
+                            jointConfig, CAppInfo.ApplicationTitle);
+                        throw new Exception(Language.Please_Contact_Developer + "\n" + jointConfig);
                     }
                     #endregion
 
@@ -319,9 +317,9 @@ namespace COP.ViewModel
                     {
                         if (frameJointConfigVM.HStiffenerPlates != null)
                         {
-                            int numberOfGroup = frameJointConfigVM.FrameJointConfig.NumberOfGroup;
-                            IHStiffenerGroup iHStiffenerGroup = ModelFramework.CreateModel(numberOfGroup, Message.Language.Message.H_Stiffeners);
-                            iHStiffenerGroup.Assembly.Value = stiffenerNumber;
+                            int numberOfGroup = frameJointConfigVM.FrameJointConfig.GetNextStiffenerGroupID();
+                            IHStiffenerGroup iHStiffenerGroup = new IHStiffenerGroup(numberOfGroup, Language.H_Stiffeners);
+                            iHStiffenerGroup.JointConfigID.Value = stiffenerNumber;
                             if (jointConfigVM != null)
                             {
                                 // When copying, the source joint is cast to FrameJointConfigVM. A
@@ -343,16 +341,16 @@ namespace COP.ViewModel
                                 // 300 gives 320 for top and bottom and 640 for the center.
                                 double columnDepth = ValueSetter.Setter(ProjectSetting.ColumnDepth);
                                 double floorThickness = ValueSetter.Setter(ProjectSetting.FloorThickness);
-                                iHStiffenerGroup.Stiffeners.Add(new IHStiffener(1, "", true, EStiffenerType.TopStiffener, EAlign.Left, 10, true, 10, columnDepth + 20, floorThickness, columnDepth));
-                                iHStiffenerGroup.Stiffeners.Add(new IHStiffener(2, "", true, EStiffenerType.BottomStiffener, EAlign.Left, 10, true, 10, columnDepth + 20, floorThickness, columnDepth));
-                                iHStiffenerGroup.Stiffeners.Add(new IHStiffener(3, "", true, EStiffenerType.CenterStiffener, EAlign.Left, 0, false, 0, (columnDepth + 20) * 2, floorThickness, columnDepth));
+                                iHStiffenerGroup.Stiffeners.Add(new IHStiffener(1, "", true, EStiffenerType.HorizontalFullSize, EAlign.Top, 10, true, 10, columnDepth + 20, floorThickness, columnDepth));
+                                iHStiffenerGroup.Stiffeners.Add(new IHStiffener(2, "", true, EStiffenerType.HorizontalFullSize, EAlign.Bottom, 10, true, 10, columnDepth + 20, floorThickness, columnDepth));
+                                iHStiffenerGroup.Stiffeners.Add(new IHStiffener(3, "", true, EStiffenerType.HorizontalFullSize, EAlign.Center, 0, false, 0, (columnDepth + 20) * 2, floorThickness, columnDepth));
                             }
-                            actionUndoRedoStack.Do(new IHStiffenerGroupRepo.CreateCommand(frameJointConfigVM.FrameJointConfig.IHStiffenerGroups), iHStiffenerGroup, Database.Language.Message.METHOD);
-                            actionUndoRedoStack.Do(new IHStiffenerGroupViewModel.CreateCommand(frameJointConfigVM.IHStiffenerGroups), new IHStiffenerGroupViewModel(this.MainWindowViewModel, iHStiffenerGroup), Database.Language.Message.METHOD);
+                            actionUndoRedoStack.Do(frameJointConfigVM.FrameJointConfig.IHStiffenerGroups.AddCommand, iHStiffenerGroup, Language.METHOD);
+                            actionUndoRedoStack.Do(new IHStiffenerGroupViewModel.CreateCommand(frameJointConfigVM.HStiffenerPlates), new IHStiffenerGroupViewModel(this.MainWindowViewModel, iHStiffenerGroup), Language.METHOD);
                             // NumberOfGroup is recorded on the stack with the value read before
                             // the group was created, so undo and redo restore it together with the
                             // group.
-                            actionUndoRedoStack.Do(ChangeDataCommand<int>.Create(frameJointConfigVM.FrameJointConfig.NumberOfGroupProperty), numberOfGroup, Database.Language.Message.METHOD);
+                            actionUndoRedoStack.Do(ChangeDataCommand<int>.Create(frameJointConfigVM.FrameJointConfig.SelectedStiffenerGroupID), numberOfGroup, Language.METHOD);
                         }
                     }
                     #endregion
@@ -364,32 +362,32 @@ namespace COP.ViewModel
                     // shares a single clone instead of getting two.
                     if (jointConfigVM != null)
                     {
-                        int startIndex = jointConfigVM.JointConfig.StartConnection.Value;
+                        int startIndex = jointConfigVM.JointConfig.Connection1ID.Value;
                         int connectionNumber = startIndex;
-                        var equalConnection = this.MainWindowViewModel.ActiveStructuralModel.Connections.FirstOrDefault(c => c.Number == startIndex);
+                        var equalConnection = this.Project.Connections.FirstOrDefault(c => c.ID.Value == startIndex);
                         if (equalConnection != null)
                         {
-                            connectionNumber = this.GetNextConnectionNumber();
+                            connectionNumber = NewConnectionViewModel.NextConnectionID(this.Project.Connections);
                             Connection newConnection = equalConnection.Clone(connectionNumber);
-                            actionUndoRedoStack.Do(new ActionCommand<AddConnectionParams>(CreateConnection), new AddConnectionParams(newConnection), Database.Language.Message.RIGHT_C_M);
+                            actionUndoRedoStack.Do(ActionCommand<AddConnectionParams>.Create(CreateConnection), new AddConnectionParams(newConnection), Language.RIGHT_C_M);
                         }
-                        result.JointConfig.StartConnection.Value = connectionNumber;
-                        int endIndex = jointConfigVM.JointConfig.EndConnection.Value;
+                        result.JointConfig.Connection1ID.Value = connectionNumber;
+                        int endIndex = jointConfigVM.JointConfig.Connection2ID.Value;
                         if (endIndex == startIndex)
                         {
-                            result.JointConfig.EndConnection.Value = connectionNumber;
+                            result.JointConfig.Connection2ID.Value = connectionNumber;
                         }
                         else
                         {
                             connectionNumber = endIndex;
-                            equalConnection = this.MainWindowViewModel.ActiveStructuralModel.Connections.FirstOrDefault(c => c.Number == endIndex);
+                            equalConnection = this.Project.Connections.FirstOrDefault(c => c.ID.Value == endIndex);
                             if (equalConnection != null)
                             {
-                                connectionNumber = this.GetNextConnectionNumber();
+                                connectionNumber = NewConnectionViewModel.NextConnectionID(this.Project.Connections);
                                 Connection newConnection = equalConnection.Clone(connectionNumber);
-                                actionUndoRedoStack.Do(new ActionCommand<AddConnectionParams>(CreateConnection), new AddConnectionParams(newConnection), Database.Language.Message.RIGHT_C_M);
+                                actionUndoRedoStack.Do(ActionCommand<AddConnectionParams>.Create(CreateConnection), new AddConnectionParams(newConnection), Language.RIGHT_C_M);
                             }
-                            result.JointConfig.EndConnection.Value = connectionNumber;
+                            result.JointConfig.Connection2ID.Value = connectionNumber;
                         }
                     }
                     #endregion
@@ -398,19 +396,19 @@ namespace COP.ViewModel
                     // uses its current geometry.
                     result.Update(null, false);
                     actionUndoRedoStack.Do(new JointConfigVM.CreateCommand(this.JointConfigVMs), result, "Insert new joint config viewmodel...");
-                    actionUndoRedoStack.Do(ChangeDataCommand<int?>.Create(this.Project.Assembly), new int?(stiffenerNumber), "Update assembly...");
+                    actionUndoRedoStack.Do(ChangeDataCommand<int?>.Create(this.Project.SelectedJointConfigurationID), new int?(stiffenerNumber), "Update assembly...");
                     this.MainWindowViewModel.UpdateStatus(null);
-                    CommandHelper.SwitchToProjectDesignForEditting(this, true);
-                    this.Graphics.Viewport.Drawer.Entities.Update();
+                    this.Project.SwitchIntoEditMode();
+                    this.Drawer.Entities.Regen();
                     // If the scene was left empty by the clear at the start, all joint configs are
                     // redrawn. Otherwise only the new one is drawn.
-                    if (this.Graphics.Viewport.Drawer.Entities.IsEmpty)
+                    if (this.Drawer.Entities.Count == 0)
                     {
-                        this.Graphics.Viewport.Drawer.DrawJointConfigs(this.JointConfigVMs, result, this.Graphics.Viewport, 1, 1, true, true);
+                        this.Drawer.DrawJointConfigs(this.JointConfigVMs);
                     }
                     else
                     {
-                        this.Graphics.Viewport.Drawer.DrawJointConfig(result, this.Graphics.Viewport, 1, 1);
+                        this.Drawer.DrawJointConfig(result);
                     }
                 }
                 else if (mode == UndoRedoActionMode.Undo)
@@ -418,7 +416,7 @@ namespace COP.ViewModel
                     // On undo, the drawing of the selected joint config is removed before the
                     // stack is rolled back. This assumes the new joint is the one currently
                     // selected.
-                    this.Graphics.Viewport.Drawer.RemoveJointConfig(this.SelectedJointConfigVM, this.Graphics.Viewport);
+                    this.Drawer.RemoveJointConfig(this.SelectedJointConfigVM);
                     this.MainWindowViewModel.SetBusy();
                     actionUndoRedoStack.UndoAll();
                     this.MainWindowViewModel.UpdateStatus(null);
@@ -431,18 +429,18 @@ namespace COP.ViewModel
                 }
                 // These refresh steps run for all three modes, so the assembly value and the joint
                 // list reflect whatever the stack now holds.
-                this.Project.Assembly.Refresh();
+                this.Project.SelectedJointConfigurationID.RaisePropertyChanged();
                 jointConfigsView.Refresh();
                 // On redo, the stack restores the data but not the drawing, so the selected joint
                 // is updated and drawn again here.
                 if (mode == UndoRedoActionMode.Redo)
                 {
                     this.SelectedJointConfigVM.Update(null, false);
-                    this.Graphics.Viewport.Drawer.DrawJointConfig(this.SelectedJointConfigVM, this.Graphics.Viewport, 1, 1);
+                    this.Drawer.DrawJointConfig(this.SelectedJointConfigVM);
                 }
-                if (this.IsEditMode)
+                if (this.Project.IsEditMode)
                 {
-                    CommandHelper.UpdateProjectInformation(this, null, true, true);
+                    this.RefreshView();
                     this.SelectedJointConfigVM.IsSelected = true;
                 }
             }
@@ -450,12 +448,12 @@ namespace COP.ViewModel
             {
                 // A parameter object of the wrong type is reported with the method and the
                 // expected parameter name, formatted into the message.
-                string strErrorMessage = Database.Language.Message.Value_Is_Not_Valid;
+                string strErrorMessage = Language.Value_Is_Not_Valid;
                 object[] arrayObject = new object[4];
                 arrayObject[0] = this;
-                arrayObject[1] = Database.Language.Message.METHOD;
-                arrayObject[2] = Database.Language.Message.UndoRedo_addJointConfigParams;
-                arrayObject[3] = Database.Language.Message.UndoRedo_addJointConfigParams_Name;
+                arrayObject[1] = Language.METHOD;
+                arrayObject[2] = Language.UndoRedo_addJointConfigParams;
+                arrayObject[3] = Language.UndoRedo_addJointConfigParams_Name;
 
                 throw new Exception(string.Format(strErrorMessage, arrayObject));
             }

@@ -1,25 +1,12 @@
-using COP.Calculation.Elastic;
-using COP.Calculation.FE;
-using COP.Calculation.FE.Elements;
-using COP.Calculation.FE.Loads;
 using COP.Model;
-using COP.Model.V3dCode;
 using DevExpress.Mvvm.DataAnnotations;
-using RALDATIA.Eurocode.NationalAnnexes;
 using RALDATIA.Helper;
-using RALDATIA.Helper.LanguageManager;
-using RALDATIA.Helper.OutputAuxiliaries;
 using RALDATIA.ModelBase;
-using RALDATIA.ModelBase.Observable;
 using RALDATIA.ViewModelBase;
-using MessagesLib;
-using MessagesLib.StepCallingMessage;
-using OutputLib.Messages;
-using OutputLib.Results;
+using RALDATIA.Library.Messages;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Xml.Linq;
 
 namespace COP.ViewModel
 {
@@ -49,36 +36,36 @@ namespace COP.ViewModel
             {
                 // When the removed entry is last, the index steps back two so that index + 1 still
                 // names an entry that survives the removal.
-                int index = this.JointConfigurations.IndexOf(jointConfigVM);
-                if (index == this.JointConfigurations.Count - 1)
+                int index = this.JointConfigVMs.IndexOf(jointConfigVM);
+                if (index == this.JointConfigVMs.Count - 1)
                     index -= 2;
 
                 // lastId stays null when only one configuration exists, since no other
                 // configuration remains to select.
                 int? lastId = null;
-                if (this.JointConfigurations.Count > 1)
-                    lastId = this.JointConfigurations[index + 1].Id;
+                if (this.JointConfigVMs.Count > 1)
+                    lastId = this.JointConfigVMs[index + 1].Id;
                 
                 JointConfigVM deletedJointConfigVM = jointConfigVM;
-                JointConfig deletedJointConfig = this.JointConfigs.FirstOrDefault(a => a.Id == jointConfigVM.Id);
+                JointConfig deletedJointConfig = this.JointConfigs.FirstOrDefault(a => a.ID.Value == jointConfigVM.Id);
 
                 // This step is recorded first so that undo reverses it last, after the
                 // configuration and its view model are back in place.
-                actionUndoRedoStack.Do(new RemoveJointConfigurationCommand(this.JointConfigs), lastId);
-                actionUndoRedoStack.Do(new RemoveJointConfigurationViewModelCommand(this.JointConfigurations), deletedJointConfigVM);
-                actionUndoRedoStack.Do(new RemoveJointConfigurationCommand(this.JointConfigs), deletedJointConfig);
+                actionUndoRedoStack.Do(ChangeDataCommand<int?>.Create(this.Project.SelectedJointConfigurationID), lastId);
+                actionUndoRedoStack.Do(new ListChangeCommand<JointConfigVM>(this.JointConfigVMs, ListChangeCommand<JointConfigVM>.EKind.Remove), deletedJointConfigVM);
+                actionUndoRedoStack.Do(new RemoveJointConfigCommand(this.JointConfigs), deletedJointConfig);
 
                 // Walking backwards keeps the remaining indexes valid while entries are removed
                 // from Nodes during the loop.
-                for (int i = this.Nodes.Count - 1; i >= 0; i--)
+                for (int i = this.StructuralModelVM.SNodes.Count - 1; i >= 0; i--)
                 {
-                    SNodeViewModel node = this.Nodes[i];
+                    SNodeViewModel node = this.StructuralModelVM.SNodes[i];
                     bool nodeInAnotherConf = false;
-                    foreach (var conf in this.JointConfigurations)
+                    foreach (var conf in this.JointConfigVMs)
                     {
                         // A node is kept only while its Id matches the Id of a remaining
                         // configuration; all others are removed with their FE node.
-                        if (node.Id == conf.Id)
+                        if (node.JointConfigID == conf.Id)
                         {
                             nodeInAnotherConf = true;
                             break;
@@ -87,9 +74,9 @@ namespace COP.ViewModel
 
                     if (!nodeInAnotherConf)
                     {
-                        SNode nodeToDelete = node.FENode;
-                        actionUndoRedoStack.Do(new RemoveStructuralModelCommand(this.Nodes), node);
-                        actionUndoRedoStack.Do(new RemoveNodeCommand(this.CurrentTransaction.Node), nodeToDelete);
+                        SNode nodeToDelete = node.SNode;
+                        actionUndoRedoStack.Do(new ListChangeCommand<SNodeViewModel>(this.StructuralModelVM.SNodes, ListChangeCommand<SNodeViewModel>.EKind.Remove), node);
+                        actionUndoRedoStack.Do(this.StructuralModelVM.StructuralModel.SNodes.RemoveCommand, nodeToDelete);
                     }
                 }
 
@@ -97,17 +84,17 @@ namespace COP.ViewModel
                 // after the node removal.
                 this.InitStructuralModelLists();
 
-                for (int i = this.Members.Count - 1; i >= 0; i--)
+                for (int i = this.StructuralModelVM.Members.Count - 1; i >= 0; i--)
                 {
-                    MemberViewModel member = this.Members[i];
+                    MemberViewModel member = this.StructuralModelVM.Members[i];
                     bool memberInAnotherConf = false;
-                    foreach (var conf in this.JointConfigurations)
+                    foreach (var conf in this.JointConfigVMs)
                     {
                         foreach (var sNode in conf.Nodes)
                         {
                             // A member survives when any node of any remaining configuration
                             // refers to it through MemberId.
-                            if (member.Id == sNode.MemberId)
+                            if (sNode.SNode.Members.Any(m => m.Name.Value == member.Id))
                             {
                                 memberInAnotherConf = true;
                                 break;
@@ -117,65 +104,65 @@ namespace COP.ViewModel
 
                     if (!memberInAnotherConf)
                     {
-                        Member memberToDelete = member.FEMember;
-                        actionUndoRedoStack.Do(new RemoveStructuralModelCommand(this.Members), member);
-                        actionUndoRedoStack.Do(new RemoveMemberCommand(this.CurrentTransaction.Node), memberToDelete);
+                        Member memberToDelete = member.Member;
+                        actionUndoRedoStack.Do(new ListChangeCommand<MemberViewModel>(this.StructuralModelVM.Members, ListChangeCommand<MemberViewModel>.EKind.Remove), member);
+                        actionUndoRedoStack.Do(this.StructuralModelVM.StructuralModel.Members.RemoveCommand, memberToDelete);
 
                         // internal forces
-                        var internalForcesOfMember = this.InternalForces.Where(a => a.MemberId == member.Id).ToList();
+                        var internalForcesOfMember = this.InternalForces.Where(a => a.Member == member.Id).ToList();
                         for (int i2 = internalForcesOfMember.Count - 1; i2 >= 0; i2--)
                         {
                             InternalForcesViewModel internalForces = internalForcesOfMember[i2];
                             InternalForceData internalForceData = internalForces.InternalForceData;
-                            actionUndoRedoStack.Do(new RemoveStructuralModelCommand(this.InternalForces), internalForces);
+                            actionUndoRedoStack.Do(new ListChangeCommand<InternalForcesViewModel>(this.InternalForces, ListChangeCommand<InternalForcesViewModel>.EKind.Remove), internalForces);
 
                             // The load case is looked up in the V3D structural model; the removal
                             // below assumes both that model and the load case are found.
-                            LoadCaseViewModel loadCase = this.StructuralModelInitialized.FirstOrDefault(a => a.StructuralModelType == StructuralModelType.V3D)?.LoadCases.FirstOrDefault(a => a.Id == internalForces.LoadCaseId);
-                            actionUndoRedoStack.Do(new RemoveInternalForcesCommand(loadCase.InternalForceData), internalForceData);
+                            LoadCase loadCase = this.StructuralModelVM.StructuralModel.LoadCases.FirstOrDefault(a => a.ID.Value == internalForces.LoadCaseId);
+                            actionUndoRedoStack.Do(loadCase.InternalForces.RemoveCommand, internalForceData);
                         }
                     }
                 }
 
                 // delete members restraints
-                for (int i2 = this.MemberRestraints.Count - 1; i2 >= 0; i2--)
+                for (int i2 = this.StructuralModelVM.MemberRestraints.Count - 1; i2 >= 0; i2--)
                 {
-                    MemberRestraintsViewModel memberRestraintsViewModel = this.MemberRestraints[i2];
+                    MemberRestraintsViewModel memberRestraintsViewModel = this.StructuralModelVM.MemberRestraints[i2];
                     // This runs after the member pass, so restraints whose member is gone from
                     // Members are the ones removed here.
-                    if (!this.Members.Any(a => a.Id == memberRestraintsViewModel.MemberId))
+                    if (!this.StructuralModelVM.Members.Any(a => a.Member.Restr1.Value == memberRestraintsViewModel.Id || a.Member.Restr2.Value == memberRestraintsViewModel.Id))
                     {
                         MemberRestraints memberRestraints = memberRestraintsViewModel.MemberRestraints;
-                        actionUndoRedoStack.Do(new RemoveStructuralModelCommand(this.MemberRestraints), memberRestraintsViewModel);
-                        actionUndoRedoStack.Do(new RemoveMemberRestraintsCommand(this.CurrentTransaction.Node), memberRestraints);
+                        actionUndoRedoStack.Do(new ListChangeCommand<MemberRestraintsViewModel>(this.StructuralModelVM.MemberRestraints, ListChangeCommand<MemberRestraintsViewModel>.EKind.Remove), memberRestraintsViewModel);
+                        actionUndoRedoStack.Do(this.StructuralModelVM.StructuralModel.MemberRestraints.RemoveCommand, memberRestraints);
                     }
                 }
 
                 // delete member eccentricity
-                for (int i2 = this.MemberEccentricities.Count - 1; i2 >= 0; i2--)
+                for (int i2 = this.StructuralModelVM.MemberEccentricities.Count - 1; i2 >= 0; i2--)
                 {
-                    MemberEccentricityViewModel memberEccentricityViewModel = this.MemberEccentricities[i2];
+                    MemberEccentricityViewModel memberEccentricityViewModel = this.StructuralModelVM.MemberEccentricities[i2];
                     // Eccentricities follow the same rule as restraints and are removed once their
                     // member no longer exists.
-                    if (!this.Members.Any(a => a.Id == memberEccentricityViewModel.MemberId))
+                    if (!this.StructuralModelVM.Members.Any(a => a.Member.Ecc1.Value == memberEccentricityViewModel.Id || a.Member.Ecc2.Value == memberEccentricityViewModel.Id))
                     {
                         MemberEccentricity memberEccentricity = memberEccentricityViewModel.MemberEccentricity;
-                        actionUndoRedoStack.Do(new RemoveStructuralModelCommand(this.MemberEccentricities), memberEccentricityViewModel);
-                        actionUndoRedoStack.Do(new RemoveMemberEccentricityCommand(this.CurrentTransaction.Node), memberEccentricity);
+                        actionUndoRedoStack.Do(new ListChangeCommand<MemberEccentricityViewModel>(this.StructuralModelVM.MemberEccentricities, ListChangeCommand<MemberEccentricityViewModel>.EKind.Remove), memberEccentricityViewModel);
+                        actionUndoRedoStack.Do(this.StructuralModelVM.StructuralModel.MemberEccs.RemoveCommand, memberEccentricity);
                     }
                 }
 
                 // delete nodes springs
-                for (int i2 = this.NodeSprings.Count - 1; i2 >= 0; i2--)
+                for (int i2 = this.StructuralModelVM.Nodes.Count - 1; i2 >= 0; i2--)
                 {
-                    NodeViewModel nodeSpringViewModel = this.NodeSprings[i2];
+                    NodeViewModel nodeSpringViewModel = this.StructuralModelVM.Nodes[i2];
 
                     bool memberInNodeSprings = false;
-                    foreach (var memberVM in this.Members)
+                    foreach (var memberVM in this.StructuralModelVM.Members)
                     {
                         // A node spring is kept while some remaining member starts or ends at it
                         // through iNodeId or jNodeId.
-                        if (memberVM.iNodeId == nodeSpringViewModel.Id || memberVM.jNodeId == nodeSpringViewModel.Id)
+                        if (memberVM.Member.Node1.Value == nodeSpringViewModel.Id || memberVM.Member.Node2.Value == nodeSpringViewModel.Id)
                         {
                             memberInNodeSprings = true;
                             break;
@@ -185,8 +172,8 @@ namespace COP.ViewModel
                     if (!memberInNodeSprings)
                     {
                         Node nodeSpring = nodeSpringViewModel.Node;
-                        actionUndoRedoStack.Do(new RemoveStructuralModelCommand(this.NodeSprings), nodeSpringViewModel);
-                        actionUndoRedoStack.Do(new RemoveNodeSpringCommand(this.CurrentTransaction.Node), nodeSpring);
+                        actionUndoRedoStack.Do(new ListChangeCommand<NodeViewModel>(this.StructuralModelVM.Nodes, ListChangeCommand<NodeViewModel>.EKind.Remove), nodeSpringViewModel);
+                        actionUndoRedoStack.Do(this.StructuralModelVM.StructuralModel.Nodes.RemoveCommand, nodeSpring);
                     }
                 }
             }
@@ -201,7 +188,7 @@ namespace COP.ViewModel
 
             // Refresh, unfreeze and list rebuilding run for Do, Undo and Redo alike, so the view
             // matches whichever state the stack left.
-            this.RefreshViewAfterRemoveJointConfig(this.JointConfigurations);
+            this.RefreshViewAfterRemoveJointConfig(this.JointConfigVMs);
             this.UnfreezeViewAfterRemoveJointConfig();
             this.InitStructuralModelLists();
 
@@ -210,17 +197,17 @@ namespace COP.ViewModel
                 // Redo removes the name again just as Do does; Undo puts it back.
                 if (mode == UndoRedoActionMode.Do || mode == UndoRedoActionMode.Redo)
                 {
-                    this.Settings.JointConfigNames.Remove(jointConfigVM.Name);
+                    this.JointConfigNames.Remove(jointConfigVM.Name);
 
                     JointConfigVM jointConfigVM1 = null;
                     // Passing null with both flags set reloads the view without choosing a
                     // particular configuration.
                     this.LoadJointConfiguration(jointConfigVM1, true, true);
-                    this.JointConfigurations.Remove(jointConfigVM);
+                    this.JointConfigVMs.Remove(jointConfigVM);
                 }
                 else
                 {
-                    this.Settings.JointConfigNames.Add(jointConfigVM.Name);
+                    this.JointConfigNames.Add(jointConfigVM.Name);
 
                     JointConfigVM jointConfigVM1 = null;
                     this.LoadJointConfiguration(jointConfigVM1, true, true);

@@ -100,6 +100,10 @@ namespace COP.ViewModel
             StructuralModel = structuralModel ?? throw new ArgumentNullException(nameof(structuralModel));
             SetMainWindowViewModel(mainWindowViewModel);
             SNodes = new ObservableCollection<SNodeViewModel>();
+            Nodes = new ObservableCollection<NodeViewModel>(structuralModel.Nodes.Select(n => new NodeViewModel(mainWindowViewModel, n)));
+            Members = new ObservableCollection<MemberViewModel>(structuralModel.Members.Select(m => new MemberViewModel(mainWindowViewModel, m, this)));
+            MemberEccentricities = new ObservableCollection<MemberEccentricityViewModel>(structuralModel.MemberEccs.Select(e => new MemberEccentricityViewModel(mainWindowViewModel, e)));
+            MemberRestraints = new ObservableCollection<MemberRestraintsViewModel>(structuralModel.MemberRestraints.Select(r => new MemberRestraintsViewModel(mainWindowViewModel, r)));
         }
 
         public StructuralModel StructuralModel { get; }
@@ -107,6 +111,16 @@ namespace COP.ViewModel
         public string Name => StructuralModel.Name.Value;
 
         public ObservableCollection<SNodeViewModel> SNodes { get; }
+
+        public ObservableCollection<NodeViewModel> Nodes { get; }
+
+        public int NodeCount => Nodes.Count;
+
+        public ObservableCollection<MemberViewModel> Members { get; }
+
+        public ObservableCollection<MemberEccentricityViewModel> MemberEccentricities { get; }
+
+        public ObservableCollection<MemberRestraintsViewModel> MemberRestraints { get; }
     }
 
     /// <summary>View model of the internal forces of one member end in one load case.</summary>
