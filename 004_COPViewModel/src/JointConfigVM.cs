@@ -82,6 +82,20 @@ namespace COP.ViewModel
 
         /// <summary>The stiffener groups of the configuration.</summary>
         public ListContainer<IHStiffenerGroup> IHStiffenerGroups => FrameJointConfig.IHStiffenerGroups;
+
+        private IHStiffenerGroupViewModel _hollowStiffenerGroupVM;
+
+        /// <summary>The view model of the selected stiffener group (SelectedStiffenerGroupID); null when no group has that id.</summary>
+        public IHStiffenerGroupViewModel HollowStiffenerGroupVM
+        {
+            get
+            {
+                IHStiffenerGroup group = IHStiffenerGroups.FirstOrDefault(g => g.ID.Value == FrameJointConfig.SelectedStiffenerGroupID.Value);
+                if (_hollowStiffenerGroupVM?.IHStiffenerGroup != group)
+                    _hollowStiffenerGroupVM = group == null ? null : new IHStiffenerGroupViewModel(MainWindowVM, group);
+                return _hollowStiffenerGroupVM;
+            }
+        }
     }
 
     /// <summary>

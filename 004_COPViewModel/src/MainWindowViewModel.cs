@@ -79,6 +79,9 @@ namespace COP.ViewModel
         /// <summary>Name of the page the window shows.</summary>
         public virtual string ActivePage { get; set; }
 
+        /// <summary>The part of the joint the window shows in detail (a stiffener, a plate, ...).</summary>
+        public virtual object ActiveFrameObject { get; set; }
+
         public virtual string Status { get; set; }
 
         public virtual bool IsBusy { get; set; }
