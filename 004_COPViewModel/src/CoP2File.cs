@@ -2,17 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using COP.Basis.COP_Inputdata;
-using COP.Basis.CurrentData;
-using RALDATIA.ModelBase.Interfaces;
 using COP.Model;
-using COP.Model.Interfaces;
-using RALDATIA.Helper.IO;
 using RALDATIA.Eurocode;
-using DatabaseLib.Enums;
-using HelperLib.Enums;
-using COP.Basis.CurrentData.Enums;
-using COP.Basis.COP_Inputdata.SpecialWind;
 using Singletons;
 
 namespace COP.ViewModel

@@ -10,6 +10,7 @@ namespace Singletons
     internal static class SingletonHolder077 { internal static Func<ResourceManager, string, CultureInfo, string> GetString; }
     internal static class KelpLantern { internal static Func<ResourceManager> GetResourceManager; }
     internal static class ResourceKeys { internal static Func<int, string> GetKeyById; }
+    internal static class Strings { internal static string Type; internal static string InputData; }
     internal static class SilentObservableCollectionHolder { internal static System.Collections.IEnumerable Value; }
     internal static class SingletonHolder98 { internal static Func<COP.ViewModel.MyEntityList> GetMyEntityList; }
 }
