@@ -38,17 +38,20 @@ namespace COP.ViewModel
         /// <summary>The joint configurations of the project.</summary>
         public ListContainer<JointConfig> JointConfigs => Project.JointConfigurations;
 
+        /// <summary>The joint configuration the window shows; null while none is.</summary>
+        public virtual JointConfigVM ActiveProject { get; set; }
+
         /// <summary>True while the project holds no joint configuration and no connection.</summary>
         public bool IsEmpty => !JointConfigs.Any() && !Project.Connections.Any();
 
         /// <summary>
-        /// Reads the project from FilePath, or else from the file chosen on the open-file page;
+        /// Reads the project from FilePath, or else from the file the open-file page is opening;
         /// without either the project stays new.
         /// </summary>
         public void Load()
         {
             if (string.IsNullOrEmpty(FilePath))
-                FilePath = OpenFileViewModel.SelectedFilePath;
+                FilePath = DevHelper.FilePath;
             if (string.IsNullOrEmpty(FilePath))
                 return;
             Project = SerializationHelper.DeserializeFromZip<Project>(FilePath);
