@@ -85,6 +85,20 @@ namespace COP.ViewModel
 
         /// <summary>View models of the stiffener groups added to the configuration.</summary>
         public ObservableCollection<IHStiffenerGroupViewModel> HStiffenerPlates { get; } = new ObservableCollection<IHStiffenerGroupViewModel>();
+
+        private IHStiffenerGroupViewModel _hollowStiffenerGroupVM;
+
+        /// <summary>The view model of the selected stiffener group (SelectedStiffenerGroupID); null when no group has that id.</summary>
+        public IHStiffenerGroupViewModel HollowStiffenerGroupVM
+        {
+            get
+            {
+                IHStiffenerGroup group = IHStiffenerGroups.FirstOrDefault(g => g.ID.Value == FrameJointConfig.SelectedStiffenerGroupID.Value);
+                if (_hollowStiffenerGroupVM?.IHStiffenerGroup != group)
+                    _hollowStiffenerGroupVM = group == null ? null : new IHStiffenerGroupViewModel(MainWindowVM, group);
+                return _hollowStiffenerGroupVM;
+            }
+        }
     }
 
     /// <summary>

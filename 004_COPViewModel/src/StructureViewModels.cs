@@ -94,24 +94,6 @@ namespace COP.ViewModel
         }
     }
 
-    /// <summary>View model of a stiffener group of a frame joint configuration.</summary>
-    [POCOViewModel]
-    public class IHStiffenerGroupViewModel : MainWindowViewModelBase
-    {
-        public IHStiffenerGroupViewModel(MainWindowViewModel mainWindowViewModel, IHStiffenerGroup iHStiffenerGroup)
-        {
-            IHStiffenerGroup = iHStiffenerGroup ?? throw new ArgumentNullException(nameof(iHStiffenerGroup));
-            SetMainWindowViewModel(mainWindowViewModel);
-        }
-
-        public IHStiffenerGroup IHStiffenerGroup { get; }
-
-        public class CreateCommand : ListItemCommand<IHStiffenerGroupViewModel>
-        {
-            public CreateCommand(IList<IHStiffenerGroupViewModel> list) : base(list) { }
-        }
-    }
-
     /// <summary>
     /// Puts the joint configurations into the 3D view: each draws itself (Draw3DPrepare) into
     /// Entities, whose entities it marks as its own (EntityData), and the view (Viewport, while one
