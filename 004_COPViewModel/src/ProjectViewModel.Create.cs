@@ -36,9 +36,9 @@ namespace COP.ViewModel
                 JointConfig jointConfig = jointConfigParams.JointConfig;
                 JointConfigVM jointConfigVM = jointConfigParams.ReturnJointConfigVM;
 
-                // The assembly number stored on the config must match the stiffener number passed
-                // with it. That number is later written to the new stiffener group and to the
-                // project assembly, so a mismatch is rejected before anything is recorded.
+                // The id stored on the config must match the stiffener number passed with it. That
+                // number is later written to the new stiffener group and to the project's selected
+                // configuration, so a mismatch is rejected before anything is recorded.
                 if (jointConfig.ID.Value != stiffenerNumber)
                 {
                     throw new Exception(Language.Value_Is_Not_Valid);
@@ -55,7 +55,7 @@ namespace COP.ViewModel
                     actionUndoRedoStack.Do(new AddJointConfigCommand(this.JointConfigs), jointConfig, "Insert new joint config...");
 
                     // The new joint is placed just beyond the existing nodes so it does not
-                    // overlap them. In X direction it goes 20 above the highest Z, and otherwise
+                    // overlap them. With Z positive up it goes 20 above the highest Z, and otherwise
                     // 20 to the left of the lowest X. For example, a max Z of 3500 gives 3520.
                     // With no nodes it starts at 10000 or -10000.
                     double coordinate = this.Project.Model_Z_Positive.Value == EDirection.Up
@@ -78,9 +78,9 @@ namespace COP.ViewModel
                     // model is built.
                     if (jointConfig is FrameJointConfig)
                     {
-                        // Beam-to-column and beam-to-beam joints use left alignment for both
-                        // column and beam. Every other frame type uses a right-aligned column and
-                        // keeps the beam's Minus alignment.
+                        // Beam-to-column and beam-to-beam joints use top alignment for both
+                        // column and beam. Every other frame type (the splice) uses a bottom-aligned
+                        // column and keeps the beam's bottom alignment.
                         if (jointConfig.Type != EJointConfig.BSp)
                         {
                             columnSection = "Section_A";
@@ -311,8 +311,8 @@ namespace COP.ViewModel
 
                     #region เพิ่ม hStiffenerPlates
                     // Only frame configs that expose HStiffenerPlates get a new stiffener group.
-                    // It is numbered by NumberOfGroup and carries the same assembly number that
-                    // was checked on entry.
+                    // It is numbered by the next free group id and carries the same id that was
+                    // checked on entry.
                     if (result is FrameJointConfigVM frameJointConfigVM)
                     {
                         if (frameJointConfigVM.HStiffenerPlates != null)
@@ -347,9 +347,9 @@ namespace COP.ViewModel
                             }
                             actionUndoRedoStack.Do(frameJointConfigVM.FrameJointConfig.IHStiffenerGroups.AddCommand, iHStiffenerGroup, Language.METHOD);
                             actionUndoRedoStack.Do(new IHStiffenerGroupViewModel.CreateCommand(frameJointConfigVM.HStiffenerPlates), new IHStiffenerGroupViewModel(this.MainWindowViewModel, iHStiffenerGroup), Language.METHOD);
-                            // NumberOfGroup is recorded on the stack with the value read before
-                            // the group was created, so undo and redo restore it together with the
-                            // group.
+                            // The new group becomes the selected one through the stack, with the number
+                            // read before it was created, so undo and redo restore the selection
+                            // together with the group.
                             actionUndoRedoStack.Do(ChangeDataCommand<int>.Create(frameJointConfigVM.FrameJointConfig.SelectedStiffenerGroupID), numberOfGroup, Language.METHOD);
                         }
                     }
@@ -427,7 +427,7 @@ namespace COP.ViewModel
                     actionUndoRedoStack.RedoAll();
                     this.MainWindowViewModel.UpdateStatus(null);
                 }
-                // These refresh steps run for all three modes, so the assembly value and the joint
+                // These refresh steps run for all three modes, so the selected configuration and the joint
                 // list reflect whatever the stack now holds.
                 this.Project.SelectedJointConfigurationID.RaisePropertyChanged();
                 jointConfigsView.Refresh();

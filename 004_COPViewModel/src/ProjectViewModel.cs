@@ -63,8 +63,8 @@ namespace COP.ViewModel
                     bool nodeInAnotherConf = false;
                     foreach (var conf in this.JointConfigVMs)
                     {
-                        // A node is kept only while its Id matches the Id of a remaining
-                        // configuration; all others are removed with their FE node.
+                        // A node is kept only while its JointConfigID matches the Id of a remaining
+                        // configuration; all others are removed with their SNode.
                         if (node.JointConfigID == conf.Id)
                         {
                             nodeInAnotherConf = true;
@@ -93,7 +93,7 @@ namespace COP.ViewModel
                         foreach (var sNode in conf.Nodes)
                         {
                             // A member survives when any node of any remaining configuration
-                            // refers to it through MemberId.
+                            // refers to it by name.
                             if (sNode.SNode.Members.Any(m => m.Name.Value == member.Id))
                             {
                                 memberInAnotherConf = true;
@@ -116,7 +116,7 @@ namespace COP.ViewModel
                             InternalForceData internalForceData = internalForces.InternalForceData;
                             actionUndoRedoStack.Do(new ListChangeCommand<InternalForcesViewModel>(this.InternalForces, ListChangeCommand<InternalForcesViewModel>.EKind.Remove), internalForces);
 
-                            // The load case is looked up in the V3D structural model; the removal
+                            // The load case is looked up in the selected structural model; the removal
                             // below assumes both that model and the load case are found.
                             LoadCase loadCase = this.StructuralModelVM.StructuralModel.LoadCases.FirstOrDefault(a => a.ID.Value == internalForces.LoadCaseId);
                             actionUndoRedoStack.Do(loadCase.InternalForces.RemoveCommand, internalForceData);
@@ -161,7 +161,7 @@ namespace COP.ViewModel
                     foreach (var memberVM in this.StructuralModelVM.Members)
                     {
                         // A node spring is kept while some remaining member starts or ends at it
-                        // through iNodeId or jNodeId.
+                        // through Node1 or Node2.
                         if (memberVM.Member.Node1.Value == nodeSpringViewModel.Id || memberVM.Member.Node2.Value == nodeSpringViewModel.Id)
                         {
                             memberInNodeSprings = true;
