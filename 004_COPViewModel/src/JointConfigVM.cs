@@ -46,6 +46,29 @@ namespace COP.ViewModel
 
         public virtual bool IsSelected { get; set; }
 
+        #region Calculation
+        /// <summary>The structural node the configuration is calculated at (its first one).</summary>
+        public SNode ConnectionInstance => SNodeViewModel?.SNode;
+
+        /// <summary>The members at the configuration's nodes.</summary>
+        public List<SNodeMember> GetMemberJointsList() => Nodes.SelectMany(n => n.SNode.Members).ToList();
+
+        /// <summary>A beam splice joins two beam sections end to end.</summary>
+        public bool IsSpliceSectionJoint => JointConfig.Type == EJointConfig.BSp;
+
+        public virtual int NumberOfIteration { get; set; } = 1;
+
+        /// <summary>The calculation states of the configuration's modules, set before a run.</summary>
+        public List<COP.Calculation.CCalculation.EStatus> ModuleCalculationStates { get; private set; }
+
+        public void SetModuleCalculationStates(List<COP.Calculation.CCalculation.EStatus> states) => ModuleCalculationStates = states;
+
+        /// <summary>The connections the configuration resolves its connection ids against.</summary>
+        public IList<Connection> GlobalConnections { get; private set; }
+
+        public void SetGlobalConnections(IList<Connection> connections) => GlobalConnections = connections;
+        #endregion
+
         /// <summary>Brings the node view models in step with their model, and redraws when asked.</summary>
         public virtual void Update(object sender, bool redraw)
         {

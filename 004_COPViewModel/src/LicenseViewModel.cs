@@ -17,6 +17,15 @@ namespace COP.ViewModel
         }
 
         /// <summary>
+        /// The edition the licence grants, read from the CodeMeter licence runtime; while the runtime
+        /// refuses, no edition is licensed and LicenseError tells why.
+        /// </summary>
+        public static EEdition Edition { get; set; } = CmRuntime.ReadLicense(out int edition, out _licenseError) ? (EEdition)edition : EEdition.NotLicensed;
+
+        public static string LicenseError => _licenseError;
+        private static string _licenseError;
+
+        /// <summary>
         /// Folder the request and activation dialogs open in.
         /// </summary>
         public string CurrentDir { get; set; }

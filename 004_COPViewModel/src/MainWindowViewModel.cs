@@ -95,6 +95,21 @@ namespace COP.ViewModel
             IsBusy = false;
         }
 
+        /// <summary>Progress of the running calculation, in percent.</summary>
+        public virtual double ProgressValue { get; set; }
+
+        public void SetProgressValue(double value) => ProgressValue = value;
+
+        /// <summary>The calculate command: checks and calculates the project's joint configurations.</summary>
+        public void Calculate()
+        {
+            IsCalculating = true;
+            try { Project.CheckAndCalculate(); }
+            finally { IsCalculating = false; }
+        }
+
+        public bool CanCalculate() => Project.CanCheckAndCalculate();
+
         /// <summary>Raised when the window is to redraw the open project.</summary>
         public event EventHandler RefreshViewEvent;
 

@@ -6,14 +6,11 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using RALDATIA.Eurocode;
 using RALDATIA.Helper;
+using RALDATIA.Library.Language;
 using RALDATIA.ViewModelBase;
 using COP.Calculation;
 using System.Windows;
-using Database;
-using OutputLibrary;
 using COP.Model;
-using DevExpress.Xpf.Docking;
-using CrossSection;
 
 namespace COP.ViewModel
 {
@@ -28,7 +25,7 @@ namespace COP.ViewModel
                 return;
             }
 
-            if (CurrentConnection == null)
+            if (SelectedJointConfigVM == null)
             {
                 // Thrown before the try block, so the finally never runs for this case, but the
                 // fallback has not been enabled yet either.
@@ -47,13 +44,13 @@ namespace COP.ViewModel
                 // it, so only the last call's result survives into later conditions.
                 bool AnalysisSuccess = true;
 
-                MainWindow.Instance.SetProgressValue(0);
+                MainWindowVM.SetProgressValue(0);
 
                 // Every joint gets the same default connection list before any branch runs, so
                 // warnings and analysis below see the same connection set.
                 var conList = GetDefaultConnections();
 
-                foreach (var joint in JointList)
+                foreach (var joint in JointConfigVMs)
                 {
                     joint.SetGlobalConnections(conList);
                 }
@@ -95,11 +92,11 @@ namespace COP.ViewModel
                 // This is the first-run path. It is taken when no joint instances exist yet or the
                 // current connection has none, and it works on the current connection alone. The
                 // else branch handles joints that already have instances.
-                if (CurrentProject.JointInstanceDictionary.Count == 0 || CurrentConnection.ConnectionInstance == null)
+                if (CurrentProject.JointInstanceDictionary.Count == 0 || SelectedJointConfigVM.ConnectionInstance == null)
                 {
                     // Centerlines are rebuilt automatically only for models of up to 500 elements.
                     // Larger models keep the centerlines they already have.
-                    if (CurrentProject.insStructuralModel.ElementList.Count <= 500)
+                    if (CurrentProject.insStructuralModel.Members.Value.Count <= 500)
                     {
                         CurrentProject.insStructuralModel.AutoCreateCenterlines();
                         CurrentProject.IsModified = true;
@@ -112,8 +109,7 @@ namespace COP.ViewModel
                         // CheckJointWarning reports through AnalysisSuccess. A failed check here
                         // stops the design step further down in this branch.
                         ActiveCalcMessageList.AddRange(
-                            CheckJointWarning(CurrentConnection,
-                            MainWindow.Instance.ProjectVisual.StructuralModelVisual.Entities,
+                            CheckJointWarning(SelectedJointConfigVM,
                             out AnalysisSuccess));
                     }
                     else
@@ -121,11 +117,8 @@ namespace COP.ViewModel
                         // When automatic warnings are off, the user is asked first. Answering Yes
                         // turns AutoWarnings on for later runs as well. Answering No skips the
                         // check and leaves AnalysisSuccess unchanged.
-                        CustomMessageBox cmb = new CustomMessageBox(string.Format(LM.GH(52310,
-                            "You didn't perform calc. and joint warning check. Next step will perform both before the {0} "), CurrentModule.Description),
-                            string.Format(LM.GH(10142, "{0} analysis"), CurrentModule.Description), MessageBoxButton.YesNo, null,
-                            "Info-4.png");
-                        var result = cmb.ShowDialog();
+                        var result = MessageBoxService.YesNoQuestion(string.Format(CLng.TranslateString(CLng.EDest.Gui, "You didn't perform calc. and joint warning check. Next step will perform both before the {0} "), Project.ApplicationName.Value),
+                            string.Format(CLng.TranslateString(CLng.EDest.Gui, "{0} analysis"), Project.ApplicationName.Value));
                         if (result == MessageBoxResult.Yes)
                         {
                             AutoWarnings = true;
@@ -133,8 +126,7 @@ namespace COP.ViewModel
                             if (AutoWarnings == true)
                             {
                                 ActiveCalcMessageList.AddRange(
-                                    CheckJointWarning(CurrentConnection,
-                                    MainWindow.Instance.ProjectVisual.StructuralModelVisual.Entities,
+                                    CheckJointWarning(SelectedJointConfigVM,
                                     out AnalysisSuccess));
                             }
                         }
@@ -143,9 +135,9 @@ namespace COP.ViewModel
 
                     // The module states are reset to the member-state list plus EndNotcalculated
                     // before any analysis, so a joint left unanalysed reads as not calculated.
-                    JointConfigVM cj = CurrentConnection;
-                    List<CalcState> moduleCalculationstate = CalcState.MemberState.CreateList();
-                    moduleCalculationstate.Add(CalcState.MemberState.EndNotcalculated);
+                    JointConfigVM cj = SelectedJointConfigVM;
+                    List<CCalculation.EStatus> moduleCalculationstate = new List<CCalculation.EStatus>();
+                    moduleCalculationstate.Add(CCalculation.EStatus.None);
                     cj.SetModuleCalculationStates(moduleCalculationstate);
                     if (OnAnalysing == true)
                     {
@@ -153,9 +145,9 @@ namespace COP.ViewModel
                         {
                             // The joint instance is rebuilt from CSV and stored under the current
                             // connection. The Update Message region later casts this entry to
-                            // CEMJoint, so it must exist by then.
-                            CurrentProject.JointInstanceDictionary[CurrentConnection] =
-                            GetCEMJointsFromCSV(CurrentConnection,
+                            // CCalc_JointCfg, so it must exist by then.
+                            CurrentProject.JointInstanceDictionary[SelectedJointConfigVM] =
+                            GetCEMJointsFromCSV(SelectedJointConfigVM,
                             CurrentProject.JointsName,
                             CurrentProject.SteelPlateThickness,
                             CurrentProject.BoltPretensionSet, false, false);
@@ -176,7 +168,7 @@ namespace COP.ViewModel
                     // returns.
                     if (OnDesigning == true && (!AbortCalculation && AnalysisSuccess))
                     {
-                        GetMembersLoad(CurrentConnection, null, false, false, true);
+                        GetMembersLoad(SelectedJointConfigVM, null, false, false, true);
                         AnalysisSuccess = true;
                     }
                 }
@@ -195,7 +187,7 @@ namespace COP.ViewModel
                         // least one entry here.
                         if (selectedList.All(lc => lc.IsSpliceSectionJoint == true))
                         {
-                            if (CurrentProject.insStructuralModel.ElementList.Count <= 500)
+                            if (CurrentProject.insStructuralModel.Members.Value.Count <= 500)
                             {
                                 CurrentProject.insStructuralModel.AutoCreateCenterlines();
                                 CurrentProject.IsModified = true;
@@ -205,10 +197,10 @@ namespace COP.ViewModel
                         {
                             // When the selection is not all splice joints, centerlines are created
                             // only when no linear element has one yet, with a higher limit of
-                            // 1000. This test counts ElementsList but filters ElementList.
-                            if (CurrentProject.insStructuralModel.ElementsList.Count <= 1000 &&
-                                CurrentProject.insStructuralModel.ElementList.Count(a =>
-                                a is LinearElement && ((LinearElement)a).Centerline != null) == 0)
+                            // 1000.
+                            if (CurrentProject.insStructuralModel.Members.Value.Count <= 1000 &&
+                                CurrentProject.insStructuralModel.Members.Count(a =>
+                                a.HasCenterline()) == 0)
                             {
                                 CurrentProject.insStructuralModel.AutoCreateCenterlines();
                                 CurrentProject.IsModified = true;
@@ -217,14 +209,14 @@ namespace COP.ViewModel
                     }
                     else
                     {
-                        if (CurrentProject.insStructuralModel.ElementList.Count <= 500)
+                        if (CurrentProject.insStructuralModel.Members.Value.Count <= 500)
                         {
                             CurrentProject.insStructuralModel.AutoCreateCenterlines();
                             CurrentProject.IsModified = true;
                         }
                         // In single-connection mode the list holds just the current connection, so
                         // the loops below run once.
-                        selectedList.Add(CurrentConnection);
+                        selectedList.Add(SelectedJointConfigVM);
                     }
                     //Check Joint Warnings
                     if (AutoWarnings == true)
@@ -235,18 +227,14 @@ namespace COP.ViewModel
                         {
                             ActiveCalcMessageList.AddRange(
                             CheckJointWarning(sl,
-                            MainWindow.Instance.ProjectVisual.StructuralModelVisual.Entities,
                             out AnalysisSuccess));
 
                         }
                     }
                     else
                     {
-                        CustomMessageBox cmb = new CustomMessageBox(string.Format(LM.GH(52310,
-                            "You didn't perform calc. and joint warning check. Next step will perform both before the {0} "), CurrentModule.Description),
-                            string.Format(LM.GH(10142, "{0} analysis"), CurrentModule.Description), MessageBoxButton.YesNo, null,
-                            "Info-4.png");
-                        var result = cmb.ShowDialog();
+                        var result = MessageBoxService.YesNoQuestion(string.Format(CLng.TranslateString(CLng.EDest.Gui, "You didn't perform calc. and joint warning check. Next step will perform both before the {0} "), Project.ApplicationName.Value),
+                            string.Format(CLng.TranslateString(CLng.EDest.Gui, "{0} analysis"), Project.ApplicationName.Value));
                         if (result == MessageBoxResult.Yes)
                         {
                             AutoWarnings = true;
@@ -259,7 +247,6 @@ namespace COP.ViewModel
                                 {
                                     ActiveCalcMessageList.AddRange(
                                     CheckJointWarning(c,
-                                    MainWindow.Instance.ProjectVisual.StructuralModelVisual.Entities,
                                     out AnalysisSuccess));
 
                                 }
@@ -279,8 +266,8 @@ namespace COP.ViewModel
                                 // Splice-only selections get new centerlines only when the model
                                 // has no internal nodes yet, which keeps existing node splits in
                                 // place.
-                                if (CurrentProject.insStructuralModel.ElementList.Count <= 500
-                                    && CurrentProject.insStructuralModel.InternalNodesList.Count == 0)
+                                if (CurrentProject.insStructuralModel.Members.Value.Count <= 500
+                                    && CurrentProject.insStructuralModel.SNodes.Value.Count == 0)
                                 {
                                     CurrentProject.insStructuralModel.AutoCreateCenterlines();
                                     CurrentProject.IsModified = true;
@@ -293,8 +280,8 @@ namespace COP.ViewModel
                                 // AutoCreateCenterlines call.
                                 if (SelectedConnections.Any(lc => lc.IsSpliceSectionJoint == true))
                                 {
-                                    if (CurrentProject.insStructuralModel.ElementsList.Count <= 500
-                                        && CurrentProject.insStructuralModel.InternalNodesList.Count == 0)
+                                    if (CurrentProject.insStructuralModel.Members.Value.Count <= 500
+                                        && CurrentProject.insStructuralModel.SNodes.Value.Count == 0)
                                     {
                                         CurrentProject.insStructuralModel.AutoCreateCenterlines(selectedList.Where(a => a.IsSpliceSectionJoint == false)
                                             .Cast<JointConfigVM>().ToList());
@@ -305,9 +292,9 @@ namespace COP.ViewModel
                                 }
                                 else
                                 {
-                                    if (CurrentProject.insStructuralModel.ElementsList.Count <= 1000 &&
-                                    CurrentProject.insStructuralModel.ElementList.Count(a =>
-                                    a is LinearElement && ((LinearElement)a).Centerline != null) == 0)
+                                    if (CurrentProject.insStructuralModel.Members.Value.Count <= 1000 &&
+                                    CurrentProject.insStructuralModel.Members.Count(a =>
+                                    a.HasCenterline()) == 0)
                                     {
                                         CurrentProject.insStructuralModel.AutoCreateCenterlines();
                                         CurrentProject.IsModified = true;
@@ -317,9 +304,9 @@ namespace COP.ViewModel
                         }
                         else
                         {
-                            if (CurrentProject.insStructuralModel.ElementsList.Count <= 1000 &&
-                                CurrentProject.insStructuralModel.ElementList.Count(a =>
-                                a is LinearElement && ((LinearElement)a).Centerline != null) == 0)
+                            if (CurrentProject.insStructuralModel.Members.Value.Count <= 1000 &&
+                                CurrentProject.insStructuralModel.Members.Count(a =>
+                                a.HasCenterline()) == 0)
                             {
                                 CurrentProject.insStructuralModel.AutoCreateCenterlines();
                                 CurrentProject.IsModified = true;
@@ -359,13 +346,13 @@ namespace COP.ViewModel
                         {
                             // Collects the member joints already seen. Nothing is added to it, so
                             // the Contains check never skips an entry.
-                            List<MemberJoint> mjs = new List<MemberJoint>();
+                            List<SNodeMember> mjs = new List<SNodeMember>();
                             foreach (var s in selectedList)
                             {
                                 // Loads are fetched once per selected joint, using the type of the
                                 // first member that is a column or beam. The break ends only the
                                 // inner loop, so later joints can trigger another fetch.
-                                List<MemberJoint> mj = ((JointConfigVM)s).GetMemberJointsList();
+                                List<SNodeMember> mj = ((JointConfigVM)s).GetMemberJointsList();
                                 foreach (var m in mj)
                                 {
                                     if (mjs.Contains(m))
@@ -374,15 +361,15 @@ namespace COP.ViewModel
                                     }
                                     // For a dependent member the type comes from the member
                                     // itself, otherwise from the other member in the joint.
-                                    if (m.Member.IsDependent)
+                                    if (m.IsDependent())
                                     {
                                         var mType1 = MemberType.None;
 
-                                        if (m.Member.MemberInstanceVM?.GetMemberInstance().Type == MemberType.Column)
+                                        if (m.GetMemberType() == MemberType.Column)
                                         {
                                             mType1 = MemberType.Column;
                                         }
-                                        else if (m.Member.MemberInstanceVM?.GetMemberInstance().Type == MemberType.Beam)
+                                        else if (m.GetMemberType() == MemberType.Beam)
                                         {
                                             mType1 = MemberType.Beam;
                                         }
@@ -398,11 +385,11 @@ namespace COP.ViewModel
                                     {
                                         var mType1 = MemberType.None;
 
-                                        if (m.OtherMember.MemberInstanceVM?.GetMemberInstance().Type == MemberType.Column)
+                                        if (m.OtherMember(mj)?.GetMemberType() == MemberType.Column)
                                         {
                                             mType1 = MemberType.Column;
                                         }
-                                        else if (m.OtherMember.MemberInstanceVM?.GetMemberInstance().Type == MemberType.Beam)
+                                        else if (m.OtherMember(mj)?.GetMemberType() == MemberType.Beam)
                                         {
                                             mType1 = MemberType.Beam;
                                         }
@@ -424,40 +411,40 @@ namespace COP.ViewModel
                             MemberType mType = MemberType.None;
 
 
-                            foreach (var m in CurrentConnection.ConnectionInstance.MemberJoints)
+                            foreach (var m in SelectedJointConfigVM.ConnectionInstance.Members)
                             {
-                                if (!m.Member.IsDependent)
+                                if (!m.IsDependent())
                                 {
                                     continue;
                                 }
-                                if (m.Member.MemberInstanceVM?.GetMemberInstance().Type == MemberType.Column)
+                                if (m.GetMemberType() == MemberType.Column)
                                 {
                                     mType = MemberType.Column;
                                 }
-                                else if (m.Member.MemberInstanceVM?.GetMemberInstance().Type == MemberType.Beam)
+                                else if (m.GetMemberType() == MemberType.Beam)
                                 {
                                     mType = MemberType.Beam;
                                 }
                             }
 
                             // A null DownloadLoadFromModel is treated as false.
-                            GetMembersLoad(CurrentConnection, mType, false, DownloadLoadFromModel ?? false);
+                            GetMembersLoad(SelectedJointConfigVM, mType, false, DownloadLoadFromModel ?? false);
 
                         }
                     }
                     if (OnDesigning == true)
                     {
-                        // This checks the project's flag rather than the view model's
-                        // EnableMultiConnections used above.
+                        // This reads EnableMultiConnections through CurrentProject, which is this
+                        // view model: the same flag as used above.
                         if (CurrentProject.EnableMultiConnections == true)
                         {
                             if (SelectedConnections.Any())
                             {
                                 // Design needs all three connection licences. If any is missing,
                                 // the design is skipped without a message.
-                                if (CheckLicense(SectionType.AngleCleat) &&
-                                   CheckLicense(SectionType.EndPlate) &&
-                                   CheckLicense(SectionType.DoubleLeggedShearTab))
+                                if (CheckLicense(CCalc_Joint.EConnectionType.WebCleats) &&
+                                   CheckLicense(CCalc_Joint.EConnectionType.EndPlate) &&
+                                   CheckLicense(CCalc_Joint.EConnectionType.FinPlate))
                                 {
                                     try
                                     {
@@ -473,32 +460,32 @@ namespace COP.ViewModel
 
                                             foreach (var c in selectedList)
                                             {
-                                                foreach (var m in c.ConnectionInstance.MemberJoints)
+                                                foreach (var m in c.ConnectionInstance.Members)
                                                 {
-                                                    if (!m.Member.IsDependent)
+                                                    if (!m.IsDependent())
                                                     {
                                                         continue;
                                                     }
-                                                    if (m.Member.MemberInstanceVM?.GetMemberInstance().Type == MemberType.Column)
+                                                    if (m.GetMemberType() == MemberType.Column)
                                                     {
                                                         mType = MemberType.Column;
                                                         memberTypeDetermined = true;
                                                         break;
                                                     }
-                                                    else if (m.Member.MemberInstanceVM?.GetMemberInstance().Type == MemberType.Beam)
+                                                    else if (m.GetMemberType() == MemberType.Beam)
                                                     {
                                                         mType = MemberType.Beam;
                                                         memberTypeDetermined = true;
                                                         break;
 
                                                     }
-                                                    if (m.OtherMember.MemberInstanceVM?.GetMemberInstance().Type == MemberType.Column)
+                                                    if (m.OtherMember(c.ConnectionInstance.Members)?.GetMemberType() == MemberType.Column)
                                                     {
                                                         mType = MemberType.Column;
                                                         memberTypeDetermined = true;
                                                         break;
                                                     }
-                                                    else if (m.OtherMember.MemberInstanceVM?.GetMemberInstance().Type == MemberType.Beam)
+                                                    else if (m.OtherMember(c.ConnectionInstance.Members)?.GetMemberType() == MemberType.Beam)
                                                     {
                                                         mType = MemberType.Beam;
                                                         memberTypeDetermined = true;
@@ -522,7 +509,7 @@ namespace COP.ViewModel
                                                 // with the next joint.
                                                 if (CurrentProject.JointInstanceDictionary.ContainsKey(c))
                                                 {
-                                                    if (CheckLicense(CurrentProject.JointInstanceDictionary[c].GetJointInstanceFromParent2Derived().Type))
+                                                    if (CheckLicense(c.JointConfig.Type))
                                                     {
                                                         // The return value is discarded. The call is made
                                                         // only for the messages it produces.
@@ -546,7 +533,7 @@ namespace COP.ViewModel
                                             MethodBase.GetCurrentMethod().Name,
                                             DateTime.Now,
                                             RALDATIA.Helper.Message.Actions.DesignApp);
-                                        Log.Append(ex.ToString());
+                                        LogFile.Write(ex.ToString());
                                         MessageBox.Show(ex.ToString(), "Error",
                                         MessageBoxButton.OK, MessageBoxImage.Error);
                                     }
@@ -557,40 +544,40 @@ namespace COP.ViewModel
                         }
                         else
                         {
-                            if (CheckLicense(SectionType.AngleCleat) &&
-                                CheckLicense(SectionType.EndPlate) &&
-                                CheckLicense(SectionType.DoubleLeggedShearTab))
+                            if (CheckLicense(CCalc_Joint.EConnectionType.WebCleats) &&
+                                CheckLicense(CCalc_Joint.EConnectionType.EndPlate) &&
+                                CheckLicense(CCalc_Joint.EConnectionType.FinPlate))
                             {
                                 // In single-connection mode, design runs only if
                                 // CheckConnectionWarning passes.
-                                if (CheckConnectionWarning(CurrentConnection))
+                                if (CheckConnectionWarning(SelectedJointConfigVM))
                                 {
                                     try
                                     {
                                         try
                                         {
                                             MessageBox.Show(String.Format("Calculation is performed using {0} iterations.",
-                                                (CurrentConnection.NumberOfIteration).ToString()), "Notice!",
+                                                (SelectedJointConfigVM.NumberOfIteration).ToString()), "Notice!",
                                                 MessageBoxButton.OK, MessageBoxImage.Information);
                                             // The position tolerance is never allowed below the
                                             // preliminary designer's constant. Any failure here is
                                             // only prompted, and the design below still goes
                                             // ahead.
-                                            GetCEMJointsFromCSV(CurrentConnection, Project.JointsName,
-                                                Math.Max(CurrentProject.PositionalMatchingTolerance, FW.Calculation.SI.PreliminaryDesigner.PDConstants.PositionalMatchingTolerance),
-                                                Project.ConstantPretensionForce, false);
+                                            GetCEMJointsFromCSV(SelectedJointConfigVM, CurrentProject.JointsName,
+                                                Math.Max(CurrentProject.PositionalMatchingTolerance, Constants.CaNull),
+                                                CurrentProject.ConstantPretensionForce, false);
                                         }
                                         catch (Exception ex)
                                         {
-                                            Prompt(ex.Message, MessageDescription.Category.Error,
-                                                this, MethodBase.GetCurrentMethod().Name, DateTime.Now, MessageDescription.action.ModelStructure);
+                                            Prompt(ex.Message, Message.Category.Error,
+                                                this, MethodBase.GetCurrentMethod().Name, DateTime.Now, Message.Actions.ModelStructure);
                                         }
                                         ;
 
-                                        // The cast requires the stored instance to be a CEMJoint.
+                                        // The cast requires the stored instance to be a CCalc_JointCfg.
                                         // An exception from the cast or from the design is caught
                                         // below.
-                                        PerformDesign(CurrentConnection.NumberOfIteration, (CEMJoint)CurrentProject.JointInstanceDictionary[CurrentConnection],
+                                        PerformDesign(SelectedJointConfigVM.NumberOfIteration, (CCalc_JointCfg)CurrentProject.JointInstanceDictionary[SelectedJointConfigVM],
                                         CurrentProject.MinRateOfCapacityCurve, CurrentProject.RateOfCapacityIncrementor, CurrentProject.EquivalenceNormalStressMethod,
                                         CurrentProject.CriticalCheckRatio, out bool? pass);
                                     }
@@ -602,7 +589,7 @@ namespace COP.ViewModel
                                             MethodBase.GetCurrentMethod().Name,
                                             DateTime.Now,
                                             RALDATIA.Helper.Message.Actions.DesignApp);
-                                        Log.Append(ex.ToString());
+                                        LogFile.Write(ex.ToString());
 
                                         MessageBox.Show("Connection Design Failed: " + ex.Message,
                                                         "Design Failed - ",
@@ -633,10 +620,10 @@ namespace COP.ViewModel
                 // Throws if the current connection has no instance, for example after the user
                 // answered No and analysis was off. The outer catch then turns this into a
                 // ProgramException.
-                CEMJoint currentCEMJoint = (CEMJoint)CurrentProject.JointInstanceDictionary[CurrentConnection];
+                CCalc_JointCfg currentCEMJoint = (CCalc_JointCfg)CurrentProject.JointInstanceDictionary[SelectedJointConfigVM];
 
-                Message.WriteNewMessagesIntoOutputFolder(this,
-                ref currentCEMJoint, CurrentConnection, NewCalcMessageList);
+                WriteNewMessagesIntoOutputFolder(this,
+                ref currentCEMJoint, SelectedJointConfigVM, NewCalcMessageList);
 
 
                 // The query is deferred, so it is evaluated on each Any() call below against the
@@ -661,24 +648,24 @@ namespace COP.ViewModel
                     {
                         MessageList = Message.GetFilteredMessageList(
                             MessageList, tempMessageList,
-                            CurrentConnection, this);
+                            SelectedJointConfigVM, this);
                     }
                     else
                     {
                         MessageList = Message.GetFilteredMessageList(
                             MessageList, tempMessageList,
-                            CurrentConnection, this);
+                            SelectedJointConfigVM, this);
                     }
                 }
                 #endregion
 
-                MainWindow.Instance.SetProgressValue(100);
+                MainWindowVM.SetProgressValue(100);
 
                 // The format fills {0} with "100%", {1} with the error count and {2} with the
                 // warning count. With 2 errors and 3 warnings it gives "Analysis finished in 100%.
                 // Errors: 2, Warnings: 3."
-                AnalysisInfo = string.Format(LM.GH(56649, "Analysis finished in {0}.") +
-                    " " + LM.GH(1834, "Errors: {1}") + ", " + LM.GH(33551, "Warnings: {2}") + ".",
+                AnalysisInfo = string.Format(CLng.TranslateString(CLng.EDest.Gui, "Analysis finished in {0}.") +
+                    " " + CLng.TranslateString(CLng.EDest.Gui, "Errors: {1}") + ", " + CLng.TranslateString(CLng.EDest.Gui, "Warnings: {2}") + ".",
                     $"100%", error, warning);
 
                 // Errors outrank warnings. The grid turns Red on any error, Orange on warnings
@@ -695,7 +682,7 @@ namespace COP.ViewModel
                     $"ErrorMessage: {ex.Message}," +
                         $"InnerException: {ex.InnerException},";
 
-                Log.Append(msg);
+                LogFile.Write(msg);
                 throw new ProgramException(msg);
             }
             finally

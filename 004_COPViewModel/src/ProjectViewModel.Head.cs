@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using DevExpress.Mvvm.POCO;
@@ -37,6 +38,12 @@ namespace COP.ViewModel
 
         /// <summary>The joint configurations of the project.</summary>
         public ListContainer<JointConfig> JointConfigs => Project.JointConfigurations;
+
+        /// <summary>The view models of the project's joint configurations, and the one the window works on.</summary>
+        public ObservableCollection<JointConfigVM> JointConfigVMs => _jointConfigVMs ?? (_jointConfigVMs = new ObservableCollection<JointConfigVM>());
+        private ObservableCollection<JointConfigVM> _jointConfigVMs;
+
+        public virtual JointConfigVM SelectedJointConfigVM { get; set; }
 
         /// <summary>True while the project holds no joint configuration and no connection.</summary>
         public bool IsEmpty => !JointConfigs.Any() && !Project.Connections.Any();

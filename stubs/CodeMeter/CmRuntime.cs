@@ -8,6 +8,16 @@ namespace CodeMeter
         private const string Refused = "The CodeMeter licence runtime is not available; the request was refused.";
 
         /// <summary>
+        /// Asks the runtime for the licence the program runs under (its edition). Always refused.
+        /// </summary>
+        public static bool ReadLicense(out int edition, out string error)
+        {
+            edition = 0;
+            error = Refused;
+            return false;
+        }
+
+        /// <summary>
         /// Asks the runtime to write a licence request file into the folder. Always refused.
         /// </summary>
         public static bool CreateRequestFile(string folder, out string error)
