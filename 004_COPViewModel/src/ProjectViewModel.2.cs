@@ -25,7 +25,7 @@ namespace COP.ViewModel
                 return;
             }
 
-            if (SelectedJointConfigVM == null)
+            if (ActiveProject == null)
             {
                 // Thrown before the try block, so the finally never runs for this case, but the
                 // fallback has not been enabled yet either.
@@ -92,7 +92,7 @@ namespace COP.ViewModel
                 // This is the first-run path. It is taken when no joint instances exist yet or the
                 // current connection has none, and it works on the current connection alone. The
                 // else branch handles joints that already have instances.
-                if (CurrentProject.JointInstanceDictionary.Count == 0 || SelectedJointConfigVM.ConnectionInstance == null)
+                if (CurrentProject.JointInstanceDictionary.Count == 0 || ActiveProject.ConnectionInstance == null)
                 {
                     // Centerlines are rebuilt automatically only for models of up to 500 elements.
                     // Larger models keep the centerlines they already have.
@@ -109,7 +109,7 @@ namespace COP.ViewModel
                         // CheckJointWarning reports through AnalysisSuccess. A failed check here
                         // stops the design step further down in this branch.
                         ActiveCalcMessageList.AddRange(
-                            CheckJointWarning(SelectedJointConfigVM,
+                            CheckJointWarning(ActiveProject,
                             out AnalysisSuccess));
                     }
                     else
@@ -126,7 +126,7 @@ namespace COP.ViewModel
                             if (AutoWarnings == true)
                             {
                                 ActiveCalcMessageList.AddRange(
-                                    CheckJointWarning(SelectedJointConfigVM,
+                                    CheckJointWarning(ActiveProject,
                                     out AnalysisSuccess));
                             }
                         }
@@ -135,7 +135,7 @@ namespace COP.ViewModel
 
                     // The module states are reset to the member-state list plus EndNotcalculated
                     // before any analysis, so a joint left unanalysed reads as not calculated.
-                    JointConfigVM cj = SelectedJointConfigVM;
+                    JointConfigVM cj = ActiveProject;
                     List<CCalculation.EStatus> moduleCalculationstate = new List<CCalculation.EStatus>();
                     moduleCalculationstate.Add(CCalculation.EStatus.None);
                     cj.SetModuleCalculationStates(moduleCalculationstate);
@@ -146,8 +146,8 @@ namespace COP.ViewModel
                             // The joint instance is rebuilt from CSV and stored under the current
                             // connection. The Update Message region later casts this entry to
                             // CCalc_JointCfg, so it must exist by then.
-                            CurrentProject.JointInstanceDictionary[SelectedJointConfigVM] =
-                            GetCEMJointsFromCSV(SelectedJointConfigVM,
+                            CurrentProject.JointInstanceDictionary[ActiveProject] =
+                            GetCEMJointsFromCSV(ActiveProject,
                             CurrentProject.JointsName,
                             CurrentProject.SteelPlateThickness,
                             CurrentProject.BoltPretensionSet, false, false);
@@ -168,7 +168,7 @@ namespace COP.ViewModel
                     // returns.
                     if (OnDesigning == true && (!AbortCalculation && AnalysisSuccess))
                     {
-                        GetMembersLoad(SelectedJointConfigVM, null, false, false, true);
+                        GetMembersLoad(ActiveProject, null, false, false, true);
                         AnalysisSuccess = true;
                     }
                 }
@@ -216,7 +216,7 @@ namespace COP.ViewModel
                         }
                         // In single-connection mode the list holds just the current connection, so
                         // the loops below run once.
-                        selectedList.Add(SelectedJointConfigVM);
+                        selectedList.Add(ActiveProject);
                     }
                     //Check Joint Warnings
                     if (AutoWarnings == true)
@@ -411,7 +411,7 @@ namespace COP.ViewModel
                             MemberType mType = MemberType.None;
 
 
-                            foreach (var m in SelectedJointConfigVM.ConnectionInstance.Members)
+                            foreach (var m in ActiveProject.ConnectionInstance.Members)
                             {
                                 if (!m.IsDependent())
                                 {
@@ -428,7 +428,7 @@ namespace COP.ViewModel
                             }
 
                             // A null DownloadLoadFromModel is treated as false.
-                            GetMembersLoad(SelectedJointConfigVM, mType, false, DownloadLoadFromModel ?? false);
+                            GetMembersLoad(ActiveProject, mType, false, DownloadLoadFromModel ?? false);
 
                         }
                     }
@@ -550,20 +550,20 @@ namespace COP.ViewModel
                             {
                                 // In single-connection mode, design runs only if
                                 // CheckConnectionWarning passes.
-                                if (CheckConnectionWarning(SelectedJointConfigVM))
+                                if (CheckConnectionWarning(ActiveProject))
                                 {
                                     try
                                     {
                                         try
                                         {
                                             MessageBox.Show(String.Format("Calculation is performed using {0} iterations.",
-                                                (SelectedJointConfigVM.NumberOfIteration).ToString()), "Notice!",
+                                                (ActiveProject.NumberOfIteration).ToString()), "Notice!",
                                                 MessageBoxButton.OK, MessageBoxImage.Information);
                                             // The position tolerance is never allowed below the
                                             // preliminary designer's constant. Any failure here is
                                             // only prompted, and the design below still goes
                                             // ahead.
-                                            GetCEMJointsFromCSV(SelectedJointConfigVM, CurrentProject.JointsName,
+                                            GetCEMJointsFromCSV(ActiveProject, CurrentProject.JointsName,
                                                 Math.Max(CurrentProject.PositionalMatchingTolerance, Constants.CaNull),
                                                 CurrentProject.ConstantPretensionForce, false);
                                         }
@@ -577,7 +577,7 @@ namespace COP.ViewModel
                                         // The cast requires the stored instance to be a CCalc_JointCfg.
                                         // An exception from the cast or from the design is caught
                                         // below.
-                                        PerformDesign(SelectedJointConfigVM.NumberOfIteration, (CCalc_JointCfg)CurrentProject.JointInstanceDictionary[SelectedJointConfigVM],
+                                        PerformDesign(ActiveProject.NumberOfIteration, (CCalc_JointCfg)CurrentProject.JointInstanceDictionary[ActiveProject],
                                         CurrentProject.MinRateOfCapacityCurve, CurrentProject.RateOfCapacityIncrementor, CurrentProject.EquivalenceNormalStressMethod,
                                         CurrentProject.CriticalCheckRatio, out bool? pass);
                                     }
@@ -620,10 +620,10 @@ namespace COP.ViewModel
                 // Throws if the current connection has no instance, for example after the user
                 // answered No and analysis was off. The outer catch then turns this into a
                 // ProgramException.
-                CCalc_JointCfg currentCEMJoint = (CCalc_JointCfg)CurrentProject.JointInstanceDictionary[SelectedJointConfigVM];
+                CCalc_JointCfg currentCEMJoint = (CCalc_JointCfg)CurrentProject.JointInstanceDictionary[ActiveProject];
 
                 WriteNewMessagesIntoOutputFolder(this,
-                ref currentCEMJoint, SelectedJointConfigVM, NewCalcMessageList);
+                ref currentCEMJoint, ActiveProject, NewCalcMessageList);
 
 
                 // The query is deferred, so it is evaluated on each Any() call below against the
@@ -648,13 +648,13 @@ namespace COP.ViewModel
                     {
                         MessageList = Message.GetFilteredMessageList(
                             MessageList, tempMessageList,
-                            SelectedJointConfigVM, this);
+                            ActiveProject, this);
                     }
                     else
                     {
                         MessageList = Message.GetFilteredMessageList(
                             MessageList, tempMessageList,
-                            SelectedJointConfigVM, this);
+                            ActiveProject, this);
                     }
                 }
                 #endregion
