@@ -260,10 +260,4 @@ namespace COP.ViewModel
 
         public static void DisableClosestValueFallback() => ClosestValueFallback = false;
     }
-
-    /// <summary>A failure of the program's own logic, raised with its message.</summary>
-    public class ProgramException : Exception
-    {
-        public ProgramException(string message) : base(message) { }
-    }
 }
