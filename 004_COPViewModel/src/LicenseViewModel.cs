@@ -20,7 +20,7 @@ namespace COP.ViewModel
         /// The edition the licence grants, read from the CodeMeter licence runtime; while the runtime
         /// refuses, no edition is licensed and LicenseError tells why.
         /// </summary>
-        public static EEdition Edition { get; set; } = CmRuntime.ReadLicense(out int edition, out _licenseError) ? (EEdition)edition : EEdition.NotLicensed;
+        public static EEdition Edition { get; } = CmRuntime.ReadLicense(out int edition, out _licenseError) ? (EEdition)edition : EEdition.NotLicensed;
 
         public static string LicenseError => _licenseError;
         private static string _licenseError;

@@ -53,29 +53,20 @@ namespace COP.Tests
         }
 
         [Fact]
-        public void Design_WithALicensedEdition_RunsTheConfigurationToExecute_AndStopsAtTheHiddenReset()
+        public void Design_BehindTheLicenceGate_RunsTheConfigurationToExecute_AndStopsAtTheHiddenReset()
         {
+            // The test begins behind the gate: the design step the gate opens is called directly.
             var (project, cfg) = Configuration(-1);
-            LicenseViewModel.Edition = EEdition.Professional;
-            try
-            {
-                Assert.True(project.CheckLicense(CCalc_Joint.EConnectionType.WebCleats));
-                Assert.Empty(project.MessageList);
-                CCalc_JointCfg calc = project.GetCEMJointsFromCSV(cfg, null, null, null, false, false);
-                Assert.Equal("J1", calc.Name);
-                Assert.Empty(calc.GetSubCalcs());
-                // The design executes the configuration's calculation, which resets itself through a
-                // hidden proxy before its data check.
-                bool? pass = null;
-                var ex = Assert.Throws<NullReferenceException>(() => project.PerformDesign(1, calc, 0, 0, 0, 0, out pass));
-                Assert.Contains("CCalc_JointCfg.DoReset", ex.StackTrace);
-                Assert.Equal(CCalculation.EStatus.Aborted, calc.Status_DataCheck);
-                Assert.Null(pass);
-            }
-            finally
-            {
-                LicenseViewModel.Edition = EEdition.NotLicensed;
-            }
+            CCalc_JointCfg calc = project.GetCEMJointsFromCSV(cfg, null, null, null, false, false);
+            Assert.Equal("J1", calc.Name);
+            Assert.Empty(calc.GetSubCalcs());
+            // The design executes the configuration's calculation, which resets itself through a
+            // hidden proxy before its data check.
+            bool? pass = null;
+            var ex = Assert.Throws<NullReferenceException>(() => project.PerformDesign(1, calc, 0, 0, 0, 0, out pass));
+            Assert.Contains("CCalc_JointCfg.DoReset", ex.StackTrace);
+            Assert.Equal(CCalculation.EStatus.Aborted, calc.Status_DataCheck);
+            Assert.Null(pass);
         }
 
         [Fact]
