@@ -15,5 +15,17 @@ namespace COP.ViewModel
         public SNodeViewModel SNodeVM { get; }
         public MyEntityList MyEntityList { get; }
         public double PartLSupporting { get; }
+
+        /// <summary>The block of the joint as drawn so far; a configuration copies it and adds its own parts.</summary>
+        public devDept.Eyeshot.Block OrginalBlockRef { get; set; }
+
+        /// <summary>The blocks made ready for the drawing, in the order they were inserted.</summary>
+        public PreparedBlocks Prepared { get; } = new PreparedBlocks();
+    }
+
+    /// <summary>The blocks a drawing preparation hands on; Insert appends one.</summary>
+    public class PreparedBlocks : System.Collections.Generic.List<devDept.Eyeshot.Block>
+    {
+        public void Insert(devDept.Eyeshot.Block block) => Add(block);
     }
 }

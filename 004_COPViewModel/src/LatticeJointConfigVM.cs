@@ -10,6 +10,7 @@ using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using DevExpress.Mvvm;
 using Singletons;
+using Member = Singletons.Member;
 
 namespace COP.ViewModel
 {
@@ -30,7 +31,7 @@ namespace COP.ViewModel
             var bein = new Block(drawPrepareParams.OrginalBlockRef);
             // With the chord or brace J missing, or brace K missing for KN and KK joints, the
             // plain copy is inserted so the joint still appears, only without plates.
-            if (null == Member_I.I_Original(this) || null == Member_I.Member_J_Original(this) || (this is LatticeKNJointCfgVM || this is LatticeKKJointCfgVM) && null == Member_I.Member_K_Original(this))
+            if (null == Member_I.I_Original(this) || null == Member_I.Member_J_Original(this) || (this is LatticeKN_JointConfigVM || this is LatticeKK_JointConfigVM) && null == Member_I.Member_K_Original(this))
             {
                 drawPrepareParams.Prepared.Insert(bein);
                 return;
@@ -40,7 +41,7 @@ namespace COP.ViewModel
             var ltjijtd = false == Double_alt.IsValid(Member_I.D(Member_I.J(this))) ? Member_I.B_Original(Member_I.Member_J_Original(this)) : Member_I.D_Original(Member_I.Member_J_Original(this));
             // Only KN, KK and YT joints take the gap from the geometry; other joint types use a
             // fixed value in the offset below.
-            var ltjijt = this is LatticeKNJointCfgVM || this is LatticeKKJointCfgVM || this is LatticeYTJointCfgVM ? Member.Value(Joint.Gap(Joint.Geometry(this))) : IndexConverter.GetDouble(39292);
+            var ltjijt = this is LatticeKN_JointConfigVM || this is LatticeKK_JointConfigVM || this is LatticeYT_JointConfigVM ? Member.Value(Joint.Gap(Joint.Geometry(this))) : IndexConverter.GetDouble(39292);
             // Any exception leaves the block uninserted, so a failure drops the whole joint from
             // the prepared drawing and nothing is added.
             try
@@ -68,7 +69,7 @@ namespace COP.ViewModel
                         Member.ModelObject_Original_Owner(om, Joint.Plate_I_SP(this));
                         // For X joints the empty links are replaced, linking this plate to its
                         // mirrored partner created below.
-                        if (this is LatticeXJointCfgVM)
+                        if (this is LatticeX_JointConfigVM)
                         {
                             var links = new StringListContainer(StringListHolder.Value);
                             Member.StringList_Add(links, ResourceKeys.GetKeyById(51759));
@@ -89,7 +90,7 @@ namespace COP.ViewModel
                         // X and XX joints get a second chord plate mirrored through the origin in
                         // the along and side directions, so df and dfs flip sign while dfc is
                         // kept.
-                        if (this is LatticeXJointCfgVM || this is LatticeXXJointCfgVM)
+                        if (this is LatticeX_JointConfigVM || this is LatticeXX_JointConfigVM)
                         {
                             var dentext = rg.ExtrudeAsSolid<Plate3D_alt>(Geo.Vector(LtjjDirection.Vector().UnitVector().Reverse(), Member.T(ltjii_sp)), IndexConverter.GetDouble(39424));
                             #region 원본정보입력

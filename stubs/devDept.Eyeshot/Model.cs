@@ -132,8 +132,22 @@ namespace devDept.Eyeshot
         }
     }
 
+    /// <summary>A named group of entities drawn together; the copy constructor takes over the entities of another block.</summary>
     public class Block
     {
+        public Block()
+        {
+        }
+
+        public Block(Block another)
+        {
+            foreach (Entity entity in another.Entities)
+            {
+                Entities.Add(entity);
+            }
+        }
+
+        public EntityList Entities { get; } = new EntityList();
     }
 
     public class Layer
@@ -242,6 +256,15 @@ namespace devDept.Eyeshot.Entities
         /// <summary>Rebuilds the drawing data; the stand-in keeps none.</summary>
         public virtual void Regen()
         {
+        }
+    }
+
+    /// <summary>A plane area bounded by curves; extruding it gives a solid entity, which the stand-in draws as none.</summary>
+    public class Region : Entity
+    {
+        public T ExtrudeAsSolid<T>(devDept.Geometry.Vector3D amount, double tolerance) where T : Entity, new()
+        {
+            return new T();
         }
     }
 }

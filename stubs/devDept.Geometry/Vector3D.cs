@@ -32,6 +32,12 @@ namespace devDept.Geometry
             return this;
         }
 
+        /// <summary>Returns a copy of unit length (a null vector stays null).</summary>
+        public Vector3D UnitVector() => new Vector3D(X, Y, Z).Normalize();
+
+        /// <summary>Returns a copy pointing the other way.</summary>
+        public Vector3D Reverse() => -this;
+
         public static Vector3D Cross(Vector3D a, Vector3D b) =>
             new Vector3D(a.Y * b.Z - a.Z * b.Y, a.Z * b.X - a.X * b.Z, a.X * b.Y - a.Y * b.X);
 
