@@ -25,6 +25,9 @@ namespace RALDATIA.Eurocode
             {
                 /// <summary> Free distance m from the web to the root of the flange. </summary>
                 public double m;
+                /// <summary> Bolt size of the row: M is the nominal diameter in mm. </summary>
+                public BoltSize Type;
+                public struct BoltSize { public int M; }
 
                 public HelperElement_Bolts(double u, double m) { this.u = u; this.m = m; }
             }

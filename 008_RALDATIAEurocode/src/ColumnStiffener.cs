@@ -84,6 +84,8 @@ namespace RALDATIA.Eurocode
         set { mTheta = value; }
       }
       public double Z => mZ;
+      /// <summary> Index of the bolt row the stiffener belongs to. </summary>
+      public int ParentBoltRow { get; set; }
 
       public double Leverarm
       {

@@ -14,7 +14,8 @@ namespace RALDATIA.Eurocode
       UpperHaunchFlange,
       LowerHaunchFlange,
       IntermediateStiffener,
-      DiagonalStiffener
+      DiagonalStiffener,
+      triangular_webstiffener, rectangular_webstiffener
     }
     public enum EStiffType
     {
@@ -29,7 +30,8 @@ namespace RALDATIA.Eurocode
       MorrisLeft,
       MorrisRight,
       TopPlate,
-      UStiffener, VStiffener, WPlateTotal, WPlateOver
+      UStiffener, VStiffener, WPlateTotal, WPlateOver,
+      TriangularWebStiffener
     }
     public enum EStiffAlign
     {

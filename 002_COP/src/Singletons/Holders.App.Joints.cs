@@ -562,7 +562,7 @@ namespace App.Joints
     }
     internal static partial class RowLabelFormatter
     {
-        internal static Func<string, int, int, string> Invoke;
+        internal static Func<string, object, object, string> Invoke;
     }
     internal static partial class SceneBuilder
     {
@@ -904,7 +904,7 @@ namespace App.Joints
     }
     internal static partial class InstanceHolder024
     {
-        internal delegate RALDATIA.Library.Messages.CMsg InvokeHandler(RALDATIA.Library.Messages.EMsgType a0, RALDATIA.Library.Messages.EDataMsgOrigin? a1, RALDATIA.Library.Messages.CMsg.CMsgPreTxt a2, string a3, params object[] a4); internal static InvokeHandler Invoke;
+        internal delegate RALDATIA.Library.Messages.CMsg InvokeHandler(RALDATIA.Library.Messages.EMsgType a0, RALDATIA.Library.Messages.EDataMsgOrigin? a1, object a2, string a3, params object[] a4); internal static InvokeHandler Invoke;
     }
     internal static partial class ListCounter2
     {
@@ -2865,7 +2865,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder55
     {
-        internal static Func<object> Invoke;
+        internal static Func<COP.Calculation.CCalc_EP.ElementFilters> Invoke;
     }
     internal static partial class SingletonHolder63
     {

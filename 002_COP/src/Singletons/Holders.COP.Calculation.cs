@@ -598,3 +598,74 @@ namespace COP.Calculation
     {
     }
 }
+// 002ep begin: the end-plate joint CCalc_EP and the data check of CCalc_EPJoint (hidden; nothing assigns them)
+namespace COP.Calculation
+{
+    internal static partial class EndPlateValues
+    {
+        internal static Func<object, int> BoltRow2;
+        internal static Func<object, int[]> Np_t;
+        internal static Func<object, double> GetLCharacteristic;
+        internal static Func<object, double> GetHCharacteristic;
+        internal static Func<object, double> e_2;
+        internal static Func<object, object> Column2;
+    }
+    internal static partial class LanguageHelper
+    {
+        internal static Func<int, string> Translate;
+    }
+    /// <summary>Limits of the end-plate data check, read by name from a table not in the sources.</summary>
+    internal static partial class Consts
+    {
+        internal static Func<string, double> Get;
+        internal static double t2D => Get(nameof(t2D));
+        internal static double fux2 => Get(nameof(fux2));
+        internal static double gamma1 => Get(nameof(gamma1));
+        internal static double gamma2 => Get(nameof(gamma2));
+        internal static double gamma_tl1 => Get(nameof(gamma_tl1));
+        internal static double h_c2_max => Get(nameof(h_c2_max));
+        internal static double e2_min => Get(nameof(e2_min));
+        internal static double L_Haunch_min => Get(nameof(L_Haunch_min));
+        internal static double h_UpperGusset__1_min => Get(nameof(h_UpperGusset__1_min));
+        internal static double h_LowerGusset__1_min => Get(nameof(h_LowerGusset__1_min));
+        internal static double h_UpperGusset__2_min => Get(nameof(h_UpperGusset__2_min));
+        internal static double h_LowerGusset__2_min => Get(nameof(h_LowerGusset__2_min));
+    }
+    /// <summary>The linear-geometry operations the end-plate data check reads (CLinOps).</summary>
+    internal static partial class CLinOps
+    {
+        internal delegate double DHandler(params object[] a);
+        internal static DHandler d;
+        internal static Func<double, double> u;
+        internal static Func<double, double> un;
+        internal static Func<object, double> a;
+        internal static Func<object, object> dCenter;
+        internal static Func<object, object> LExposedWidth;
+        internal static Func<object, double> ExposedWidthLessBeam;
+        internal static Func<object, bool> AngleD;
+    }
+    internal static partial class ToColumnInclLTB1 { internal static Func<object> GetTubeT; }
+    internal static partial class ToColumnInclLTB2 { internal static Func<object> GetTubeT; }
+    internal static partial class ToColumnInclLTB3 { internal static Func<object> GetTubeT; }
+    /// <summary>The joint geometry the end-plate data check and lever arm read.</summary>
+    internal static partial class Joint
+    {
+        internal static partial class Geom
+        {
+            internal static Func<string, double> Get;
+            internal static double n_Rows_Outside => Get(nameof(n_Rows_Outside));
+            internal static double dif_z_eq_k => Get(nameof(dif_z_eq_k));
+            internal static double dif_z_eq_k_Pos => Get(nameof(dif_z_eq_k_Pos));
+        }
+    }
+    /// <summary>Message texts of the bolt-row check (resource Res, not in the sources).</summary>
+    internal static partial class Res
+    {
+        internal static Func<string, string> Get;
+        internal static Func<string, string> C2Regex;
+        internal static string FW_InvalidStiffenerConfig => Get(nameof(FW_InvalidStiffenerConfig));
+        internal static string FW_BoltDiameterMustBeM20 => Get(nameof(FW_BoltDiameterMustBeM20));
+        internal static string FW_NoBoltRowsInWeb => Get(nameof(FW_NoBoltRowsInWeb));
+    }
+}
+// 002ep end

@@ -21,26 +21,25 @@ namespace COP.Calculation
                 if (helperElements == null)
                 {
                     helperElements = new List<CBoltRow.HelperElement>();
-                    // Must run before the loop below, which reads each stiffener's ParentBoltRow,
-                    // Center and z.
+                    // Must run before the loop below, which reads each stiffener's Leverarm.
                     AssignStiffenerPositions();
 
                     foreach (ColumnStiffener columnStiffener in ColumnStiffeners)
                     {
                         // Any type other than triangularWebStiffener, transverse ones included, is
                         // mapped to the rectangular helper type.
-                        StiffenerType aStiffenerType = (columnStiffener.Type == ColumnStiffenerType.triangularWebStiffener) ? StiffenerType.triangular_webstiffener : StiffenerType.rectangular_webstiffener;
+                        StiffenerType aStiffenerType = (columnStiffener.Type == EStiffType.TriangularWebStiffener) ? StiffenerType.triangular_webstiffener : StiffenerType.rectangular_webstiffener;
                         // Transverse stiffeners get a_s of 0; every other type passes its ac
                         // value.
-                        double a_s = (columnStiffener.Type == ColumnStiffenerType.transverseStiffeners) ? 0 : columnStiffener.ac;
+                        double a_s = (columnStiffener.Type == EStiffType.HorizontalFullSize) ? 0 : columnStiffener.a_w;
                         helperElements.Add(new CBoltRow.HelperElement_Stiffener(
                                     columnStiffener.ParentBoltRow,
                                     aStiffenerType,
-                                    columnStiffener.Length,
+                                    columnStiffener.l,
                                     a_s,
                                     columnStiffener.t,
-                                    columnStiffener.Center - columnStiffener.z,
-                                    columnStiffener.Height
+                                    columnStiffener.Leverarm - columnStiffener.Z,
+                                    columnStiffener.b
                             ));
                     }
 
@@ -50,9 +49,9 @@ namespace COP.Calculation
                     double cStiffenerExt = (SectionWidth - WebThickness) / 2 - 0.8 * (((CIH_Section)SuppMember_Section).IsWelded ? Math.Sqrt(2) * a_c : RootRadius);
                     // Starts at BoltRow2 and steps by two, so only every second row from there
                     // gets a distance element.
-                    for (int c_i = BoltRow2; c_i < BoltRows.Count; c_i += 2)
+                    for (int c_i = EndPlateValues.BoltRow2(this); c_i < h_z.Length; c_i += 2)
                     {
-                        helperElements.Add(new CBoltRow.HelperElement_Bolts(BoltRows[c_i], cStiffenerExt));
+                        helperElements.Add(new CBoltRow.HelperElement_Bolts(h_z[c_i], cStiffenerExt));
                     }
                     // Sorting relies on HelperElement's own comparison; stiffener and distance
                     // elements end up mixed in that order, not in insertion order.

@@ -187,6 +187,62 @@ namespace COP.Calculation
         { }
 
         /// <summary>
+        /// Per load case: the frame-joint results first, then the column web in shear and in
+        /// compression (EN 1993-1-8 6.2.6.1, 6.2.6.2) with the column, beam and plate data the joint
+        /// holds, kept per load case with their resistances and stiffness coefficients for the output.
+        /// The lever arm is the distance between the beam flange centres; the compression zone takes
+        /// the beam flange, its two weld legs and the 45° spread through the end plate.
+        /// </summary>
+        protected override void DoCalculate(List<Message> messages, int aLc)
+        {
+            base.DoCalculate(messages, aLc);
+            double z = h_b - (t_fo_b + t_fu_b) / 2;
+
+            ColumnWebInShear shear = new ColumnWebInShear("", "", fLog);
+            shear.SetData_General(beta(aLc), z, z, N_c1_Ed(aLc), false, false, betaIsAssumedAs1(aLc));
+            shear.SetData_Column_IH(SuppMember_Section_IH, false, 0.0, 0.0, 0.0);
+            shear.SetData_Stiffener(ColumnStiffeners);
+            shear.SetData_SafetyFactors(gamma_M0, 1.0);
+            shear.Calculate();
+            ColumnWebInShear[aLc] = shear;
+            F_CWS_Rd[aLc] = shear.F_CWS_Rd_final;
+            F_CWS_Rd_ohne_beta[aLc] = shear.F_CWS_Rd_final_ohneBeta;
+            k_1[aLc] = shear.k_1;
+
+            ColumnWebInCompression compression = new ColumnWebInCompression("", "", fLog);
+            compression.UpdateUniqueCompression(t_fu_b + 2 * Math.Sqrt(2) * a_f + 2 * t_pl, beta(aLc), false, false, "", false);
+            compression.SetWebSection(SuppMember_Section_IH, IsTopOfColumn, 0.0);
+            compression.SetFlange(b_b, t_fu_b, f_y_f_b);
+            compression.SetStiffener(ColumnStiffener_LowerBeamFlange, ColumnStiffener_LowerBeamFlange != null, 0.0);
+            compression.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
+            compression.Calculate();
+            ColumnWebInCompression[aLc] = new List<ColumnWebInCompression> { compression };
+            F_CWC_Rd[aLc] = new List<double> { compression.F_CWC_Rd_final };
+            k_2[aLc] = new List<double> { compression.k_2 };
+        }
+
+        /// <summary>
+        /// The shared frame-joint output of each section first, as the fin plate and welded joints
+        /// write it; under the results then the column web components of each load case and the
+        /// weld checks.
+        /// </summary>
+        protected override void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, EOutputSection aOutputSection)
+        {
+            StillSentinel.Invoke(this, aOutput, aOutputSection);
+            if (aOutputSection != EOutputSection.Results)
+                return;
+            foreach (int lc in Lcs.Keys)
+            {
+                if (ColumnWebInShear.TryGetValue(lc, out ColumnWebInShear shear))
+                    shear.Output(aOutput, aOutputSection);
+                if (ColumnWebInCompression.TryGetValue(lc, out List<ColumnWebInCompression> compressions))
+                    foreach (ColumnWebInCompression compression in compressions)
+                        compression.Output(aOutput, aOutputSection);
+            }
+            OutputWeldChecks(aOutput);
+        }
+
+        /// <summary>
         /// Only this class can assign the revised calculation. Readers get null until it has been
         /// assigned.
         /// </summary>
@@ -243,7 +299,7 @@ namespace COP.Calculation
         /// followed by later non-zero entries ends the count. Example: Np_t = {2, 2, 0, 2} gives 2.
         /// An empty Np_t gives 0.
         /// </summary>
-        public int N1_tens { get { return Np_t.TakeWhile(p => p != 0).Count(); } }
+        public int N1_tens { get { return EndPlateValues.Np_t(this).TakeWhile(p => p != 0).Count(); } }
 
         /// <summary>
         /// True when InstanceHolder0492 accepts the value read by HaunchValueReader for this joint.

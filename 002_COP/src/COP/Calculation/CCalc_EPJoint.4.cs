@@ -37,16 +37,16 @@ namespace COP.Calculation
                         if (HE_S != default(HelperElement_Stiffener))
                         {
                             // Get values
-                            u2n = HE_S.RowType == EStiffenerRowType.eNone ? 0 : HE_S.u2n;
+                            u2n = HE_S.Type == StiffenerType.ndef ? 0 : HE_S.a_s;
                             // Only elements two positions away count as neighbouring stiffeners.
                             // The gap must cover half the stiffener thickness, u2n times √2 and
-                            // half of u1n. u2n counts as 0 when the stiffener's RowType is eNone.
+                            // half of u1n. u2n (the stiffener weld a_s) counts as 0 for a stiffener of no type.
                             // For example, u 300 against 250, t_s 10, u2n 5 and u1n 20 leave 50 -
                             // 5 - 7.07 - 10 = 27.9, which passes.
                             if (HE_S.u - row.u - HE_S.t_s / 2 - u2n * Math.Sqrt(2) - u1n / 2 < 0)
                             {
                                 MessageList.AddMsg(new CMsg(calcTypeStr, EMsgType.Error, EDataMsgOrigin.Check, null,
-                                    CMessages.C2Regex(Res.FW_InvalidStiffenerConfig), RowCount));
+                                    Res.C2Regex(Res.FW_InvalidStiffenerConfig), RowCount));
                             }
                         }
                     }
@@ -59,13 +59,13 @@ namespace COP.Calculation
                         if (HE_S != default(HelperElement_Stiffener))
                         {
                             // Get values
-                            u2n = HE_S.RowType == EStiffenerRowType.eNone ? 0 : HE_S.u2n;
+                            u2n = HE_S.Type == StiffenerType.ndef ? 0 : HE_S.a_s;
                             // Mirror of the check above with the sign reversed, since this
                             // stiffener's u is expected below the row's u.
                             if (row.u - HE_S.u - HE_S.t_s / 2 - u2n * Math.Sqrt(2) - u1n / 2 < 0)
                             {
                                 MessageList.AddMsg(new CMsg(calcTypeStr, EMsgType.Error, EDataMsgOrigin.Check, null,
-                                    CMessages.C2Regex(Res.FW_InvalidStiffenerConfig), RowCount));
+                                    Res.C2Regex(Res.FW_InvalidStiffenerConfig), RowCount));
                             }
                         }
                     }
@@ -74,7 +74,7 @@ namespace COP.Calculation
                     if (row.Type.M != 20)
                     {
                         MessageList.AddMsg(new CMsg(calcTypeStr, EMsgType.Error, EDataMsgOrigin.Check, null,
-                            CMessages.C2Regex(Res.FW_BoltDiameterMustBeM20), memberStr, RowCount));
+                            Res.C2Regex(Res.FW_BoltDiameterMustBeM20), memberStr, RowCount));
                     }
                 }
             }
@@ -90,7 +90,7 @@ namespace COP.Calculation
                         || HelperElements[HelperElements.Count - 1] is HelperElement_Bolts && HelperElements[HelperElements.Count - 2] is HelperElement_Bolts)
                     {
                         MessageList.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null,
-                            CMessages.C2Regex(Res.FW_NoBoltRowsInWeb)));
+                            Res.C2Regex(Res.FW_NoBoltRowsInWeb)));
                     }
                 }
             }

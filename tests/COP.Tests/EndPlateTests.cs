@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using COP.Calculation;
+using RALDATIA.Library.Messages;
+using Xunit;
+using static RALDATIA.Eurocode.ECModel.CBoltRow;
+
+namespace COP.Tests
+{
+    // 002ep: the end-plate joint CCalc_EP (with the data check of CCalc_EPJoint).
+    public class EndPlateTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>An end plate past its constructor: the empty collections its field initialisers would make.</summary>
+        private static CCalc_EP Bare()
+        {
+            var ep = (CCalc_EP)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CCalc_EP));
+            for (Type t = typeof(CCalc_EP); t != typeof(object); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (f.GetValue(ep) == null && f.FieldType.IsGenericType && f.FieldType.GetConstructor(Type.EmptyTypes) != null)
+                        f.SetValue(ep, Activator.CreateInstance(f.FieldType));
+            typeof(CCalculation).GetField("fLog", Any).SetValue(ep, new CMessages());
+            return ep;
+        }
+
+        private static Exception Stop(Action a)
+        {
+            Exception ex = Record.Exception(a);
+            return ex is TargetInvocationException ? ex.InnerException : ex;
+        }
+
+        [Fact]
+        public void EndPlate_InItsJointConfiguration_StopsAtHiddenData()
+        {
+            // The program builds the joint: its own field constants are read from the hidden table.
+            var ctor = Stop(() => new CCalc_EP("ep", "ep", "", new List<RALDATIA.Helper.Message>(), new CMessages()));
+            Assert.IsType<NullReferenceException>(ctor);
+            Assert.Contains("CCalc_EP..ctor", ctor.StackTrace);
+
+            // It adds the joint with its loading to the configuration and executes it: the
+            // configuration's reset proxy stops the run before any joint is reached.
+            CCalc_EP ep = Bare();
+            ep.SetLoading("LC1", 1, false, 0, 0, 100e3, 0, -50e3, 0, 0, 0, 0);
+            var cfg = new CCalc_JointCfg("cfg", "cfg", new List<RALDATIA.Helper.Message>(), new CMessages());
+            cfg.AddSubCalc(ep);
+            var ex = Assert.Throws<NullReferenceException>(() => cfg.Execute(CCalculation.EAction.Both, true));
+            Assert.Contains("CCalc_JointCfg.DoReset", ex.StackTrace);
+            Assert.Equal(CCalculation.EStatus.Aborted, cfg.Status_DataCheck);
+
+            // Past it, each stage the configuration hands its joints stops at its first hidden proxy
+            // or table: the preparation, the data check in the end-plate base, the calculation at
+            // 008's column web in shear and the output at the shared frame-joint section.
+            // (The preparation meets the hidden singleton of its element filters first; Mono
+            // initialises that type as it enters DoPrepare.)
+            Assert.Matches("CCalc_EP\\+ElementFilters|CCalc_EP.DoPrepare", Stop(() => ep.Prepare()).ToString());
+            Assert.Contains("CCalc_EPJoint.DoDataCheck", Stop(() => ep.CheckData("ep")).StackTrace);
+            var calc = Stop(() => ep.Calculate());
+            Assert.IsType<NullReferenceException>(calc);
+            Assert.Contains("ColumnWebInShear..ctor", calc.StackTrace);
+            Assert.Contains("CCalc_EP.DoCalculate", calc.StackTrace);
+            Assert.Contains("CCalc_EP.DoOutput", Stop(() => ep.Output(null, RALDATIA.Eurocode.Components.EOutputSection.Results)).StackTrace);
+        }
+
+        [Fact]
+        public void BoltRowChecks_OnGivenRows()
+        {
+            // The end plate warns once for each pair of neighbouring rows closer than the minimum.
+            var check = typeof(CCalc_EP).GetMethod("CheckBoltRowSpacing", Any);
+            var msgs = new CMessages();
+            var rows = new List<HelperElement> { new HelperElement_Bolts(50, 30), new HelperElement_Bolts(80, 30), new HelperElement_Bolts(160, 30) };
+            check.Invoke(null, new object[] { rows, 22.0, 40.0, msgs, "", true, "ep" });
+            Assert.Equal(1, msgs.CountMsgs(EMsgType.Warning));
+
+            // The end-plate base: M20 rows and a stiffener two places from a row, clear of it by
+            // more than half its thickness, √2 times its weld and half of u1n, pass without a
+            // message (300 - 200 - 5 - 7.07 - 10 > 0); one too close stops at the hidden message text.
+            var m20 = new HelperElement_Bolts.BoltSize { M = 20 };
+            Func<double, List<HelperElement>> layout = u => new List<HelperElement> {
+                new HelperElement_Stiffener(0, RALDATIA.Eurocode.ECModel.StiffenerType.UpperBeamFlange, 100, 5, 10, u, 100),
+                new HelperElement_Bolts(250, 30) { Type = m20 }, new HelperElement_Bolts(200, 30) { Type = m20 } };
+            var baseCheck = typeof(CCalc_EPJoint).GetMethod("CheckBoltRowSpacing", Any);
+            baseCheck.Invoke(null, new object[] { layout(300), 20.0, 0.0, msgs, "", true, "ep" });
+            Assert.Single(msgs.Msgs);
+            var close = Stop(() => baseCheck.Invoke(null, new object[] { layout(220), 20.0, 0.0, msgs, "", true, "ep" }));
+            Assert.Contains("Res.get_FW_InvalidStiffenerConfig", close.StackTrace);
+            var e2 = (double[])typeof(CCalc_EPJoint).GetMethod("Get_e_2", Any).Invoke(null, new object[] { 200.0, 100.0, 20.0, new[] { 2, 4 } });
+            Assert.Equal(new[] { 30.0, 50.0 }, e2);
+        }
+    }
+}
