@@ -14,8 +14,7 @@ namespace RALDATIA.Eurocode
       UpperHaunchFlange,
       LowerHaunchFlange,
       IntermediateStiffener,
-      DiagonalStiffener,
-      triangular_webstiffener, rectangular_webstiffener
+      DiagonalStiffener
     }
     public enum EStiffType
     {
@@ -30,8 +29,7 @@ namespace RALDATIA.Eurocode
       MorrisLeft,
       MorrisRight,
       TopPlate,
-      UStiffener, VStiffener, WPlateTotal, WPlateOver,
-      TriangularWebStiffener
+      UStiffener, VStiffener, WPlateTotal, WPlateOver
     }
     public enum EStiffAlign
     {

@@ -26,11 +26,11 @@ namespace COP.Calculation
 
                     foreach (ColumnStiffener columnStiffener in ColumnStiffeners)
                     {
-                        // Any type other than triangularWebStiffener, transverse ones included, is
-                        // mapped to the rectangular helper type.
-                        StiffenerType aStiffenerType = (columnStiffener.Type == EStiffType.TriangularWebStiffener) ? StiffenerType.triangular_webstiffener : StiffenerType.rectangular_webstiffener;
-                        // Transverse stiffeners get a_s of 0; every other type passes its ac
-                        // value.
+                        // Any type other than a diagonal stiffener, transverse ones included, is
+                        // mapped to the intermediate helper type.
+                        StiffenerType aStiffenerType = (columnStiffener.Type == EStiffType.Diagonal) ? StiffenerType.DiagonalStiffener : StiffenerType.IntermediateStiffener;
+                        // Transverse (full-size horizontal) stiffeners get a_s of 0; every other type
+                        // passes its web weld a_w.
                         double a_s = (columnStiffener.Type == EStiffType.HorizontalFullSize) ? 0 : columnStiffener.a_w;
                         helperElements.Add(new CBoltRow.HelperElement_Stiffener(
                                     columnStiffener.ParentBoltRow,
