@@ -79,6 +79,9 @@ namespace COP.ViewModel
         /// <summary>Name of the page the window shows.</summary>
         public virtual string ActivePage { get; set; }
 
+        /// <summary>The part of the joint the window shows in detail (a stiffener, a plate, ...).</summary>
+        public virtual object ActiveFrameObject { get; set; }
+
         public virtual string Status { get; set; }
 
         public virtual bool IsBusy { get; set; }
@@ -94,6 +97,21 @@ namespace COP.ViewModel
             Status = message;
             IsBusy = false;
         }
+
+        /// <summary>Progress of the running calculation, in percent.</summary>
+        public virtual double ProgressValue { get; set; }
+
+        public void SetProgressValue(double value) => ProgressValue = value;
+
+        /// <summary>The calculate command: checks and calculates the project's joint configurations.</summary>
+        public void Calculate()
+        {
+            IsCalculating = true;
+            try { Project.CheckAndCalculate(); }
+            finally { IsCalculating = false; }
+        }
+
+        public bool CanCalculate() => Project.CanCheckAndCalculate();
 
         /// <summary>Raised when the window is to redraw the open project.</summary>
         public event EventHandler RefreshViewEvent;
