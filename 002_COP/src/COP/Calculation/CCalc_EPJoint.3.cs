@@ -179,7 +179,7 @@ namespace COP.Calculation
                 }
                 else
                 {
-                    // Without the angle, the Y throat a_f_UpperHaunch__1 is checked regardless of
+                    // Without the angle, the throat a_f_UpperHaunch__1 is checked regardless of
                     // weld type.
                     if (L.u(t_f__UpperHaunch__1) < L.d(Consts.fux2) * a_f_UpperHaunch__1)
                     {
