@@ -283,23 +283,23 @@ namespace COP.ViewModel
                     }
                     else if (jointConfig is LatticeKN_JointConfig lattice_KNJointConfig)
                     {
-                        result = new LatticeKNJointCfgVM(jointCreateParams, lattice_KNJointConfig);
+                        result = new LatticeKN_JointConfigVM(jointCreateParams, lattice_KNJointConfig);
                     }
                     else if (jointConfig is LatticeKK_JointConfig lattice_KKJointConfig)
                     {
-                        result = new LatticeKKJointCfgVM(jointCreateParams, lattice_KKJointConfig);
+                        result = new LatticeKK_JointConfigVM(jointCreateParams, lattice_KKJointConfig);
                     }
                     else if (jointConfig is LatticeX_JointConfig lattice_XJointConfig)
                     {
-                        result = new LatticeXJointCfgVM(jointCreateParams, lattice_XJointConfig);
+                        result = new LatticeX_JointConfigVM(jointCreateParams, lattice_XJointConfig);
                     }
                     else if (jointConfig is LatticeXX_JointConfig lattice_XXJointConfig)
                     {
-                        result = new LatticeXXJointCfgVM(jointCreateParams, lattice_XXJointConfig);
+                        result = new LatticeXX_JointConfigVM(jointCreateParams, lattice_XXJointConfig);
                     }
                     else if (jointConfig is LatticeYT_JointConfig lattice_YJointConfig)
                     {
-                        result = new LatticeYTJointCfgVM(jointCreateParams, lattice_YJointConfig);
+                        result = new LatticeYT_JointConfigVM(jointCreateParams, lattice_YJointConfig);
                     }
                     else
                     {

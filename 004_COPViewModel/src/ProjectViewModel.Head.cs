@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using DevExpress.Mvvm.POCO;
@@ -37,6 +38,10 @@ namespace COP.ViewModel
 
         /// <summary>The joint configurations of the project.</summary>
         public ListContainer<JointConfig> JointConfigs => Project.JointConfigurations;
+
+        /// <summary>The view models of the project's joint configurations.</summary>
+        public ObservableCollection<JointConfigVM> JointConfigVMs => _jointConfigVMs ?? (_jointConfigVMs = new ObservableCollection<JointConfigVM>());
+        private ObservableCollection<JointConfigVM> _jointConfigVMs;
 
         /// <summary>The joint configuration the window shows; null while none is.</summary>
         public virtual JointConfigVM ActiveProject { get; set; }

@@ -17,8 +17,6 @@ namespace COP.ViewModel
     /// </summary>
     public partial class ProjectViewModel
     {
-        public ObservableCollection<JointConfigVM> JointConfigVMs { get; } = new ObservableCollection<JointConfigVM>();
-
         private ICollectionView jointConfigsView => CollectionViewSource.GetDefaultView(JointConfigVMs);
 
         /// <summary>The configuration the project has selected (Project.SelectedJointConfigurationID).</summary>
