@@ -60,7 +60,7 @@ namespace COP.Tests
                 ("Nodes", new ObservableCollection<NodeViewModel>()), ("Members", new ObservableCollection<MemberViewModel>()),
                 ("MemberEccentricities", new ObservableCollection<MemberEccentricityViewModel>()), ("MemberRestraints", new ObservableCollection<MemberRestraintsViewModel>()));
             var projectVM = Make<ProjectViewModel>(("_project", project), ("_structuralModelVMs", new ObservableCollection<StructuralModelVM> { modelVM }),
-                ("JointConfigVMs", new ObservableCollection<JointConfigVM>()), ("InternalForces", new ObservableCollection<InternalForcesViewModel>()));
+                ("InternalForces", new ObservableCollection<InternalForcesViewModel>()));
             JointConfigVM first = NewJointConfig(projectVM, modelVM, 1, "M1");
             NewJointConfig(projectVM, modelVM, 2, "M2");
             var stack = new UndoRedoStack();
