@@ -43,8 +43,8 @@ namespace COP.ViewModel
         public ObservableCollection<JointConfigVM> JointConfigVMs => _jointConfigVMs ?? (_jointConfigVMs = new ObservableCollection<JointConfigVM>());
         private ObservableCollection<JointConfigVM> _jointConfigVMs;
 
-        /// <summary>The joint configuration the window shows; null while none is.</summary>
-        public virtual JointConfigVM ActiveProject { get; set; }
+        /// <summary>The joint configuration the window shows (the selected one); null while none is.</summary>
+        public JointConfigVM ActiveProject => SelectedJointConfigVM;
 
         /// <summary>True while the project holds no joint configuration and no connection.</summary>
         public bool IsEmpty => !JointConfigs.Any() && !Project.Connections.Any();
