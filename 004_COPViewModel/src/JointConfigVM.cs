@@ -46,6 +46,29 @@ namespace COP.ViewModel
 
         public virtual bool IsSelected { get; set; }
 
+        #region Calculation
+        /// <summary>The structural node the configuration is calculated at (its first one).</summary>
+        public SNode ConnectionInstance => SNodeViewModel?.SNode;
+
+        /// <summary>The members at the configuration's nodes.</summary>
+        public List<SNodeMember> GetMemberJointsList() => Nodes.SelectMany(n => n.SNode.Members).ToList();
+
+        /// <summary>A beam splice joins two beam sections end to end.</summary>
+        public bool IsSpliceSectionJoint => JointConfig.Type == EJointConfig.BSp;
+
+        public virtual int NumberOfIteration { get; set; } = 1;
+
+        /// <summary>The calculation states of the configuration's modules, set before a run.</summary>
+        public List<COP.Calculation.CCalculation.EStatus> ModuleCalculationStates { get; private set; }
+
+        public void SetModuleCalculationStates(List<COP.Calculation.CCalculation.EStatus> states) => ModuleCalculationStates = states;
+
+        /// <summary>The connections the configuration resolves its connection ids against.</summary>
+        public IList<Connection> GlobalConnections { get; private set; }
+
+        public void SetGlobalConnections(IList<Connection> connections) => GlobalConnections = connections;
+        #endregion
+
         /// <summary>Brings the node view models in step with their model, and redraws when asked.</summary>
         public virtual void Update(object sender, bool redraw)
         {
@@ -70,9 +93,9 @@ namespace COP.ViewModel
     }
 
     /// <summary>View model of a frame joint configuration (beam-to-column, beam-to-beam, splice).</summary>
-    public abstract class FrameJointConfigVM : JointConfigVM
+    public class FrameJointConfigVM : JointConfigVM
     {
-        protected FrameJointConfigVM(CreateJointConfigParams createParams, FrameJointConfig frameJointConfig)
+        public FrameJointConfigVM(CreateJointConfigParams createParams, FrameJointConfig frameJointConfig)
             : base(createParams, frameJointConfig)
         {
             FrameJointConfig = frameJointConfig;
@@ -82,6 +105,23 @@ namespace COP.ViewModel
 
         /// <summary>The stiffener groups of the configuration.</summary>
         public ListContainer<IHStiffenerGroup> IHStiffenerGroups => FrameJointConfig.IHStiffenerGroups;
+
+        /// <summary>View models of the stiffener groups added to the configuration.</summary>
+        public ObservableCollection<IHStiffenerGroupViewModel> HStiffenerPlates { get; } = new ObservableCollection<IHStiffenerGroupViewModel>();
+
+        private IHStiffenerGroupViewModel _hollowStiffenerGroupVM;
+
+        /// <summary>The view model of the selected stiffener group (SelectedStiffenerGroupID); null when no group has that id.</summary>
+        public IHStiffenerGroupViewModel HollowStiffenerGroupVM
+        {
+            get
+            {
+                IHStiffenerGroup group = IHStiffenerGroups.FirstOrDefault(g => g.ID.Value == FrameJointConfig.SelectedStiffenerGroupID.Value);
+                if (_hollowStiffenerGroupVM?.IHStiffenerGroup != group)
+                    _hollowStiffenerGroupVM = group == null ? null : new IHStiffenerGroupViewModel(MainWindowVM, group);
+                return _hollowStiffenerGroupVM;
+            }
+        }
     }
 
     /// <summary>
