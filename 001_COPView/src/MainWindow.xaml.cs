@@ -343,6 +343,8 @@ namespace COP.View
 
     private void BtnManageIHStiffenerGroups_ItemClick(Object sender, ItemClickEventArgs e) => this._mainWindowVM.ManageIHStiffenerGroups();
 
+    private void BtnCalculate_ItemClick(Object sender, ItemClickEventArgs e) => this._mainWindowVM.Project.CheckAndCalculate();
+
     private void BtnUndo_ItemClick(Object sender, ItemClickEventArgs e)
     {
       if (this._mainWindowVM.OutputContext.UndoRedoStack.CanUndo)
