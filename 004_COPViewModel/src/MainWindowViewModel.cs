@@ -103,16 +103,6 @@ namespace COP.ViewModel
 
         public void SetProgressValue(double value) => ProgressValue = value;
 
-        /// <summary>The calculate command: checks and calculates the project's joint configurations.</summary>
-        public void Calculate()
-        {
-            IsCalculating = true;
-            try { Project.CheckAndCalculate(); }
-            finally { IsCalculating = false; }
-        }
-
-        public bool CanCalculate() => Project.CanCheckAndCalculate();
-
         /// <summary>Raised when the window is to redraw the open project.</summary>
         public event EventHandler RefreshViewEvent;
 
