@@ -26,6 +26,7 @@ namespace COP.View
             _vm = (ManageConnectionsViewModel)this.DataContext;
 
             _vm.SetMainWindowViewModel(mainWindowVM);
+            ConnectionList.ItemsSource = _vm.Connections;
         }
 
         private void OnLoaded(object sender, RoutedEventArgs e)
@@ -46,6 +47,20 @@ namespace COP.View
         {
             EventArgs = StatusHolder.StatusMode.Cancel;
             Close();
+        }
+
+        private void BtnDuplicate_Click(object sender, RoutedEventArgs e)
+        {
+            if (_vm.CanDuplicate())
+                _vm.Duplicate();
+            ConnectionList.Items.Refresh();
+        }
+
+        private void BtnDelete_Click(object sender, RoutedEventArgs e)
+        {
+            if (_vm.CanDelete())
+                _vm.Delete();
+            ConnectionList.Items.Refresh();
         }
     }   
 }

@@ -13,6 +13,7 @@ namespace COP.View
 		    Loaded += ManageJointConfigsWindow_Loaded;
 		    Activated += ManageJointConfigsWindow_Activated;
 		    ((ManageJointCfgsViewModel)DataContext).MainWindow = mainWindowVM;
+		    ListBoxJointConfigs.ItemsSource = ((ManageJointCfgsViewModel)DataContext).JointConfigs;
 		    _mainWindowVM = mainWindowVM;
 		}
 
@@ -37,21 +38,33 @@ namespace COP.View
 
         private void BtnDuplicate_Click(object sender, RoutedEventArgs e)
         {
+            var vm = (ManageJointCfgsViewModel)DataContext;
+            if (vm.CanDuplicate()) vm.Duplicate();
+            ListBoxJointConfigs.Items.Refresh();
             RestoreAfterFormattingOperation();
         }
 
         private void BtnDelete_Click(object sender, RoutedEventArgs e)
         {
+            var vm = (ManageJointCfgsViewModel)DataContext;
+            if (vm.CanDelete()) vm.Delete();
+            ListBoxJointConfigs.Items.Refresh();
             RestoreAfterFormattingOperation();
         }
 
         private void BtnUndo_Click(object sender, RoutedEventArgs e)
         {
+            var vm = (ManageJointCfgsViewModel)DataContext;
+            if (vm.CanUndo()) vm.Undo();
+            ListBoxJointConfigs.Items.Refresh();
             RestoreAfterFormattingOperation();
         }
 
         private void BtnRedo_Click(object sender, RoutedEventArgs e)
         {
+            var vm = (ManageJointCfgsViewModel)DataContext;
+            if (vm.CanRedo()) vm.Redo();
+            ListBoxJointConfigs.Items.Refresh();
             RestoreAfterFormattingOperation();
         }
 

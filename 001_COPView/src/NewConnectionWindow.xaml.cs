@@ -38,12 +38,22 @@ namespace COP.View
         
         private void BtnOK_Click(object sender, RoutedEventArgs e)
         {
+            AddConnection();
             this.Close();
         }
 
         private void GridControl_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
+            AddConnection();
             this.Close();
+        }
+
+        /// <summary>The chosen configuration, if any, goes into the project (NewConnectionViewModel.AddConnection).</summary>
+        private void AddConnection()
+        {
+            NewConnectionViewModel viewModel = (NewConnectionViewModel)DataContext;
+            if (viewModel.CanAddConnection())
+                viewModel.AddConnection();
         }
 
         private void BtnCancel_Click(object sender, RoutedEventArgs e)

@@ -60,6 +60,19 @@ namespace COP.View
             _mainVM.OpenCollectionsFolderHyperlink(selected == null ? _userSettings.CurrentUserPath.Value : selected.Item2);
         }
 
+        /// <summary>Saves the project under the file chosen, starting in the folder selected (SaveAsFileViewModel.SaveAs).</summary>
+        void BtnSaveAs_Click(object sender, RoutedEventArgs e)
+        {
+            Tuple<ImageSource, string, string, string> selected = RecentFoldersList.SelectedItem as Tuple<ImageSource, string, string, string>;
+            var dlg = new Microsoft.Win32.SaveFileDialog
+            {
+                InitialDirectory = selected == null ? _userSettings.CurrentUserPath.Value : selected.Item2,
+                Filter = $"Project files ({ConstHelper.PROJECTEXTENSION})|*{ConstHelper.PROJECTEXTENSION}"
+            };
+            if (dlg.ShowDialog() == true)
+                ((SaveAsFileViewModel)DataContext).SaveAs(dlg.FileName);
+        }
+
         #endregion Event Handling
     }
 }

@@ -44,12 +44,20 @@ namespace COP.ViewModel
 
         public bool CanDuplicate() => SelectedJointConfig != null;
 
-        /// <summary>Adds a copy of the selected configuration under the next free id.</summary>
+        /// <summary>
+        /// Adds a copy of the selected configuration under the next free id: with its view model's
+        /// structure and connections (ProjectViewModel.AddJointConfiguration); one read from a file
+        /// has no view model yet and is added to the list alone.
+        /// </summary>
         public void Duplicate()
         {
             int id = JointConfigs.Max(j => j.ID.Value) + 1;
             JointConfig copy = SelectedJointConfig.Clone<JointConfig>(id, SelectedJointConfig.SelectedSNodeUniqueID.Value);
-            Stack.Do(new AddJointConfigCommand(JointConfigs), copy, "Duplicate joint config...");
+            JointConfigVM jointConfigVM = MainWindow.Project.JointConfigVMs.FirstOrDefault(j => j.JointConfig == SelectedJointConfig);
+            if (jointConfigVM != null)
+                MainWindow.Project.AddJointConfiguration(copy, jointConfigVM);
+            else
+                Stack.Do(new AddJointConfigCommand(JointConfigs), copy, "Duplicate joint config...");
             SelectedJointConfig = copy;
         }
 
