@@ -175,6 +175,20 @@ namespace COP.Calculation
             double n_Rd = MinApplicable(N_CFF1[aLc], N_CWF1[aLc], N_CSF1[aLc], N_BF1[aLc], N_PSF1[aLc]);
             SetDict(N_1_t_Rd, aLc, n_Rd);
             SetDict(N_1_c_Rd, aLc, n_Rd);
+            // Brace 1 under in-plane and out-of-plane bending (Table 7.14): chord face, chord side
+            // wall (f_yk is f_y0 for T, 0.8 f_y0 for X joints), brace and, for T joints, chord
+            // distortional failure; the smallest that applies is the moment resistance.
+            var rhs1 = (RALDATIA.Eurocode.ECModel.CRHS_Section)brace1Section;
+            double f_yk = IsX ? 0.8 * f_y_0 : f_y_0, b_eff = EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_eff(f_y1, Brace1Thickness, Brace1Width, b_0, t_0, f_y_0);
+            SetDict(M_ip_CFF1, aLc, EN1993_1_8.Chapter7.Table_7_14.M_ip_Rd_CFF(k_n, f_y_0, t_0, Brace1Height, eta, beta, gamma_M5));
+            SetDict(M_ip_CSWC1, aLc, EN1993_1_8.Chapter7.Table_7_14.M_ip_Rd_CSWC(k_n, f_yk, t_0, Brace1Height, beta, gamma_M5));
+            SetDict(M_ip_BF1, aLc, EN1993_1_8.Chapter7.Table_7_14.M_ip_Rd_BF(f_y1, rhs1.PlasticModulusY, b_eff, Brace1Width, Brace1Height, Brace1Thickness, beta, gamma_M5));
+            SetDict(M_op_CFF1, aLc, EN1993_1_8.Chapter7.Table_7_14.M_op_Rd_CFF(k_n, f_y_0, t_0, b_0, Brace1Height, Brace1Width, beta, gamma_M5));
+            SetDict(M_op_CSWC1, aLc, EN1993_1_8.Chapter7.Table_7_14.M_op_Rd_CSWC(f_yk, k_n, t_0, b_0, Brace1Height, beta, gamma_M5));
+            SetDict(M_op_CDF1, aLc, IsX ? 0.0 : EN1993_1_8.Chapter7.Table_7_14.M_op_Rd_CDF(f_y_0, t_0, h_0, b_0, Brace1Height, gamma_M5));
+            SetDict(M_op_BF1, aLc, EN1993_1_8.Chapter7.Table_7_14.M_op_Rd_BF(f_y1, rhs1.PlasticModulusZ, b_eff, Brace1Width, Brace1Thickness, beta, gamma_M5));
+            SetDict(M_1_ip_Rd, aLc, MinApplicable(M_ip_CFF1[aLc], M_ip_CSWC1[aLc], M_ip_BF1[aLc]));
+            SetDict(M_1_op_Rd, aLc, MinApplicable(M_op_CFF1[aLc], M_op_CSWC1[aLc], M_op_CDF1[aLc], M_op_BF1[aLc]));
         }
     }
 }

@@ -4,6 +4,7 @@ using RALDATIA.Eurocode.Components;
 using static RALDATIA.Eurocode.ECModel;
 using RALDATIA.Helper;
 using RALDATIA.Library.Messages;
+using System;
 using System.Collections.Generic;
 using System.Text;
 
@@ -133,7 +134,8 @@ namespace COP.Calculation
 
         /// <summary>
         /// Per load case: the frame-joint results first, then the column web in shear, compression
-        /// and tension with the column data that the joint holds, as CCalc_EP_Advanced sets them.
+        /// and tension with the column data that the joint holds, as CCalc_EP_Advanced sets them,
+        /// and from these the per-case tables that DoOutput reads.
         /// </summary>
         protected override void DoCalculate(List<RALDATIA.Helper.Message> messages, int aLc)
         {
@@ -160,6 +162,33 @@ namespace COP.Calculation
             tension.SetData_SafetyFactors(gamma_M0, gamma_M1, gamma_M2, 1.0);
             tension.Calculate();
             webTensionComponents[aLc] = tension;
+
+            // The per-case tables of the output. The flange force F_Ed = |M_b_Ed| / z acts over the
+            // lever arm z between the flange centres (with a lower haunch, down to its flange); the
+            // joint resists z times the weakest of the column web components and the compression
+            // flange (EN 1993-1-8 6.2.7.2 (1)). webShearResistances holds the throat that the two
+            // fillet welds of the flange need (4.5.3.2), as the weld check of the output reads it,
+            // and weldStressRatios its ratio to the flange weld; S_j_ini after (6.27) of k_1, k_2,
+            // k_3 (Table 6.10), S_j after 6.3.1 (4); V_Rd is the beam web's plastic shear
+            // resistance (EN 1993-1-1 6.2.6).
+            columnWebCompressionPart = compression;
+            lowerHaunchDepth = Is_LowerHaunch__1 ? h__LowerHaunch__1 : 0.0;
+            beamDepth = h_b; columnHeight = SectionHeight;
+            yieldStrengthFlange = f_y_f_b; ultimateStrengthFlange = f_u_f_b; yieldStrengthWeb = f_y_w_b; ultimateStrengthWeb = f_u_w_b;
+            double z = h_b - (t_fo_b + t_fu_b) / 2 + lowerHaunchDepth;
+            double F_Ed = Math.Abs(M_b_Ed(aLc)) / z;
+            ICompressionComponent flange = Is_LowerHaunch__1 ? (ICompressionComponent)haunchFlangeCompressionComponent : beamFlangeAndWebCompressionComponent;
+            double F_Rd = Math.Min(Math.Min(shear.F_CWS_Rd_final, flange.F_Rd), Math.Min(compression.F_CWC_Rd_final, tension.DesignResistance));
+            webShearResistances[aLc] = EN1993_1_8.a_req_Fillet_Sigma_v(F_Ed, 2 * b_b, EN1993_1_8.beta_w(Beam_Section.Steelgrade, fNA), f_u_f_b, gamma_M2);
+            weldStressRatios[aLc] = webShearResistances[aLc] / flangeWeldSize;
+            haunchLengths[aLc] = Is_LowerHaunch__1 ? L__LowerHaunch__1 : 0.0;
+            V_Rd[aLc] = EN1993_1_1.V_c_Rd_pl(A_v_b, f_y_w_b, null);
+            webStressRatios[aLc] = Math.Abs(designShearForce) / V_Rd[aLc];
+            flangeStressRatios[aLc] = F_Ed / (b_b * t_fo_b * f_y_f_b / gamma_M0);
+            columnStressRatios[aLc] = F_Ed / F_Rd;
+            M_pl_Rd[aLc] = M_Rd[aLc] = z * F_Rd;
+            S_j_ini[aLc] = EN1993_1_1.E * z * z / (1 / shear.k_1 + 1 / compression.k_2 + 1 / tension.BucklingFactorK3);
+            S_j[aLc] = EN1993_1_8.S_j(Math.Abs(M_b_Ed(aLc)), M_pl_Rd[aLc], S_j_ini[aLc]);
         }
 
         protected override void DoDataCheck(string beamCaption, string braceCaption2)
