@@ -1914,7 +1914,7 @@ namespace App.Joints
     }
     internal static partial class ForceProvider
     {
-        internal static Func<object, object> Invoke;
+        internal static Func<object, double> Invoke;
     }
     internal static partial class HollowToken
     {
@@ -2908,3 +2908,182 @@ namespace App.Joints
         internal static Func<object, object> Invoke;
     }
 }
+// eprhs begin: proxies of the frame-joint output (COP.Calculation.cs) and the end-plate joints CCalc_EP_RHS, CCalc_EP_Advanced (hidden; nothing assigns them)
+namespace App.Joints
+{
+    using COP.Calculation;
+    using RALDATIA.DocumentOutputLib;
+    using RALDATIA.Eurocode;
+    using RALDATIA.Library.Language;
+    using RALDATIA.Library.Units;
+    internal static partial class BarePlaceholder
+    {
+        internal static Func<object, object, object, double> Invoke;
+    }
+    internal static partial class BucklingCalc
+    {
+        internal static Func<object, object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class CheckHelper
+    {
+        internal static Func<object, object, object, object, double> Invoke;
+    }
+    internal static partial class ChsDepthReader
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class ChsDiameterReader
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class CurrentRatioReader
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class IhWidthReader
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class InstanceHolder0072
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InstanceHolder063
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class InstanceHolder068
+    {
+        internal static Func<object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder0702
+    {
+        internal static Func<IDocumentOutput, object, object> Apply;
+    }
+    internal static partial class InstanceHolder0942
+    {
+        internal static Func<object, object, object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder096
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class InstanceHolder1242
+    {
+        internal static Func<object, Dictionary<int, double>> Get;
+    }
+    internal static partial class InstanceHolder137
+    {
+        internal static Func<object, object> Get;
+    }
+    internal static partial class NeutralProbe
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class NeutralStub
+    {
+        internal static Func<object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class NodeCalc
+    {
+        internal static Func<object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class PageBreaker
+    {
+        internal static Func<object, IDocumentOutput, object> Apply;
+    }
+    internal static partial class RatioHelper
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class ReductionHelper
+    {
+        internal static Func<object, object, object> Invoke;
+    }
+    internal static partial class RenderBuilder
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class RenderProvider
+    {
+        internal static Func<object, object> Get;
+    }
+    internal static partial class RhsHeightReader
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SceneBuilder
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SentinelHolder
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder0122
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SingletonHolder019
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder029
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder0292
+    {
+        internal static Func<object, object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0452
+    {
+        internal static Func<object, object, object, object, object, object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder079
+    {
+        internal static Func<object, object, RALDATIA.DocumentOutputLib.IText> Apply;
+    }
+    internal static partial class SingletonHolder081
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder1122
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SingletonHolder1223
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder124
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SingletonHolder28
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SingletonHolder472
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder63
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class VideoMonitor
+    {
+        internal static Func<object, object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class VoidHandle
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class WidthHelper
+    {
+        internal static Func<object, object, object, object, object, object, double> Invoke;
+    }
+
+}
+// eprhs end

@@ -383,7 +383,7 @@ namespace COP.Calculation
     }
     internal static partial class InstanceHolder0742
     {
-        internal static Func<CCalc_EPJoint, int> Get;
+        internal static Func<CCalc_FrameJoint, RALDATIA.Eurocode.Components.EJointConfig2> Get;
     }
     internal static partial class InstanceHolder0842
     {
@@ -411,7 +411,7 @@ namespace COP.Calculation
     }
     internal static partial class SingletonHolder016
     {
-        internal static Func<CCalc_EPJoint, bool> Get;
+        internal static Func<CCalc_FrameJoint, bool> Get;
     }
     internal static partial class SingletonHolder027
     {
@@ -475,7 +475,7 @@ namespace COP.Calculation
     }
     internal static partial class SingletonHolder632
     {
-        internal static Func<CCalc_EPJoint, object> Get;
+        internal static Func<CCalc_FrameJoint, double> Get;
     }
     internal static partial class SingletonHolder652
     {
@@ -491,7 +491,7 @@ namespace COP.Calculation
     }
     internal static partial class StorageLoader
     {
-        internal static Func<CCalc_EPJoint, double> Get;
+        internal static Func<CCalc_FrameJoint, double> Get;
     }
 }
 
@@ -598,3 +598,102 @@ namespace COP.Calculation
     {
     }
 }
+// eprhs begin: proxies of the frame-joint output (COP.Calculation.cs) and the end-plate joints CCalc_EP_RHS, CCalc_EP_Advanced (hidden; nothing assigns them)
+namespace COP.Calculation
+{
+    using RALDATIA.DocumentOutputLib;
+    using RALDATIA.Eurocode;
+    using RALDATIA.Library.Language;
+    using RALDATIA.Library.Units;
+    internal sealed partial class ColumnStiffenerFilters
+    {
+        internal static ColumnStiffenerFilters Instance;
+        internal Func<KeyValuePair<int, double>, bool> IsEntryFilterOne, IsEntryFilterTwo, IsEntryFilterThree, IsEntryFilterFour, IsEntryFilterFive, IsEntryFilterSix, IsEntryFilterSeven, IsEntryFilterEight;
+    }
+    internal static partial class BaseValueReader
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class HaunchWidthReader
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InputProvider
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InstanceHolder019
+    {
+        internal static Func<object, IDocumentOutput, bool> Invoke;
+    }
+    internal static partial class InstanceHolder055
+    {
+        internal static Func<object, object, RALDATIA.Eurocode.CCalcRess> Invoke;
+    }
+    internal static partial class InstanceHolder128
+    {
+        internal static Func<object, bool> Get;
+    }
+    internal static partial class MomentAccessor
+    {
+        internal static Func<object, object, double> Get;
+    }
+    internal static partial class NeutralHandle
+    {
+        internal static Action<object, IDocumentOutput, object, object, object, object, object> Get;
+    }
+    internal static partial class NeutralToken
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class PlainFlag
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder015
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder0182
+    {
+        internal static Action<object, IDocumentOutput> Invoke;
+    }
+    internal static partial class SingletonHolder1013
+    {
+        internal static Func<object, int> Invoke;
+    }
+    internal static partial class SingletonHolder1023
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1032
+    {
+        internal static Func<object, bool> Get;
+    }
+    internal static partial class SingletonHolder43
+    {
+        internal static Func<object, bool> Get;
+    }
+    internal static partial class SingletonHolder432
+    {
+        internal static Func<object, bool> Get;
+    }
+    internal static partial class SingletonHolder522
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder75
+    {
+        internal static Func<object, object, double> Get;
+    }
+    internal static partial class SpliceFlagReader
+    {
+        internal static Func<object, bool> Get;
+    }
+    internal static partial class StiffnessClassReader
+    {
+        internal static Func<object, object, object> Get;
+    }
+
+}
+// eprhs end

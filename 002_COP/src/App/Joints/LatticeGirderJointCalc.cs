@@ -226,7 +226,7 @@ namespace App.Joints
             // Joint resistances and the per-load-case dictionary entries are only written for the
             // rhombic configuration; for any other configuration the scaling below reads whatever
             // entry already exists for aLc.
-            if (this.fMemberConfig == RALDATIA.Eurocode.ECModelLib.Connections.EMemberConfigurationType.Rhombic)
+            if (this.fMemberConfig == EMemberConfig.CR)
             {
                 // This step uses the circular diameters of both braces, so it relies on
                 // SetSections having been called with CHS sections; with RHS sections Brace1Chs

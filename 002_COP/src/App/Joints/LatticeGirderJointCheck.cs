@@ -318,7 +318,7 @@ namespace App.Joints
 			    fM0 = -num4 / num5;
 		    }
 
-		    if (fMemberConfig == EMemberConfig.K_Gap)
+		    if (fMemberConfig == EMemberConfig.CR)
 		    {
 			    fM10 = PhysicsHolder.Invoke(this) / ConstantTable.GetDouble(77044) / WidthProvider.Invoke(this);
 			    fM8 = InstanceHolder030.Invoke(ChordStressRatioAlt(aLc));
@@ -353,7 +353,7 @@ namespace App.Joints
                 DictionaryWriter.Apply(MomentDemands, aLc, NeutralStub.Invoke(SingletonHolder1363.Invoke(this, aLc), InstanceHolder115.Invoke(this, aLc), ResistanceFormatter.Apply(ShearForces, aLc), MemberLengthProvider.Invoke(this), fTheta3));
                 DictionaryWriter.Apply(UtilisationRatios, aLc, SingletonHolder0292.Invoke(SingletonHolder472.Invoke(this, aLc), ResistanceFormatter.Apply(AxialForces, aLc), MemberLengthProvider.Invoke(this), RenderBuilder.Invoke(this)));
 		    }
-		    else if (fMemberConfig == EMemberConfig.N_Gap)
+		    else if (fMemberConfig == EMemberConfig.RR)
 		    {
 			    fM3 = RatioHelper.Invoke(fM1, WidthProvider.Invoke(this));
 			    // The average of the three heights and three widths, divided by the value from
@@ -442,24 +442,24 @@ namespace App.Joints
 	    {
 		    OutputTabsWriter.Apply(aOutput, OutputHelper.Tabs_100_115_120);
 
-            if (aOutputSection == EOutputSection.ePicBrief)
+            if (aOutputSection == EOutputSection.Data)
 		    {
 			    DefaultOutput.Invoke(this, aOutput, aOutputSection);
 			    IHeading aHead = HeadingWriter.Apply(aOutput, LanguageText.Invoke(CLng.EDest.Output, StringTable.GetString(70828)));
 			    PageBreaker.Apply(fMainSectionOrd, aOutput);
 			    IGraphic picProperties = SingletonHolder53.Apply(aOutput, fMainSectionOrdDiagram, BitmapCaptionProvider.Invoke(this), "", ConstantTable.GetDouble(77192));
 		    }
-		    else if (aOutputSection == EOutputSection.eNonDimBrief)
+		    else if (aOutputSection == EOutputSection.MaterialData)
 		    {
 			    DefaultOutput.Invoke(this, aOutput, aOutputSection);
 		    }
-		    else if (aOutputSection == EOutputSection.eCalc)
+		    else if (aOutputSection == EOutputSection.Results)
 		    {
 			    DefaultOutput.Invoke(this, aOutput, aOutputSection);
 			    IHeading aHead1 = HeadingWriter.Apply(aOutput, LanguageText.Invoke(CLng.EDest.Output, StringTable.GetString(57943)));
 			    IText aTxt1 = SingletonHolder079.Apply(InstanceHolder0702.Apply(aOutput, TextFactory.Invoke(StringTable.GetString(56705), ResistanceFormatter.Apply(AxialForces, BareAnchor.Apply(InputBuilder.Apply(SingletonHolder1322.Invoke(this)), ConstantTable.GetInt(77212))), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77216)), StringTable.GetString(7554), "")), ConstantTable.GetInt(77220) != 0);
 			    IText aTxt2 = SingletonHolder079.Apply(InstanceHolder0702.Apply(aOutput, TextFactory.Invoke(StringTable.GetString(56738), ResistanceFormatter.Apply(ShearForces, BareAnchor.Apply(InputBuilder.Apply(SingletonHolder1322.Invoke(this)), ConstantTable.GetInt(77224))), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77228)), StringTable.GetString(7554), "")), ConstantTable.GetInt(77232) != 0);
-			    DefaultOutput.Invoke(this, aOutput, EOutputSection.eCalc_End_BraceN1Pl_Rk_c_Not);
+			    DefaultOutput.Invoke(this, aOutput, EOutputSection.Drawing);
 		    }
 	    }
     }

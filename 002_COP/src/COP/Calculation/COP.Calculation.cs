@@ -402,7 +402,7 @@ namespace COP.Calculation
 							int loadCase = InstanceHolder0192.Invoke(enumerator);
 							// Only active load cases produce a row. If every case is inactive, the
 							// table keeps its header with no rows.
-							if (InstanceHolder073.Invoke(SingletonHolder1322.Get(this), loadCase).IsActive)
+							if (InstanceHolder073.Invoke(SingletonHolder1322.Get(this), loadCase).IsResolved)
 							{
 								object[] row = ObjectArrayFactory.Create(ConstantTable.GetInt(53744));
 								row[ConstantTable.GetInt(53748)] = loadCase + ConstantTable.GetInt(53752);
