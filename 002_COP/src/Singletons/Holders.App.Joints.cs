@@ -28,7 +28,7 @@ namespace App.Joints
     }
     internal static partial class BlankPlaceholder
     {
-        internal static Func<double, int, object> Invoke;
+        internal static Func<double, int, double> Invoke;
     }
     internal static partial class BlockWrapper
     {
@@ -327,7 +327,7 @@ namespace App.Joints
     }
     internal static partial class InstanceHolder0422
     {
-        internal static Func<string, int, string> Invoke;
+        internal static Func<string, object, string> Invoke;
     }
     internal static partial class InstanceHolder043
     {
@@ -1020,7 +1020,7 @@ namespace App.Joints
     }
     internal static partial class InputBuilder
     {
-        internal static Func<object, object> Call;
+        internal static Func<object, IEnumerable<int>> Call;
         internal static Func<object, IEnumerable<int>> Invoke;
     }
     internal static partial class SingletonHolder392
@@ -2030,7 +2030,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder006
     {
-        internal static Func<object, object> Call;
+        internal static Func<object, RALDATIA.Eurocode.EN1993_1_8.EBoltClass> Call;
     }
     internal static partial class SingletonHolder009
     {
@@ -2535,7 +2535,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder1223
     {
-        internal static Func<object, object> Invoke;
+        internal static Func<object, double> Invoke;
     }
     internal static partial class SingletonHolder1322
     {
@@ -2916,9 +2916,26 @@ namespace App.Joints
     using RALDATIA.Eurocode;
     using RALDATIA.Library.Language;
     using RALDATIA.Library.Units;
+    internal static partial class CalcHelpers
+    {
+        internal static partial class SessionHolder { internal static Func<double[,], int, int, double> Invoke; }
+        internal static partial class DoubleMath { internal static Func<double, double, double> Invoke; }
+    }
     internal static partial class BarePlaceholder
     {
         internal static Func<object, object, object, double> Invoke;
+    }
+    internal static partial class BoltColumnLookup
+    {
+        internal static Func<object, int> Get;
+    }
+    internal static partial class BoltFactorLookup
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class BoltRowLookup
+    {
+        internal static Func<object, int> Get;
     }
     internal static partial class BucklingCalc
     {
@@ -2936,7 +2953,15 @@ namespace App.Joints
     {
         internal static Func<object, double> Apply;
     }
+    internal static partial class CountLimit
+    {
+        internal static Func<object, double> Get;
+    }
     internal static partial class CurrentRatioReader
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class HoleLookup
     {
         internal static Func<object, double> Get;
     }
@@ -2948,6 +2973,10 @@ namespace App.Joints
     {
         internal static Func<object, double> Get;
     }
+    internal static partial class InstanceHolder0102
+    {
+        internal static Func<object, double> Get;
+    }
     internal static partial class InstanceHolder063
     {
         internal static Func<object, double> Apply;
@@ -2956,9 +2985,17 @@ namespace App.Joints
     {
         internal static Func<object, object, object, object, object, double> Invoke;
     }
+    internal static partial class InstanceHolder069
+    {
+        internal static Func<object, double> Get;
+    }
     internal static partial class InstanceHolder0702
     {
         internal static Func<IDocumentOutput, object, object> Apply;
+    }
+    internal static partial class InstanceHolder0782
+    {
+        internal static Func<object, object, double> Apply;
     }
     internal static partial class InstanceHolder0942
     {
@@ -2967,6 +3004,14 @@ namespace App.Joints
     internal static partial class InstanceHolder096
     {
         internal static Func<object, double> Apply;
+    }
+    internal static partial class InstanceHolder1172
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InstanceHolder119
+    {
+        internal static Func<object, double> Get;
     }
     internal static partial class InstanceHolder1242
     {
@@ -2991,6 +3036,14 @@ namespace App.Joints
     internal static partial class PageBreaker
     {
         internal static Func<object, IDocumentOutput, object> Apply;
+    }
+    internal static partial class PlainHandle
+    {
+        internal static Func<object, double[]> Get;
+    }
+    internal static partial class PlainStub
+    {
+        internal static Func<object, double> Get;
     }
     internal static partial class RatioHelper
     {
@@ -3020,6 +3073,14 @@ namespace App.Joints
     {
         internal static Func<object, double> Get;
     }
+    internal static partial class SingletonHolder001
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder006
+    {
+        internal static Func<object, object> Get;
+    }
     internal static partial class SingletonHolder0122
     {
         internal static Func<object, double> Apply;
@@ -3040,11 +3101,19 @@ namespace App.Joints
     {
         internal static Func<object, object, object, object, object, object, object, object, object, object, object, object, object, double> Invoke;
     }
+    internal static partial class SingletonHolder0572
+    {
+        internal static Func<object, double> Get;
+    }
     internal static partial class SingletonHolder079
     {
         internal static Func<object, object, RALDATIA.DocumentOutputLib.IText> Apply;
     }
     internal static partial class SingletonHolder081
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder092
     {
         internal static Func<object, double> Get;
     }
@@ -3060,6 +3129,10 @@ namespace App.Joints
     {
         internal static Func<object, double> Apply;
     }
+    internal static partial class SingletonHolder212
+    {
+        internal static Func<object, double[]> Get;
+    }
     internal static partial class SingletonHolder28
     {
         internal static Func<object, double> Apply;
@@ -3072,11 +3145,23 @@ namespace App.Joints
     {
         internal static Func<object, double> Get;
     }
+    internal static partial class SingletonHolder81
+    {
+        internal static Func<object, object, double> Apply;
+    }
+    internal static partial class TensileLookup
+    {
+        internal static Func<object, double> Get;
+    }
     internal static partial class VideoMonitor
     {
         internal static Func<object, object, object, object, object, object, object, object, object, double> Invoke;
     }
     internal static partial class VoidHandle
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class VoidTag
     {
         internal static Func<object, double> Get;
     }

@@ -610,9 +610,67 @@ namespace COP.Calculation
         internal static ColumnStiffenerFilters Instance;
         internal Func<KeyValuePair<int, double>, bool> IsEntryFilterOne, IsEntryFilterTwo, IsEntryFilterThree, IsEntryFilterFour, IsEntryFilterFive, IsEntryFilterSix, IsEntryFilterSeven, IsEntryFilterEight;
     }
+    internal static partial class AssetHolder
+    {
+        internal delegate void InvokeHandler(object a0, ref double[] a1, ref double[] a2, ref double[] a3, ref System.Collections.Generic.List<double>[] a4, ref System.Collections.Generic.List<double>[] a5, ref double[] a6, ref double[] a7);
+        internal static InvokeHandler Invoke;
+    }
     internal static partial class BaseValueReader
     {
         internal static Func<object, double> Get;
+    }
+    internal static partial class BoltCalcFactory
+    {
+        internal static Func<string, string, object, RALDATIA.Eurocode.Components.CBoltsInTension_Cpnt> Invoke;
+    }
+    internal static partial class BoltCalcInitializer
+    {
+        internal static Action<object, object, object, object, object, int> Call;
+    }
+    internal static partial class BoltRowArrayHolder
+    {
+        internal static RALDATIA.Eurocode.ECModel.CBoltRow[] Value;
+    }
+    internal static partial class BoltRowBuilder
+    {
+        internal static Func<object, object, object, object, object, object, object, object, object, object, object, object, RALDATIA.Eurocode.ECModel.CBoltRow[]> Invoke;
+    }
+    internal static partial class BoolArrayFactory
+    {
+        internal static Func<object, bool[]> Create;
+    }
+    internal static partial class BoolListHolder
+    {
+        internal static object Value;
+    }
+    internal static partial class CPlateInBendingArrayFactory
+    {
+        internal static Func<object, RALDATIA.Eurocode.Components.CPlateInBending_Cpnt[]> Create;
+    }
+    internal static partial class ColumnCountSource
+    {
+        internal static Func<object, int> Apply;
+        internal static Func<object, int> Invoke;
+    }
+    internal static partial class CountConverter
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class DoubleArrayHolder
+    {
+        internal static double[] Value;
+    }
+    internal static partial class ElasticModulusSource
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class FailureModeArrayFactory
+    {
+        internal static Func<object, EFailureMode[]> CreateArray;
+    }
+    internal static partial class FailureModeStore
+    {
+        internal static Func<object, object> Invoke;
     }
     internal static partial class HaunchWidthReader
     {
@@ -630,9 +688,41 @@ namespace COP.Calculation
     {
         internal static Func<object, object, RALDATIA.Eurocode.CCalcRess> Invoke;
     }
+    internal static partial class InstanceHolder0722
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder0922
+    {
+        internal static Func<object, int> Invoke;
+    }
+    internal static partial class InstanceHolder097
+    {
+        internal static Func<object, object> Apply;
+    }
+    internal static partial class InstanceHolder118
+    {
+        internal static Func<object, System.Collections.Generic.Dictionary<int, double>> Invoke;
+    }
     internal static partial class InstanceHolder128
     {
         internal static Func<object, bool> Get;
+    }
+    internal static partial class InstanceHolder134
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class LeverArmSource
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class ListCPlateArrayFactory
+    {
+        internal static Func<object, System.Collections.Generic.List<RALDATIA.Eurocode.Components.CPlateInBending_Cpnt>[]> Create;
+    }
+    internal static partial class ListMaxFinder
+    {
+        internal static Func<object, double> Call;
     }
     internal static partial class MomentAccessor
     {
@@ -650,6 +740,23 @@ namespace COP.Calculation
     {
         internal static Func<object, double> Get;
     }
+    internal static partial class PlateBendingCalculator
+    {
+        internal delegate object InvokeHandler(object a0, object a1, object a2, object a3, object a4, object a5, object a6, object a7, object a8, object a9, object a10, object a11, object a12, object a13, object a14, ref RALDATIA.Eurocode.Components.CPlateInBending_Cpnt a15, ref System.Collections.Generic.List<RALDATIA.Eurocode.Components.CPlateInBending_Cpnt> a16, object a17, object a18);
+        internal static InvokeHandler Invoke;
+    }
+    internal static partial class PlateWidthSource
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class RenderResolver
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0132
+    {
+        internal static Func<object, RALDATIA.Eurocode.EN1993_1_8.EJointDesignMethod> Invoke;
+    }
     internal static partial class SingletonHolder015
     {
         internal static Func<object, double> Get;
@@ -657,6 +764,20 @@ namespace COP.Calculation
     internal static partial class SingletonHolder0182
     {
         internal static Action<object, IDocumentOutput> Invoke;
+    }
+    internal static partial class SingletonHolder0462
+    {
+        internal static Func<object, object> Call;
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder0492
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder058
+    {
+        internal static Func<object, double> Apply;
+        internal static Func<object, double> Invoke;
     }
     internal static partial class SingletonHolder1013
     {
@@ -669,6 +790,23 @@ namespace COP.Calculation
     internal static partial class SingletonHolder1032
     {
         internal static Func<object, bool> Get;
+    }
+    internal static partial class SingletonHolder113
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1163
+    {
+        internal static Func<object, int> Apply;
+        internal static Func<object, int> Invoke;
+    }
+    internal static partial class SingletonHolder142
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1432
+    {
+        internal static Func<object, double> Call;
     }
     internal static partial class SingletonHolder43
     {
@@ -686,6 +824,10 @@ namespace COP.Calculation
     {
         internal static Func<object, object, double> Get;
     }
+    internal static partial class SingletonHolder802
+    {
+        internal static Func<object, double> Invoke;
+    }
     internal static partial class SpliceFlagReader
     {
         internal static Func<object, bool> Get;
@@ -693,6 +835,23 @@ namespace COP.Calculation
     internal static partial class StiffnessClassReader
     {
         internal static Func<object, object, object> Get;
+    }
+    internal static partial class StorageHolder
+    {
+        internal static Func<object, object> Apply;
+    }
+    internal static partial class UltimateStrengthSource
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class UtilizationSource
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class VacantBeacon
+    {
+        internal static Func<object, bool> Apply;
+        internal static Func<object, bool> Invoke;
     }
 
 }

@@ -19,10 +19,10 @@ namespace COP.Calculation
                 // With no bolt columns the spacing is 0, and with one column the bolt is centred;
                 // otherwise the pitches are centred, for example a width of 200, 2 columns and a
                 // pitch of 120 give (200 − 120) / 2 = 40.
-                if (n_col != 0)
+                if (VerticalBoltCount != 0)
                 {
-                    if (n_col != 1)
-                        return (b_b - (n_col - 1) * p_col) / 2;
+                    if (VerticalBoltCount != 1)
+                        return (b_b - (VerticalBoltCount - 1) * VerticalPitch) / 2;
                     return b_b / 2;
                 }
                 return 0;
@@ -33,11 +33,11 @@ namespace COP.Calculation
         {
             get
             {
-                // No guard for n_row = 0 here, unlike the column spacings; n_row = 0 gives (h_e_p
-                // + p_row) / 2.
-                if (n_row != 1)
-                    return (h_e_p - (n_row - 1) * p_row) / 2;
-                return h_e_p / 2;
+                // No guard for HorizontalBoltCount = 0 here, unlike the column spacings; HorizontalBoltCount = 0 gives (PlateDepthValue
+                // + HorizontalPitch) / 2.
+                if (HorizontalBoltCount != 1)
+                    return (PlateDepthValue - (HorizontalBoltCount - 1) * HorizontalPitch) / 2;
+                return PlateDepthValue / 2;
             }
         }
 
@@ -45,31 +45,31 @@ namespace COP.Calculation
         {
             get
             {
-                if (n_col != 0)
+                if (VerticalBoltCount != 0)
                 {
-                    if (n_col != 1)
-                        return (b_e_p - (n_col - 1) * p_col) / 2;
-                    return b_e_p / 2;
+                    if (VerticalBoltCount != 1)
+                        return (PlateWidthMm - (VerticalBoltCount - 1) * VerticalPitch) / 2;
+                    return PlateWidthMm / 2;
                 }
                 return 0;
             }
         }
 
         /// <summary>
-        /// Clear distance from the beam face to the bolt line, less the weld leg 0.8·√2·a_w; for
-        /// example, a_w = 5 removes about 5.66 mm. A negative result means the bolt sits over the
+        /// Clear distance from the beam face to the bolt line, less the weld leg 0.8·√2·WeldThroatTop; for
+        /// example, WeldThroatTop = 5 removes about 5.66 mm. A negative result means the bolt sits over the
         /// weld.
         /// </summary>
-        private double extensionLength1 => (b_e_p - b_b) / 2 - e_h - 0.8 * Math.Sqrt(2) * a_w;
+        private double extensionLength1 => (PlateWidthMm - b_b) / 2 - e_h - 0.8 * Math.Sqrt(2) * WeldThroatTop;
 
-        private double verticalEdgeDistance1 => (h_e_p - h_b) / 2 - e_v - 0.8 * Math.Sqrt(2) * a_w;
+        private double verticalEdgeDistance1 => (PlateDepthValue - h_b) / 2 - e_v - 0.8 * Math.Sqrt(2) * WeldThroatTop;
 
         private double innerBoltSpacing2
         {
             get
             {
-                if (n_row != 1)
-                    return (h_b__beam2 - (n_row - 1) * p_row) / 2;
+                if (HorizontalBoltCount != 1)
+                    return (h_b__beam2 - (HorizontalBoltCount - 1) * HorizontalPitch) / 2;
                 return h_b__beam2 / 2;
             }
         }
@@ -78,10 +78,10 @@ namespace COP.Calculation
         {
             get
             {
-                if (n_col != 0)
+                if (VerticalBoltCount != 0)
                 {
-                    if (n_col != 1)
-                        return (b_b__beam2 - (n_col - 1) * p_col) / 2;
+                    if (VerticalBoltCount != 1)
+                        return (b_b__beam2 - (VerticalBoltCount - 1) * VerticalPitch) / 2;
                     return b_b__beam2 / 2;
                 }
                 return 0;
@@ -92,8 +92,8 @@ namespace COP.Calculation
         {
             get
             {
-                if (n_row != 1)
-                    return (BeamAreaOne - p_row * (n_row - 1)) / 2;
+                if (HorizontalBoltCount != 1)
+                    return (BeamAreaOne - HorizontalPitch * (HorizontalBoltCount - 1)) / 2;
                 return BeamAreaOne / 2;
             }
         }
@@ -102,26 +102,26 @@ namespace COP.Calculation
         {
             get
             {
-                if (n_col != 0)
+                if (VerticalBoltCount != 0)
                 {
-                    if (n_col != 1)
-                        return (FlangeOffset - p_col * (n_col - 1)) / 2;
+                    if (VerticalBoltCount != 1)
+                        return (FlangeOffset - VerticalPitch * (VerticalBoltCount - 1)) / 2;
                     return FlangeOffset / 2;
                 }
                 return 0;
             }
         }
 
-        private double prySpacing1 => (FlangeOffset - b_b__beam2) / 2 - pryingLeverArm1 - 0.8 * Math.Sqrt(2) * a_w__beam2;
+        private double prySpacing1 => (FlangeOffset - b_b__beam2) / 2 - pryingLeverArm1 - 0.8 * Math.Sqrt(2) * a__beam2;
 
-        private double prySpacing2 => (BeamAreaOne - h_b__beam2) / 2 - pryingLeverArm2 - 0.8 * Math.Sqrt(2) * a_w__beam2;
+        private double prySpacing2 => (BeamAreaOne - h_b__beam2) / 2 - pryingLeverArm2 - 0.8 * Math.Sqrt(2) * a__beam2;
 
         public double e_v { get => LeverArm; private set => LeverArm = value; }
         public double e_h { get => EdgeDistance; private set => EdgeDistance = value; }
 
-        private double pryingLeverArm1 => e_h - (b_e_p - FlangeOffset) / 2;
+        private double pryingLeverArm1 => e_h - (PlateWidthMm - FlangeOffset) / 2;
 
-        private double pryingLeverArm2 => e_v - (h_e_p - BeamAreaOne) / 2;
+        private double pryingLeverArm2 => e_v - (PlateDepthValue - BeamAreaOne) / 2;
 
         private double[] boltPositions1
         {
@@ -131,7 +131,7 @@ namespace COP.Calculation
                 // changes the plate, bolt or weld data must null this field, or stale positions
                 // are returned.
                 if (BoltForceRows == null)
-                    return BoltForceRows = BuildSequence(h_b, (h_e_p - h_b) / 2 - e_h, rowSpacing1, ShearBeamHeight, FlangeThicknessMm, BoltColumnDistances, Beam_Section is CRHS_Section);
+                    return BoltForceRows = BuildSequence(h_b, (PlateDepthValue - h_b) / 2 - e_h, rowSpacing1, ShearBeamHeight, FlangeThicknessMm, BoltColumnDistances, Beam_Section is CRHS_Section);
                 return BoltForceRows;
             }
         }
@@ -155,7 +155,7 @@ namespace COP.Calculation
         /// <summary>
         /// Throws if no governing utilisation has been selected yet.
         /// </summary>
-        public double Util_Max => WorstLCUtils.Max;
+        public double Util_Max => WorstLCUtils.util_Max;
 
         internal Dictionary<int, double> N_t_Rd { get => ForceByIndex; private set => ForceByIndex = value; }
         #endregion
@@ -164,31 +164,31 @@ namespace COP.Calculation
         {
             Beam_Section = aRHS_Section;
             Beam_Bitmap = aSectionBitmap;
-            inclination = aInclination;
+            Beam_Inclination = aInclination;
             // Width and height are swapped on purpose here: b_b takes the section's h and h_b
             // takes its b, and every spacing and proportion check below relies on this mapping.
-            b_b = Beam_Section.h;
-            h_b = Beam_Section.b;
-            A_v_b = Beam_Section.A_v_z;
+            b_b = Beam_Section_RHS.Height;
+            h_b = Beam_Section_RHS.Width;
+            A_v_b = Beam_Section_RHS.ShearArea;
         }
 
         public void SetData_Beam2_RHS(CRHS_Section aRHS_Section, Bitmap aSectionBitmap, double aInclination)
         {
             Beam_Section__beam2 = aRHS_Section;
             Beam_Bitmap__beam2 = aSectionBitmap;
-            inclination2 = aInclination;
+            Beam_Inclination__beam2 = aInclination;
             // The second beam uses the same swap of h and b as the first, so the two beams'
             // dimensions compare like for like.
-            b_b__beam2 = Beam_Section__beam2.h;
-            h_b__beam2 = Beam_Section__beam2.b;
-            A_v_b__beam2 = Beam_Section__beam2.A_v_z;
+            b_b__beam2 = Beam_Section_RHS__beam2.Height;
+            h_b__beam2 = Beam_Section_RHS__beam2.Width;
+            A_v_b__beam2 = Beam_Section_RHS__beam2.ShearArea;
         }
 
         public void SetData_EndPlate(CRect_Section aSection, double L, Bitmap aEPBitmap, bool alternativeMethod, bool use_e_stern)
         {
             PlateSection = aSection;
             FigureBitmap = aEPBitmap;
-            L_ = L;
+            PlateWidthMm = L;
             HasStiffeners = alternativeMethod;
             UseWeldFillet = use_e_stern;
         }
@@ -222,7 +222,7 @@ namespace COP.Calculation
 
         public override string ToString()
         {
-            return $"{(Beam_Section is CRHS_Section)}\t {this.CalcName}\t {h_e_p}\t {b_e_p}\t {Beam_Section.h}\t {VerticalBoltCount}\t {HorizontalBoltCount}\t {t_e_p}";
+            return $"{(Beam_Section is CRHS_Section)}\t {this.Name}\t {PlateDepthValue}\t {PlateWidthMm}\t {Beam_Section_RHS.Height}\t {VerticalBoltCount}\t {HorizontalBoltCount}\t {PlateThicknessValue}";
         }
 
         #region init
@@ -233,13 +233,13 @@ namespace COP.Calculation
         protected override void DoPrepare()
         {
             base.DoPrepare();
-            TopFlangeComp = (CBeamFlangeAndWebInCompression_Cpnt)SingleTon.ComponentManager.GetComponent(ECComponent.Type.BeamFlangeAndWebInCompression, "", fLog);
+            TopFlangeComp = new CBeamFlangeAndWebInCompression_Cpnt("", "", fLog);
             TopFlangeComp.SetPlateToFrame_Connection(Connection, (int)ELocation1.BeginX);
-            TopFlangeComp.SetData(Beam_Section as CRHS_Section);
+            TopFlangeComp.SetData_Beam_RHS(Beam_Section as CRHS_Section);
             TopFlangeComp.Prepare();
-            BottomFlangeComp = (CBeamFlangeAndWebInCompression_Cpnt)SingleTon.ComponentManager.GetComponent(ECComponent.Type.BeamFlangeAndWebInCompression, "", fLog);
+            BottomFlangeComp = new CBeamFlangeAndWebInCompression_Cpnt("", "", fLog);
             BottomFlangeComp.SetPlateToFrame_Connection((FrameJT.PlateToFrame_Connection)Connection, (int)ELocation1.EndX);
-            BottomFlangeComp.SetData(Beam_Section as CRHS_Section);
+            BottomFlangeComp.SetData_Beam_RHS(Beam_Section as CRHS_Section);
             BottomFlangeComp.Prepare();
         }
 
@@ -253,29 +253,29 @@ namespace COP.Calculation
                 // b exceeds its h is flagged Critical.
                 if (h_b / b_b < 0.68 || h_b / b_b > 1)
                 {
-                    AllMess.Add(SM.GetMessage(EMsgType.Error, EDataMsgOrigin.Check, null, "SectionLimit"));
+                    fLog.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null, "SectionLimit"));
                 }
 
                 // The second beam is checked against the same Critical proportion limit, and only
                 // when the first beam is an RHS.
                 if (h_b__beam2 / b_b__beam2 < 0.68 || h_b__beam2 / b_b__beam2 > 1)
                 {
-                    AllMess.Add(SM.GetMessage(EMsgType.Error, EDataMsgOrigin.Check, null, "SectionLimit"));
+                    fLog.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null, "SectionLimit"));
                 }
             }
 
             //check eccentricity limits
-            if (Math.Abs(Beam_Section.e_z / (Beam_Section.h + BeamThicknessOne)) > 0.1)
+            if (Math.Abs(Pos_Z__Beam2AxisRelativeToBeam1Axis / (Beam_Section_RHS.Height + BeamThicknessOne)) > 0.1)
             {
-                AllMess.Add(SM.GetMessage(EMsgType.Error, EDataMsgOrigin.Check, null, "EccentricityLimit"));
+                fLog.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null, "EccentricityLimit"));
             }
 
             // The offset between beam centrelines is half the width difference; for example,
             // widths 200 and 160 with a depth-plus-thickness of 300 give 20 / 300 = 0.067, which
             // is inside the 0.1 limit.
-            if (Math.Abs((b_b - b_b__beam2) / 2 / (Beam_Section.h + BeamThicknessOne)) > 0.1)
+            if (Math.Abs((b_b - b_b__beam2) / 2 / (Beam_Section_RHS.Height + BeamThicknessOne)) > 0.1)
             {
-                AllMess.Add(SM.GetMessage(EMsgType.Error, EDataMsgOrigin.Check, null, "EccentricityLimit"));
+                fLog.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null, "EccentricityLimit"));
             }
         }
         #endregion

@@ -33,7 +33,7 @@ namespace COP.Calculation
             SingletonHolder0192.Call(TensionBolts);
 
             // k_10
-            ColumnHeight = TensionBolts.k_10;
+            ColumnHeight = TensionBolts.tensionReductionFactor;
             // ScaleFactorA starts from the bolt k_10. It is scaled by the column count only when
             // VacantBeacon holds; otherwise it stays equal to k_10.
             ScaleFactorA = ColumnHeight;

@@ -152,6 +152,23 @@ namespace COP.Calculation
 		}
 
 		/// <summary>
+		/// The frame-joint sections come first; the results section adds the compression, bolt and
+		/// plate components that DoPrepare and DoCalculate filled.
+		/// </summary>
+		protected override void DoOutput(RALDATIA.DocumentOutputLib.IDocumentOutput aOutput, EOutputSection aOutputSection)
+		{
+			base.DoOutput(aOutput, aOutputSection);
+			if (aOutputSection != EOutputSection.Results)
+				return;
+			var components = new List<ComponentBase> { TopFlangeComp, BottomFlangeComp, TensionBolts };
+			foreach (CPlateInBending_Cpnt[] plates in new[] { TopPlates, BottomPlates, LeftPlates, RightPlates })
+				if (plates != null)
+					components.AddRange(plates);
+			foreach (ComponentBase component in components)
+				component?.Output(aOutput, aOutputSection);
+		}
+
+		/// <summary>
 		/// Column dimensions are read through StorageHolder and beam dimensions through
 		/// InstanceHolder097, so paired properties differ only in which member they read.
 		/// </summary>
