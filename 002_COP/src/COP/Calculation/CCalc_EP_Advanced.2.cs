@@ -179,7 +179,7 @@ namespace COP.Calculation
                     wc.SetWebPlates(t_wp, WebPlate_b, h_wp, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded, a_w_wp, 0.0, 0.0);
                     wc.SetPartialFactors(gamma_M0, gamma_M1, 1.0, 1.0);
                     // The limit rotation uses the column moment and axial force of this load case.
-                    wc.SetRotation(ComputeLimitRotation(M_c1_Ed(aLc), N_c1_Ed(aLc), SuppMember_Section), 0.0);
+                    wc.SetRotation(ComputeLimitRotation(M_c1_Ed(aLc), N_c1_Ed(aLc), SuppMember_Section_IH), 0.0);
                     wc.Calculate();
 
                     ColumnWebCompressionRows[i].CheckAdd(aLc, wc);
@@ -191,11 +191,11 @@ namespace COP.Calculation
                 ColumnWebInShear shearPanel = new ColumnWebInShear("", "", fLog);
                 // Only the column axial force is set here. The zero geometry values and false
                 // flags are passed as they stand.
-                shearPanel.SetGeometry(0.0, 0.0, 0.0, N_c1_Ed(aLc), false, false, false, false);
-                shearPanel.SetSection(SuppMember_Section, false, 0.0, 0.0, 0.0);
-                shearPanel.SetStiffeners(ColumnStiffeners);
+                shearPanel.SetData_General(0.0, 0.0, 0.0, N_c1_Ed(aLc), false, false, false, false);
+                shearPanel.SetData_Column_IH(SuppMember_Section_IH, false, 0.0, 0.0, 0.0);
+                shearPanel.SetData_Stiffener(ColumnStiffeners);
                 shearPanel.SetWebPlates(t_wp, WebPlate_b, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded);
-                shearPanel.SetPartialFactors(gamma_M0, 1.0);
+                shearPanel.SetData_SafetyFactors(gamma_M0, 1.0);
                 shearPanel.Calculate();
 
                 ColumnWebInShear.CheckAdd(aLc, shearPanel);
@@ -212,20 +212,20 @@ namespace COP.Calculation
             {
                 ColumnWebInCompression cwc_UpperHaunch__1 = new ColumnWebInCompression(TitlesForTables__EP[12], "", fLog);
                 // Slope of the upper haunch flange, worked out from haunch depth and length with
-                // the beam angle Alpha_b added in.
-                double angle = Math.Atan2(h__UpperHaunch__1 + L__UpperHaunch__1 * Math.Sin(Alpha_b), L__UpperHaunch__1 * Math.Cos(Alpha_b));
+                // the beam angle Beam_Inclination added in.
+                double angle = Math.Atan2(h__UpperHaunch__1 + L__UpperHaunch__1 * Math.Sin(Beam_Inclination), L__UpperHaunch__1 * Math.Cos(Beam_Inclination));
                 // Flange thickness across the line at the beam face. For example, t_f = 10 with
-                // angle - Alpha_b = 30 degrees gives 10 / 0.5 = 20.
-                double t_eff = t_f__UpperHaunch__1 / Math.Sin(angle - Alpha_b);
+                // angle - Beam_Inclination = 30 degrees gives 10 / 0.5 = 20.
+                double t_eff = t_f__UpperHaunch__1 / Math.Sin(angle - Beam_Inclination);
                 cwc_UpperHaunch__1.UpdateUniqueCompression(t_eff, 0.0, false, false, "", false);
                 cwc_UpperHaunch__1.SetFlange(0.0, 0.0, 0.0);
-                cwc_UpperHaunch__1.SetWebSection(Beam_Section, false, 0.0);
+                cwc_UpperHaunch__1.SetWebSection(Beam_Section_IH, false, 0.0);
                 cwc_UpperHaunch__1.SetStiffener(BeamStiffener_UpperHaunch, IsUpperBeamStiffener__1, GetYieldStrength(Beam_Section.Steelgrade, fNA));
                 cwc_UpperHaunch__1.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
-                cwc_UpperHaunch__1.SetRotation(ComputeLimitRotation(M_b_Ed(aLc), N_b_Ed(aLc), Beam_Section), 0.0);
+                cwc_UpperHaunch__1.SetRotation(ComputeLimitRotation(M_b_Ed(aLc), N_b_Ed(aLc), Beam_Section_IH), 0.0);
                 cwc_UpperHaunch__1.Calculate();
                 // Flange resistance scaled by h/L. For example, 500 * 300 / 600 = 250.
-                double F_haunch = HaunchFlangeCompressionComponents.First().F_c_fb_Rd * h__UpperHaunch__1 / L__UpperHaunch__1;
+                double F_haunch = HaunchFlangeCompressionComponents.First().F_Rd * h__UpperHaunch__1 / L__UpperHaunch__1;
                 cwc_UpperHaunch__1.F_haunch_Rd = F_haunch;
                 ColumnWebCompressionSets.First().CheckAdd(aLc, cwc_UpperHaunch__1);
             }
@@ -235,16 +235,16 @@ namespace COP.Calculation
                 // Lower haunch: the same steps as the upper haunch, using the lower haunch
                 // geometry and the last component.
                 ColumnWebInCompression cwc_LowerHaunch__1 = new ColumnWebInCompression(TitlesForTables__EP[6], "", fLog);
-                double angle = Math.Atan2(h__LowerHaunch__1 + L__LowerHaunch__1 * Math.Sin(Alpha_b), L__LowerHaunch__1 * Math.Cos(Alpha_b));
-                double t_eff = t_f__LowerHaunch__1 / Math.Sin(angle - Alpha_b);
+                double angle = Math.Atan2(h__LowerHaunch__1 + L__LowerHaunch__1 * Math.Sin(Beam_Inclination), L__LowerHaunch__1 * Math.Cos(Beam_Inclination));
+                double t_eff = t_f__LowerHaunch__1 / Math.Sin(angle - Beam_Inclination);
                 cwc_LowerHaunch__1.UpdateUniqueCompression(t_eff, 0.0, false, false, "", false);
                 cwc_LowerHaunch__1.SetFlange(0.0, 0.0, 0.0);
-                cwc_LowerHaunch__1.SetWebSection(Beam_Section, false, 0.0);
+                cwc_LowerHaunch__1.SetWebSection(Beam_Section_IH, false, 0.0);
                 cwc_LowerHaunch__1.SetStiffener(BeamStiffener_LowerHaunch, IsLowerBeamStiffener__1, GetYieldStrength(Beam_Section.Steelgrade, fNA));
                 cwc_LowerHaunch__1.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
-                cwc_LowerHaunch__1.SetRotation(ComputeLimitRotation(M_b_Ed(aLc), N_b_Ed(aLc), Beam_Section), 0.0);
+                cwc_LowerHaunch__1.SetRotation(ComputeLimitRotation(M_b_Ed(aLc), N_b_Ed(aLc), Beam_Section_IH), 0.0);
                 cwc_LowerHaunch__1.Calculate();
-                double F_haunch = HaunchFlangeCompressionComponents.Last().F_c_fb_Rd * h__LowerHaunch__1 / L__LowerHaunch__1;
+                double F_haunch = HaunchFlangeCompressionComponents.Last().F_Rd * h__LowerHaunch__1 / L__LowerHaunch__1;
                 cwc_LowerHaunch__1.F_haunch_Rd = F_haunch;
                 ColumnWebCompressionSets.Last().CheckAdd(aLc, cwc_LowerHaunch__1);
             }
@@ -255,16 +255,16 @@ namespace COP.Calculation
                 if (StiffenerHelperParts.Any(IsStiffenerKindThree))
                 {
                     ColumnWebInCompression cwc_UpperHaunch__2 = new ColumnWebInCompression(TitlesForTables__EP[13], "", fLog);
-                    double angle = Math.Atan2(h__UpperHaunch__2 + L__UpperHaunch__2 * Math.Sin(Alpha_b__beam2), L__UpperHaunch__2 * Math.Cos(Alpha_b__beam2));
-                    double t_eff = t_f__UpperHaunch__2 / Math.Sin(angle - Alpha_b__beam2);
+                    double angle = Math.Atan2(h__UpperHaunch__2 + L__UpperHaunch__2 * Math.Sin(Beam_Inclination__beam2), L__UpperHaunch__2 * Math.Cos(Beam_Inclination__beam2));
+                    double t_eff = t_f__UpperHaunch__2 / Math.Sin(angle - Beam_Inclination__beam2);
                     cwc_UpperHaunch__2.UpdateUniqueCompression(t_eff, 0.0, false, false, "", false);
                     cwc_UpperHaunch__2.SetFlange(0.0, 0.0, 0.0);
-                    cwc_UpperHaunch__2.SetWebSection(Beam_Section__beam2, false, 0.0);
+                    cwc_UpperHaunch__2.SetWebSection(Beam_Section_IH__beam2, false, 0.0);
                     cwc_UpperHaunch__2.SetStiffener(BeamStiffener_UpperHaunch_2, IsUpperBeamStiffener__2, GetYieldStrength(Beam_Section__beam2.Steelgrade, fNA));
                     cwc_UpperHaunch__2.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
-                    cwc_UpperHaunch__2.SetRotation(ComputeLimitRotation(M_other_Ed(aLc), N_b_other_Ed(aLc), Beam_Section__beam2), 0.0);
+                    cwc_UpperHaunch__2.SetRotation(ComputeLimitRotation(M_other_Ed(aLc), N_b_other_Ed(aLc), Beam_Section_IH__beam2), 0.0);
                     cwc_UpperHaunch__2.Calculate();
-                    double F_haunch = HaunchFlangeCompressionRows.First().F_c_fb_Rd * h__UpperHaunch__2 / L__UpperHaunch__2;
+                    double F_haunch = HaunchFlangeCompressionRows.First().F_Rd * h__UpperHaunch__2 / L__UpperHaunch__2;
                     cwc_UpperHaunch__2.F_haunch_Rd = F_haunch;
                     ColumnWebCompressionGroups.First().CheckAdd(aLc, cwc_UpperHaunch__2);
                 }
@@ -272,16 +272,16 @@ namespace COP.Calculation
                 if (StiffenerHelperParts.Any(IsStiffenerKindFour))
                 {
                     ColumnWebInCompression cwc_LowerHaunch__2 = new ColumnWebInCompression(TitlesForTables__EP[13], "", fLog);
-                    double angle = Math.Atan2(h__LowerHaunch__2 + L__LowerHaunch__2 * Math.Sin(Alpha_b__beam2), L__LowerHaunch__2 * Math.Cos(Alpha_b__beam2));
-                    double t_eff = t_f__LowerHaunch__2 / Math.Sin(angle - Alpha_b__beam2);
+                    double angle = Math.Atan2(h__LowerHaunch__2 + L__LowerHaunch__2 * Math.Sin(Beam_Inclination__beam2), L__LowerHaunch__2 * Math.Cos(Beam_Inclination__beam2));
+                    double t_eff = t_f__LowerHaunch__2 / Math.Sin(angle - Beam_Inclination__beam2);
                     cwc_LowerHaunch__2.UpdateUniqueCompression(t_eff, 0.0, false, false, "", false);
                     cwc_LowerHaunch__2.SetFlange(0.0, 0.0, 0.0);
-                    cwc_LowerHaunch__2.SetWebSection(Beam_Section__beam2, false, 0.0);
+                    cwc_LowerHaunch__2.SetWebSection(Beam_Section_IH__beam2, false, 0.0);
                     cwc_LowerHaunch__2.SetStiffener(BeamStiffener_LowerHaunch_2, IsLowerBeamStiffener__1, GetYieldStrength(Beam_Section.Steelgrade, fNA));
                     cwc_LowerHaunch__2.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
-                    cwc_LowerHaunch__2.SetRotation(ComputeLimitRotation(M_other_Ed(aLc), N_b_other_Ed(aLc), Beam_Section__beam2), 0.0);
+                    cwc_LowerHaunch__2.SetRotation(ComputeLimitRotation(M_other_Ed(aLc), N_b_other_Ed(aLc), Beam_Section_IH__beam2), 0.0);
                     cwc_LowerHaunch__2.Calculate();
-                    double F_haunch = HaunchFlangeCompressionRows.Last().F_c_fb_Rd * h__LowerHaunch__2 / L__LowerHaunch__2;
+                    double F_haunch = HaunchFlangeCompressionRows.Last().F_Rd * h__LowerHaunch__2 / L__LowerHaunch__2;
                     cwc_LowerHaunch__2.F_haunch_Rd = F_haunch;
                     ColumnWebCompressionGroups.Last().CheckAdd(aLc, cwc_LowerHaunch__2);
                 }
@@ -305,7 +305,7 @@ namespace COP.Calculation
                 {
                     // Scales by L/h, the inverse of the h/L factor used when F_haunch_Rd was set.
                     double F_c_wc_haunch = ColumnWebCompressionSets.First().CheckGetValue(aLc).F_c_wc_Rd * L__UpperHaunch__1 / h__UpperHaunch__1;
-                    double F_c_fb = HaunchFlangeCompressionComponents.First().F_c_fb_Rd;
+                    double F_c_fb = HaunchFlangeCompressionComponents.First().F_Rd;
                     F_c_1 = new[] { F_c_wc, F_c_fb, F_c_wc_haunch }.Min();
                     // F_c_1 and F_c_2 take the same value. They feed the two passes, top-down and
                     // bottom-up.
@@ -313,20 +313,20 @@ namespace COP.Calculation
                 }
                 else if (StiffenerHelpers[r].Position == EStiffenerPosition.BeamTopFlange)
                 {
-                    double F_c_fb = BeamFlangeCompressionComponents.First().F_c_fb_Rd;
+                    double F_c_fb = BeamFlangeCompressionComponents.First().F_Rd;
                     F_c_1 = new[] { F_c_wc, F_c_fb }.Min();
                     F_c_2 = new[] { F_c_wc, F_c_fb }.Min();
                 }
                 else if (StiffenerHelpers[r].Position == EStiffenerPosition.BeamBottomFlange)
                 {
-                    double F_c_fb = BeamFlangeCompressionComponents.Last().F_c_fb_Rd;
+                    double F_c_fb = BeamFlangeCompressionComponents.Last().F_Rd;
                     F_c_1 = new[] { F_c_wc, F_c_fb }.Min();
                     F_c_2 = new[] { F_c_wc, F_c_fb }.Min();
                 }
                 else if (StiffenerHelpers[r].Position == EStiffenerPosition.LowerHaunch)
                 {
                     double F_c_wc_haunch = ColumnWebCompressionSets.Last().CheckGetValue(aLc).F_c_wc_Rd * L__LowerHaunch__1 / h__LowerHaunch__1;
-                    double F_c_fb = HaunchFlangeCompressionComponents.Last().F_c_fb_Rd;
+                    double F_c_fb = HaunchFlangeCompressionComponents.Last().F_Rd;
                     F_c_1 = new[] { F_c_wc, F_c_fb, F_c_wc_haunch }.Min();
                     F_c_2 = new[] { F_c_wc, F_c_fb, F_c_wc_haunch }.Min();
                 }
@@ -338,26 +338,26 @@ namespace COP.Calculation
                     if (StiffenerHelperParts[r].Position == EStiffenerPosition.UpperHaunch)
                     {
                         double F_c_wc_haunch = ColumnWebCompressionGroups.First().CheckGetValue(aLc).F_c_wc_Rd * L__UpperHaunch__2 / h__UpperHaunch__2;
-                        double F_c_fb = HaunchFlangeCompressionRows.First().F_c_fb_Rd;
+                        double F_c_fb = HaunchFlangeCompressionRows.First().F_Rd;
                         F_c_1 = new[] { F_c_1, F_c_fb, F_c_wc_haunch }.Min();
                         F_c_2 = new[] { F_c_2, F_c_fb, F_c_wc_haunch }.Min();
                     }
                     else if (StiffenerHelperParts[r].Position == EStiffenerPosition.BeamTopFlange)
                     {
-                        double F_c_fb = BeamFlangeCompressionRows.First().F_c_fb_Rd;
+                        double F_c_fb = BeamFlangeCompressionRows.First().F_Rd;
                         F_c_1 = new[] { F_c_1, F_c_fb }.Min();
                         F_c_2 = new[] { F_c_2, F_c_fb }.Min();
                     }
                     else if (StiffenerHelperParts[r].Position == EStiffenerPosition.BeamBottomFlange)
                     {
-                        double F_c_fb = BeamFlangeCompressionRows.Last().F_c_fb_Rd;
+                        double F_c_fb = BeamFlangeCompressionRows.Last().F_Rd;
                         F_c_1 = new[] { F_c_1, F_c_fb }.Min();
                         F_c_2 = new[] { F_c_2, F_c_fb }.Min();
                     }
                     else if (StiffenerHelperParts[r].Position == EStiffenerPosition.LowerHaunch)
                     {
                         double F_c_wc_haunch = ColumnWebCompressionGroups.Last().CheckGetValue(aLc).F_c_wc_Rd * L__LowerHaunch__2 / h__LowerHaunch__2;
-                        double F_c_fb = HaunchFlangeCompressionRows.Last().F_c_fb_Rd;
+                        double F_c_fb = HaunchFlangeCompressionRows.Last().F_Rd;
                         F_c_1 = new[] { F_c_1, F_c_fb, F_c_wc_haunch }.Min();
                         F_c_2 = new[] { F_c_2, F_c_fb, F_c_wc_haunch }.Min();
                     }
@@ -375,17 +375,17 @@ namespace COP.Calculation
             for (int r = 0; r < tensionRows.Count; r++)
             {
                 double F_t_ep = PlateBendingComponents[r].F_PlB_Rd;
-                double F_t_wb = BeamWebTensionComponents[r] != null ? BeamWebTensionComponents[r].F_t_wb_Rd : double.PositiveInfinity;
+                double F_t_wb = BeamWebTensionComponents[r] != null ? BeamWebTensionComponents[r].F_BWT_Rd : double.PositiveInfinity;
                 double F_t_fc = JointConfig == EJointConfig2.BeCo ? PlateBendingRows[r].F_PlB_Rd : double.PositiveInfinity;
-                double F_t_wc = JointConfig == EJointConfig2.BeCo ? ColumnWebTensionSets[r].CheckGetValue(aLc).F_CWT_Rd : double.PositiveInfinity;
+                double F_t_wc = JointConfig == EJointConfig2.BeCo ? ColumnWebTensionSets[r].CheckGetValue(aLc).DesignResistance : double.PositiveInfinity;
                 double F_t_ep2 = JointConfig == EJointConfig2.BeBe ? PlateBendingParts[r].F_PlB_Rd : double.PositiveInfinity;
-                double F_t_wb2 = JointConfig == EJointConfig2.BeBe ? (BeamWebTensionParts[r] != null ? BeamWebTensionParts[r].F_t_wb_Rd : double.PositiveInfinity) : double.PositiveInfinity;
+                double F_t_wb2 = JointConfig == EJointConfig2.BeBe ? (BeamWebTensionParts[r] != null ? BeamWebTensionParts[r].F_BWT_Rd : double.PositiveInfinity) : double.PositiveInfinity;
 
                 // Row stiffness is springs in series: the sum of the inverses, then inverted.
                 // Column terms count only beam-to-column, the second plate only beam-to-beam. For
                 // example, k = 10 and 10 give 5.
-                double k_eff = 1.0 / (1.0 / PlateBendingComponents[r].k_4_or_5 + 1.0 / BoltsTensionComponents[r].k_10
-                    + (JointConfig == EJointConfig2.BeCo ? 1.0 / ColumnWebTensionSets[r].CheckGetValue(aLc).k_3 + 1.0 / PlateBendingRows[r].k_4_or_5 : 0.0)
+                double k_eff = 1.0 / (1.0 / PlateBendingComponents[r].k_4_or_5 + 1.0 / BoltsTensionComponents[r].tensionReductionFactor
+                    + (JointConfig == EJointConfig2.BeCo ? 1.0 / ColumnWebTensionSets[r].CheckGetValue(aLc).BucklingFactorK3 + 1.0 / PlateBendingRows[r].k_4_or_5 : 0.0)
                     + (JointConfig == EJointConfig2.BeBe ? 1.0 / PlateBendingParts[r].k_4_or_5 : 0.0));
                 tensionRows[r].k_eff = k_eff;
 
@@ -398,7 +398,7 @@ namespace COP.Calculation
                     // 150.
                     for (int k = 1; k <= g; k++) { sum += tensionRows[r - k].F_tr_Rd_1; }
 
-                    F_t_wb = Math.Min(F_t_wb, BeamWebTensionGroups[r][g - 1].F_t_wb_Rd - sum);
+                    F_t_wb = Math.Min(F_t_wb, BeamWebTensionGroups[r][g - 1].F_BWT_Rd - sum);
                     if (F_t_ep > PlateBendingGroups[r][g - 1].F_PlB_Rd - sum)
                     {
                         F_t_ep = PlateBendingGroups[r][g - 1].F_PlB_Rd - sum;
@@ -412,7 +412,7 @@ namespace COP.Calculation
                         double sum = 0.0;
                         for (int k = 1; k <= g; k++) { sum += tensionRows[r - k].F_tr_Rd_1; }
 
-                        F_t_wc = Math.Min(F_t_wc, ColumnWebTensionGroups[r][g - 1].CheckGetValue(aLc).F_CWT_Rd - sum);
+                        F_t_wc = Math.Min(F_t_wc, ColumnWebTensionGroups[r][g - 1].CheckGetValue(aLc).DesignResistance - sum);
                         if (F_t_fc > PlateBendingRowGroups[r][g - 1].F_PlB_Rd - sum)
                         {
                             F_t_fc = PlateBendingRowGroups[r][g - 1].F_PlB_Rd - sum;
@@ -426,7 +426,7 @@ namespace COP.Calculation
                         double sum = 0.0;
                         for (int k = 1; k <= g; k++) { sum += tensionRows[r - k].F_tr_Rd_1; }
 
-                        F_t_wb2 = Math.Min(F_t_wb2, BeamWebTensionPartGroups[r][g - 1].F_t_wb_Rd - sum);
+                        F_t_wb2 = Math.Min(F_t_wb2, BeamWebTensionPartGroups[r][g - 1].F_BWT_Rd - sum);
                         if (F_t_ep2 > PlateBendingPartGroups[r][g - 1].F_PlB_Rd - sum)
                         {
                             F_t_ep2 = PlateBendingPartGroups[r][g - 1].F_PlB_Rd - sum;
@@ -447,11 +447,11 @@ namespace COP.Calculation
             for (int r = tensionRows.Count - 1; r >= 0; r--)
             {
                 double F_t_ep = PlateBendingComponents[r].F_PlB_Rd;
-                double F_t_wb = BeamWebTensionComponents[r] != null ? BeamWebTensionComponents[r].F_t_wb_Rd : double.PositiveInfinity;
+                double F_t_wb = BeamWebTensionComponents[r] != null ? BeamWebTensionComponents[r].F_BWT_Rd : double.PositiveInfinity;
                 double F_t_fc = JointConfig == EJointConfig2.BeCo ? PlateBendingRows[r].F_PlB_Rd : double.PositiveInfinity;
-                double F_t_wc = JointConfig == EJointConfig2.BeCo ? ColumnWebTensionSets[r].CheckGetValue(aLc).F_CWT_Rd : double.PositiveInfinity;
+                double F_t_wc = JointConfig == EJointConfig2.BeCo ? ColumnWebTensionSets[r].CheckGetValue(aLc).DesignResistance : double.PositiveInfinity;
                 double F_t_ep2 = JointConfig == EJointConfig2.BeBe ? PlateBendingParts[r].F_PlB_Rd : double.PositiveInfinity;
-                double F_t_wb2 = JointConfig == EJointConfig2.BeBe ? (BeamWebTensionParts[r] != null ? BeamWebTensionParts[r].F_t_wb_Rd : double.PositiveInfinity) : double.PositiveInfinity;
+                double F_t_wb2 = JointConfig == EJointConfig2.BeBe ? (BeamWebTensionParts[r] != null ? BeamWebTensionParts[r].F_BWT_Rd : double.PositiveInfinity) : double.PositiveInfinity;
 
                 // groups with the rows below
                 List<double> F_ep_groups = new List<double>();
@@ -464,7 +464,7 @@ namespace COP.Calculation
                     if (PlateBendingGroups[k].Count > k - (r + 1))
                     {
                         F_ep_groups.Add(PlateBendingGroups[k][k - (r + 1)].F_PlB_Rd);
-                        F_wb_groups.Add(BeamWebTensionGroups[k][k - (r + 1)].F_t_wb_Rd);
+                        F_wb_groups.Add(BeamWebTensionGroups[k][k - (r + 1)].F_BWT_Rd);
                     }
                 }
 
@@ -498,7 +498,7 @@ namespace COP.Calculation
                     {
                         if (ColumnWebTensionGroups[k].Count > k - (r + 1))
                         {
-                            F_wc_groups.Add(ColumnWebTensionGroups[k][k - (r + 1)].CheckGetValue(aLc).F_CWT_Rd);
+                            F_wc_groups.Add(ColumnWebTensionGroups[k][k - (r + 1)].CheckGetValue(aLc).DesignResistance);
                         }
                     }
 
@@ -525,7 +525,7 @@ namespace COP.Calculation
                         if (PlateBendingPartGroups[k].Count > k - (r + 1))
                         {
                             F_ep2_groups.Add(PlateBendingPartGroups[k][k - (r + 1)].F_PlB_Rd);
-                            F_wb2_groups.Add(BeamWebTensionPartGroups[k][k - (r + 1)].F_t_wb_Rd);
+                            F_wb2_groups.Add(BeamWebTensionPartGroups[k][k - (r + 1)].F_BWT_Rd);
                         }
                     }
 
@@ -550,13 +550,13 @@ namespace COP.Calculation
             #region Limit F_tr,Rd of rows without ductility
 
             // The factor is 2.0 under the German national annex and 1.9 otherwise.
-            double ductilityFactor = fNA == ENationalAnnex.Germany ? 2.0 : 1.9;
+            double ductilityFactor = fNA == ENationalAnnex.DE ? 2.0 : 1.9;
 
             // The check is skipped only under the German annex when the plate or the flange is at
             // or below the thickness limit from bolt diameter and the strength ratio.
-            if (!(fNA == ENationalAnnex.Germany
-                && (t_pl <= Bolt.d / ductilityFactor * Math.Sqrt(f_ub / f_y_pl)
-                    || FlangeThickness <= Bolt.d / ductilityFactor * Math.Sqrt(f_ub / FlangeYieldStrength))))
+            if (!(fNA == ENationalAnnex.DE
+                && (t_pl <= d / ductilityFactor * Math.Sqrt(f_ub / f_y_pl)
+                    || FlangeThickness <= d / ductilityFactor * Math.Sqrt(f_ub / FlangeYieldStrength))))
             {
                 for (int r = 0; r < tensionRows.Count; r++)
                 {
@@ -604,16 +604,16 @@ namespace COP.Calculation
                 {
                     F_b_Rd[r] = new[]
                     {
-                        PlateBearingComponents[r].F_b_Rd_Up,
-                        JointConfig == EJointConfig2.BeCo ? PlateBearingRows[r].F_b_Rd_Down : PlateBearingParts[r].F_b_Rd_Down
+                        PlateBearingComponents[r].F_b_Rd_Bolt_up,
+                        JointConfig == EJointConfig2.BeCo ? PlateBearingRows[r].F_b_Rd_Bolt_down : PlateBearingParts[r].F_b_Rd_Bolt_down
                     }.Min();
                 }
                 else
                 {
                     F_b_Rd[r] = new[]
                     {
-                        PlateBearingComponents[r].F_b_Rd_Down,
-                        JointConfig == EJointConfig2.BeCo ? PlateBearingRows[r].F_b_Rd_Up : PlateBearingParts[r].F_b_Rd_Up
+                        PlateBearingComponents[r].F_b_Rd_Bolt_down,
+                        JointConfig == EJointConfig2.BeCo ? PlateBearingRows[r].F_b_Rd_Bolt_up : PlateBearingParts[r].F_b_Rd_Bolt_up
                     }.Min();
                 }
             }

@@ -193,7 +193,7 @@ namespace COP.Calculation
             // Bolt rows are checked against the larger of the hole diameter and the washer
             // diameter.
             CheckBoltRowSpacing(BoltHelperElements,
-                Bolt.d, Math.Max(Bolt.d_0, Bolt.d_w), ErrMessage, "", false, connName);
+                d, Math.Max(d_0, BoltPattern.WasherDiameter), ErrMessage, "", false, connName);
             // A bolt helper at either end of the sorted list means bolts lie outside every
             // stiffener, and that layout needs at least one column stiffener. Last() and First()
             // throw on an empty list, so BoltHelperElements must not be empty here.
@@ -208,7 +208,7 @@ namespace COP.Calculation
             if (LowerColumnStiffenerConfig == EJointConfig2.Stiffened)
             {
                 CheckBoltRowSpacing(ShearHelperElements,
-                    Bolt.d, Math.Max(Bolt.d_0, Bolt.d_w), ErrMessage, "", false, connName);
+                    d, Math.Max(d_0, BoltPattern.WasherDiameter), ErrMessage, "", false, connName);
                 if (ShearHelperElements.Last() is CBoltRow.HelperElement_Bolts || ShearHelperElements.First() is CBoltRow.HelperElement_Bolts)
                 {
                     if (NumCS == 0) ErrMessage.Add(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null,
@@ -220,7 +220,7 @@ namespace COP.Calculation
                 // Without lower stiffeners the check runs on the stiffener-based helpers, which
                 // also builds and caches them.
                 CheckBoltRowSpacing(StiffenerHelperElements,
-                    Bolt.d, Math.Max(Bolt.d_0, Bolt.d_w), ErrMessage, "", false, connName);
+                    d, Math.Max(d_0, BoltPattern.WasherDiameter), ErrMessage, "", false, connName);
             }
         }
     }
