@@ -28,5 +28,11 @@ namespace COP.ViewModel
 
         /// <summary>Makes the selected stiffener the part the main window shows in detail.</summary>
         public void SwitchToDetailItem() => MainWindowVM.ActiveFrameObject = SelectedStiffener?.Item;
+
+        /// <summary>Adds a stiffener group view model to a list, undoably.</summary>
+        public class CreateCommand : ListItemCommand<IHStiffenerGroupViewModel>
+        {
+            public CreateCommand(System.Collections.Generic.IList<IHStiffenerGroupViewModel> list) : base(list) { }
+        }
     }
 }

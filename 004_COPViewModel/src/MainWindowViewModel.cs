@@ -98,6 +98,11 @@ namespace COP.ViewModel
             IsBusy = false;
         }
 
+        /// <summary>Progress of the running calculation, in percent.</summary>
+        public virtual double ProgressValue { get; set; }
+
+        public void SetProgressValue(double value) => ProgressValue = value;
+
         /// <summary>Raised when the window is to redraw the open project.</summary>
         public event EventHandler RefreshViewEvent;
 

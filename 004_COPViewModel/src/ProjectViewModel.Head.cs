@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using DevExpress.Mvvm.POCO;
@@ -38,8 +39,12 @@ namespace COP.ViewModel
         /// <summary>The joint configurations of the project.</summary>
         public ListContainer<JointConfig> JointConfigs => Project.JointConfigurations;
 
-        /// <summary>The joint configuration the window shows; null while none is.</summary>
-        public virtual JointConfigVM ActiveProject { get; set; }
+        /// <summary>The view models of the project's joint configurations.</summary>
+        public ObservableCollection<JointConfigVM> JointConfigVMs => _jointConfigVMs ?? (_jointConfigVMs = new ObservableCollection<JointConfigVM>());
+        private ObservableCollection<JointConfigVM> _jointConfigVMs;
+
+        /// <summary>The joint configuration the window shows (the selected one); null while none is.</summary>
+        public JointConfigVM ActiveProject => SelectedJointConfigVM;
 
         /// <summary>True while the project holds no joint configuration and no connection.</summary>
         public bool IsEmpty => !JointConfigs.Any() && !Project.Connections.Any();

@@ -28,7 +28,7 @@ namespace App.Joints
     }
     internal static partial class BlankPlaceholder
     {
-        internal static Func<double, int, object> Invoke;
+        internal static Func<double, int, double> Invoke;
     }
     internal static partial class BlockWrapper
     {
@@ -327,7 +327,7 @@ namespace App.Joints
     }
     internal static partial class InstanceHolder0422
     {
-        internal static Func<string, int, string> Invoke;
+        internal static Func<string, object, string> Invoke;
     }
     internal static partial class InstanceHolder043
     {
@@ -562,7 +562,7 @@ namespace App.Joints
     }
     internal static partial class RowLabelFormatter
     {
-        internal static Func<string, int, int, string> Invoke;
+        internal static Func<string, object, object, string> Invoke;
     }
     internal static partial class SceneBuilder
     {
@@ -904,7 +904,7 @@ namespace App.Joints
     }
     internal static partial class InstanceHolder024
     {
-        internal delegate RALDATIA.Library.Messages.CMsg InvokeHandler(RALDATIA.Library.Messages.EMsgType a0, RALDATIA.Library.Messages.EDataMsgOrigin? a1, RALDATIA.Library.Messages.CMsg.CMsgPreTxt a2, string a3, params object[] a4); internal static InvokeHandler Invoke;
+        internal delegate RALDATIA.Library.Messages.CMsg InvokeHandler(RALDATIA.Library.Messages.EMsgType a0, RALDATIA.Library.Messages.EDataMsgOrigin? a1, object a2, string a3, params object[] a4); internal static InvokeHandler Invoke;
     }
     internal static partial class ListCounter2
     {
@@ -1020,7 +1020,7 @@ namespace App.Joints
     }
     internal static partial class InputBuilder
     {
-        internal static Func<object, object> Call;
+        internal static Func<object, IEnumerable<int>> Call;
         internal static Func<object, IEnumerable<int>> Invoke;
     }
     internal static partial class SingletonHolder392
@@ -1914,7 +1914,7 @@ namespace App.Joints
     }
     internal static partial class ForceProvider
     {
-        internal static Func<object, object> Invoke;
+        internal static Func<object, double> Invoke;
     }
     internal static partial class HollowToken
     {
@@ -2030,7 +2030,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder006
     {
-        internal static Func<object, object> Call;
+        internal static Func<object, RALDATIA.Eurocode.EN1993_1_8.EBoltClass> Call;
     }
     internal static partial class SingletonHolder009
     {
@@ -2535,7 +2535,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder1223
     {
-        internal static Func<object, object> Invoke;
+        internal static Func<object, double> Invoke;
     }
     internal static partial class SingletonHolder1322
     {
@@ -2865,7 +2865,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder55
     {
-        internal static Func<object> Invoke;
+        internal static Func<COP.Calculation.CCalc_EP.ElementFilters> Invoke;
     }
     internal static partial class SingletonHolder63
     {
@@ -2908,3 +2908,267 @@ namespace App.Joints
         internal static Func<object, object> Invoke;
     }
 }
+// eprhs begin: proxies of the frame-joint output (COP.Calculation.cs) and the end-plate joints CCalc_EP_RHS, CCalc_EP_Advanced (hidden; nothing assigns them)
+namespace App.Joints
+{
+    using COP.Calculation;
+    using RALDATIA.DocumentOutputLib;
+    using RALDATIA.Eurocode;
+    using RALDATIA.Library.Language;
+    using RALDATIA.Library.Units;
+    internal static partial class CalcHelpers
+    {
+        internal static partial class SessionHolder { internal static Func<double[,], int, int, double> Invoke; }
+        internal static partial class DoubleMath { internal static Func<double, double, double> Invoke; }
+    }
+    internal static partial class BarePlaceholder
+    {
+        internal static Func<object, object, object, double> Invoke;
+    }
+    internal static partial class BoltColumnLookup
+    {
+        internal static Func<object, int> Get;
+    }
+    internal static partial class BoltFactorLookup
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class BoltRowLookup
+    {
+        internal static Func<object, int> Get;
+    }
+    internal static partial class BucklingCalc
+    {
+        internal static Func<object, object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class CheckHelper
+    {
+        internal static Func<object, object, object, object, double> Invoke;
+    }
+    internal static partial class ChsDepthReader
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class ChsDiameterReader
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class CountLimit
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class CurrentRatioReader
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class HoleLookup
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class IhWidthReader
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class InstanceHolder0072
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InstanceHolder0102
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InstanceHolder063
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class InstanceHolder068
+    {
+        internal static Func<object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder069
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InstanceHolder0702
+    {
+        internal static Func<IDocumentOutput, object, object> Apply;
+    }
+    internal static partial class InstanceHolder0782
+    {
+        internal static Func<object, object, double> Apply;
+    }
+    internal static partial class InstanceHolder0942
+    {
+        internal static Func<object, object, object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class InstanceHolder096
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class InstanceHolder1172
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InstanceHolder119
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InstanceHolder1242
+    {
+        internal static Func<object, Dictionary<int, double>> Get;
+    }
+    internal static partial class InstanceHolder137
+    {
+        internal static Func<object, object> Get;
+    }
+    internal static partial class NeutralProbe
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class NeutralStub
+    {
+        internal static Func<object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class NodeCalc
+    {
+        internal static Func<object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class PageBreaker
+    {
+        internal static Func<object, IDocumentOutput, object> Apply;
+    }
+    internal static partial class PlainHandle
+    {
+        internal static Func<object, double[]> Get;
+    }
+    internal static partial class PlainStub
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class RatioHelper
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class ReductionHelper
+    {
+        internal static Func<object, object, object> Invoke;
+    }
+    internal static partial class RenderBuilder
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class RenderProvider
+    {
+        internal static Func<object, object> Get;
+    }
+    internal static partial class RhsHeightReader
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SceneBuilder
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SentinelHolder
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder001
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder006
+    {
+        internal static Func<object, object> Get;
+    }
+    internal static partial class SingletonHolder0122
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SingletonHolder019
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder029
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder0292
+    {
+        internal static Func<object, object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0452
+    {
+        internal static Func<object, object, object, object, object, object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder0572
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder079
+    {
+        internal static Func<object, object, RALDATIA.DocumentOutputLib.IText> Apply;
+    }
+    internal static partial class SingletonHolder081
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder092
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder1122
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SingletonHolder1223
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder124
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SingletonHolder212
+    {
+        internal static Func<object, double[]> Get;
+    }
+    internal static partial class SingletonHolder28
+    {
+        internal static Func<object, double> Apply;
+    }
+    internal static partial class SingletonHolder472
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class SingletonHolder63
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder81
+    {
+        internal static Func<object, object, double> Apply;
+    }
+    internal static partial class TensileLookup
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class VideoMonitor
+    {
+        internal static Func<object, object, object, object, object, object, object, object, object, double> Invoke;
+    }
+    internal static partial class VoidHandle
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class VoidTag
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class WidthHelper
+    {
+        internal static Func<object, object, object, object, object, object, double> Invoke;
+    }
+
+}
+// eprhs end

@@ -383,7 +383,7 @@ namespace COP.Calculation
     }
     internal static partial class InstanceHolder0742
     {
-        internal static Func<CCalc_EPJoint, int> Get;
+        internal static Func<CCalc_FrameJoint, RALDATIA.Eurocode.Components.EJointConfig2> Get;
     }
     internal static partial class InstanceHolder0842
     {
@@ -411,7 +411,7 @@ namespace COP.Calculation
     }
     internal static partial class SingletonHolder016
     {
-        internal static Func<CCalc_EPJoint, bool> Get;
+        internal static Func<CCalc_FrameJoint, bool> Get;
     }
     internal static partial class SingletonHolder027
     {
@@ -475,7 +475,7 @@ namespace COP.Calculation
     }
     internal static partial class SingletonHolder632
     {
-        internal static Func<CCalc_EPJoint, object> Get;
+        internal static Func<CCalc_FrameJoint, double> Get;
     }
     internal static partial class SingletonHolder652
     {
@@ -491,7 +491,7 @@ namespace COP.Calculation
     }
     internal static partial class StorageLoader
     {
-        internal static Func<CCalc_EPJoint, double> Get;
+        internal static Func<CCalc_FrameJoint, double> Get;
     }
 }
 
@@ -598,3 +598,332 @@ namespace COP.Calculation
     {
     }
 }
+// eprhs begin: proxies of the frame-joint output (COP.Calculation.cs) and the end-plate joints CCalc_EP_RHS, CCalc_EP_Advanced (hidden; nothing assigns them)
+namespace COP.Calculation
+{
+    using RALDATIA.DocumentOutputLib;
+    using RALDATIA.Eurocode;
+    using RALDATIA.Library.Language;
+    using RALDATIA.Library.Units;
+    internal sealed partial class ColumnStiffenerFilters
+    {
+        internal static ColumnStiffenerFilters Instance;
+        internal Func<KeyValuePair<int, double>, bool> IsEntryFilterOne, IsEntryFilterTwo, IsEntryFilterThree, IsEntryFilterFour, IsEntryFilterFive, IsEntryFilterSix, IsEntryFilterSeven, IsEntryFilterEight;
+    }
+    internal static partial class AssetHolder
+    {
+        internal delegate void InvokeHandler(object a0, ref double[] a1, ref double[] a2, ref double[] a3, ref System.Collections.Generic.List<double>[] a4, ref System.Collections.Generic.List<double>[] a5, ref double[] a6, ref double[] a7);
+        internal static InvokeHandler Invoke;
+    }
+    internal static partial class BaseValueReader
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class BoltCalcFactory
+    {
+        internal static Func<string, string, object, RALDATIA.Eurocode.Components.CBoltsInTension_Cpnt> Invoke;
+    }
+    internal static partial class BoltCalcInitializer
+    {
+        internal static Action<object, object, object, object, object, int> Call;
+    }
+    internal static partial class BoltRowArrayHolder
+    {
+        internal static RALDATIA.Eurocode.ECModel.CBoltRow[] Value;
+    }
+    internal static partial class BoltRowBuilder
+    {
+        internal static Func<object, object, object, object, object, object, object, object, object, object, object, object, RALDATIA.Eurocode.ECModel.CBoltRow[]> Invoke;
+    }
+    internal static partial class BoolArrayFactory
+    {
+        internal static Func<object, bool[]> Create;
+    }
+    internal static partial class BoolListHolder
+    {
+        internal static object Value;
+    }
+    internal static partial class CPlateInBendingArrayFactory
+    {
+        internal static Func<object, RALDATIA.Eurocode.Components.CPlateInBending_Cpnt[]> Create;
+    }
+    internal static partial class ColumnCountSource
+    {
+        internal static Func<object, int> Apply;
+        internal static Func<object, int> Invoke;
+    }
+    internal static partial class CountConverter
+    {
+        internal static Func<object, object> Call;
+    }
+    internal static partial class DoubleArrayHolder
+    {
+        internal static double[] Value;
+    }
+    internal static partial class ElasticModulusSource
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class FailureModeArrayFactory
+    {
+        internal static Func<object, EFailureMode[]> CreateArray;
+    }
+    internal static partial class FailureModeStore
+    {
+        internal static Func<object, object> Invoke;
+    }
+    internal static partial class HaunchWidthReader
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InputProvider
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class InstanceHolder019
+    {
+        internal static Func<object, IDocumentOutput, bool> Invoke;
+    }
+    internal static partial class InstanceHolder055
+    {
+        internal static Func<object, object, RALDATIA.Eurocode.CCalcRess> Invoke;
+    }
+    internal static partial class InstanceHolder0722
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class InstanceHolder0922
+    {
+        internal static Func<object, int> Invoke;
+    }
+    internal static partial class InstanceHolder097
+    {
+        internal static Func<object, object> Apply;
+    }
+    internal static partial class InstanceHolder118
+    {
+        internal static Func<object, System.Collections.Generic.Dictionary<int, double>> Invoke;
+    }
+    internal static partial class InstanceHolder128
+    {
+        internal static Func<object, bool> Get;
+    }
+    internal static partial class InstanceHolder134
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class LeverArmSource
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class ListCPlateArrayFactory
+    {
+        internal static Func<object, System.Collections.Generic.List<RALDATIA.Eurocode.Components.CPlateInBending_Cpnt>[]> Create;
+    }
+    internal static partial class ListMaxFinder
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class MomentAccessor
+    {
+        internal static Func<object, object, double> Get;
+    }
+    internal static partial class NeutralHandle
+    {
+        internal static Action<object, IDocumentOutput, object, object, object, object, object> Get;
+    }
+    internal static partial class NeutralToken
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class PlainFlag
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class PlateBendingCalculator
+    {
+        internal delegate object InvokeHandler(object a0, object a1, object a2, object a3, object a4, object a5, object a6, object a7, object a8, object a9, object a10, object a11, object a12, object a13, object a14, ref RALDATIA.Eurocode.Components.CPlateInBending_Cpnt a15, ref System.Collections.Generic.List<RALDATIA.Eurocode.Components.CPlateInBending_Cpnt> a16, object a17, object a18);
+        internal static InvokeHandler Invoke;
+    }
+    internal static partial class PlateWidthSource
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class RenderResolver
+    {
+        internal static Action<object, object> Invoke;
+    }
+    internal static partial class SingletonHolder0132
+    {
+        internal static Func<object, RALDATIA.Eurocode.EN1993_1_8.EJointDesignMethod> Invoke;
+    }
+    internal static partial class SingletonHolder015
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder0182
+    {
+        internal static Action<object, IDocumentOutput> Invoke;
+    }
+    internal static partial class SingletonHolder0462
+    {
+        internal static Func<object, object> Call;
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder0492
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder058
+    {
+        internal static Func<object, double> Apply;
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1013
+    {
+        internal static Func<object, int> Invoke;
+    }
+    internal static partial class SingletonHolder1023
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1032
+    {
+        internal static Func<object, bool> Get;
+    }
+    internal static partial class SingletonHolder113
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1163
+    {
+        internal static Func<object, int> Apply;
+        internal static Func<object, int> Invoke;
+    }
+    internal static partial class SingletonHolder142
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SingletonHolder1432
+    {
+        internal static Func<object, double> Call;
+    }
+    internal static partial class SingletonHolder43
+    {
+        internal static Func<object, bool> Get;
+    }
+    internal static partial class SingletonHolder432
+    {
+        internal static Func<object, bool> Get;
+    }
+    internal static partial class SingletonHolder522
+    {
+        internal static Func<object, double> Get;
+    }
+    internal static partial class SingletonHolder75
+    {
+        internal static Func<object, object, double> Get;
+    }
+    internal static partial class SingletonHolder802
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class SpliceFlagReader
+    {
+        internal static Func<object, bool> Get;
+    }
+    internal static partial class StiffnessClassReader
+    {
+        internal static Func<object, object, object> Get;
+    }
+    internal static partial class StorageHolder
+    {
+        internal static Func<object, object> Apply;
+    }
+    internal static partial class UltimateStrengthSource
+    {
+        internal static Func<object, double> Invoke;
+    }
+    internal static partial class UtilizationSource
+    {
+        internal static Func<object, object, double> Invoke;
+    }
+    internal static partial class VacantBeacon
+    {
+        internal static Func<object, bool> Apply;
+        internal static Func<object, bool> Invoke;
+    }
+
+}
+// eprhs end
+// 002ep begin: the end-plate joint CCalc_EP and the data check of CCalc_EPJoint (hidden; nothing assigns them)
+namespace COP.Calculation
+{
+    internal static partial class EndPlateValues
+    {
+        internal static Func<object, int> BoltRow2;
+        internal static Func<object, int[]> Np_t;
+        internal static Func<object, double> GetLCharacteristic;
+        internal static Func<object, double> GetHCharacteristic;
+        internal static Func<object, double> e_2;
+        internal static Func<object, object> Column2;
+    }
+    internal static partial class LanguageHelper
+    {
+        internal static Func<int, string> Translate;
+    }
+    /// <summary>Limits of the end-plate data check, read by name from a table not in the sources.</summary>
+    internal static partial class Consts
+    {
+        internal static Func<string, double> Get;
+        internal static double t2D => Get(nameof(t2D));
+        internal static double fux2 => Get(nameof(fux2));
+        internal static double gamma1 => Get(nameof(gamma1));
+        internal static double gamma2 => Get(nameof(gamma2));
+        internal static double gamma_tl1 => Get(nameof(gamma_tl1));
+        internal static double h_c2_max => Get(nameof(h_c2_max));
+        internal static double e2_min => Get(nameof(e2_min));
+        internal static double L_Haunch_min => Get(nameof(L_Haunch_min));
+        internal static double h_UpperGusset__1_min => Get(nameof(h_UpperGusset__1_min));
+        internal static double h_LowerGusset__1_min => Get(nameof(h_LowerGusset__1_min));
+        internal static double h_UpperGusset__2_min => Get(nameof(h_UpperGusset__2_min));
+        internal static double h_LowerGusset__2_min => Get(nameof(h_LowerGusset__2_min));
+    }
+    /// <summary>The linear-geometry operations the end-plate data check reads (CLinOps).</summary>
+    internal static partial class CLinOps
+    {
+        internal delegate double DHandler(params object[] a);
+        internal static DHandler d;
+        internal static Func<double, double> u;
+        internal static Func<double, double> un;
+        internal static Func<object, double> a;
+        internal static Func<object, object> dCenter;
+        internal static Func<object, object> LExposedWidth;
+        internal static Func<object, double> ExposedWidthLessBeam;
+        internal static Func<object, bool> AngleD;
+    }
+    internal static partial class ToColumnInclLTB1 { internal static Func<object> GetTubeT; }
+    internal static partial class ToColumnInclLTB2 { internal static Func<object> GetTubeT; }
+    internal static partial class ToColumnInclLTB3 { internal static Func<object> GetTubeT; }
+    /// <summary>The joint geometry the end-plate data check and lever arm read.</summary>
+    internal static partial class Joint
+    {
+        internal static partial class Geom
+        {
+            internal static Func<string, double> Get;
+            internal static double n_Rows_Outside => Get(nameof(n_Rows_Outside));
+            internal static double dif_z_eq_k => Get(nameof(dif_z_eq_k));
+            internal static double dif_z_eq_k_Pos => Get(nameof(dif_z_eq_k_Pos));
+        }
+    }
+    /// <summary>Message texts of the bolt-row check (resource Res, not in the sources).</summary>
+    internal static partial class Res
+    {
+        internal static Func<string, string> Get;
+        internal static Func<string, string> C2Regex;
+        internal static string FW_InvalidStiffenerConfig => Get(nameof(FW_InvalidStiffenerConfig));
+        internal static string FW_BoltDiameterMustBeM20 => Get(nameof(FW_BoltDiameterMustBeM20));
+        internal static string FW_NoBoltRowsInWeb => Get(nameof(FW_NoBoltRowsInWeb));
+    }
+}
+// 002ep end
