@@ -156,7 +156,8 @@ namespace COP.Calculation
         /// <summary>
         /// Brace 1 of a T, Y or X joint of an RHS brace on an RHS chord for one load case (EN
         /// 1993-1-8, Table 7.11): chord face, chord side wall (with chord shear), brace and
-        /// punching shear failure; the smallest that applies is the brace resistance.
+        /// punching shear failure; the smallest that applies is the brace resistance. Its moment
+        /// resistances follow Table 7.14.
         /// </summary>
         protected override void DoCalculate(System.Collections.Generic.List<RALDATIA.Helper.Message> messages, int aLc)
         {
