@@ -143,8 +143,10 @@ namespace COP.Calculation
             designShearForce = V_b_Ed(aLc);
             upperHaunchDepth = h__UpperHaunch__1;
 
+            lowerHaunchDepth = Is_LowerHaunch__1 ? h__LowerHaunch__1 : 0.0;
+            double z = h_b - (t_fo_b + t_fu_b) / 2 + lowerHaunchDepth;
             ColumnWebInShear shear = new ColumnWebInShear("", "", fLog);
-            shear.SetData_General(0.0, 0.0, 0.0, N_c1_Ed(aLc), false, false);
+            shear.SetData_General(beta(aLc), z, z, N_c1_Ed(aLc), false, false, betaIsAssumedAs1(aLc));
             shear.SetData_Column_IH(SuppMember_Section_IH, false, 0.0, 0.0, 0.0);
             shear.SetData_Stiffener(ColumnStiffeners);
             shear.SetData_SafetyFactors(gamma_M0, 1.0);
@@ -172,10 +174,8 @@ namespace COP.Calculation
             // k_3 (Table 6.10), S_j after 6.3.1 (4); V_Rd is the beam web's plastic shear
             // resistance (EN 1993-1-1 6.2.6).
             columnWebCompressionPart = compression;
-            lowerHaunchDepth = Is_LowerHaunch__1 ? h__LowerHaunch__1 : 0.0;
             beamDepth = h_b; columnHeight = SectionHeight;
             yieldStrengthFlange = f_y_f_b; ultimateStrengthFlange = f_u_f_b; yieldStrengthWeb = f_y_w_b; ultimateStrengthWeb = f_u_w_b;
-            double z = h_b - (t_fo_b + t_fu_b) / 2 + lowerHaunchDepth;
             double F_Ed = Math.Abs(M_b_Ed(aLc)) / z;
             ICompressionComponent flange = Is_LowerHaunch__1 ? (ICompressionComponent)haunchFlangeCompressionComponent : beamFlangeAndWebCompressionComponent;
             double F_Rd = Math.Min(Math.Min(shear.F_CWS_Rd_final, flange.F_Rd), Math.Min(compression.F_CWC_Rd_final, tension.DesignResistance));
