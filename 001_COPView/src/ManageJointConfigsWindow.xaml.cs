@@ -36,6 +36,14 @@ namespace COP.View
             Close();
 		}
 
+        /// <summary>Opens the new-joint-configuration dialog, as the ribbon's button does.</summary>
+        private void BtnNew_Click(object sender, RoutedEventArgs e)
+        {
+            _mainWindowVM.NewJointConfiguration(new NewJointConfigurationEventArgs(new RALDATIA.ModelBase.IntContainer(0), COP.Model.EJointConfigCategory.Any));
+            ListBoxJointConfigs.Items.Refresh();
+            RestoreAfterFormattingOperation();
+        }
+
         private void BtnDuplicate_Click(object sender, RoutedEventArgs e)
         {
             var vm = (ManageJointCfgsViewModel)DataContext;
