@@ -237,6 +237,8 @@ namespace COP.ViewModel
                     SNodeViewModel sNodeViewModel = null;
                     foreach (var sNodeToCreate in joint.SNodes)
                     {
+                        // RemoveJointConfig keeps a node while a remaining configuration has its JointConfigID.
+                        sNodeToCreate.JointConfigID = stiffenerNumber;
                         actionUndoRedoStack.Do(structuralModel.SNodes.AddCommand, sNodeToCreate, "Insert new snode...");
                         sNodeViewModel = new SNodeViewModel(this.MainWindowViewModel, sNodeToCreate, this, structuralModelVM);
                         actionUndoRedoStack.Do(new SNodeViewModel.CreateCommand(structuralModelVM.SNodes), sNodeViewModel, "Insert new snode viewmodel...");
