@@ -414,6 +414,10 @@ namespace COP.View
       newJointConfigurationWindow.Title = Properties.Resources.NewJointConfigurationWindowTitle;
 
       bool? result = newJointConfigurationWindow.ShowDialog();
+      // The dialog wrote the chosen type's index into the shared configuration id.
+      var types = ((NewJointCfgViewModel)newJointConfigurationWindow.DataContext).JointConfigurationTypes;
+      if (newJointConfigurationWindow.Status == global::Resources.StatusHolder.StatusMode.OK && types.FirstOrDefault(t => t.Index == e.ConfigurationID.Value) is COP.Model.JointConfigurationType type)
+        this._mainWindowVM.Project.AddJointConfiguration(type.Type, type.Caption);
     }
 
     private void ManageJointConfigs(Object sender, EventArgs e)

@@ -14,6 +14,9 @@ namespace COP.View
     {
         private StatusHolder.StatusMode status;
 
+        /// <summary>How the dialog was closed: OK (or a double-click) hands the chosen configuration type on.</summary>
+        public StatusHolder.StatusMode Status => status;
+
         public NewJointConfigurationWindow(MainWindowViewModel mainWindowVM, NewJointConfigurationEventArgs e)
         {
             InitializeComponent();

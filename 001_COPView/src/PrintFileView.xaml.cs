@@ -20,5 +20,13 @@ namespace COP.View
         }
 
         #endregion Constructor
+
+        /// <summary>The report file is chosen with the save-file dialog, as the project file is (MainWindow.BtnSave_ItemClick).</summary>
+        private void BtnPrint_Click(object sender, RoutedEventArgs e)
+        {
+            var dlg = new Microsoft.Win32.SaveFileDialog { Filter = Properties.Resources.Filter_All };
+            if (dlg.ShowDialog() == true)
+                ((COP.ViewModel.PrintFileViewModel)DataContext).Print(dlg.FileName);
+        }
     }
 }

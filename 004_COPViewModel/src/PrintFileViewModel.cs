@@ -1,8 +1,10 @@
+using COP.Calculation;
 using COP.Model;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 using RALDATIA.ModelBase;
+using ReportOutput;
 
 namespace COP.ViewModel {
   /// <summary>
@@ -30,6 +32,24 @@ namespace COP.ViewModel {
     public UndoRedoStack UndoRedoStack {
       // Read from OutputContext on each access rather than cached, so it stays the shared history.
       get { return this.OutputContext.UndoRedoStack; }
+    }
+
+    /// <summary>
+    /// Writes the report of the project's calculated joint configurations into the file chosen on the page.
+    /// </summary>
+    public void Print(string filePath) {
+      WriteReport(MainWindowVM.Project, filePath);
+    }
+
+    /// <summary>
+    /// The report: under the project's name and number, the calculation of each joint configuration that
+    /// CheckAndCalculate has calculated, written through the report writer (ReportOutput) to the file.
+    /// </summary>
+    public static void WriteReport(ProjectViewModel projectVM, string filePath) {
+      DocumentOutput output = new DocumentOutput(projectVM.Project.ProjectName.Value, projectVM.Project.ProjectNo.Value, "", "", "", "", "", null, default);
+      foreach (CCalc_JointCfg calculation in projectVM.JointInstanceDictionary.Values)
+        calculation.Output(CCalculation.EAction.Calculation, output);
+      output.Write(filePath);
     }
 
     /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows;
 using System.Windows.Data;
 using COP.Model;
@@ -112,6 +113,23 @@ namespace COP.ViewModel
         public void AddJointConfiguration(JointConfig jointConfig, JointConfigVM copyFrom = null)
         {
             Current.Do(ActionCommand<object>.Create(CreateJointConfig), new AddJointConfigParams(jointConfig, jointConfig.ID.Value, copyFrom), nameof(CreateJointConfig));
+        }
+
+        /// <summary>
+        /// Makes a joint configuration of the type chosen in the new-joint-configuration dialog, under the next free id
+        /// and the name given, and adds it (above). Its constructor's beam angles and lengths take the declared
+        /// defaults, the plates the project's grade, every other value (node, brace angles, eccentricity) 0:
+        /// CreateJointConfig gives it its node, and the editor the rest.
+        /// </summary>
+        public void AddJointConfiguration(Type type, string name)
+        {
+            int id = JointConfigs.Any() ? JointConfigs.Max(j => j.ID.Value) + 1 : 1;
+            ConstructorInfo constructor = type.GetConstructors().Single();
+            object[] values = constructor.GetParameters().Select(p =>
+                p.Name == "id" ? id : p.Name == "name" ? name : p.Name == "steelGradePlates" ? Project.DefaultSteelGradePlates.Value :
+                p.Name.StartsWith("beta") ? JointConfigDefaultValues.Ctor_JointCfg_Beta :
+                p.Name.StartsWith("length") ? JointConfigDefaultValues.Ctor_JointCfg_BeamLength : Activator.CreateInstance(p.ParameterType)).ToArray();
+            AddJointConfiguration((JointConfig)constructor.Invoke(values));
         }
 
         /// <summary>Removes the joint configuration given, with its nodes and members, as one step of the window's undo/redo stack.</summary>
