@@ -82,6 +82,20 @@ namespace COP.ViewModel
         /// <summary>The part of the joint the window shows in detail (a stiffener, a plate, ...).</summary>
         public virtual object ActiveFrameObject { get; set; }
 
+        /// <summary>
+        /// After an undo or redo the joint configuration view shows the part given again: it becomes the
+        /// selected part, and the 3D view zooms to it while zoomToComponent is set (the view clears it after).
+        /// The view passes no other part (null) and false; nothing reads what else they would ask.
+        /// </summary>
+        public void SelectPartOnRedoUndo(object part, object otherPart, bool flag, bool zoomToComponent)
+        {
+            ActiveFrameObject = part;
+            ZoomToComponent = zoomToComponent;
+        }
+
+        /// <summary>The screen (a view holding grids) whose grids a joint configuration view resets when it is shown; nothing saves one yet.</summary>
+        public virtual object SavedScreen { get; set; }
+
         public virtual string Status { get; set; }
 
         public virtual bool IsBusy { get; set; }
