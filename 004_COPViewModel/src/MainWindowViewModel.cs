@@ -84,8 +84,8 @@ namespace COP.ViewModel
 
         /// <summary>
         /// After an undo or redo the joint configuration view shows the part given again: it becomes the
-        /// selected part, and the 3D view zooms to it while zoomToComponent is set (the view clears it after).
-        /// The view passes no other part (null) and false; nothing reads what else they would ask.
+        /// selected part, and ZoomToComponent takes the last flag (the view clears it after the call).
+        /// The view passes no other part (null) and false; nothing says what else they would ask.
         /// </summary>
         public void SelectPartOnRedoUndo(object part, object otherPart, bool flag, bool zoomToComponent)
         {
