@@ -96,7 +96,28 @@ namespace COP.View
       //Manage I/H-Stiffener Groups EDITOR
       //##################################################################
       this._mainWindowVM.ManageIHStiffenerGroupsEvent += this.ManageIHStiffenerGroups;
+      this._mainWindowVM.RefreshViewEvent += this.ShowActiveJointConfig;
       #endregion
+    }
+
+    /// <summary>
+    /// Shows, on the first page, the view of the frame joint configuration the project has selected
+    /// (the lattice views ask for a Page host of their own); a view already shown stays.
+    /// </summary>
+    private void ShowActiveJointConfig(Object sender, EventArgs e)
+    {
+      JointConfigVM jointConfigVM = this._mainWindowVM.Project.ActiveProject;
+      if ((this.pageItemOne.Content as FrameworkElement)?.DataContext == jointConfigVM)
+        return;
+      COP.Model.JointConfig cfg = jointConfigVM?.JointConfig;
+      System.Windows.Controls.UserControl view = cfg is COP.Model.BeamSplice_JointCfg ? new BeamSplice_JointConfigView()
+        : cfg is COP.Model.BeamToBeamDouble_JointCfg ? new FrameBeamToBeamDouble_JointConfigView()
+        : cfg is COP.Model.BeamToColumnDouble_JointCfg ? new FrameBeamToColumnDouble_JointConfigView()
+        : cfg is COP.Model.BeamToBeamSingle_JointCfg ? new FrameBeamToBeamSingle_JointConfigView()
+        : cfg is COP.Model.BeamToColumnSingle_JointCfg ? (System.Windows.Controls.UserControl)new FrameBeamToColumnSingle_JointConfigView() : null;
+      if (view != null)
+        view.DataContext = jointConfigVM;
+      this.pageItemOne.Content = view;
     }
 
     /// <summary>

@@ -251,64 +251,7 @@ namespace COP.ViewModel
                     sNodeViewModels.Add(sNodeViewModel);
                     var jointCreateParams = new CreateJointConfigParams(mainWindowViewModel, vm, sNodeViewModels, new List<Message>(), this.InternalForces, this.StructuralModelVMs, new RoutedEventHandler(OnPopupClose));                                        
 
-                    // This picks the concrete view model class for the config type. Derived
-                    // classes must be tested before their base classes, because the first matching
-                    // branch wins. A type with no branch shows a message and then throws, after
-                    // some steps have already been pushed on the stack.
-                    if (jointConfig is BeamToColumnSingleTop_JointCfg beamToColumnSingleTop)
-                    {
-                        result = new FrameJointConfigVM(jointCreateParams, beamToColumnSingleTop);
-                    }
-                    else if (jointConfig is BeamToBeamSingle_JointCfg beamToBeamSingle)
-                    {
-                        result = new FrameJointConfigVM(jointCreateParams, beamToBeamSingle);
-                    }
-                    else if (jointConfig is BeamToColumnSingle_JointCfg beamToColumnSingle)
-                    {
-                        result = new FrameJointConfigVM(jointCreateParams, beamToColumnSingle);
-                    }
-                    else if (jointConfig is BeamToColumnDoubleTop_JointCfg beamToColumnDoubleTop)
-                    {
-                        result = new FrameJointConfigVM(jointCreateParams, beamToColumnDoubleTop);
-                    }
-                    else if (jointConfig is BeamToBeamDouble_JointCfg beamToBeamDouble)
-                    {
-                        result = new FrameJointConfigVM(jointCreateParams, beamToBeamDouble);
-                    }
-                    else if (jointConfig is BeamSplice_JointCfg beamSplice)
-                    {
-                        result = new FrameJointConfigVM(jointCreateParams, beamSplice);
-                    }
-                    else if (jointConfig is BeamToColumnDouble_JointCfg beamToColumnDouble)
-                    {
-                        result = new FrameJointConfigVM(jointCreateParams, beamToColumnDouble);
-                    }
-                    else if (jointConfig is LatticeKN_JointConfig lattice_KNJointConfig)
-                    {
-                        result = new LatticeKN_JointConfigVM(jointCreateParams, lattice_KNJointConfig);
-                    }
-                    else if (jointConfig is LatticeKK_JointConfig lattice_KKJointConfig)
-                    {
-                        result = new LatticeKK_JointConfigVM(jointCreateParams, lattice_KKJointConfig);
-                    }
-                    else if (jointConfig is LatticeX_JointConfig lattice_XJointConfig)
-                    {
-                        result = new LatticeX_JointConfigVM(jointCreateParams, lattice_XJointConfig);
-                    }
-                    else if (jointConfig is LatticeXX_JointConfig lattice_XXJointConfig)
-                    {
-                        result = new LatticeXX_JointConfigVM(jointCreateParams, lattice_XXJointConfig);
-                    }
-                    else if (jointConfig is LatticeYT_JointConfig lattice_YJointConfig)
-                    {
-                        result = new LatticeYT_JointConfigVM(jointCreateParams, lattice_YJointConfig);
-                    }
-                    else
-                    {
-                        MessageBoxResult messageBox = System.Windows.MessageBox.Show(Language.This_JointConfig + TextHelper.AddDot + Language.Is_Currently_Not_Supported + TextHelper.AddDot + "\n" +
-                            jointConfig, CAppInfo.ApplicationTitle);
-                        throw new Exception(Language.Please_Contact_Developer + "\n" + jointConfig);
-                    }
+                    result = CreateJointConfigVM(jointCreateParams, jointConfig);
                     #endregion
 
                     #region เพิ่ม hStiffenerPlates
@@ -459,6 +402,73 @@ namespace COP.ViewModel
 
                 throw new Exception(string.Format(strErrorMessage, arrayObject));
             }
+        }
+
+        /// <summary>
+        /// The view model of a joint configuration, of the class that belongs to its type.
+        /// </summary>
+        private JointConfigVM CreateJointConfigVM(CreateJointConfigParams jointCreateParams, JointConfig jointConfig)
+        {
+            // This picks the concrete view model class for the config type. Derived
+            // classes must be tested before their base classes, because the first matching
+            // branch wins. A type with no branch shows a message and then throws, after
+            // some steps have already been pushed on the stack.
+            JointConfigVM result;
+            if (jointConfig is BeamToColumnSingleTop_JointCfg beamToColumnSingleTop)
+            {
+                result = new FrameJointConfigVM(jointCreateParams, beamToColumnSingleTop);
+            }
+            else if (jointConfig is BeamToBeamSingle_JointCfg beamToBeamSingle)
+            {
+                result = new FrameJointConfigVM(jointCreateParams, beamToBeamSingle);
+            }
+            else if (jointConfig is BeamToColumnSingle_JointCfg beamToColumnSingle)
+            {
+                result = new FrameJointConfigVM(jointCreateParams, beamToColumnSingle);
+            }
+            else if (jointConfig is BeamToColumnDoubleTop_JointCfg beamToColumnDoubleTop)
+            {
+                result = new FrameJointConfigVM(jointCreateParams, beamToColumnDoubleTop);
+            }
+            else if (jointConfig is BeamToBeamDouble_JointCfg beamToBeamDouble)
+            {
+                result = new FrameJointConfigVM(jointCreateParams, beamToBeamDouble);
+            }
+            else if (jointConfig is BeamSplice_JointCfg beamSplice)
+            {
+                result = new FrameJointConfigVM(jointCreateParams, beamSplice);
+            }
+            else if (jointConfig is BeamToColumnDouble_JointCfg beamToColumnDouble)
+            {
+                result = new FrameJointConfigVM(jointCreateParams, beamToColumnDouble);
+            }
+            else if (jointConfig is LatticeKN_JointConfig lattice_KNJointConfig)
+            {
+                result = new LatticeKN_JointConfigVM(jointCreateParams, lattice_KNJointConfig);
+            }
+            else if (jointConfig is LatticeKK_JointConfig lattice_KKJointConfig)
+            {
+                result = new LatticeKK_JointConfigVM(jointCreateParams, lattice_KKJointConfig);
+            }
+            else if (jointConfig is LatticeX_JointConfig lattice_XJointConfig)
+            {
+                result = new LatticeX_JointConfigVM(jointCreateParams, lattice_XJointConfig);
+            }
+            else if (jointConfig is LatticeXX_JointConfig lattice_XXJointConfig)
+            {
+                result = new LatticeXX_JointConfigVM(jointCreateParams, lattice_XXJointConfig);
+            }
+            else if (jointConfig is LatticeYT_JointConfig lattice_YJointConfig)
+            {
+                result = new LatticeYT_JointConfigVM(jointCreateParams, lattice_YJointConfig);
+            }
+            else
+            {
+                MessageBoxResult messageBox = System.Windows.MessageBox.Show(Language.This_JointConfig + TextHelper.AddDot + Language.Is_Currently_Not_Supported + TextHelper.AddDot + "\n" +
+                    jointConfig, CAppInfo.ApplicationTitle);
+                throw new Exception(Language.Please_Contact_Developer + "\n" + jointConfig);
+            }
+            return result;
         }
     }
 }

@@ -60,6 +60,7 @@ namespace COP.ViewModel
             if (string.IsNullOrEmpty(FilePath))
                 return;
             Project = SerializationHelper.DeserializeFromZip<Project>(FilePath);
+            InitJointConfigVMs();
             // A window that shows a loaded project has left its start page.
             if (MainWindowVM != null)
                 MainWindowVM.ShowStartUpWindow = false;

@@ -52,6 +52,23 @@ namespace COP.ViewModel
                 _structuralModelVMs.Add(new StructuralModelVM(MainWindowViewModel, model));
         }
 
+        /// <summary>
+        /// Gives the joint configurations read from a file their view models, with those of their
+        /// SNodes in the selected structural model, as CreateJointConfig gives a new one.
+        /// </summary>
+        private void InitJointConfigVMs()
+        {
+            StructuralModelVM structuralModelVM = StructuralModelVM;
+            foreach (JointConfig jointConfig in JointConfigs)
+            {
+                List<SNodeViewModel> sNodeViewModels = structuralModelVM.StructuralModel.SNodes.Where(s => s.JointConfigID == jointConfig.ID.Value)
+                    .Select(s => new SNodeViewModel(MainWindowViewModel, s, this, structuralModelVM)).ToList();
+                sNodeViewModels.ForEach(structuralModelVM.SNodes.Add);
+                JointConfigVMs.Add(CreateJointConfigVM(new CreateJointConfigParams(MainWindowViewModel, this, sNodeViewModels,
+                    new List<RALDATIA.Helper.Message>(), InternalForces, StructuralModelVMs, new RoutedEventHandler(OnPopupClose)), jointConfig));
+            }
+        }
+
         /// <summary>Draws the joint configurations into the 3D view.</summary>
         public JointConfigDrawer Drawer { get; } = new JointConfigDrawer();
 
