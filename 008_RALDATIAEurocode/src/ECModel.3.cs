@@ -16,7 +16,7 @@ namespace RALDATIA.Eurocode {
         /// <param name="L_eff2s_rot">Abminderung der effekiven L¨¡nge, wenn Flansch durch Schubbeanspruchung verdreht</param>
         public static void Calculate_Leffs(CBoltRow[] hBoltRows, out double[] L_eff1s, out double[] L_eff2s, out double[] L_eff_min, out List<double>[] L_eff1s_Group, out List<double>[] L_eff2s_Group, out double[] L_eff1s_rot, out double[] L_eff2s_rot) {
             // Each of the seven output arrays has one entry per bolt row, indexed like hBoltRows.
-            int R = hBoltRows.GetNbOf();
+            int R = hBoltRows.Length;
             L_eff1s = new double[R]; L_eff2s = new double[R];
             L_eff_min = new double[R];
             L_eff1s_Group = new List<double>[R]; L_eff2s_Group = new List<double>[R];
@@ -24,8 +24,8 @@ namespace RALDATIA.Eurocode {
             for (int row = 0; row < R; row += 1) {
                 // Index 3 of the pattern arrays is the value used throughout; the circular results
                 // also seed the group sums further down.
-                double[] circular1 = hBoltRows[row].L_eff1_circular(CBoltRow.EPatternForm.Circular, hBoltRows[row].AreEnd1sClose, hBoltRows[row].AreEnd2sClose, hBoltRows[row].AreCrit1, hBoltRows[row].AreCrit2, hBoltRows[row].IsOuter);
-                double[] circular2 = hBoltRows[row].L_eff2_circular(CBoltRow.EPatternForm.Circular, hBoltRows[row].AreEnd1sClose, hBoltRows[row].AreEnd2sClose, hBoltRows[row].AreCrit1, hBoltRows[row].AreCrit2, hBoltRows[row].IsOuter);
+                double[] circular1 = hBoltRows[row].L_eff1_circular(CBoltRow.EPatternForm.Circular, hBoltRows[row].AreEnd1sClose, hBoltRows[row].AreEnd2sClose, hBoltRows[row].AreCrit1, hBoltRows[row].AreCrit2, hBoltRows[row].IsExternal);
+                double[] circular2 = hBoltRows[row].L_eff2_circular(CBoltRow.EPatternForm.Circular, hBoltRows[row].AreEnd1sClose, hBoltRows[row].AreEnd2sClose, hBoltRows[row].AreCrit1, hBoltRows[row].AreCrit2, hBoltRows[row].IsExternal);
 
                 // Set only when an individual inner row has neighbours on both sides; it then
                 // skips the circular/pattern maximum below.
@@ -34,8 +34,8 @@ namespace RALDATIA.Eurocode {
                     if (hBoltRows[row].HasLeftRow && hBoltRows[row].HasRightRow) {
                         // Between two rows, mode 1 is limited by the closer pitch and mode 2 by
                         // the nearer outer distance.
-                        L_eff1s[row] = ModelProvider.MyMath.Min(hBoltRows[row].LeftPitchC, hBoltRows[row].RightPitchC);
-                        L_eff2s[row] = ModelProvider.MyMath.Min(hBoltRows[row].Outer1Dist, hBoltRows[row].Outer2Dist);
+                        L_eff1s[row] = Math.Min(hBoltRows[row].PitchLeft, hBoltRows[row].PitchRight);
+                        L_eff2s[row] = Math.Min(hBoltRows[row].Outer1Dist, hBoltRows[row].Outer2Dist);
                         L_eff_min[row] = L_eff1s[row];
                         isBetweenRows = true;
                     }
@@ -57,8 +57,8 @@ namespace RALDATIA.Eurocode {
                 // The rotated-pattern values can only lower L_eff_min, never raise it, because the
                 // minimum includes the current value.
                 if (hBoltRows[row].Needs_L_eff1_Rot) {
-                    double[] non_circular1 = hBoltRows[row].L_eff1_non_circular(CBoltRow.EPatternForm.Rotated, hBoltRows[row].AreEnd1sClose, hBoltRows[row].AreEnd2sClose, hBoltRows[row].AreCrit1, hBoltRows[row].AreCrit2, hBoltRows[row].IsOuter);
-                    double[] non_circular2 = hBoltRows[row].L_eff2_non_circular(CBoltRow.EPatternForm.Rotated, hBoltRows[row].AreEnd1sClose, hBoltRows[row].AreEnd2sClose, hBoltRows[row].AreCrit1, hBoltRows[row].AreCrit2, hBoltRows[row].IsOuter);
+                    double[] non_circular1 = hBoltRows[row].L_eff1_non_circular(CBoltRow.EPatternForm.Rotated, hBoltRows[row].AreEnd1sClose, hBoltRows[row].AreEnd2sClose, hBoltRows[row].AreCrit1, hBoltRows[row].AreCrit2, hBoltRows[row].IsExternal);
+                    double[] non_circular2 = hBoltRows[row].L_eff2_non_circular(CBoltRow.EPatternForm.Rotated, hBoltRows[row].AreEnd1sClose, hBoltRows[row].AreEnd2sClose, hBoltRows[row].AreCrit1, hBoltRows[row].AreCrit2, hBoltRows[row].IsExternal);
                     L_eff1s_rot[row] = new double[4] {
                         non_circular1[3],
                         (hBoltRows[row].Needs_L_eff2cp ? hBoltRows[row].L_eff2cp() : 0),
@@ -76,8 +76,8 @@ namespace RALDATIA.Eurocode {
                 // values as its only group entry and skips the group summation.
                 if (hBoltRows[row].IsIndividual && !hBoltRows[row].IsEnd) {
                     if (hBoltRows[row].HasLeftRow || hBoltRows[row].HasRightRow) {
-                        circular1 = hBoltRows[row].L_eff1_circular(CBoltRow.EPatternForm.CheckLeftOrRight, hBoltRows[row].AreEnd1sClose, hBoltRows[row].AreEnd2sClose, hBoltRows[row].AreCrit1, hBoltRows[row].AreCrit2, hBoltRows[row].IsOuter);
-                        circular2 = hBoltRows[row].L_eff2_circular(CBoltRow.EPatternForm.CheckLeftOrRight, hBoltRows[row].AreEnd1sClose, hBoltRows[row].AreEnd2sClose, hBoltRows[row].AreCrit1, hBoltRows[row].AreCrit2, hBoltRows[row].IsOuter);
+                        circular1 = hBoltRows[row].L_eff1_circular(CBoltRow.EPatternForm.CheckLeftOrRight, hBoltRows[row].AreEnd1sClose, hBoltRows[row].AreEnd2sClose, hBoltRows[row].AreCrit1, hBoltRows[row].AreCrit2, hBoltRows[row].IsExternal);
+                        circular2 = hBoltRows[row].L_eff2_circular(CBoltRow.EPatternForm.CheckLeftOrRight, hBoltRows[row].AreEnd1sClose, hBoltRows[row].AreEnd2sClose, hBoltRows[row].AreCrit1, hBoltRows[row].AreCrit2, hBoltRows[row].IsExternal);
                         L_eff_min[row] = new double[3] { L_eff_min[row], circular1[3], circular2[3] }.Min();
                         L_eff1s_Group[row].Add(circular1[3]);
                         L_eff2s_Group[row].Add(circular2[3]);
@@ -92,8 +92,8 @@ namespace RALDATIA.Eurocode {
                     for (int n = 1; n <= maxn; n += 1) {
                         // The extra n < maxn argument marks every row in the group except the
                         // farthest one.
-                        double[] rowCircular1 = hBoltRows[row - n].L_eff1_circular(CBoltRow.EPatternForm.Circular, n < maxn, hBoltRows[row - n].AreEnd1sClose, hBoltRows[row - n].AreEnd2sClose, hBoltRows[row - n].AreCrit1, hBoltRows[row - n].AreCrit2, hBoltRows[row - n].IsOuter);
-                        double[] rowCircular2 = hBoltRows[row - n].L_eff2_circular(CBoltRow.EPatternForm.Circular, n < maxn, hBoltRows[row - n].AreEnd1sClose, hBoltRows[row - n].AreEnd2sClose, hBoltRows[row - n].AreCrit1, hBoltRows[row - n].AreCrit2, hBoltRows[row - n].IsOuter);
+                        double[] rowCircular1 = hBoltRows[row - n].L_eff1_circular(CBoltRow.EPatternForm.Circular, n < maxn, hBoltRows[row - n].AreEnd1sClose, hBoltRows[row - n].AreEnd2sClose, hBoltRows[row - n].AreCrit1, hBoltRows[row - n].AreCrit2, hBoltRows[row - n].IsExternal);
+                        double[] rowCircular2 = hBoltRows[row - n].L_eff2_circular(CBoltRow.EPatternForm.Circular, n < maxn, hBoltRows[row - n].AreEnd1sClose, hBoltRows[row - n].AreEnd2sClose, hBoltRows[row - n].AreCrit1, hBoltRows[row - n].AreCrit2, hBoltRows[row - n].IsExternal);
                         // Each row taking part in a group also has its own L_eff_min lowered by
                         // its contribution to that group.
                         L_eff_min[row - n] = new double[3] { L_eff_min[row - n], rowCircular1[3], rowCircular2[3] }.Min();
