@@ -7,8 +7,8 @@ namespace RALDATIA.Eurocode
         public partial class CBoltRow
         {
             /// <summary>
-            /// An element of the end plate's sequence of bolt rows and stiffeners, at distance u from
-            /// the top of the plate; a sorted list runs top down.
+            /// An element of the end plate's sequence of bolt rows and stiffeners, at height u; a sorted
+            /// list runs top down (the larger u first, as ECModel.9's Position2 and CCalc_EPJoint's checks read it).
             /// </summary>
             public abstract partial class HelperElement : IComparable
             {
@@ -16,7 +16,7 @@ namespace RALDATIA.Eurocode
 
                 public int CompareTo(object obj)
                 {
-                    return u.CompareTo(((HelperElement)obj).u);
+                    return -u.CompareTo(((HelperElement)obj).u);
                 }
             }
 

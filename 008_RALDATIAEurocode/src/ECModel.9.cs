@@ -67,37 +67,37 @@ namespace RALDATIA.Eurocode
                                 // stiffener thickness and less the weld leg 0.8·√2·tw. For
                                 // example, bolt 100, stiffener 60, ht 10 and tw 5 give 100 − 60 −
                                 // 5 − 5.66 = 29.34.
-                                var e_ue1__s_1 = HE.Position2 - hStif.Position2 - hStif.ht / 2 -
-                                     0.8 * Math.Sqrt(2) * hStif.tw;
+                                var e_ue1__s_1 = HE.Position2 - hStif.Position2 - hStif.t_s / 2 -
+                                     0.8 * Math.Sqrt(2) * hStif.a_s;
 
                                 if (IsUpperGusset)
                                 {
-                                    var row = CBoltRow.Get_BoltRowsExtern(hBolts[iR], e_ue1__s_1, e1, w, e2, L_e_fi);
+                                    var row = hBolts[iR].Set_ExternalWithGusset(e_ue1__s_1, e1, w, e2, L_e_fi);
                                 }
                                 else
                                 {
-                                    hBolts[iR].Get_BoltRowsIntern(e_ue1__s_1, e1, w, e2);
+                                    hBolts[iR].Set_External(e_ue1__s_1, e1, w, e2);
                                 }
                             }
                             else
                             {
-                                var row = HelperElement_Bolts.Get_BoltRowsEtern(hBolts[iR], L_e_fi, e1, e2);
+                                var row = hBolts[iR].Set_AdjacentType_Top_ToEdge(L_e_fi, e1, e2);
                             }
                         }
                         else if (hHelperElements[i - 1] is HelperElement_Stiffener hPrev)
                         {
                             // The row sits directly below a stiffener, so its distance is taken
                             // upward to that stiffener, with the same weld allowance as above.
-                            var x = hPrev.Position2 - HE.Position2 - hPrev.ht / 2 - 0.8 * Math.Sqrt(2) * hPrev.tw;
-                            HelperElement_Bolts.Get_BoltRowsIntern(hBolts[iR], L_e_fi, x, e2);
+                            var x = hPrev.Position2 - HE.Position2 - hPrev.t_s / 2 - 0.8 * Math.Sqrt(2) * hPrev.a_s;
+                            hBolts[iR].Set_AdjacentType_Top_ToStiffener(L_e_fi, x, e2);
                         }
                         else
                         {
                             // With no stiffener above, the row is a middle row. The gap to the row
                             // above is p1[iR − 1], and that row's p2 is passed with it.
                             var e_u1__s_12__p1 = p1[iR - 1];
-                            hBolts[iR].Get_BoltRowsMiddle(L_e_fi, e_u1__s_12__p1, e2, p2s[iR - 1]);
-                            CBoltRow row = hBolts[iR].Get_BoltRowsIntern();
+                            hBolts[iR].Set_AdjacentType_Top_ToBolt(L_e_fi, e_u1__s_12__p1, e2, p2s[iR - 1] != 0);
+                            CBoltRow row = hBolts[iR].Set_HasBoltAbove();
                         }
 
                         // iR equal to p1.Length marks the last bolt row, but it is handled as an
@@ -112,37 +112,37 @@ namespace RALDATIA.Eurocode
                                 // Any other element makes this cast throw.
                                 var hStifB = (HelperElement_Stiffener)hHelperElements[i - 1];
 
-                                var e_ue2__s_2 = hStifB.Position2 - HE.Position2 - hStifB.ht / 2 -
-                                    0.8 * Math.Sqrt(2) * hStifB.tw;
+                                var e_ue2__s_2 = hStifB.Position2 - HE.Position2 - hStifB.t_s / 2 -
+                                    0.8 * Math.Sqrt(2) * hStifB.a_s;
 
                                 if (IsLowerGusset)
                                 {
-                                    var row = CBoltRow.Get_BoltRowsExtern(hBolts[iR], e_ue2__s_2, e1n, w, e2, L_e_fi);
+                                    var row = hBolts[iR].Set_ExternalWithGusset(e_ue2__s_2, e1n, w, e2, L_e_fi);
                                 }
                                 else
                                 {
-                                    var row = hBolts[iR].Get_BoltRowsIntern(e_ue2__s_2, e1n, w, e2);
+                                    var row = hBolts[iR].Set_External(e_ue2__s_2, e1n, w, e2);
                                 }
                             }
                             else
                             {
-                                hBolts[iR].Get_BoltRowsEtern(L_e_fi, e1n, e2);
+                                hBolts[iR].Set_AdjacentType_Bottom_ToEdge(L_e_fi, e1n, e2);
                             }
                         }
-                        else if (hBolts[iR].IsExtreme == false)
+                        else if (hBolts[iR].IsExternal == false)
                         {
                             // Below a non-end row there must be another element, either a
                             // stiffener or the next bolt row. When it is a bolt row, p1[iR] is the
                             // gap to it and p2s[iR + 1] is that row's p2.
                             if (hHelperElements[i + 1] is HelperElement_Stiffener hBelo)
                             {
-                                var x = hHelperElements[i].Position2 - hBelo.Position2 - hBelo.ht / 2 - 0.8 * Math.Sqrt(2) * hBelo.tw;
-                                hBolts[iR].Get_BoltRowsIntern(L_e_fi, x, e2);
+                                var x = hHelperElements[i].Position2 - hBelo.Position2 - hBelo.t_s / 2 - 0.8 * Math.Sqrt(2) * hBelo.a_s;
+                                hBolts[iR].Set_AdjacentType_Bottom_ToStiffener(L_e_fi, x, e2);
                             }
                             else
                             {
                                 var e_ue2__s_2 = p1[iR];
-                                CBoltRow row = hBolts[iR].Get_BoltRowsMiddle(L_e_fi, e_ue2__s_2, e2, p2s[iR + 1]);
+                                CBoltRow row = hBolts[iR].Set_AdjacentType_Bottom_ToBolt(L_e_fi, e_ue2__s_2, e2, p2s[iR + 1] != 0);
                             }
                         }
 
@@ -190,23 +190,23 @@ namespace RALDATIA.Eurocode
                                 // the gage, e1v and e2.
                                 if (firstRowIsExternal && hBoltsExtern_RHS != null)
                                 {
-                                    var row = HelperElement_Bolts.Get_BoltRowsEtern(hBoltRows[iR], hBoltsExtern_RHS);
+                                    var row = hBoltRows[iR].Set_ExternalRHS(hBoltsExtern_RHS);
                                 }
                                 else
                                 {
-                                    var row = HelperElement_Bolts.Get_BoltRowsEtern(hBoltRows[iR],
+                                    var row = hBoltRows[iR].Set_AdjacentType_Top_ToEdge(
                                         gageRHSRajona, e1v, e2RHSRajona);
                                 }
                             }
                         }
                         else if (firstRowIsExternal && iR == 1)
                         {
-                            var row = HelperElement_Bolts.Get_BoltRowsEternAndMakeSecondExternRow(hBoltRows[iR], hBoltsExtern_RHS,
+                            var row = hBoltRows[iR].Set_AdjacentType_Top_ToExternalRHS(hBoltsExtern_RHS,
                                 s_1, e2RHSRajona, gageRHSRajona, e1v);
                         }
                         else
                         {
-                            var row = hBoltRows[iR].Get_BoltRowsIntern();
+                            var row = hBoltRows[iR].Set_HasBoltAbove();
                         }
 
                         // When this is not an RHS end plate, iR equal to p_v.Length marks the last
@@ -218,24 +218,24 @@ namespace RALDATIA.Eurocode
                             {
                                 if (firstRowIsExternal && hBoltsExtern_RHS != null)
                                 {
-                                    var r = HelperElement_Bolts.Get_BoltRowsEtern(hBoltRows[iR], hBoltsExtern_RHS);
+                                    var r = hBoltRows[iR].Set_ExternalRHS(hBoltsExtern_RHS);
                                 }
                                 else
                                 {
-                                    var row = HelperElement_Bolts.Get_BoltRowsEtern(hBoltRows[iR], gageRHSRajona, e1v, e2RHSRajona);
+                                    var row = hBoltRows[iR].Set_AdjacentType_Bottom_ToEdge(gageRHSRajona, e1v, e2RHSRajona);
                                 }
                             }
                         }
-                        else if (hBoltRows[iR].IsExtreme && iR == n1_tens)
+                        else if (hBoltRows[iR].IsExternal && iR == n1_tens)
                         {
                             if (iS == hHelperElements.Count - 1)
                             {
-                                hBoltRows[iR].Get_BoltRowsEtern(gageRHSRajona, e1v, e2RHSRajona);
+                                hBoltRows[iR].Set_AdjacentType_Bottom_ToEdge(gageRHSRajona, e1v, e2RHSRajona);
                             }
 
                             if (hBoltsExtern_RHS != null)
                             {
-                                var row = hBoltRows[iR].Get_BoltRowsEternAndMakeSecondExternRow(hBoltsExtern_RHS,
+                                var row = hBoltRows[iR].Set_AdjacentType_Bottom_ToExternalRHS(hBoltsExtern_RHS,
                                     s_1, e2RHSRajona, gageRHSRajona, e1v);
                             }
                         }

@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
+using COP.Calculation;
 using RALDATIA.Eurocode;
+using RALDATIA.Library.Messages;
 using Xunit;
+using static RALDATIA.Eurocode.ECModel.CBoltRow;
 
 namespace COP.Tests
 {
@@ -17,6 +22,23 @@ namespace COP.Tests
                 out _, out _, out _, out _, out _, out _, out _));
             Assert.Equal(typeof(EN1993_1_8).FullName, ex.TypeName);
             Assert.Contains("L_effs", ex.StackTrace);
+        }
+    
+
+        // An end plate sorts its rows and stiffeners top down (larger height u first), as the
+        // stiffener checks read them: a stiffener 300 above rows 250 and 200 is clear of them.
+        [Fact]
+        public void SortedEndPlateElementsRunTopDownForStiffenerCheck()
+        {
+            var m20 = new HelperElement_Bolts.BoltSize { M = 20 };
+            var list = new List<HelperElement> { new HelperElement_Bolts(200, 30) { Type = m20 },
+                new HelperElement_Stiffener(0, ECModel.StiffenerType.UpperBeamFlange, 100, 5, 10, 300, 100), new HelperElement_Bolts(250, 30) { Type = m20 } };
+            list.Sort();
+            var msgs = new CMessages();
+            typeof(CCalc_EPJoint).GetMethod("CheckBoltRowSpacing", BindingFlags.Static | BindingFlags.NonPublic)
+                .Invoke(null, new object[] { list, 20.0, 0.0, msgs, "", true, "ep" });
+            Assert.Equal(new[] { 300.0, 250.0, 200.0 }, list.ConvertAll(e => e.u));
+            Assert.Empty(msgs.Msgs);
         }
     }
 }
