@@ -98,6 +98,11 @@ namespace RALDATIA.Eurocode
         set { mPosition = value; }
       }
 
+      /// <summary> The column face the stiffener stands on, and its outer and inner edge. </summary>
+      public EStiffSide Side { get; set; }
+      public double OuterEdge { get; set; }
+      public double InnerEdge { get; set; }
+
       public bool isReverseTEMP
       {
         get => misReverseTEMP;

@@ -14,7 +14,9 @@ namespace RALDATIA.Eurocode
       UpperHaunchFlange,
       LowerHaunchFlange,
       IntermediateStiffener,
-      DiagonalStiffener
+      DiagonalStiffener,
+      Partial,
+      Full
     }
     public enum EStiffType
     {
@@ -49,6 +51,12 @@ namespace RALDATIA.Eurocode
       UpperHaunchFlange,
       LowerHaunchFlange,
       Other
+    }
+    /// <summary> The column face a stiffener stands on. </summary>
+    public enum EStiffSide
+    {
+      Front,
+      Both
     }
   }
 }

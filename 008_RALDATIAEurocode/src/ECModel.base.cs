@@ -61,6 +61,8 @@ namespace RALDATIA.Eurocode
             bool IsNextRowTwoCols = false;
             bool IsPreviousRowTwoCols = false;
             const double Pi = System.Math.PI;
+            /// <summary> The row has a stiffener above or below it. </summary>
+            public bool IsNextToStiffener => TopAdjacentType == EAdjacentTo.Stiffener || BottomAdjacentType == EAdjacentTo.Stiffener;
 
             public CBoltRow()
 			{

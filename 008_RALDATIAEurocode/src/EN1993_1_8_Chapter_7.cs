@@ -33,7 +33,8 @@ namespace RALDATIA.Eurocode
         public enum EJointDesignMethod
         {
             Elastic,
-            Plastic
+            Plastic,
+            Incredible_code__to_removed
         }
     }
 }

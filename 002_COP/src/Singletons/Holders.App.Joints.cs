@@ -382,7 +382,7 @@ namespace App.Joints
     }
     internal static partial class InstanceHolder116
     {
-        internal static Func<COP.Calculation.CComponentRow, object> Apply;
+        internal static Func<COP.Calculation.CComponentRow, double> Apply;
     }
     internal static partial class InstanceHolder1162
     {
@@ -754,7 +754,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder242
     {
-        internal static Func<COP.Calculation.CComponentRow, object> Apply;
+        internal static Func<COP.Calculation.CComponentRow, double> Apply;
     }
     internal static partial class SingletonHolder272
     {
@@ -767,7 +767,7 @@ namespace App.Joints
     }
     internal static partial class SingletonHolder352
     {
-        internal static Func<COP.Calculation.CComponentRow, object> Apply;
+        internal static Func<COP.Calculation.CComponentRow, double> Apply;
     }
     internal static partial class SingletonHolder38
     {
@@ -3172,3 +3172,18 @@ namespace App.Joints
 
 }
 // eprhs end
+// adv begin: hidden proxies of CCalc_EP_Advanced (.3 DoAfterCalculation, .5 BuildResults); nothing assigns them
+namespace App.Joints
+{
+    internal static partial class JointLengthReader { internal static Func<object, double> c283b5baba80840766773ca39747f4854; }
+    internal static partial class CurrentRatioReader { internal static Func<object, double> c283b5baba80840766773ca39747f4854; }
+    internal static partial class SingletonHolder0792 { internal static Func<object, double> c283b5baba80840766773ca39747f4854; }
+    internal static partial class SingletonHolder081 { internal static Func<object, double> c283b5baba80840766773ca39747f4854; }
+    internal static partial class RenderHolder { internal static Func<object, double> c283b5baba80840766773ca39747f4854; }
+    internal static partial class LeftJointReader { internal static Func<object, double> c283b5baba80840766773ca39747f4854; }
+    internal static partial class HeadingTextBuilder { internal static Func<string, string, string, object> c283b5baba80840766773ca39747f4854; }
+    internal static partial class InstanceHolder074 { internal static Func<object, string> cdd73245577fa7442e81be98d597f420d; }
+    internal static partial class InstanceHolder024 { internal static Func<RALDATIA.Library.Messages.EMsgType, RALDATIA.Library.Messages.EDataMsgOrigin?, object, string, object[], RALDATIA.Library.Messages.CMsg> c283b5baba80840766773ca39747f4854; }
+    internal static partial class ConfigBuilder { internal static Func<object, int, RALDATIA.Eurocode.Components.ColumnWebInShear> Apply; }
+}
+// adv end

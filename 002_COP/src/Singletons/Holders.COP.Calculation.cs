@@ -927,3 +927,30 @@ namespace COP.Calculation
     }
 }
 // 002ep end
+// adv begin: hidden proxies and texts of CCalc_EP_Advanced (nothing assigns them)
+namespace COP.Calculation
+{
+    /// <summary> Titles of the component tables of the end-plate joints (hidden texts). </summary>
+    internal static partial class EPTitles
+    {
+        internal static string[] TitlesForTables__EP;
+        internal static string TitleForColumnWebInTension;
+    }
+    internal static partial class InstanceHolder0742 { internal static Func<object, RALDATIA.Eurocode.Components.EJointConfig2> c283b5baba80840766773ca39747f4854; }
+    internal static partial class SingletonHolder0132 { internal static Func<object, RALDATIA.Eurocode.EN1993_1_8.EJointDesignMethod> c283b5baba80840766773ca39747f4854; }
+    internal static partial class SingletonHolder016 { internal static Func<object, bool> c283b5baba80840766773ca39747f4854; }
+    internal static partial class InstanceHolder0322 { internal static Func<object, object> c283b5baba80840766773ca39747f4854; }
+    internal static partial class InstanceHolder0972 { internal static Func<object, object> c283b5baba80840766773ca39747f4854; }
+    internal static partial class SingletonHolder0972 { internal static Func<object, Dictionary<int, double>> c283b5baba80840766773ca39747f4854; }
+    internal static partial class SingletonHolder1372 { internal static Func<object, Dictionary<int, double>> c283b5baba80840766773ca39747f4854; }
+    internal static partial class ResistanceSourceReader { internal static Func<object, Dictionary<int, double>> c283b5baba80840766773ca39747f4854; }
+    internal static partial class SingletonHolder742 { internal static Func<object, Dictionary<int, double>> c283b5baba80840766773ca39747f4854, Invoke; }
+    internal static partial class EventHolder { internal static Func<object, Dictionary<int, double>> c283b5baba80840766773ca39747f4854, Invoke; }
+    internal static partial class SingletonHolder202 { internal static Func<object, Dictionary<int, double>> c283b5baba80840766773ca39747f4854, Invoke; }
+    internal static partial class InstanceHolder0962 { internal static Func<object, Dictionary<int, double>> c283b5baba80840766773ca39747f4854, Invoke; }
+    internal static partial class ResistanceAccessor { internal static Func<object, Dictionary<int, double>> Invoke; }
+    internal static partial class CalculationFinisher { internal static Action<object> c283b5baba80840766773ca39747f4854; }
+    internal static partial class ComponentsAccessor { internal static Func<object, object> Invoke; }
+    internal static partial class ConfigBuffer { internal static Func<Dictionary<int, RALDATIA.Eurocode.Components.ColumnWebInShear>, int, bool> Apply; }
+}
+// adv end

@@ -14,6 +14,7 @@ namespace RALDATIA.Eurocode.Components
         CTLBeamSection_YZ,
         UGC_Flange__2, UGC_Flange__4, UII_Flange__4, UWW__3, UWF__5, UWG__6, UGG__6, LWW__3, LWF__5, LWG__6, LGG__6, LWW__5, LGG__8, UWW__5, UGG__8, L6I,
         IPE__IPE,
-        StiffeningBrace, NonStiffeningBrace
+        StiffeningBrace, NonStiffeningBrace,
+        Endplate
     }
 }

@@ -6,6 +6,7 @@ using RALDATIA.Eurocode.Components;
 using RALDATIA.Helper;
 using static RALDATIA.Eurocode.ECModel.CBoltRow;
 using static RALDATIA.Eurocode.EN1993_1_1.NationalAnnexes;
+using static COP.Calculation.EPTitles;
 
 namespace COP.Calculation
 {
@@ -49,16 +50,16 @@ namespace COP.Calculation
             // Orders the rows by dimension, largest first. The group loops below read
             // tensionRows[r - k] as rows above row r and tensionRows[r + k] as rows below it, so
             // they rely on this order.
-            ComponentRows_Lcs.CheckAdd(aLc, ComponentRows_Lcs.CheckGetValue(aLc).OrderByDescending(GetComponentDimension).ToList());
+            ComponentRows_Lcs.CheckAdd(aLc, ComponentRows_Lcs.CheckGetValue(aLc).OrderByDescending(row => row.Row_xi1).ToList());
             #endregion
             #endregion
 
             // Compression and tension rows are picked by flag from the same ordered list, so each
             // keeps that order.
-            List<CComponentRow> compressionRows = ComponentRows_Lcs.CheckGetValue(aLc).Where(IsComponentFlagSet).ToList();
-            List<CComponentRow> tensionRows = ComponentRows_Lcs.CheckGetValue(aLc).Where(IsComponentFlagEnabled).ToList();
+            List<CComponentRow> compressionRows = ComponentRows_Lcs.CheckGetValue(aLc).Where(row => row.IsCompRow).ToList();
+            List<CComponentRow> tensionRows = ComponentRows_Lcs.CheckGetValue(aLc).Where(row => !row.IsCompRow).ToList();
 
-            if (BetaValuesAdvanced == null) { BetaValuesAdvanced = new Dictionary<int, double>(); }
+            if (BetaValuesAdvanced == null) { BetaValuesAdvanced = new Dictionary<int, Dictionary<double, double>>(); }
 
             #region Calculate column web
 
@@ -87,7 +88,7 @@ namespace COP.Calculation
                     // Plate-bending mode 1 passes ShearAreas[row]; any other mode passes
                     // ResistanceFactors[row].
                     CalculateColumnWebInTension(messages, TitleForColumnWebInTension, IsFirst, IsReverse, PlateBendingRows[row].Mode == 1 ? ShearAreas[row] : ResistanceFactors[row],
-                        BeamWidths[row], ColumnStiffnessForces[row], SuppMember_Section, Beam_Section, t_wp, WebPlate_b, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded,
+                        BeamWidths[row], ColumnStiffnessForces[row], SuppMember_Section_IH, Beam_Section_IH,
                         gamma_M0, gamma_M1, gamma_M2, xi1, ref cwt, ref lst_cwt_sti, xi1_hi);
 
                     // cwt and lst_cwt_sti are filled by ref in the call above and read straight
@@ -112,54 +113,54 @@ namespace COP.Calculation
                     bool isStiffened = false;
                     ColumnStiffener stiffener = null;
 
-                    if (StiffenerHelpers[i].Position == EStiffenerPosition.UpperHaunch)
+                    if (StiffenerHelpers[i].Type == StiffenerType.UpperHaunchFlange)
                     {
                         // z_c is the smaller of the plate extension beyond the haunch and the
                         // weld-plus-plate spread. For example, a_f = 5 and t_p = 20 give 1.414*5 +
                         // 20 = 27.07; with an extension of 15, z_c = 15.
                         double z_c = Math.Min(Math.Abs(e_pl + h__UpperHaunch__1), Math.Sqrt(2.0) * a_f_UpperHaunch__1 + t_pl);
-                        L_c = z_c + s_p__UpperHaunch__1 + Math.Sqrt(2.0) * a_f_UpperHaunch__1 + t_pl;
+                        L_c = z_c + t_f__UpperHaunch1_proj + Math.Sqrt(2.0) * a_f_UpperHaunch__1 + t_pl;
                         // The length left on the plate past the haunch and the spread zone.
                         L_rest = h_pl - h__UpperHaunch__1 - z_c;
                         b_f = b__UpperHaunch__1;
                         t_f = t_f__UpperHaunch__1;
-                        isStiffened = IsUpperStiffener__1;
+                        isStiffened = ColumnStiffener_UpperHaunch != null;
                         stiffener = ColumnStiffener_UpperHaunch;
                     }
-                    else if (StiffenerHelpers[i].Position == EStiffenerPosition.BeamTopFlange)
+                    else if (StiffenerHelpers[i].Type == StiffenerType.UpperBeamFlange)
                     {
                         double z_c = Math.Min(Math.Abs(e_pl), Math.Sqrt(2.0) * a_f + t_pl);
-                        L_c = z_c + s_p__Beam + Math.Sqrt(2.0) * a_f + t_pl;
+                        L_c = z_c + t_fo_b_proj + Math.Sqrt(2.0) * a_f + t_pl;
                         L_rest = h_pl - z_c;
                         b_f = b_b;
                         t_f = t_fo_b;
                         // Counts as stiffened when there is no upper stiffener or no upper haunch.
-                        isStiffened = !IsUpperStiffener__1 || !Is_UpperHaunch__1;
-                        stiffener = ColumnStiffener_TopFlange;
+                        isStiffened = ColumnStiffener_UpperHaunch == null || !Is_UpperHaunch__1;
+                        stiffener = ColumnStiffener_UpperBeamFlange;
                     }
-                    else if (StiffenerHelpers[i].Position == EStiffenerPosition.BeamBottomFlange)
+                    else if (StiffenerHelpers[i].Type == StiffenerType.LowerBeamFlange)
                     {
                         // Measured from the bottom flange: h_b is added inside the Min and taken
                         // off again. For example, h_b = 400 with 27.07 spread and a plate end 420
                         // below the top gives min(420, 427.07) - 400 = 20.
-                        double z_c = Math.Min(e_pl + BeamHeightAtPlate, Math.Sqrt(2.0) * a_f + t_pl + h_b) - h_b;
-                        L_c = z_c + s_p__Beam + Math.Sqrt(2.0) * a_f + t_pl;
+                        double z_c = Math.Min(e_pl + h_b_proj, Math.Sqrt(2.0) * a_f + t_pl + h_b) - h_b;
+                        L_c = z_c + t_fu_b_proj + Math.Sqrt(2.0) * a_f + t_pl;
                         L_rest = h_pl - z_c;
                         b_f = b_b;
                         t_f = t_fu_b;
-                        isStiffened = !IsLowerStiffener__1 || !Is_LowerHaunch__1;
-                        stiffener = ColumnStiffener_BottomFlange;
+                        isStiffened = ColumnStiffener_LowerHaunch == null || !Is_LowerHaunch__1;
+                        stiffener = ColumnStiffener_LowerBeamFlange;
                     }
-                    else if (StiffenerHelpers[i].Position == EStiffenerPosition.LowerHaunch)
+                    else if (StiffenerHelpers[i].Type == StiffenerType.LowerHaunchFlange)
                     {
                         // Same as the bottom flange, but offset by the lower haunch height as well
                         // as h_b.
-                        double z_c = Math.Min(e_pl + BeamHeightAtPlate, Math.Sqrt(2.0) * a_f_LowerHaunch__1 + t_pl + h_b + h__LowerHaunch__1) - h_b - h__LowerHaunch__1;
-                        L_c = z_c + s_p__LowerHaunch__1 + Math.Sqrt(2.0) * a_f_LowerHaunch__1 + t_pl;
+                        double z_c = Math.Min(e_pl + h_b_proj, Math.Sqrt(2.0) * a_f_LowerHaunch__1 + t_pl + h_b + h__LowerHaunch__1) - h_b - h__LowerHaunch__1;
+                        L_c = z_c + t_f__LowerHaunch1_proj + Math.Sqrt(2.0) * a_f_LowerHaunch__1 + t_pl;
                         L_rest = h_pl - h__LowerHaunch__1 - z_c;
                         b_f = b__LowerHaunch__1;
                         t_f = t_f__LowerHaunch__1;
-                        isStiffened = IsLowerStiffener__1;
+                        isStiffened = ColumnStiffener_LowerHaunch != null;
                         stiffener = ColumnStiffener_LowerHaunch;
                     }
 
@@ -173,7 +174,7 @@ namespace COP.Calculation
                     // Ratio for the compression row on its own. The two false flags and empty text
                     // leave the other options off.
                     wc.UpdateUniqueCompression(L_c, CalculateWeightedRatio(aLc, heights), false, false, "", false);
-                    wc.SetWebSection(SuppMember_Section, IsColumnEnd, L_rest);
+                    wc.SetWebSection(SuppMember_Section_IH, IsTopOfColumn, L_rest);
                     wc.SetFlange(b_f, t_f, f_y_f_b);
                     wc.SetStiffener(stiffener, isStiffened, 0.0);
                     wc.SetWebPlates(t_wp, WebPlate_b, h_wp, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded, a_w_wp, 0.0, 0.0);
@@ -194,7 +195,7 @@ namespace COP.Calculation
                 shearPanel.SetData_General(0.0, 0.0, 0.0, N_c1_Ed(aLc), false, false, false, false);
                 shearPanel.SetData_Column_IH(SuppMember_Section_IH, false, 0.0, 0.0, 0.0);
                 shearPanel.SetData_Stiffener(ColumnStiffeners);
-                shearPanel.SetWebPlates(t_wp, WebPlate_b, WebPlate_fy, WebPlate_IsOneSided, WebPlate_IsWelded);
+                shearPanel.SetData_WebPlates(IsLeftWebPlate, IsRightWebPlate, t_wp, a_w_wp, WebPlateStyle);
                 shearPanel.SetData_SafetyFactors(gamma_M0, 1.0);
                 shearPanel.Calculate();
 
@@ -208,7 +209,7 @@ namespace COP.Calculation
 
             #region Haunch flanges in compression
 
-            if (StiffenerHelpers.Any(IsStiffenerKindOne))
+            if (StiffenerHelpers.Any(s => s.Type == StiffenerType.UpperHaunchFlange))
             {
                 ColumnWebInCompression cwc_UpperHaunch__1 = new ColumnWebInCompression(TitlesForTables__EP[12], "", fLog);
                 // Slope of the upper haunch flange, worked out from haunch depth and length with
@@ -230,7 +231,7 @@ namespace COP.Calculation
                 ColumnWebCompressionSets.First().CheckAdd(aLc, cwc_UpperHaunch__1);
             }
 
-            if (StiffenerHelpers.Any(IsStiffenerKindTwo))
+            if (StiffenerHelpers.Any(s => s.Type == StiffenerType.LowerHaunchFlange))
             {
                 // Lower haunch: the same steps as the upper haunch, using the lower haunch
                 // geometry and the last component.
@@ -252,7 +253,7 @@ namespace COP.Calculation
             if (JointConfig == EJointConfig2.BeBe)
             {
                 // Second beam of a splice: the same haunch steps, using beam 2 geometry and angle.
-                if (StiffenerHelperParts.Any(IsStiffenerKindThree))
+                if (StiffenerHelperParts.Any(s => s.Type == StiffenerType.UpperHaunchFlange))
                 {
                     ColumnWebInCompression cwc_UpperHaunch__2 = new ColumnWebInCompression(TitlesForTables__EP[13], "", fLog);
                     double angle = Math.Atan2(h__UpperHaunch__2 + L__UpperHaunch__2 * Math.Sin(Beam_Inclination__beam2), L__UpperHaunch__2 * Math.Cos(Beam_Inclination__beam2));
@@ -269,7 +270,7 @@ namespace COP.Calculation
                     ColumnWebCompressionGroups.First().CheckAdd(aLc, cwc_UpperHaunch__2);
                 }
 
-                if (StiffenerHelperParts.Any(IsStiffenerKindFour))
+                if (StiffenerHelperParts.Any(s => s.Type == StiffenerType.LowerHaunchFlange))
                 {
                     ColumnWebInCompression cwc_LowerHaunch__2 = new ColumnWebInCompression(TitlesForTables__EP[13], "", fLog);
                     double angle = Math.Atan2(h__LowerHaunch__2 + L__LowerHaunch__2 * Math.Sin(Beam_Inclination__beam2), L__LowerHaunch__2 * Math.Cos(Beam_Inclination__beam2));
@@ -301,7 +302,7 @@ namespace COP.Calculation
                 double F_c_1 = double.PositiveInfinity;
                 double F_c_2 = double.PositiveInfinity;
 
-                if (StiffenerHelpers[r].Position == EStiffenerPosition.UpperHaunch)
+                if (StiffenerHelpers[r].Type == StiffenerType.UpperHaunchFlange)
                 {
                     // Scales by L/h, the inverse of the h/L factor used when F_haunch_Rd was set.
                     double F_c_wc_haunch = ColumnWebCompressionSets.First().CheckGetValue(aLc).F_c_wc_Rd * L__UpperHaunch__1 / h__UpperHaunch__1;
@@ -311,19 +312,19 @@ namespace COP.Calculation
                     // bottom-up.
                     F_c_2 = new[] { F_c_wc, F_c_fb, F_c_wc_haunch }.Min();
                 }
-                else if (StiffenerHelpers[r].Position == EStiffenerPosition.BeamTopFlange)
+                else if (StiffenerHelpers[r].Type == StiffenerType.UpperBeamFlange)
                 {
                     double F_c_fb = BeamFlangeCompressionComponents.First().F_Rd;
                     F_c_1 = new[] { F_c_wc, F_c_fb }.Min();
                     F_c_2 = new[] { F_c_wc, F_c_fb }.Min();
                 }
-                else if (StiffenerHelpers[r].Position == EStiffenerPosition.BeamBottomFlange)
+                else if (StiffenerHelpers[r].Type == StiffenerType.LowerBeamFlange)
                 {
                     double F_c_fb = BeamFlangeCompressionComponents.Last().F_Rd;
                     F_c_1 = new[] { F_c_wc, F_c_fb }.Min();
                     F_c_2 = new[] { F_c_wc, F_c_fb }.Min();
                 }
-                else if (StiffenerHelpers[r].Position == EStiffenerPosition.LowerHaunch)
+                else if (StiffenerHelpers[r].Type == StiffenerType.LowerHaunchFlange)
                 {
                     double F_c_wc_haunch = ColumnWebCompressionSets.Last().CheckGetValue(aLc).F_c_wc_Rd * L__LowerHaunch__1 / h__LowerHaunch__1;
                     double F_c_fb = HaunchFlangeCompressionComponents.Last().F_Rd;
@@ -335,26 +336,26 @@ namespace COP.Calculation
                 // the result further through Min.
                 if (JointConfig == EJointConfig2.BeBe)
                 {
-                    if (StiffenerHelperParts[r].Position == EStiffenerPosition.UpperHaunch)
+                    if (StiffenerHelperParts[r].Type == StiffenerType.UpperHaunchFlange)
                     {
                         double F_c_wc_haunch = ColumnWebCompressionGroups.First().CheckGetValue(aLc).F_c_wc_Rd * L__UpperHaunch__2 / h__UpperHaunch__2;
                         double F_c_fb = HaunchFlangeCompressionRows.First().F_Rd;
                         F_c_1 = new[] { F_c_1, F_c_fb, F_c_wc_haunch }.Min();
                         F_c_2 = new[] { F_c_2, F_c_fb, F_c_wc_haunch }.Min();
                     }
-                    else if (StiffenerHelperParts[r].Position == EStiffenerPosition.BeamTopFlange)
+                    else if (StiffenerHelperParts[r].Type == StiffenerType.UpperBeamFlange)
                     {
                         double F_c_fb = BeamFlangeCompressionRows.First().F_Rd;
                         F_c_1 = new[] { F_c_1, F_c_fb }.Min();
                         F_c_2 = new[] { F_c_2, F_c_fb }.Min();
                     }
-                    else if (StiffenerHelperParts[r].Position == EStiffenerPosition.BeamBottomFlange)
+                    else if (StiffenerHelperParts[r].Type == StiffenerType.LowerBeamFlange)
                     {
                         double F_c_fb = BeamFlangeCompressionRows.Last().F_Rd;
                         F_c_1 = new[] { F_c_1, F_c_fb }.Min();
                         F_c_2 = new[] { F_c_2, F_c_fb }.Min();
                     }
-                    else if (StiffenerHelperParts[r].Position == EStiffenerPosition.LowerHaunch)
+                    else if (StiffenerHelperParts[r].Type == StiffenerType.LowerHaunchFlange)
                     {
                         double F_c_wc_haunch = ColumnWebCompressionGroups.Last().CheckGetValue(aLc).F_c_wc_Rd * L__LowerHaunch__2 / h__LowerHaunch__2;
                         double F_c_fb = HaunchFlangeCompressionRows.Last().F_Rd;
@@ -555,15 +556,15 @@ namespace COP.Calculation
             // The check is skipped only under the German annex when the plate or the flange is at
             // or below the thickness limit from bolt diameter and the strength ratio.
             if (!(fNA == ENationalAnnex.DE
-                && (t_pl <= d / ductilityFactor * Math.Sqrt(f_ub / f_y_pl)
-                    || FlangeThickness <= d / ductilityFactor * Math.Sqrt(f_ub / FlangeYieldStrength))))
+                && (t_pl <= d / ductilityFactor * Math.Sqrt(RALDATIA.Eurocode.EN1993_1_8.BoltUltimateStrength(BoltPattern.BoltClass, null) / f_y_pl)
+                    || FlangeThickness <= d / ductilityFactor * Math.Sqrt(RALDATIA.Eurocode.EN1993_1_8.BoltUltimateStrength(BoltPattern.BoltClass, null) / FlangeYieldStrength))))
             {
                 for (int r = 0; r < tensionRows.Count; r++)
                 {
                     double rowFactor;
                     // Rows with a bolt count other than two use 0.8, unless the row is an inner
                     // row next to a stiffener.
-                    if (Bolt.BoltsPerRow[r] != 2 && (!BoltRows[r].IsNextToStiffener || BoltRows[r].IsOuterRow))
+                    if (BoltColumnCount != 2 && (!BoltRows[r].IsNextToStiffener || BoltRows[r].IsExternal))
                     {
                         rowFactor = 0.8;
                     }
@@ -573,7 +574,7 @@ namespace COP.Calculation
                     }
 
                     // For example, 0.8 * 1.9 / 2 * 4 bolts * 100 = 304.
-                    double F_tr_Rd_max = rowFactor * ductilityFactor / 2.0 * Bolt.BoltsPerRow[r] * BoltsTensionComponents[r].F_t_Rd;
+                    double F_tr_Rd_max = rowFactor * ductilityFactor / 2.0 * BoltColumnCount * BoltsTensionComponents[r].F_t_Rd;
 
                     // A row above the limit is only flagged. F_tr_Rd_1 and F_tr_Rd_2 keep their
                     // values.
@@ -701,15 +702,15 @@ namespace COP.Calculation
                     lambda_wp = new Dictionary<int, double>();
                 }
                 // Zero column web shear stores 0 and avoids a division by zero.
-                lambda_wp.CheckAdd(aLc, GetColumnWebShearForce(aLc, 1.0) != 0.0
-                    ? Math.Abs(V_wp_Rd.CheckGetValue(aLc) / GetColumnWebShearForce(aLc, 1.0))
+                lambda_wp.CheckAdd(aLc, V_wp_Ed(aLc, 1.0) != 0.0
+                    ? Math.Abs(V_wp_Rd.CheckGetValue(aLc) / V_wp_Ed(aLc, 1.0))
                     : 0.0);
             }
 
             // Infinity drops the upper haunch term for beam-to-column joints.
             V_Rd.CheckAdd(aLc, new[]
             {
-                tensionRows.Sum(GetComponentSize),
+                tensionRows.Sum(row => row.F_v_Rd),
                 HaunchHeightLower,
                 JointConfig == EJointConfig2.BeBe ? HaunchHeightUpper : double.PositiveInfinity
             }.Min());
@@ -732,12 +733,12 @@ namespace COP.Calculation
             double M_for_point = M_b_Ed(aLc) == 0.0 && N_b_Ed(aLc) == 0.0 ? 1.0 : M_b_Ed(aLc);
             Stiffness_Result.CheckAdd(aLc, new CCalcHelper_S_J_ResultPoint(ComponentRows_Lcs.CheckGetValue(aLc), M_for_point, N_b_Ed(aLc)));
 
-            // Built the same way as above, but with GetComponentSizeValue in place of
-            // GetComponentSize. ComputeBoltRowResistance reads whatever value V_Rd
+            // Built the same way as above, again from the rows' F_v_Rd.
+            // ComputeBoltRowResistance reads whatever value V_Rd
             // holds for aLc after this.
             V_Rd.CheckAdd(aLc, new[]
             {
-                tensionRows.Sum(GetComponentSizeValue),
+                tensionRows.Sum(row => row.F_v_Rd),
                 HaunchHeightLower,
                 JointConfig == EJointConfig2.BeBe ? HaunchHeightUpper : double.PositiveInfinity
             }.Min());

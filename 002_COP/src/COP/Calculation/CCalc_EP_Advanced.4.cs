@@ -20,32 +20,32 @@ namespace COP.Calculation
             // The tab stops are set before any section is written, so every branch, including the
             // ones that only call the base class, starts from the same layout.
             OutputHelper.ProcessTabs_Top_Tab100_120_Value(aOutput, OutputHelper.Tabs_100_115_120);
-            if (aOutputSection == EOutputSection.COP_CalcVerification)
+            if (aOutputSection == EOutputSection.Data)
             {
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49649)));
-                aOutput.AddText(CLanguage.GetText("", NameAndCrossSection(EStageStructuralElement.After), RALDATIA.Library.CBase.GetDataLibText(49680), ""));
+                aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49649)));
+                aOutput.AddText(string.Concat(BeamCaption, " ", TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49680))));
                 // The base verification content is written between the introductory text and the
                 // joint figure, so changing the order changes the order in the report.
                 base.DoOutput(aOutput, aOutputSection);
                 // The extra suffix text is appended only for the single-line horizontal type or
                 // for double-sided joints.
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49357)) +
-                    (ComponentType == EComponentType.EPHorizontal_OnlyOneLine || fIsDoubleSided ? RALDATIA.Library.CBase.GetDataLibText(7057) : ""));
+                aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49357)) +
+                    (BoltRowCount == 1 || fIsDoubleSided ? RALDATIA.Library.CBase.GetDataLibText(7057) : ""));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(10932), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49396), ""));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(10935), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49447), ""));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(21654), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49496), ""));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(4367), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49553), ""));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(21821)));
+                aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(21821)));
                 // The last argument is false only for the single-line horizontal type, which also
                 // gets its own two force lines below.
-                Tables.COP_Tables.AddT1_AppliedForces(this, aOutput, ComponentType != EComponentType.EPHorizontal_OnlyOneLine);
-                OutputHelper.Tabs.Tab1_Bitmap(aOutput, EPBitmap, this, CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49357)), RALDATIA.Library.CBase.GetDataLibText(49396));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(39601)));
+                OutputForceTable(aOutput);
+                aOutput.AddGraphic(EPBitmap, TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49357)), RALDATIA.Library.CBase.GetDataLibText(49396), 1.0);
+                aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(39601)));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(1501),
                     this), EUnit.kNm, RALDATIA.Library.CBase.GetDataLibText(25250), ""));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(1593),
                     this), EUnit.kN, RALDATIA.Library.CBase.GetDataLibText(25295), ""));
-                if (ComponentType == EComponentType.EPHorizontal_OnlyOneLine)
+                if (BoltRowCount == 1)
                 {
                     aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(49618),
                         this), EUnit.kN, RALDATIA.Library.CBase.GetDataLibText(25250), ""));
@@ -53,52 +53,51 @@ namespace COP.Calculation
                         this), EUnit.kN, RALDATIA.Library.CBase.GetDataLibText(25295), ""));
                 }
             }
-            else if (aOutputSection == EOutputSection.COP_StiffnessOrResistance)
+            else if (aOutputSection == EOutputSection.MaterialData)
             {
                 base.DoOutput(aOutput, aOutputSection);
             }
-            else if (aOutputSection == EOutputSection.COP_Detailing)
+            else if (aOutputSection == EOutputSection.Results)
             {
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(67974)));
-                aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(2077));
+                aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(67974)));
+                aOutput.AddText(RALDATIA.Library.CBase.GetDataLibText(2077));
                 // Check Components
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, IsReverse ? RALDATIA.Library.CBase.GetDataLibText(49774) : RALDATIA.Library.CBase.GetDataLibText(49729)));
-                aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(3128));
+                aOutput.AddHeading(TranslateString(EDest.Output, IsReverse ? RALDATIA.Library.CBase.GetDataLibText(49774) : RALDATIA.Library.CBase.GetDataLibText(49729)));
+                aOutput.AddText(RALDATIA.Library.CBase.GetDataLibText(3128));
                 // Check Column Web in shear
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49819)));
+                aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49819)));
                 // Iterates every entry in ColumnWebInShear and throws if the dictionary is null;
-                // an empty dictionary prints only the surrounding heading. Keys are row indices,
-                // and they are reused for IsEdge and GetComponentLabel.
+                // an empty dictionary prints only the surrounding heading. Keys are the load cases
+                // DoCalculate stored, and they are reused for IsEdge and GetComponentLabel.
                 foreach (var col in ColumnWebInShear)
                 {
                     // Edge rows get no column-web-in-shear block, and the same rule is applied
                     // again to the row shear resistances below.
                     if (IsEdge(col.Key))
                         continue;
-                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(9897)) + RALDATIA.Library.CBase.GetDataLibText(2798) + GetComponentLabel(col.Key) + RALDATIA.Library.CBase.GetDataLibText(2854));
-                    OutputHelper.Tabs.Tab1_Bitmap(ColumnWebInShear[col.Key], aOutput, EOutputSection.COP_Detailing);
+                    aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(9897)) + RALDATIA.Library.CBase.GetDataLibText(2798) + GetComponentLabel(col.Key) + RALDATIA.Library.CBase.GetDataLibText(2854));
+                    ColumnWebInShear[col.Key].Output(aOutput, EOutputSection.Results);
                 }
-                aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(2077));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(2401)));
-                aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(3128));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(7311)));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(52430)));
-                if (ComponentType == EComponentType.EPHorizontal_OnlyOneLine)
+                aOutput.AddText(RALDATIA.Library.CBase.GetDataLibText(2077));
+                aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(2401)));
+                aOutput.AddText(RALDATIA.Library.CBase.GetDataLibText(3128));
+                aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(7311)));
+                aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(52430)));
+                if (BoltRowCount == 1)
                 {
-                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(52430)) + RALDATIA.Library.CBase.GetDataLibText(7105));
+                    aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(52430)) + RALDATIA.Library.CBase.GetDataLibText(7105));
                 }
                 else
                 {
-                    aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(52487)));
+                    aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(52487)));
                 }
-                aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(2077));
-                aOutput.AddHeading(CLanguage.GetHeadingCalcName(EDest.Output, IsReverse ? RALDATIA.Library.CBase.GetDataLibText(13004) : RALDATIA.Library.CBase.GetDataLibText(8100)));
-                // Each row from RowsToCheck that is not an edge reads V_Rd[i2], so V_Rd must hold
-                // an entry for every such row index.
-                foreach (int i2 in RowsToCheck())
+                aOutput.AddText(RALDATIA.Library.CBase.GetDataLibText(2077));
+                aOutput.AddHeading(TranslateString(EDest.Output, IsReverse ? RALDATIA.Library.CBase.GetDataLibText(13004) : RALDATIA.Library.CBase.GetDataLibText(8100)));
+                // One line for each load case that V_Rd holds and that is not an edge.
+                foreach (int i2 in V_Rd.Keys)
                     if (!IsEdge(i2))
-                        aOutput.AddText(RowsText(i2, RALDATIA.Library.CBase.GetDataLibText(2457), RALDATIA.Library.CBase.GetDataLibText(7554), V_Rd[i2], ""), V_Rd[i2], EUnit.kN);
-                aOutput.AddLine(RALDATIA.Library.CBase.GetDataLibText(3128));
+                        aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(2457), V_Rd[i2]), EUnit.kN, RALDATIA.Library.CBase.GetDataLibText(7554), ""));
+                aOutput.AddText(RALDATIA.Library.CBase.GetDataLibText(3128));
                 // The base detailing output comes after this class's own checks.
                 base.DoOutput(aOutput, aOutputSection);
             }
@@ -110,16 +109,23 @@ namespace COP.Calculation
         #endregion
         #region Helpers
         /// <summary>
+        /// A key that names no load case of this joint gets no block of its own.
+        /// </summary>
+        private bool IsEdge(int aLc)
+        {
+            return !Lcs.ContainsKey(aLc);
+        }
+        /// <summary>
         /// Builds the label for the component at dictionary key i: the localized heading plus the
-        /// one-based position (i + 1) and the name of Rows[i], so for key 0 it shows 1 and
-        /// Rows[0].Name. Requires that i is a valid index into Rows.
+        /// one-based position (i + 1) and the name of load case i, so for key 0 it shows 1 and
+        /// Lcs[0].Name. Requires that i is a load case of this joint.
         /// </summary>
         private string GetComponentLabel(int i)
         {
             return string.Format(RALDATIA.Library.CBase.GetDataLibText(53888),
-                CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(51578)),
+                TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(51578)),
                 i + 1,
-                Rows[i].Name);
+                Lcs[i].Name);
         }
         /// <summary>
         /// Gives a one-based row label, so i = 2 shows 3.
@@ -127,7 +133,7 @@ namespace COP.Calculation
         private string GetRowLabel(int i)
         {
             return string.Format(RALDATIA.Library.CBase.GetDataLibText(53943),
-                CLanguage.GetHeadingCalcName(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(53962)), i + 1);
+                TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(53962)), i + 1);
         }
         #endregion
     }

@@ -152,7 +152,7 @@ namespace COP.Calculation
         /// Lists moment, axial force and shear per member, one row per node in the same order as
         /// the moment table. There is no conditional column, so every row has exactly five cells.
         /// </summary>
-        private void OutputForceTable(IDocumentOutput aDocumentOutput)
+        protected void OutputForceTable(IDocumentOutput aDocumentOutput)
         {
             List<string> OutputStringList = StringListFactory.Invoke();
             List<string> StrHeading = StringListFactory.Invoke();

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using COP.Calculation;
+using RALDATIA.Library.Messages;
+using Xunit;
+
+namespace COP.Tests
+{
+    // adv: the advanced end-plate joint CCalc_EP_Advanced.
+    public class EpAdvancedTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>The joint past its constructor: the empty collections its field initialisers would make.</summary>
+        private static CCalc_EP_Advanced Bare()
+        {
+            var ep = (CCalc_EP_Advanced)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CCalc_EP_Advanced));
+            for (Type t = typeof(CCalc_EP_Advanced); t != typeof(object); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (f.GetValue(ep) == null && f.FieldType.IsGenericType && f.FieldType.GetConstructor(Type.EmptyTypes) != null)
+                        f.SetValue(ep, Activator.CreateInstance(f.FieldType));
+            typeof(CCalculation).GetField("fLog", Any).SetValue(ep, new CMessages());
+            return ep;
+        }
+
+        private static Exception Stop(Action a)
+        {
+            Exception ex = Record.Exception(a);
+            return ex is TargetInvocationException ? ex.InnerException : ex;
+        }
+
+        [Fact]
+        public void AdvancedEndPlate_InItsJointConfiguration_StopsAtHiddenData()
+        {
+            // The program builds the joint: the frame-joint field constants come from the hidden table.
+            var ctor = Stop(() => new CCalc_EP_Advanced("ep", "ep", "", new List<RALDATIA.Helper.Message>(), new CMessages()));
+            Assert.IsType<NullReferenceException>(ctor);
+            Assert.Contains("CCalc_FrameJoint..ctor", ctor.StackTrace);
+
+            // Added with its loading to the configuration and executed: the configuration's reset
+            // proxy stops the run before any joint is reached.
+            CCalc_EP_Advanced ep = Bare();
+            ep.SetLoading("LC1", 1, false, 0, 0, 100e3, 0, -50e3, 0, 0, 0, 0);
+            var cfg = new CCalc_JointCfg("cfg", "cfg", new List<RALDATIA.Helper.Message>(), new CMessages());
+            cfg.AddSubCalc(ep);
+            var ex = Assert.Throws<NullReferenceException>(() => cfg.Execute(CCalculation.EAction.Both, true));
+            Assert.Contains("CCalc_JointCfg.DoReset", ex.StackTrace);
+
+            // Past it: the data check stops in the end-plate base, the calculation (beam to column)
+            // at the hidden length of the bolt pitches, the report at the report document's hidden text style.
+            Assert.Null(Stop(() => ep.Prepare()));
+            Assert.Contains("CCalc_EPJoint.DoDataCheck", Stop(() => ep.CheckData("ep")).StackTrace);
+            var calc = Stop(() => ep.Calculate());
+            Assert.Contains("CCalc_EPJoint.get_BoltRowCount", calc.StackTrace);
+            Assert.Contains("CCalc_EP_Advanced.DoCalculate", calc.StackTrace);
+            var doc = new ReportOutput.DocumentOutput("Joint", "", "", "", "", "", "", null, new ReportOutput.EquationImages.EquationOptions(false, 0, false, 0, false, ""));
+            var output = Stop(() => ep.Output(doc, RALDATIA.Eurocode.Components.EOutputSection.Results));
+            Assert.Contains("ReportOutput.ReportTextStyle..ctor", output.StackTrace);
+            Assert.Contains("CCalc_EP_Advanced.DoOutput", output.StackTrace);
+        }
+
+        [Fact]
+        public void JointResult_OfGivenRows_FollowsEN1993_1_8()
+        {
+            // M_j,Rd = Σ h_r F_tr,Rd (6.25) from the compression row; S_j,ini = E z_eq² / (1/k_eq + 1/k_c)
+            // with z_eq = Σ k h² / Σ k h = 650000 / 2500 = 260 and k_eq = 2500 / 260 (6.29, 6.31).
+            var rows = new List<CComponentRow> {
+                new CComponentRow(0, 0) { IsCompRow = true, k_eff = 10 },
+                new CComponentRow(300, 1) { F_tr_Rd_1 = 100e3, k_eff = 5 },
+                new CComponentRow(200, 2) { F_tr_Rd_1 = 80e3, k_eff = 5 } };
+            var create = typeof(CCalc_EP_Advanced).GetMethod("CreateJointResult", Any);
+            var result = (CJointResult)create.Invoke(null, new object[] { new CJointModel(rows, true), 0.5 });
+            Assert.Equal(46e6, result.M_j_Rd, 6);
+            Assert.Equal(210000e6 * 260 * 260 / (260 / 2500.0 + 1 / 10.0), result.S_j_ini, 0);
+        }
+    }
+}
