@@ -36,8 +36,8 @@ namespace COP.Calculation
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(21654), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49496), ""));
                 aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(4367), this), EUnit.None, RALDATIA.Library.CBase.GetDataLibText(49553), ""));
                 aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(21821)));
-                // The last argument is false only for the single-line horizontal type, which also
-                // gets its own two force lines below.
+                // The applied forces; the single-line horizontal type (one bolt row) also gets its
+                // own two force lines below.
                 OutputForceTable(aOutput);
                 aOutput.AddGraphic(EPBitmap, TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(49357)), RALDATIA.Library.CBase.GetDataLibText(49396), 1.0);
                 aOutput.AddHeading(TranslateString(EDest.Output, RALDATIA.Library.CBase.GetDataLibText(39601)));

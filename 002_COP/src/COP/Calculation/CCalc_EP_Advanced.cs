@@ -73,14 +73,14 @@ namespace COP.Calculation
         private List<double>[] ColumnWebStiffnessGroups;
         private double HaunchHeightLower;
         private double HaunchHeightUpper;
-        internal Dictionary<int, double> BoltForcesTension;
-        internal Dictionary<int, double> BoltForcesShear;
-        internal Dictionary<int, double> BoltForcesBearing;
-        public Dictionary<int, double> M_j_N_Rd;
-        internal Dictionary<int, double> ResistanceMoments;
-        internal Dictionary<int, double> ResistanceShears;
-        internal Dictionary<int, double> ResistanceForces;
-        internal Dictionary<int, double> AxialForceResistances;
+        internal Dictionary<int, double> BoltForcesTension = new Dictionary<int, double>();
+        internal Dictionary<int, double> BoltForcesShear = new Dictionary<int, double>();
+        internal Dictionary<int, double> BoltForcesBearing = new Dictionary<int, double>();
+        public Dictionary<int, double> M_j_N_Rd = new Dictionary<int, double>();
+        internal Dictionary<int, double> ResistanceMoments = new Dictionary<int, double>();
+        internal Dictionary<int, double> ResistanceShears = new Dictionary<int, double>();
+        internal Dictionary<int, double> ResistanceForces = new Dictionary<int, double>();
+        internal Dictionary<int, double> AxialForceResistances = new Dictionary<int, double>();
         internal double BoltEdgeDistance;
 
 
@@ -178,7 +178,7 @@ namespace COP.Calculation
             get { return ConnectionShearResistance; }
             protected set { ConnectionShearResistance = value; }
         }
-        private Dictionary<int, double> JointShearResistance = null;
+        private Dictionary<int, double> JointShearResistance = new Dictionary<int, double>();
         public Dictionary<int, double> V_j_Rd
         {
             get { return JointShearResistance; }
