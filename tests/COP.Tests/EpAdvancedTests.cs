@@ -61,6 +61,25 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void ColumnStiffener_IsPlacedAtTheFlangeItMeets()
+        {
+            // h_b = 400 and 10 mm flanges put the upper flange centre at -195: a 12 mm stiffener at
+            // -190 lies within half its thickness and is the upper beam flange stiffener; its lever
+            // arm from the lower flange centre (-200 + 5 = -195) is 5. The stiffeners are placed
+            // before the row list reads the column section (none given here).
+            CCalc_EP_Advanced ep = Bare();
+            foreach (var f in new[] { "h_b", "t_fo_b", "t_fu_b" })
+                typeof(CCalc_FrameJoint).GetField(f, Any).SetValue(ep, f == "h_b" ? 400.0 : 10.0);
+            var st = new RALDATIA.Eurocode.ECModel.ColumnStiffener(0, RALDATIA.Eurocode.ECModel.EStiffType.HorizontalFullSize,
+                RALDATIA.Eurocode.ECModel.EStiffAlign.Center, 100, 80, 12, 0, 355, 5, 5, 0.9, 490, Math.PI / 2, -190);
+            ep.ColumnStiffeners.Add(st);
+            typeof(CCalc_EP_Advanced).GetField("StiffenerHelperCache", Any).SetValue(ep, null);
+            Assert.Contains("get_StiffenerHelperElements", Stop(() => typeof(CCalc_EP_Advanced).GetProperty("StiffenerHelperElements", Any).GetValue(ep)).StackTrace);
+            Assert.Equal(RALDATIA.Eurocode.ECModel.EStiffPosition.UpperBeamFlange, st.Position);
+            Assert.Equal(5.0, st.Leverarm, 9);
+        }
+
+        [Fact]
         public void JointResult_OfGivenRows_FollowsEN1993_1_8()
         {
             // M_j,Rd = Σ h_r F_tr,Rd (6.25) from the compression row; S_j,ini = E z_eq² / (1/k_eq + 1/k_c)
