@@ -132,6 +132,18 @@ namespace RALDATIA.Eurocode.Components
 			this.t_w__LowerHaunch = t_w__LowerHaunch;
 		}
 		
+		/// <summary>
+		/// The plate-to-frame connection (joint) the component belongs to, and where on it it
+		/// stands (ELocation1: the begin or the end of the member's x axis).
+		/// </summary>
+		public void SetPlateToFrame_Connection(FrameJT.PlateToFrame_Connection aConnection, int aLocation)
+		{
+			fConnection = aConnection;
+			fLocation = aLocation;
+		}
+		private FrameJT.PlateToFrame_Connection fConnection;
+		private int fLocation;
+
 		public void SetData_SafetyFactors(double gamma_m0)
 		{
 			this.gamma_m0 = gamma_m0;
@@ -218,4 +230,13 @@ namespace RALDATIA.Eurocode.Components
 			}
 		}
 	}
+
+	/// <summary>Frame joint types: a joint that connects a plate to a frame member.</summary>
+	public static class FrameJT
+	{
+		public interface PlateToFrame_Connection { }
+	}
+
+	/// <summary>Where on a plate-to-frame connection a component stands along the member's x axis.</summary>
+	public enum ELocation1 { BeginX, EndX }
 }

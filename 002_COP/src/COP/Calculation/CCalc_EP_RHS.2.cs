@@ -9,7 +9,7 @@ using RALDATIA.Library.Messages;
 
 namespace COP.Calculation
 {
-    public partial class CCalc_EP_RHS : CCalc_FrameJoint
+    public partial class CCalc_EP_RHS : CCalc_FrameJoint, FrameJT.PlateToFrame_Connection
     {
         #region properties
         private double innerBoltSpacing1
@@ -158,6 +158,9 @@ namespace COP.Calculation
         public double Util_Max => WorstLCUtils.util_Max;
 
         internal Dictionary<int, double> N_t_Rd { get => ForceByIndex; private set => ForceByIndex = value; }
+
+        /// <summary>The joint is the plate-to-frame connection its compression components stand on.</summary>
+        private FrameJT.PlateToFrame_Connection Connection => this;
         #endregion
 
         public void SetData_Beam_RHS(CRHS_Section aRHS_Section, Bitmap aSectionBitmap, double aInclination)

@@ -2,6 +2,7 @@ using RALDATIA;
 using RALDATIA.Library;
 using RALDATIA.Library.Messages;
 using RALDATIA.Library.Helper;
+using RALDATIA.Helper;
 using RALDATIA.Library.Language;
 using System.Linq;
 using static RALDATIA.Library.Language.CLng;
@@ -71,21 +72,22 @@ namespace COP.Calculation
             base.DoAfterCalculation();
 
             //Result
-            this.fillResultImages(this.TheJointSetting.TheWeld);
+            this.fillResultImages(TopWeld);
 
             //Check welds
-            foreach (int weldId in this.TheProfile.Keys)
+            UtilsList = new List<Utils>();
+            foreach (int weldId in this.Lcs.Keys)
             {
                 Double beta;
                 Boolean isTension;
 
-                // The sign of the normal force picks the denominator: from DELTA upward the weld
-                // counts as in tension and uses betaLocalRow, otherwise the resistance by index is
+                // The sign of the normal force picks the denominator: from CaNull upward the load
+                // case counts as in tension and uses N_t_Rd, otherwise the resistance by index is
                 // used.
-                if (this.resultForceNormal[weldId] >= CCalc_EP_RHS.DELTA)
+                if (N_b_Ed(weldId) >= MathHelper.CaNull)
                 {
                     isTension = true;
-                    beta = betaLocalRow[weldId];
+                    beta = N_t_Rd[weldId];
                 }
                 else
                 {
@@ -94,67 +96,78 @@ namespace COP.Calculation
                 }
 
                 // Each ratio below divides by beta, ScaleN or PlasticMoment, so a value under
-                // DELTA stops the calculation instead of producing an infinite or meaningless
+                // CaNull stops the calculation instead of producing an infinite or meaningless
                 // ratio.
-                if (beta < CCalc_EP_RHS.DELTA || ScaleN < CCalc_EP_RHS.DELTA || PlasticMoment < CCalc_EP_RHS.DELTA)
+                if (beta < MathHelper.CaNull || ScaleN < MathHelper.CaNull || PlasticMoment < MathHelper.CaNull)
                 {
-                    throw new CErrorFatalInputValue(Translation.E(ELabel.LNotDoneProblemDuringCalculation, ELabel.L_beta));
+                    throw new CException("LNotDoneProblemDuringCalculation", TranslateString(EDest.Output, "L_beta"));
                 }
 
-                double utilN_local = Math.Abs(this.resultForceNormal[weldId]) / beta;
-                double utilV_local = Math.Abs(this.resultForceShearNbreak[weldId]) / ScaleN;
-                double utilM_local = Math.Abs(this.resultForceM[weldId]) / PlasticMoment;
+                double utilN_local = Math.Abs(N_b_Ed(weldId)) / beta;
+                double utilV_local = Math.Abs(V_b_Ed(weldId)) / ScaleN;
+                double utilM_local = Math.Abs(M_b_Ed(weldId)) / PlasticMoment;
                 // Normal and moment ratios are added linearly for the combined check, e.g. 0.4 and
                 // 0.5 give 0.9.
                 double utiMN_local = utilN_local + utilM_local;
 
                 CCalc_EP_RHS.Utils tabLocalUtil = new CCalc_EP_RHS.Utils(isTension, utilN_local, utilV_local, utilM_local, utiMN_local);
 
-                // One entry is added per weld in TheProfile key order, so the list position later
-                // stands for the weld index.
-                this.ResultFrameJointTypeRHSLocalUtil.Add(tabLocalUtil);
+                // One entry is added per load case in Lcs key order, so the list position later
+                // stands for the load case's place in Lcs.
+                this.UtilsList.Add(tabLocalUtil);
 
                 // Warns when any single ratio exceeds 1; the values are still stored so the
                 // governing weld can be found.
                 if (tabLocalUtil.util_Max > 1)
                 {
-                    this.Messages.AddMessage(Translation.EMsgLocalKo.ToMsgType(), EDataMsgOrigin.Calc, null,
-                       Translation.MsgKoTopWeld, new object[] { Translation.WeldNameQuote + this.TheProfile[weldId].Name + Translation.WeldNameQuote });
+                    fLog.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Calc, null,
+                       "MsgKoTopWeld", TranslateString(EDest.Output, "WeldNameQuote") + this.Lcs[weldId].Name + TranslateString(EDest.Output, "WeldNameQuote")));
                 }
 
-                // Gap check per weld against the joint-wide g_w1 and g_w2.
-                if (MomentByIndex[weldId] > this.g_w1 || ShearByIndex[weldId] > this.g_w2)
+                // Per load case, the weld throat each side needs against the throats given (g'w1, g'w2).
+                if (MomentByIndex[weldId] > this.WeldThroatTop || ShearByIndex[weldId] > this.a__beam2)
                 {
-                    this.Messages.AddMessage(Translation.EMsgEffectiveRowKo.ToMsgType(), EDataMsgOrigin.Calc, null,
-                       Translation.MsgKoTooWeld, new object[] { Translation.WeldNameQuote + this.TheProfile[weldId].Name + Translation.WeldNameQuote });
+                    fLog.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Calc, null,
+                       "MsgKoTooWeld", TranslateString(EDest.Output, "WeldNameQuote") + this.Lcs[weldId].Name + TranslateString(EDest.Output, "WeldNameQuote")));
                 }
             }
 
             //Find weld with max value
-            Tuple<int, CCalc_EP_RHS.Utils> resultsOfUtilMax = this.ResultFrameJointTypeRHSLocalUtil.Select((x, i) => new Tuple<int, CCalc_EP_RHS.Utils> (i, x)).WhereMax(y => y.Item2.util_Max).First();
+            Tuple<int, CCalc_EP_RHS.Utils> resultsOfUtilMax = this.UtilsList.Select((x, i) => new Tuple<int, CCalc_EP_RHS.Utils> (i, x)).WhereMax(y => y.Item2.util_Max).First();
 
-            this.ResultFrameJointTypeRHSMax = resultsOfUtilMax.Item2;
-            this.ResultFrameJointTypeRHSWeldMax = resultsOfUtilMax.Item1;
+            this.WorstLCUtils = resultsOfUtilMax.Item2;
+            this.WorstLC = resultsOfUtilMax.Item1;
 
             //anomalie si g'w1 ou g'w2 > limite
-            if ( this.g_w1 > LimitA 
-                || this.g_w2 > ElasticLimit)
+            if ( this.WeldThroatTop > LimitA 
+                || this.a__beam2 > ElasticLimit)
             {
-                this.Messages.AddMessage(Translation.EMsgLimit.ToMsgType(), EDataMsgOrigin.Calc, null,
-                       Translation.MsgLimitWeld, new object[] { "" });
+                fLog.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Calc, null,
+                       "MsgLimitWeld", ""));
             }
+        }
+
+        /// <summary>
+        /// The result images are drawn by the viewer, not here (see CJointSketch): the joint only
+        /// keeps the weld they show.
+        /// </summary>
+        internal RALDATIA.Eurocode.ECModel.CWeld ResultImagesWeld { get; private set; }
+
+        private void fillResultImages(RALDATIA.Eurocode.ECModel.CWeld aWeld)
+        {
+            ResultImagesWeld = aWeld;
         }
 
         private string FormatMessageOne(int index)
         {
             // Weld numbers are shown from 1, while index is zero-based and also used to look up
             // the profile.
-            return String.Format(Translation.MsgWeldNumberNameFormat, CLng.TranslateString(EDest.Output, Translation.LabelWeld), (object)(index + 1), this.TheProfile[index].Name);
+            return String.Format(TranslateString(EDest.Output, "MsgWeldNumberNameFormat"), CLng.TranslateString(EDest.Output, "LabelWeld"), (object)(index + 1), this.Lcs[index].Name);
         }
 
         private string FormatMessageTwo(int index)
         {
-            return String.Format(Translation.MsgWeldNumberFormat, CLng.TranslateString(EDest.Output, Translation.LabelWeldNumber), (object)(index + 1));
+            return String.Format(TranslateString(EDest.Output, "MsgWeldNumberFormat"), CLng.TranslateString(EDest.Output, "LabelWeldNumber"), (object)(index + 1));
         }
 
         internal static string GetFailureModeText(EFailureMode failureMode)
@@ -165,45 +178,45 @@ namespace COP.Calculation
             switch ((int)failureMode - (int)EFailureMode.RowCrackingNs)
             {
                 case 0:
-                    return Translation.L4;
+                    return TranslateString(EDest.Output, "L4");
                 case 1:
-                    return Translation.L5;
+                    return TranslateString(EDest.Output, "L5");
                 case 2:
-                    return Translation.MLRowCrackingDirChsLeftpThkLeKo;
+                    return TranslateString(EDest.Output, "MLRowCrackingDirChsLeftpThkLeKo");
                 case 3:
-                    return Translation.MLDirRowCrackOnLeftpThkGeKo;
+                    return TranslateString(EDest.Output, "MLDirRowCrackOnLeftpThkGeKo");
                 case 4:
-                    return Translation.MLRowCrackingDirChsRightpThkLeKo;
+                    return TranslateString(EDest.Output, "MLRowCrackingDirChsRightpThkLeKo");
                 case 5:
-                    return Translation.MLRowCrackingDirChsLeftpThkLeKo;
+                    return TranslateString(EDest.Output, "MLRowCrackingDirChsLeftpThkLeKo");
                 case 6:
-                    return Translation.MLDirRowCrackOnLeftpThkGeKo;
+                    return TranslateString(EDest.Output, "MLDirRowCrackOnLeftpThkGeKo");
                 case 7:
-                    return Translation.MLRowCrackingDirChsRightpThkLeKo;
+                    return TranslateString(EDest.Output, "MLRowCrackingDirChsRightpThkLeKo");
                 case 8:
-                    return Translation.MLShearRowCrackOnpWeldThkLeKo;
+                    return TranslateString(EDest.Output, "MLShearRowCrackOnpWeldThkLeKo");
                 case 9:
-                    return Translation.MLDirMainChsRowNetThkGeKo;
+                    return TranslateString(EDest.Output, "MLDirMainChsRowNetThkGeKo");
                 case 10:
-                    return Translation.MLMainChsNetThkLeKo;
+                    return TranslateString(EDest.Output, "MLMainChsNetThkLeKo");
                 case 11:
-                    return Translation.MLDirMainChsRowEffThkLeKo;
+                    return TranslateString(EDest.Output, "MLDirMainChsRowEffThkLeKo");
                 case 12:
-                    return Translation.MLDirMainChsRowEffThkLeKo;
+                    return TranslateString(EDest.Output, "MLDirMainChsRowEffThkLeKo");
                 case 13:
-                    return Translation.MLMainChsNetThkLeKo;
+                    return TranslateString(EDest.Output, "MLMainChsNetThkLeKo");
                 case 14:
-                    return Translation.MLDirMainChsRowBlockThkLeKo;
+                    return TranslateString(EDest.Output, "MLDirMainChsRowBlockThkLeKo");
                 case 15:
-                    return Translation.MLDirRowBraceLeftpThkLeKo;
+                    return TranslateString(EDest.Output, "MLDirRowBraceLeftpThkLeKo");
                 case 16:
-                    return Translation.MLDirRowBraceLeftpThkLeKo;
+                    return TranslateString(EDest.Output, "MLDirRowBraceLeftpThkLeKo");
                 case 17:
-                    return Translation.MLDirRowBraceCenterpThkLeKo;
+                    return TranslateString(EDest.Output, "MLDirRowBraceCenterpThkLeKo");
                 case 18:
-                    return Translation.MLDirRowBraceRightpThkLeKo;
+                    return TranslateString(EDest.Output, "MLDirRowBraceRightpThkLeKo");
                 default:
-                    return Translation.MLFailureModeOther;
+                    return TranslateString(EDest.Output, "MLFailureModeOther");
             }
         }
 

@@ -50,7 +50,8 @@ namespace COP.Calculation
     BTEPB1,
     BTEPB2,
     BTCFB,
-    ElasticDistr
+    ElasticDistr,
+    RowCrackingNs
   }
 
   public enum EJointVerification

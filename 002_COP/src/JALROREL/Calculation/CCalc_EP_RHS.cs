@@ -62,42 +62,41 @@ namespace COP.Calculation {
                                             bool withEndInfo) {
 
             for (int i = 0, l = rows.Length; i < l; i++) {
-                rows[i] = new CBoltRow();
-                rows[i].Initialize();
+                rows[i] = new CBoltRow(l);
                 // EndInfo is read but not used further.
                 if (withEndInfo) {
-                    var endInfo = rows[i].EndInfo;
+                    var endInfo = rows[i].fAdjacentTo_Right;
                 }
                 // With a single row, that row is both top and bottom, so it takes the end layout
                 // instead of the full row layout.
                 if (i == 0) {
                     // Top row (1)
-                    rows[i].FindBoltUnitStartPosition(top_edgeDistance, H_w_4, sectionHeigth);
+                    rows[i].Set_AdjacentType_Left_ToEdgeRHS(top_edgeDistance, H_w_4, sectionHeigth);
                     if (is_letter) {
-                        rows[i].FindLetterRow(shift_right, top_edgeDistance, H_w_3, H_w_4, rowSpaceing);
+                        rows[i].Set_AdjacentType_Left_ToCornerBoltRHS(shift_right, top_edgeDistance, H_w_3, H_w_4, rowSpaceing);
                     }
                     // Bottom row (n)
                     if (l > 1) {
-                        rows[i].FindBoltRowAll(top_edgeDistance, sectionWidth, H_w_4);
+                        rows[i].Set_AdjacentType_Right_ToBoltRHS(top_edgeDistance, sectionWidth, H_w_4);
                     } else {
                         // Only one row exists.
-                        rows[i].FindBoltRowEnd(top_edgeDistance, H_w_3, H_w_4, rowSpaceing, sectionHeigth);
+                        rows[i].Set_AdjacentType_Right_ToEdgeRHS(top_edgeDistance, H_w_3, H_w_4, rowSpaceing, sectionHeigth);
                         if (is_letter) {
-                            rows[i].FindLetterRowEnd(shift_right, top_edgeDistance, H_w_3, H_w_4, rowSpaceing);
+                            rows[i].Set_AdjacentType_Right_ToCornerBoltRHS(shift_right, top_edgeDistance, H_w_3, H_w_4, rowSpaceing);
                         }
                     }
                 } else if (i > 0) {
                     // Other rows (1 - n)
-                    rows[i].FindBoltRowPosition(top_edgeDistance, sectionWidth, H_w_4);
+                    rows[i].Set_AdjacentType_Left_ToBoltRHS(top_edgeDistance, sectionWidth, H_w_4);
 
                     // Bottom row (n)
                     if ((l - 1 - i) <= 1) {
-                        rows[i].FindBoltRowEnd(top_edgeDistance, H_w_3, H_w_4, rowSpaceing, sectionHeigth);
+                        rows[i].Set_AdjacentType_Right_ToEdgeRHS(top_edgeDistance, H_w_3, H_w_4, rowSpaceing, sectionHeigth);
                         if (is_letter) {
-                            rows[i].FindLetterRowEnd(shift_right, top_edgeDistance, H_w_3, H_w_4, rowSpaceing);
+                            rows[i].Set_AdjacentType_Right_ToCornerBoltRHS(shift_right, top_edgeDistance, H_w_3, H_w_4, rowSpaceing);
                         }
                     } else {
-                        rows[i].FindBoltRowAll(top_edgeDistance, sectionWidth, H_w_4);
+                        rows[i].Set_AdjacentType_Right_ToBoltRHS(top_edgeDistance, sectionWidth, H_w_4);
                     }
                 }
             }

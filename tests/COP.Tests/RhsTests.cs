@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using COP.Calculation;
+using RALDATIA.Library.Messages;
+using Xunit;
+using static RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel.CBoltRow;
+
+namespace COP.Tests
+{
+    // rhs: the end-plate joint of rectangular hollow sections, CCalc_EP_RHS.
+    public class RhsTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        private static Exception Stop(Action a)
+        {
+            Exception ex = Record.Exception(a);
+            return ex is TargetInvocationException ? ex.InnerException : ex;
+        }
+
+        [Fact]
+        public void EpRhs_StageByStage_StopsAtHiddenData()
+        {
+            // The program builds the joint: the shared frame-joint constructor reads its hidden constants.
+            var ctor = Stop(() => new CCalc_EP_RHS("rhs", "rhs", "", new List<RALDATIA.Helper.Message>(), new CMessages()));
+            Assert.IsType<NullReferenceException>(ctor);
+            Assert.Contains("CCalc_FrameJoint..ctor", ctor.StackTrace);
+
+            // Past it (with the collections its initialisers would make): two RHS 100x200 beams and a load case.
+            var j = (CCalc_EP_RHS)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CCalc_EP_RHS));
+            for (Type t = typeof(CCalc_EP_RHS); t != typeof(object); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(Any | BindingFlags.DeclaredOnly))
+                    if (f.GetValue(j) == null && f.FieldType.IsGenericType && f.FieldType.GetConstructor(Type.EmptyTypes) != null)
+                        f.SetValue(j, Activator.CreateInstance(f.FieldType));
+            var log = new CMessages();
+            typeof(CCalculation).GetField("fLog", Any).SetValue(j, log);
+            var rhs = new CRHS_Section("RHS", 100, 200, 8, 8, 16, 355, 490, default);
+            j.SetData_Beam_RHS(rhs, null, 0);
+            j.SetData_Beam2_RHS(rhs, null, 0);
+            j.SetLoading("LC1", 1, false, 0, 0, 100e3, 0, -50e3, 0, 0, 0, 0);
+
+            // The preparation sets up the two flange components at the begin and the end of the
+            // connection without hidden data. The data check flags the proportion 100/200 < 0.68
+            // of each beam, then stops at the hidden plate thickness of the eccentricity check;
+            // the calculation at the hidden plate thickness it starts with; what follows it at the
+            // hidden joint check of the shared frame-joint part, before this joint's weld checks.
+            j.Prepare();
+            Assert.Contains("CCalc_EP_RHS.get_BeamThicknessOne", Stop(() => j.CheckData("rhs")).StackTrace);
+            Assert.Equal(2, log.CountMsgs(EMsgType.Error));
+            var calc = Stop(() => j.Calculate());
+            Assert.IsType<NullReferenceException>(calc);
+            Assert.Contains("CCalc_EP_RHS.get_PlateThicknessMm", calc.StackTrace);
+            Assert.Contains("CCalc_FrameJoint.DoAfterCalculation", Stop(() => j.FinishCalculation()).StackTrace);
+        }
+
+        [Fact]
+        public void BoltRows_OfOneSide_EdgeBoltsAndInnerBolts()
+        {
+            // A side of two bolts (m 30/35, e 25/28, e_1 45, p_2 70): the first stands at the edge
+            // on its left and at a bolt on its right, the last the other way round; one bolt alone
+            // stands at the edge on both sides.
+            var init = typeof(CCalc_EP_RHS).GetMethod("InitializeBoltRows", Any);
+            CBoltRow[] Rows(int n, bool corners)
+            {
+                var args = new object[] { new CBoltRow[n], corners, 40.0, 30.0, 35.0, 25.0, 28.0, 45.0, 70.0, true };
+                init.Invoke(null, args);
+                return (CBoltRow[])args[0];
+            }
+            CBoltRow[] two = Rows(2, false);
+            Assert.Equal((EAdjacentTo.Edge, EAdjacentTo.Bolt, 70.0), (two[0].fAdjacentTo_Left, two[0].fAdjacentTo_Right, two[0].PitchRight));
+            Assert.Equal((EAdjacentTo.Bolt, EAdjacentTo.Edge, 70.0), (two[1].fAdjacentTo_Left, two[1].fAdjacentTo_Right, two[1].PitchLeft));
+            Assert.Equal(25.0, two[1].EdgeDistance);
+            CBoltRow one = Rows(1, false)[0];
+            Assert.Equal((EAdjacentTo.Edge, EAdjacentTo.Edge), (one.fAdjacentTo_Left, one.fAdjacentTo_Right));
+
+            // With corner bolts the effective length comes from 008's hidden formula.
+            Assert.Contains("Calculation_leff_i", Stop(() => Rows(2, true)).StackTrace);
+        }
+
+        [Fact]
+        public void Weld_Utilisation_IsTheLargerOfTheTwoChecks()
+        {
+            // RHS 110x110, r_o 10: N = 2√2·200·100 gives σ⊥ = τ⊥ = 100 and no τ∥, so the combined
+            // check is √(4·100²)·β_w·γ_M2/f_u = 200·0.9·1.25/450 = 0.5 against the normal-stress
+            // check 100·1.25/(0.9·450) = 0.309; with β_w 0.5 the combined one falls to 0.278.
+            double N = 2 * Math.Sqrt(2) * 200 * 100;
+            Assert.Equal(0.5, CCalc_EP_RHS.Calculation_weld(0, -N, 0, 110, 110, 8, 10, 1.25, 0.9, 450, 500), 6);
+            Assert.Equal(100 * 1.25 / (0.9 * 450), CCalc_EP_RHS.Calculation_weld(0, N, 0, 110, 110, 8, 10, 1.25, 0.5, 450, 500), 6);
+        }
+    }
+}
