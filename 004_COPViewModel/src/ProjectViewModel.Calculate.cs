@@ -160,6 +160,7 @@ namespace COP.ViewModel
                 CCalc_Joint joint = conn is FinPlate ? new CCalc_FP(conn.Caption, conn.Name.Value, conn.Caption, messages, log)
                     : conn is WebCleats ? new CCalc_DWC(conn.Caption, conn.Name.Value, conn.Caption, messages, log)
                     : conn is HeaderPlate ? new CCalc_HP(conn.Caption, conn.Name.Value, conn.Caption, messages, log)
+                    : conn is EndPlate ? new CCalc_EP(conn.Caption, conn.Name.Value, conn.Caption, messages, log)
                     : conn is Welded ? (CCalc_Joint)new CCalc_Weld(conn.Caption, conn.Name.Value, conn.Caption, messages, log)
                     : null;
                 if (joint != null)
