@@ -6,51 +6,26 @@ using COP.Calculation;
 using RALDATIA.Library.Messages;
 using Xunit;
 using static RALDATIA.Eurocode.ECModel.CBoltRow;
+using static COP.Tests.JointStops;
 
 namespace COP.Tests
 {
     // 002ep: the end-plate joint CCalc_EP (with the data check of CCalc_EPJoint).
     public class EndPlateTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-        /// <summary>An end plate past its constructor: the empty collections its field initialisers would make.</summary>
-        private static CCalc_EP Bare()
-        {
-            var ep = (CCalc_EP)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CCalc_EP));
-            for (Type t = typeof(CCalc_EP); t != typeof(object); t = t.BaseType)
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (f.GetValue(ep) == null && f.FieldType.IsGenericType && f.FieldType.GetConstructor(Type.EmptyTypes) != null)
-                        f.SetValue(ep, Activator.CreateInstance(f.FieldType));
-            typeof(CCalculation).GetField("fLog", Any).SetValue(ep, new CMessages());
-            return ep;
-        }
-
-        private static Exception Stop(Action a)
-        {
-            Exception ex = Record.Exception(a);
-            return ex is TargetInvocationException ? ex.InnerException : ex;
-        }
-
         [Fact]
-        public void EndPlate_InItsJointConfiguration_StopsAtHiddenData()
+        public void EndPlate_StageByStage_StopsAtHiddenData()
         {
             // The program builds the joint: its own field constants are read from the hidden table.
             var ctor = Stop(() => new CCalc_EP("ep", "ep", "", new List<RALDATIA.Helper.Message>(), new CMessages()));
             Assert.IsType<NullReferenceException>(ctor);
             Assert.Contains("CCalc_EP..ctor", ctor.StackTrace);
 
-            // It adds the joint with its loading to the configuration and executes it: the
-            // configuration's reset proxy stops the run before any joint is reached.
-            CCalc_EP ep = Bare();
+            CCalc_EP ep = Bare<CCalc_EP>();
             ep.SetLoading("LC1", 1, false, 0, 0, 100e3, 0, -50e3, 0, 0, 0, 0);
-            var cfg = new CCalc_JointCfg("cfg", "cfg", new List<RALDATIA.Helper.Message>(), new CMessages());
-            cfg.AddSubCalc(ep);
-            var ex = Assert.Throws<NullReferenceException>(() => cfg.Execute(CCalculation.EAction.Both, true));
-            Assert.Contains("CCalc_JointCfg.DoReset", ex.StackTrace);
-            Assert.Equal(CCalculation.EStatus.Aborted, cfg.Status_DataCheck);
 
-            // Past it, each stage the configuration hands its joints stops at its first hidden proxy
+            // Past it (CCalc_JointCfg.Execute stops before its joints: CalculationTests), each stage the
+            // configuration hands its joints stops at its first hidden proxy
             // or table: the preparation, the data check in the end-plate base, the calculation at
             // 008's column web in shear and the output at the shared frame-joint section.
             // (The preparation meets the hidden singleton of its element filters first; Mono

@@ -4,51 +4,21 @@ using System.Reflection;
 using COP.Calculation;
 using RALDATIA.Library.Messages;
 using Xunit;
+using static COP.Tests.JointStops;
 
 namespace COP.Tests
 {
     // adv: the advanced end-plate joint CCalc_EP_Advanced.
     public class EpAdvancedTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-        /// <summary>The joint past its constructor: the empty collections its field initialisers would make.</summary>
-        private static CCalc_EP_Advanced Bare()
-        {
-            var ep = (CCalc_EP_Advanced)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CCalc_EP_Advanced));
-            for (Type t = typeof(CCalc_EP_Advanced); t != typeof(object); t = t.BaseType)
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (f.GetValue(ep) == null && f.FieldType.IsGenericType && f.FieldType.GetConstructor(Type.EmptyTypes) != null)
-                        f.SetValue(ep, Activator.CreateInstance(f.FieldType));
-            typeof(CCalculation).GetField("fLog", Any).SetValue(ep, new CMessages());
-            return ep;
-        }
-
-        private static Exception Stop(Action a)
-        {
-            Exception ex = Record.Exception(a);
-            return ex is TargetInvocationException ? ex.InnerException : ex;
-        }
-
         [Fact]
-        public void AdvancedEndPlate_InItsJointConfiguration_StopsAtHiddenData()
+        public void AdvancedEndPlate_StageByStage_StopsAtHiddenData()
         {
-            // The program builds the joint: the frame-joint field constants come from the hidden table.
-            var ctor = Stop(() => new CCalc_EP_Advanced("ep", "ep", "", new List<RALDATIA.Helper.Message>(), new CMessages()));
-            Assert.IsType<NullReferenceException>(ctor);
-            Assert.Contains("CCalc_FrameJoint..ctor", ctor.StackTrace);
-
-            // Added with its loading to the configuration and executed: the configuration's reset
-            // proxy stops the run before any joint is reached.
-            CCalc_EP_Advanced ep = Bare();
+            // Past its constructor (the shared frame-joint one, CalculationTests) and the configuration's
+            // reset: the data check stops in the end-plate base, the calculation (beam to column) at
+            // the hidden length of the bolt pitches, the report at the report document's hidden text style.
+            CCalc_EP_Advanced ep = Bare<CCalc_EP_Advanced>();
             ep.SetLoading("LC1", 1, false, 0, 0, 100e3, 0, -50e3, 0, 0, 0, 0);
-            var cfg = new CCalc_JointCfg("cfg", "cfg", new List<RALDATIA.Helper.Message>(), new CMessages());
-            cfg.AddSubCalc(ep);
-            var ex = Assert.Throws<NullReferenceException>(() => cfg.Execute(CCalculation.EAction.Both, true));
-            Assert.Contains("CCalc_JointCfg.DoReset", ex.StackTrace);
-
-            // Past it: the data check stops in the end-plate base, the calculation (beam to column)
-            // at the hidden length of the bolt pitches, the report at the report document's hidden text style.
             Assert.Null(Stop(() => ep.Prepare()));
             Assert.Contains("CCalc_EPJoint.DoDataCheck", Stop(() => ep.CheckData("ep")).StackTrace);
             var calc = Stop(() => ep.Calculate());
@@ -67,7 +37,7 @@ namespace COP.Tests
             // -190 lies within half its thickness and is the upper beam flange stiffener; its lever
             // arm from the lower flange centre (-200 + 5 = -195) is 5. The stiffeners are placed
             // before the row list reads the column section (none given here).
-            CCalc_EP_Advanced ep = Bare();
+            CCalc_EP_Advanced ep = Bare<CCalc_EP_Advanced>();
             foreach (var f in new[] { "h_b", "t_fo_b", "t_fu_b" })
                 typeof(CCalc_FrameJoint).GetField(f, Any).SetValue(ep, f == "h_b" ? 400.0 : 10.0);
             var st = new RALDATIA.Eurocode.ECModel.ColumnStiffener(0, RALDATIA.Eurocode.ECModel.EStiffType.HorizontalFullSize,

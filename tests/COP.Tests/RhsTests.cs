@@ -6,36 +6,19 @@ using RALDATIA.Library.Messages;
 using Xunit;
 using static RALDATIA.Eurocode.ECModel;
 using static RALDATIA.Eurocode.ECModel.CBoltRow;
+using static COP.Tests.JointStops;
 
 namespace COP.Tests
 {
     // rhs: the end-plate joint of rectangular hollow sections, CCalc_EP_RHS.
     public class RhsTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-        private static Exception Stop(Action a)
-        {
-            Exception ex = Record.Exception(a);
-            return ex is TargetInvocationException ? ex.InnerException : ex;
-        }
-
         [Fact]
         public void EpRhs_StageByStage_StopsAtHiddenData()
         {
-            // The program builds the joint: the shared frame-joint constructor reads its hidden constants.
-            var ctor = Stop(() => new CCalc_EP_RHS("rhs", "rhs", "", new List<RALDATIA.Helper.Message>(), new CMessages()));
-            Assert.IsType<NullReferenceException>(ctor);
-            Assert.Contains("CCalc_FrameJoint..ctor", ctor.StackTrace);
-
-            // Past it (with the collections its initialisers would make): two RHS 100x200 beams and a load case.
-            var j = (CCalc_EP_RHS)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CCalc_EP_RHS));
-            for (Type t = typeof(CCalc_EP_RHS); t != typeof(object); t = t.BaseType)
-                foreach (FieldInfo f in t.GetFields(Any | BindingFlags.DeclaredOnly))
-                    if (f.GetValue(j) == null && f.FieldType.IsGenericType && f.FieldType.GetConstructor(Type.EmptyTypes) != null)
-                        f.SetValue(j, Activator.CreateInstance(f.FieldType));
-            var log = new CMessages();
-            typeof(CCalculation).GetField("fLog", Any).SetValue(j, log);
+            // Past its constructor (the shared frame-joint one, CalculationTests): two RHS 100x200 beams and a load case.
+            var j = Bare<CCalc_EP_RHS>();
+            var log = (CMessages)typeof(CCalculation).GetField("fLog", Any).GetValue(j);
             var rhs = new CRHS_Section("RHS", 100, 200, 8, 8, 16, 355, 490, default);
             j.SetData_Beam_RHS(rhs, null, 0);
             j.SetData_Beam2_RHS(rhs, null, 0);

@@ -198,12 +198,7 @@ namespace COP.Calculation
             base.DoCalculate(messages, aLc);
             double z = h_b - (t_fo_b + t_fu_b) / 2;
 
-            ColumnWebInShear shear = new ColumnWebInShear("", "", fLog);
-            shear.SetData_General(beta(aLc), z, z, N_c1_Ed(aLc), false, false, betaIsAssumedAs1(aLc));
-            shear.SetData_Column_IH(SuppMember_Section_IH, false, 0.0, 0.0, 0.0);
-            shear.SetData_Stiffener(ColumnStiffeners);
-            shear.SetData_SafetyFactors(gamma_M0, 1.0);
-            shear.Calculate();
+            ColumnWebInShear shear = CalculateColumnWebInShear(aLc, z);
             ColumnWebInShear[aLc] = shear;
             F_CWS_Rd[aLc] = shear.F_CWS_Rd_final;
             F_CWS_Rd_ohne_beta[aLc] = shear.F_CWS_Rd_final_ohneBeta;

@@ -11,6 +11,21 @@ namespace COP.Calculation
 {
     public abstract partial class CCalc_FrameJoint : CCalc_Joint
     {
+        /// <summary>
+        /// The column web panel in shear (EN 1993-1-8 6.2.6.1) of one load case, with the joint's
+        /// beta and the lever arm z.
+        /// </summary>
+        protected RALDATIA.Eurocode.Components.ColumnWebInShear CalculateColumnWebInShear(int aLc, double z)
+        {
+            var shear = new RALDATIA.Eurocode.Components.ColumnWebInShear("", "", fLog);
+            shear.SetData_General(beta(aLc), z, z, N_c1_Ed(aLc), false, false, betaIsAssumedAs1(aLc));
+            shear.SetData_Column_IH(SuppMember_Section_IH, false, 0.0, 0.0, 0.0);
+            shear.SetData_Stiffener(ColumnStiffeners);
+            shear.SetData_SafetyFactors(gamma_M0, 1.0);
+            shear.Calculate();
+            return shear;
+        }
+
         public double beta(int aLc)
         {
             // A set beta2 takes precedence over the value derived from the moments.

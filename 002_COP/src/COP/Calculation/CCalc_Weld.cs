@@ -145,12 +145,7 @@ namespace COP.Calculation
 
             lowerHaunchDepth = Is_LowerHaunch__1 ? h__LowerHaunch__1 : 0.0;
             double z = h_b - (t_fo_b + t_fu_b) / 2 + lowerHaunchDepth;
-            ColumnWebInShear shear = new ColumnWebInShear("", "", fLog);
-            shear.SetData_General(beta(aLc), z, z, N_c1_Ed(aLc), false, false, betaIsAssumedAs1(aLc));
-            shear.SetData_Column_IH(SuppMember_Section_IH, false, 0.0, 0.0, 0.0);
-            shear.SetData_Stiffener(ColumnStiffeners);
-            shear.SetData_SafetyFactors(gamma_M0, 1.0);
-            shear.Calculate();
+            ColumnWebInShear shear = CalculateColumnWebInShear(aLc, z);
             webShearComponents[aLc] = shear;
 
             ColumnWebInCompression compression = new ColumnWebInCompression("", "", fLog);
