@@ -22,7 +22,8 @@ namespace RALDATIA.Eurocode
             /// <summary> End 1/2 lies next to a stiffener (the row adjacent to a stiffener, alpha m). </summary>
             public bool AreCrit1 => fAdjacentTo_Left == EAdjacentTo.Stiffener;
             public bool AreCrit2 => fAdjacentTo_Right == EAdjacentTo.Stiffener;
-            public bool IsEnd => AreEnd1sClose || AreEnd2sClose;
+            /// <summary> The row ends its line (edge at end 2): the group of the rows before it closes there. </summary>
+            public bool IsEnd => AreEnd2sClose;
             /// <summary> The row is considered on its own: no row on its left to form a group with. </summary>
             public bool IsIndividual => !HasLeftRow;
             /// <summary> Number of rows of its group from the group's first row up to this one; set by the row builder. </summary>
@@ -32,7 +33,7 @@ namespace RALDATIA.Eurocode
             public double Outer2Dist => HasRightRow ? PitchRight : EdgeRhsRight;
 
             /// <summary> Table 6.4 circular patterns that take a second element: an end row's pi m + 2 e_1, and pi m + p with the row on the right/left. </summary>
-            public bool Needs_L_eff2cp => IsEnd;
+            public bool Needs_L_eff2cp => AreEnd1sClose || AreEnd2sClose;
             public bool Needs_L_eff2cpRR => HasRightRow;
             public bool Needs_L_eff2cpRL => HasLeftRow;
             public double L_eff2cp() => Math.PI * m + 2 * (AreEnd1sClose ? EdgeRhsLeft : EdgeRhsRight);
