@@ -26,7 +26,7 @@ namespace RALDATIA.Eurocode
             public bool IsEnd => AreEnd2sClose;
             /// <summary> The row is considered on its own: no row on its left to form a group with. </summary>
             public bool IsIndividual => !HasLeftRow;
-            /// <summary> Number of rows of its group from the group's first row up to this one; set by the row builder. </summary>
+            /// <summary> Number of rows of its group from the group's first row up to this one (no builder sets it yet: 0 leaves a group at the closing row's own lengths). </summary>
             public int LeftNbMax;
             /// <summary> Distance out to what lies at end 1/2: the next row's pitch or the edge distance. </summary>
             public double Outer1Dist => HasLeftRow ? PitchLeft : EdgeRhsLeft;
