@@ -61,9 +61,12 @@ namespace COP.ViewModel
                 return;
             Project = SerializationHelper.DeserializeFromZip<Project>(FilePath);
             InitJointConfigVMs();
-            // A window that shows a loaded project has left its start page.
+            // A window that shows a loaded project has left its start page, and shows the project.
             if (MainWindowVM != null)
+            {
                 MainWindowVM.ShowStartUpWindow = false;
+                MainWindowVM.RefreshView();
+            }
         }
 
         /// <summary>Writes the project to FilePath.</summary>
