@@ -98,6 +98,7 @@ namespace COP.View
       this._mainWindowVM.ManageIHStiffenerGroupsEvent += this.ManageIHStiffenerGroups;
       this._mainWindowVM.RefreshViewEvent += this.ShowActiveJointConfig;
       #endregion
+      this.ShowActiveJointConfig(this, EventArgs.Empty);
     }
 
     /// <summary>
