@@ -6,6 +6,8 @@ using COP.Calculation;
 using COP.Model;
 using RALDATIA.Helper;
 using RALDATIA.Library.Messages;
+using DB = RALDATIA.Database;
+using EC = RALDATIA.Eurocode.ECModel;
 
 namespace COP.ViewModel
 {
@@ -165,8 +167,99 @@ namespace COP.ViewModel
                     : null;
                 if (joint != null)
                     calc.AddSubCalc(joint);
+                if (joint != null && connection.ConnectionInstance != null)
+                {
+                    // The node's members as GetMembersLoad picks them: beams are the supported members, the column the supporting one.
+                    List<SNodeMember> members = connection.ConnectionInstance.Members.ToList();
+                    List<SNodeMember> beams = members.Where(m => m.IsDependent()).ToList();
+                    SNodeMember support = members.FirstOrDefault(m => !m.IsDependent());
+                    Member Of(SNodeMember m) => insStructuralModel.Members.FirstOrDefault(x => m != null && x.Name.Value == m.Name.Value);
+                    SetJointData(joint, conn, cfg, Of(beams.ElementAtOrDefault(0)), Of(beams.ElementAtOrDefault(1)), Of(support), support is SNodeColumn);
+                }
             }
             return calc;
+        }
+
+        /// <summary>
+        /// Hands a joint calculation its data as the project holds it: the sections and grades of the
+        /// node's members (the project's database items), then the connection's plate, bolts and welds;
+        /// lengths in m, strengths in Pa, as 008 computes. What the model does not hold is not handed on.
+        /// </summary>
+        public void SetJointData(CCalc_Joint joint, Connection conn, JointConfig cfg, Member beam, Member beam2, Member support, bool supportIsColumn)
+        {
+            T Db<T>(Func<T, bool> match) where T : DB.DbItem => Project.UsedDBItems.OfType<T>().FirstOrDefault(match);
+            DB.SteelGrade Steel(string name) => Db<DB.SteelGrade>(g => g.Name.Value == name);
+            // A plate's (or a cleat leg's) section: thickness t as its width, h as its height; strengths of its thickness band.
+            EC.CRect_Section Rect(double t, double h, string grade, Func<string> ec3Grade) => Steel(grade) is DB.SteelGrade g
+                ? new EC.CRect_Section(t, h, (t <= 0.04 ? g.fy_40 : g.fy_80).MPAToPa(), (t <= 0.04 ? g.fu_40 : g.fu_80).MPAToPa(), EC.CConversions.ENSteelGradeFromDBSteel(ec3Grade())) : null;
+            EC.CIH_Section IH(Member m)
+            {
+                DB.IHSection s = m == null ? null : Db<DB.IHSection>(x => x.Series.Value == m.SectionSeries.Value && x.Size.Value == m.SectionSize.Value);
+                if (s == null || !(Steel(m.SteelGrade.Value) is DB.SteelGrade g))
+                    return null;
+                var p = new DB.IHProfile(s, g);
+                bool welded = s.FinishingType.Value == DB.EFinishingType.Welded;
+                return new EC.CIH_Section(s.Name.Value, s.Width, s.Height, s.tWeb, s.tFlange, s.EffectiveRadius, p.fy_f, p.fu_f, p.fy_w, p.fu_w,
+                    EC.CConversions.ENSteelGradeFromDBSteel(p.SteelGrade), welded);
+            }
+            // The bolt set of the pattern's size and standard; the model holds no bearing factor k_b nor nut factor m_n (NaN).
+            EC.CBoltPattern Bolts(BoltPattern bp) => Db<DB.BoltSet>(b => b.Size.Value == bp.BoltName.Value && b.Standard.Value == bp.BoltStandard.Value) is DB.BoltSet b
+                ? new EC.CBoltPattern(bp.Name.Value, bp.BoltName.Value, bp.Pz, bp.Py, b.Diameter.MMToM(), b.DiameterHole.MMToM(), b.A.Value * 1e-6, b.As.Value * 1e-6, double.NaN, double.NaN,
+                    b.WrenchSize.MMToM(), bp.NWasher, b.WasherThickness.MMToM(), b.WasherD_o.MMToM(), bp.IsShearPlaneInThread.Value, bp.IsExposed.Value,
+                    EC.CConversions.GetBoltClassFromName(bp.BoltClass.Value), bp.IsPreStressed.Value, bp.N2s) : null;
+            EC.CWeld Fillet(RALDATIA.ModelBase.DoubleContainer a) => new EC.CWeld(a.Value, RALDATIA.Eurocode.EN1993_1_8.EWeldType.Fillet);
+
+            if (joint is CCalc_FrameJoint fj)
+            {
+                FrameJointConfig frame = cfg as FrameJointConfig;
+                EC.CIH_Section b1 = IH(beam), b2 = IH(beam2), c = IH(support);
+                DB.SteelGrade s1 = beam == null ? null : Steel(beam.SteelGrade.Value);
+                // The beam's notches carry its steel (bands 40/80 mm); the model's notch geometry is no 008 CNotches.
+                if (b1 != null)
+                    fj.SetData_Beam_IH(b1, new EC.CNotches { Steel = new EC.CSteel(s1.Name.Value, new[] { 0.04, 0.08 }, new[] { s1.fy_40.MPAToPa(), s1.fy_80.MPAToPa() },
+                        new[] { 0.04, 0.08 }, new[] { s1.fu_40.MPAToPa(), s1.fu_80.MPAToPa() }, b1.Steelgrade) }, null, frame?.Beta1 ?? 0);
+                if (b2 != null)
+                    fj.SetData_Beam2_IH(b2, null, frame?.Beta2 ?? 0);
+                // A column turned by 90 degrees meets the beam with its web. No column extension, encasement or concrete is modelled.
+                if (c != null && supportIsColumn)
+                    fj.SetData_Column_IH(c, support.IsRot90.Value ? RALDATIA.Eurocode.Components.EConnFace.IH_W : RALDATIA.Eurocode.Components.EConnFace.IH_F,
+                        cfg.Type == EJointConfig.B2CSTop || cfg.Type == EJointConfig.B2CDTop, 0, false, 0, 0, null);
+                else if (c != null)
+                    fj.SetData_SuppBeam_IH(c, null);
+            }
+            switch (conn)
+            {
+                case FinPlate fp when joint is CCalc_FP j:
+                    j.SetData_FinPlate(Rect(fp.Thickness.Value, fp.UserHeight.Value, fp.SteelGrade.Value, () => fp.EC3SteelGrade), fp.UserWidth.Value, fp.OffsetZ, fp.Gap.Value);
+                    j.SetData_BoltPattern(Bolts(fp.BoltPattern), fp.BoltPattern.E2.Value, fp.BoltPattern.VertOffset);
+                    j.SetData_Welds(Fillet(fp.Thickness2));
+                    break;
+                case WebCleats wc when joint is CCalc_DWC j:
+                    // The cleat's angle by its size (the series a cleat names is a fixed text); each leg's section is its
+                    // thickness by the cleat's length; the long leg goes to the member the model says.
+                    DB.LSection l = Db<DB.LSection>(x => x.Size.Value == wc.SectionSize.Value);
+                    EC.CRect_Section leg = l == null ? null : Rect(l.max_t * 1e-3, wc.Length.Value, wc.SteelGrade.Value, () => wc.EC3SteelGrade);
+                    double longLeg = Math.Max(l?.Height ?? 0, l?.Width ?? 0) * 1e-3, shortLeg = Math.Min(l?.Height ?? 0, l?.Width ?? 0) * 1e-3;
+                    j.SetData_WebCleats(leg, wc.IsLongLegToSupportingMember.Value ? shortLeg : longLeg, leg, wc.IsLongLegToSupportingMember.Value ? longLeg : shortLeg,
+                        (l?.RootRadius.cm2mm() ?? 0) * 1e-3, wc.OffsetZ, wc.Gap.Value);
+                    j.SetData_BoltPattern1(Bolts(wc.BoltPattern1), wc.BoltPattern1.E2.Value, wc.BoltPattern1.VertOffset);
+                    j.SetData_BoltPattern2(Bolts(wc.BoltPattern2), wc.BoltPattern2.E2.Value, wc.BoltPattern2.VertOffset);
+                    break;
+                case HeaderPlate hp when joint is CCalc_HP j:
+                    j.SetData_HeaderPlate(Rect(hp.Thickness.Value, hp.UserHeight.Value, hp.SteelGrade.Value, () => hp.EC3SteelGrade), hp.UserWidth.Value, hp.OffsetZ);
+                    j.SetData_BoltPattern(Bolts(hp.BoltPattern), hp.BoltPattern.VertOffset);
+                    j.SetData_Welds(Fillet(hp.ThroatThickness));
+                    break;
+                case EndPlate ep when joint is CCalc_EP j:
+                    j.SetData_EndPlate(Rect(ep.Thickness.Value, ep.UserHeight.Value, ep.SteelGrade.Value, () => ep.EC3SteelGrade), ep.UserWidth.Value, ep.OffsetZ, null, ep.UseAlternativeTStub.Value);
+                    j.SetData_BoltPattern(Bolts(ep.BoltPattern), ep.BoltPattern.VertOffset);
+                    j.SetData_Welds(Fillet(ep.FlangeThroatThickness), Fillet(ep.WebThroatThickness), ep.TransferCompBearing.Value);
+                    break;
+                case Welded w when joint is CCalc_Weld j:
+                    // The model gives the throats themselves: no weld optimisation.
+                    j.SetData_Welds(Fillet(w.ThroatThicknessFlange), Fillet(w.ThroatThicknessWeb), false);
+                    break;
+            }
         }
 
         /// <summary>Builds the configuration's calculation where it has none yet; the tolerance is that of the positions.</summary>

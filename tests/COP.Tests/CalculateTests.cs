@@ -79,5 +79,66 @@ namespace COP.Tests
             Assert.Contains("CCalc_FrameJoint..ctor", ex.StackTrace);
             Assert.Contains("CCalc_Weld..ctor", ex.StackTrace);
         }
+
+        // Database items are read as the program loads them (their constructors stop at hidden
+        // bounds; an angle's loading too, so it is given its data): sections in mm (angles in cm), grades in MPa.
+        private static T Read<T>(params (string Name, string Value)[] members) => SerializationHelper.Deserialize<T>(new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(
+            $"<{typeof(T).Name} xmlns=\"http://schemas.datacontract.org/2004/07/RALDATIA.Database\">" + string.Concat(System.Linq.Enumerable.Select(members, m =>
+            $"<{m.Name}><Value xmlns=\"http://schemas.datacontract.org/2004/07/RALDATIA.ModelBase\">{m.Value}</Value></{m.Name}>")) + $"</{typeof(T).Name}>")));
+
+        private static T Make<T>(params (string Name, object Value)[] data)
+        {
+            var o = (T)FormatterServices.GetUninitializedObject(typeof(T));
+            foreach (var (name, value) in data)
+                typeof(T).GetProperty(name).DeclaringType.GetProperty(name).SetValue(o, value);
+            return o;
+        }
+
+        private static DoubleContainer D(double value) => new DoubleContainer(value, -100, 100, "");
+
+        private static object Get(object o, string name) => o.GetType().GetField(name, JointStops.Any)?.GetValue(o) ?? o.GetType().GetProperty(name, JointStops.Any).GetValue(o);
+
+        [Fact]
+        public void HandOver_GivesTheJointTheProjectsSectionsAndCleats_UpToTheHiddenData()
+        {
+            // The cleats' constructor stops at hidden bounds: they are given the data the hand-over reads.
+            var cleats = Make<WebCleats>(("SectionSize", new StringContainer("100x10")), ("SteelGrade", new StringContainer("S355J2")), ("Length", D(0.2)),
+                ("Gap", D(0.01)), ("OffsetBaseZ", D(0.05)), ("VertOffsetDir", new EnumContainer<EOffsetDirection>(EOffsetDirection.Up)), ("IsLongLegToSupportingMember", new BoolContainer(false)));
+            var (project, cfg) = Configuration(5, cleats);
+            var p = (Project)FormatterServices.GetUninitializedObject(typeof(Project));
+            typeof(Project).GetProperty("UsedDBItems").SetValue(p, new ListContainer<RALDATIA.Database.DbItem>(new List<RALDATIA.Database.DbItem> {
+                Read<RALDATIA.Database.IHSection>(("Name", "IPE300"), ("DisplayName", "IPE300"), ("DbSource", "Standard"), ("FinishingType", "HotFinished"),
+                    ("Series", "IPE"), ("Size", "300"), ("h", "300"), ("b", "150"), ("t_f", "10.7"), ("t_w", "7.1"), ("r", "15"), ("a", "0")),
+                Make<RALDATIA.Database.LSection>(("Size", new StringContainer("100x10")), ("Height3", D(10)), ("Width2", D(10)), ("Thickness", D(1)), ("RootRadius", D(1.2))),
+                Read<RALDATIA.Database.SteelGrade>(("Name", "S355J2"), ("DisplayName", "S355&#x5;J2"), ("DbSource", "Standard"), ("Standard", "EN 10025"),
+                    ("fu_40", "490"), ("fu_80", "470"), ("fy_40", "355"), ("fy_80", "335")) }));
+            typeof(ProjectViewModel).GetField("_project", JointStops.Any).SetValue(project, p);
+            var beam = Make<Member>(("Name", new StringContainer("B1")), ("SectionSeries", new StringContainer("IPE")), ("SectionSize", new StringContainer("300")),
+                ("SteelGrade", new StringContainer("S355J2")));
+
+            // The beam's section and grade reach the frame joint in m and Pa; the beam setter then
+            // stops at its hidden web-plate grade check, before the column and the weld.
+            var weld = JointStops.Bare<CCalc_Weld>();
+            Exception stop = JointStops.Stop(() => project.SetJointData(weld, new Welded(4, "W"), cfg.JointConfig, beam, null, beam, true));
+            Assert.IsType<NullReferenceException>(stop);
+            Assert.Contains("SetData_Beam_IH", stop.StackTrace);
+            Assert.Equal(0.3, (double)Get(weld, "h_b"), 9);
+            Assert.Equal(0.0071, (double)Get(weld, "t_w_b"), 9);
+            Assert.Equal(355e6, (double)Get(weld, "f_y_f_b"), 3);
+            Assert.Null(Get(weld, "SuppMember_Section"));
+
+            // Without members the cleats are handed on: each leg is the angle's thickness by the
+            // cleat's length, the long leg to the beam; the setter stops at its first hidden proxy.
+            var dwc = JointStops.Bare<CCalc_DWC>();
+            stop = JointStops.Stop(() => project.SetJointData(dwc, cleats, cfg.JointConfig, null, null, null, true));
+            Assert.IsType<NullReferenceException>(stop);
+            Assert.Contains("CCalc_DWC.SetData_WebCleats", stop.StackTrace);
+            var leg = (RALDATIA.Eurocode.ECModel.CRect_Section)Get(dwc, "Section1");
+            Assert.Equal(0.01, leg.Width, 9);
+            Assert.Equal(0.2, leg.Height, 9);
+            Assert.Equal(355e6, leg.YieldStrength, 3);
+            Assert.Equal(0.1, (double)Get(dwc, "Length1"), 9);
+            Assert.Equal(0.012, (double)Get(dwc, "Radius"), 9);
+        }
     }
 }
