@@ -31,6 +31,9 @@ namespace COP.Model
             // Only the user settings file is read here; the public settings filename is passed in
             // but not used by this constructor.
             ReadSettings(UserSettingsFilename);
+            // The program's database and the user's own start empty; the databases window imports into them.
+            Database = new Database(null, RALDATIA.Database.EDatabaseSource.CoP);
+            UserDatabase = new Database(null, RALDATIA.Database.EDatabaseSource.Documents);
         }
 
         private static readonly object padlock = new object();
