@@ -106,15 +106,15 @@ namespace COP.Model
 
         /// <summary>
         /// Deep copy made by a serialize and deserialize round trip; only ID and the selected node
-        /// are replaced in the copy. T must be a JointConfig type, otherwise the cast gives null
-        /// and the assignment throws.
+        /// are replaced in the copy. The copy is read back as the configuration's own type (the one
+        /// written), so T may be any JointConfig type it derives from.
         /// </summary>
         public virtual T Clone<T>(int id, int selSnodeID)
         {
             T returnValue;
             using (MemoryStream ms = new MemoryStream(this.Serialize()))
             {
-                returnValue = RALDATIA.ModelBase.SerializationHelper.Deserialize<T>(ms);
+                returnValue = (T)new DataContractSerializer(GetType()).ReadObject(ms);
                 var c = returnValue as JointConfig;
                 c.ID.Value = id;
                 c.SelectedSNodeUniqueID.Value = selSnodeID;

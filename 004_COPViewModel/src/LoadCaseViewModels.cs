@@ -45,7 +45,14 @@ namespace COP.ViewModel
                 throw new InvalidOperationException("NewLoadCaseViewModel.AddLoadCase: " + NewLoadCase?.Name.Value);
             StructuralModel model = MainWindowVM.ActiveStructuralModel;
             NewLoadCase.AddInternalForces(model.Members);
-            MainWindowVM.OutputContext.UndoRedoStack.Do(new AddLoadCaseCommand(model), NewLoadCase, "Insert new load case...");
+            // One step: the load case, and the view models of its internal forces in the project's
+            // list (RemoveJointConfig removes a member's forces through them).
+            RALDATIA.ModelBase.UndoRedoStack stack = MainWindowVM.OutputContext.UndoRedoStack;
+            stack.StartCollectMode();
+            stack.Do(new AddLoadCaseCommand(model), NewLoadCase, "Insert new load case...");
+            foreach (InternalForceData force in NewLoadCase.InternalForces)
+                stack.Do(new InternalForcesViewModel.CreateCommand(MainWindowVM.Project.InternalForces), new InternalForcesViewModel(MainWindowVM, force), "Insert new internal force viewmodel...");
+            stack.EndCollectMode();
             _allNames.Add(NewLoadCase.Name.Value);
             MainWindowVM.RefreshView();
         }

@@ -192,11 +192,11 @@ namespace COP.ViewModel
                         // member. With no load cases nothing is added.
                         foreach (var loadCase in structuralModel.LoadCases)
                         {
-                            var theInternalForce = new InternalForceData(loadCase.ID.Value, member.Name.ToString(), member.Node1.ToString());
+                            var theInternalForce = new InternalForceData(loadCase.ID.Value, member.Name.Value, member.Node1.Value);
                             actionUndoRedoStack.Do(loadCase.InternalForces.AddCommand, theInternalForce, "Insert new internal force...");
                             var internalForceVM = new InternalForcesViewModel(this.MainWindowViewModel, theInternalForce);
                             actionUndoRedoStack.Do(new InternalForcesViewModel.CreateCommand(this.InternalForces), internalForceVM, "Insert new internal force viewmodel...");
-                            theInternalForce = new InternalForceData(loadCase.ID.Value, member.Name.ToString(), member.Node2.ToString());
+                            theInternalForce = new InternalForceData(loadCase.ID.Value, member.Name.Value, member.Node2.Value);
                             actionUndoRedoStack.Do(loadCase.InternalForces.AddCommand, theInternalForce, "Insert new internal force...");
                             internalForceVM = new InternalForcesViewModel(this.MainWindowViewModel, theInternalForce);
                             actionUndoRedoStack.Do(new InternalForcesViewModel.CreateCommand(this.InternalForces), internalForceVM, "Insert new internal force viewmodel...");

@@ -54,11 +54,15 @@ namespace COP.ViewModel
 
         /// <summary>
         /// Gives the joint configurations read from a file their view models, with those of their
-        /// SNodes in the selected structural model, as CreateJointConfig gives a new one.
+        /// SNodes in the selected structural model, and the internal forces of its load cases
+        /// theirs (RemoveJointConfig removes a member's forces through them), as CreateJointConfig
+        /// gives a new one.
         /// </summary>
         private void InitJointConfigVMs()
         {
             StructuralModelVM structuralModelVM = StructuralModelVM;
+            foreach (InternalForceData force in structuralModelVM.StructuralModel.LoadCases.SelectMany(l => l.InternalForces))
+                InternalForces.Add(new InternalForcesViewModel(MainWindowViewModel, force));
             foreach (JointConfig jointConfig in JointConfigs)
             {
                 List<SNodeViewModel> sNodeViewModels = structuralModelVM.StructuralModel.SNodes.Where(s => s.JointConfigID == jointConfig.ID.Value)
