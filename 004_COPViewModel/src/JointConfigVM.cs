@@ -24,6 +24,10 @@ namespace COP.ViewModel
             ProjectVM = createParams.Parent;
             Messages = createParams.Messages;
             Nodes = new ObservableCollection<SNodeViewModel>(createParams.SNodeVMs ?? new List<SNodeViewModel>());
+            // Each node shows its members (CreateJointConfig copies a configuration's sections by them).
+            foreach (SNodeViewModel node in Nodes)
+                foreach (SNodeMember member in node.SNode.Members)
+                    node.SNodeMembers.Add(SNodeMemberViewModel.Create(MainWindowVM, this, member, node));
         }
 
         public JointConfig JointConfig { get; }

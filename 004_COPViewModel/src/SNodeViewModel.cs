@@ -62,6 +62,14 @@ namespace COP.ViewModel
 
         public SNodeMember SNodeMember { get; }
 
+        /// <summary>The view model of a member of a node: a column's or a beam's, or a plain one.</summary>
+        public static SNodeMemberViewModel Create(MainWindowViewModel mainWindowViewModel, JointConfigVM parent, SNodeMember snodeMember, SNodeViewModel snodeVM)
+        {
+            return snodeMember is SNodeColumn column ? SNodeColumnViewModel.Create(mainWindowViewModel, parent, column, snodeVM)
+                : snodeMember is SNodeBeam beam ? SNodeBeamViewModel.Create(mainWindowViewModel, parent, beam, snodeVM)
+                : ViewModelSource.Create(() => new SNodeMemberViewModel(mainWindowViewModel, parent, snodeMember, snodeVM));
+        }
+
         /// <summary>The joint configuration the member is shown in.</summary>
         public JointConfigVM Parent { get; }
 
