@@ -117,7 +117,7 @@ namespace COP.ViewModel
                     // The column and beam choices above feed the model generator, together with
                     // the direction, the level node and the rounded coordinate.
                     CreateModelParams createModelParams = new CreateModelParams(this.Project.Model_Z_Positive.Value, null, 1, levelNode, new Point3D(15, Math.Round(coordinate), 13),
-                        columnSection, columnSize, columnAlign, beamSection, beamSize, beamAlign, columnMaterial, beamMaterial);
+                        beamSection, beamSize, beamAlign, columnSection, columnSize, columnAlign, columnMaterial, beamMaterial);
 
                     StructuralModel joint = jointConfig.CreateModel(createModelParams);
                     StructuralModel structuralModel = this.StructuralModelVM.StructuralModel;
