@@ -40,6 +40,7 @@ namespace COP.ViewModel
             else
                 Stack.Do(new RemoveJointConfigCommand(JointConfigs), SelectedJointConfig, "Delete joint config...");
             SelectedJointConfig = JointConfigs.FirstOrDefault();
+            MainWindow.RefreshView();
         }
 
         public bool CanDuplicate() => SelectedJointConfig != null;
@@ -63,11 +64,20 @@ namespace COP.ViewModel
 
         public bool CanUndo() => Stack.CanUndo;
 
-        public void Undo() => Stack.Undo();
+        /// <summary>Undoes the last step; the main window shows the configuration then selected, as after the ribbon's Undo.</summary>
+        public void Undo()
+        {
+            Stack.Undo();
+            MainWindow.RefreshView();
+        }
 
         public bool CanRedo() => Stack.CanRedo;
 
-        public void Redo() => Stack.Redo();
+        public void Redo()
+        {
+            Stack.Redo();
+            MainWindow.RefreshView();
+        }
     }
 
     /// <summary>Takes an item out of a project list; Undo puts it back where it stood.</summary>
