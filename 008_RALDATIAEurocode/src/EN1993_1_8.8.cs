@@ -441,7 +441,7 @@ namespace RALDATIA.Eurocode
         public static double k_1(double A_vz, double beta, double z)
         {
             // This is divided by both beta and z; zero for either gives infinity.
-            return 38*A_vz/beta/z;
+            return 0.38*A_vz/beta/z;
         }
 
         /// <summary>

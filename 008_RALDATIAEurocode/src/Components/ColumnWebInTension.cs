@@ -92,16 +92,17 @@ namespace RALDATIA.Eurocode.Components
         }
 
         /// <summary>
-        /// alpha_t is taken from the section's r() and is used as the last factor of F_wc_Rd.
+        /// As DoCalculate reads them: t_f is the web thickness t_wc, alpha_t the web's f_y,wc (the last
+        /// factor of F_wc_Rd), f_y the shear area A_vc and t_w the web depth d_c of k_3.
         /// </summary>
         public void SetData_Column_IH(ECModel.CIH_Section aIH_Section, bool aIsEncased, double f_ck)
         {
             colIH_Section = aIH_Section;
             h_c = colIH_Section.Height; // Height
-            t_f = colIH_Section.t_fo;
-            alpha_t = colIH_Section.RootRadius;
-            f_y = colIH_Section.YieldStrengthWeb;
-            t_w = colIH_Section.t_w;
+            t_f = colIH_Section.t_w;
+            alpha_t = colIH_Section.YieldStrengthWeb;
+            f_y = colIH_Section.ShearArea;
+            t_w = colIH_Section.StraightDepth;
             z_p = colIH_Section.StraightDepth;
             beamIsEncased = aIsEncased;
             this.f_ck = f_ck;

@@ -148,13 +148,19 @@ namespace COP.Calculation
             ColumnWebInShear shear = CalculateColumnWebInShear(aLc, z);
             webShearComponents[aLc] = shear;
 
+            // The flange and its two weld legs (EN 1993-1-8 (6.10)); the component adds 5 (t_fc + s),
+            // the tension zone takes the whole b_eff,t,wc of 6.2.6.3 (3).
+            double L_c = t_fu_b + 2 * Math.Sqrt(2) * flangeWeldSize, s = SuppMember_Section_IH.IsWelded ? Math.Sqrt(2) * SuppMember_Section_IH.Alpha : SuppMember_Section_IH.RootRadius;
+            double b_eff_t_wc = t_fo_b + 2 * Math.Sqrt(2) * flangeWeldSize + 5 * (SuppMember_Section_IH.t_fo + s);
             ColumnWebInCompression compression = new ColumnWebInCompression("", "", fLog);
+            compression.UpdateUniqueCompression(L_c, beta(aLc), false, false, "", false);
             compression.SetWebSection(SuppMember_Section_IH, IsTopOfColumn, 0.0);
             compression.SetPartialFactors(gamma_M0, gamma_M1, 1.0, 1.0);
             compression.Calculate();
             webCompressionComponents[aLc] = compression;
 
             ColumnWebInTension tension = new ColumnWebInTension("", "", fLog);
+            tension.SetData_General(b_eff_t_wc, b_eff_t_wc, beta(aLc));
             tension.SetData_Column_IH(SuppMember_Section_IH, false, 0.0);
             tension.SetData_SafetyFactors(gamma_M0, gamma_M1, gamma_M2, 1.0);
             tension.Calculate();
