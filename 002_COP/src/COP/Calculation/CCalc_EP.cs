@@ -206,7 +206,8 @@ namespace COP.Calculation
 
             ColumnWebInCompression compression = new ColumnWebInCompression("", "", fLog);
             compression.UpdateUniqueCompression(t_fu_b + 2 * Math.Sqrt(2) * a_f + 2 * t_pl, beta(aLc), false, false, "", false);
-            compression.SetWebSection(SuppMember_Section_IH, IsTopOfColumn, 0.0);
+            // At a column end the spread is cut at the plate left above the spread zone, as CCalc_EP_Advanced takes it.
+            compression.SetWebSection(SuppMember_Section_IH, IsTopOfColumn, h_pl - Math.Sqrt(2) * a_f - t_pl);
             compression.SetFlange(b_b, t_fu_b, f_y_f_b);
             compression.SetStiffener(ColumnStiffener_LowerBeamFlange, ColumnStiffener_LowerBeamFlange != null, 0.0);
             compression.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);

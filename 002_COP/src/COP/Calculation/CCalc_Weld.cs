@@ -154,7 +154,8 @@ namespace COP.Calculation
             double b_eff_t_wc = t_fo_b + 2 * Math.Sqrt(2) * flangeWeldSize + 5 * (SuppMember_Section_IH.t_fo + s);
             ColumnWebInCompression compression = new ColumnWebInCompression("", "", fLog);
             compression.UpdateUniqueCompression(L_c, beta(aLc), false, false, "", false);
-            compression.SetWebSection(SuppMember_Section_IH, IsTopOfColumn, 0.0);
+            // At a column end the spread is cut at the column left above the compression flange.
+            compression.SetWebSection(SuppMember_Section_IH, IsTopOfColumn, ColExt + h_b - t_fu_b);
             compression.SetPartialFactors(gamma_M0, gamma_M1, 1.0, 1.0);
             compression.Calculate();
             webCompressionComponents[aLc] = compression;
