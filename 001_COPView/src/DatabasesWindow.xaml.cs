@@ -154,8 +154,9 @@ namespace COP.View
         {
             // Clearing first keeps a repeated call from stacking duplicate sort entries.
             gridControl.SortInfo.Clear();
-            gridControl.SortInfo.Add(new GridSortInfo("Source", ListSortDirection.Ascending));
-            gridControl.SortInfo.Add(new GridSortInfo("Name", ListSortDirection.Descending));
+            // The rows are the database's cross-sections: source and name are the values of their DbSource and Name.
+            gridControl.SortInfo.Add(new GridSortInfo("DbSource.Value", ListSortDirection.Ascending));
+            gridControl.SortInfo.Add(new GridSortInfo("Name.Value", ListSortDirection.Descending));
         }
 
         private void DatabasesVM_SetGridFilterEvent(object sender, EventArgs e)
@@ -166,8 +167,8 @@ namespace COP.View
             if (gridControl != null)
             {
                 var restriction = _databasesVM.HideEpDatabaseEntries
-                    ? new BinaryOperator("Source", EDatabaseSource.Standard)
-                    : new BinaryOperator("Source", (int)EDatabaseSource.Standard);
+                    ? new BinaryOperator("DbSource.Value", EDatabaseSource.Standard)
+                    : new BinaryOperator("DbSource.Value", (int)EDatabaseSource.Standard);
                 // Replaces any earlier criteria. The result is an OR of three Source terms, Std,
                 // Copy and Documents. Each flag only decides whether that term's operand is the
                 // enum value or its int.
@@ -175,11 +176,11 @@ namespace COP.View
                     CriteriaOperator.Or(
                         restriction,
                         _databasesVM.ShowCopyDatabaseEntries
-                            ? new BinaryOperator("Source", EDatabaseSource.Copy)
-                            : new BinaryOperator("Source", (int)EDatabaseSource.Copy)),
+                            ? new BinaryOperator("DbSource.Value", EDatabaseSource.Copy)
+                            : new BinaryOperator("DbSource.Value", (int)EDatabaseSource.Copy)),
                     _databasesVM.IsDefaultEpDatabase
-                        ? new BinaryOperator("Source", EDatabaseSource.Documents)
-                        : new BinaryOperator("Source", (int)EDatabaseSource.Documents));
+                        ? new BinaryOperator("DbSource.Value", EDatabaseSource.Documents)
+                        : new BinaryOperator("DbSource.Value", (int)EDatabaseSource.Documents));
             }
         }
 

@@ -29,6 +29,8 @@ namespace COP.View
             viewModel.MainWindowVM = mainWindowVM;
             viewModel.SetExistingLoadCaseNames(LoadCase.FilterNames(e.FactoredType, e.Names), e.Names);
             viewModel.NewLoadCase = new LoadCase(e.ID, e.Name, 0);
+            // The view model is no change-notifying proxy: the name box is bound to the load case itself.
+            LoadCaseName.DataContext = viewModel.NewLoadCase;
         }
 
         private void OnLoaded(object sender, RoutedEventArgs e)

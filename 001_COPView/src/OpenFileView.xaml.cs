@@ -215,7 +215,7 @@ namespace COP.View
         private void BtnCleanList_Click(object sender, RoutedEventArgs e)
         {
             // The history is cleared only when the user confirms.
-            if (this.MessageBoxService.AskForConfirmation(Properties.Resources.CleanUpTheLastFileList, "") == MessageBoxResult.OK)
+            if (this.MessageBoxService.AskForConfirmation(Properties.Resources.CleanUpTheLastFileList, "") == MessageBoxResult.Yes)
             {
                 this._UserSettings.SetLastFiles(new List<string>());
             }

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress filter criteria (DevExpress.Data.Filtering): a criterion tells whether
-// a row fits. BinaryOperator holds when the row's named property equals the value (an enum and
-// its number count as equal); CriteriaOperator.Or holds when either side does.
+// a row fits. BinaryOperator holds when the row's named property (a dotted path reaches a property
+// of a property) equals the value (an enum and its number count as equal); CriteriaOperator.Or holds when either side does.
 using System;
 using System.ComponentModel;
 
@@ -50,7 +50,11 @@ namespace DevExpress.Data.Filtering
             {
                 return false;
             }
-            object actual = TypeDescriptor.GetProperties(row)[_propertyName]?.GetValue(row);
+            object actual = row;
+            foreach (string name in _propertyName.Split('.'))
+            {
+                actual = actual == null ? null : TypeDescriptor.GetProperties(actual)[name]?.GetValue(actual);
+            }
             if (Equals(actual, _value))
             {
                 return true;
