@@ -399,7 +399,7 @@ namespace COP.View
 
     private void MainWindowVM_EditDatabasesEvent(Object sender, EditDatabasesEventArgs e)
     {
-      DatabasesWindow databasesWindow = new DatabasesWindow(new DatabasesViewModel(this._mainWindowVM));
+      DatabasesWindow databasesWindow = new DatabasesWindow(DevExpress.Mvvm.POCO.ViewModelSource.Create(() => new DatabasesViewModel(this._mainWindowVM)));
       // Each dialog is owned by this window and placed with Manual startup location, so it uses
       // its own Left/Top. ShowDialog blocks until it closes, and its result is not used.
       databasesWindow.Owner = this;

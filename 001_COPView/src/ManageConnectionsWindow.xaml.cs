@@ -53,14 +53,20 @@ namespace COP.View
         {
             if (_vm.CanDuplicate())
                 _vm.Duplicate();
+            // The view model notifies no change: the list is shown the connection it selected.
+            object selected = _vm.SelectedConnection;
             ConnectionList.Items.Refresh();
+            ConnectionList.SelectedItem = selected;
         }
 
         private void BtnDelete_Click(object sender, RoutedEventArgs e)
         {
             if (_vm.CanDelete())
                 _vm.Delete();
+            // The view model notifies no change: the list is shown the connection it selected.
+            object selected = _vm.SelectedConnection;
             ConnectionList.Items.Refresh();
+            ConnectionList.SelectedItem = selected;
         }
     }   
 }

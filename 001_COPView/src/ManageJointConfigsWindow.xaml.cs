@@ -48,7 +48,10 @@ namespace COP.View
         {
             var vm = (ManageJointCfgsViewModel)DataContext;
             if (vm.CanDuplicate()) vm.Duplicate();
+            // The view model notifies no change: the list is shown the configuration it selected.
+            object selected = vm.SelectedJointConfig;
             ListBoxJointConfigs.Items.Refresh();
+            ListBoxJointConfigs.SelectedItem = selected;
             RestoreAfterFormattingOperation();
         }
 
@@ -56,7 +59,10 @@ namespace COP.View
         {
             var vm = (ManageJointCfgsViewModel)DataContext;
             if (vm.CanDelete()) vm.Delete();
+            // The view model notifies no change: the list is shown the configuration it selected.
+            object selected = vm.SelectedJointConfig;
             ListBoxJointConfigs.Items.Refresh();
+            ListBoxJointConfigs.SelectedItem = selected;
             RestoreAfterFormattingOperation();
         }
 
