@@ -110,6 +110,8 @@ namespace COP.View
             // import.
             var dialogResult = fileDialog.ShowDialog();
             if (dialogResult == true) _databasesVM.ImportDatabase(fileDialog.FileName);
+            // The sections list notifies no change: the grid reads it again.
+            primaryGrid.Items.Refresh();
         }
 
         private void BtnImportUserDef_ItemClick(object sender, ItemClickEventArgs e)
@@ -123,6 +125,8 @@ namespace COP.View
             };
             var dialogResult = fileDialog.ShowDialog();
             if (dialogResult == true) _databasesVM.ImportDatabase_UserDef(fileDialog.FileName);
+            // The sections list notifies no change: the grid reads it again.
+            primaryGrid.Items.Refresh();
         }
 
         private void BtnExport_ItemClick(object sender, ItemClickEventArgs e)
@@ -252,6 +256,7 @@ namespace COP.View
             editCross.Owner = this;
             // Blocks until the editor closes. Its result is not used here.
             var b = editCross.ShowDialog();
+            primaryGrid.Items.Refresh();
         }
 
         private void BtnEditCrossSection_ItemClick(object sender, ItemClickEventArgs e)
