@@ -151,10 +151,10 @@ namespace RALDATIA.Database
             {
                 Type = new EnumContainer<EBoltType>( EBoltType.RawBolt );
             }
-            // Every deserialization recomputes the stored shank area from the shank diameter
-            // converted to metres, so the saved As value is replaced, not kept. Example: a 20 mm
-            // shank gives π·0.02²/4 ≈ 3.14e-4.
-            As.Value = ( Math.PI * DiameterShank.MMToM() * DiameterShank.MMToM() / 4 ) ;
+            // Every deserialization recomputes the stored shank area from the shank diameter, in mm²
+            // as A, so the saved As value is replaced, not kept. Example: a 20 mm shank gives
+            // π·20²/4 ≈ 314.16.
+            As.Value = ( Math.PI * DiameterShank.Value * DiameterShank.Value / 4 ) ;
         }
     }
 
@@ -190,11 +190,11 @@ namespace RALDATIA.Database
                 // Thickness is rounded after conversion to metres, so a value just above 40 mm
                 // that rounds to 0.04 still uses the lower-thickness strength. Up to 0.04 m uses
                 // fys, up to 0.1 m uses fys_2, and anything thicker throws.
-                if( Math.Round( Section.FlangeThickness.MMToM() ) <= 0.04 )
+                if( Math.Round( Section.FlangeThickness.MMToM(), 6 ) <= 0.04 )
                 {
                     return Math.Round( Steel.fy_40.MPAToPa() );
                 }
-                else if( Math.Round( Section.FlangeThickness.MMToM() ) <= 0.1 )
+                else if( Math.Round( Section.FlangeThickness.MMToM(), 6 ) <= 0.1 )
                 {
                     return Math.Round( Steel.fy_80.MPAToPa() );
                 }
@@ -210,11 +210,11 @@ namespace RALDATIA.Database
             get
             {
                 // The web uses the same thickness bands as the flange, but is keyed on tw.
-                if( Math.Round( Section.WebThickness.MMToM() ) <= 0.04 )
+                if( Math.Round( Section.WebThickness.MMToM(), 6 ) <= 0.04 )
                 {
                     return Math.Round( Steel.fy_40.MPAToPa() );
                 }
-                else if( Math.Round( Section.WebThickness.MMToM() ) <= 0.1 )
+                else if( Math.Round( Section.WebThickness.MMToM(), 6 ) <= 0.1 )
                 {
                     return Math.Round( Steel.fy_80.MPAToPa() );
                 }
@@ -231,11 +231,11 @@ namespace RALDATIA.Database
             {
                 // Ultimate strength follows the same 0.04 m and 0.1 m bands, switching from fu to
                 // fu_2.
-                if( Math.Round( Section.FlangeThickness.MMToM() ) <= 0.04 )
+                if( Math.Round( Section.FlangeThickness.MMToM(), 6 ) <= 0.04 )
                 {
                     return Math.Round( Steel.fu_40.MPAToPa() );
                 }
-                else if( Math.Round( Section.FlangeThickness.MMToM() ) <= 0.1 )
+                else if( Math.Round( Section.FlangeThickness.MMToM(), 6 ) <= 0.1 )
                 {
                     return Math.Round( Steel.fu_80.MPAToPa() );
                 }
@@ -249,11 +249,11 @@ namespace RALDATIA.Database
         {
             get
             {
-                if( Math.Round( Section.WebThickness.MMToM() ) <= 0.04 )
+                if( Math.Round( Section.WebThickness.MMToM(), 6 ) <= 0.04 )
                 {
                     return Math.Round( Steel.fu_40.MPAToPa() );
                 }
-                else if( Math.Round( Section.WebThickness.MMToM() ) <= 0.1 )
+                else if( Math.Round( Section.WebThickness.MMToM(), 6 ) <= 0.1 )
                 {
                     return Math.Round( Steel.fu_80.MPAToPa() );
                 }
