@@ -26,6 +26,9 @@ namespace RALDATIA.Updater
             // CreateDirectory does nothing when the folder already exists; it has to exist before
             // any log file under it can be written.
             System.IO.Directory.CreateDirectory(FWHelper.AppDataPath);
+            // The trace lines below go to the log file that the error message points at.
+            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener(LogFileName));
+            System.Diagnostics.Trace.AutoFlush = true;
             // The format "{0,8}" pads the empty string to eight spaces, so each argument in the
             // trace sits on its own line, indented under the heading.
             string indent = string.Format("{0,8}", string.Empty);
