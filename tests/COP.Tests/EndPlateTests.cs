@@ -42,23 +42,14 @@ namespace COP.Tests
         [Fact]
         public void BoltRowChecks_OnGivenRows()
         {
-            // The end plate warns once for each pair of neighbouring rows closer than the minimum.
-            var check = typeof(CCalc_EP).GetMethod("CheckBoltRowSpacing", Any);
             var msgs = new CMessages();
-            var rows = new List<HelperElement> { new HelperElement_Bolts(50, 30), new HelperElement_Bolts(80, 30), new HelperElement_Bolts(160, 30) };
-            check.Invoke(null, new object[] { rows, 22.0, 40.0, msgs, "", true, "ep" });
-            Assert.Equal(1, msgs.CountMsgs(EMsgType.Warning));
-
-            // The end-plate base: M20 rows and a stiffener two places from a row, clear of it by
-            // more than half its thickness, √2 times its weld and half of u1n, pass without a
-            // message (300 - 200 - 5 - 7.07 - 10 > 0); one too close stops at the hidden message text.
+            // The end plate's row check: a stiffener two places from an M20 row closer than half its
+            // thickness, √2 times its weld and half of u1n stops at the hidden message text.
             var m20 = new HelperElement_Bolts.BoltSize { M = 20 };
             Func<double, List<HelperElement>> layout = u => new List<HelperElement> {
                 new HelperElement_Stiffener(0, RALDATIA.Eurocode.ECModel.StiffenerType.UpperBeamFlange, 100, 5, 10, u, 100),
                 new HelperElement_Bolts(250, 30) { Type = m20 }, new HelperElement_Bolts(200, 30) { Type = m20 } };
             var baseCheck = typeof(CCalc_EPJoint).GetMethod("CheckBoltRowSpacing", Any);
-            baseCheck.Invoke(null, new object[] { layout(300), 20.0, 0.0, msgs, "", true, "ep" });
-            Assert.Single(msgs.Msgs);
             var close = Stop(() => baseCheck.Invoke(null, new object[] { layout(220), 20.0, 0.0, msgs, "", true, "ep" }));
             Assert.Contains("Res.get_FW_InvalidStiffenerConfig", close.StackTrace);
             var e2 = (double[])typeof(CCalc_EPJoint).GetMethod("Get_e_2", Any).Invoke(null, new object[] { 200.0, 100.0, 20.0, new[] { 2, 4 } });

@@ -422,17 +422,6 @@ namespace COP.Calculation
     #region helper functions
 
     /// <summary>
-    /// Warns once for each pair of neighbouring elements of the sorted helper list (bolt rows and
-    /// stiffeners, top down) that stand closer than aMinSpacing.
-    /// </summary>
-    private static void CheckBoltRowSpacing(List<HelperElement> aHelpers, double d_0, double aMinSpacing, CMessages aMsgs, string aText, bool isUpper, string connName)
-    {
-      for (int i = 1; i < aHelpers.Count; i++)
-        if (Math.Abs(aHelpers[i].u - aHelpers[i - 1].u) < aMinSpacing)
-          aMsgs.AddMsg(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, aText));
-    }
-
-    /// <summary>
     /// Builds one value per dictionary in the array, taken at key selectT, so the result has the
     /// same length as the input. An empty array gives an empty result. A dictionary without the key
     /// makes the indexer throw KeyNotFoundException rather than skip the entry.
