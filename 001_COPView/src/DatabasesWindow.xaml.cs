@@ -110,6 +110,8 @@ namespace COP.View
             // import.
             var dialogResult = fileDialog.ShowDialog();
             if (dialogResult == true) _databasesVM.ImportDatabase(fileDialog.FileName);
+            // The sections list notifies no change: the grid reads it again.
+            primaryGrid.Items.Refresh();
         }
 
         private void BtnImportUserDef_ItemClick(object sender, ItemClickEventArgs e)
@@ -123,6 +125,8 @@ namespace COP.View
             };
             var dialogResult = fileDialog.ShowDialog();
             if (dialogResult == true) _databasesVM.ImportDatabase_UserDef(fileDialog.FileName);
+            // The sections list notifies no change: the grid reads it again.
+            primaryGrid.Items.Refresh();
         }
 
         private void BtnExport_ItemClick(object sender, ItemClickEventArgs e)
@@ -154,8 +158,9 @@ namespace COP.View
         {
             // Clearing first keeps a repeated call from stacking duplicate sort entries.
             gridControl.SortInfo.Clear();
-            gridControl.SortInfo.Add(new GridSortInfo("Source", ListSortDirection.Ascending));
-            gridControl.SortInfo.Add(new GridSortInfo("Name", ListSortDirection.Descending));
+            // The rows are the database's cross-sections: source and name are the values of their DbSource and Name.
+            gridControl.SortInfo.Add(new GridSortInfo("DbSource.Value", ListSortDirection.Ascending));
+            gridControl.SortInfo.Add(new GridSortInfo("Name.Value", ListSortDirection.Descending));
         }
 
         private void DatabasesVM_SetGridFilterEvent(object sender, EventArgs e)
@@ -166,8 +171,8 @@ namespace COP.View
             if (gridControl != null)
             {
                 var restriction = _databasesVM.HideEpDatabaseEntries
-                    ? new BinaryOperator("Source", EDatabaseSource.Standard)
-                    : new BinaryOperator("Source", (int)EDatabaseSource.Standard);
+                    ? new BinaryOperator("DbSource.Value", EDatabaseSource.Standard)
+                    : new BinaryOperator("DbSource.Value", (int)EDatabaseSource.Standard);
                 // Replaces any earlier criteria. The result is an OR of three Source terms, Std,
                 // Copy and Documents. Each flag only decides whether that term's operand is the
                 // enum value or its int.
@@ -175,11 +180,11 @@ namespace COP.View
                     CriteriaOperator.Or(
                         restriction,
                         _databasesVM.ShowCopyDatabaseEntries
-                            ? new BinaryOperator("Source", EDatabaseSource.Copy)
-                            : new BinaryOperator("Source", (int)EDatabaseSource.Copy)),
+                            ? new BinaryOperator("DbSource.Value", EDatabaseSource.Copy)
+                            : new BinaryOperator("DbSource.Value", (int)EDatabaseSource.Copy)),
                     _databasesVM.IsDefaultEpDatabase
-                        ? new BinaryOperator("Source", EDatabaseSource.Documents)
-                        : new BinaryOperator("Source", (int)EDatabaseSource.Documents));
+                        ? new BinaryOperator("DbSource.Value", EDatabaseSource.Documents)
+                        : new BinaryOperator("DbSource.Value", (int)EDatabaseSource.Documents));
             }
         }
 
@@ -251,6 +256,7 @@ namespace COP.View
             editCross.Owner = this;
             // Blocks until the editor closes. Its result is not used here.
             var b = editCross.ShowDialog();
+            primaryGrid.Items.Refresh();
         }
 
         private void BtnEditCrossSection_ItemClick(object sender, ItemClickEventArgs e)
