@@ -45,6 +45,15 @@ namespace COP
         protected override void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
+            // One program at a time: a second start brings the running one to the front.
+            Process prior = PriorProcess();
+            if (prior != null)
+            {
+                ShowWindowAsync(prior.MainWindowHandle, WS_SHOWNORMAL);
+                SetForegroundWindow(prior.MainWindowHandle);
+                Shutdown();
+                return;
+            }
             System.IO.Directory.CreateDirectory(FWHelper.AppDataPath);
             LogFile.Init(System.IO.Path.Combine(FWHelper.AppDataPath, Assembly.GetExecutingAssembly().GetName().Name + ".log"));
             ExceptionHandlingRegistering();
