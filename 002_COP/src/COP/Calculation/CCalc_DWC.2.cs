@@ -216,7 +216,7 @@ namespace COP.Calculation
 			}
 			this.Result5 = SingletonHolder014.Invoke(this.fLog, SingletonHolder05.Invoke(this));
 			this.Bending = InstanceHolder1162.Invoke(this.Section2Area, this.Section2Mass, SingletonHolder006.Run(this.BoltPattern2), this.Bolt2PitchX, this.Bolt2PitchY, this.Edge2Distance, this.Bolt2Spacing, this.BoltPattern2OffsetX, this.Bolt2EdgeDistance, SingletonHolder702.Invoke(this), this.Result5);
-			this.Result6 = SingletonHolder014.Invoke(this.fLog, this.fLog);
+			this.Result6 = SingletonHolder014.Invoke(this.fLog, SingletonHolder05.Invoke(this));
 			this.Shear2 = InstanceHolder1162.Invoke(this.Section2Area, this.Section2Mass, SingletonHolder006.Run(this.BoltPattern2), this.Bolt2PitchX, this.Bolt2PitchY, this.BoltPattern2OffsetX, this.Bolt2EdgeDistance, this.Edge2Distance, this.Bolt2Spacing, SingletonHolder702.Invoke(this), this.Result6);
 			// Force and Eccentricity get defaults first. Only the column counts listed override
 			// them.
@@ -350,7 +350,7 @@ namespace COP.Calculation
 			{
 				this.NotchedBeamCheck = VacantPlaceholder.Invoke("", "", MessagesHolder.Messages);
 				SingletonHolder772.Run(this.NotchedBeamCheck, SingletonHolder35.Invoke(this), this.Beam_Notches, this.Gap);
-				VideoGateway.Run(this.NotchedBeamCheck, this.BoltPattern2, this.BoltPattern2OffsetX);
+				VideoGateway.Run(this.NotchedBeamCheck, this.BoltPattern2, this.Edge2Clearance);
 				SingletonHolder1353.Run(this.NotchedBeamCheck, PlasticFactor.Invoke(this));
 				SingletonHolder0192.Run(this.NotchedBeamCheck);
 				ResistanceRecorder.Invoke(this, this.V_Rd_14, aLc, ParentLinkReader.Run(this.NotchedBeamCheck));

@@ -94,10 +94,10 @@ namespace COP.Calculation
         Dictionary<int, double> mccld1 = new Dictionary<int, double>();
         Dictionary<int, double> mccld2 = new Dictionary<int, double>();
         // Results of DoCalculate, read by DoOutput (the plate, bolt, weld and notch checks per load case).
-        double anchorArea, anchorDiameter, anchorStrength, axialLoad, bearingLength, bearingRatio, bearingStress, bearingWidth, boltGroupInertia, boltGroupModulus, boltGroupPolarInertia, concreteStrength, governingRatio, grossArea, maximumPlateRatio, minimumPlateRatio, momentArm, momentLoad, netArea, partialFactor, plateThickness, prying, pryingFactor, shearLoad, shearRatio, tensionForce, tensionRatio, ultimateStrength, utilisation, weldLength, weldStrength, weldThroat, yieldStrength;
+        double anchorArea, anchorDiameter, anchorStrength, axialLoad, bearingLength, bearingRatio, bearingStress, bearingWidth, boltGroupInertia, concreteStrength, governingRatio, grossArea, maximumPlateRatio, minimumPlateRatio, momentArm, momentLoad, netArea, partialFactor, plateThickness, prying, pryingFactor, shearLoad, shearRatio, tensionForce, tensionRatio, ultimateStrength, utilisation, weldLength, weldStrength, weldThroat, yieldStrength;
         CCalcRess bearingResults, plateResults, shearResults, tensionResults, weldResults;
         CCheckRes boltCheck, plateCheck, weldCheck;
-        Dictionary<int, double> boltValues, weldValues;
+        Dictionary<int, double> boltValues = new Dictionary<int, double>(), weldValues = new Dictionary<int, double>();
         NotchedBeamSectionInBendingAndShear_Cpnt notchedBeamComponent;
         public CCalc_HP(string aName, string aCaption, string figureCaption, List<Message> messages, CMessages aLog) : base(aName, aCaption, figureCaption, messages, aLog) { }
 
@@ -127,12 +127,13 @@ namespace COP.Calculation
         {
             boltPattern = aBoltPattern;
             boltPatternEccentricity = e_bp;
-            // The pitch arrays hold the spacings between bolt columns and between rows.
-            boltColumns = aBoltPattern.Pitches2.Length + 1;
-            boltRows = aBoltPattern.Pitches1.Length + 1;
-            // A single bolt column (or row) has no spacing and gives 0.
-            mBoltHorSpacing = boltColumns > 1 ? aBoltPattern.Pitches2[0] : 0;
-            mBoltVerSpacing = boltRows > 1 ? aBoltPattern.Pitches1[0] : 0;
+            // The calculation counts boltRows across the plate (the bolt lines, gauges Pitches2)
+            // and boltColumns down each line (pitches Pitches1), as its net and block areas read them.
+            boltRows = aBoltPattern.Pitches2.Length + 1;
+            boltColumns = aBoltPattern.Pitches1.Length + 1;
+            // A single bolt line (or row) has no spacing and gives 0.
+            mBoltHorSpacing = boltRows > 1 ? aBoltPattern.Pitches2[0] : 0;
+            mBoltVerSpacing = boltColumns > 1 ? aBoltPattern.Pitches1[0] : 0;
             mBoltDiameter = aBoltPattern.BoltDiameter;
             mA_bolt = aBoltPattern.ShankArea;
         }

@@ -73,6 +73,8 @@ namespace COP.Calculation
 				lineNumber = aLc + ConstantTable.GetInt(54556);
 				SingletonHolder0392.Call(messageList, InstanceHolder024.Invoke((EMsgType)category, source, null, HeadingTextBuilder.Invoke(text, extraInfo, PhysicsGateway.Invoke(ref lineNumber)), Array.Empty<object>()));
 			}
+			// f_ub of the bolts, which the ductility checks below set against the plate's and the support's f_y.
+			boltGroupInertia = EN1993_1_8.BoltUltimateStrength(boltPattern.BoltClass, null);
 			// minimumPlateRatio and maximumPlateRatio divide by bearingRatio and shearRatio. A
 			// zero plateEccentricity, or h_b equal to plateEccentricity + sectionArea, makes these
 			// divisions produce infinity or NaN rather than throwing.
@@ -160,7 +162,7 @@ namespace COP.Calculation
 			// Each component check gets its own log result bound to this instance's message list.
 			// Assigning to a field keeps that log reachable for the report.
 			bearingResults = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
-			plateThickness = SingletonHolder2.Invoke(SingletonHolder006.Call(boltPattern), boltGroupModulus, boltGroupPolarInertia, SessionCache.Call(boltPattern), bearingResults);
+			plateThickness = SingletonHolder2.Invoke(SingletonHolder006.Call(boltPattern), mA_bolt, boltPattern.StressArea, SessionCache.Call(boltPattern), bearingResults);
 			ResistanceRecorder.Invoke(this, V_Rd_1, aLc, ConstantTable.GetDouble(54748) * boltRows * boltColumns * plateThickness);
 			shearResults = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
 			tensionForce = InstanceHolder1162.Invoke(sectionInertia, sectionShearArea, SingletonHolder006.Call(boltPattern), InstanceHolder1172.Call(boltPattern), InstanceHolder069.Call(boltPattern), boltPatternEccentricity, mBoltVerSpacing, (plateLength - mBoltHorSpacing) / ConstantTable.GetDouble(54756), mBoltHorSpacing, SingletonHolder702.Invoke(this), shearResults);
@@ -226,7 +228,7 @@ namespace COP.Calculation
 			{
 				A_v_b = bearingLength * t_w_b;
 			}
-			ResistanceRecorder.Invoke(this, V_Rd_9, aLc, A_v_b * f_y_f_b / (InstanceHolder043.Invoke(ConstantTable.GetDouble(54988)) * PlasticFactor.Invoke(this)));
+			ResistanceRecorder.Invoke(this, V_Rd_9, aLc, A_v_b * f_y_w_b / (InstanceHolder043.Invoke(ConstantTable.GetDouble(54988)) * PlasticFactor.Invoke(this)));
 			// The notched beam check runs only when notches exist. Otherwise V_Rd_14 keeps its
 			// seeded value, and the report line for it is skipped further down.
 			if (Beam_Notches != null)
