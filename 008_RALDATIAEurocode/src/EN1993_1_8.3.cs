@@ -181,9 +181,9 @@ namespace RALDATIA.Eurocode
         /// </summary>
         public static double Get_V_eff_Rd_ShearBlock(double f_u_pl, double f_y_pl, double A_nt, double A_nv, bool IsSymAndConcent, double gamma_m0, double gamma_m2)
         {
-            // The tension-area factor is 0.5 for symmetric, concentric loading and 0.3 otherwise.
-            // The shear term uses the yield strength divided by √3.
-            return (IsSymAndConcent ? 0.5 : 0.3) * f_u_pl * A_nt / gamma_m2 + f_y_pl / Sqrt(3.0) * A_nv / gamma_m0;
+            // The tension-area factor is 1.0 for symmetric, concentric loading and 0.5 otherwise
+            // (EN 1993-1-8 3.10.2 (2), (3)). The shear term uses the yield strength divided by √3.
+            return (IsSymAndConcent ? 1.0 : 0.5) * f_u_pl * A_nt / gamma_m2 + f_y_pl / Sqrt(3.0) * A_nv / gamma_m0;
         }
 
 

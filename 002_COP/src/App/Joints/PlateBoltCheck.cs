@@ -90,7 +90,7 @@ namespace App.Joints
                 boltPitch = SingletonHolder212.Run(boltPattern)[ConstantTable.GetInt(26204)];
             // The gauge uses the same pattern of choice as the pitch: read from the array when it
             // has entries, otherwise a fixed default.
-            boltGauge = DoubleLengthReader.GetLength(PlainHandle.Run(boltPattern)) != 0 ? SingletonHolder212.Run(boltPattern)[ConstantTable.GetInt(26216)] : ConstantTable.GetDouble(26208);
+            boltGauge = DoubleLengthReader.GetLength(PlainHandle.Run(boltPattern)) != 0 ? PlainHandle.Run(boltPattern)[ConstantTable.GetInt(26216)] : ConstantTable.GetDouble(26208);
             boltShearFactor = BoltFactorLookup.Run(boltPattern);
             boltUltimateStrength = SingletonHolder092.Run(boltPattern);
         }
