@@ -29,7 +29,7 @@ namespace COP.Model
 
         private const char SplitterChar = '\t';
 
-        private const double LengthFactor = 1000.0;
+        private const double LengthFactor = 10.0; // mm in the file to the cm an LSection holds
         private const double StressFactor = 1000000.0;
 
         public string FileName;
@@ -387,16 +387,16 @@ namespace COP.Model
                                                 string sectionName = Database.GetSectionName(series, size);
                                                 // Columns: s[1] is not used here because name and
                                                 // size are rebuilt from series (s[2]) and size
-                                                // (s[4]); lengths arrive in file units and are
-                                                // divided by 1000, e.g. h 300 becomes 0.3.
+                                                // (s[4]); lengths arrive in mm, as IHSection
+                                                // holds them, e.g. h 300.
                                                 IHSection sectionIH = new IHSection(sectionName, s[5], s[3], series, size,
                                                     EnumHelper.GetEnum<EFinishingType>(s[6]),
-                                                    GetDoubleValue(s[7]) / LengthFactor,
-                                                    GetDoubleValue(s[8]) / LengthFactor,
-                                                    GetDoubleValue(s[9]) / LengthFactor,
-                                                    GetDoubleValue(s[10]) / LengthFactor,
-                                                    GetDoubleValue(s[11]) / LengthFactor,
-                                                    GetDoubleValue(s[12]) / LengthFactor,
+                                                    GetDoubleValue(s[7]),
+                                                    GetDoubleValue(s[8]),
+                                                    GetDoubleValue(s[9]),
+                                                    GetDoubleValue(s[10]),
+                                                    GetDoubleValue(s[11]),
+                                                    GetDoubleValue(s[12]),
                                                     s[13],
                                                     DbSource.Value);
                                                 undoRedoStack.Do<CrossSection>(InsertDataCommand<CrossSection>.Create(Sections), Sections.Value.Count, sectionIH, nameof(ImportDatabase));
@@ -413,7 +413,7 @@ namespace COP.Model
                                                     GetDoubleValue(s[6]) / LengthFactor,
                                                     GetDoubleValue(s[7]) / LengthFactor,
                                                     GetDoubleValue(s[8]) / LengthFactor,
-                                                    GetDoubleValue(s[9]) / LengthFactor,
+                                                    GetDoubleValue(s[9]),
                                                     s[10],
                                                     DbSource.Value);
                                                 undoRedoStack.Do<CrossSection>(InsertDataCommand<CrossSection>.Create(Sections), Sections.Value.Count, sectionL, nameof(ImportDatabase));
@@ -422,9 +422,9 @@ namespace COP.Model
                                             case ID_RHS:
                                                 RHSSection sectionRhs = new RHSSection(s[1], s[2], s[3], s[4],
                                                     EFinishingType.HotFinished,
-                                                    GetDoubleValue(s[5]) / LengthFactor,
-                                                    GetDoubleValue(s[6]) / LengthFactor,
-                                                    GetDoubleValue(s[7]) / LengthFactor,
+                                                    GetDoubleValue(s[5]),
+                                                    GetDoubleValue(s[6]),
+                                                    GetDoubleValue(s[7]),
                                                     s[8],
                                                     DbSource.Value);
                                                 undoRedoStack.Do<CrossSection>(InsertDataCommand<CrossSection>.Create(Sections), Sections.Value.Count, sectionRhs, nameof(ImportDatabase));
@@ -433,8 +433,8 @@ namespace COP.Model
                                             case ID_CHS:
                                                 CHSSection sectionChs = new CHSSection(s[1], s[2], s[3], s[4],
                                                     EFinishingType.HotFinished,
-                                                    GetDoubleValue(s[5]) / LengthFactor,
-                                                    GetDoubleValue(s[6]) / LengthFactor,
+                                                    GetDoubleValue(s[5]),
+                                                    GetDoubleValue(s[6]),
                                                     s[7],
                                                     DbSource.Value);
                                                 undoRedoStack.Do<CrossSection>(InsertDataCommand<CrossSection>.Create(Sections), Sections.Value.Count, sectionChs, nameof(ImportDatabase));
@@ -442,7 +442,7 @@ namespace COP.Model
 
                                             case ID_PLATE:
                                                 PlateSection plateSection = new PlateSection(s[1], s[2],
-                                                    GetDoubleValue(s[3]) / LengthFactor,
+                                                    GetDoubleValue(s[3]),
                                                     s[4],
                                                     DbSource.Value);
                                                 undoRedoStack.Do<PlateSection>(
@@ -451,14 +451,14 @@ namespace COP.Model
                                                 break;
 
                                             case ID_STEEL:
-                                                // Stresses are multiplied by 1e6 on import and
-                                                // divided on export, e.g. fu 510 in the file becomes
-                                                // 510000000 in the model.
+                                                // Stresses are N/mm² in the file and in
+                                                // SteelGrade (IHProfile turns them into Pa), e.g.
+                                                // fu 510.
                                                 SteelGrade steelGrade = new SteelGrade(s[1], s[2], s[3],
-                                                    GetDoubleValue(s[4]) * StressFactor,
-                                                    GetDoubleValue(s[5]) * StressFactor,
-                                                    GetDoubleValue(s[6]) * StressFactor,
-                                                    GetDoubleValue(s[7]) * StressFactor,
+                                                    GetDoubleValue(s[4]),
+                                                    GetDoubleValue(s[5]),
+                                                    GetDoubleValue(s[6]),
+                                                    GetDoubleValue(s[7]),
                                                     DbSource.Value);
                                                 undoRedoStack.Do<SteelGrade>(InsertDataCommand<SteelGrade>.Create(SteelGrades), SteelGrades.Value.Count, steelGrade, nameof(ImportDatabase));
                                                 break;
@@ -585,12 +585,12 @@ namespace COP.Model
                                              SplitterChar + section.Size.Value +
                                              SplitterChar + section.Name2.Value +
                                              SplitterChar + section.FinishingType.Value.ToString() +
-                                             SplitterChar + GetStringValue(section.Height2.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.FlangeWidth.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.FlangeThickness.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.WebThickness.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.RootRadius.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.ToeRadius.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.Height2.Value) +
+                                             SplitterChar + GetStringValue(section.FlangeWidth.Value) +
+                                             SplitterChar + GetStringValue(section.FlangeThickness.Value) +
+                                             SplitterChar + GetStringValue(section.WebThickness.Value) +
+                                             SplitterChar + GetStringValue(section.RootRadius.Value) +
+                                             SplitterChar + GetStringValue(section.ToeRadius.Value) +
                                              SplitterChar + section.AvailMaterials.Value);
                     }
                 }
@@ -613,7 +613,7 @@ namespace COP.Model
                                              SplitterChar + GetStringValue(section.Thickness.Value * LengthFactor) +
                                              SplitterChar + GetStringValue(section.RootRadius.Value * LengthFactor) +
                                              SplitterChar + GetStringValue(double.IsNaN(section.ToeRadius.Value) ? 0.0 : section.ToeRadius.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.beta_u.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.beta_u.Value) +
                                              SplitterChar + section.AvailMaterials.Value);
                     }
                 }
@@ -632,9 +632,9 @@ namespace COP.Model
                                              SplitterChar + section.DisplayName.Value +
                                              SplitterChar + section.Series.Value +
                                              SplitterChar + section.Size.Value +
-                                             SplitterChar + GetStringValue(section.HeightContainer.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.WidthContainer.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.ThicknessContainer.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.HeightContainer.Value) +
+                                             SplitterChar + GetStringValue(section.WidthContainer.Value) +
+                                             SplitterChar + GetStringValue(section.ThicknessContainer.Value) +
                                              SplitterChar + section.AvailMaterials.Value);
                     }
                 }
@@ -653,8 +653,8 @@ namespace COP.Model
                                              SplitterChar + section.DisplayName.Value +
                                              SplitterChar + section.Series.Value +
                                              SplitterChar + section.Size.Value +
-                                             SplitterChar + GetStringValue(section.DepthContainer.Value * LengthFactor) +
-                                             SplitterChar + GetStringValue(section.ThicknessContainer.Value * LengthFactor) +
+                                             SplitterChar + GetStringValue(section.DepthContainer.Value) +
+                                             SplitterChar + GetStringValue(section.ThicknessContainer.Value) +
                                              SplitterChar + section.AvailMaterials.Value);
                     }
                 }
@@ -671,7 +671,7 @@ namespace COP.Model
                     {
                         exportFile.WriteLine(ID_PLATE + SplitterChar + plateSection.Name.Value +
                                              SplitterChar + plateSection.DisplayName.Value +
-                                             SplitterChar + GetStringValue((double)plateSection.Thickness * LengthFactor) +
+                                             SplitterChar + GetStringValue((double)plateSection.Thickness) +
                                              SplitterChar + plateSection.AvailMaterials.Value);
                     }
                 }
@@ -689,10 +689,10 @@ namespace COP.Model
                         exportFile.WriteLine(ID_STEEL + SplitterChar + steelGrade.Name.Value +
                                              SplitterChar + steelGrade.DisplayName.Value +
                                              SplitterChar + steelGrade.Standard.Value +
-                                             SplitterChar + GetStringValue(steelGrade.fy_40.Value / StressFactor) +
-                                             SplitterChar + GetStringValue(steelGrade.fu_40.Value / StressFactor) +
-                                             SplitterChar + GetStringValue(steelGrade.fy_80.Value / StressFactor) +
-                                             SplitterChar + GetStringValue(steelGrade.fu_80.Value / StressFactor));
+                                             SplitterChar + GetStringValue(steelGrade.fy_40.Value) +
+                                             SplitterChar + GetStringValue(steelGrade.fu_40.Value) +
+                                             SplitterChar + GetStringValue(steelGrade.fy_80.Value) +
+                                             SplitterChar + GetStringValue(steelGrade.fu_80.Value));
                     }
                 }
 

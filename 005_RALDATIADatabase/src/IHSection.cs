@@ -84,7 +84,7 @@ namespace RALDATIA.Database {
         /// Two flanges plus the clear web between them plus four fillet corners, all in metres; for
         /// example H=200, B=100, t_f=10, t_w=6, r=0 mm gives 0.002 + 0.00108 = 0.00308 m².
         /// </summary>
-        public override double Area => 2 * Width * FlangeThickness.Value / 1000.0 + (Height - 2 * FlangeThickness.Value / 1000.0) * WebThickness.Value / 1000.0 + 4 * RootRadius.Value / 1000.0 * RootRadius.Value / 1000.0;
+        public override double Area => 2 * Width * FlangeThickness.Value / 1000.0 + (Height - 2 * FlangeThickness.Value / 1000.0) * WebThickness.Value / 1000.0 + (4 - Math.PI) * RootRadius.Value / 1000.0 * RootRadius.Value / 1000.0;
 
         public double SectorialArea => 4 * (Width - 2 * RootRadius.Value / 1000.0) + 2 * (Height - WebThickness.Value / 1000.0) + 2 * Math.PI * RootRadius.Value / 1000.0;
         /// <summary>

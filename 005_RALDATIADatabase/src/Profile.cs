@@ -127,11 +127,11 @@ namespace RALDATIA.Database
             if (Section != null)
             {
                 // Factors convert stored values for display: lengths times 1000, area times 10000,
-                // inertia times 1e8 and strengths times 1e-6.
+                // inertia times 1e8; strengths are shown as stored (N/mm²).
                 double m = Math.Pow(10, 3);
                 double cm2 = Math.Pow(100, 2);
-                double fyFactor = 1e-6;
-                double fuFactor = 1e-6;
+                double fyFactor = 1.0;
+                double fuFactor = 1.0;
                 double cm4 = 1e8;
                 string toReturnold = toReturn;
                 toReturn = toReturnold + string.Format("Section0{0}_{1}_{2}_{3}",

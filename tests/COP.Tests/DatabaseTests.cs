@@ -16,18 +16,18 @@ namespace COP.Tests
 
         // The constructors' containers read their default bounds from a hidden table, so sections and
         // steel grades are read the way the program loads its database: from their data contract.
-        static IHSection Section(string name, double h, double b, double tf, double tw, double r, double a = 0,
+        internal static IHSection Section(string name, double h, double b, double tf, double tw, double r, double a = 0,
             EFinishingType finishing = EFinishingType.HotFinished) =>
             Read<IHSection>(("Name", name), ("DisplayName", name), ("DbSource", "Standard"), ("FinishingType", finishing.ToString()),
-                ("Series", name.Substring(0, 3)), ("Size", name.Substring(3)), ("h", D(h)), ("b", D(b)), ("t_f", D(tf)), ("t_w", D(tw)), ("r", D(r)), ("a", D(a)));
+                ("Name2", name), ("Series", name.Substring(0, 3)), ("Size", name.Substring(3)), ("h", D(h)), ("b", D(b)), ("t_f", D(tf)), ("t_w", D(tw)), ("r", D(r)), ("a", D(a)));
 
         static string D(double value) => value.ToString(CultureInfo.InvariantCulture);
 
-        static SteelGrade Steel(string grade, string subGrade, string standard = "EN 1993") =>
+        internal static SteelGrade Steel(string grade, string subGrade, string standard = "EN 1993") =>
             Read<SteelGrade>(("Name", grade + subGrade), ("DisplayName", grade + "&#x5;" + subGrade), ("DbSource", "Standard"),
-                ("Standard", standard), ("fu_40", "490000000"), ("fu_80", "470000000"), ("fy_40", "355000000"), ("fy_80", "335000000"));
+                ("Standard", standard), ("fu_40", "490"), ("fu_80", "470"), ("fy_40", "355"), ("fy_80", "335"));
 
-        static T Read<T>(params (string Name, string Value)[] members)
+        internal static T Read<T>(params (string Name, string Value)[] members)
         {
             var xml = $"<{typeof(T).Name} xmlns=\"http://schemas.datacontract.org/2004/07/RALDATIA.Database\">"
                 + string.Concat(members.Select(m => $"<{m.Name}><Value xmlns=\"http://schemas.datacontract.org/2004/07/RALDATIA.ModelBase\">{m.Value}</Value></{m.Name}>"))
@@ -43,7 +43,7 @@ namespace COP.Tests
             var profile = new IHProfile(section, steel);
 
             // Dimensions are stored in mm and the section values come out in m.
-            Assert.Equal(2 * 0.2 * 0.01 + 0.17 * 0.0065 + 4 * 0.018 * 0.018, section.Area, 12);
+            Assert.Equal(2 * 0.2 * 0.01 + 0.17 * 0.0065 + (4 - Math.PI) * 0.018 * 0.018, section.Area, 12);
             Assert.Equal(ESectionType.IH, section.SectionType);
             Assert.Equal("HEA200 S355J2", profile.Name.Value);
             Assert.Equal("HEA200 S355J2", profile.DisplayName.Value);
@@ -105,7 +105,7 @@ namespace COP.Tests
             var plate = new Plate(Read<PlateSection>(("Name", "P60"), ("DisplayName", "P 60"), ("DbSource", "Standard"), ("t", "60")), steel);
 
             Assert.Equal(ESubGrade.JR, plate.SubGrade);
-            Assert.Equal(470e6, plate.fu);
+            Assert.Equal(470, plate.fu);
             Assert.Throws<ModelError>(() => plate.fy);
         }
 

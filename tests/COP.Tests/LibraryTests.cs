@@ -53,7 +53,7 @@ namespace COP.Tests
             string lXml = Write(
                 new CBoolProp("Active", null, true, "", ""),
                 new CIntProp("Count", null, 7, "", ""),
-                new CDoubleProp("t", null, 12.5, "", "", lMm),
+                new CDoubleProp("t", null, 0.0125, "", "", lMm),
                 new CStringProp("Grade", null, "S355", "", ""),
                 new CStringListProp("Names", null, new[] { "a", "b" }, "", ""),
                 new CDoubleListProp("Rows", null, new[] { 1.5, 2.25 }, 0, 10, 1, "", "", lMm),
@@ -70,7 +70,7 @@ namespace COP.Tests
 
             Assert.True(lBool.Value);
             Assert.Equal(7, lInt.Value);
-            Assert.Equal(12.5, lDouble.Value);
+            Assert.Equal(0.0125, lDouble.Value);
             Assert.Equal("S355", lString.Value);
             Assert.Equal(new List<string> { "a", "b" }, lStrings.Value);
             Assert.Equal(new List<double> { 1.5, 2.25 }, lDoubles.Value);
@@ -96,12 +96,12 @@ namespace COP.Tests
         public void UnitsConvertFromProgramUnitsAndFormat()
         {
             Assert.Equal("12.5 kN", CUnit.Format(EUnit.kN, 12500));
-            Assert.Equal("2.5", CUnit.FormatValue(EUnit.m, 2500));
-            Assert.Equal("235 N/mm²", CUnit.Get(EUnit.Stress_Stress).GetFormattedValuePlusUnit(235));
+            Assert.Equal("2500", CUnit.FormatValue(EUnit.Dim_Length, 2.5));
+            Assert.Equal("235 N/mm²", CUnit.Get(EUnit.Stress_Stress).GetFormattedValuePlusUnit(235e6));
             Assert.Equal("0", CUnit.FormatValue(EUnit.kN, 1e-20));
             CGroupUnit lPerMetre = new CGroupUnit(new[] { CUnit.Get(EUnit.kN), CUnit.Get(EUnit.m) }, new[] { 1, -1 });
             Assert.Equal("kN * m", lPerMetre.GetUnit());
-            Assert.Equal("5 kN * m", lPerMetre.GetFormattedValuePlusUnit(5));
+            Assert.Equal("5 kN * m", lPerMetre.GetFormattedValuePlusUnit(5000));
         }
 
         [Fact]
