@@ -116,10 +116,10 @@ namespace COP.Model {
 			// Dimensions
 
 			NCols = new IntContainer(2, 2, 10);
-			P2 = new DoubleContainer(6 / 1000.0, 0.05, 0.3);
+			P2 = new DoubleContainer(BoltPattern_Default_P2, 0.05, 0.3);
 			
 			IsSimpleHoriSymm = new BoolContainer(isSimpleHoriSymm);
-			E2 = new DoubleContainer(3 / 1000.0, 0.03, 0.3);
+			E2 = new DoubleContainer(BoltPattern_Default_HoriEdgeDist, 0.03, 0.3);
 
 			// NRows multiplies Pitches, hence NRows should be set first.
 
@@ -131,7 +131,7 @@ namespace COP.Model {
 			// PitchesZ is filled from NRows, which is why NRows has to be set before this call.
 			InitBoltRows();
 
-			P1 = new DoubleContainer(8 / 1000.0, 0.05, 0.3);
+			P1 = new DoubleContainer(BoltPattern_Default_P1, 0.05, 0.3);
             P2Inner = new DoubleContainer(BoltPattern_Default_P2Inner, BoltPattern_Pitch_Min, 2.2);
             P2Outer = new DoubleContainer(BoltPattern_Default_HoriEdgeDist, BoltPattern_Pitch_Min, 2.2);
 

@@ -86,12 +86,12 @@ namespace COP.Model
     }
 
     /// <summary>
-    /// Copies values into the existing containers instead of replacing them. ReferenceSystem and
-    /// the obsolete VertOffsetDir are not copied.
+    /// Copies values into the existing containers instead of replacing them. Name (which the
+    /// member refers to) and the obsolete VertOffsetDir are not copied.
     /// </summary>
     public void Copy(MemberEccentricity another)
     {
-      this.Name.Value = another.Name.Value;
+      this.ReferenceSystem.Value = another.ReferenceSystem.Value;
       this.AlignX.Value = another.AlignX.Value;
       this.OffsetX.Value = another.OffsetX.Value;
       this.AlignY.Value = another.AlignY.Value;

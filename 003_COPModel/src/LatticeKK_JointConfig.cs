@@ -248,13 +248,13 @@ namespace COP.Model
 			// each other, and the diagonals pair first with third and second with fourth.
 			var firstChordConnected = new StringListContainer(StringListHolder.Labels);
 			firstChordConnected.Add(secondChord);
-			members.Add(new SNodeMember(firstChord, BinaryResources.ReadInt32(4040), centerPoint, chordStartPoint, EMemberType.Supported, "", firstChordConnected));
+			members.Add(new SNodeMember(firstChord, BinaryResources.ReadInt32(4040), centerPoint, chordStartPoint, EMemberType.Supporting, "", firstChordConnected));
 
 			var secondChordConnected = new StringListContainer(StringListHolder.Labels);
 			secondChordConnected.Add(firstChord);
 			// The second chord names the first chord as its reference member; the third and fourth
 			// diagonals do the same with the first and second.
-			members.Add(new SNodeMember(secondChord, BinaryResources.ReadInt32(4048), centerPoint, chordEndPoint, EMemberType.Supported, firstChord, secondChordConnected));
+			members.Add(new SNodeMember(secondChord, BinaryResources.ReadInt32(4048), centerPoint, chordEndPoint, EMemberType.Supporting, firstChord, secondChordConnected));
 
 			var firstDiagonalConnected = new StringListContainer(StringListHolder.Labels);
 			firstDiagonalConnected.Add(thirdDiagonal);
