@@ -1,5 +1,6 @@
 using RALDATIA.ModelBase;
 using System;
+using System.Linq;
 using System.Runtime.Serialization;
 
 namespace COP.Model
@@ -44,8 +45,8 @@ namespace COP.Model
         [DataMember()]
         public StringContainer SteelGrade { get; private set; }
 
-        /// <summary>The cleat's angle section from the database, found by series and size; null if it holds none.</summary>
-        public RALDATIA.Database.LSection Section => ApplicationData.Instance.Database.GetDbItem(typeof(RALDATIA.Database.CrossSection), COP.Model.Database.GetSectionName(SectionSeries, SectionSize.Value)) as RALDATIA.Database.LSection;
+        /// <summary>The cleat's angle section from the database, found by its size (SectionSeries names a beam series, no angle's); null if it holds none.</summary>
+        public RALDATIA.Database.LSection Section => ApplicationData.Instance.Database.Sections.Value.OfType<RALDATIA.Database.LSection>().FirstOrDefault(s => s.Size.Value == SectionSize.Value);
 
         /// <summary>
         /// Strips spaces and keeps the first four characters, so the stored grade must be at least

@@ -62,7 +62,7 @@ namespace COP.Model
             // Only the lower haunches get the upper extension flag. Upper haunches keep the Haunch
             // default.
             this.LowerHaunch1.UpperExtension.AcceptNewValue(JointConfigDefaultValues.Ctor_JointCfg_HaunchUpperExtension == 1);
-            this.IsHaunches2Active = new BoolContainer(JointConfigDefaultValues.Ctor_JointCfg_IsHaunches1Active == 1);
+            this.IsHaunches2Active = new BoolContainer(JointConfigDefaultValues.Ctor_JointCfg_IsHaunches2Active == 1);
             this.UpperHaunch2 = new Haunch(
                 (EHaunchPostion)(JointConfigDefaultValues.Ctor_JointCfg_EHaunchPostion + 2),
                 steelGradePlates,

@@ -49,7 +49,7 @@ namespace COP.Model
 
             this.Length.ValidateBy(() => this.Length.Value + (this.BoltPattern1.P1 + this.BoltPattern1.P2) +
                                                              (this.BoltPattern2.P1 + this.BoltPattern2.P2) <= 
-                                         this.OffsetZ + Section.Height,
+                                         this.OffsetZ + Section.Height * 1e-3,
                                    "CleatLength", "Cleat length is too small!");
         }
 
