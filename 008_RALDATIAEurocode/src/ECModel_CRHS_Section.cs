@@ -327,10 +327,10 @@ namespace RALDATIA.Eurocode
       /// </returns>
       public static double Get_A(double H, double B, double T, double r_o, double r_i)
       {
-        // Thin-walled perimeter area 2*T*(B+H-2T) minus the corner loss per rounded corner.
-        // Example: H = 200, B = 100, T = 10, r_o = 15, r_i = 5 gives 2*10*280 - 4*(225-25) = 5600
-        // - 800 = 4800 mm^2.
-        return 2 * T * (B + H - 2 * T) - 4 * (r_o * r_o - r_i * r_i);
+        // Thin-walled perimeter area 2*T*(B+H-2T) minus the corner loss (1 - pi/4)*(r_o^2 - r_i^2)
+        // per rounded corner. Example: H = 200, B = 100, T = 10, r_o = 15, r_i = 5 gives 2*10*280 -
+        // (4 - pi)*(225-25) = 5600 - 171.7 = 5428.3 mm^2.
+        return 2 * T * (B + H - 2 * T) - (4 - Math.PI) * (r_o * r_o - r_i * r_i);
       }
 
       /// <summary>
@@ -347,7 +347,7 @@ namespace RALDATIA.Eurocode
       public static double Get_Av(double H, double B, double T, double r_o, double r_i)
       {
         // Shares the area out in proportion to depth, A*H/(B+H). With the example above
-        // 4800*200/300 = 3200 mm^2. B + H must not be zero.
+        // 5428.3*200/300 = 3618.9 mm^2. B + H must not be zero.
         return Get_A(H, B, T, r_o, r_i) * H / (B + H);
       }
 
@@ -441,11 +441,11 @@ namespace RALDATIA.Eurocode
       public static double Get_Wply(double H, double B, double T, double r_o, double r_i)
       {
         // Plastic modulus is the first moment of both halves, B*H^2/4 for a full rectangle, with
-        // spandrels counted as area times offset: two per half, hence the factor 2.
+        // spandrels counted as area times offset: two per half, four in all.
         return B * H * H / 4
             - (B - 2 * T) * (H - 2 * T) * (H - 2 * T) / 4
-            - 2 * OuterCornerArea(r_o) * OuterCornerOffset(H, r_o)
-            + 2 * InnerCornerArea(r_i) * InnerCornerOffset(H, T, r_i);
+            - 4 * OuterCornerArea(r_o) * OuterCornerOffset(H, r_o)
+            + 4 * InnerCornerArea(r_i) * InnerCornerOffset(H, T, r_i);
       }
 
       /// <summary>
@@ -465,8 +465,8 @@ namespace RALDATIA.Eurocode
         // inner-corner offset.
         return H * B * B / 4
             - (H - 2 * T) * (B - 2 * T) * (B - 2 * T) / 4
-            - 2 * OuterCornerArea(r_o) * OuterCornerOffsetWidth(B, r_o)
-            + 2 * InnerCornerArea(r_i) * ComputeSectionConstantA(B, T, r_i);
+            - 4 * OuterCornerArea(r_o) * OuterCornerOffsetWidth(B, r_o)
+            + 4 * InnerCornerArea(r_i) * ComputeSectionConstantA(B, T, r_i);
       }
 
       /// <summary>

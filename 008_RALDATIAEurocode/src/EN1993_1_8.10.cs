@@ -235,9 +235,9 @@ namespace RALDATIA.Eurocode
 
                     if (IsX)
                     {
-                        // Chord shear is checked only for X-joints where sin(Theta_1) exceeds
+                        // Chord shear is checked only for X-joints where cos(Theta_1) exceeds
                         // h_1/h_0.
-                        if (Sin(PI / 180.0 * Theta_1) > h_1 / h_0)
+                        if (Cos(PI / 180.0 * Theta_1) > h_1 / h_0)
                         {
                             N_CSF_temp = Table_7_12.N_CSF_i(f_y_0, A_v, Theta_1, gamma_M5);
                         }
@@ -246,8 +246,9 @@ namespace RALDATIA.Eurocode
                     double[] x = new double[2];
                     x[0] = N_CSF_temp;
                     x[1] = N_CFF_temp;
-                    // The joint resistance is the lesser of chord shear and side-wall capacity.
-                    double y = x.Min();
+                    // The joint resistance is the lesser of chord shear and side-wall capacity;
+                    // where chord shear is not checked, the side-wall capacity alone.
+                    double y = (N_CSF_temp > 0) ? x.Min() : N_CFF_temp;
                     // The out parameter reports the shear resistance only when shear governs.
                     // Otherwise it stays 0.
                     if (y == N_CSF_temp)
@@ -272,7 +273,7 @@ namespace RALDATIA.Eurocode
                             double N_CWF_max = Tables_7_10_to_7_14.k_n(n, 0.85) * f_b * (t_0 + t_p) / Sin(PI / 180.0 * Theta_1) * (5.2 * h_1 / Sin(PI / 180.0 * Theta_1) + 10.0 * (t_0 + t_p)) / gamma_M5;
                             if (IsX)
                             {
-                                if (Sin(PI / 180.0 * Theta_1) > h_1 / h_0)
+                                if (Cos(PI / 180.0 * Theta_1) > h_1 / h_0)
                                 {
                                     // The shear check uses the weaker of the chord and plate yield
                                     // strengths.

@@ -302,7 +302,7 @@ namespace COP.Tests
             // Chord: N = -100 kN, M_ip = +-1 kNm, M_op = 0.5 kNm; both moments add compression whatever their sign.
             j.SetLoading("LC1", 0, -100e3, 1e3, 0.5e3, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
             j.SetLoading("LC2", 1, -100e3, -1e3, 0.5e3, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
-            double expected = -100e3 / chs.Area - 1.5e3 / chs.InertiaYY;
+            double expected = -100e3 / chs.Area - 1.5e3 / chs.ElasticModulusY;
             Assert.Equal(expected, (double)Call(j, "ChordStressAtBrace", 0), 3);
             Assert.Equal(expected, (double)Call(j, "ChordStressAtBrace", 1), 3);
             // A chord load beyond yield is clamped to -f_y.

@@ -106,10 +106,6 @@ namespace COP.Calculation
         /// <summary>
         /// Needs an I/H or UC chord; any other chord type reaches a null UC reference.
         /// </summary>
-        /// <summary>
-        /// Second moment of area about z of a hollow or I/H chord.
-        /// </summary>
-        protected double I_z_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.I_zz : ((CHollow_Section)Chord_Section).InertiaZZ; } }
         protected double r_0 { get { return (Chord_Section_as_IH != null) ? Chord_Section_as_IH.RootRadius : Chord_Section_as_UC.RootRadius; } }
 
         public double a_w { get; protected set; }
@@ -291,7 +287,7 @@ namespace COP.Calculation
         /// </summary>
         internal double ChordStressAtBrace(int aChordLc)
         {
-            return N_0_Ed(aChordLc) / A_0 - Math.Abs(M_ip_0_Ed(aChordLc)) / Chord_Section.InertiaYY - Math.Abs(M_op_0_Ed(aChordLc)) / I_z_0;
+            return N_0_Ed(aChordLc) / A_0 - Math.Abs(M_ip_0_Ed(aChordLc)) / Chord_Section.ElasticModulusY - Math.Abs(M_op_0_Ed(aChordLc)) / Chord_Section.ElasticModulusZ;
         }
 
         internal double ClampedBraceStress(int aChordLc)
@@ -313,7 +309,7 @@ namespace COP.Calculation
         /// </summary>
         internal double BraceStressWithShear(int aChordLc)
         {
-            return (N_0_Ed(aChordLc) - SumOf_NiEd_CosTheta_i_For_Sigma_p(aChordLc)) / A_0 - Math.Sqrt(Math.Pow(M_ip_0_Ed(aChordLc) / Chord_Section.InertiaYY, 2) + Math.Pow(M_op_0_Ed(aChordLc) / I_z_0, 2));
+            return (N_0_Ed(aChordLc) - SumOf_NiEd_CosTheta_i_For_Sigma_p(aChordLc)) / A_0 - Math.Sqrt(Math.Pow(M_ip_0_Ed(aChordLc) / Chord_Section.ElasticModulusY, 2) + Math.Pow(M_op_0_Ed(aChordLc) / Chord_Section.ElasticModulusZ, 2));
         }
 
         /// <summary>
@@ -430,7 +426,7 @@ namespace COP.Calculation
                         new object[]
                         {
                             "7958d8e42130", "b14c7913b0ff", Lcs.Values[i].Name,
-                            CUnit.FormatValue(EUnit.None, ChordStressAtBrace(i) / f_y_0),
+                            CUnit.FormatValue(EUnit.None, ChordStressAtBrace(Lcs.Keys.ElementAt(i)) / f_y_0),
                             "00b765ca2c2e"
                         }));
                 }
@@ -442,7 +438,7 @@ namespace COP.Calculation
                         new object[]
                         {
                             "7958d8e42130", "f359c61c9dbb", Lcs.Values[i].Name,
-                            CUnit.FormatValue(EUnit.None, -ChordStressAtBrace(i) / f_y_0),
+                            CUnit.FormatValue(EUnit.None, -ChordStressAtBrace(Lcs.Keys.ElementAt(i)) / f_y_0),
                             "5e6cae1a1e04"
                         }));
                 }

@@ -199,26 +199,29 @@ namespace COP.Calculation
         /// A K or N gap joint of two RHS braces on an RHS chord for one load case (EN 1993-1-8,
         /// Table 7.12): chord face, chord shear, brace and punching shear failure of each brace
         /// (the smallest that applies is its resistance) and the chord in the gap (N_0_Rd).
-        /// Brace 1 is ChordSection and brace 2 Brace1Section, as SetData_Braces orders them.
+        /// Brace 1 is ChordSection and brace 2 Brace1Section, as SetData_Braces orders them; their
+        /// sizes are read from the sections (the fields ChordWidth and Brace1Width hold their yield
+        /// stresses, see RelevantYieldStressesForReduction).
         /// </summary>
         protected override void DoCalculate(System.Collections.Generic.List<RALDATIA.Helper.Message> messages, int aLc)
         {
             double theta1 = Theta1 * 180.0 / Math.PI, theta2 = Theta2 * 180.0 / Math.PI;
-            double t_1 = ChordThickness, t_2 = Brace1Thickness;
-            double f_y1 = ((RALDATIA.Eurocode.ECModel.CRHS_Section)ChordSection).YieldStrength;
-            double f_y2 = ((RALDATIA.Eurocode.ECModel.CRHS_Section)Brace1Section).YieldStrength;
+            var rhs1 = (RALDATIA.Eurocode.ECModel.CRHS_Section)ChordSection;
+            var rhs2 = (RALDATIA.Eurocode.ECModel.CRHS_Section)Brace1Section;
+            double t_1 = rhs1.Thickness, t_2 = rhs2.Thickness, f_y1 = rhs1.YieldStrength, f_y2 = rhs2.YieldStrength;
+            double b_1 = rhs1.Width, h_1 = rhs1.Height, b_2 = rhs2.Width, h_2 = rhs2.Height;
             double gamma = b_0 / (2 * t_0);
-            beta = (ChordWidth + Brace1Width + ChordHeight + Brace1Height) / (4 * b_0);
+            beta = (b_1 + b_2 + h_1 + h_2) / (4 * b_0);
             double k_n = EN1993_1_8.Chapter7.Tables_7_10_to_7_14.k_n(ChordStressRatio(aLc), beta);
             double A_v = EN1993_1_8.Chapter7.Table_7_12.A_v0(h_0, b_0, t_0, EN1993_1_8.Chapter7.Table_7_12.alpha(gap, t_0));
-            SetDict(N_CFF1, aLc, EN1993_1_8.Chapter7.Table_7_12.N_CFF(k_n, f_y_0, t_0, gamma, theta1, ChordWidth, Brace1Width, ChordHeight, Brace1Height, b_0, gamma_M5));
+            SetDict(N_CFF1, aLc, EN1993_1_8.Chapter7.Table_7_12.N_CFF(k_n, f_y_0, t_0, gamma, theta1, b_1, b_2, h_1, h_2, b_0, gamma_M5));
             SetDict(N_CFF2, aLc, N_CFF1[aLc] * Math.Sin(Theta1) / Math.Sin(Theta2));
             SetDict(N_CSF1, aLc, EN1993_1_8.Chapter7.Table_7_12.N_CSF_i(f_y_0, A_v, theta1, gamma_M5));
             SetDict(N_CSF2, aLc, EN1993_1_8.Chapter7.Table_7_12.N_CSF_i(f_y_0, A_v, theta2, gamma_M5));
-            SetDict(N_BF1, aLc, EN1993_1_8.Chapter7.Table_7_12.N_BF(f_y1, t_1, ChordHeight, ChordWidth, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_eff(f_y1, t_1, ChordWidth, b_0, t_0, f_y_0), gamma_M5));
-            SetDict(N_BF2, aLc, EN1993_1_8.Chapter7.Table_7_12.N_BF(f_y2, t_2, Brace1Height, Brace1Width, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_eff(f_y2, t_2, Brace1Width, b_0, t_0, f_y_0), gamma_M5));
-            SetDict(N_PSF1, aLc, EN1993_1_8.Chapter7.Table_7_12.N_PSF(f_y_0, t_0, theta1, ChordHeight, ChordWidth, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_ep(ChordWidth, b_0, t_0), beta, gamma, gamma_M5));
-            SetDict(N_PSF2, aLc, EN1993_1_8.Chapter7.Table_7_12.N_PSF(f_y_0, t_0, theta2, Brace1Height, Brace1Width, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_ep(Brace1Width, b_0, t_0), beta, gamma, gamma_M5));
+            SetDict(N_BF1, aLc, EN1993_1_8.Chapter7.Table_7_12.N_BF(f_y1, t_1, h_1, b_1, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_eff(f_y1, t_1, b_1, b_0, t_0, f_y_0), gamma_M5));
+            SetDict(N_BF2, aLc, EN1993_1_8.Chapter7.Table_7_12.N_BF(f_y2, t_2, h_2, b_2, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_eff(f_y2, t_2, b_2, b_0, t_0, f_y_0), gamma_M5));
+            SetDict(N_PSF1, aLc, EN1993_1_8.Chapter7.Table_7_12.N_PSF(f_y_0, t_0, theta1, h_1, b_1, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_ep(b_1, b_0, t_0), beta, gamma, gamma_M5));
+            SetDict(N_PSF2, aLc, EN1993_1_8.Chapter7.Table_7_12.N_PSF(f_y_0, t_0, theta2, h_2, b_2, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.b_ep(b_2, b_0, t_0), beta, gamma, gamma_M5));
             SetDict(N_0_Rd, aLc, EN1993_1_8.Chapter7.Table_7_12.N_CSF_0(A_0, A_v, f_y_0, Math.Abs(N_1_Ed(aLc) * Math.Sin(Theta1)), V_pl_Rd_0(A_v), gamma_M5));
             SetDict(N_1_t_Rd, aLc, MinApplicable(N_CFF1[aLc], N_CSF1[aLc], N_BF1[aLc], N_PSF1[aLc]));
             SetDict(N_1_c_Rd, aLc, N_1_t_Rd[aLc]);

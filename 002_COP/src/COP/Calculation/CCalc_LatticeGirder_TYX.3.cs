@@ -167,7 +167,9 @@ namespace COP.Calculation
             beta = Brace1Width / b_0;
             double eta = Brace1Height / b_0;
             double k_n = EN1993_1_8.Chapter7.Tables_7_10_to_7_14.k_n(n, beta);
-            double f_b = (N_1_Ed(aLc) >= 0) ? f_y_0 : EN1993_1_8.Chapter7.Table_7_11.chi(EN1993_1_8.Chapter7.Table_7_11.lambdaBar(h_0, t_0, f_y_0, theta), EN1993_1_8.Chapter7.Table_7_11.alpha_ImpFactor()) * f_y_0;
+            // Buckling of the side walls in compression: chi of lambdaBar (f_y0 in N/mm², as lambdaBar
+            // takes it), times 0.8 sin(Theta1) for X joints.
+            double f_b = (N_1_Ed(aLc) >= 0) ? f_y_0 : EN1993_1_8.Chapter7.Table_7_11.chi(EN1993_1_8.Chapter7.Table_7_11.lambdaBar(h_0, t_0, f_y_0 * 1e-6, theta), EN1993_1_8.Chapter7.Table_7_11.alpha_ImpFactor()) * f_y_0 * (IsX ? 0.8 * Math.Sin(Theta1) : 1.0);
             SetDict(N_CFF1, aLc, EN1993_1_8.Chapter7.Table_7_11.N_CFF(k_n, beta, f_y_0, t_0, theta, eta, gamma_M5));
             SetDict(N_CWF1, aLc, EN1993_1_8.Chapter7.Table_7_11.N_CWF(n, f_b, f_y_0, 0, t_0, h_0, Chord_Section.ShearArea, theta, Brace1Height, beta, eta, IsX, gamma_M5, out double n_csf));
             SetDict(N_CSF1, aLc, n_csf);
