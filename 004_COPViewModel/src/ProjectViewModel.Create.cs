@@ -117,7 +117,7 @@ namespace COP.ViewModel
                     // The column and beam choices above feed the model generator, together with
                     // the direction, the level node and the rounded coordinate.
                     CreateModelParams createModelParams = new CreateModelParams(this.Project.Model_Z_Positive.Value, null, 1, levelNode, new Point3D(15, Math.Round(coordinate), 13),
-                        columnSection, columnSize, columnAlign, beamSection, beamSize, beamAlign, columnMaterial, beamMaterial);
+                        beamSection, beamSize, beamAlign, columnSection, columnSize, columnAlign, columnMaterial, beamMaterial);
 
                     StructuralModel joint = jointConfig.CreateModel(createModelParams);
                     StructuralModel structuralModel = this.StructuralModelVM.StructuralModel;
@@ -192,11 +192,11 @@ namespace COP.ViewModel
                         // member. With no load cases nothing is added.
                         foreach (var loadCase in structuralModel.LoadCases)
                         {
-                            var theInternalForce = new InternalForceData(loadCase.ID.Value, member.Name.ToString(), member.Node1.ToString());
+                            var theInternalForce = new InternalForceData(loadCase.ID.Value, member.Name.Value, member.Node1.Value);
                             actionUndoRedoStack.Do(loadCase.InternalForces.AddCommand, theInternalForce, "Insert new internal force...");
                             var internalForceVM = new InternalForcesViewModel(this.MainWindowViewModel, theInternalForce);
                             actionUndoRedoStack.Do(new InternalForcesViewModel.CreateCommand(this.InternalForces), internalForceVM, "Insert new internal force viewmodel...");
-                            theInternalForce = new InternalForceData(loadCase.ID.Value, member.Name.ToString(), member.Node2.ToString());
+                            theInternalForce = new InternalForceData(loadCase.ID.Value, member.Name.Value, member.Node2.Value);
                             actionUndoRedoStack.Do(loadCase.InternalForces.AddCommand, theInternalForce, "Insert new internal force...");
                             internalForceVM = new InternalForcesViewModel(this.MainWindowViewModel, theInternalForce);
                             actionUndoRedoStack.Do(new InternalForcesViewModel.CreateCommand(this.InternalForces), internalForceVM, "Insert new internal force viewmodel...");
