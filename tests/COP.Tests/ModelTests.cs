@@ -85,7 +85,7 @@ namespace COP.Tests
         public void DatabaseIsExportedAndImportedBackEqual()
         {
             var db = new COP.Model.Database("db.txt", EDatabaseSource.CoP);
-            db.Sections.Add(new RHSSection("RHS 100x50x5", "RHS 100x50x5 S355", "RHS", "100x50x5", EFinishingType.HotFinished, 0.1, 0.05, 0.005, "S355", EDatabaseSource.CoP));
+            db.Sections.Add(new RHSSection("RHS 100x50x5", "RHS 100x50x5 S355", "RHS", "100x50x5", EFinishingType.HotFinished, 100, 50, 5, "S355", EDatabaseSource.CoP));
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             try
             {
@@ -99,7 +99,7 @@ namespace COP.Tests
                 var rhs = Assert.IsType<RHSSection>(Assert.Single(back.Sections.Value));
                 Assert.Equal(("RHS 100x50x5", "RHS 100x50x5 S355", "RHS", "100x50x5", "S355"),
                     (rhs.Name.Value, rhs.DisplayName.Value, rhs.Series.Value, rhs.Size.Value, rhs.AvailMaterials.Value));
-                Assert.Equal(new[] { 0.1, 0.05, 0.005 }, new[] { rhs.HeightContainer.Value, rhs.WidthContainer.Value, rhs.ThicknessContainer.Value });
+                Assert.Equal(new[] { 100.0, 50, 5 }, new[] { rhs.HeightContainer.Value, rhs.WidthContainer.Value, rhs.ThicknessContainer.Value });
             }
             finally { File.Delete(file); }
         }
