@@ -227,11 +227,12 @@ namespace COP.ViewModel
                 else if (c != null)
                     fj.SetData_SuppBeam_IH(c, null);
             }
+            // A fin plate's and a cleat's bolts stand at their first row's depth below the plate (or cleat) top.
             switch (conn)
             {
                 case FinPlate fp when joint is CCalc_FP j:
                     j.SetData_FinPlate(Rect(fp.Thickness.Value, fp.UserHeight.Value, fp.SteelGrade.Value, () => fp.EC3SteelGrade), fp.UserWidth.Value, fp.OffsetZ, fp.Gap.Value);
-                    j.SetData_BoltPattern(Bolts(fp.BoltPattern), fp.BoltPattern.E2.Value, fp.BoltPattern.VertOffset);
+                    j.SetData_BoltPattern(Bolts(fp.BoltPattern), fp.BoltPattern.E2.Value, fp.BoltPattern.GetZValues(fp.UserHeight.Value).FirstOrDefault());
                     j.SetData_Welds(Fillet(fp.Thickness2));
                     break;
                 case WebCleats wc when joint is CCalc_DWC j:
@@ -242,8 +243,8 @@ namespace COP.ViewModel
                     double longLeg = Math.Max(l?.Height ?? 0, l?.Width ?? 0) * 1e-3, shortLeg = Math.Min(l?.Height ?? 0, l?.Width ?? 0) * 1e-3;
                     j.SetData_WebCleats(leg, wc.IsLongLegToSupportingMember.Value ? shortLeg : longLeg, leg, wc.IsLongLegToSupportingMember.Value ? longLeg : shortLeg,
                         (l?.RootRadius.cm2mm() ?? 0) * 1e-3, wc.OffsetZ, wc.Gap.Value);
-                    j.SetData_BoltPattern1(Bolts(wc.BoltPattern1), wc.BoltPattern1.E2.Value, wc.BoltPattern1.VertOffset);
-                    j.SetData_BoltPattern2(Bolts(wc.BoltPattern2), wc.BoltPattern2.E2.Value, wc.BoltPattern2.VertOffset);
+                    j.SetData_BoltPattern1(Bolts(wc.BoltPattern1), wc.BoltPattern1.E2.Value, wc.BoltPattern1.GetZValues(wc.Length.Value).FirstOrDefault());
+                    j.SetData_BoltPattern2(Bolts(wc.BoltPattern2), wc.BoltPattern2.E2.Value, wc.BoltPattern2.GetZValues(wc.Length.Value).FirstOrDefault());
                     break;
                 case HeaderPlate hp when joint is CCalc_HP j:
                     j.SetData_HeaderPlate(Rect(hp.Thickness.Value, hp.UserHeight.Value, hp.SteelGrade.Value, () => hp.EC3SteelGrade), hp.UserWidth.Value, hp.OffsetZ);
