@@ -176,8 +176,8 @@ namespace COP.Calculation
         {
             // Cleared before the common setup so row positions from an earlier pattern are not
             // carried over.
-            RowPositions1 = Array.Empty<double>();
-            RowPositions2 = Array.Empty<double>();
+            RowPositions1 = null;
+            RowPositions2 = null;
             base.SetData_BoltPattern(aBoltPattern, e_bp, isReverse);
         }
 

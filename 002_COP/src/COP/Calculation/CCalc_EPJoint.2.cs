@@ -41,9 +41,9 @@ namespace COP.Calculation
         }
         public virtual void SetData_BoltPattern(CBoltPattern aBoltPattern, double e_bp, bool isReverse = false)
         {
-            // Both row position arrays are reset to empty on every new bolt pattern, so positions
-            // from an earlier pattern are never carried over.
-            RowPositions1 = RowPositions2 = new double[] { };
+            // Both row position arrays are cleared on every new bolt pattern, so h_z__EP1/EP2 work
+            // them out again and positions from an earlier pattern are never carried over.
+            RowPositions1 = RowPositions2 = null;
 
             IsReverse = isReverse;
             BoltPattern = aBoltPattern;

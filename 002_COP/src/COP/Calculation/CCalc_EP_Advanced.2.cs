@@ -278,7 +278,7 @@ namespace COP.Calculation
                     cwc_LowerHaunch__2.UpdateUniqueCompression(t_eff, 0.0, false, false, "", false);
                     cwc_LowerHaunch__2.SetFlange(0.0, 0.0, 0.0);
                     cwc_LowerHaunch__2.SetWebSection(Beam_Section_IH__beam2, false, 0.0);
-                    cwc_LowerHaunch__2.SetStiffener(BeamStiffener_LowerHaunch_2, IsLowerBeamStiffener__1, GetYieldStrength(Beam_Section.Steelgrade, fNA));
+                    cwc_LowerHaunch__2.SetStiffener(BeamStiffener_LowerHaunch_2, IsLowerBeamStiffener__2, GetYieldStrength(Beam_Section__beam2.Steelgrade, fNA));
                     cwc_LowerHaunch__2.SetPartialFactors(gamma_M0, gamma_M1, 1.0, gamma_M2);
                     cwc_LowerHaunch__2.SetRotation(ComputeLimitRotation(M_other_Ed(aLc), N_b_other_Ed(aLc), Beam_Section_IH__beam2), 0.0);
                     cwc_LowerHaunch__2.Calculate();

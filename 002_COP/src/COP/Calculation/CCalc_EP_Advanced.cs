@@ -203,17 +203,17 @@ namespace COP.Calculation
         private double OffsetTop__2 => PlateEdgeDistance2;
         private double OffsetBottom__2 => PlateHeight2 - PlateEdgeDistance2 - h_b__beam2;
 
-        /// <summary> Nominal yield strength of a steel grade (EN 1993-1-1 Table 3.1, t ≤ 40 mm). </summary>
+        /// <summary> Nominal yield strength of a steel grade in Pa, as the joint's other strengths (EN 1993-1-1 Table 3.1, t ≤ 40 mm). </summary>
         private static double GetYieldStrength(EN1993_1_1.ESteelgradeFromEC3 aSteelgrade, EN1993_1_1.NationalAnnexes.ENationalAnnex aNA)
         {
             switch (aSteelgrade)
             {
-                case EN1993_1_1.ESteelgradeFromEC3.S275: return 275.0;
-                case EN1993_1_1.ESteelgradeFromEC3.S355: case EN1993_1_1.ESteelgradeFromEC3.S355W: case EN1993_1_1.ESteelgradeFromEC3.S355H: return 355.0;
-                case EN1993_1_1.ESteelgradeFromEC3.S420: return 420.0;
-                case EN1993_1_1.ESteelgradeFromEC3.S450: return 440.0;
-                case EN1993_1_1.ESteelgradeFromEC3.S460: return 460.0;
-                default: return 235.0;
+                case EN1993_1_1.ESteelgradeFromEC3.S275: return 275e6;
+                case EN1993_1_1.ESteelgradeFromEC3.S355: case EN1993_1_1.ESteelgradeFromEC3.S355W: case EN1993_1_1.ESteelgradeFromEC3.S355H: return 355e6;
+                case EN1993_1_1.ESteelgradeFromEC3.S420: return 420e6;
+                case EN1993_1_1.ESteelgradeFromEC3.S450: return 440e6;
+                case EN1993_1_1.ESteelgradeFromEC3.S460: return 460e6;
+                default: return 235e6;
             }
         }
 
