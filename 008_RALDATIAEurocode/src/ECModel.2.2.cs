@@ -123,9 +123,8 @@ namespace RALDATIA.Eurocode
 
 			public override double ShearArea
 			{
-				// Shear area for rolled I/H sections, A - 2b·t_f + (t_w + 2r)·t_f, but with only
-				// one r instead of 2r.
-				get { return Area - 2 * Width * FlangeThickness + (WebThickness + RootRadius) * FlangeThickness; }
+				// Shear area for rolled I/H sections, A - 2b·t_f + (t_w + 2r)·t_f (EN 1993-1-1 6.2.6 (3) a).
+				get { return Area - 2 * Width * FlangeThickness + (WebThickness + 2 * RootRadius) * FlangeThickness; }
 			}
 
 			public override double InertiaYY

@@ -327,10 +327,10 @@ namespace RALDATIA.Eurocode
       /// </returns>
       public static double Get_A(double H, double B, double T, double r_o, double r_i)
       {
-        // Thin-walled perimeter area 2*T*(B+H-2T) minus the corner loss per rounded corner.
-        // Example: H = 200, B = 100, T = 10, r_o = 15, r_i = 5 gives 2*10*280 - 4*(225-25) = 5600
-        // - 800 = 4800 mm^2.
-        return 2 * T * (B + H - 2 * T) - 4 * (r_o * r_o - r_i * r_i);
+        // Thin-walled perimeter area 2*T*(B+H-2T) minus the corner loss of the four rounded
+        // corners, (4 - pi)*(r_o^2 - r_i^2) (EN 10219-2). Example: H = 200, B = 100, T = 10,
+        // r_o = 15, r_i = 5 gives 5600 - 0.858*200 = 5428.3 mm^2.
+        return 2 * T * (B + H - 2 * T) - (4 - Math.PI) * (r_o * r_o - r_i * r_i);
       }
 
       /// <summary>

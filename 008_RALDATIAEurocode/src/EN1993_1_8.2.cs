@@ -16,9 +16,9 @@ namespace RALDATIA.Eurocode
             {
                 if (IsExposed)
                 {
-                    // Exposed case example: with t = 10 mm, the limit is 12 + 40 = 52 mm. t must
+                    // Exposed case example: with t = 10 mm, the limit is 40 + 40 = 80 mm. t must
                     // be in the same length units as mm.
-                    e_2_max = 12 * mm + 4 * t;
+                    e_2_max = 40 * mm + 4 * t;
                 }
                 else
                 {
@@ -225,11 +225,11 @@ namespace RALDATIA.Eurocode
             // Through the shank it is 0.6 for every class, so that branch never throws.
             if (IsShearPlaneInThread)
             {
-                if (BoltClass == EBoltClass.BC_4_6 | BoltClass == EBoltClass.BC_4_8 | BoltClass == EBoltClass.BC_5_6)
+                if (BoltClass == EBoltClass.BC_4_6 | BoltClass == EBoltClass.BC_5_6 | BoltClass == EBoltClass.BC_8_8)
                 {
                     α_v = 0.6;
                 }
-                else if (BoltClass == EBoltClass.BC_5_8 | BoltClass == EBoltClass.BC_6_8 | BoltClass == EBoltClass.BC_8_8 | BoltClass == EBoltClass.BC_10_9)
+                else if (BoltClass == EBoltClass.BC_4_8 | BoltClass == EBoltClass.BC_5_8 | BoltClass == EBoltClass.BC_6_8 | BoltClass == EBoltClass.BC_10_9)
                 {
                     α_v = 0.5;
                 }

@@ -96,10 +96,10 @@ namespace RALDATIA.Eurocode
 
 		public static double B_p_Rd(EBoltClass BoltClass, double d_m, double t_p, double f_u, CCalcRess aCalcRess)
 		{
-			double M3 = Gamma_M3(aCalcRess);
+			double M2 = Gamma_M2(aCalcRess);
 
 			// The punching perimeter is π · d_m, acting over the plate thickness t_p.
-			double q = 0.6 * Math.PI * d_m * t_p * f_u / M3;
+			double q = 0.6 * Math.PI * d_m * t_p * f_u / M2;
 
 			if (aCalcRess != null)
 			{

@@ -128,8 +128,8 @@ namespace RALDATIA.Eurocode
         /// <param name="aCalcRess"></param>
         public static double b_eff_c_wc_FlangeCleats(double t_a, double r_a, double t_fc, double s, CCalcRess aCalcRess)
         {
-            // Example: t_a = 10, r_a = 12, t_fc = 15, s = 12 gives 20 + 24 + 135 = 179 mm.
-            double erg = 2.0*t_a + 2.0*r_a + 5*(t_fc + s);
+            // Example: t_a = 10, r_a = 12, t_fc = 15, s = 12 gives 20 + 7.2 + 135 = 162.2 mm (6.12).
+            double erg = 2.0*t_a + 0.6*r_a + 5*(t_fc + s);
 
             if(aCalcRess != null)
             {
@@ -194,16 +194,16 @@ namespace RALDATIA.Eurocode
         public static double k_wc(double Sigma_com_ed, double f_y_wc, CCalcRess aCalcRess)
         {
             double erg;
-            // Up to half of the yield strength there is no reduction. Above it, k_wc drops
-            // linearly, and the two branches meet at 1.0 at exactly 0.5*f_y. Example: σ = 0.8*f_y
-            // gives 0.7.
-            if(Sigma_com_ed <= 0.5*f_y_wc)
+            // Up to 0.7 f_y there is no reduction (6.2.6.2 (2)). Above it, k_wc drops
+            // linearly, and the two branches meet at 1.0 at exactly 0.7*f_y. Example: σ = 0.8*f_y
+            // gives 0.9.
+            if(Sigma_com_ed <= 0.7*f_y_wc)
             {
                 erg = 1.0;
             }
             else
             {
-                erg = 1.5 - Sigma_com_ed/f_y_wc;
+                erg = 1.7 - Sigma_com_ed/f_y_wc;
             }
 
             if(aCalcRess != null)
@@ -411,9 +411,9 @@ namespace RALDATIA.Eurocode
         #endregion
 
         /// <summary>
-        /// Psi
+        /// Psi of Table 6.8 (welded and bolted end-plate joints)
         /// </summary>
-        public static double psi => 3.4;
+        public static double psi => 2.7;
 
         /// <summary>
         /// Berechnung der Rotationssteifigkeit aus der anfänglichen Rotationssteifigkeit nach EC3 1-8: 6.3.1 (4)

@@ -46,8 +46,8 @@ namespace RALDATIA.Eurocode.Components
 			F_t_Rd = EN1993_1_8.F_t_Rd(fBoltClass, fA_s, fgammaM2, fLog);
 		
 			// The factor is 1.5 when exactly two bolts carry tension and 2 for any other count,
-			// times the smaller of A_s and L_b. Example: n2 = 2, A_s = 245, L_b = 60 gives 90.
-			tensionReductionFactor = (fn_2 == 2 ? 1.5 : 2) * Math.Min(fA_s, fL_b);
+			// times A_s / L_b (k_10, Table 6.11). Example: n2 = 2, A_s = 245, L_b = 60 gives 6.125.
+			tensionReductionFactor = (fn_2 == 2 ? 1.5 : 2) * fA_s / fL_b;
 		}
 		
 		protected override void DoOutput(IDocumentOutput aOutput, EOutputSection aOutputSection)
