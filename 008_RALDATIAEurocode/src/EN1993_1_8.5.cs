@@ -114,8 +114,8 @@ namespace RALDATIA.Eurocode
             // threshold.
             double L_eff_np = e_1 > NumericConstants.GetDouble(5752) ? 1.25 * m + 0.625 * e_1 : L_eff_cp;
             double L_eff_nc = omega * m;
-            // With m = 40, e = 30, e_1 = 50 and omega = 6, this gives 50 + 240 − (25 + 15) = 250.
-            double L_eff_nc_1 = e_1 > NumericConstants.GetDouble(5776) ? e_1 + omega * m - (0.625 * m + 0.5 * e) : L_eff_nc;
+            // e_1 + αm − (2m + 0.625e) (Table 6.5): m = 40, e = 30, e_1 = 50 and omega = 6 give 50 + 240 − (80 + 18.75) = 191.25.
+            double L_eff_nc_1 = e_1 > NumericConstants.GetDouble(5776) ? e_1 + omega * m - (2 * m + 0.625 * e) : L_eff_nc;
 
             L_eff_2 = Math.Min(L_eff_nc, L_eff_nc_1);
 
