@@ -44,15 +44,15 @@ namespace COP.ViewModel
                                     // when there are no rows yet.
                                     int bolts = iCnt > 0 ? Model.BoltRows.Last().NCol.Value : 1;
                                     // A new pitch copies the last horizontal pitch length, or 40
-                                    // when there are none.
-                                    double d = Model.PitchesZ.Value.Count > 0 ? Model.PitchesZ.Last().Pitch.Value : 40;
+                                    // in the rows' unit when there are none.
+                                    double d = Model.PitchesZ.Value.Count > 0 ? Model.PitchesZ.Last().Pitch.Value : 40 / unit_rate;
                                     for (int i = iCnt; i < Model.NRows.Value; i++)
                                     {
                                         // Each new row sits one pitch beyond the last row view
-                                        // model, e.g. last row at 120 with d = 40 puts the next
+                                        // model, e.g. last row at 120 with a pitch of 40 puts the next
                                         // row at 160. BoltRows grows inside this loop, so Last()
                                         // moves forward on every pass.
-                                        double dist = (BoltRows.Count > 0 ? BoltRows.Last().Position : 0) + d;
+                                        double dist = (BoltRows.Count > 0 ? BoltRows.Last().Position : 0) + d * unit_rate;
                                         if (Model.NRows.Value > 0)
                                         {
                                             BoltRow br = new BoltRow(bolts);
@@ -145,7 +145,7 @@ namespace COP.ViewModel
                                 int iCnt = Model.PitchesY.Value.Count + 1;
                                 if (Model.NCols.Value > iCnt)
                                 {
-                                    double d = Model.PitchesY.Value.Count > 0 ? Model.PitchesY.Last().Pitch.Value : 40;
+                                    double d = Model.PitchesY.Value.Count > 0 ? Model.PitchesY.Last().Pitch.Value : 40 / unit_rate;
                                     for (int i = iCnt; i < Model.NCols.Value; i++)
                                     {
                                         if (i > 0 && Model.NCols.Value > 1)
