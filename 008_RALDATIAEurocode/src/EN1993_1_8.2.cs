@@ -16,9 +16,9 @@ namespace RALDATIA.Eurocode
             {
                 if (IsExposed)
                 {
-                    // Exposed case example: with t = 10 mm, the limit is 12 + 40 = 52 mm. t must
+                    // Exposed case example: with t = 10 mm, the limit is 40 + 40 = 80 mm. t must
                     // be in the same length units as mm.
-                    e_2_max = 12 * mm + 4 * t;
+                    e_2_max = 40 * mm + 4 * t;
                 }
                 else
                 {
