@@ -212,6 +212,11 @@ namespace COP.ViewModel
             if (joint is CCalc_FrameJoint fj)
             {
                 FrameJointConfig frame = cfg as FrameJointConfig;
+                // The joint as a whole as the configuration holds it: its sides, beam 2's offset, the beam's length, bracing and
+                // K ratio; national annex, global analysis and design method stay the joint's own (the model holds none).
+                if (frame != null)
+                    fj.SetData_General(beam2 != null, frame.VertOffset, beam2 != null && conn.Category == EConnectionCategory.MomentResisting, frame.Length1.Value,
+                        frame.IsBraced.Value, frame.IsKRatioGreater01.Value, default, fj.GlobalAnalysis, fj.JointDesignMethod, beam?.Name.Value, 0);
                 EC.CIH_Section b1 = IH(beam), b2 = IH(beam2), c = IH(support);
                 DB.SteelGrade s1 = beam == null ? null : Steel(beam.SteelGrade.Value);
                 // The beam's notches carry its steel (bands 40/80 mm); the model's notch geometry is no 008 CNotches.

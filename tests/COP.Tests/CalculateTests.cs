@@ -116,16 +116,21 @@ namespace COP.Tests
             var beam = Make<Member>(("Name", new StringContainer("B1")), ("SectionSeries", new StringContainer("IPE")), ("SectionSize", new StringContainer("300")),
                 ("SteelGrade", new StringContainer("S355J2")));
 
-            // The beam's section and grade reach the frame joint in m and Pa; the beam setter then
-            // stops at its hidden web-plate grade check, before the column and the weld.
+            // The frame configuration's beam length and bracing, then the beam's section and grade reach
+            // the frame joint in m and Pa; the beam setter stops at its hidden web-plate grade check,
+            // before the column and the weld.
+            var frame = Make<BeamToColumnSingle_JointCfg>(("IsBraced", new BoolContainer(true)), ("IsKRatioGreater01", new BoolContainer(false)), ("Length1", D(6)),
+                ("VertOffsetDir", new EnumContainer<EOffsetDirection>(EOffsetDirection.Up)), ("VertOffsetData", D(0)), ("Beta1Deg", D(0)));
             var weld = JointStops.Bare<CCalc_Weld>();
-            Exception stop = JointStops.Stop(() => project.SetJointData(weld, new Welded(4, "W"), cfg.JointConfig, beam, null, beam, true));
+            Exception stop = JointStops.Stop(() => project.SetJointData(weld, new Welded(4, "W"), frame, beam, null, beam, true));
             Assert.IsType<NullReferenceException>(stop);
             Assert.Contains("SetData_Beam_IH", stop.StackTrace);
             Assert.Equal(0.3, (double)Get(weld, "h_b"), 9);
             Assert.Equal(0.0071, (double)Get(weld, "t_w_b"), 9);
             Assert.Equal(355e6, (double)Get(weld, "f_y_f_b"), 3);
             Assert.Null(Get(weld, "SuppMember_Section"));
+            Assert.Equal(6.0, (double)Get(weld, "L_b"));
+            Assert.True(weld.IsBraced);
 
             // Without members the cleats are handed on: each leg is the angle's thickness by the
             // cleat's length, the long leg to the beam; the setter stops at its first hidden proxy.
