@@ -187,7 +187,10 @@ namespace COP.ViewModel
         /// </summary>
         public void SetJointData(CCalc_Joint joint, Connection conn, JointConfig cfg, Member beam, Member beam2, Member support, bool supportIsColumn)
         {
-            T Db<T>(Func<T, bool> match) where T : DB.DbItem => Project.UsedDBItems.OfType<T>().FirstOrDefault(match);
+            // The project's own items first, else the program's database (where the model itself looks its sections up).
+            T Db<T>(Func<T, bool> match) where T : DB.DbItem => Project.UsedDBItems.OfType<T>().FirstOrDefault(match) ?? ProgramDb().OfType<T>().FirstOrDefault(match);
+            IEnumerable<DB.DbItem> ProgramDb() => ApplicationData.Instance.Database is Database d
+                ? d.Sections.Cast<DB.DbItem>().Concat(d.SteelGrades).Concat(d.BoltSets).Concat(d.PlateSections) : Enumerable.Empty<DB.DbItem>();
             DB.SteelGrade Steel(string name) => Db<DB.SteelGrade>(g => g.Name.Value == name);
             // A plate's (or a cleat leg's) section: thickness t as its width, h as its height; strengths of its thickness band.
             EC.CRect_Section Rect(double t, double h, string grade, Func<string> ec3Grade) => Steel(grade) is DB.SteelGrade g
