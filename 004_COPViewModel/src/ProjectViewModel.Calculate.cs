@@ -235,11 +235,17 @@ namespace COP.ViewModel
                 else if (c != null)
                     fj.SetData_SuppBeam_IH(c, null);
             }
-            // A fin plate's and a cleat's bolts stand at their first row's depth below the plate (or cleat) top.
+            // A fin plate's and a cleat's bolts stand at their first row's depth below the plate (or cleat) top, and the plate's
+            // top below the beam's: at the beam's top, a flange's middle, its centre or its bottom, less the plate's offset, as a
+            // bolt pattern places its first row in its plate (BoltPattern.CalcZAlign).
+            EC.CIH_Section host = IH(beam);
+            double Depth(EAlign align, double height, double offset) => host == null ? -offset
+                : align == EAlign.TopMidFlange ? host.t_fo / 2 - offset : align == EAlign.Center ? (host.Height - height) / 2 - offset
+                : align == EAlign.Bottom ? host.Height - height - offset : align == EAlign.BottomMidFlange ? host.Height - host.t_fo / 2 - height - offset : -offset;
             switch (conn)
             {
                 case FinPlate fp when joint is CCalc_FP j:
-                    j.SetData_FinPlate(Rect(fp.Thickness.Value, fp.UserHeight.Value, fp.SteelGrade.Value, () => fp.EC3SteelGrade), fp.UserWidth.Value, fp.OffsetZ, fp.Gap.Value);
+                    j.SetData_FinPlate(Rect(fp.Thickness.Value, fp.UserHeight.Value, fp.SteelGrade.Value, () => fp.EC3SteelGrade), fp.UserWidth.Value, Depth(fp.AlignZ.Value, fp.UserHeight.Value, fp.OffsetZ), fp.Gap.Value);
                     j.SetData_BoltPattern(Bolts(fp.BoltPattern), fp.BoltPattern.E2.Value, fp.BoltPattern.GetZValues(fp.UserHeight.Value).FirstOrDefault());
                     j.SetData_Welds(Fillet(fp.Thickness2));
                     break;
@@ -250,7 +256,7 @@ namespace COP.ViewModel
                     EC.CRect_Section leg = l == null ? null : Rect(l.max_t * 1e-3, wc.Length.Value, wc.SteelGrade.Value, () => wc.EC3SteelGrade);
                     double longLeg = Math.Max(l?.Height ?? 0, l?.Width ?? 0) * 1e-3, shortLeg = Math.Min(l?.Height ?? 0, l?.Width ?? 0) * 1e-3;
                     j.SetData_WebCleats(leg, wc.IsLongLegToSupportingMember.Value ? shortLeg : longLeg, leg, wc.IsLongLegToSupportingMember.Value ? longLeg : shortLeg,
-                        (l?.RootRadius.cm2mm() ?? 0) * 1e-3, wc.OffsetZ, wc.Gap.Value);
+                        (l?.RootRadius.cm2mm() ?? 0) * 1e-3, Depth(wc.AlignZ.Value, wc.Length.Value, wc.OffsetZ), wc.Gap.Value);
                     j.SetData_BoltPattern1(Bolts(wc.BoltPattern1), wc.BoltPattern1.E2.Value, wc.BoltPattern1.GetZValues(wc.Length.Value).FirstOrDefault());
                     j.SetData_BoltPattern2(Bolts(wc.BoltPattern2), wc.BoltPattern2.E2.Value, wc.BoltPattern2.GetZValues(wc.Length.Value).FirstOrDefault());
                     break;

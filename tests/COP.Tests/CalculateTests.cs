@@ -103,7 +103,8 @@ namespace COP.Tests
         {
             // The cleats' constructor stops at hidden bounds: they are given the data the hand-over reads.
             var cleats = Make<WebCleats>(("SectionSize", new StringContainer("100x10")), ("SteelGrade", new StringContainer("S355J2")), ("Length", D(0.2)),
-                ("Gap", D(0.01)), ("OffsetBaseZ", D(0.05)), ("VertOffsetDir", new EnumContainer<EOffsetDirection>(EOffsetDirection.Up)), ("IsLongLegToSupportingMember", new BoolContainer(false)));
+                ("Gap", D(0.01)), ("OffsetBaseZ", D(0.05)), ("VertOffsetDir", new EnumContainer<EOffsetDirection>(EOffsetDirection.Up)), ("IsLongLegToSupportingMember", new BoolContainer(false)),
+                ("AlignZ", new EnumContainer<EAlign>(EAlign.Top)));
             var (project, cfg) = Configuration(5, cleats);
             var p = (Project)FormatterServices.GetUninitializedObject(typeof(Project));
             typeof(Project).GetProperty("UsedDBItems").SetValue(p, new ListContainer<RALDATIA.Database.DbItem>(new List<RALDATIA.Database.DbItem> {
