@@ -18,7 +18,7 @@ namespace COP.Tests
         {
             // Past its constructor (the shared frame-joint one, CalculationTests): two RHS 100x200 beams and a load case.
             var j = Bare<CCalc_EP_RHS>();
-            var log = (CMessages)typeof(CCalculation).GetField("fLog", Any).GetValue(j);
+            typeof(CCalculation).GetField("<CoP2Messages>k__BackingField", Any).SetValue(j, new CMessages());
             var rhs = new CRHS_Section("RHS", 100, 200, 8, 8, 16, 355, 490, default);
             j.SetData_Beam_RHS(rhs, null, 0);
             j.SetData_Beam2_RHS(rhs, null, 0);
@@ -31,7 +31,7 @@ namespace COP.Tests
             // hidden joint check of the shared frame-joint part, before this joint's weld checks.
             j.Prepare();
             Assert.Contains("CCalc_EP_RHS.get_BeamThicknessOne", Stop(() => j.CheckData("rhs")).StackTrace);
-            Assert.Equal(2, log.CountMsgs(EMsgType.Error));
+            Assert.Equal(2, j.Msgs.CountMsgs(EMsgType.Error));
             var calc = Stop(() => j.Calculate());
             Assert.IsType<NullReferenceException>(calc);
             Assert.Contains("CCalc_EP_RHS.get_PlateThicknessMm", calc.StackTrace);

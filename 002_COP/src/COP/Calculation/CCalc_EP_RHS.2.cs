@@ -256,21 +256,21 @@ namespace COP.Calculation
                 // b exceeds its h is flagged Critical.
                 if (h_b / b_b < 0.68 || h_b / b_b > 1)
                 {
-                    fLog.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null, "SectionLimit"));
+                    Msgs.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null, "SectionLimit"));
                 }
 
                 // The second beam is checked against the same Critical proportion limit, and only
                 // when the first beam is an RHS.
                 if (h_b__beam2 / b_b__beam2 < 0.68 || h_b__beam2 / b_b__beam2 > 1)
                 {
-                    fLog.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null, "SectionLimit"));
+                    Msgs.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null, "SectionLimit"));
                 }
             }
 
             //check eccentricity limits
             if (Math.Abs(Pos_Z__Beam2AxisRelativeToBeam1Axis / (Beam_Section_RHS.Height + BeamThicknessOne)) > 0.1)
             {
-                fLog.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null, "EccentricityLimit"));
+                Msgs.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null, "EccentricityLimit"));
             }
 
             // The offset between beam centrelines is half the width difference; for example,
@@ -278,7 +278,7 @@ namespace COP.Calculation
             // is inside the 0.1 limit.
             if (Math.Abs((b_b - b_b__beam2) / 2 / (Beam_Section_RHS.Height + BeamThicknessOne)) > 0.1)
             {
-                fLog.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null, "EccentricityLimit"));
+                Msgs.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Check, null, "EccentricityLimit"));
             }
         }
         #endregion

@@ -317,12 +317,10 @@ namespace COP.Calculation
           CMessages coll = CMessage.ReduceMessagesToEquations(CoP2Messages, false, GlobalLanguageCoPIds.NameId);
           List<string> equations = coll.GetMsgTexts(CLng.EDest.None);
 
-          // The console output of the reduced equation messages is read in groups of four, and
-          // only the first two entries of each group are logged. This assumes the count is a
-          // multiple of four; otherwise equations[i + 1] can go past the end of the list.
-          for (int i = 0; i < equations.Count; i += 4)
+          // Each reduced equation message gives one text, logged as one line.
+          for (int i = 0; i < equations.Count; i++)
           {
-            fLog.AddMsg(new CMessage(EMsgType.None, 0, EDataMsgOrigin.None, CConverter.RemoveTags(equations[i]), equations[i + 1]));
+            fLog.AddMsg(new CMessage(EMsgType.None, 0, EDataMsgOrigin.None, this, CConverter.RemoveTags(equations[i])));
           }
 
 
