@@ -1,12 +1,14 @@
-using System;
 using System.Collections.Generic;
+using System.Reflection;
 using COP.Calculation;
 using RALDATIA.Library.Messages;
 using Xunit;
+using static RALDATIA.Eurocode.ECModel;
+using static RALDATIA.Eurocode.ECModel.CBoltRow;
 
 namespace COP.Tests
 {
-    // eprhs audit: the calculation base (Execute).
+    // eprhs audit: the calculation base (Execute) and the RHS end plate's bolt rows.
     public class BaseAuditTests
     {
         private class Calc : CCalculation
@@ -30,6 +32,18 @@ namespace COP.Tests
             Assert.Equal(CCalculation.EStatus.Passed, calc.Status_Calculation);
             Assert.Null(calc.GetResultMsg());
             Assert.Contains(log.GetMsgTexts(RALDATIA.Library.Language.CLng.EDest.None), t => t.Contains("M_Ed <= M_Rd"));
+        }
+
+        [Fact]
+        public void EpRhs_BoltRows_OnlyTheLastRowEndsAtTheEdge()
+        {
+            // Three bolts on a side (m 30/35, e 25/28, e_1 45, p_2 70): the middle one has a bolt on
+            // both sides (it took the edge on its right, as the last one does).
+            var args = new object[] { new CBoltRow[3], false, 40.0, 30.0, 35.0, 25.0, 28.0, 45.0, 70.0, false };
+            typeof(CCalc_EP_RHS).GetMethod("InitializeBoltRows", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
+            var rows = (CBoltRow[])args[0];
+            Assert.Equal((EAdjacentTo.Bolt, EAdjacentTo.Bolt, 70.0), (rows[1].fAdjacentTo_Left, rows[1].fAdjacentTo_Right, rows[1].PitchRight));
+            Assert.Equal(EAdjacentTo.Edge, rows[2].fAdjacentTo_Right);
         }
     }
 }

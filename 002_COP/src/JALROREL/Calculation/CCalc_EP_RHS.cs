@@ -90,7 +90,7 @@ namespace COP.Calculation {
                     rows[i].Set_AdjacentType_Left_ToBoltRHS(top_edgeDistance, sectionWidth, H_w_4);
 
                     // Bottom row (n)
-                    if ((l - 1 - i) <= 1) {
+                    if (i == l - 1) {
                         rows[i].Set_AdjacentType_Right_ToEdgeRHS(top_edgeDistance, H_w_3, H_w_4, rowSpaceing, sectionHeigth);
                         if (is_letter) {
                             rows[i].Set_AdjacentType_Right_ToCornerBoltRHS(shift_right, top_edgeDistance, H_w_3, H_w_4, rowSpaceing);
