@@ -256,9 +256,9 @@ namespace App.Joints
             // fpeak552, fpeak2 and fpeak1, and the slots are chosen by table indices.
             DictionaryWriter.Call(cBolt_FtRd, aLc, SingletonHolder59.Invoke(beamValues));
             // fAc is the lever arm used for the moment resistance and the stiffness below. fAs
-            // differs from it by fDeckHeight and fReinforcementCover.
+            // differs from it by fSlabThickness and fReinforcementCover.
             fAc = Beam.Height - ConstantTable.GetDouble(3516) * Beam.t_fo + fDeckHeight + fSlabThickness - fReinforcementCover;
-            fAs = Beam.Height - ConstantTable.GetDouble(3524) * Beam.t_fo + fSlabThickness;
+            fAs = Beam.Height - ConstantTable.GetDouble(3524) * Beam.t_fo + fDeckHeight;
             // The column-web components in shear and in compression are built only for the default
             // joint configuration. In the other configuration fColumnWeb and fColumnWebC stay
             // empty, and GetAllComponents then adds nothing for them.
