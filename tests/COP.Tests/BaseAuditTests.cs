@@ -45,5 +45,21 @@ namespace COP.Tests
             Assert.Equal((EAdjacentTo.Bolt, EAdjacentTo.Bolt, 70.0), (rows[1].fAdjacentTo_Left, rows[1].fAdjacentTo_Right, rows[1].PitchRight));
             Assert.Equal(EAdjacentTo.Edge, rows[2].fAdjacentTo_Right);
         }
+
+        [Fact]
+        public void EpRhs_Prepare_HandsTheFlangeComponentsTheirPartialFactor()
+        {
+            // The beam flange in compression divides its moment resistance by gamma_M0: the joint
+            // hands its own on (it stayed 0, so the resistance was infinite); the component's
+            // calculation itself stops at the hidden section classification.
+            var j = JointStops.Bare<CCalc_EP_RHS>();
+            j.SetData_Beam_RHS(new CRHS_Section("RHS", 100, 200, 8, 8, 16, 355, 490, default), null, 0);
+            j.Prepare();
+            foreach (string comp in new[] { "TopFlangeComp", "BottomFlangeComp" })
+            {
+                object c = typeof(CCalc_EP_RHS).GetField(comp, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(j);
+                Assert.Equal(1.0, (double)c.GetType().GetField("gamma_m0", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c));
+            }
+        }
     }
 }
