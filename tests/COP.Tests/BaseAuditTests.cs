@@ -22,7 +22,7 @@ namespace COP.Tests
         }
 
         [Fact]
-        public void Execute_RootLogsEachCheckOfAPassedRun()
+        public void Execute_RootLogsEachCheckOfAPassedRun_AndResetClearsIt()
         {
             // One passed check: the root logs it and keeps no failure message (the log's
             // equation dump read two texts per check and threw on an odd count).
@@ -32,6 +32,12 @@ namespace COP.Tests
             Assert.Equal(CCalculation.EStatus.Passed, calc.Status_Calculation);
             Assert.Null(calc.GetResultMsg());
             Assert.Contains(log.GetMsgTexts(RALDATIA.Library.Language.CLng.EDest.None), t => t.Contains("M_Ed <= M_Rd"));
+
+            // Resetting the data check resets the calculation with its messages: a second run
+            // holds its own check only (the first run's stayed).
+            calc.Reset(CCalculation.EAction.DataCheck);
+            calc.Execute(CCalculation.EAction.Both, true);
+            Assert.Equal(1, calc.Msgs.CountMsgs(EMsgType.Pass));
         }
 
         [Fact]

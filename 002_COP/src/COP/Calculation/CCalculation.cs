@@ -229,6 +229,7 @@ namespace COP.Calculation
         fCalcRess_DataCheck.Clear();
         DoReset(aAction);
         fStatus_DataCheck = EStatus.None;
+        CoP2Messages.ClearMsgs(EDataMsgOrigin.Calc);
         fCalcRess_Calculation.Clear();
         DoReset(EAction.Calculation);
         fStatus_Calculation = EStatus.None;
