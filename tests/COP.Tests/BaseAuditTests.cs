@@ -13,16 +13,20 @@ namespace COP.Tests
     {
         private class Calc : CCalculation
         {
-            public Calc(CMessages aLog) : base("c", "c", new List<RALDATIA.Helper.Message>(), aLog) { }
+            private readonly bool fAbort;
+            public Calc(CMessages aLog, bool aAbort = false) : base("c", "c", new List<RALDATIA.Helper.Message>(), aLog) { fAbort = aAbort; }
             protected override bool DoExecute(EAction aAction, bool aQuiet, RALDATIA.Eurocode.CCalcRess aCalcRess)
             {
-                if (aAction == EAction.Calculation) Msgs.AddMsg(new CMsg(EMsgType.Pass, EDataMsgOrigin.Calc, null, "M_Ed <= M_Rd"));
-                return true;
+                if (aAction != EAction.Calculation) return true;
+                Msgs.AddMsg(new CMsg(EMsgType.Pass, EDataMsgOrigin.Calc, null, "M_Ed <= M_Rd"));
+                return fAbort ? throw new System.InvalidOperationException("stop") : true;
             }
         }
 
+        private static List<string> Texts(CMessages aLog) => aLog.GetMsgTexts(RALDATIA.Library.Language.CLng.EDest.None);
+
         [Fact]
-        public void Execute_RootLogsEachCheckOfAPassedRun_AndResetClearsIt()
+        public void Execute_RootLogsItsChecks_AndResetClearsThem()
         {
             // One passed check: the root logs it and keeps no failure message (the log's
             // equation dump read two texts per check and threw on an odd count).
@@ -31,13 +35,19 @@ namespace COP.Tests
             Assert.True(calc.Execute(CCalculation.EAction.Both, true));
             Assert.Equal(CCalculation.EStatus.Passed, calc.Status_Calculation);
             Assert.Null(calc.GetResultMsg());
-            Assert.Contains(log.GetMsgTexts(RALDATIA.Library.Language.CLng.EDest.None), t => t.Contains("M_Ed <= M_Rd"));
+            Assert.Contains(Texts(log), t => t.Contains("M_Ed <= M_Rd"));
 
             // Resetting the data check resets the calculation with its messages: a second run
             // holds its own check only (the first run's stayed).
             calc.Reset(CCalculation.EAction.DataCheck);
             calc.Execute(CCalculation.EAction.Both, true);
             Assert.Equal(1, calc.Msgs.CountMsgs(EMsgType.Pass));
+
+            // An aborted root lists its checks in the log, each a text of its own (a text handed
+            // as the log line's sender was dropped, leaving empty lines).
+            var abortLog = new CMessages();
+            new Calc(abortLog, true).Execute(CCalculation.EAction.Both, true);
+            Assert.Contains(Texts(abortLog), t => t.EndsWith("M_Ed <= M_Rd"));
         }
 
         [Fact]

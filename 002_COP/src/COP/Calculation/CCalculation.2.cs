@@ -55,13 +55,13 @@ namespace COP.Calculation
     }
   }
 
-  /// <summary>A log message of a calculation: type, level, origin, sender and a formatted text.</summary>
+  /// <summary>A log message of a calculation: type, level, origin, sender (a text stands before the message) and a formatted text.</summary>
   public class CMessage : CMsg
   {
     public int Level { get; private set; }
 
     public CMessage(EMsgType aMsgType, int aLevel, EDataMsgOrigin? aMsgOrigin, object aSender, string aMsg = "", params object[] aMsgArgs)
-      : base(aMsgType, aMsgOrigin, aSender, aMsg, aMsgArgs)
+      : base(aMsgType, aMsgOrigin, aSender is string text ? new CMsgPreTxt(text) : aSender, aMsg, aMsgArgs)
     {
       Level = aLevel;
     }
