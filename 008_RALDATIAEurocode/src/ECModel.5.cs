@@ -17,8 +17,8 @@ namespace RALDATIA.Eurocode
             /// </summary>
             public static double Get_Izz(double h, double b, double t_f, double t_w, double r)
             {
-                return 1.0 / 12 * (2 * t_f * b * b * b + (h - 2 * t_f) * t_w * t_w * t_w) + 4 * r * r * r * r +
-                       4 * r * r * System.Math.Pow(t_w + 4 / (3 * System.Math.PI) * r, 2);
+                return 1.0 / 12 * (2 * t_f * b * b * b + (h - 2 * t_f) * t_w * t_w * t_w) + 0.03 * r * r * r * r +
+                       (4 - System.Math.PI) * r * r * System.Math.Pow(t_w / 2 + (10 - 3 * System.Math.PI) / (12 - 3 * System.Math.PI) * r, 2);
             }
 
             public static double Get_Wely(double h, double b, double t_f, double t_w, double r)
@@ -36,14 +36,14 @@ namespace RALDATIA.Eurocode
             {
                 // Plastic modulus about the major axis: the web over the full height, the flange
                 // outstands beyond the web, and the fillets.
-                return t_w * h * h / 4 + (b - t_w) * (h - t_f) * t_f + 2 * r * r * (h - 2 * t_f) + 4 * r * r * r / 3;
+                return t_w * h * h / 4 + (b - t_w) * (h - t_f) * t_f + (4 - System.Math.PI) / 2 * r * r * (h - 2 * t_f) + (3 * System.Math.PI - 10) / 3 * r * r * r;
             }
 
             public static double Get_Wplz(double h, double b, double t_f, double t_w, double r)
             {
                 // Plastic modulus about the minor axis, taken as the sum of the flange, web and
                 // fillet contributions.
-                return b * b * t_f / 2 + (h - 2 * t_f) / 2 * t_w * t_w + r * r * r * 2 + 4 * t_w * r * r;
+                return b * b * t_f / 2 + (h - 2 * t_f) / 4 * t_w * t_w + (10.0 / 3 - System.Math.PI) * r * r * r + (2 - System.Math.PI / 2) * t_w * r * r;
             }
 
 

@@ -137,7 +137,8 @@ namespace RALDATIA.Eurocode.Components
                     ? (column.IsWelded ? EN1993_1_8.EWebPlateType.WeldedWeldedSection : EN1993_1_8.EWebPlateType.WeldedRolledSection)
                     : (column.IsWelded ? EN1993_1_8.EWebPlateType.BoltedWeldedSection : EN1993_1_8.EWebPlateType.BoltedRolledSection);
                 t_wc_eff = EN1993_1_8.t_wc_eff_c(type, t_wc, fLog);
-                A_vc += (isOneSided ? 1 : 2) * EN1993_1_8.A_vc_add(b_wp, t_wc, fLog);
+                // A plate on the other side adds no more shear area (6.2.6.1 (6), as 6.2.6.2 takes A_vc for omega).
+                A_vc += EN1993_1_8.A_vc_add(b_wp, t_wc, fLog);
             }
 
             double omega = EN1993_1_8.Omega(beta, b_eff_c_wc, A_vc, t_wc_eff, fLog);
