@@ -42,13 +42,15 @@ namespace COP.ViewModel {
     }
 
     /// <summary>
-    /// The report: under the project's name and number, the calculation of each joint configuration that
-    /// CheckAndCalculate has calculated, written through the report writer (ReportOutput) to the file.
+    /// The report: under the project's name and number, the calculation of each of the project's joint configurations
+    /// that CheckAndCalculate has calculated (a deleted one's stays behind), in the project's order, written through the
+    /// report writer (ReportOutput) to the file.
     /// </summary>
     public static void WriteReport(ProjectViewModel projectVM, string filePath) {
       DocumentOutput output = new DocumentOutput(projectVM.Project.ProjectName.Value, projectVM.Project.ProjectNo.Value, "", "", "", "", "", null, default);
-      foreach (CCalc_JointCfg calculation in projectVM.JointInstanceDictionary.Values)
-        calculation.Output(CCalculation.EAction.Calculation, output);
+      foreach (JointConfigVM cfgVM in projectVM.JointConfigVMs)
+        if (projectVM.JointInstanceDictionary.TryGetValue(cfgVM, out CCalc_JointCfg calculation))
+          calculation.Output(CCalculation.EAction.Calculation, output);
       output.Write(filePath);
     }
 

@@ -51,9 +51,12 @@ namespace COP.Tests
             // With nothing calculated the report is its page alone, whose text styles read the hidden default font.
             var page = Assert.Throws<NullReferenceException>(() => PrintFileViewModel.WriteReport(projectVM, file));
             Assert.Contains("ReportOutput.ReportTextStyle..ctor", page.StackTrace);
-            // A calculated configuration writes its calculation first, through its hidden output dispatcher.
+            // A deleted configuration's calculation is left out; a calculated configuration of the project
+            // writes its calculation first, through its hidden output dispatcher.
             var cfgVM = (JointConfigVM)FormatterServices.GetUninitializedObject(typeof(FrameJointConfigVM));
             projectVM.JointInstanceDictionary[cfgVM] = new CCalc_JointCfg("J1", "J1", new List<RALDATIA.Helper.Message>(), new CMessages());
+            Assert.Contains("ReportOutput.ReportTextStyle..ctor", Assert.Throws<NullReferenceException>(() => PrintFileViewModel.WriteReport(projectVM, file)).StackTrace);
+            projectVM.JointConfigVMs.Add(cfgVM);
             var calc = Assert.Throws<NullReferenceException>(() => PrintFileViewModel.WriteReport(projectVM, file));
             Assert.Contains("CCalc_JointCfg.DoOutput", calc.StackTrace);
             Assert.False(File.Exists(file));
