@@ -5,6 +5,6 @@ namespace RALDATIA.Eurocode.Components
     /// </summary>
     public enum EOutputSection
     {
-        All, Data, Loading, Results, MaterialData, Static, Design, Drawing
+        All, Data, Loading, Results, MaterialData, Drawing
     }
 }

@@ -68,14 +68,14 @@ namespace COP.Calculation
                             aOutput.AddText(C.Tx.STEP_BREAK);
                             RALDATIA.DocumentOutputLib.IHeading sectionSLS = aOutput.AddHeading(RALDATIA.Library.Language.CLng.TranslateString(RALDATIA.Library.Language.CLng.EDest.Output, C.Tx.JOINT_SLS_SUBHEADER));
                             aOutput.GetSelectionStart();
-                            footingCalcLst[i].Output(aOutput, RALDATIA.Eurocode.Components.EOutputSection.Static);
+                            footingCalcLst[i].Output(aOutput, RALDATIA.Eurocode.Components.EOutputSection.Data);
                             aOutput.GetSelectionEnd();
                             aOutput.AddText("");
 
                             aOutput.AddText(C.Tx.STEP_BREAK);
                             RALDATIA.DocumentOutputLib.IHeading sectionULS = aOutput.AddHeading(RALDATIA.Library.Language.CLng.TranslateString(RALDATIA.Library.Language.CLng.EDest.Output, C.Tx.JOINT_ULS_SUBHEADER));
                             aOutput.GetSelectionStart();
-                            footingCalcLst[i].Output(aOutput, RALDATIA.Eurocode.Components.EOutputSection.Design);
+                            footingCalcLst[i].Output(aOutput, RALDATIA.Eurocode.Components.EOutputSection.MaterialData);
                             aOutput.GetSelectionEnd();
                             aOutput.AddText("");
 
