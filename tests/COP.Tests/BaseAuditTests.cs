@@ -36,6 +36,7 @@ namespace COP.Tests
             Assert.Equal(CCalculation.EStatus.Passed, calc.Status_Calculation);
             Assert.Null(calc.GetResultMsg());
             Assert.Contains(Texts(log), t => t.Contains("M_Ed <= M_Rd"));
+            Assert.Contains(Texts(log), t => t.EndsWith("Messages: 1, failed: 0"));
 
             // Resetting the data check resets the calculation with its messages: a second run
             // holds its own check only (the first run's stayed).

@@ -326,7 +326,7 @@ namespace COP.Calculation
 
 
           // dump failed and passed checks
-          fLog.AddMsg(new CMessage(EMsgType.Hint, 0, EDataMsgOrigin.None, this, "Calculation procedure finished", "Messages: {0}, failed: {1}", coll.Msgs.Count, coll.CountMsgs(EMsgType.Fail)));
+          fLog.AddMsg(new CMessage(EMsgType.Hint, 0, EDataMsgOrigin.None, "Calculation procedure finished", "Messages: {0}, failed: {1}", coll.Msgs.Count, coll.CountMsgs(EMsgType.Fail)));
         }
         // return value
         return (aPassed) ? true : false;
