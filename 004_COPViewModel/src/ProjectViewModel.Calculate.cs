@@ -313,12 +313,15 @@ namespace COP.ViewModel
             List<SNodeMember> members = connection.ConnectionInstance.Members.ToList();
             List<SNodeMember> beams = members.Where(m => m.IsDependent()).ToList();
             SNodeMember column = members.FirstOrDefault(m => !m.IsDependent());
+            // 002 keys the load cases by their position (its per-case tables are sized by their count), not by their ID.
+            int index = 0;
             foreach (LoadCase lc in insStructuralModel.LoadCases)
             {
+                int key = index++;
                 InternalForceData At(SNodeMember m) => lc.InternalForces.FirstOrDefault(f => m != null && f.Member.Value == m.Name.Value && f.Node.Value == m.ConnNode.Value);
                 InternalForceData b = At(beams.ElementAtOrDefault(0)), o = At(beams.ElementAtOrDefault(1)), c = At(column);
                 foreach (CCalc_FrameJoint joint in calc.GetSubCalcs().OfType<CCalc_FrameJoint>())
-                    joint.SetLoading(lc.Caption, lc.ID.Value, lc.IsConstructionState.Value, b?.N.Value ?? 0, o?.N.Value ?? 0, b?.Vz.Value ?? 0, o?.Vz.Value ?? 0,
+                    joint.SetLoading(lc.Caption, key, lc.IsConstructionState.Value, b?.N.Value ?? 0, o?.N.Value ?? 0, b?.Vz.Value ?? 0, o?.Vz.Value ?? 0,
                         b?.My.Value ?? 0, o?.My.Value ?? 0, c?.N.Value ?? 0, c?.My.Value ?? 0, c?.Vz.Value ?? 0);
             }
         }
