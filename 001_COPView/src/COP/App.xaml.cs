@@ -27,6 +27,8 @@ namespace COP
         readonly DXMessageBoxServicePendingMsgs dxMessageBoxSerivce;
         public static bool IsNewWindowCreated;
         public static string userControl;
+        // The user's settings, kept beside the log from one run to the next.
+        static readonly string UserSettingsFile = System.IO.Path.Combine(FWHelper.AppDataPath, "UserSettings.xml");
         #endregion
 
         public App()
@@ -45,6 +47,8 @@ namespace COP
         protected override void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
+            // Named before anything reads ApplicationData.Instance, which reads the file once.
+            ApplicationData.InitFields(UserSettingsFile, null);
             // One program at a time: a second start brings the running one to the front.
             Process prior = PriorProcess();
             if (prior != null)
@@ -192,6 +196,7 @@ namespace COP
             {
                 // Call Base Exit.
                 base.OnExit(e);
+                ApplicationData.Instance.SaveUserSettings(UserSettingsFile);
                 // Close The LogFile.
                 LogFile.CloseLog();
             }
