@@ -276,6 +276,13 @@ namespace COP
         /// </summary>
         private void ApplicationExceptionHandling(Exception ex, string exceptionFrom)
         {
+            // Run on the UI thread, which owns the window collection.
+            if (!this.Dispatcher.CheckAccess())
+            {
+                this.Dispatcher.Invoke(new Action(() => ApplicationExceptionHandling(ex, exceptionFrom)));
+                return;
+            }
+
             // Hide Splash Screen          
             if (DXSplashScreen.IsActive)
             {
