@@ -65,6 +65,11 @@ namespace COP.View
 
 		void EyeShotModel_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
 		{
+			if (currentVM != null)
+			{
+				InitDesigns(WiringPhase.Attach);
+			}
+
 			if (this.DataContext != null)
 			{
 				// Assumes the DataContext is a LinkViewModel; any other type throws
@@ -141,10 +146,10 @@ namespace COP.View
 		{
 			if (phase == WiringPhase.Attach)
 			{
-				// Attach removes every handler, and callers run it only when the view model is
-				// already marked attached, so the Reattach that follows adds each handler exactly
-				// once instead of stacking duplicates on repeated DataContext or visibility
-				// changes.
+				// Attach removes every handler: on the view model being left when the DataContext
+				// changes, and before a Reattach when the view model is already marked attached,
+				// so the Reattach adds each handler exactly once instead of stacking duplicates on
+				// repeated DataContext or visibility changes.
 				currentVM.EntitiesFilterChangedEvent -= ClearAllLists;
 				currentVM.EyeshotActionEvent -= EyeshotVM_EyeshotActionEvent;
 				currentVM.LayerShowChanged -= CurrentVM_LayerShowChanged;
