@@ -33,7 +33,7 @@ namespace COP.View
 
         void OnLoaded(object sender, RoutedEventArgs e)
         {
-            Button btnClose = (Button)GetTemplateChild(DXWindow.ButtonParts.CloseButton.ToString());
+            Button btnClose = (Button)GetTemplateChild(DXWindow.ButtonParts.PART_CloseButton.ToString());
             // The close button stays hidden when the window shows no buttons.
             btnClose.Visibility = WindowButtons != WindowButtons.None ? Visibility.Visible : Visibility.Collapsed;
             btnClose.IsEnabled = IsCloseButtonEnabled;
