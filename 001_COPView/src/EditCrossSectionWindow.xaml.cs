@@ -144,6 +144,9 @@ namespace COP.View
                     throw new InvalidOperationException("");
                 }
             }
+            else {
+                _undoRedoStack.Do(_database.Sections.RemoveCommand, m_oldCrossSection, "Create new Cross-section");
+            }
 
             // A clone is stored so later edits in the dialog do not reach the database.
             theSect = (CrossSection)vm.ToBase().Clone();
