@@ -91,6 +91,7 @@ namespace COP.View
 
         public override void OnApplyTemplate()
         {
+            base.OnApplyTemplate();
             // PART_CheckEdit must be a CheckEdit, or this cast throws.
             ApplyCheckBoxTemplate((DevExpress.Xpf.Editors.CheckEdit)this.GetTemplateChild("PART_CheckEdit"));
             SetVisualState();
