@@ -45,8 +45,8 @@ namespace COP.View
        nameof(ValueChanged), RoutingStrategy.Bubble, typeof(ValueChangedEventHandler), typeof(LabeledComboBox));
         public object LabelText
         {
-            get { return GetValue(ComboBoxEdit.EditValueProperty); }
-            set { SetValue(ComboBoxEdit.EditValueProperty, value); }
+            get { return GetValue(LabelTextProperty); }
+            set { SetValue(LabelTextProperty, value); }
         }
         public object LabelWidth
         {
@@ -57,13 +57,13 @@ namespace COP.View
 
         public  object ComboBoxWidth
         {
-            get { return GetValue(ComboBoxEdit.EditValueProperty); }
-            set { SetValue(ComboBoxEdit.EditValueProperty, value); }
+            get { return GetValue(ComboBoxWidthProperty); }
+            set { SetValue(ComboBoxWidthProperty, value); }
         }
         public  object ComboBoxBackground
         {
-            get { return GetValue(ComboBoxEdit.EditValueProperty); }
-            set { SetValue(ComboBoxEdit.EditValueProperty, value); }
+            get { return GetValue(ComboBoxBackgroundProperty); }
+            set { SetValue(ComboBoxBackgroundProperty, value); }
         }
         public object ComboBoxStyle
         {
@@ -112,6 +112,7 @@ namespace COP.View
 
         public override void OnApplyTemplate()
         {
+            base.OnApplyTemplate();
             // The as cast yields null when PART_Edit is missing or is not a ComboBoxEdit, and then
             // no focus handlers are attached.
             SetDefaultButtonEdit(GetTemplateChild("PART_Edit") as ComboBoxEdit);
