@@ -114,6 +114,7 @@ namespace COP.View
         #region 폼 만들기 
         public override void OnApplyTemplate()
         {
+            base.OnApplyTemplate();
             // The template part must be named "textEdit" and be a SpinEdit. Otherwise the cast
             // yields null and the focus handlers are never attached.
             AttachEvents(GetTemplateChild("textEdit") as SpinEdit);
@@ -201,15 +202,15 @@ namespace COP.View
             }
             else if (e.Key == System.Windows.Input.Key.D8 || e.Key == System.Windows.Input.Key.NumPad8)
             {
-                inputChar = "입력";
+                inputChar = "8";
             }
             else if (e.Key == System.Windows.Input.Key.D9 || e.Key == System.Windows.Input.Key.NumPad9)
             {
-                inputChar = "입력";
+                inputChar = "9";
             }
             else if (e.Key == System.Windows.Input.Key.D0 || e.Key == System.Windows.Input.Key.NumPad0)
             {
-                inputChar = "입력";
+                inputChar = "0";
             }
 
             //현재 Caret 문자열에서 Index 추출
@@ -245,7 +246,7 @@ namespace COP.View
                 }
                 else
                 {
-                    textEdit.Text = textEdit.Text.Remove(caretIndex - 1, selectionLength);
+                    textEdit.Text = textEdit.Text.Remove(caretIndex, selectionLength);
                 }
             }
             else if (!string.IsNullOrEmpty(inputChar))
@@ -258,7 +259,7 @@ namespace COP.View
                 }
                 else
                 {
-                    textEdit.Text = textEdit.Text.Replace(textEdit.SelectedText, inputChar);
+                    textEdit.Text = textEdit.Text.Remove(caretIndex, selectionLength).Insert(caretIndex, inputChar);
                 }
             }
         }
