@@ -26,8 +26,8 @@ namespace COP.View
 
         public object LabelText
         {
-            get { return (object)GetValue(TextProperty); }
-            set { SetValue(TextProperty, value); }
+            get { return (object)GetValue(LabelTextProperty); }
+            set { SetValue(LabelTextProperty, value); }
         }
 
         #endregion Label Text
