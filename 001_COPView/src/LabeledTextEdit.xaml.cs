@@ -50,11 +50,11 @@ namespace COP.View
         {
             get
             {
-                return GetValue(BaseEdit.EditValueProperty);
+                return GetValue(LabelTextProperty);
             }
             set
             {
-                SetValue(BaseEdit.EditValueProperty, value);
+                SetValue(LabelTextProperty, value);
             }
         }
 
@@ -122,11 +122,11 @@ namespace COP.View
         {
             get
             {
-                return GetValue(BaseEdit.EditValueProperty);
+                return GetValue(TextEditBackgroundProperty);
             }
             set
             {
-                SetValue(BaseEdit.EditValueProperty, value);
+                SetValue(TextEditBackgroundProperty, value);
             }
         }
 
@@ -134,11 +134,11 @@ namespace COP.View
         {
             get
             {
-                return GetValue(BaseEdit.EditValueProperty);
+                return GetValue(TextEditStyleProperty);
             }
             set
             {
-                SetValue(BaseEdit.EditValueProperty, value);
+                SetValue(TextEditStyleProperty, value);
             }
         }
 
@@ -172,6 +172,7 @@ namespace COP.View
 
         public override void OnApplyTemplate()
         {
+            base.OnApplyTemplate();
             SetDevExpressTextEdit(this.GetTemplateChild("PART_TextEdit") as TextEdit);            
             // Visual states need the template, so the initial state is set only once the template
             // is applied.
