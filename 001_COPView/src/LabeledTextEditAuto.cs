@@ -30,8 +30,8 @@ namespace COP.View
 
         public object LabelText
         {
-            get { return (object)GetValue(EditValueProperty); }
-            set { SetValue(EditValueProperty, value); }
+            get { return (object)GetValue(LabelTextProperty); }
+            set { SetValue(LabelTextProperty, value); }
         }
 
         #endregion Label Text
@@ -71,8 +71,8 @@ namespace COP.View
              DependencyProperty.Register("AutoValue", typeof(object), typeof(LabeledTextEditAuto), new PropertyMetadata(new PropertyChangedCallback(ValueChangedCallback)));
         public object AutoValue
         {
-            get { return (object)GetValue(EditValueProperty); }
-            set { SetValue(EditValueProperty, value); }
+            get { return (object)GetValue(AutoValueProperty); }
+            set { SetValue(AutoValueProperty, value); }
         }
         #endregion AutoValue
         #region TextEditStyle
