@@ -232,10 +232,11 @@ namespace COP.View
                     var filePath = (grid.SelectedItem as DataRowView).Row[StringTable.GetString(17462)].ToString();
 
                     var doNotShowFilePreview = false;
+                    var previewSuspended = false;
                     MainWindowViewModel targetWindow = null;
                     // The window that already has this file open has its preview suspended while
                     // the path is passed to the view model. It is resumed only if its
-                    // DoNotShowFilePreview flag was set.
+                    // DoNotShowFilePreview flag was not set.
                     foreach (Window loadedWindow in Application.Current.Windows)
                     {
                         if (loadedWindow is MainWindow)
@@ -245,6 +246,7 @@ namespace COP.View
                             {
                                 doNotShowFilePreview = targetWindow.DoNotShowFilePreview;
                                 targetWindow.SuspendFilePreview();
+                                previewSuspended = true;
                                 break;
                             }
                         }
@@ -252,7 +254,7 @@ namespace COP.View
 
                     ((OpenFileViewModel)this.DataContext).FilePath = filePath;
 
-                    if (doNotShowFilePreview && targetWindow != null)
+                    if (previewSuspended && !doNotShowFilePreview && targetWindow != null)
                     {
                         targetWindow.ResumeFilePreview();
                     }
