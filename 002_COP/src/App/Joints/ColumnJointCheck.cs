@@ -539,7 +539,7 @@ namespace App.Joints
 
                 // If the eccentricity exceeds the distance to the rotation corner, the available
                 // rotation takes a table value. Otherwise it comes from the angle difference, and
-                // the guard keeps the arccosine argument in range.
+                // the guard keeps AngleCalc's argument in range.
                 if (fBottomEccentricity > InstanceHolder043.Call(
                         (fBottomEccentricity - fContactThickness) * (fBottomEccentricity - fContactThickness)
                         + (fRotationDepth / ConstantTable.GetDouble(5252) + fVerticalClearance) * (fRotationDepth / ConstantTable.GetDouble(5260) + fVerticalClearance)))
@@ -551,7 +551,7 @@ namespace App.Joints
                     fAvailableRotation = AngleCalc.Call(fBottomEccentricity / InstanceHolder043.Call(
                             (fBottomEccentricity - fContactThickness) * (fBottomEccentricity - fContactThickness)
                             + (fRotationDepth / ConstantTable.GetDouble(5276) + fVerticalClearance) * (fRotationDepth / ConstantTable.GetDouble(5284) + fVerticalClearance)))
-                        - ArcCosine.Call((fBottomEccentricity - fContactThickness) / (fRotationDepth / ConstantTable.GetDouble(5292) + fVerticalClearance));
+                        - Math.Atan((fBottomEccentricity - fContactThickness) / (fRotationDepth / ConstantTable.GetDouble(5292) + fVerticalClearance));
                 }
             }
 
