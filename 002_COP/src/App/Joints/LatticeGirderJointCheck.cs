@@ -302,9 +302,9 @@ namespace App.Joints
                 - num2 / ConstantTable.GetDouble(77020) / SingletonHolder0942.Invoke(MemberLengthProvider.Invoke(this))
                 - num3 / ConstantTable.GetDouble(77028) / SingletonHolder0942.Invoke(RenderBuilder.Invoke(this));
 
-		    // Only one of fM1 and fM0 is overwritten per call. The other keeps its value from an
-		    // earlier load case, or its table default, so the validity checks below can see stale
-		    // data.
+		    // Only one of fM1 and fM0 is overwritten per call. Below the threshold fM1 is set back
+		    // to its table default; fM0 keeps its value from an earlier load case, or its table
+		    // default.
 		    if (num4 >= ConstantTable.GetDouble(77036))
 		    {
 			    fM1 = num4;
@@ -316,6 +316,7 @@ namespace App.Joints
 			    // is positive.
 			    double num5 = num3 / SingletonHolder0942.Invoke(RenderBuilder.Invoke(this));
 			    fM0 = -num4 / num5;
+			    fM1 = ConstantTable.GetDouble(77248);
 		    }
 
 		    if (fMemberConfig == EMemberConfig.CR)
@@ -324,12 +325,13 @@ namespace App.Joints
 			    fM8 = InstanceHolder030.Invoke(ChordStressRatioAlt(aLc));
 			    fM9 = BarePlaceholder.Invoke(fM10, num4, WidthProvider.Invoke(this));
 			    fM12 = InstanceHolder0942.Invoke(fM9, fM8, f_y_0, WidthProvider.Invoke(this), PhysicsHolder.Invoke(this), MemberLengthProvider.Invoke(this), Global_d_0, Sndd_0, MainBraced_0, InstanceHolder0412.Invoke(this));
+			    fM15 = ConstantTable.GetDouble(77360);
 
 				if (!InstanceHolder0492.Invoke(fM1))
 				{
 					// fM15 is only recomputed when fM1 passes the check and the chord diameter
-					// fits within the stated limit. Otherwise the value stored from a previous
-					// load case is reused in the arrays below.
+					// fits within the stated limit. Otherwise its table default is used in the
+					// arrays below.
 					if (Global_d_0 <= PhysicsHolder.Invoke(this) - ConstantTable.GetDouble(77052) * WidthProvider.Invoke(this))
 					{
 						fM15 = SingletonHolder1382.Invoke(f_y_0, WidthProvider.Invoke(this), MemberLengthProvider.Invoke(this), Global_d_0, InstanceHolder0412.Invoke(this));
