@@ -30,7 +30,7 @@ namespace COP.Calculation
             {
                 foreach (var CRow in Forces_L)
                 {
-                    double scale_factor_L = (0x1 - 0x1) * CRow.Value / lambda_L * lambda_max;
+                    double scale_factor_L = CRow.Value / lambda_L * lambda_max;
                     // Left rows are shifted by delta_z_ref into the right side's z frame. A row
                     // lands on an existing key only when the doubles match exactly; otherwise it
                     // becomes a new row.
@@ -129,7 +129,7 @@ namespace COP.Calculation
                 N_j_Ed += F_i_rd / K * (components_Z_coords[iComp] - components_Z_coords[iComp + 1]);
             }
 
-            double z_sp = Math.Acos(N_j_Ed / beam_height);
+            double z_sp = N_j_Ed / beam_height;
             #endregion
 
             #region Calc s_sp, ini
@@ -158,8 +158,8 @@ namespace COP.Calculation
                 //find matching lambda
                 Tuple<double, double, double> factors_old_k = factors_old.Find(l => l.Item1 == factors_k.Item1);
 
-                double value_old = 1e-3 / (1e-6 + 0.4 + Math.Pow((factors_old_k.Item2 / factors_old_k.Item3) * (-0.8), 0.6));
-                double value_new = 1e-3 / (1e-6 + 0.4 + Math.Pow((factors_k.Item2 / factors_k.Item3) * (-0.8), 0.6));
+                double value_old = 1e-3 / (1e-6 + 0.4 + Math.Pow((factors_old_k.Item2 / factors_old_k.Item3) * 0.8, 0.6));
+                double value_new = 1e-3 / (1e-6 + 0.4 + Math.Pow((factors_k.Item2 / factors_k.Item3) * 0.8, 0.6));
 
                 // The relative change is measured against the old value. One row over 5% is enough
                 // to report no convergence.
