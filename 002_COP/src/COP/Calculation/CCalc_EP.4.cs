@@ -109,9 +109,9 @@ namespace COP.Calculation
                 {
                     tempKc = column_Sc;
                 }
-                // The junction threshold moves by column_Tflange1 only when colInterSec is set,
-                // matching the growth of column_d above.
-                if (colOtherSec || (colOtherSecJunction && stifferDist > column_Ts + (colInterSec ? column_Tflange1 : ConstantTable.GetDouble(37816))))
+                // The junction threshold moves by column_Tflange1 when colInterSec or
+                // colInterSecJunction is set, matching the growth of column_d above.
+                if (colOtherSec || (colOtherSecJunction && stifferDist > column_Ts + (colInterSecJunction | colInterSec ? column_Tflange1 : ConstantTable.GetDouble(37816))))
                 {
                     tempKc = column_Sc2;
                 }
