@@ -105,9 +105,9 @@ namespace COP.Calculation
             // h_z[0] always holds this first row, and the loop below builds on it.
             h_z.Add(h_i);
             // Skip first height as it is already done
-            for (int i = 2; i < p1.Length + 2; i += 2)
+            for (int i = 2; i < p1.Length + 2; i++)
             {
-                h_i = h_z[i - 2] - p1[i - 1];
+                h_i = h_z[i - 2] - p1[i - 2];
                 h_z.Add(h_i);
             }
             return h_z.ToArray();
