@@ -143,7 +143,7 @@ namespace COP.Calculation
                 // Cached in BoltForceCols the same way as the first beam's row positions, so it
                 // needs the same reset after an input change.
                 if (BoltForceCols == null)
-                    return BoltForceCols = BuildSequence(h_b__beam2, (BeamAreaOne - h_b__beam2) / 2 - pryingLeverArm1, rowSpacing2, innerBoltSpacing2, FlangeThicknessBeamMm, BoltColumnDistances, Beam_Section is CRHS_Section);
+                    return BoltForceCols = BuildSequence(h_b__beam2, (BeamAreaOne - h_b__beam2) / 2 - pryingLeverArm2, rowSpacing2, innerBoltSpacing2, FlangeThicknessBeamMm, BoltColumnDistances, Beam_Section is CRHS_Section);
                 return BoltForceCols;
             }
         }
