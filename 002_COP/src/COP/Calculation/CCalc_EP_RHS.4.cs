@@ -729,6 +729,7 @@ namespace COP.Calculation
                 }
             }
 
+            Tolerance = 0;
             StiffnessCols = DoubleArrayFactory.Create(InstanceHolder0922.Invoke(this));
             for (int i = ConstantTable.GetInt(43216); i < InstanceHolder0922.Invoke(this); i += ConstantTable.GetInt(43264))
             {
