@@ -250,11 +250,9 @@ namespace COP.Calculation
             {
                 intervalEntreMinMax -= listDlbExcepted[d - 2];
 
-                // The check reads returnedList[d - 2] before any position in the loop is added, so
-                // with addMinAndMaxToReturnedArray set it tests the min entry rather than the
-                // latest one; the loop stops as soon as that entry minus the next spacing is no
-                // longer positive.
-                if (returnedList.Count <= 0 || !(returnedList[d - 2] - listDlbExcepted[d - 2] > 0))
+                // The check reads the latest entry in returnedList; the loop stops as soon as that
+                // entry minus the next spacing is no longer positive.
+                if (returnedList.Count <= 0 || !(returnedList[returnedList.Count - 1] - listDlbExcepted[d - 2] > 0))
                     break;
                 
                 returnedList.Add(intervalEntreMinMax);
