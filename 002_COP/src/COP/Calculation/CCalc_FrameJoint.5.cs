@@ -67,8 +67,11 @@ namespace COP.Calculation
                     if (interactionPoints.ContainsKey(aLc))
                     {
                         Tuple<double, double, double> point = interactionPoints[aLc].Find(matcher.MatchesTolerance);
-                        m_Sum = Math.Max(m_Sum, point.Item2);
-                        p_Sum += point.Item3;
+                        if (point != null)
+                        {
+                            m_Sum = Math.Max(m_Sum, point.Item2);
+                            p_Sum += point.Item3;
+                        }
                     }
                 }
             }
