@@ -97,13 +97,17 @@ namespace COP.Calculation
                     double moment = MemberMomentResolver.Invoke(this, NodeNum, length);
                     InstanceHolder1152.Call(strBaseList, InstanceHolder0382.Call(uMoment, moment));
 
-                    // The projection-length cell is written only for nodes that have an entry.
-                    // Other nodes' rows get no cell for that column.
-                    if (this.crossLengths != null)
+                    // The projection-length cell is written whenever the header has that column.
+                    // Nodes without an entry get an empty cell for that column.
+                    if (this.crossLengths != null && crossLengths.Count() > ConstantTable.GetInt(53788))
                     {
                         if (SingletonHolder6.Call(crossLengths, NodeNum))
                         {
                             InstanceHolder1152.Call(strBaseList, InstanceHolder0382.Call(uCross_Length, ResistanceFormatter.Call(crossLengths, NodeNum)));
+                        }
+                        else
+                        {
+                            InstanceHolder1152.Call(strBaseList, "");
                         }
                     }
 
