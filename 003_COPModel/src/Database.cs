@@ -198,6 +198,16 @@ namespace COP.Model
                 LSections.Clear();
             }
 
+            // Files without RHSSections or CHSSections members leave them null as well.
+            if (RHSSections == null)
+            {
+                RHSSections = new ListContainer<RHSSection>();
+            }
+            if (CHSSections == null)
+            {
+                CHSSections = new ListContainer<CHSSection>();
+            }
+
             //move RHSSections to Sections
             if (RHSSections != null)
             {
@@ -251,7 +261,7 @@ namespace COP.Model
         public bool IsEmpty()
         {
             // RHSSections and CHSSections are checked too; after a load they are empty, but they
-            // are never null because their fields are initialised at declaration.
+            // are never null because their fields are initialised at declaration or in OnDeserialized.
             return !(Sections.Any() ||
                      RHSSections.Any() ||
                      CHSSections.Any() ||
