@@ -72,14 +72,22 @@ namespace COP.Model
         void OnDeserialized(StreamingContext context)
         {
             // Older file versins do not contain these entries. Therefore, the settings are taken again.
+            if (DefaultSteelGradeIHSections == null)
+                DefaultSteelGradeIHSections = new StringContainer("");
             if (string.IsNullOrEmpty(DefaultSteelGradeIHSections.Value))
                 DefaultSteelGradeIHSections.Value = "";
+            if (DefaultSteelGradeHollowSections == null)
+                DefaultSteelGradeHollowSections = new StringContainer("");
             if (string.IsNullOrEmpty(DefaultSteelGradeHollowSections.Value))
                 DefaultSteelGradeHollowSections.Value = "";
+            if (DefaultSteelGradePlates == null)
+                DefaultSteelGradePlates = new StringContainer("");
             if (string.IsNullOrEmpty(DefaultSteelGradePlates.Value))
                 DefaultSteelGradePlates.Value = "";
             // Only the connection-section grade gets a real fallback; the other three grades are
             // left empty when missing.
+            if (DefaultSteelGradeConnSections == null)
+                DefaultSteelGradeConnSections = new StringContainer("");
             if (string.IsNullOrEmpty(DefaultSteelGradeConnSections.Value))
                 DefaultSteelGradeConnSections.Value = OnlineProductData.Instance.GetDefaultSteelGrade(ECategory.ISO39_3);
             // The node orientation is not restored from the file by this class, so the
