@@ -46,10 +46,14 @@ namespace COP.Model
       {
          // Turns a null grade value from the file into an empty string, so later code sees "" and
          // never null; a value that is already empty stays as it is.
-         if (string.IsNullOrEmpty(this.SteelGradePlates.Value)) this.SteelGradePlates.Value = "";
-         if (string.IsNullOrEmpty(this.SteelGradeIHSections.Value)) this.SteelGradeIHSections.Value = "";
-         if (string.IsNullOrEmpty(this.SteelGradeHollowSections.Value)) this.SteelGradeHollowSections.Value = "";
-         if (string.IsNullOrEmpty(this.SteelGradeConnSections.Value)) this.SteelGradeConnSections.Value = "";
+         if (this.SteelGradePlates == null) this.SteelGradePlates = new StringContainer("");
+         else if (string.IsNullOrEmpty(this.SteelGradePlates.Value)) this.SteelGradePlates.Value = "";
+         if (this.SteelGradeIHSections == null) this.SteelGradeIHSections = new StringContainer("");
+         else if (string.IsNullOrEmpty(this.SteelGradeIHSections.Value)) this.SteelGradeIHSections.Value = "";
+         if (this.SteelGradeHollowSections == null) this.SteelGradeHollowSections = new StringContainer("");
+         else if (string.IsNullOrEmpty(this.SteelGradeHollowSections.Value)) this.SteelGradeHollowSections.Value = "";
+         if (this.SteelGradeConnSections == null) this.SteelGradeConnSections = new StringContainer("");
+         else if (string.IsNullOrEmpty(this.SteelGradeConnSections.Value)) this.SteelGradeConnSections.Value = "";
       }
 
 	}
