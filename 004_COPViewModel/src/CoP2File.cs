@@ -85,8 +85,8 @@ namespace COP.ViewModel
             dicSecondValue3.Add(iActiveOnshoreIndex, Convert.ToDouble((string)xEleSecond.Element(ResourceKeys.GetKeyById(5057))));
             dicSecondValue4.Add(iActiveOnshoreIndex, Convert.ToDouble((string)xEleSecond.Element(ResourceKeys.GetKeyById(4699))));
             dicSecondValue5.Add(iActiveOnshoreIndex, Convert.ToDouble((string)xEleSecond.Element(ResourceKeys.GetKeyById(4709))));
-            dicSecondValue7.Add(iActiveOnshoreIndex, Convert.ToDouble((string)xEleSecond.Element(ResourceKeys.GetKeyById(4479))));
-            dicSecondValue6.Add(iActiveOnshoreIndex, Convert.ToDouble((string)xEleSecond.Element(ResourceKeys.GetKeyById(4472))));
+            dicSecondValue6.Add(iActiveOnshoreIndex, Convert.ToDouble((string)xEleSecond.Element(ResourceKeys.GetKeyById(4479))));
+            dicSecondValue7.Add(iActiveOnshoreIndex, Convert.ToDouble((string)xEleSecond.Element(ResourceKeys.GetKeyById(4472))));
             dicSecondFlag.Add(iActiveOnshoreIndex, Convert.ToBoolean((string)xEleSecond.Element(ResourceKeys.GetKeyById(26838))));
             dicRecordFlag3.Add(iActiveOnshoreIndex, Convert.ToBoolean((string)xEleStructure.Element(ResourceKeys.GetKeyById(26898))));
 
