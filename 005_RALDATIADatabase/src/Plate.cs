@@ -24,9 +24,8 @@ namespace RALDATIA.Database
             if (values.Length >= 1)
             {
                 SteelGrade = "SteelGrade: " + values[0];
-                // Only values.Length >= 1 is checked, so a key with no (char)5 separator throws
-                // IndexOutOfRangeException here.
-                string subGradeString = values[1];
+                // A key with no (char)5 separator has no subgrade text and maps to NONE.
+                string subGradeString = values.Length > 1 ? values[1] : "";
                 if (subGradeString.Equals("JR", StringComparison.InvariantCultureIgnoreCase))
                 {
                     SubGrade = ESubGrade.JR;
