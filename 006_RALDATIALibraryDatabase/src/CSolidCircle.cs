@@ -43,7 +43,7 @@ namespace RALDATIA.Library.Database {
         }
 
         public override Double ShearArea {
-            get { return 0.4 * Diameter; }
+            get { return ShearAreaValue; }
         }
 
         /// <summary>
@@ -108,8 +108,8 @@ namespace RALDATIA.Library.Database {
 
 		public Double CircleArea
 	    {
-        // The result is the radius squared times 2π, e.g. D = 0.1 gives 2π · 0.0025 ≈ 0.0157.
-        get {  Double r = Diameter / 2.000; return 2 * Math.PI * r * r; }
+        // The result is the radius squared times π, e.g. D = 0.1 gives π · 0.0025 ≈ 0.00785.
+        get {  Double r = Diameter / 2.000; return Math.PI * r * r; }
 	    }
 
 		public override Double t_max
