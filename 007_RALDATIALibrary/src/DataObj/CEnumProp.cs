@@ -112,10 +112,12 @@ namespace RALDATIA.Library.DataObj
         public override void CopyDataTo(CDataProp aDataProp)
         {
             // A target sharing this list gets a fresh one first, so the AddRange below does not
-            // add the list onto itself; otherwise the names are appended to whatever the target
-            // already has.
+            // add the list onto itself; otherwise the target's own list is emptied, so its names
+            // are replaced.
             if (((CEnumProp)aDataProp).possibleValues == possibleValues)
                 ((CEnumProp)aDataProp).possibleValues = new List<string>();
+            else
+                ((CEnumProp)aDataProp).possibleValues.Clear();
             ((CEnumProp)aDataProp).possibleValues.AddRange(possibleValues);
             ((CEnumProp)aDataProp).value = this.Value;
         }
