@@ -80,8 +80,8 @@ namespace RALDATIA.Library.DataObj
         }
 
         public override void CopyDataTo(CDataProp aDataProp) {
-            // Shares the same list instance with the target rather than copying it.
-            Common.CCommon.DynamicCast<CStringListProp>(aDataProp).fValue = Value;
+            // Gives the target its own copy of the list.
+            Common.CCommon.DynamicCast<CStringListProp>(aDataProp).fValue = new List<string>(Value);
         }
 
         public override bool SwapValue(CDataProp aDataProp) {
