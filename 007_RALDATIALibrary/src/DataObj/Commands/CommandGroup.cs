@@ -180,9 +180,12 @@ namespace RALDATIA.Library.DataObj.Commands {
                 vObjFlags = vReplacedDataObj.Flags;
                 vNum = vReplacedDataObj.Index;
                 bool vIsDeleted = vReplacedDataObj.DeleteAll() != null;
+                if (!vIsDeleted) {
+                    return false;
+                }
             }
             bool vRes = vMainDataObj.ReplaceSub(fType, fName, vNum, vObjFlags) != null;
-            return true;
+            return vRes;
         }
     }
 }
