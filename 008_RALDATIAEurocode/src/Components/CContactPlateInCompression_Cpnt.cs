@@ -125,14 +125,14 @@ namespace RALDATIA.Eurocode.Components
 				// The height is split at e_s: the part above and the part below each take the
 				// larger of the geometric length and a weld-and-plate spread.
 				m_h_eff = m_t_fb + SingletonHolder0012.Max(m_e_s, InstanceHolder141.Invoke(NumericConstants.GetDouble(12300)) * m_a_w_3 + m_t_p + m_t_cp) + SingletonHolder0012.Max(m_h_cp - m_e_s - m_t_fb, InstanceHolder141.Invoke(NumericConstants.GetDouble(12308)) * m_a_w_3 + m_t_p + m_t_cp);
-				m_b_eff = SingletonHolder0012.Max(m_b_cp, m_h_b);
+				m_b_eff = SingletonHolder002.Min(m_b_cp, m_h_b);
 			}
 			// A_eff is height times width; for example h_eff 20 and b_eff 200 give 4000 in the
 			// same squared length unit.
 			m_A_eff = m_h_eff * m_b_eff;
-			// The larger of the plate and column yield strengths is used, and dividing by
+			// The smaller of the plate and column yield strengths is used, and dividing by
 			// m_gamma_m0 means a zero safety factor yields an infinite or undefined result.
-			F_CPC_Rd = m_A_eff * SingletonHolder0012.Max(m_f_y_cp, m_f_yc) / m_gamma_m0;
+			F_CPC_Rd = m_A_eff * SingletonHolder002.Min(m_f_y_cp, m_f_yc) / m_gamma_m0;
 		}
 
 		protected override void DoOutput(IDocumentOutput aOutput, EOutputSection aOutputSection)
