@@ -80,9 +80,9 @@ namespace RALDATIA.Eurocode.Components
 			// root, so m_f_y must be positive.
 			m_epsilon = InstanceHolder141.Invoke(NumericConstants.GetDouble(12380) / m_f_y);
 			m_b_lim = NumericConstants.GetDouble(12388) * m_epsilon * m_t_f;
-			// b_eff is the larger of the actual width and the slenderness limit, so it is never
-			// below m_b.
-			m_b_eff = SingletonHolder0012.Max(m_b, m_b_lim);
+			// b_eff is the smaller of the actual width and the slenderness limit, so it is never
+			// above m_b_lim.
+			m_b_eff = SingletonHolder002.Min(m_b, m_b_lim);
 			m_F_0 = m_b_eff * m_t_f * m_f_y / m_gamma_m0;
 			// The ratio uses h over L, so m_L must be nonzero.
 			m_ratio = InstanceHolder091.Invoke(m_h / m_L);
