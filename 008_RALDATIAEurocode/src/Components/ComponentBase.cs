@@ -82,10 +82,11 @@ namespace RALDATIA.Eurocode.Components
         {
             // Subclasses report problems by adding to CoP2Messages in DoDataCheck; the result is
             // read from that collection, not from a return value.
+            CoP2Messages = new CMessages();
             DoDataCheck();
             // Only Error messages make the check fail; warnings and other types still return true.
-            // Errors left in CoP2Messages from an earlier run also count, since the collection is
-            // never cleared here.
+            // Messages left in CoP2Messages from an earlier run are discarded before the check
+            // runs.
             return CoP2Messages.CountMsgs(EMsgType.Error) == 0;
         }
         #endregion
