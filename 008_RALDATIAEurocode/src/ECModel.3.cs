@@ -85,10 +85,10 @@ namespace RALDATIA.Eurocode {
                     }
                 }
                 if (!hBoltRows[row].IsIndividual || hBoltRows[row].IsEnd) {
-                    // This path reads hBoltRows[row - 1] and rows row - n, so it needs row >= maxn
-                    // >= 1; at row 0 the index is out of range. The limit comes from the previous
+                    // This path reads hBoltRows[row - 1] and rows row - n, so maxn is capped at row;
+                    // at row 0 no preceding row is summed. The limit comes from the previous
                     // row, not from this one.
-                    int maxn = hBoltRows[row - 1].LeftNbMax;
+                    int maxn = row > 0 ? System.Math.Min(hBoltRows[row - 1].LeftNbMax, row) : 0;
                     for (int n = 1; n <= maxn; n += 1) {
                         // The extra n < maxn argument marks every row in the group except the
                         // farthest one.
