@@ -277,9 +277,9 @@ namespace RALDATIA.Eurocode
                 // This is the first moment of the flange and fillets about the neutral axis. It is
                 // used with s_y_max for shear stress at the flange-web junction.
                 s_y_1 = b * t_fo * (z_s - t_fo / NumericConstants.GetDouble(14008)) + NumericConstants.GetDouble(14016) * filletAreaFactor * r * r * (z_s - t_fo - filletCentroidFactor * r);
-                // Max over the two fibre distances picks the fibre nearer the centroid. If z_s
+                // Min over the two fibre distances picks the fibre farther from the centroid. If z_s
                 // equals 0 or h_net, the division is by zero.
-                return Math.Max(Iyy / z_s, Iyy / (h_net - z_s));
+                return Math.Min(Iyy / z_s, Iyy / (h_net - z_s));
             }
 
             /// <summary>
