@@ -25,7 +25,7 @@ namespace RALDATIA.Eurocode
             // lambda_LT is below the limit par2.
             double par = Math.Min(0.6, par3 * (lambda_LT - par2) / 1000.0);
 
-            double nom = f_yp + (par + 15) * par1;
+            double nom = f_yp + (par + 1) * par1;
             // Solves the quadratic for f_pLT by the root form 2c/(b + sqrt(b² - 4c·f_yp)), which
             // stays finite where the textbook form would lose precision. A negative discriminant
             // returns NaN, and lambda_LT of zero makes par1 infinite.
