@@ -233,20 +233,20 @@ namespace RALDATIA.Eurocode
             }
             else if (N == 0 && M_y > 0)     // reines Moment                
             {
-                if (c1 <= 72 * epsilon && c2 <= 124 * epsilon)
+                if (c1 <= 72 * epsilon && c2 <= 33 * epsilon)
                 {
                     return 1;
                 }
 
                 if (c1 <= 83 * epsilon)
                 {
-                    if (c2 <= 124 * epsilon)
+                    if (c2 <= 38 * epsilon)
                     { return 2; }
                 }
 
                 if (c1 <= 124 * epsilon)
                 {
-                    if (c2 <= 124 * epsilon)
+                    if (c2 <= 42 * epsilon)
                     { return 3; }
                 }
                 return 4;
