@@ -71,7 +71,7 @@ namespace RALDATIA.Eurocode {
             // extreme fibre, which gives the smaller, governing modulus.
             return (I_eff_f + A_eff_f * (z_eff - z_f) * (z_eff - z_f) - t_w * b_ineff_w * b_ineff_w * b_ineff_w / NumericConstants.GetDouble(976)
                     - t_w * b_ineff_w * (-z_eff - h / NumericConstants.GetDouble(984) + t_f + r + d_w) * (-z_eff - h / NumericConstants.GetDouble(992) + t_f + r + d_w))
-                / SingletonHolder002.Min(h / NumericConstants.GetDouble(1000) + z_eff, h / NumericConstants.GetDouble(1008) - z_eff);
+                / SingletonHolder0012.Max(h / NumericConstants.GetDouble(1000) + z_eff, h / NumericConstants.GetDouble(1008) - z_eff);
             #endregion
         }
 
@@ -107,7 +107,7 @@ namespace RALDATIA.Eurocode {
             double I_eff_f = I_y + A * z_f * z_f - b_ineff_f * t * t * t / NumericConstants.GetDouble(1100)
                     - b_ineff_f * t * (-z_f - h / NumericConstants.GetDouble(1108) + t / NumericConstants.GetDouble(1116)) * (-z_f - h / NumericConstants.GetDouble(1124) + t / NumericConstants.GetDouble(1132))
                     - (b_ineff_f * t * t * t / NumericConstants.GetDouble(1140)
-                    - b_ineff_f * t * (z_f + h / NumericConstants.GetDouble(1148) - t / NumericConstants.GetDouble(1156)) * (z_f + h / NumericConstants.GetDouble(1164) - t / NumericConstants.GetDouble(1172)));
+                    + b_ineff_f * t * (z_f + h / NumericConstants.GetDouble(1148) - t / NumericConstants.GetDouble(1156)) * (z_f + h / NumericConstants.GetDouble(1164) - t / NumericConstants.GetDouble(1172)));
 
             // Both webs use the same edge stresses about z_f, and their losses are counted
             // together in A_eff.
@@ -123,7 +123,7 @@ namespace RALDATIA.Eurocode {
 
             return (I_eff_f + A_eff_f * (z_eff - z_f) * (z_eff - z_f) - t * b_ineff_w * b_ineff_w * b_ineff_w / NumericConstants.GetDouble(1240)
                     - t * b_ineff_w * (-z_eff - h / NumericConstants.GetDouble(1248) + t + r + d_w) * (-z_eff - h / NumericConstants.GetDouble(1256) + t + r + d_w))
-                / SingletonHolder002.Min(h / NumericConstants.GetDouble(1264) + z_eff, h / NumericConstants.GetDouble(1272) - z_eff);
+                / SingletonHolder0012.Max(h / NumericConstants.GetDouble(1264) + z_eff, h / NumericConstants.GetDouble(1272) - z_eff);
             #endregion
         }
 
@@ -136,10 +136,10 @@ namespace RALDATIA.Eurocode {
         /// </summary>
         public static double[] InternalCompressionElement(double Sigma_A, double Sigma_B, double b_bar, double t,
             double Eps) {
-            // psi is the larger edge stress over the smaller, so equal stresses give one and
+            // psi is the smaller edge stress over the larger, so equal stresses give one and
             // opposite signs give a negative ratio; equal zero stresses divide zero by zero and
             // yield NaN, which falls through every k_Sigma branch.
-            double psi = SingletonHolder0012.Max(Sigma_A, Sigma_B) / SingletonHolder002.Min(Sigma_A, Sigma_B);
+            double psi = SingletonHolder002.Min(Sigma_A, Sigma_B) / SingletonHolder0012.Max(Sigma_A, Sigma_B);
             double k_Sigma = NumericConstants.GetDouble(1280);
             if (NumericConstants.GetDouble(1288) >= psi && psi > NumericConstants.GetDouble(1296)) {
                 k_Sigma = NumericConstants.GetDouble(1304) / (NumericConstants.GetDouble(1312) + psi);
