@@ -47,12 +47,11 @@ namespace RALDATIA.Eurocode
 
                 N_PSF = (IsCircBraces ? (PI / 2) : 1) * Table_7_12.N_PSF(f_y0, t_0, Theta2, h_2, b_2, b_ep2, beta, gamma, gamma_M5);
 
-                double[] values = new double[] { 0, N_CFF, N_CSF_i, N_BF, N_PSF };
+                double[] values = new double[] { N_CFF, N_CSF_i, N_BF, N_PSF };
 
 
-                // The leading 0 in the array makes Min never exceed 0, so for positive resistances
-                // N_Rd is 0 or negative and the ratio N_2_Ed / N_Rd divides by a non-positive
-                // value.
+                // N_Rd is the smallest of the four mode resistances, and the ratio N_2_Ed / N_Rd
+                // is the utilization.
                 double N_Rd = values.Min();
 
                 return (N_2_Ed / N_Rd);
@@ -279,9 +278,8 @@ namespace RALDATIA.Eurocode
                     // Brace width ratio here is b_1 / b_p, against b_1 / b_0 in N_SidePlates.
                     N_PSF = (IsCircBraces ?(PI/2): 1)*Table_7_12.N_PSF(f_y0, t_p, Theta1, h_1, b_1, b_ep1, b_1/b_p, gamma, gamma_M5);
                     
-                    // N_CSF_0 is computed but left out of the minimum, and the leading 0 caps the
-                    // result at 0 for positive resistances.
-                    double[] values = new double[5] { 0, N_CFF, N_CSF_i, N_BF, N_PSF };
+                    // N_CSF_0 is computed but left out of the minimum of the remaining four modes.
+                    double[] values = new double[4] { N_CFF, N_CSF_i, N_BF, N_PSF };
                     double N_Rd = values.Min();
 
                     return N_Rd;
@@ -322,9 +320,8 @@ namespace RALDATIA.Eurocode
                 N_BF = (IsCircBraces ? (PI/2) : 1) * Table_7_12.N_BF(f_y1, t_1, h_1, b_1, b_eff1, gamma_M5);
                 N_PSF = (IsCircBraces ? (PI/2) : 1) * Table_7_12.N_PSF(f_y0, t_0, Theta1, h_1, b_1, b_ep1, b_1/b_0, gamma, gamma_M5);
 
-                // Same layout as N_FlangePlates: N_CSF_0 is excluded and the leading 0 caps the
-                // minimum.
-                double[] values = new double[5]  { 0, N_CFF, N_CSF_i, N_BF, N_PSF };
+                // Same layout as N_FlangePlates: N_CSF_0 is excluded from the minimum.
+                double[] values = new double[4]  { N_CFF, N_CSF_i, N_BF, N_PSF };
                 double N_Rd = values.Min();
 
                 return N_Rd;
