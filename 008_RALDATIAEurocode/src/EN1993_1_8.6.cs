@@ -22,10 +22,10 @@ namespace RALDATIA.Eurocode
             double L_eff_cp = e_1 > 1.25 ? Math.PI * e_1 + p : L_eff_nc;
             double L_eff_nc_0 = 2 * m + 0.625 * e + 0.5 * p;
             // The same e_1 threshold applies here. Below it, both End 2 candidates are equal, and
-            // the Max reduces to L_eff_nc_0.
+            // the Min reduces to L_eff_nc_0.
             double L_eff_nc_1 = e_1 > 1.25 ? e_1 + 0.625 * p : L_eff_nc_0;
             //End 2
-            L_eff_2 = Math.Max(L_eff_nc_0, L_eff_nc_1);
+            L_eff_2 = Math.Min(L_eff_nc_0, L_eff_nc_1);
             //End 1
             double L_eff_2_0 = Math.Min(L_eff_nc, L_eff_cp);
             // L_eff_1 is capped by L_eff_2, so the combined Max on the next line always equals
