@@ -154,9 +154,9 @@ namespace RALDATIA.Eurocode
         public static double V_wp_add_Rd(double d_s, double M_pl_fc_Rd, double M_pl_st_Rd, CCalcRess aCalcRess)
         {
             double GammaM = SingletonHolder023.GetGamma_M0(aCalcRess);
-            // The added resistance is the larger of a flange-only mechanism and a combined flange
+            // The added resistance is the smaller of a flange-only mechanism and a combined flange
             // plus stiffener mechanism, both over d_s; d_s = 0 gives infinity or NaN.
-            double V_add_Rd = SingletonHolder0012.Max(NumericConstants.GetDouble(6960) * M_pl_fc_Rd / d_s, (NumericConstants.GetDouble(6968) * M_pl_fc_Rd + NumericConstants.GetDouble(6976) * M_pl_st_Rd) / d_s);
+            double V_add_Rd = SingletonHolder002.Min(NumericConstants.GetDouble(6960) * M_pl_fc_Rd / d_s, (NumericConstants.GetDouble(6968) * M_pl_fc_Rd + NumericConstants.GetDouble(6976) * M_pl_st_Rd) / d_s);
             if (aCalcRess != null)
             {
                 CCalcRes res = ServiceHolder43.CreateResult(aCalcRess, Marker18.Create(StringTable.GetChar(13148), StringTable.GetChar(13171), V_add_Rd, ServiceHolder100.Create((RALDATIA.Library.Units.EUnit)NumericConstants.GetInt(6984)), StringTable.GetChar(13214), StringTable.GetChar(13267), StringTable.GetChar(7088)));
