@@ -38,9 +38,9 @@ namespace RALDATIA.Eurocode
             // diameter, and it is clamped from below in the same way.
             double t_j_b = Math.Max(NumericConstants.GetDouble(7764) * t_j / d_ref, NumericConstants.GetDouble(7772));
 
-            // The larger of the edge and pitch terms is used, so the more favourable spacing
+            // The smaller of the edge and pitch terms is used, so the critical spacing
             // governs alpha.
-            double alpha = Math.Max(e_b_b, p_b_b);
+            double alpha = Math.Min(e_b_b, p_b_b);
 
             // t_j_b is passed in the k_t position of the core formula.
             return BearingResistanceCore(n_b, alpha, t_j_b, d, f_u, preloaded);
