@@ -322,9 +322,9 @@ namespace RALDATIA.Eurocode
 		/// <summary>
 		/// Maximum edge distance from plate thickness t. The non-EN10025 branch depends on
 		/// IsExposed: exposed uses a linear term in t plus a constant, unexposed uses a fixed value
-		/// independent of t. For EN10025 steel IsExposed is ignored and the result is the smaller
-		/// of a multiple of t and a fixed cap, so thick plates stop increasing the limit once the
-		/// cap is reached.
+		/// independent of t. For EN10025 steel IsExposed is ignored and the result is the larger
+		/// of a multiple of t and a fixed value, so thin plates never drop the limit below that
+		/// fixed value.
 		/// </summary>
 		public static double e_1_max(double t, bool IsSteelEN10025, bool IsExposed, CCalcRess aCalcRess)
 		{
@@ -343,9 +343,9 @@ namespace RALDATIA.Eurocode
 			}
 			else
 			{
-				// Capped: beyond the thickness where the scaled value equals the cap, the returned
-				// value no longer grows with t.
-				value = SingletonHolder002.Min(NumericConstants.GetDouble(3564) * t, NumericConstants.GetDouble(3572));
+				// Floored: below the thickness where the scaled value equals the fixed value, the
+				// returned value no longer falls with t.
+				value = SingletonHolder0012.Max(NumericConstants.GetDouble(3564) * t, NumericConstants.GetDouble(3572));
 			}
 
 			if (aCalcRess != null)
