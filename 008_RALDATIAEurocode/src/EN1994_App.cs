@@ -35,7 +35,7 @@ namespace RALDATIA.Eurocode
 			
 			#region Traverse
 
-			double A_s2 = NumericConstants.GetDouble(8780);
+			double A_s2 = aSlabSection.EncasedProfile ? NumericConstants.GetDouble(8780) : 0;
 			// Placed at the profile's mid-height, the same level as the steel centroid.
 			double yG_C_s2 = aSlabSection.h+aIHSection.Height/2;
 
@@ -58,8 +58,8 @@ namespace RALDATIA.Eurocode
 				aCalcRess.SetupAndAddResult(CCalcResFactory.SetupCalcRes("b_eff", "A_S1", A_s1, EUnit.Cross_Length2, "b_eff * (h-h_ps)/n_0", "", ""));
 				
 
-				// The second area is recorded only for an encased profile, although it enters z in
-				// both cases.
+				// The second area is recorded only for an encased profile, the only case in which
+				// it enters z.
 				if (aSlabSection.EncasedProfile)
 				{
 				    aCalcRess.SetupAndAddResult(CCalcResFactory.SetupCalcRes("A", "y0_S3", A_s2, EUnit.Cross_Length2, "(h+h_tot/2)", "", ""));
