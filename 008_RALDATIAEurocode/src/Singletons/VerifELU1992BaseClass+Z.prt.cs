@@ -191,7 +191,7 @@ namespace Singletons {
             double result = factor * baseValue * value / lowerBound;
             ServiceHolder43.CreateResult(calcRess, global::Singletons.Marker18.Create(global::Singletons.StringTable.GetChar(4134), global::Singletons.StringTable.GetChar(4143), factor, global::Singletons.ServiceHolder100.Create((global::RALDATIA.Library.Units.EUnit)global::Singletons.NumericConstants.GetInt(2332)), global::Singletons.StringTable.GetChar(2650), global::Singletons.StringTable.GetChar(4045), global::Singletons.StringTable.GetChar(2996)));
             ServiceHolder43.CreateResult(calcRess, global::Singletons.Marker18.Create(global::Singletons.StringTable.GetChar(4190), global::Singletons.StringTable.GetChar(4201), result, global::Singletons.ServiceHolder100.Create((global::RALDATIA.Library.Units.EUnit)global::Singletons.NumericConstants.GetInt(2336)), global::Singletons.StringTable.GetChar(2699), global::Singletons.StringTable.GetChar(4232), global::Singletons.StringTable.GetChar(2996)));
-            return value;
+            return result;
         }
 
         internal static double CalcSpacingRatio(double yieldStrain, double maxLoad, global::RALDATIA.Eurocode.CCalcRess calcRess) {
@@ -280,7 +280,7 @@ namespace Singletons {
             // Methods
             //
             internal double GetHardeningRatio() {
-                return UltimateStress / YieldStrain;
+                return UltimateStress / YieldStress;
             }
 
             internal double GetUltimateStrainLimit() {
