@@ -24,9 +24,8 @@ namespace RALDATIA.Eurocode
                 /// <returns></returns>
                 public static double M_ip_Rd_CFF(double k_n, double f_y0, double t_0, double h_1, double eta, double beta, double gamma_M5)
                 {
-                    // Beta above 1 in magnitude returns zero, but beta equal to 1 passes and
-                    // divides by zero below, giving an infinite result.
-                    if (Math.Abs(beta) > 1.0)
+                    // This mode is only evaluated for |beta| ≤ 0.85; above that zero is returned.
+                    if (Math.Abs(beta) > 0.85)
                         return 0.0;
 
                     // Worked example: beta = 0.75 and eta = 1 give a bracket of 1 + 5/0.5 + 1/0.25
@@ -95,8 +94,8 @@ namespace RALDATIA.Eurocode
                 /// <returns></returns>
                 public static double M_op_Rd_CFF(double k_n, double f_y0, double t_0, double b_0, double h_1, double b_1, double beta, double gamma_M5)
                 {
-                    // Beta equal to 1 passes this guard, and 1/(1 − beta) then becomes infinite.
-                    if (Math.Abs(beta) > 1.0)
+                    // This mode is only evaluated for |beta| ≤ 0.85; above that zero is returned.
+                    if (Math.Abs(beta) > 0.85)
                         return 0.0;
 
                     // Example: beta = 0.5 gives (2 + beta)/(1 − beta) = 5, so the first term is
@@ -123,7 +122,7 @@ namespace RALDATIA.Eurocode
 
                     // Here the yield strength passed in is multiplied by k_n, unlike the in-plane
                     // side-wall form, which also has the factor 2.0 and a squared height.
-                    return f_yk * k_n * t_0 * (b_0 - t_0) * (h_1 + 10 * t_0) / gamma_M5;
+                    return f_yk * k_n * t_0 * (b_0 - t_0) * (h_1 + 5.0 * t_0) / gamma_M5;
                 }
 
                 /// <summary>
