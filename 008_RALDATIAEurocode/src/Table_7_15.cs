@@ -219,7 +219,7 @@ namespace RALDATIA.Eurocode
                     // resistances, taken as an absolute value. The numerator is signed, so
                     // opposing brace forces partly cancel. Example: 100·sin30° − 60·sin30° = 20
                     // against min(200, 150)·0.5 = 75 gives 0.27.
-                    return (N_1_Ed * Math.Sin(Theta1) + N_2_Ed * Math.Sin(Theta2)) / Math.Abs(Math.Min(N1_min * Math.Sin(Theta1), N2_min * Math.Sin(Theta2)));
+                    return (N_1_Ed * Math.Sin(Theta1) + N_2_Ed * Math.Sin(Theta2)) / Math.Min(Math.Abs(N1_min * Math.Sin(Theta1)), Math.Abs(N2_min * Math.Sin(Theta2)));
                 }
 
                 /// <summary>
