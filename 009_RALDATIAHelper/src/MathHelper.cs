@@ -274,10 +274,10 @@ namespace RALDATIA.Helper
                 {
                     x += interval;
                     y2 = function(x);
-                    // Assumes y rises with x. Below the target a step under 1 is cut tenfold and
+                    // Assumes y rises with x. Below the target a backward step is cut tenfold and
                     // turned forward; above it a forward step is cut tenfold and reversed. The
                     // loop stops only within 0.1 of yvalue.
-                    if (y2 < yvalue && interval < 1)
+                    if (y2 < yvalue && interval < 0)
                     {
                         interval = Math.Abs(interval / 10);
                     }
