@@ -99,10 +99,9 @@ namespace RALDATIA.ModelBase
 
             bool equal = true;
 
-            foreach (T item in this.Value)
+            for (int index = 0; index < this.Value.Count; index++)
             {
-                int index = this.Value.IndexOf(item);
-                if (value.FirstOrDefault(v => value.IndexOf(v) == index) == null)
+                if (!EqualityComparer<T>.Default.Equals(this.Value[index], value[index]))
                     equal = false;
             }
 
