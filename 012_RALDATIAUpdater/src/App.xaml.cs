@@ -331,7 +331,14 @@ namespace RALDATIA.Updater
                 MessageBoxResult msgResult = MessageBox.Show(unHandledExceptionInfo + checkLogMessage, title, MessageBoxButton.YesNo, MessageBoxImage.Error);
                 // Every handled error ends the application after the dialog is closed, whichever
                 // button was chosen.
-                Application.Current.Shutdown();
+                if (Application.Current.Dispatcher.CheckAccess())
+                {
+                    Application.Current.Shutdown();
+                }
+                else
+                {
+                    Application.Current.Dispatcher.BeginInvoke(new Action(() => Application.Current.Shutdown()));
+                }
             }
         }
     }
