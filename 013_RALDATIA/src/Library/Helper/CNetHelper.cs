@@ -122,7 +122,7 @@ namespace RALDATIA.Library.Helper
                 {
                     T val_A = val1[ixCol];
                     T val_B = val2[ixCol];
-                    if (!val_A.Equals(val_B))
+                    if (!EqualityComparer<T>.Default.Equals(val_A, val_B))
                     {
                         return (false);
                     }
