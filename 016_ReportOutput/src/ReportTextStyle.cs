@@ -181,7 +181,7 @@ namespace ReportOutput
 			}
 			else if (AttributeNameLower == EmbeddedStringTable.ReadPrefixedString(227))
 			{
-				if (!InvertForeBack) BackColor_ = DefaultBackColor;
+				if (!InvertForeBack) BackColor_ = BackColor__;
 			}
 			else if (AttributeNameLower == EmbeddedStringTable.ReadPrefixedString(248))
 			{
