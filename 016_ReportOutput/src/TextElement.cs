@@ -50,9 +50,9 @@ namespace ReportOutput {
         public string GetLastText() {
             if (_chunks.Count<=0)
                 return string.Empty;
-            // Reads the first part, not the last one, and casts it to LabelElement; this throws
-            // InvalidCastException if the first part is a picture or formula image.
-            return ((LabelElement)_chunks[0]).GetText();
+            // Reads the last part; if it is a picture or formula image, there is no text to return.
+            var last=_chunks[_chunks.Count-1] as LabelElement;
+            return last!=null ? last.GetText() : string.Empty;
         }
 
         public override void Render(Siberix.Report.Report report, ISection section, IGroup group,bool isLineAfter) {
