@@ -65,6 +65,11 @@ namespace COP.View
 
         private void EyeShotModel_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            if (_EyeshotVM != null)
+            {
+                SubscribeToViewModel(SubscriptionMode.Detach);
+            }
+
             if (DataContext != null)
             {
                 // The DataContext must be a JointConfigViewModel, or the cast throws.
