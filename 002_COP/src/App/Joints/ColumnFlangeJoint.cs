@@ -552,7 +552,7 @@ namespace App.Joints
                     SingletonHolder0392.Invoke(SingletonHolder05.Call(this), MessageFactory.Call((RALDATIA.Library.Messages.EMsgType)ConstantTable.GetInt(21276), (RALDATIA.Library.Messages.EDataMsgOrigin)ConstantTable.GetInt(21280), null, null, LanguageText.Call((CLng.EDest)ConstantTable.GetInt(21284), StringTable.Get(19870)), widthArgs));
                 }
 
-                // When the eccentricity exceeds the distance to the far corner, the arccosine
+                // When the eccentricity exceeds the distance to the far corner, AngleCalc's
                 // argument below would fall outside its valid range, so a fixed angle is used
                 // instead.
                 if (fEccentricity > InstanceHolder043.Call((fEccentricity - fGap) * (fEccentricity - fGap) + (fMainWidth / ConstantTable.GetDouble(21300) + fBeamDistance) * (fMainWidth / ConstantTable.GetDouble(21308) + fBeamDistance)))
@@ -561,9 +561,9 @@ namespace App.Joints
                 }
                 else
                 {
-                    // The angle is the difference of two arccosines built from the same corner
-                    // distance; both arguments must stay within minus one to one.
-                    fAngle = AngleCalc.Call(fEccentricity / InstanceHolder043.Call((fEccentricity - fGap) * (fEccentricity - fGap) + (fMainWidth / ConstantTable.GetDouble(21324) + fBeamDistance) * (fMainWidth / ConstantTable.GetDouble(21332) + fBeamDistance))) - ArcCosine.Call((fEccentricity - fGap) / (fMainWidth / ConstantTable.GetDouble(21340) + fBeamDistance));
+                    // The angle is AngleCalc of the ratio to the corner distance less the
+                    // arctangent of the corner offsets; the guard keeps AngleCalc's argument in range.
+                    fAngle = AngleCalc.Call(fEccentricity / InstanceHolder043.Call((fEccentricity - fGap) * (fEccentricity - fGap) + (fMainWidth / ConstantTable.GetDouble(21324) + fBeamDistance) * (fMainWidth / ConstantTable.GetDouble(21332) + fBeamDistance))) - Math.Atan((fEccentricity - fGap) / (fMainWidth / ConstantTable.GetDouble(21340) + fBeamDistance));
                 }
             }
 
