@@ -52,7 +52,7 @@ namespace COP.Calculation
 			{
 				// Divides by (SectionDepth / c + PlateWidth). This relies on PlateWidth from the
 				// first line and PlateStrength, which must already be set.
-				WeldThroat = AngleCalc.Invoke(DesignLoad / InstanceHolder043.Invoke((DesignLoad - PlateStrength) * (DesignLoad - PlateStrength) + (SectionDepth / ConstantTable.GetDouble(49080) + PlateWidth) * (SectionDepth / ConstantTable.GetDouble(49088) + PlateWidth))) - ArcCosine.Invoke((DesignLoad - PlateStrength) / (SectionDepth / ConstantTable.GetDouble(49096) + PlateWidth));
+				WeldThroat = AngleCalc.Invoke(DesignLoad / InstanceHolder043.Invoke((DesignLoad - PlateStrength) * (DesignLoad - PlateStrength) + (SectionDepth / ConstantTable.GetDouble(49080) + PlateWidth) * (SectionDepth / ConstantTable.GetDouble(49088) + PlateWidth))) - Math.Atan((DesignLoad - PlateStrength) / (SectionDepth / ConstantTable.GetDouble(49096) + PlateWidth));
 			}
 			// Same guard and formula as the branch above, but measured with PlateHeight instead of
 			// PlateWidth.
@@ -62,7 +62,7 @@ namespace COP.Calculation
 			}
 			else
 			{
-				WeldStrength = AngleCalc.Invoke(DesignLoad / InstanceHolder043.Invoke((DesignLoad - PlateStrength) * (DesignLoad - PlateStrength) + (SectionDepth / ConstantTable.GetDouble(49128) + PlateHeight) * (SectionDepth / ConstantTable.GetDouble(49136) + PlateHeight))) - ArcCosine.Invoke((DesignLoad - PlateStrength) / (SectionDepth / ConstantTable.GetDouble(49144) + PlateHeight));
+				WeldStrength = AngleCalc.Invoke(DesignLoad / InstanceHolder043.Invoke((DesignLoad - PlateStrength) * (DesignLoad - PlateStrength) + (SectionDepth / ConstantTable.GetDouble(49128) + PlateHeight) * (SectionDepth / ConstantTable.GetDouble(49136) + PlateHeight))) - Math.Atan((DesignLoad - PlateStrength) / (SectionDepth / ConstantTable.GetDouble(49144) + PlateHeight));
 			}
 			double fy = DoubleMath.Invoke(SectionWidth2, FlangeYieldStrength);
 			double fu = DoubleMath.Invoke(SectionThickness, FlangeUltimateStrength);
