@@ -72,7 +72,7 @@ namespace COP.Calculation
 				// This branch runs only when Bolt2Ratio is not above the value it is divided by.
 				// For positive inputs the quotient therefore stays at or below 1, which keeps
 				// AngleCalc's argument in range.
-				this.CleatWidth = AngleCalc.Invoke(this.Bolt2Ratio / InstanceHolder043.Invoke((this.Bolt2Ratio - this.Gap) * (this.Bolt2Ratio - this.Gap) + (this.CleatLength / ConstantTable.GetDouble(27236) + this.CleatDepth) * (this.CleatLength / ConstantTable.GetDouble(27244) + this.CleatDepth))) - ArcCosine.Invoke((this.Bolt2Ratio - this.Gap) / (this.CleatLength / ConstantTable.GetDouble(27252) + this.CleatDepth));
+				this.CleatWidth = AngleCalc.Invoke(this.Bolt2Ratio / InstanceHolder043.Invoke((this.Bolt2Ratio - this.Gap) * (this.Bolt2Ratio - this.Gap) + (this.CleatLength / ConstantTable.GetDouble(27236) + this.CleatDepth) * (this.CleatLength / ConstantTable.GetDouble(27244) + this.CleatDepth))) - Math.Atan((this.Bolt2Ratio - this.Gap) / (this.CleatLength / ConstantTable.GetDouble(27252) + this.CleatDepth));
 			}
 			// Same guard as for CleatWidth, with CleatOffset in place of CleatDepth.
 			if (this.Bolt2Ratio > InstanceHolder043.Invoke((this.Bolt2Ratio - this.Gap) * (this.Bolt2Ratio - this.Gap) + (this.CleatLength / ConstantTable.GetDouble(27260) + this.CleatOffset) * (this.CleatLength / ConstantTable.GetDouble(27268) + this.CleatOffset)))
@@ -83,7 +83,7 @@ namespace COP.Calculation
 			{
 				// Same form as CleatWidth but measured from CleatOffset. Both angles depend on
 				// CleatLength and Gap being set first.
-				this.CleatThickness = AngleCalc.Invoke(this.Bolt2Ratio / InstanceHolder043.Invoke((this.Bolt2Ratio - this.Gap) * (this.Bolt2Ratio - this.Gap) + (this.CleatLength / ConstantTable.GetDouble(27284) + this.CleatOffset) * (this.CleatLength / ConstantTable.GetDouble(27292) + this.CleatOffset))) - ArcCosine.Invoke((this.Bolt2Ratio - this.Gap) / (this.CleatLength / ConstantTable.GetDouble(27300) + this.CleatOffset));
+				this.CleatThickness = AngleCalc.Invoke(this.Bolt2Ratio / InstanceHolder043.Invoke((this.Bolt2Ratio - this.Gap) * (this.Bolt2Ratio - this.Gap) + (this.CleatLength / ConstantTable.GetDouble(27284) + this.CleatOffset) * (this.CleatLength / ConstantTable.GetDouble(27292) + this.CleatOffset))) - Math.Atan((this.Bolt2Ratio - this.Gap) / (this.CleatLength / ConstantTable.GetDouble(27300) + this.CleatOffset));
 			}
 			// The detailing check runs only for the default joint configuration. Its comparison
 			// differs between the default face, which uses flange data, and the other face, which
