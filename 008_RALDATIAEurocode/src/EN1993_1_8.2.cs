@@ -27,9 +27,9 @@ namespace RALDATIA.Eurocode
             }
             else
             {
-                // For EN 10025 steel the limit is 4t, capped at 40 mm. For example, t = 8 mm gives
-                // 32 mm and t = 12 mm gives 40 mm.
-                e_2_max = Math.Min(4 * t, 40 * mm);
+                // For EN 10025 steel the limit is the larger of 4t and 40 mm. For example, t = 8 mm
+                // gives 40 mm and t = 12 mm gives 48 mm.
+                e_2_max = Math.Max(4 * t, 40 * mm);
             }
 
             // Notes
