@@ -123,11 +123,10 @@ namespace RALDATIA.Library.DataObj {
 		#region Methoden (dataobj)
 		public override void CopyDataTo(
 			CDataProp aDataProp) {
-			// The target receives the same list instance, not a copy, so later changes show in
-			// both.
+			// Gives the target its own copy of the list.
 			Common.CCommon.DynamicCast<CBoolListProp>(
 				aDataProp).fValue = 
-				this.fValue;
+				new List<bool>(this.fValue);
 		} // CopyDataTo()
 
 		public override 
