@@ -343,9 +343,9 @@ namespace RALDATIA.Library.DataObj
             // A target of another type gives null here and the next line throws.
             CDoubleListProp vDataProp = aDataProp as CDoubleListProp;
 
-            // The target receives the same list instance, so later edits to either list show up in
-            // both; unit, bounds and symmetry flag are not copied.
-            vDataProp.mValue = Value;
+            // The target gets its own copy of the list; unit, bounds and symmetry flag are not
+            // copied.
+            vDataProp.mValue = new List<double>(Value);
             vDataProp.mMinCount = mMinCount;
             vDataProp.mMaxCount = mMaxCount;
             vDataProp.mIncrement = mIncrement;
