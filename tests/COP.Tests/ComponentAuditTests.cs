@@ -1,4 +1,8 @@
+using System.Collections.Generic;
+using RALDATIA.DocumentOutputLib;
 using RALDATIA.Eurocode;
+using RALDATIA.Eurocode.Components;
+using RALDATIA.Library.Messages;
 using Xunit;
 
 namespace COP.Tests
@@ -18,6 +22,32 @@ namespace COP.Tests
             Assert.InRange(section.PlasticModulusY / 1869e-6, 0.999, 1.001);
             Assert.InRange(section.PlasticModulusZ / 870.1e-6, 0.999, 1.001);
             Assert.InRange(section.I_zz / 8563e-8, 0.999, 1.001);
+        }
+
+        // A component reports a failed check as an Error in its own messages (as ColumnWebInTension
+        // does for a too thin web plate). Once the user corrects the data, the next data check and
+        // calculation leave no error of the earlier run among the messages the joint collects.
+        private class Cpnt : ComponentBase
+        {
+            public bool Bad;
+            public Cpnt() : base("c", "c", new CMessages()) { }
+            public override void DoCalculate(List<RALDATIA.Helper.Message> messages = null, CMessages cmessages = null, bool isFirst = false, bool isReverse = false)
+            {
+                if (Bad) CoP2Messages.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Calc, null, "t_wp"));
+            }
+            protected override void DoOutput(IDocumentOutput aOutput, EOutputSection aOutputAction) { }
+        }
+
+        [Fact]
+        public void DataCheck_DropsTheErrorsOfTheEarlierRun()
+        {
+            var c = new Cpnt { Bad = true };
+            c.Calculate();
+            Assert.Equal(1, c.GetMsgs(null).CountMsgs(EMsgType.Error));
+            c.Bad = false;
+            Assert.True(c.DataCheck());
+            c.Calculate();
+            Assert.Equal(0, c.GetMsgs(null).CountMsgs(EMsgType.Error));
         }
     }
 }

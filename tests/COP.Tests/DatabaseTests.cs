@@ -110,6 +110,17 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void PlateTakesASteelGradeWithoutSubgrade()
+        {
+            var steel = Read<SteelGrade>(("Name", "S460"), ("DisplayName", "S460"), ("DbSource", "Standard"),
+                ("Standard", "EN 1993"), ("fu_40", "540"), ("fu_80", "520"), ("fy_40", "460"), ("fy_80", "440"));
+            var plate = new Plate(Read<PlateSection>(("Name", "P10"), ("DisplayName", "P 10"), ("DbSource", "Standard"), ("t", "10")), steel);
+
+            Assert.Equal(ESubGrade.ndef, plate.SubGrade);
+            Assert.Equal("SteelGrade: S460", plate.SteelGrade);
+        }
+
+        [Fact]
         public void AnchorHoleFollowsOversizedChoice()
         {
             Assert.Equal(0.022, new Anchor(EAnchorDiameter.M20, EAnchorMaterial.S355, false).HoleDiameter, 9);

@@ -20,5 +20,15 @@ namespace COP.Tests
             Assert.Equal(ECModel.CL_Section.Get_I_yz(60, 100, 8, 8, 4, 33, 15),
                 ECModel.CL_Section.Get_I_yz(100, 60, 8, 8, 4, 15, 33), 6);
         }
+
+        // An RHS in bending about y (N = 0, M_y > 0): its webs (c1, from h) take Table 5.2's bending
+        // limits 72/83/124 eps, its compression flange (c2, from b) the compression limits 33/38/42
+        // eps. 200x200x4 (c/t = 46, eps = 1) has a class 4 flange; 200x150x4 (c2 = 33.5) a class 2 one.
+        [Fact]
+        public void RhsInBending_ClassifiesTheCompressionFlangeByItsCompressionLimits()
+        {
+            Assert.Equal(4, EN1993_1_1.Classify_RHS("", 0.2, 0.2, 0.004, 0.004, 235e6, 0, 1, 0, null));
+            Assert.Equal(2, EN1993_1_1.Classify_RHS("", 0.15, 0.2, 0.004, 0.004, 235e6, 0, 1, 0, null));
+        }
     }
 }

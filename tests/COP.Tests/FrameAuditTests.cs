@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using COP.Calculation;
 using RALDATIA.Eurocode;
 using Xunit;
@@ -25,6 +26,27 @@ namespace COP.Tests
             Exception ex = Stop(() => h_z.GetValue(ep));
             Assert.IsType<NullReferenceException>(ex);
             Assert.Contains("get_h_z__EP1", ex.StackTrace);
+        }
+
+        // The row depths step down by each pitch in turn, one row a pitch: with three pitches the
+        // loop read a depth it had not worked out yet and threw.
+        [Fact]
+        public void EndPlate_RowDepths_OneRowForEveryPitch()
+        {
+            // h_pl 500, u1n 40, e1 50, t_f 20: the first row at 500 - 40 - 50 - 10 = 400.
+            var get = typeof(CCalc_EPJoint).GetMethod("Get_h_z", Any);
+            Assert.Equal(new[] { 400.0, 310.0, 240.0, 150.0 }, (double[])get.Invoke(null, new object[] { 500.0, 40.0, 50.0, 20.0, new[] { 90.0, 70.0, 90.0 } }));
+        }
+
+        // A height without an interaction point of the load case is left out of the sums (it
+        // threw on the missing point).
+        [Fact]
+        public void FrameJoint_WeightedRatio_SkipsAHeightWithoutAnInteractionPoint()
+        {
+            CCalc_EP ep = Bare<CCalc_EP>();
+            var points = new Dictionary<int, List<Tuple<double, double, double>>> { [1] = new List<Tuple<double, double, double>> { Tuple.Create(0.3, 0.2, 0.4) } };
+            typeof(CCalc_FrameJoint).GetField("interactionPoints", Any).SetValue(ep, points);
+            Assert.Equal(0.5, ep.CalculateWeightedRatio(1, new List<double> { 0.3, 0.9 }));
         }
     }
 }

@@ -86,5 +86,12 @@ namespace COP.Tests
         {
             Assert.Equal(new[] { 1, 2, 3 }, CNetHelper.CombineArray(new[] { 1, 2 }, new[] { 2, 3 }));
         }
+
+        [Fact]
+        public void IsEqualListComparesNullItems()
+        {
+            Assert.True(CNetHelper.IsEqualList(new[] { null, "a" }, new[] { null, "a" }));
+            Assert.False(CNetHelper.IsEqualList(new[] { null, "a" }, new[] { "b", "a" }));
+        }
     }
 }

@@ -51,6 +51,16 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void FindXvalue_ReachesTheTargetFromASmallFirstStep()
+        {
+            // A first step under 1 (startvalue 0.03 gives 0.3) must keep going forward below the
+            // target, and turn back past it, until y is within 0.1 of it.
+            var search = System.Threading.Tasks.Task.Run(() => MathHelper.Iteration.FindXvalue(0.03, x => x * x, 2));
+            Assert.True(search.Wait(5000));
+            Assert.InRange(search.Result * search.Result, 1.9, 2.1);
+        }
+
+        [Fact]
         public void StringHelper_Rules()
         {
             Assert.Equal(new[] { "ab cd", "efgh" }, StringHelper.DivideSentence("ab cd efgh ", 5));

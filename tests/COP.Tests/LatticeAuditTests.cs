@@ -87,6 +87,30 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void Table7_14_ChordFaceUpToBeta085_SideWallOverH1Plus5t0()
+        {
+            // EN 1993-1-8 Table 7.14: chord face failure for beta <= 0.85 only (beta = 1 divided by
+            // zero); the out-of-plane side wall takes the effective height h_1 + 5 t_0.
+            Assert.Equal(0.0, Table_7_14.M_ip_Rd_CFF(1, 355e6, 0.01, 0.1, 0.5, 1.0, 1));
+            Assert.Equal(0.0, Table_7_14.M_op_Rd_CFF(1, 355e6, 0.01, 0.2, 0.1, 0.18, 0.9, 1));
+            Assert.Equal(355e6 * 0.01 * 0.19 * 0.15, Table_7_14.M_op_Rd_CSWC(355e6, 1, 0.01, 0.2, 0.1, 0.9, 1), 3);
+        }
+
+        [Fact]
+        public void PlateAndXGapJoints_TakeTheSmallestModeResistance()
+        {
+            // Table 7.18 side plates and the X gap joint's brace 2: the resistance is the smallest of
+            // the four modes (b_1/b_0 = 0.5, gamma = 25), not 0.
+            double n = Table_7_18.N_SidePlates(0, 1, 0.01, 1, 1, 1, 355e6, 0.2, 7.6e-3, 3.8e-3, 0.02, 45, 45, 355e6, 0.005, 0.1, 0.1, 0.08,
+                0.08, 0.1, 0.1, 25, 1, false, out double cff, out _, out double csf, out double bf, out double psf);
+            Assert.True(n > 0);
+            Assert.Equal(new[] { cff, csf, bf, psf }.Min(), n);
+            double u = Table_7_15.Util_X_case2_util2(100e3, 1, 1, 1, 355e6, 0.01, 0.2, 7.6e-3, 3.8e-3, 0.02, 45, 45, 0.1, 0.1, 355e6, 0.005,
+                0.1, 0.1, 0.08, 0.08, 0.5, 25, 0, 1, 0, 1, 1, false, out cff, out csf, out bf, out psf);
+            Assert.Equal(100e3 / new[] { cff, csf, bf, psf }.Min(), u, 9);
+        }
+
+        [Fact]
         public void RhsSection_AreaAndPlasticModulus_TakeTheRoundedCorners()
         {
             // SHS 100x100x5, r_o = 10, r_i = 5 (EN 10219-2: A = 18.4 cm2, W_pl = 64.6 cm3):

@@ -79,6 +79,35 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void CopiedListsStayApartWhenTheSourceIsReadAgain()
+        {
+            CUnit lMm = CUnit.Get(EUnit.Dim_Length);
+            CStringListProp lStrings = new CStringListProp("Names", null, new[] { "a", "b" }, "", "");
+            CDoubleListProp lDoubles = new CDoubleListProp("Rows", null, new[] { 1.5, 2.25 }, 0, 10, 1, "", "", lMm);
+            CBoolListProp lBools = new CBoolListProp("Flags", null, new[] { true, false }, "", "");
+            CDataProp lStringsCopy = lStrings.Clone(), lDoublesCopy = lDoubles.Clone(), lBoolsCopy = lBools.Clone();
+
+            Read(Write(new CStringListProp("Names", null, new[] { "c" }, "", ""),
+                new CDoubleListProp("Rows", null, new[] { 3.0 }, 0, 10, 1, "", "", lMm),
+                new CBoolListProp("Flags", null, new[] { false }, "", "")), lStrings, lDoubles, lBools);
+
+            Assert.Equal(new List<string> { "a", "b" }, ((CStringListProp)lStringsCopy).Value);
+            Assert.Equal(new List<double> { 1.5, 2.25 }, ((CDoubleListProp)lDoublesCopy).Value);
+            Assert.Equal(new List<bool> { true, false }, ((CBoolListProp)lBoolsCopy).Value);
+        }
+
+        [Fact]
+        public void EnumPropertyCopiedOntoAnotherIsEqualToIt()
+        {
+            CEnumProp lSource = new CEnumProp("Unit", null, typeof(EUnit), "m", "", "");
+            CEnumProp lTarget = new CEnumProp("Unit", null, typeof(EUnit), "", "", "");
+            lSource.CopyDataTo(lTarget);
+
+            Assert.Equal(lSource.GetPossibleValues(), lTarget.GetPossibleValues());
+            Assert.True(lTarget.IsEqual(lSource));
+        }
+
+        [Fact]
         public void LibraryItemsStopAtTheHiddenUnitsCaster()
         {
             Assert.Throws<System.NullReferenceException>(() => new CSteel("S235", "S235", null, 0, EDataObjFlags.None));

@@ -39,6 +39,14 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void ListEqualsComparesTheItems()
+        {
+            var rows = new IntListContainer(new List<int> { 1, 2 });
+            Assert.True(rows.Equals(new List<int> { 1, 2 }));
+            Assert.False(rows.Equals(new List<int> { 1, 3 }));
+        }
+
+        [Fact]
         public void ActionCommandReplaysItsInnerStepWithUndoAllAndRedoAll()
         {
             var count = new IntContainer(1, 0, 10);

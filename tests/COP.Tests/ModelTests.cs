@@ -104,6 +104,36 @@ namespace COP.Tests
             finally { File.Delete(file); }
         }
 
+        // An older file: the given members are left out of the saved text.
+        static T LoadWithout<T>(T saved, params string[] members)
+        {
+            string xml = System.Text.Encoding.UTF8.GetString(SerializationHelper.Serialize(saved));
+            foreach (string member in members)
+                xml = System.Text.RegularExpressions.Regex.Replace(xml, "<" + member + "\\b[^>]*?(/>|>.*?</" + member + ">)", "",
+                    System.Text.RegularExpressions.RegexOptions.Singleline);
+            return SerializationHelper.Deserialize<T>(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml)));
+        }
+
+        [Fact]
+        public void OlderFilesWithoutLaterMembersLoad()
+        {
+            var db = LoadWithout(new COP.Model.Database("db.txt", EDatabaseSource.CoP), "RHSSections", "CHSSections");
+            Assert.True(db.IsEmpty());
+
+            var settings = LoadWithout(new ProjectDefaultSettings(), "SteelGradePlates", "SteelGradeIHSections", "SteelGradeHollowSections", "SteelGradeConnSections");
+            Assert.Equal(("", ""), (settings.SteelGradePlates.Value, settings.SteelGradeConnSections.Value));
+
+            // The project's constructor stops at hidden defaults; a saved one is built without it.
+            var project = (Project)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Project));
+            void Set(string name, object value) => typeof(Project).GetProperty(name).SetValue(project, value);
+            Set("Models", new ListContainer<StructuralModel>());
+            Set("Model_Z_Positive", new EnumContainer<EDirection>(EDirection.Up));
+            Set("DefaultSteelGradeConnSections", new StringContainer("S355"));
+            project = LoadWithout(project, "DefaultSteelGradeIHSections", "DefaultSteelGradeHollowSections", "DefaultSteelGradePlates");
+            Assert.Equal(("", "", "", "S355"), (project.DefaultSteelGradeIHSections.Value, project.DefaultSteelGradeHollowSections.Value,
+                project.DefaultSteelGradePlates.Value, project.DefaultSteelGradeConnSections.Value));
+        }
+
         [Fact]
         public void ConnectionsOfAProjectAreSavedAndLoadedBackEqual()
         {

@@ -63,6 +63,16 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void BoltPositions_EndAtTheLastOneInsideTheEdge()
+        {
+            // Start 100, thickness 10, min 8, dlb 30, spacings 40: the min entry 103, then 65 and
+            // 25; the next one, -15, lies past the edge (the test read the entry before the latest
+            // and let it in).
+            var build = typeof(CCalc_EP_RHS).GetMethod("BuildSequence", Any);
+            Assert.Equal(new[] { 103.0, 65.0, 25.0 }, (double[])build.Invoke(null, new object[] { 100.0, 8.0, 0.0, 30.0, 10.0, new[] { 40.0, 40.0, 40.0 }, true }));
+        }
+
+        [Fact]
         public void Weld_Utilisation_IsTheLargerOfTheTwoChecks()
         {
             // RHS 110x110, r_o 10: N = 2√2·200·100 gives σ⊥ = τ⊥ = 100 and no τ∥, so the combined
