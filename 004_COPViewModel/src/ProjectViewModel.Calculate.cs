@@ -12,7 +12,7 @@ using EC = RALDATIA.Eurocode.ECModel;
 namespace COP.ViewModel
 {
     /// <summary>
-    /// What CheckAndCalculate (ProjectViewModel.2.cs) works with: the run's flags and messages, and
+    /// What CheckAndCalculate (ProjectViewModel.CheckAndCalculate.cs) works with: the run's flags and messages, and
     /// the joins from the project's joint configurations (003) to their calculations (002
     /// CCalc_JointCfg): build, data check (the analysis), loads and design (CCalculation.Execute),
     /// the design behind the licence gate.

@@ -8,7 +8,7 @@ namespace RALDATIA.Eurocode
         {
             /// <summary>
             /// An element of the end plate's sequence of bolt rows and stiffeners, at height u; a sorted
-            /// list runs top down (the larger u first, as ECModel.9's Position2 and CCalc_EPJoint's checks read it).
+            /// list runs top down (the larger u first, as ECModel.BoltRowBuilder's Position2 and CCalc_EPJoint's checks read it).
             /// </summary>
             public abstract partial class HelperElement : IComparable
             {

@@ -108,7 +108,7 @@ namespace RALDATIA.Eurocode
         internal static string _DataGeometryObjects_147;
         internal static string r_n;
     }
-    // 008b: CBoltPattern's (ECModel.7.cs) bolt-size limit and message text, and its min/max
+    // 008b: CBoltPattern's (ECModel.BoltPattern.cs) bolt-size limit and message text, and its min/max
     // spacing lookups over the results (hidden).
     internal static class lng
     {
@@ -167,7 +167,7 @@ namespace RALDATIA.Eurocode
         }
         // 008d: the bolt-row flag that CreateTStub_PlateBending (ECModel.cs) reads (hidden).
         private static Func<CBoltRow, bool> isColumnMinMethod;
-        // 008d: the reinforcement-steel values that CUC_Section's output (ECModel.6.cs) prints: no
+        // 008d: the reinforcement-steel values that CUC_Section's output (ECModel.LSection.cs) prints: no
         // readable line gives them (hidden).
         public partial class CUC_Section
         {
