@@ -153,7 +153,7 @@ namespace COP.Tests
             Assert.Same(sub, root.GetSubCalc("c"));
         }
 
-        // 002c: the App.Joints joint types (internal, built here as the program's own calls build them).
+        // The App.Joints joint types (internal, built here as the program's own calls build them).
         private static CCalc_Joint NewJoint(string aType) => (CCalc_Joint)Activator.CreateInstance(
             typeof(CCalculation).Assembly.GetType("App.Joints." + aType, true), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
             new object[] { "j", "j", "j", new List<RALDATIA.Helper.Message>(), new CMessages() }, null);
@@ -177,7 +177,7 @@ namespace COP.Tests
             Assert.Contains("App.Joints." + aType + "." + aWhere, ex.StackTrace);
         }
 
-        // 002f: the shear joints (fin plate, double web cleats, welded, header plate). The program builds each one
+        // The shear joints (fin plate, double web cleats, welded, header plate). The program builds each one
         // and hands it its plate, bolt and weld data; the frame joint's constructor already stops at
         // the hidden table, and past it each joint's first setter stops at its own hidden proxy.
         [Theory]
@@ -219,7 +219,7 @@ namespace COP.Tests
         }
     }
 
-    // 002h: the joint configuration of App.Joints, which prepares and checks its joints, then builds the M/N helper.
+    // The joint configuration of App.Joints, which prepares and checks its joints, then builds the M/N helper.
     public class JointConfigCalculationTests
     {
         private class Joint : CCalc_Joint
@@ -248,7 +248,7 @@ namespace COP.Tests
         }
     }
 
-    // 002d: the lattice-girder joints (CCalc_LatticeGirderJoint and its K/N, T/Y/X and fin-plate brace joints).
+    // The lattice-girder joints (CCalc_LatticeGirderJoint and its K/N, T/Y/X and fin-plate brace joints).
     public class LatticeGirderTests
     {
         private static readonly System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;

@@ -1028,7 +1028,7 @@ namespace App.Joints
         internal static Func<object, IEnumerator<int>> Call;
         internal static Func<object, IEnumerator<int>> Invoke;
     }
-    // --- 002c: proxies of BaseJointCheck, BeamFlangeAndWebJointCheck, BeamToColumnJointCheck, ColumnBaseJoint, ColumnFlangeJoint, ColumnJointCheck, ColumnWebJoint ---
+    // --- Proxies of BaseJointCheck, BeamFlangeAndWebJointCheck, BeamToColumnJointCheck, ColumnBaseJoint, ColumnFlangeJoint, ColumnJointCheck, ColumnWebJoint ---
     internal static partial class CountLimit
     {
         internal static Func<object, double> Invoke;
@@ -1856,7 +1856,7 @@ namespace App.Joints
     }
 }
 
-// 002d begin: tables and proxies that the lattice-girder joints call (hidden; nothing assigns them)
+// Tables and proxies that the lattice-girder joints call (hidden; nothing assigns them)
 namespace App.Joints
 {
     internal static partial class ArcCosine
@@ -2198,8 +2198,7 @@ namespace App.Joints
         }
     }
 }
-// 002d end
-// 002h begin: proxies of PlateBoltCheck (hidden; nothing assigns them)
+// Proxies of PlateBoltCheck (hidden; nothing assigns them)
 namespace App.Joints
 {
     internal static partial class SingletonHolder0572 { internal static Func<object, double> Run; }
@@ -2224,8 +2223,7 @@ namespace App.Joints
     internal static partial class SingletonHolder1313 { internal static Func<string, string, string, string, object> Invoke; }
     internal static partial class TableRowWriter { internal delegate void RunHandler(RALDATIA.DocumentOutputLib.ITable a0, params object[] a1); internal static RunHandler Run; }
 }
-// 002h end
-// 002f: hidden proxies of the fin plate, header plate, double web cleat and welded joints (see CONVENTIONS.md):
+// Hidden proxies of the fin plate, header plate, double web cleat and welded joints (see CONVENTIONS.md):
 // declared with the types their call sites need; nothing assigns them.
 
 namespace App.Joints
@@ -2636,7 +2634,7 @@ namespace App.Joints
     internal static partial class FrameJointCalcHolder { internal static COP.Calculation.CCalc_FrameJoint FrameJointCalc; }
 }
 
-// 002g: hidden proxies read by the end-plate joint CCalc_EP (CCalc_EP.cs/.2/.3/.4, JALROREL pieces, CCalc_EP_Helper).
+// Hidden proxies read by the end-plate joint CCalc_EP (its pieces in COP/Calculation and JALROREL/Calculation, CCalc_EP_Helper).
 namespace App.Joints
 {
     internal static partial class AssetCache

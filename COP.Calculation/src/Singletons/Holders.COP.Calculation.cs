@@ -4,7 +4,7 @@ using System.Collections.Generic;
 // Hidden tables and proxies of COP.Calculation (see CONVENTIONS.md): declared with the types their
 // call sites need; the data that fills them is not in the sources and nothing assigns them.
 
-// 002d begin: the lattice-girder joints
+// The lattice-girder joints
 namespace COP.Calculation
 {
     internal static partial class AngleReductionFactor
@@ -293,8 +293,7 @@ namespace COP.Calculation
         private static Func<CCalc_LatticeGirder_TYX, bool> IsBottomChordSource; private bool IsBottomChord() => IsBottomChordSource(this);
     }
 }
-// 002d end
-// 002h begin: proxies of Calc_JointConfig_MN_Helper (hidden; nothing assigns them)
+// Proxies of Calc_JointConfig_MN_Helper (hidden; nothing assigns them)
 namespace COP.Calculation
 {
     internal static partial class FrameJointCaster { internal static Func<CCalc_Joint, CCalc_FrameJoint> Cast; }
@@ -312,9 +311,8 @@ namespace COP.Calculation
     internal static partial class UtilityHolder4 { internal static Func<object, int, double> Call; }
     internal static partial class UtilityHolder5 { internal static Func<object, int, double> Call; }
 }
-// 002h end
 
-// 002e: hidden table and helpers read by the frame joint and the end-plate family.
+// Hidden table and helpers read by the frame joint and the end-plate family.
 namespace COP.Calculation
 {
     internal static partial class table

@@ -16,13 +16,13 @@ namespace RALDATIA.Eurocode
         internal static string _6_9;
         internal static string _6_9a;
     }
-    // 008d: the result names that CBoltsInTension_Cpnt reads back from its log (hidden).
+    // The result names that CBoltsInTension_Cpnt reads back from its log (hidden).
     internal static class EN1993_1_8_Res
     {
         internal static string Keb_8_t1_m6;
         internal static string Keb_8_t2_m6;
     }
-    // 008d: ColumnWebInTension's step names and output text ids, and its short-form limit (hidden).
+    // ColumnWebInTension's step names and output text ids, and its short-form limit (hidden).
     internal static class CoPStep
     {
         internal static string OutputTargetDest;
@@ -66,7 +66,7 @@ namespace RALDATIA.Eurocode
     {
         internal static Func<double, bool> NotLessThan;
     }
-    // 008d: the bolt-row values that ECModel.CreateTStub_PlateBending reads through proxies, and
+    // The bolt-row values that ECModel.CreateTStub_PlateBending reads through proxies, and
     // its T-stub trial (hidden).
     internal static class CBoltMethod { internal static Func<ECModel.CBoltRow, int> GetM_BoltRow; }
     internal static class CDoWrapper { internal static Func<ECModel.CBoltRow, bool> GetDo_BoltRow; }
@@ -108,7 +108,7 @@ namespace RALDATIA.Eurocode
         internal static string _DataGeometryObjects_147;
         internal static string r_n;
     }
-    // 008b: CBoltPattern's (ECModel.BoltPattern.cs) bolt-size limit and message text, and its min/max
+    // CBoltPattern's (ECModel.BoltPattern.cs) bolt-size limit and message text, and its min/max
     // spacing lookups over the results (hidden).
     internal static class lng
     {
@@ -121,7 +121,7 @@ namespace RALDATIA.Eurocode
         internal static Func<double, CCalcRess, double> GetMin;
         internal static Func<double, CCalcRess, double> GetMax;
     }
-    // 008b: the CT_Section table rows Coefficient11..47 (ECModelCT.cs) are read in no readable line:
+    // The CT_Section table rows Coefficient11..47 (ECModelCT.cs) are read in no readable line:
     // hidden, like Coefficient1..10's constants; nothing assigns their sources.
     public static partial class ECModel
     {
@@ -165,9 +165,9 @@ namespace RALDATIA.Eurocode
             private static Func<CT_Section, double> Coefficient46Source; private double Coefficient46 => Coefficient46Source(this);
             private static Func<CT_Section, double> Coefficient47Source; private double Coefficient47 => Coefficient47Source(this);
         }
-        // 008d: the bolt-row flag that CreateTStub_PlateBending (ECModel.cs) reads (hidden).
+        // The bolt-row flag that CreateTStub_PlateBending (ECModel.cs) reads (hidden).
         private static Func<CBoltRow, bool> isColumnMinMethod;
-        // 008d: the reinforcement-steel values that CUC_Section's output (ECModel.LSection.cs) prints: no
+        // The reinforcement-steel values that CUC_Section's output (ECModel.LSection.cs) prints: no
         // readable line gives them (hidden).
         public partial class CUC_Section
         {
@@ -184,7 +184,7 @@ namespace RALDATIA.Eurocode
 }
 namespace RALDATIA
 {
-    // 008d: the message and output text tables that CUC_Section's output reads (hidden strings).
+    // The message and output text tables that CUC_Section's output reads (hidden strings).
     internal static class Language
     {
         internal static Func<int, string> M_MSG_Get;
@@ -193,7 +193,7 @@ namespace RALDATIA
 }
 namespace RALDATIA.Helper.Dll.EC3
 {
-    // 008d: the host program's global data list that CPlateInBending_Cpnt.UseHalfTStub reads;
+    // The host program's global data list that CPlateInBending_Cpnt.UseHalfTStub reads;
     // nothing in the tree fills it.
     internal enum EDataList { UseHalfTStub }
     internal static class DataList
@@ -203,7 +203,7 @@ namespace RALDATIA.Helper.Dll.EC3
 }
 namespace LNG
 {
-    // 008b: the error text table that CConversions reads (hidden strings).
+    // The error text table that CConversions reads (hidden strings).
     internal static class CLng
     {
         internal static string[] ERR;

@@ -363,8 +363,8 @@ namespace Singletons
         internal static Func<int, string> c_para_En_001;
         internal static string c_Ec3_SteelStrengthCalc_010__Steelgrade_001;
     }
-    // --- added for the components and EN1994_App (008c) ---
-    // 008b: CT_Section, CBoltRow, CBoltPattern, CUC/CL sections
+    // --- added for the components and EN1994_App ---
+    // CT_Section, CBoltRow, CBoltPattern, CUC/CL sections
     internal static class InstanceHolder096
     {
         internal static Func<RALDATIA.Eurocode.ECModel.CT_Section, string> Invoke;
@@ -531,7 +531,7 @@ namespace RALDATIA.EurocodeLanguage.Strings
     {
         internal static Func<int, double> StrTab;
         internal static string[] S;
-        // 008d: the unit of each notched-section output line, from its table number.
+        // The unit of each notched-section output line, from its table number.
         internal static Func<double, RALDATIA.Library.Units.CUnit> ch;
     }
 }
