@@ -37,7 +37,7 @@ namespace RALDATIA.Eurocode
             {
                 // A report entry is written only when a collection is supplied. The returned value
                 // is the same either way.
-                var ºee_2_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Distance depuis le centre du trou jusqu'au bord des pièces assemblées :", e_2_max, EUnit.Dim_Length, "Tableau 3.3 (e2)", "EN 1993-1-8 §3.5", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Distance depuis le centre du trou jusqu'au bord des pièces assemblées :", e_2_max, EUnit.Dim_Length, "Tableau 3.3 (e2)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return e_2_max;
@@ -66,7 +66,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºee_3_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Distance  depuis le centre du trou jusqu'au bord non chargé perpendiculairement à l'effort de l'assemblage :", e_3_max, EUnit.Dim_Length, "Tableau 3.3 (e3, e4)", "EN 1993-1-8 §3.5", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Distance  depuis le centre du trou jusqu'au bord non chargé perpendiculairement à l'effort de l'assemblage :", e_3_max, EUnit.Dim_Length, "Tableau 3.3 (e3, e4)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return e_3_max;
@@ -95,7 +95,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºee_4_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Distance  depuis le centre du trou jusqu'au bord non chargé dans le sens de l'effort de l'assemblage :", e_4_max, EUnit.Dim_Length, "Tableau 3.3 (e3, e4)", "EN 1993-1-8 §3.5", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Distance  depuis le centre du trou jusqu'au bord non chargé dans le sens de l'effort de l'assemblage :", e_4_max, EUnit.Dim_Length, "Tableau 3.3 (e3, e4)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return e_4_max;
@@ -125,7 +125,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºep_1_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pas max :", p_1_max, EUnit.Dim_Length, "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pas max :", p_1_max, EUnit.Dim_Length, "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return p_1_max;
@@ -154,7 +154,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºep_1_0_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pas max system exposé aux intempéries :", p_1_0_max, EUnit.Dim_Length, "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pas max system exposé aux intempéries :", p_1_0_max, EUnit.Dim_Length, "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return p_1_0_max;
@@ -182,7 +182,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºep_1_i_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pas max :", p_1_i_max, EUnit.Dim_Length, "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pas max :", p_1_i_max, EUnit.Dim_Length, "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return p_1_i_max;
@@ -211,7 +211,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºep_2_max_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pas max :", p_2_max, EUnit.Dim_Length, "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pas max :", p_2_max, EUnit.Dim_Length, "Tableau 3.3 (p1, p2)", "EN 1993-1-8 §3.5", "EC3"));
             }
 
             return p_2_max;
@@ -248,7 +248,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºeα_v_1 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "avec (EN 1993_1_8:2005 §3.6.1 Tableau 3.4) :", α_v, EUnit.None, "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "avec (EN 1993_1_8:2005 §3.6.1 Tableau 3.4) :", α_v, EUnit.None, "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
             }
 
             // This holds f_ub of whatever BoltClass was passed in, not only classes 4.6 and 5.6.
@@ -263,7 +263,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºeF_v_Rd_4 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Résistance au cisaillement pour un boulon :", F_v_Rd, EUnit.Force_Force, "Tableau 3.4 - F_v,Rd", "EN 1993-1-8 §3.6.1", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Résistance au cisaillement pour un boulon :", F_v_Rd, EUnit.Force_Force, "Tableau 3.4 - F_v,Rd", "EN 1993-1-8 §3.6.1", "EC3"));
             }
 
             return F_v_Rd;
@@ -295,7 +295,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºeα_b_6 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pour un boulon de rive dans la direction de la force appliquée :", α_b, EUnit.None, "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Pour un boulon de rive dans la direction de la force appliquée :", α_b, EUnit.None, "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
             }
 
             // The smallest of α_b, f_ub / f_u and 1.0 is taken, so k_1 never exceeds 1.0. If f_u
@@ -308,7 +308,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºek_1_12 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "s) k1 en fonction de la direction :", k_1, EUnit.None, "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "s) k1 en fonction de la direction :", k_1, EUnit.None, "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
             }
 
             double k_2 = 0.0;
@@ -329,7 +329,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºek_2_13 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "k1 pour un boulon de bord perpendiculaire au sens de l'effort :", k_2, EUnit.None, "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "k1 pour un boulon de bord perpendiculaire au sens de l'effort :", k_2, EUnit.None, "Tableau 3.4", "EN 1993-1-8 §3.6.1", "EC3"));
             }
 
             double γ_M2 = Gamma_M2(aCalcRess);
@@ -339,7 +339,7 @@ namespace RALDATIA.Eurocode
             // Notes
             if (aCalcRess != null)
             {
-                var ºeF_b_Rd_5 = CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Résistance à l'écrasement d'un boulon ou d'une file de 2 boulons ou plus :", F_b_Rd, EUnit.Force_Force, "Tableau 3.4 - F_b,Rd", "EN 1993-1-8 §3.6.1", "EC3"));
+                CCalcRes.AddCalcRes(aCalcRess, CCalcResFactory.SetupCalcRes("Vérif. §3.6.1", "Résistance à l'écrasement d'un boulon ou d'une file de 2 boulons ou plus :", F_b_Rd, EUnit.Force_Force, "Tableau 3.4 - F_b,Rd", "EN 1993-1-8 §3.6.1", "EC3"));
             }
 
             return F_b_Rd;
