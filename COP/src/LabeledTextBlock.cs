@@ -26,7 +26,7 @@ namespace COP.View
 
         public object LabelText
         {
-            get { return (object)GetValue(LabelTextProperty); }
+            get { return GetValue(LabelTextProperty); }
             set { SetValue(LabelTextProperty, value); }
         }
 

@@ -30,7 +30,7 @@ namespace COP.View
 
         public object LabelText
         {
-            get { return (object)GetValue(LabelTextProperty); }
+            get { return GetValue(LabelTextProperty); }
             set { SetValue(LabelTextProperty, value); }
         }
 
@@ -50,7 +50,7 @@ namespace COP.View
            DependencyProperty.Register("TextEditBackground", typeof(object), typeof(LabeledTextEditAuto), new PropertyMetadata(new PropertyChangedCallback(ValueChangedCallback)));
         public object TextEditBackground
         {
-            get { return (object)GetValue(TextEditBackgroundProperty); }
+            get { return GetValue(TextEditBackgroundProperty); }
             set { SetValue(TextEditBackgroundProperty, value); }
         }
         #endregion TextEditBackground
@@ -71,7 +71,7 @@ namespace COP.View
              DependencyProperty.Register("AutoValue", typeof(object), typeof(LabeledTextEditAuto), new PropertyMetadata(new PropertyChangedCallback(ValueChangedCallback)));
         public object AutoValue
         {
-            get { return (object)GetValue(AutoValueProperty); }
+            get { return GetValue(AutoValueProperty); }
             set { SetValue(AutoValueProperty, value); }
         }
         #endregion AutoValue
