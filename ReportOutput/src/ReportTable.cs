@@ -140,33 +140,33 @@ namespace ReportOutput
 			{
 				throw new ApplicationException(EmbeddedStringTable.ReadPrefixedString(988));
 			}
-			double num = EmbeddedResourceData.ReadDouble(1388);
-			int num2 = EmbeddedResourceData.ReadInt32(1396);
-			while (num2 < this.RowCount)
+			double width = EmbeddedResourceData.ReadDouble(1388);
+			int row = EmbeddedResourceData.ReadInt32(1396);
+			while (row < this.RowCount)
 			{
-				SectionCollection cell = this.cells[num2][column];
+				SectionCollection cell = this.cells[row][column];
 				// A cell whose first element is not a TextElement adds nothing to the width.
 				TextElement element = (cell.Count > EmbeddedResourceData.ReadInt32(1400)) ? cell[EmbeddedResourceData.ReadInt32(1404)] as TextElement : null;
 				if (element != null)
 				{
 					string s = element.GetLastText();
-					num = Math.Max(num, EquationImages.MeasureText(s, element.Decoration));
+					width = Math.Max(width, EquationImages.MeasureText(s, element.Decoration));
 				}
-				num2 = num2 + EmbeddedResourceData.ReadInt32(1408);
+				row = row + EmbeddedResourceData.ReadInt32(1408);
 			}
-			return num + EmbeddedResourceData.ReadDouble(1412);
+			return width + EmbeddedResourceData.ReadDouble(1412);
 		}
 
 		private double GetTotalWidth()
 		{
-			double num = EmbeddedResourceData.ReadDouble(1420);
-			int num2 = EmbeddedResourceData.ReadInt32(1428);
-			while (num2 < this.ColumnCount)
+			double totalWidth = EmbeddedResourceData.ReadDouble(1420);
+			int column = EmbeddedResourceData.ReadInt32(1428);
+			while (column < this.ColumnCount)
 			{
-				num = num + this.GetColumnWidth(num2);
-				num2 = num2 + EmbeddedResourceData.ReadInt32(1432);
+				totalWidth = totalWidth + this.GetColumnWidth(column);
+				column = column + EmbeddedResourceData.ReadInt32(1432);
 			}
-			return num;
+			return totalWidth;
 		}
 
 		/// <summary>
@@ -180,16 +180,16 @@ namespace ReportOutput
 			{
 				aObjects = new object[this.ColumnCount];
 			}
-			int num = Math.Min(aObjects.Length, this.columnFormats.Length);
-			int num2 = EmbeddedResourceData.ReadInt32(1472);
-			while (num2 < num)
+			int formattedCount = Math.Min(aObjects.Length, this.columnFormats.Length);
+			int column = EmbeddedResourceData.ReadInt32(1472);
+			while (column < formattedCount)
 			{
-				if (aObjects[num2] is double)
+				if (aObjects[column] is double)
 				{
-					double num3 = (double)aObjects[num2];
-					aObjects[num2] = num3.ToString(this.columnFormats[num2]);
+					double value = (double)aObjects[column];
+					aObjects[column] = value.ToString(this.columnFormats[column]);
 				}
-				num2 = num2 + EmbeddedResourceData.ReadInt32(1476);
+				column = column + EmbeddedResourceData.ReadInt32(1476);
 			}
 			// rowCount is raised first, so the new row's index is derived from the incremented
 			// count.
@@ -412,22 +412,22 @@ namespace ReportOutput
 			// part is drawn, under the original title.
 			if (list.Count > EmbeddedResourceData.ReadInt32(1700))
 			{
-				int num7 = EmbeddedResourceData.ReadInt32(1704);
-				while (num7 < list.Count)
+				int partIndex = EmbeddedResourceData.ReadInt32(1704);
+				while (partIndex < list.Count)
 				{
-					ReportTable table = list[num7];
-					string[] obj = new string[EmbeddedResourceData.ReadInt32(1708)];
-					obj[EmbeddedResourceData.ReadInt32(1712)] = table.Text;
-					obj[EmbeddedResourceData.ReadInt32(1716)] = EmbeddedStringTable.ReadPrefixedString(1062);
-					obj[EmbeddedResourceData.ReadInt32(1720)] = CLng.TranslateString((CLng.EDest)EmbeddedResourceData.ReadInt32(1724), EmbeddedStringTable.ReadPrefixedString(1091));
-					obj[EmbeddedResourceData.ReadInt32(1728)] = EmbeddedStringTable.ReadPrefixedString(874);
-					obj[EmbeddedResourceData.ReadInt32(1732)] = (num7 + EmbeddedResourceData.ReadInt32(1736)).ToString();
-					obj[EmbeddedResourceData.ReadInt32(1740)] = EmbeddedStringTable.ReadPrefixedString(1126);
-					obj[EmbeddedResourceData.ReadInt32(1744)] = list.Count.ToString();
-					obj[EmbeddedResourceData.ReadInt32(1748)] = EmbeddedStringTable.ReadPrefixedString(1129);
-					table.Text = string.Concat(obj);
-					list[num7].RenderTable(report, section, group, isNested);
-					num7 = num7 + EmbeddedResourceData.ReadInt32(1752);
+					ReportTable table = list[partIndex];
+					string[] titleParts = new string[EmbeddedResourceData.ReadInt32(1708)];
+					titleParts[EmbeddedResourceData.ReadInt32(1712)] = table.Text;
+					titleParts[EmbeddedResourceData.ReadInt32(1716)] = EmbeddedStringTable.ReadPrefixedString(1062);
+					titleParts[EmbeddedResourceData.ReadInt32(1720)] = CLng.TranslateString((CLng.EDest)EmbeddedResourceData.ReadInt32(1724), EmbeddedStringTable.ReadPrefixedString(1091));
+					titleParts[EmbeddedResourceData.ReadInt32(1728)] = EmbeddedStringTable.ReadPrefixedString(874);
+					titleParts[EmbeddedResourceData.ReadInt32(1732)] = (partIndex + EmbeddedResourceData.ReadInt32(1736)).ToString();
+					titleParts[EmbeddedResourceData.ReadInt32(1740)] = EmbeddedStringTable.ReadPrefixedString(1126);
+					titleParts[EmbeddedResourceData.ReadInt32(1744)] = list.Count.ToString();
+					titleParts[EmbeddedResourceData.ReadInt32(1748)] = EmbeddedStringTable.ReadPrefixedString(1129);
+					table.Text = string.Concat(titleParts);
+					list[partIndex].RenderTable(report, section, group, isNested);
+					partIndex = partIndex + EmbeddedResourceData.ReadInt32(1752);
 				}
 				return;
 			}
