@@ -61,7 +61,7 @@ namespace ReportOutput {
             reportText.Position.Y = (int)Math.Round((double)OffsetY);
             reportText.Margin.Top = (int)Math.Round((double)DistanceBefore);
             reportText.Margin.Bottom = (int)Math.Round((double)DistanceAfter);
-            reportText.LineSpacing = (int)Math.Round((double)DefaultSpacing);
+            reportText.LineSpacing = (int)Math.Round(DefaultSpacing);
             // When tabs are null, no tab stops are added. Each tab value is rounded to whole
             // units.
             if (_tabs != null) {
