@@ -144,16 +144,16 @@ namespace RALDATIA.Eurocode
             {
                 if (!SingletonHolder71.Invoke(SingletonHolder113.Invoke(this)))
                 {
-                    var aText = InstanceHolder062.Write(aOutput, SingletonHolder106.Invoke(SingletonHolder063.Invoke("", SingletonHolder113.Invoke(this), StringTable.GetChar(40340), ""), StringTable.GetChar(40377), Steelgrade.ToString()));
+                    InstanceHolder062.Write(aOutput, SingletonHolder106.Invoke(SingletonHolder063.Invoke("", SingletonHolder113.Invoke(this), StringTable.GetChar(40340), ""), StringTable.GetChar(40377), Steelgrade.ToString()));
                 }
 
                 // The three rows are written without the opening and closing calls that other
                 // sections place around their values.
-                var aText1 = InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(41575), InstanceHolder120.Invoke(this), ServiceHolder100.Create((EUnit)NumericConstants.GetInt(16696)), StringTable.GetChar(41578), ""));
+                InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(41575), InstanceHolder120.Invoke(this), ServiceHolder100.Create((EUnit)NumericConstants.GetInt(16696)), StringTable.GetChar(41578), ""));
 
-                var aText2 = InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(32447), ServiceHolder49.Invoke(this), ServiceHolder100.Create((EUnit)NumericConstants.GetInt(16700)), StringTable.GetChar(41432), ""));
+                InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(32447), ServiceHolder49.Invoke(this), ServiceHolder100.Create((EUnit)NumericConstants.GetInt(16700)), StringTable.GetChar(41432), ""));
 
-                var aText3 = InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(41487), SingletonHolder075.Invoke(this), ServiceHolder100.Create((EUnit)NumericConstants.GetInt(16704)), StringTable.GetChar(41514), ""));
+                InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(StringTable.GetChar(41487), SingletonHolder075.Invoke(this), ServiceHolder100.Create((EUnit)NumericConstants.GetInt(16704)), StringTable.GetChar(41514), ""));
             }
         }
     }

@@ -15,9 +15,7 @@ namespace RALDATIA.Eurocode
                 // appears.
                 if (!SingletonHolder71.Invoke(InstanceHolder096.Invoke(this)))
                 {
-                    // The result is kept in a local but never read again, so only the write into
-                    // the output has an effect.
-                    var aText = InstanceHolder062.Write(aOutput, SingletonHolder106.Invoke(
+                    InstanceHolder062.Write(aOutput, SingletonHolder106.Invoke(
                         SingletonHolder063.Invoke("", InstanceHolder096.Invoke(this), StringTable.GetChar(40340), ""),
                         StringTable.GetChar(40377), Steelgrade.ToString()
                         ));
@@ -33,7 +31,7 @@ namespace RALDATIA.Eurocode
                 // Each row passes a label, a value read from this section, a unit, a description
                 // and an empty trailing text; the order of the calls is the order of the rows in
                 // the report.
-                var sb = InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(
+                InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(
                         StringTable.GetChar(32271),
                         SingletonHolder032.Invoke(this),
                         ServiceHolder100.Create((EUnit)NumericConstants.GetInt(16196)),
@@ -43,7 +41,7 @@ namespace RALDATIA.Eurocode
                 
                 // The unit passed with each value comes from its own numeric constant, so a value
                 // and its unit must be changed together.
-                var h = InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(
+                InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(
                         StringTable.GetChar(32197),
                         SingletonHolder005.Invoke(this),
                         ServiceHolder100.Create((EUnit)NumericConstants.GetInt(16200)),
@@ -51,7 +49,7 @@ namespace RALDATIA.Eurocode
                         ""
                     ));
 
-                var e = InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(
+                InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(
                         StringTable.GetChar(41270),
                         ServiceHolder116.Invoke(this),
                         ServiceHolder100.Create((EUnit)NumericConstants.GetInt(16204)),
@@ -59,7 +57,7 @@ namespace RALDATIA.Eurocode
                         ""
                     ));
 
-                var bd = InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(
+                InstanceHolder062.Write(aOutput, SingletonHolder121.Invoke(
                         StringTable.GetChar(41675),
                         SingletonHolder22.Invoke(this),
                         ServiceHolder100.Create((EUnit)NumericConstants.GetInt(16208)),
