@@ -10,8 +10,8 @@ namespace RALDATIA.Eurocode
         {
             private double width;
             private double height;
-            private double fy2;
-            private double fu2;
+            private double yieldStrength;
+            private double ultimateStrength;
             /// <summary>
             /// Width and height are stored as given; zero or negative sizes are not rejected, so
             /// every property built from them can come out zero or negative.
@@ -36,13 +36,13 @@ namespace RALDATIA.Eurocode
             }
             public double YieldStrength
             {
-                get => fy2;
-                private set => fy2 = value;
+                get => yieldStrength;
+                private set => yieldStrength = value;
             }
             public double UltimateStrength
             {
-                get => fu2;
-                private set => fu2 = value;
+                get => ultimateStrength;
+                private set => ultimateStrength = value;
             }
                 
             /// <summary>

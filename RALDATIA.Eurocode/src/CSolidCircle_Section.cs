@@ -14,8 +14,8 @@ namespace RALDATIA.Eurocode
         {
             private string name;
             private double diameter;
-            private double fy3;
-            private double fu3;
+            private double yieldStrength;
+            private double ultimateStrength;
 
             /// <summary>
             /// All properties are set once here and their setters are private, so an instance never
@@ -41,13 +41,13 @@ namespace RALDATIA.Eurocode
             }
             public double YieldStrength
             {
-                get => fy3;
-                private set => fy3 = value;
+                get => yieldStrength;
+                private set => yieldStrength = value;
             }
             public double UltimateStrength
             {
-                get => fu3;
-                private set => fu3 = value;
+                get => ultimateStrength;
+                private set => ultimateStrength = value;
             }
             /// <summary>
             /// Area, shear area, the y-axis values and the torsion constant all go through the same
