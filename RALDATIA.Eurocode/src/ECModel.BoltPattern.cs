@@ -133,8 +133,7 @@ namespace RALDATIA.Eurocode
         for (int i = 0; i < Pitches2.Length; i++)
         {
           string orgText = "p_y,";
-          int num = i + 1;
-          aOutput.AddText(orgText + num.ToString() + "" + " = " + CUnit.Format(EUnit.Dim_Length, Pitches2[i]));
+          aOutput.AddText(orgText + (i + 1).ToString() + "" + " = " + CUnit.Format(EUnit.Dim_Length, Pitches2[i]));
         }
 
         if (!(Pitches1.Length == 0))
@@ -144,8 +143,7 @@ namespace RALDATIA.Eurocode
           for (int i = 0; i < Pitches1.Length; i++)
           {
             string orgText = "p_x,";
-            int num = i + 1;
-            aOutput.AddText(orgText + num.ToString() + "" + " = " + CUnit.Format(EUnit.Dim_Length, Pitches1[i]));
+            aOutput.AddText(orgText + (i + 1).ToString() + "" + " = " + CUnit.Format(EUnit.Dim_Length, Pitches1[i]));
           }
         }
 
