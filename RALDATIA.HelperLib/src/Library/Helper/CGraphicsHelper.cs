@@ -324,8 +324,8 @@ namespace RALDATIA.Library.Helper
         {
             // The weights sum to 1.0, so white stays 255. The cast truncates: pure red (255,0,0)
             // gives 76.
-            int l235Perc = (int)(aColor.R * 0.299 + aColor.G * 0.587 + aColor.B * 0.114);
-            return Color.FromArgb(aColor.A, l235Perc, l235Perc, l235Perc);
+            int lGray = (int)(aColor.R * 0.299 + aColor.G * 0.587 + aColor.B * 0.114);
+            return Color.FromArgb(aColor.A, lGray, lGray, lGray);
         }
         public static Color DisabledColor(Color aColor)
         {
