@@ -54,7 +54,7 @@ namespace RALDATIA.HelperLib
         /// <param name="G0">point directly at the segment</param>
         /// <param name="G1">another point at the segment</param>
         /// <param name="H">the point</param>
-        public static CVector3D PointOnSegment(CVector3D G0, CVector3D G1, CVector3D H, double epsDist = 0.0001)
+        public static CVector3D PointOnSegment(CVector3D G0, CVector3D G1, CVector3D H, double epsDist = EpsDist)
         {
             // Stays null unless H lies within epsDist of the segment, so callers must check for
             // null.
@@ -94,7 +94,7 @@ namespace RALDATIA.HelperLib
         /// <param name="p1">point 1</param>
         /// <param name="p2">point 2</param>
         /// <returns>their relation</returns>
-        public static bool PointOnPoint(CVector3D p1, CVector3D p2, double epsDist = 0.0001)
+        public static bool PointOnPoint(CVector3D p1, CVector3D p2, double epsDist = EpsDist)
         {
             // Comparing squared length against epsDist squared avoids a square root and gives the
             // same result for non-negative epsDist.
@@ -107,7 +107,7 @@ namespace RALDATIA.HelperLib
         /// <param name="c1">number 1</param>
         /// <param name="c2">number 2</param>
         /// <returns>their relation</returns>
-        public static bool PointOnPoint(double c1, double c2, double epsDist = 0.0001)
+        public static bool PointOnPoint(double c1, double c2, double epsDist = EpsDist)
         {
             return (Math.Abs(c1 - c2) <= epsDist) ? true : false;
         }
@@ -148,7 +148,7 @@ namespace RALDATIA.HelperLib
         /// <param name="dG">direction of line 1</param>
         /// <param name="dH">direction of line 2</param>
         /// <returns>their relation</returns>
-        public static bool AreLinesDirIdentical(CVector3D dG, CVector3D dH, double epsAngleRad = 0.5 * Math.PI / 180)
+        public static bool AreLinesDirIdentical(CVector3D dG, CVector3D dH, double epsAngleRad = EpsAngleRad)
         {
             // Dividing by both lengths makes the test scale-free. Zero-length directions give NaN,
             // and Acos(NaN) < eps is false.
@@ -170,7 +170,7 @@ namespace RALDATIA.HelperLib
         /// <param name="H">point on line 2</param>
         /// <param name="dH">direction of line 2</param>
         /// <returns>their relation</returns>
-        public static bool AreLinesIdentical(CVector3D G, CVector3D dG, CVector3D H, CVector3D dH, double epsDist = 0.0001)
+        public static bool AreLinesIdentical(CVector3D G, CVector3D dG, CVector3D H, CVector3D dH, double epsDist = EpsDist)
         {
             // Uses the default angle tolerance, not a caller-supplied one.
             if (!AreLinesDirIdentical(dG, dH))
