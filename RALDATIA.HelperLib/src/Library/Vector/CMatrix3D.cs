@@ -34,7 +34,7 @@ namespace RALDATIA.Library.Vector
       /// </summary>
       public override void SetDim(int aNRow, int aNCol, bool aKeepArgs)
       {
-         if (aNRow == 3 && aNCol == 3) base.SetDim(aNRow, aNCol, aKeepArgs) ;
+         if (aNRow == nRow && aNCol == nCol) base.SetDim(aNRow, aNCol, aKeepArgs) ;
          else
            throw new Exception("invalid dimensions for CMatrix3D.SetDim") ;
       }
