@@ -321,14 +321,14 @@ namespace RALDATIA.Updater
             {
                 // Runs if building the text fails, for example when the exception is null; the
                 // finally block still logs and shows the text collected so far.
-                MessageBoxResult errorResult = MessageBox.Show(logException.Message + "\r\n" + unHandledExceptionInfo, title, MessageBoxButton.YesNo, MessageBoxImage.Error);
+                MessageBox.Show(logException.Message + "\r\n" + unHandledExceptionInfo, title, MessageBoxButton.YesNo, MessageBoxImage.Error);
             }
             finally
             {
                 ApplicationExitCode = 1;
                 System.Diagnostics.Trace.WriteLine("Unhandled error:");
                 System.Diagnostics.Trace.WriteLine(unHandledExceptionInfoToTrace);
-                MessageBoxResult msgResult = MessageBox.Show(unHandledExceptionInfo + checkLogMessage, title, MessageBoxButton.YesNo, MessageBoxImage.Error);
+                MessageBox.Show(unHandledExceptionInfo + checkLogMessage, title, MessageBoxButton.YesNo, MessageBoxImage.Error);
                 // Every handled error ends the application after the dialog is closed, whichever
                 // button was chosen.
                 if (Application.Current.Dispatcher.CheckAccess())

@@ -50,7 +50,7 @@ namespace RALDATIA.Updater
 
             if (App.UpdateDownloadLink == string.Empty)
             {
-                var MR = MessageBox.Show(Properties.Resources.DownloadLinkEmpty, Title, MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show(Properties.Resources.DownloadLinkEmpty, Title, MessageBoxButton.OK, MessageBoxImage.Error);
                 Trace.WriteLine(Properties.Resources.DownloadLinkEmpty);
                 Close();
                 return;
@@ -68,7 +68,7 @@ namespace RALDATIA.Updater
 
                 string Jieguoxxx = "";
                 string[] arry = { "", Environment.NewLine, "自动更新程序：OnLoaded事件", Environment.NewLine, ExceptionInformation.Message, Environment.NewLine, "下载连接：", App.UpdateDownloadLink, Environment.NewLine, "本地下载地址：", App.LocalDownloadPath };
-                var MR = MessageBox.Show(Jieguoxxx + string.Concat(arry), Title, MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show(Jieguoxxx + string.Concat(arry), Title, MessageBoxButton.OK, MessageBoxImage.Error);
 
                 Close();
             }
@@ -92,7 +92,7 @@ namespace RALDATIA.Updater
             {
                 string sMessage = "文件下载自动取消";
                 Trace.WriteLine(sMessage);
-                var mr = MessageBox.Show(sMessage, Title, MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show(sMessage, Title, MessageBoxButton.OK, MessageBoxImage.Error);
                 Close();
             }
             else if (e.Error != null)
@@ -103,7 +103,7 @@ namespace RALDATIA.Updater
                                   Environment.NewLine + "本地下载地址：" + App.LocalDownloadPath + Environment.NewLine;
                 sMessage = sMessage + "发送报错信息给您的邮箱：" + App.Email;
                 Trace.WriteLine(sMessage);
-                var mr = MessageBox.Show(sMessage, Title, MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show(sMessage, Title, MessageBoxButton.OK, MessageBoxImage.Error);
                 int ErrorCode = (int)ExitCode.StartDownloadFileError;
 
                 string ErrorMessage = ConstructErrorMessage(Application.Current, App.Email, App.OldVersion, App.NewVersion, App.ProductName, ErrorCode);
@@ -150,7 +150,7 @@ namespace RALDATIA.Updater
                                   Environment.NewLine + "消息ID：" +
                                   (int)ExitCode.FinishCopyAndReplaceWithErrors;
                 Trace.WriteLine(sMessage + Environment.NewLine + seconderror.StackTrace);
-                var mr = MessageBox.Show(sMessage, Title, MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show(sMessage, Title, MessageBoxButton.OK, MessageBoxImage.Error);
                 int ErrorCode = (int)ExitCode.FinishCopyAndReplaceWithErrors;
                 string ErrorMessage = ConstructErrorMessage(Application.Current, App.Email, App.OldVersion, App.NewVersion, App.ProductName, ErrorCode);
                 Trace.WriteLine(ErrorMessage + Environment.NewLine + ErrorCode);
@@ -177,7 +177,7 @@ namespace RALDATIA.Updater
                 Activate();
                 string sMessage = "" + Environment.NewLine + "自动更新程序：更新程序已经退出。" + arguments.ToString();
                 Trace.WriteLine(sMessage);
-                var mr = MessageBox.Show(sMessage, Title, MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show(sMessage, Title, MessageBoxButton.OK, MessageBoxImage.Error);
                 int ErrorCode = (int)ExitCode.ExitedWithErrorsButUpdateFinished;
                 string ErrorMessage = ConstructErrorMessage(Application.Current, App.Email, App.OldVersion, App.NewVersion, App.ProductName, ErrorCode);
                 Trace.WriteLine(ErrorMessage + Environment.NewLine + ErrorCode);
@@ -202,7 +202,7 @@ namespace RALDATIA.Updater
             Activate();
             string erpMessage = string.Format(Properties.Resources.CannotStartFormat, "程序无法启动！", NoticeInfomation());
             Trace.WriteLine(erpMessage);
-            var msmr = MessageBox.Show(erpMessage, Title, MessageBoxButton.OK, MessageBoxImage.Information);
+            MessageBox.Show(erpMessage, Title, MessageBoxButton.OK, MessageBoxImage.Information);
             Close();
         }
         void ButtonCancel_Click(object sender, RoutedEventArgs e)
@@ -225,7 +225,7 @@ namespace RALDATIA.Updater
                     {
                         string erpMessage = string.Format(Properties.Resources.CannotStartFormat, "程序无法启动！", NoticeInfomation());
                         Trace.WriteLine(erpMessage);
-                        var msmr = MessageBox.Show(erpMessage, Title, MessageBoxButton.OK, MessageBoxImage.Information);
+                        MessageBox.Show(erpMessage, Title, MessageBoxButton.OK, MessageBoxImage.Information);
                     }
                 }
             }
