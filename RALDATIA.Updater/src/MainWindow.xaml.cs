@@ -62,13 +62,11 @@ namespace RALDATIA.Updater
             }
             catch (Exception ExceptionInformation)
             {
-                string information = "";
                 string[] arryInformation = { "", Environment.NewLine, "自动更新程序：OnLoaded事件", Environment.NewLine, ExceptionInformation.Message, Environment.NewLine, "下载连接：", App.UpdateDownloadLink, Environment.NewLine, "本地下载地址：", App.LocalDownloadPath };
-                Trace.WriteLine(information + string.Concat(arryInformation));
+                Trace.WriteLine(string.Concat(arryInformation));
 
-                string Jieguoxxx = "";
                 string[] arry = { "", Environment.NewLine, "自动更新程序：OnLoaded事件", Environment.NewLine, ExceptionInformation.Message, Environment.NewLine, "下载连接：", App.UpdateDownloadLink, Environment.NewLine, "本地下载地址：", App.LocalDownloadPath };
-                MessageBox.Show(Jieguoxxx + string.Concat(arry), Title, MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show(string.Concat(arry), Title, MessageBoxButton.OK, MessageBoxImage.Error);
 
                 Close();
             }
@@ -213,8 +211,7 @@ namespace RALDATIA.Updater
             }
             else
             {
-                bool? isRan = RestartCheck.IsChecked;
-                if (isRan == true)
+                if (RestartCheck.IsChecked == true)
                 {
                     try
                     {
