@@ -168,12 +168,12 @@ namespace RALDATIA.Updater
         /// <summary>
         /// 更新退出后三种情况，1、正常升级成功 2、升级成功但程序无法启动 3、升级发生报错但是前面已经执行替换了
         /// </summary>
-        void HandleExitCode(int arguments)
+        void HandleExitCode(int exitCode)
         {
-            if (arguments != 0)
+            if (exitCode != 0)
             {
                 Activate();
-                string sMessage = "" + Environment.NewLine + "自动更新程序：更新程序已经退出。" + arguments.ToString();
+                string sMessage = "" + Environment.NewLine + "自动更新程序：更新程序已经退出。" + exitCode.ToString();
                 Trace.WriteLine(sMessage);
                 MessageBox.Show(sMessage, Title, MessageBoxButton.OK, MessageBoxImage.Error);
                 int ErrorCode = (int)ExitCode.ExitedWithErrorsButUpdateFinished;
