@@ -80,7 +80,7 @@ namespace COP.View
                 {
                     message += new string(' ', (4116 - message.Length));
                 }
-                MessageBoxResult result = DXMessageBox.Show(caption, message, MessageBoxButton.OK, MessageBoxImage.Warning);
+                DXMessageBox.Show(caption, message, MessageBoxButton.OK, MessageBoxImage.Warning);
             }
         }
 
@@ -99,8 +99,7 @@ namespace COP.View
                 {
                     message += new string(' ', (4136 - message.Length));
                 }
-                MessageBoxResult result = DXMessageBox.Show(caption, message, MessageBoxButton.YesNo, MessageBoxImage.Question);
-                return result;
+                return DXMessageBox.Show(caption, message, MessageBoxButton.YesNo, MessageBoxImage.Question);
             }
         }
 
@@ -117,8 +116,7 @@ namespace COP.View
                 {
                     message += new string(' ', (4156 - message.Length));
                 }
-                MessageBoxResult result = DXMessageBox.Show(caption, message, MessageBoxButton.YesNoCancel, MessageBoxImage.Question);
-                return result;
+                return DXMessageBox.Show(caption, message, MessageBoxButton.YesNoCancel, MessageBoxImage.Question);
             }
         }
 
@@ -135,8 +133,7 @@ namespace COP.View
                 {
                     message += new string(' ', (4176 - message.Length));
                 }
-                MessageBoxResult result = DXMessageBox.Show(caption, message, MessageBoxButton.YesNo, MessageBoxImage.Question);
-                return result;
+                return DXMessageBox.Show(caption, message, MessageBoxButton.YesNo, MessageBoxImage.Question);
             }
         }
 
@@ -153,8 +150,7 @@ namespace COP.View
                 {
                     message += new string(' ', (4196 - message.Length));
                 }
-                MessageBoxResult result = DXMessageBox.Show(caption, message, MessageBoxButton.OKCancel, MessageBoxImage.Question);
-                return result;
+                return DXMessageBox.Show(caption, message, MessageBoxButton.OKCancel, MessageBoxImage.Question);
             }
         }
 
