@@ -59,9 +59,8 @@ namespace COP.View
         private static void ValueChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             var bw = obj as LabeledCheckEdit;
-            var e = args.NewValue;
             bw?.SetVisualState();
-            bw?.RaiseEvent(new ValueChangedEventArgs(ValueChangedEvent, e));
+            bw?.RaiseEvent(new ValueChangedEventArgs(ValueChangedEvent, args.NewValue));
         }
         private event ValueChangedEventHandler ValueChanged
         {

@@ -165,10 +165,8 @@ namespace COP.View
             string input = "입력";
             string translate = "변환";
                          
-            int num = textEdit.SelectionStart;
-            Console.WriteLine(string.Concat(input, num.ToString()));
-            num = textEdit.SelectionLength;
-            Console.WriteLine(string.Concat(translate, num.ToString()));
+            Console.WriteLine(string.Concat(input, textEdit.SelectionStart.ToString()));
+            Console.WriteLine(string.Concat(translate, textEdit.SelectionLength.ToString()));
 
             string inputChar = "";
 

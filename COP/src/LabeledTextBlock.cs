@@ -58,10 +58,9 @@ namespace COP.View
         private static void ValueChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             LabeledTextBlock myUserControl = (LabeledTextBlock)obj;
-            object args1 = (object)args;
             // The change arguments travel as the event's Source, so handlers cast Source to
             // DependencyPropertyChangedEventArgs to read the old and new values.
-            myUserControl.RaiseEvent(new RoutedEventArgs(ValueChangedEvent, args1));
+            myUserControl.RaiseEvent(new RoutedEventArgs(ValueChangedEvent, args));
         }
         #endregion ValueChangedProperty
 

@@ -86,13 +86,11 @@ namespace COP.View
         private static void ValueChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             LabeledTextEditAuto myUserControl = (LabeledTextEditAuto)obj;
-            object args1 = (object)args;
-
             // The state is refreshed before the event is raised, so handlers see the current
             // visual state. Before a template exists, GoToState finds no states and returns false.
             // OnApplyTemplate applies the state later.
             myUserControl.UpdateStates(false);
-            myUserControl.RaiseEvent(new RoutedEventArgs(ValueChangedEvent, args1));
+            myUserControl.RaiseEvent(new RoutedEventArgs(ValueChangedEvent, args));
         }
 
 
