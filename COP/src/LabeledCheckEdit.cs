@@ -5,9 +5,9 @@ namespace COP.View
 {
     public class ValueChangedEventArgs : RoutedEventArgs
     {
-        public ValueChangedEventArgs(RoutedEvent id, object num)
+        public ValueChangedEventArgs(RoutedEvent id, object value)
         {
-            Value = num;
+            Value = value;
             RoutedEvent = id;
         }
         public object Value { get; }
@@ -58,9 +58,9 @@ namespace COP.View
         /// </summary>
         private static void ValueChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
-            var bw = obj as LabeledCheckEdit;
-            bw?.SetVisualState();
-            bw?.RaiseEvent(new ValueChangedEventArgs(ValueChangedEvent, args.NewValue));
+            var checkEdit = obj as LabeledCheckEdit;
+            checkEdit?.SetVisualState();
+            checkEdit?.RaiseEvent(new ValueChangedEventArgs(ValueChangedEvent, args.NewValue));
         }
         private event ValueChangedEventHandler ValueChanged
         {

@@ -82,10 +82,10 @@ namespace COP.View
 
         private static void ValueChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
-            LabeledSpinEdit tbe = (LabeledSpinEdit)obj;
+            LabeledSpinEdit spinEdit = (LabeledSpinEdit)obj;
             ValueChangedEventArgs e = new ValueChangedEventArgs(ValueChangedEvent, args.NewValue);
-            tbe.SetStates(true);
-            tbe.RaiseEvent(e);
+            spinEdit.SetStates(true);
+            spinEdit.RaiseEvent(e);
         }
 
         private event ValueChangedEventHandler ValueChanged
