@@ -83,13 +83,13 @@ namespace COP.View
         {
             // Template parts exist only once the window has loaded. Opacity 0 keeps their layout
             // space while hiding them.
-            var btn1 = (Button)GetTemplateChild(DXWindow.ButtonParts.PART_MinimizeButton.ToString());
-            btn1.IsEnabled = false;
-            btn1.Opacity = 0;
+            var minimizeButton = (Button)GetTemplateChild(DXWindow.ButtonParts.PART_MinimizeButton.ToString());
+            minimizeButton.IsEnabled = false;
+            minimizeButton.Opacity = 0;
 
-            var btn2 = (Button)GetTemplateChild(DXWindow.ButtonParts.PART_MaximizeButton.ToString());
-            btn2.IsEnabled = false;
-            btn2.Opacity = 0;
+            var maximizeButton = (Button)GetTemplateChild(DXWindow.ButtonParts.PART_MaximizeButton.ToString());
+            maximizeButton.IsEnabled = false;
+            maximizeButton.Opacity = 0;
 
             ShowIcon = false;
 

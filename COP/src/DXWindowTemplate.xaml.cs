@@ -23,9 +23,9 @@ namespace COP.View
         /// </summary>
         private void DXWindow_Loaded(object sender, RoutedEventArgs e)
         {
-            var btn1 = (Button)GetTemplateChild(DXWindow.ButtonParts.PART_MinimizeButton.ToString());
-            btn1.IsEnabled = false;
-            btn1.Opacity = 0;
+            var minimizeButton = (Button)GetTemplateChild(DXWindow.ButtonParts.PART_MinimizeButton.ToString());
+            minimizeButton.IsEnabled = false;
+            minimizeButton.Opacity = 0;
         }
 
         /// <summary>
