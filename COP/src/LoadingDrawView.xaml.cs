@@ -24,7 +24,7 @@ namespace COP.View
         /// <summary>
         /// True until the first zoom-fit after the control becomes visible.
         /// </summary>
-        private bool flag = true;
+        private bool zoomFitPending = true;
         /// <summary>
         /// Set once Eyeshot has raised InitializeScene; loading the scene waits for it.
         /// </summary>
@@ -136,7 +136,7 @@ namespace COP.View
                     _EyeshotVM.LoadScene();
                 }
 
-                if (flag)
+                if (zoomFitPending)
                 {
                     // Invoke at ApplicationIdle runs after pending layout and render work, so
                     // ZoomFit sees the viewport's final size. The flag limits this to the first
@@ -147,7 +147,7 @@ namespace COP.View
                         EyeshotModel.Invalidate();
                         EyeshotModel.Entities.Regen();
                     }));
-                    flag = false;
+                    zoomFitPending = false;
                 }
             }
         }
