@@ -199,18 +199,16 @@ namespace COP.ViewModel
                 {
                     this.JointConfigNames.Remove(jointConfigVM.Name);
 
-                    JointConfigVM jointConfigVM1 = null;
                     // Passing null with both flags set reloads the view without choosing a
                     // particular configuration.
-                    this.LoadJointConfiguration(jointConfigVM1, true, true);
+                    this.LoadJointConfiguration(null, true, true);
                     this.JointConfigVMs.Remove(jointConfigVM);
                 }
                 else
                 {
                     this.JointConfigNames.Add(jointConfigVM.Name);
 
-                    JointConfigVM jointConfigVM1 = null;
-                    this.LoadJointConfiguration(jointConfigVM1, true, true);
+                    this.LoadJointConfiguration(null, true, true);
                 }
             }
         }
