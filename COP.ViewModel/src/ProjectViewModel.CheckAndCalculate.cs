@@ -363,41 +363,41 @@ namespace COP.ViewModel
                                     // itself, otherwise from the other member in the joint.
                                     if (m.IsDependent())
                                     {
-                                        var mType1 = MemberType.None;
+                                        var mType = MemberType.None;
 
                                         if (m.GetMemberType() == MemberType.Column)
                                         {
-                                            mType1 = MemberType.Column;
+                                            mType = MemberType.Column;
                                         }
                                         else if (m.GetMemberType() == MemberType.Beam)
                                         {
-                                            mType1 = MemberType.Beam;
+                                            mType = MemberType.Beam;
                                         }
-                                        if (mType1 != MemberType.None)
+                                        if (mType != MemberType.None)
                                         {
                                             GetMembersLoadOnConnections(Project, null, false,
                                             DownloadLoadFromModel ?? false,
-                                            ref selectedList, mType1, out string err);
+                                            ref selectedList, mType, out string err);
                                             break;
                                         }
                                     }
                                     else
                                     {
-                                        var mType1 = MemberType.None;
+                                        var mType = MemberType.None;
 
                                         if (m.OtherMember(mj)?.GetMemberType() == MemberType.Column)
                                         {
-                                            mType1 = MemberType.Column;
+                                            mType = MemberType.Column;
                                         }
                                         else if (m.OtherMember(mj)?.GetMemberType() == MemberType.Beam)
                                         {
-                                            mType1 = MemberType.Beam;
+                                            mType = MemberType.Beam;
                                         }
-                                        if (mType1 != MemberType.None)
+                                        if (mType != MemberType.None)
                                         {
                                             GetMembersLoadOnConnections(Project, null, false,
                                             DownloadLoadFromModel ?? false,
-                                            ref selectedList, mType1, out string err);
+                                            ref selectedList, mType, out string err);
                                             break;
                                         }
                                     }
