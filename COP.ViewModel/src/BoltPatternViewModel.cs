@@ -220,9 +220,9 @@ namespace COP.ViewModel
                                     null,
                                     ResourceKeys.GetKeyById(33429));
                                 // Row positions are taken from the model after the pitches above
-                                // have been updated. l needs at least NRows entries, or
-                                // l[i] throws.
-                                double[] l = Model.GetRowPositions(unit_rate);
+                                // have been updated. rowPositions needs at least NRows entries, or
+                                // rowPositions[i] throws.
+                                double[] rowPositions = Model.GetRowPositions(unit_rate);
                                 for (int i = 0; i < Model.NRows.Value; i++)
                                 {
                                     BoltRow br = new BoltRow(Model.NCols.Value);
@@ -230,7 +230,7 @@ namespace COP.ViewModel
                                         br,
                                         ResourceKeys.GetKeyById(33429));
                                     Current.Do(BoltRows.AddCommand,
-                                        new BoltRowViewModel(Parent, br, i, l[i], Model.IsSelected(SelectedEditControl, br, true)),
+                                        new BoltRowViewModel(Parent, br, i, rowPositions[i], Model.IsSelected(SelectedEditControl, br, true)),
                                         ResourceKeys.GetKeyById(33429));
                                 }
                                 break;
@@ -290,7 +290,7 @@ namespace COP.ViewModel
                                 Current.Do<BoltRow>(Model.BoltRows.ClearCommand,
                                     null,
                                     ResourceKeys.GetKeyById(33429));
-                                double[] l = Model.GetRowPositions(unit_rate);
+                                double[] rowPositions = Model.GetRowPositions(unit_rate);
                                 for (int i = 0; i < Model.NRows.Value; i++)
                                 {
                                     BoltRow br = new BoltRow(Model.NCols.Value);
@@ -298,7 +298,7 @@ namespace COP.ViewModel
                                         br,
                                         ResourceKeys.GetKeyById(33429));
                                     Current.Do(BoltRows.AddCommand,
-                                        new BoltRowViewModel(Parent, br, i, l[i], Model.IsSelected(SelectedEditControl, br, true)),
+                                        new BoltRowViewModel(Parent, br, i, rowPositions[i], Model.IsSelected(SelectedEditControl, br, true)),
                                         ResourceKeys.GetKeyById(33429));
                                 }
                                 break;
