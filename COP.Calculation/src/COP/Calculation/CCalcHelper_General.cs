@@ -131,9 +131,9 @@ namespace COP.Calculation
             {
                 // A row missing from one end point contributes 0 from that end. Example: |N_j| =
                 // 10, |N_k| = 20 and lambda_k = 0.25 give ast = 10*0.75 + 20*0.25 = 12.5.
-                double value = Point_j.ActiveRows.Contains(component) ? Math.Abs(Point_j.F_ActiveRows[component.zred]) * (1.0 - lambda_k) : 0.0;
-                double value2 = Point_k.ActiveRows.Contains(component) ? Math.Abs(Point_k.F_ActiveRows[component.zred]) * lambda_k : 0.0;
-                component.ast = value + value2;
+                double shareJ = Point_j.ActiveRows.Contains(component) ? Math.Abs(Point_j.F_ActiveRows[component.zred]) * (1.0 - lambda_k) : 0.0;
+                double shareK = Point_k.ActiveRows.Contains(component) ? Math.Abs(Point_k.F_ActiveRows[component.zred]) * lambda_k : 0.0;
+                component.ast = shareJ + shareK;
             }
 
             return list;
@@ -142,57 +142,57 @@ namespace COP.Calculation
         public static List<CCalcHelper_M_N_ResultPoint> M_N_CurvePoints(List<CComponentRow> ComponentRows, bool EC3_SimpleStiff = false)
         {
             List<CCalcHelper_M_N_ResultPoint> list = new List<CCalcHelper_M_N_ResultPoint>();
-            List<double> list2 = ComponentRows.Select(row => row.zred).ToList();
-            List<double> list3 = new List<double>();
+            List<double> gridNodes = ComponentRows.Select(row => row.zred).ToList();
+            List<double> trialAxes = new List<double>();
             // Rows whose CompID holds "@" get ten extra subdivisions per interval, giving a denser
             // neutral-axis grid.
-            int num = ComponentRows.Any(row => row.CompID.Contains("@")) ? 10 : 0;
+            int extraSubdivisions = ComponentRows.Any(row => row.CompID.Contains("@")) ? 10 : 0;
             // The grid of trial axis positions is padded by 1.2 times the first and last zred and
             // by the fixed values 0.3 and 4.0, so trial positions also fall outside the rows. An
             // empty ComponentRows makes First() throw.
-            list2.Insert(0, 1.2 * list2.First());
-            list2.Add(1.2 * list2.Last());
-            list2.Insert(1, 0.3);
-            list2.Add(4.0);
-            list3.Add(list2[0]);
-            for (int num2 = 1; num2 < list2.Count; num2++)
+            gridNodes.Insert(0, 1.2 * gridNodes.First());
+            gridNodes.Add(1.2 * gridNodes.Last());
+            gridNodes.Insert(1, 0.3);
+            gridNodes.Add(4.0);
+            trialAxes.Add(gridNodes[0]);
+            for (int i = 1; i < gridNodes.Count; i++)
             {
-                for (int j = 0; j <= num; j += 2)
+                for (int j = 0; j <= extraSubdivisions; j += 2)
                 {
-                    // Inner points divide each interval into num + 2 parts. With num = 10, j = 0
-                    // adds a copy of the left end, and the right end is added again after the
+                    // Inner points divide each interval into extraSubdivisions + 2 parts. With 10,
+                    // j = 0 adds a copy of the left end, and the right end is added again after the
                     // loop, so duplicate positions occur.
-                    double item = list2[num2 - 1] + (list2[num2] - list2[num2 - 1]) / (num + 2) * j;
-                    list3.Add(item);
+                    double item = gridNodes[i - 1] + (gridNodes[i] - gridNodes[i - 1]) / (extraSubdivisions + 2) * j;
+                    trialAxes.Add(item);
                 }
-                list3.Add(list2[num2]);
+                trialAxes.Add(gridNodes[i]);
             }
-            List<CComponentRow> list8 = new List<CComponentRow>();
+            List<CComponentRow> activeRows = new List<CComponentRow>();
             foreach (EForceType eForceType in new EForceType[]
             {
                 EForceType.Hog,
                 EForceType.Sag
             })
             {
-                foreach (double num3 in list3)
+                foreach (double trialAxis in trialAxes)
                 {
                     if (eForceType == EForceType.Hog)
                     {
                         // In hogging, steel rows above the trial axis and non-steel rows below it
                         // are taken as active. Sagging uses the mirror rule.
-                        list8 = ComponentRows.Where(row => row.IsSteel && row.zred > num3 || !row.IsSteel && row.zred < num3).ToList();
+                        activeRows = ComponentRows.Where(row => row.IsSteel && row.zred > trialAxis || !row.IsSteel && row.zred < trialAxis).ToList();
                     }
                     else
                     {
-                        list8 = ComponentRows.Where(row => row.IsSteel && row.zred < num3 || !row.IsSteel && row.zred > num3).ToList();
+                        activeRows = ComponentRows.Where(row => row.IsSteel && row.zred < trialAxis || !row.IsSteel && row.zred > trialAxis).ToList();
                     }
 
-                    list8 = (from row in list8
+                    activeRows = (from row in activeRows
                             where ((eForceType == EForceType.Hog) ? row.ast : row.asb) > 0.0
                             select row).ToList();
-                    if (list8.Count() > 0)
+                    if (activeRows.Count() > 0)
                     {
-                        CCalcHelper_M_N_ResultPoint cCalcHelper_M_N_ResultPoint = new CCalcHelper_M_N_ResultPoint(list8, eForceType, num3, EC3_SimpleStiff);
+                        CCalcHelper_M_N_ResultPoint cCalcHelper_M_N_ResultPoint = new CCalcHelper_M_N_ResultPoint(activeRows, eForceType, trialAxis, EC3_SimpleStiff);
                         // A point equal to the last one added is skipped, which removes runs of
                         // duplicates produced by the repeated grid positions.
                         if (list.Count() <= 0 || !cCalcHelper_M_N_ResultPoint.IsEqual(list.Last()))
@@ -264,24 +264,24 @@ namespace COP.Calculation
             {
                 list.RemoveAll(row => row.zred > reference);
             }
-            double value = 0.0;
+            double sumAstZSquared = 0.0;
             // The sum starts at 1.0, not 0, which keeps the division below from being zero when no
             // row lies beyond the reference.
-            double value2 = 1.0;
+            double sumAstZ = 1.0;
             foreach (CComponentRow item in list)
             {
                 if (HogDirection && item.zred > reference || !HogDirection && item.zred < reference)
                 {
-                    value += item.ast * CMath.Pow(CMath.Abs(item.zred - reference), 2.0);
-                    value2 += item.ast * CMath.Abs(item.zred - reference);
+                    sumAstZSquared += item.ast * CMath.Pow(CMath.Abs(item.zred - reference), 2.0);
+                    sumAstZ += item.ast * CMath.Abs(item.zred - reference);
                 }
             }
-            double num = value / value2;
-            double num2 = value2 / num;
-            double num3 = ComponentRows.Find(row => row.zred == reference).ast;
+            double z_eq = sumAstZSquared / sumAstZ;
+            double k_eq = sumAstZ / z_eq;
+            double referenceAst = ComponentRows.Find(row => row.zred == reference).ast;
             // The constant 200000.0 multiplies the squared lever arm. A reference row with ast of
             // 0 makes the first term of the denominator 1.0 instead of dividing by zero.
-            return 200000.0 * num * num / (((num3 == 0.0) ? 1.0 : (5.0 / num3)) + 1.0 / num2);
+            return 200000.0 * z_eq * z_eq / (((referenceAst == 0.0) ? 1.0 : (5.0 / referenceAst)) + 1.0 / k_eq);
         }
 
         public static Dictionary<double, double> Get_Forces_ShearPanel(double lambda_max, CCalcHelper_M_N_ResultPoint M_N_Result_R, double lambda_R, double z_ref_R, CCalcHelper_M_N_ResultPoint M_N_Result_L, double lambda_L, double z_ref_L)
@@ -319,9 +319,9 @@ namespace COP.Calculation
                 // The panel shear at each key is the column shear plus all forces at higher z. It
                 // is taken on both sides of the row force, and the larger absolute value is kept.
                 Forces_ShearPanel.Where(entry => entry.Key > item.Key).ToList().ForEach(entry => values.Add(entry.Value));
-                double num = V_j_c2_Ed * lambda_max + values.Sum();
-                double num2 = num + item.Value;
-                dictionary.Add(item.Key, Math.Max(CMath.Abs(num), CMath.Abs(num2)));
+                double shearAbove = V_j_c2_Ed * lambda_max + values.Sum();
+                double shearBelow = shearAbove + item.Value;
+                dictionary.Add(item.Key, Math.Max(CMath.Abs(shearAbove), CMath.Abs(shearBelow)));
             }
 
             return dictionary;
@@ -332,15 +332,15 @@ namespace COP.Calculation
             Dictionary<double, double> dictionary = new Dictionary<double, double>();
             foreach (CComponentRow ActiveRow in ActiveRows)
             {
-                double num = ActiveRow.zred + z_ref;
+                double key = ActiveRow.zred + z_ref;
                 // Keys are looked up with the same zred + z_ref sum as in Get_Forces_ShearPanel. A
                 // mismatch in z_ref throws KeyNotFoundException.
-                if (V_wp_Ed[num] == 0.0)
+                if (V_wp_Ed[key] == 0.0)
                 {
                     dictionary.Add(ActiveRow.zred, 0.0);
                     continue;
                 }
-                dictionary.Add(ActiveRow.zred, CMath.Abs(V_wp_Ed[num] / (ActiveRow.ast / lambda * lambda_max)));
+                dictionary.Add(ActiveRow.zred, CMath.Abs(V_wp_Ed[key] / (ActiveRow.ast / lambda * lambda_max)));
             }
             return dictionary;
         }
