@@ -105,7 +105,7 @@ namespace COP.Calculation
                     InstanceHolder0702.Invoke(aOutput, TextFactory.Create(StringTable.Get(4267), sectionInertia, VoidFlag.Create((EUnit)ConstantTable.GetInt(55452)), StringTable.Get(66481), ""));
                     InstanceHolder0702.Invoke(aOutput, TextFactory.Create(StringTable.Get(26151), sectionModulus, VoidFlag.Create((EUnit)ConstantTable.GetInt(55456)), StringTable.Get(66544), ""));
                     InstanceHolder0702.Invoke(aOutput, TextFactory.Create(StringTable.Get(26182), FlangeYieldStrength, VoidFlag.Create((EUnit)ConstantTable.GetInt(55460)), StringTable.Get(66853), ""));
-                    InstanceHolder0702.Invoke(aOutput, TextFactory.Create(StringTable.Get(26288), boltGroupInertia, VoidFlag.Create((EUnit)ConstantTable.GetInt(55464)), StringTable.Get(66916), ""));
+                    InstanceHolder0702.Invoke(aOutput, TextFactory.Create(StringTable.Get(26288), boltUltimateStrength, VoidFlag.Create((EUnit)ConstantTable.GetInt(55464)), StringTable.Get(66916), ""));
                     SingletonHolder050.Invoke(BlockWrapper.Invoke(InstanceHolder0702.Invoke(aOutput, SingletonHolder94.Invoke(plateCheck, (CLng.EDest)ConstantTable.GetInt(55468))), NetworkLoader.Invoke(plateCheck) ? EventProvider.Create() : PhysicsFactory.Create()), ConstantTable.GetDouble(55472));
                 }
                 // Weld check details. The weld sizes and flange strengths print only when a weld

@@ -94,7 +94,7 @@ namespace COP.Calculation
         Dictionary<int, double> mccld1 = new Dictionary<int, double>();
         Dictionary<int, double> mccld2 = new Dictionary<int, double>();
         // Results of DoCalculate, read by DoOutput (the plate, bolt, weld and notch checks per load case).
-        double anchorArea, anchorDiameter, anchorStrength, axialLoad, bearingLength, bearingRatio, bearingStress, bearingWidth, boltGroupInertia, concreteStrength, governingRatio, grossArea, maximumPlateRatio, minimumPlateRatio, momentArm, momentLoad, netArea, partialFactor, plateThickness, prying, pryingFactor, shearLoad, shearRatio, tensionForce, tensionRatio, ultimateStrength, utilisation, weldLength, weldStrength, weldThroat, yieldStrength;
+        double anchorArea, anchorDiameter, anchorStrength, axialLoad, bearingLength, bearingRatio, bearingStress, bearingWidth, boltUltimateStrength, concreteStrength, governingRatio, grossArea, maximumPlateRatio, minimumPlateRatio, momentArm, momentLoad, netArea, partialFactor, plateThickness, prying, pryingFactor, shearLoad, shearRatio, tensionForce, tensionRatio, ultimateStrength, utilisation, weldLength, weldStrength, weldThroat, yieldStrength;
         CCalcRess bearingResults, plateResults, shearResults, tensionResults, weldResults;
         CCheckRes boltCheck, plateCheck, weldCheck;
         Dictionary<int, double> boltValues = new Dictionary<int, double>(), weldValues = new Dictionary<int, double>();

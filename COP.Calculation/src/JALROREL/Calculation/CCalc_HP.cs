@@ -74,7 +74,7 @@ namespace COP.Calculation
 				SingletonHolder0392.Call(messageList, InstanceHolder024.Invoke((EMsgType)category, source, null, HeadingTextBuilder.Invoke(text, extraInfo, PhysicsGateway.Invoke(ref lineNumber)), Array.Empty<object>()));
 			}
 			// f_ub of the bolts, which the ductility checks below set against the plate's and the support's f_y.
-			boltGroupInertia = EN1993_1_8.BoltUltimateStrength(boltPattern.BoltClass, null);
+			boltUltimateStrength = EN1993_1_8.BoltUltimateStrength(boltPattern.BoltClass, null);
 			// minimumPlateRatio and maximumPlateRatio divide by bearingRatio and shearRatio. A
 			// zero plateEccentricity, or h_b equal to plateEccentricity + sectionArea, makes these
 			// divisions produce infinity or NaN rather than throwing.
@@ -89,7 +89,7 @@ namespace COP.Calculation
 			{
 				if (ConnFace == EConnFace.IH_F)
 				{
-					plateCheck = InstanceHolder0012.Invoke(StringTable.GetString(20040), "", StringTable.GetString(65203), (InstanceHolder1172.Call(boltPattern) / sectionInertia >= ConstantTable.GetDouble(54560) * InstanceHolder043.Invoke(sectionModulus / boltGroupInertia) ? ConstantTable.GetInt(54580) : (((InstanceHolder1172.Call(boltPattern) / FlangeThickness >= ConstantTable.GetDouble(54568) * InstanceHolder043.Invoke(FlangeYieldStrength / boltGroupInertia)) ? 0 : 1) == ConstantTable.GetInt(54576) ? 1 : 0)) != 0, LanguageText.Invoke((CLng.EDest)ConstantTable.GetInt(54584), StringTable.GetString(65353)), "", StringTable.GetString(13164));
+					plateCheck = InstanceHolder0012.Invoke(StringTable.GetString(20040), "", StringTable.GetString(65203), (InstanceHolder1172.Call(boltPattern) / sectionInertia >= ConstantTable.GetDouble(54560) * InstanceHolder043.Invoke(sectionModulus / boltUltimateStrength) ? ConstantTable.GetInt(54580) : (((InstanceHolder1172.Call(boltPattern) / FlangeThickness >= ConstantTable.GetDouble(54568) * InstanceHolder043.Invoke(FlangeYieldStrength / boltUltimateStrength)) ? 0 : 1) == ConstantTable.GetInt(54576) ? 1 : 0)) != 0, LanguageText.Invoke((CLng.EDest)ConstantTable.GetInt(54584), StringTable.GetString(65353)), "", StringTable.GetString(13164));
 				}
 				else
 				{
@@ -97,9 +97,9 @@ namespace COP.Calculation
 					// webCheck is taken from the fixed constant when the section condition holds.
 					// Otherwise the web thickness and web yield strength condition decides the
 					// result.
-					if (!(InstanceHolder1172.Call(boltPattern) / sectionInertia >= ConstantTable.GetDouble(54588) * InstanceHolder043.Invoke(sectionModulus / boltGroupInertia)))
+					if (!(InstanceHolder1172.Call(boltPattern) / sectionInertia >= ConstantTable.GetDouble(54588) * InstanceHolder043.Invoke(sectionModulus / boltUltimateStrength)))
 					{
-						webCheck = ((InstanceHolder1172.Call(boltPattern) / WebThickness >= ConstantTable.GetDouble(54596) * InstanceHolder043.Invoke(WebYieldStrength / boltGroupInertia)) ? 0 : 1) == ConstantTable.GetInt(54604) ? 1 : 0;
+						webCheck = ((InstanceHolder1172.Call(boltPattern) / WebThickness >= ConstantTable.GetDouble(54596) * InstanceHolder043.Invoke(WebYieldStrength / boltUltimateStrength)) ? 0 : 1) == ConstantTable.GetInt(54604) ? 1 : 0;
 					}
 					else
 					{
@@ -110,7 +110,7 @@ namespace COP.Calculation
 			}
 			else if ((int)InstanceHolder0742.Invoke(this) == ConstantTable.GetInt(54616))
 			{
-				plateCheck = InstanceHolder0012.Invoke(StringTable.GetString(20040), "", StringTable.GetString(65546), (InstanceHolder1172.Call(boltPattern) / sectionInertia >= ConstantTable.GetDouble(54620) * InstanceHolder043.Invoke(sectionModulus / boltGroupInertia) ? 0 : 1) == ConstantTable.GetInt(54628), LanguageText.Invoke((CLng.EDest)ConstantTable.GetInt(54632), StringTable.GetString(65353)), "", StringTable.GetString(13164));
+				plateCheck = InstanceHolder0012.Invoke(StringTable.GetString(20040), "", StringTable.GetString(65546), (InstanceHolder1172.Call(boltPattern) / sectionInertia >= ConstantTable.GetDouble(54620) * InstanceHolder043.Invoke(sectionModulus / boltUltimateStrength) ? 0 : 1) == ConstantTable.GetInt(54628), LanguageText.Invoke((CLng.EDest)ConstantTable.GetInt(54632), StringTable.GetString(65353)), "", StringTable.GetString(13164));
 				if (!NetworkLoader.Call(plateCheck))
 				{
 					CMessages messageList2 = SingletonHolder05.Invoke(this);
