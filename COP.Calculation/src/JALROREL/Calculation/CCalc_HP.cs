@@ -244,17 +244,17 @@ namespace COP.Calculation
 			// value back for aLc.
 			Dictionary<int, double> vRd_ = boltValues;
 			int key = aLc;
-			double[] obj = DoubleArrayFactory.Create(ConstantTable.GetInt(55004));
-			obj[ConstantTable.GetInt(55008)] = ResistanceFormatter.Call(V_Rd_1, aLc);
-			obj[ConstantTable.GetInt(55012)] = ResistanceFormatter.Call(V_Rd_2_down, aLc);
-			obj[ConstantTable.GetInt(55016)] = ResistanceFormatter.Call(V_Rd_3_down, aLc);
-			obj[ConstantTable.GetInt(55020)] = ResistanceFormatter.Call(V_Rd_4, aLc);
-			obj[ConstantTable.GetInt(55024)] = ResistanceFormatter.Call(V_Rd_5, aLc);
-			obj[ConstantTable.GetInt(55028)] = ResistanceFormatter.Call(V_Rd_6_down, aLc);
-			obj[ConstantTable.GetInt(55032)] = ResistanceFormatter.Call(V_Rd_7, aLc);
-			obj[ConstantTable.GetInt(55036)] = ResistanceFormatter.Call(V_Rd_9, aLc);
-			obj[ConstantTable.GetInt(55040)] = ResistanceFormatter.Call(V_Rd_14, aLc);
-			DictionaryWriter.Call(vRd_, key, SingletonHolder59.Invoke(obj));
+			double[] downValues = DoubleArrayFactory.Create(ConstantTable.GetInt(55004));
+			downValues[ConstantTable.GetInt(55008)] = ResistanceFormatter.Call(V_Rd_1, aLc);
+			downValues[ConstantTable.GetInt(55012)] = ResistanceFormatter.Call(V_Rd_2_down, aLc);
+			downValues[ConstantTable.GetInt(55016)] = ResistanceFormatter.Call(V_Rd_3_down, aLc);
+			downValues[ConstantTable.GetInt(55020)] = ResistanceFormatter.Call(V_Rd_4, aLc);
+			downValues[ConstantTable.GetInt(55024)] = ResistanceFormatter.Call(V_Rd_5, aLc);
+			downValues[ConstantTable.GetInt(55028)] = ResistanceFormatter.Call(V_Rd_6_down, aLc);
+			downValues[ConstantTable.GetInt(55032)] = ResistanceFormatter.Call(V_Rd_7, aLc);
+			downValues[ConstantTable.GetInt(55036)] = ResistanceFormatter.Call(V_Rd_9, aLc);
+			downValues[ConstantTable.GetInt(55040)] = ResistanceFormatter.Call(V_Rd_14, aLc);
+			DictionaryWriter.Call(vRd_, key, SingletonHolder59.Invoke(downValues));
 			// The "up" pass follows and reuses the values shared with the down pass (V_Rd_1,
 			// V_Rd_4, V_Rd_5, V_Rd_7, V_Rd_9, V_Rd_14). Only the _up components are recomputed.
 			tensionResults = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
@@ -295,34 +295,34 @@ namespace COP.Calculation
 				governingRatio = WeldStressCalculator.Invoke(FlangeUltimateStrength, FlangeYieldStrength, weldStrength, utilisation, ConstantTable.GetInt(55172) != 0, PlasticFactor.Invoke(this), SingletonHolder702.Invoke(this));
 				Dictionary<int, double> vRd_3 = V_Rd_13_up;
 				int key3 = aLc;
-				double[] obj3 = DoubleArrayFactory.Create(ConstantTable.GetInt(55176));
-				obj3[ConstantTable.GetInt(55180)] = anchorArea;
-				obj3[ConstantTable.GetInt(55184)] = weldLength;
-				obj3[ConstantTable.GetInt(55188)] = governingRatio;
-				ResistanceRecorder.Invoke(this, vRd_3, key3, SingletonHolder59.Invoke(obj3));
+				double[] tearingValues = DoubleArrayFactory.Create(ConstantTable.GetInt(55176));
+				tearingValues[ConstantTable.GetInt(55180)] = anchorArea;
+				tearingValues[ConstantTable.GetInt(55184)] = weldLength;
+				tearingValues[ConstantTable.GetInt(55188)] = governingRatio;
+				ResistanceRecorder.Invoke(this, vRd_3, key3, SingletonHolder59.Invoke(tearingValues));
 			}
 			Dictionary<int, double> vRd_4 = weldValues;
 			int key4 = aLc;
-			double[] obj4 = DoubleArrayFactory.Create(ConstantTable.GetInt(55192));
-			obj4[ConstantTable.GetInt(55196)] = ResistanceFormatter.Call(V_Rd_1, aLc);
-			obj4[ConstantTable.GetInt(55200)] = ResistanceFormatter.Call(V_Rd_2_up, aLc);
-			obj4[ConstantTable.GetInt(55204)] = ResistanceFormatter.Call(V_Rd_3_up, aLc);
-			obj4[ConstantTable.GetInt(55208)] = ResistanceFormatter.Call(V_Rd_4, aLc);
-			obj4[ConstantTable.GetInt(55212)] = ResistanceFormatter.Call(V_Rd_5, aLc);
-			obj4[ConstantTable.GetInt(55216)] = ResistanceFormatter.Call(V_Rd_6_up, aLc);
-			obj4[ConstantTable.GetInt(55220)] = ResistanceFormatter.Call(V_Rd_7, aLc);
-			obj4[ConstantTable.GetInt(55224)] = ResistanceFormatter.Call(V_Rd_9, aLc);
-			obj4[ConstantTable.GetInt(55228)] = ResistanceFormatter.Call(V_Rd_13_up, aLc);
-			obj4[ConstantTable.GetInt(55232)] = ResistanceFormatter.Call(V_Rd_14, aLc);
-			DictionaryWriter.Call(vRd_4, key4, SingletonHolder59.Invoke(obj4));
+			double[] upValues = DoubleArrayFactory.Create(ConstantTable.GetInt(55192));
+			upValues[ConstantTable.GetInt(55196)] = ResistanceFormatter.Call(V_Rd_1, aLc);
+			upValues[ConstantTable.GetInt(55200)] = ResistanceFormatter.Call(V_Rd_2_up, aLc);
+			upValues[ConstantTable.GetInt(55204)] = ResistanceFormatter.Call(V_Rd_3_up, aLc);
+			upValues[ConstantTable.GetInt(55208)] = ResistanceFormatter.Call(V_Rd_4, aLc);
+			upValues[ConstantTable.GetInt(55212)] = ResistanceFormatter.Call(V_Rd_5, aLc);
+			upValues[ConstantTable.GetInt(55216)] = ResistanceFormatter.Call(V_Rd_6_up, aLc);
+			upValues[ConstantTable.GetInt(55220)] = ResistanceFormatter.Call(V_Rd_7, aLc);
+			upValues[ConstantTable.GetInt(55224)] = ResistanceFormatter.Call(V_Rd_9, aLc);
+			upValues[ConstantTable.GetInt(55228)] = ResistanceFormatter.Call(V_Rd_13_up, aLc);
+			upValues[ConstantTable.GetInt(55232)] = ResistanceFormatter.Call(V_Rd_14, aLc);
+			DictionaryWriter.Call(vRd_4, key4, SingletonHolder59.Invoke(upValues));
 			Dictionary<int, double> vRd_5 = V_Rd;
 			int key5 = aLc;
-			double[] obj5 = DoubleArrayFactory.Create(ConstantTable.GetInt(55236));
+			double[] overallValues = DoubleArrayFactory.Create(ConstantTable.GetInt(55236));
 			// The overall entry combines the bolt-side and weld-side summaries. It reads
 			// boltValues and weldValues for aLc, so both must already be written above.
-			obj5[ConstantTable.GetInt(55240)] = ResistanceFormatter.Call(boltValues, aLc);
-			obj5[ConstantTable.GetInt(55244)] = ResistanceFormatter.Call(weldValues, aLc);
-			SingletonHolder068.Call(vRd_5, key5, SingletonHolder59.Invoke(obj5));
+			overallValues[ConstantTable.GetInt(55240)] = ResistanceFormatter.Call(boltValues, aLc);
+			overallValues[ConstantTable.GetInt(55244)] = ResistanceFormatter.Call(weldValues, aLc);
+			SingletonHolder068.Call(vRd_5, key5, SingletonHolder59.Invoke(overallValues));
 			results = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
 			HollowPlaceholder.Call(results, StringTable.GetString(3978));
 			// The report table is written only if a governing bolt-side value exists for this load
