@@ -287,11 +287,11 @@ namespace COP.Calculation
                 // The cutback is the straight-line distance from the plate reference to the first
                 // bolt, taken along the brace axis at angle Theta. The components are narrowed to
                 // float, so the result carries only single precision.
-                float num = (float)(ForceProvider.Invoke(this) / ConstantTable.GetDouble(64444) + z_FP_x - (sum_p1 / ConstantTable.GetDouble(64452) + SingletonHolder13.Invoke(this)) * InstanceHolder0072.Invoke(ConstantTable.GetDouble(64460) - Theta));
+                float dx = (float)(ForceProvider.Invoke(this) / ConstantTable.GetDouble(64444) + z_FP_x - (sum_p1 / ConstantTable.GetDouble(64452) + SingletonHolder13.Invoke(this)) * InstanceHolder0072.Invoke(ConstantTable.GetDouble(64460) - Theta));
 
-                float num2 = (float)(z_FP_y - (sum_p1 / ConstantTable.GetDouble(64468) + SingletonHolder13.Invoke(this)) * SingletonHolder0942.Invoke(ConstantTable.GetDouble(64476) - Theta));
+                float dy = (float)(z_FP_y - (sum_p1 / ConstantTable.GetDouble(64468) + SingletonHolder13.Invoke(this)) * SingletonHolder0942.Invoke(ConstantTable.GetDouble(64476) - Theta));
 
-                return InstanceHolder043.Invoke(num * num + num2 * num2);
+                return InstanceHolder043.Invoke(dx * dx + dy * dy);
             }
         }
 
@@ -375,21 +375,21 @@ namespace COP.Calculation
             // Both edge distances are set to one value built from e_FP_x and e_FP_y. The spacing
             // checks below therefore test e_1 and e_2 against the same number.
             e_1 = e_2 = DoubleMath.Invoke(e_FP_x, e_FP_y);
-            double val = DoubleMath.Invoke(FlangePlate.f_yp, f_y_0);
-            double val2 = DoubleMath.Invoke(FlangePlate.f_up, f_u_0);
+            double f_y_combined = DoubleMath.Invoke(FlangePlate.f_yp, f_y_0);
+            double f_u_combined = DoubleMath.Invoke(FlangePlate.f_up, f_u_0);
             // When the combined f_u differs from the plate's own f_u, the chord grade supplies
             // beta_w; otherwise the plate grade does. This keeps beta_w from the same material as
-            // val2.
-            ESteelgradeFromEC3 steelgrade = (val2 != FlangePlate.f_up) ? Chord_Section.Steelgrade : ((CSteelSection)Plate_Section).Steelgrade;
+            // f_u_combined.
+            ESteelgradeFromEC3 steelgrade = (f_u_combined != FlangePlate.f_up) ? Chord_Section.Steelgrade : ((CSteelSection)Plate_Section).Steelgrade;
             beta_w = EventRegistry.Invoke(steelgrade, fNA);
-            a_req = beta_w / InstanceHolder043.Invoke(ConstantTable.GetDouble(64576)) * val / val2 * SingletonHolder702.Invoke(this) / PlasticFactor.Invoke(this) * FlangePlate.t_p;
+            a_req = beta_w / InstanceHolder043.Invoke(ConstantTable.GetDouble(64576)) * f_y_combined / f_u_combined * SingletonHolder702.Invoke(this) / PlasticFactor.Invoke(this) * FlangePlate.t_p;
             // Only under one national annex does the weld throat also have a thickness-based lower
             // bound. When that bound governs, a message is logged and a_req is raised to it, so
             // the weld check below uses the larger value.
             if ((int)fNA == ConstantTable.GetInt(64584))
             {
-                double num4 = (InstanceHolder043.Invoke(SingletonHolder0312.Invoke(FlangePlate.t_p, ThicknessReader.Invoke(this)) * ConstantTable.GetDouble(64588)) - ConstantTable.GetDouble(64596)) / ConstantTable.GetDouble(64604);
-                if (a_req < num4)
+                double a_min = (InstanceHolder043.Invoke(SingletonHolder0312.Invoke(FlangePlate.t_p, ThicknessReader.Invoke(this)) * ConstantTable.GetDouble(64588)) - ConstantTable.GetDouble(64596)) / ConstantTable.GetDouble(64604);
+                if (a_req < a_min)
                 {
                     CMessages minMessages = SingletonHolder05.Invoke(this);
                     int minType = ConstantTable.GetInt(64612);
@@ -397,12 +397,12 @@ namespace COP.Calculation
                     string minText = LanguageText.Invoke((CLng.EDest)ConstantTable.GetInt(64620), StringTable.Get(3275));
                     object[] minParams = ObjectArrayFactory.Create(ConstantTable.GetInt(64624));
                     minParams[ConstantTable.GetInt(64628)] = SessionLoader.Invoke((EUnit)ConstantTable.GetInt(64632), a_req);
-                    minParams[ConstantTable.GetInt(64636)] = SessionLoader.Invoke((EUnit)ConstantTable.GetInt(64640), num4);
+                    minParams[ConstantTable.GetInt(64636)] = SessionLoader.Invoke((EUnit)ConstantTable.GetInt(64640), a_min);
                     minParams[ConstantTable.GetInt(64644)] = LanguageText.Invoke((CLng.EDest)ConstantTable.GetInt(64648), InstanceHolder042.Invoke(StringTable.Get(3320), fNA.ToString()));
                     SingletonHolder0392.Call(minMessages, NeutralPlaceholder.Invoke((EMsgType)minType, minOrigin, null, null, minText, minParams));
                     // This raised a_req is also the value printed in the failed-weld message, so a
                     // user may see the annex minimum rather than the strength-based throat.
-                    a_req = num4;
+                    a_req = a_min;
                 }
             }
             res9_ck_FP_a = InstanceHolder0012.Invoke(StringTable.Get(20040), "", StringTable.Get(35310), WeldThroatReader.Invoke(this) > a_req, LanguageText.Invoke((CLng.EDest)ConstantTable.GetInt(64652), StringTable.Get(35353)), "", StringTable.Get(13164));

@@ -9,28 +9,28 @@ namespace COP.Calculation
 		/// </summary>
 		protected override double SumOf_NiEd_CosTheta_i_For_Sigma_p(int aLc)
 		{
-			double num = SingletonHolder1363.Invoke(this, aLc) * InstanceHolder0072.Invoke(MemberLengthProvider.Invoke(this));
-			double num2;
+			double brace1Term = SingletonHolder1363.Invoke(this, aLc) * InstanceHolder0072.Invoke(MemberLengthProvider.Invoke(this));
+			double brace2Term;
 			if (!ConditionCheck.Invoke(this))
 			{
-				num2 = ConstantTable.GetDouble(77440);
+				brace2Term = ConstantTable.GetDouble(77440);
 			}
 			else
 			{
-				num2 = SingletonHolder472.Invoke(this, aLc) * InstanceHolder0072.Invoke(MemberLengthProvider.Invoke(this));
+				brace2Term = SingletonHolder472.Invoke(this, aLc) * InstanceHolder0072.Invoke(MemberLengthProvider.Invoke(this));
 			}
 			// The second brace term is subtracted from the first.
-			double num3 = num - num2;
+			double sum = brace1Term - brace2Term;
 			// Only multiplanar joints add the extra pair of terms.
 			if (base.IsMultiplanar)
 			{
-				num3 += InstanceHolder115.Invoke(this, aLc) * InstanceHolder0072.Invoke(MemberLengthProvider.Invoke(this)) - (ConditionCheck.Invoke(this) ? (ShearForceCalc.Invoke(this, aLc) * InstanceHolder0072.Invoke(MemberLengthProvider.Invoke(this))) : ConstantTable.GetDouble(77456));
+				sum += InstanceHolder115.Invoke(this, aLc) * InstanceHolder0072.Invoke(MemberLengthProvider.Invoke(this)) - (ConditionCheck.Invoke(this) ? (ShearForceCalc.Invoke(this, aLc) * InstanceHolder0072.Invoke(MemberLengthProvider.Invoke(this))) : ConstantTable.GetDouble(77456));
 			}
 			else
 			{
-				num3 += ConstantTable.GetDouble(77448);
+				sum += ConstantTable.GetDouble(77448);
 			}
-			return num3;
+			return sum;
 		}
 		protected override void DoPrepare()
 		{
