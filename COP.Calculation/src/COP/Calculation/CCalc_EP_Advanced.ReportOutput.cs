@@ -94,9 +94,9 @@ namespace COP.Calculation
                 aOutput.AddText(RALDATIA.Library.CBase.GetDataLibText(2077));
                 aOutput.AddHeading(TranslateString(EDest.Output, IsReverse ? RALDATIA.Library.CBase.GetDataLibText(13004) : RALDATIA.Library.CBase.GetDataLibText(8100)));
                 // One line for each load case that V_Rd holds and that is not an edge.
-                foreach (int i2 in V_Rd.Keys)
-                    if (!IsEdge(i2))
-                        aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(2457), V_Rd[i2]), EUnit.kN, RALDATIA.Library.CBase.GetDataLibText(7554), ""));
+                foreach (int loadCase in V_Rd.Keys)
+                    if (!IsEdge(loadCase))
+                        aOutput.AddText(CCalculation.MethodsReferences(String.Format(RALDATIA.Library.CBase.GetDataLibText(2457), V_Rd[loadCase]), EUnit.kN, RALDATIA.Library.CBase.GetDataLibText(7554), ""));
                 aOutput.AddText(RALDATIA.Library.CBase.GetDataLibText(3128));
                 // The base detailing output comes after this class's own checks.
                 base.DoOutput(aOutput, aOutputSection);
