@@ -22,7 +22,7 @@ namespace COP.Calculation
 		private CCalcRess BuildResults(int loadCase)
 		{
 			CCalcRess cCalcRess = SingletonHolder014.Invoke(fLog, SingletonHolder05.Invoke(this));
-			List<double> cCalcPropPaths = NeutralSentinel.Invoke();
+			NeutralSentinel.Invoke();
 			NeutralSentinel.Invoke();
 			// The foreach pattern is written out by hand; the finally block disposes the row
 			// enumerator even when building an entry throws.
@@ -57,23 +57,22 @@ namespace COP.Calculation
 			}
 			// This entry holds a failure mode and text but no unit or value, unlike the value
 			// entries around it.
-			CCalcRes cCalcRes = SingletonHolder0202.Apply(cCalcRess, SingletonHolder089.Invoke(StringTable.Get(47953), StringTable.Get(47958), (EFailureMode)ConstantTable.GetValue(60296), StringTable.Get(47983), "", ""));
+			SingletonHolder0202.Apply(cCalcRess, SingletonHolder089.Invoke(StringTable.Get(47953), StringTable.Get(47958), (EFailureMode)ConstantTable.GetValue(60296), StringTable.Get(47983), "", ""));
 			// Applied to the whole result list after the per-row entries and the failure-mode
 			// entry, so it comes before the joint resistances that follow.
 			HollowPlaceholder.Apply(cCalcRess, StringTable.Get(3978));
 			// The moment and axial resistances, bolt bearing forces and resistance forces are
-			// reported as values for the given load case. The results kept in locals are not used
-			// again in this method.
-			CCalcRes cCalcRes2 = SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48239), StringTable.Get(68179), InstanceHolder078.Invoke(ResistanceFormatter.Apply(M_j_N_Rd, loadCase)), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60300)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60304), StringTable.Get(9848)), "", ""));
-			CCalcRes cCalcRes3 = SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(56696), StringTable.Get(68212), InstanceHolder078.Invoke(ResistanceFormatter.Apply(AxialForceResistances, loadCase)), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60308)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60312), StringTable.Get(9848)), "", ""));
-			CCalcRes cCalcRes4 = SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(67738), StringTable.Get(68179), InstanceHolder078.Invoke(ResistanceFormatter.Apply(BoltForcesBearing, loadCase)), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60316)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60320), StringTable.Get(9848)), "", ""));
-			CCalcRes cCalcRes5 = SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(67755), StringTable.Get(68212), InstanceHolder078.Invoke(ResistanceFormatter.Apply(ResistanceForces, loadCase)), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60324)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60328), StringTable.Get(9848)), "", ""));
+			// reported as values for the given load case.
+			SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48239), StringTable.Get(68179), InstanceHolder078.Invoke(ResistanceFormatter.Apply(M_j_N_Rd, loadCase)), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60300)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60304), StringTable.Get(9848)), "", ""));
+			SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(56696), StringTable.Get(68212), InstanceHolder078.Invoke(ResistanceFormatter.Apply(AxialForceResistances, loadCase)), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60308)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60312), StringTable.Get(9848)), "", ""));
+			SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(67738), StringTable.Get(68179), InstanceHolder078.Invoke(ResistanceFormatter.Apply(BoltForcesBearing, loadCase)), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60316)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60320), StringTable.Get(9848)), "", ""));
+			SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(67755), StringTable.Get(68212), InstanceHolder078.Invoke(ResistanceFormatter.Apply(ResistanceForces, loadCase)), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60324)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60328), StringTable.Get(9848)), "", ""));
 			SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48248), StringTable.Get(48263), InstanceHolder078.Invoke(ResistanceFormatter.Apply(BoltForcesTension, loadCase)), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60332)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60336), StringTable.Get(48298)), "", ""));
-			CCalcRes cCalcRes6 = SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48361), StringTable.Get(48374), InstanceHolder078.Invoke(ResistanceFormatter.Apply(BoltForcesShear, loadCase)), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60340)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60344), StringTable.Get(48409)), "", ""));
+			SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48361), StringTable.Get(48374), InstanceHolder078.Invoke(ResistanceFormatter.Apply(BoltForcesShear, loadCase)), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60340)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60344), StringTable.Get(48409)), "", ""));
 			// Initial stiffness, then the stiffness values S_j_pl and S_j; the last two share one
 			// formula and comment text.
-			CCalcRes cCalcRes7 = SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48472), StringTable.Get(5633), ResistanceFormatter.Apply(S_j_ini, loadCase), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60348)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60352), StringTable.Get(2857)), "", ""));
-			CCalcRes cCalcRes8 = SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48541), StringTable.Get(5701), ResistanceFormatter.Apply(S_j_pl, loadCase), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60356)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60360), StringTable.Get(48506)), "", ""));
+			SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48472), StringTable.Get(5633), ResistanceFormatter.Apply(S_j_ini, loadCase), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60348)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60352), StringTable.Get(2857)), "", ""));
+			SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48541), StringTable.Get(5701), ResistanceFormatter.Apply(S_j_pl, loadCase), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60356)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60360), StringTable.Get(48506)), "", ""));
 			SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48487), StringTable.Get(5701), ResistanceFormatter.Apply(S_j, loadCase), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60364)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60368), StringTable.Get(48506)), "", ""));
 			// Column web shear is reported only when the component exists and is active for this
 			// load case. The null check comes first, so the load-case test is never called on a
@@ -82,11 +81,11 @@ namespace COP.Calculation
 			{
 				// The value written is F_CWS_Rd_constr_ohneBeta read from the component's data for
 				// this load case.
-				CCalcRes cCalcRes9 = SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48124), StringTable.Get(48139), ConfigBuilder.Apply(this.ColumnWebInShear, loadCase).F_CWS_Rd_constr_ohneBeta, VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60372)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60376), StringTable.Get(48174)), "", ""));
+				SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48124), StringTable.Get(48139), ConfigBuilder.Apply(this.ColumnWebInShear, loadCase).F_CWS_Rd_constr_ohneBeta, VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60372)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60376), StringTable.Get(48174)), "", ""));
 			}
 			SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(39535), StringTable.Get(2457), ResistanceFormatter.Apply(ResistanceAccessor.Invoke(this), loadCase), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60380)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60384), StringTable.Get(39544)), "", ""));
-			CCalcRes cCalcRes10 = SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48714), StringTable.Get(48729), ResistanceFormatter.Apply(SingletonHolder742.Invoke(this), loadCase), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60388)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60392), StringTable.Get(48768)), "", ""));
-			CCalcRes cCalcRes11 = SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48827), StringTable.Get(48842), ResistanceFormatter.Apply(EventHolder.Invoke(this), loadCase), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60396)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60400), StringTable.Get(48881)), "", ""));
+			SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48714), StringTable.Get(48729), ResistanceFormatter.Apply(SingletonHolder742.Invoke(this), loadCase), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60388)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60392), StringTable.Get(48768)), "", ""));
+			SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(StringTable.Get(48827), StringTable.Get(48842), ResistanceFormatter.Apply(EventHolder.Invoke(this), loadCase), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60396)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60400), StringTable.Get(48881)), "", ""));
 			// The two extra checks are written only when the integer mode value equals the table
 			// constant. For any other value only the two checks above are reported.
 			if ((int)InstanceHolder0742.Invoke(this) == ConstantTable.GetValue(60404))
