@@ -36,19 +36,19 @@ namespace COP.Calculation
 					// used in every label and formula of this row. The list is fetched again for
 					// each row, so it is expected to return the same rows in the same order as the
 					// one being enumerated.
-					int num = SingletonHolder074.Apply(InstanceHolder1192.Apply(ComponentsAccessor.Invoke(this), loadCase), cCompRow);
+					int rowIndex = SingletonHolder074.Apply(InstanceHolder1192.Apply(ComponentsAccessor.Invoke(this), loadCase), cCompRow);
 					// The formula pattern depends on the same row test used for the comment below,
 					// so both always pick the matching alternative for a row.
 					string rowFormat = (!SingletonHolder1173.Apply(cCompRow)) ? StringTable.Get(68023) : StringTable.Get(55997);
 					// The row number is offset by a table constant before it is formatted, so the
 					// printed row number can differ from the list position.
-					string cCalcFormula = InstanceHolder0422.Invoke(rowFormat, num + ConstantTable.GetValue(60260));
+					string cCalcFormula = InstanceHolder0422.Invoke(rowFormat, rowIndex + ConstantTable.GetValue(60260));
 					string comment = SingletonHolder109.Invoke(SingletonHolder1173.Apply(cCompRow) ? StringTable.Get(23423) : StringTable.Get(68064));
-					// num is passed by ref to build the label; later labels for this row reuse
-					// num, so any change made to it there carries into the next two entries.
-					SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(InstanceHolder042.Invoke(StringTable.Get(68141), PhysicsGateway.Invoke(ref num)), cCalcFormula, SingletonHolder242.Apply(cCompRow), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60264)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60268), comment), "", ""));
-					SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(InstanceHolder042.Invoke(StringTable.Get(47838), PhysicsGateway.Invoke(ref num)), InstanceHolder0422.Invoke(StringTable.Get(56053), num + ConstantTable.GetValue(60272)), InstanceHolder116.Apply(cCompRow), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60276)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60280), StringTable.Get(5597)), "", ""));
-					SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(InstanceHolder042.Invoke(StringTable.Get(68160), PhysicsGateway.Invoke(ref num)), InstanceHolder0422.Invoke(StringTable.Get(47801), num + ConstantTable.GetValue(60284)), SingletonHolder352.Apply(cCompRow), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60288)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60292), StringTable.Get(14659)), "", ""));
+					// rowIndex is passed by ref to build the label; later labels for this row reuse
+					// rowIndex, so any change made to it there carries into the next two entries.
+					SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(InstanceHolder042.Invoke(StringTable.Get(68141), PhysicsGateway.Invoke(ref rowIndex)), cCalcFormula, SingletonHolder242.Apply(cCompRow), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60264)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60268), comment), "", ""));
+					SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(InstanceHolder042.Invoke(StringTable.Get(47838), PhysicsGateway.Invoke(ref rowIndex)), InstanceHolder0422.Invoke(StringTable.Get(56053), rowIndex + ConstantTable.GetValue(60272)), InstanceHolder116.Apply(cCompRow), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60276)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60280), StringTable.Get(5597)), "", ""));
+					SingletonHolder0202.Apply(cCalcRess, InstanceHolder0262.Invoke(InstanceHolder042.Invoke(StringTable.Get(68160), PhysicsGateway.Invoke(ref rowIndex)), InstanceHolder0422.Invoke(StringTable.Get(47801), rowIndex + ConstantTable.GetValue(60284)), SingletonHolder352.Apply(cCompRow), VoidFlag.Invoke((RALDATIA.Library.Units.EUnit)ConstantTable.GetValue(60288)), LanguageText.Invoke((CLng.EDest)ConstantTable.GetValue(60292), StringTable.Get(14659)), "", ""));
 				}
 			}
 			finally
