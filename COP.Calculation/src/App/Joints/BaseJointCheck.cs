@@ -445,14 +445,14 @@ namespace App.Joints
             {
                 if (SingletonHolder6.Invoke(this.momentResistance, aLc))
                 {
-                    RALDATIA.Eurocode.CCalcRes momentResult = SingletonHolder0202.Invoke(calcResults, InstanceHolder0262.Call(StringTable.Get(378), StringTable.Get(3987), ResistanceFormatter.Invoke(this.momentResistance, aLc), VoidFlag.Call((EUnit)ConstantTable.GetInt(2428)), "", "", ""));
+                    SingletonHolder0202.Invoke(calcResults, InstanceHolder0262.Call(StringTable.Get(378), StringTable.Get(3987), ResistanceFormatter.Invoke(this.momentResistance, aLc), VoidFlag.Call((EUnit)ConstantTable.GetInt(2428)), "", "", ""));
                 }
             }
             // The column resistance is reported whenever a value exists for this load case,
             // whether or not the case is active.
             if (SingletonHolder6.Invoke(this.columnResistance, aLc))
             {
-                RALDATIA.Eurocode.CCalcRes columnResult = SingletonHolder0202.Invoke(calcResults, InstanceHolder0262.Call(StringTable.Get(311), StringTable.Get(2457), ResistanceFormatter.Invoke(this.columnResistance, aLc), VoidFlag.Call((EUnit)ConstantTable.GetInt(2432)), "", "", ""));
+                SingletonHolder0202.Invoke(calcResults, InstanceHolder0262.Call(StringTable.Get(311), StringTable.Get(2457), ResistanceFormatter.Invoke(this.columnResistance, aLc), VoidFlag.Call((EUnit)ConstantTable.GetInt(2432)), "", "", ""));
             }
             // The results for this load case are stored last, after every warning above has been
             // raised.

@@ -419,16 +419,16 @@ namespace App.Joints
 		    SingletonHolder0202.Apply(calcResults, InstanceHolder0262.Invoke(StringTable.GetString(69836), StringTable.GetString(69855), fM12, VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77148)), "", "", ""));
 		    SingletonHolder0202.Apply(calcResults, InstanceHolder0262.Invoke(StringTable.GetString(69896), StringTable.GetString(69915), fM13, VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77152)), "", "", ""));
 		    SingletonHolder0202.Apply(calcResults, InstanceHolder0262.Invoke(StringTable.GetString(69956), StringTable.GetString(69975), fM15, VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77156)), "", "", ""));
-			CCalcRes aRes1 = SingletonHolder0202.Apply(calcResults, InstanceHolder0262.Invoke(StringTable.GetString(70016), StringTable.GetString(70033), fM14, VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77160)), "", "", ""));
+			SingletonHolder0202.Apply(calcResults, InstanceHolder0262.Invoke(StringTable.GetString(70016), StringTable.GetString(70033), fM14, VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77160)), "", "", ""));
 		    SingletonHolder0202.Apply(calcResults, InstanceHolder0262.Invoke(StringTable.GetString(70428), StringTable.GetString(70443), ResistanceFormatter.Apply(AxialForces, aLc), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77164)), "", "", ""));
-		    CCalcRes aRes2 = SingletonHolder0202.Apply(calcResults, InstanceHolder0262.Invoke(StringTable.GetString(70480), StringTable.GetString(70495), ResistanceFormatter.Apply(ShearForces, aLc), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77168)), "", "", ""));
+		    SingletonHolder0202.Apply(calcResults, InstanceHolder0262.Invoke(StringTable.GetString(70480), StringTable.GetString(70495), ResistanceFormatter.Apply(ShearForces, aLc), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77168)), "", "", ""));
 		    SingletonHolder0202.Apply(calcResults, InstanceHolder0262.Invoke(StringTable.GetString(70991), StringTable.GetString(82316), ResistanceFormatter.Apply(MomentDemands, aLc), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77172)), "", "", ""));
 		    SingletonHolder0202.Apply(calcResults, InstanceHolder0262.Invoke(StringTable.GetString(82343), StringTable.GetString(82348), ResistanceFormatter.Apply(UtilisationRatios, aLc), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77176)), "", "", ""));
 
             // An extra text line is added to the results only when the base reports its condition.
             if (InstanceHolder1282.Invoke(this))
             {
-                CCalcRes aRes3 = SingletonHolder0202.Apply(calcResults, BlankBeacon.Invoke(StringTable.GetString(70636), "", LanguageText.Invoke(CLng.EDest.Output, StringTable.GetString(70655)), "", StringTable.GetString(70785), ""));
+                SingletonHolder0202.Apply(calcResults, BlankBeacon.Invoke(StringTable.GetString(70636), "", LanguageText.Invoke(CLng.EDest.Output, StringTable.GetString(70655)), "", StringTable.GetString(70785), ""));
             }
 
             // Results are stored per load case, so this call must come after every entry for aLc
@@ -447,9 +447,9 @@ namespace App.Joints
             if (aOutputSection == EOutputSection.Data)
 		    {
 			    DefaultOutput.Invoke(this, aOutput, aOutputSection);
-			    IHeading aHead = HeadingWriter.Apply(aOutput, LanguageText.Invoke(CLng.EDest.Output, StringTable.GetString(70828)));
+			    HeadingWriter.Apply(aOutput, LanguageText.Invoke(CLng.EDest.Output, StringTable.GetString(70828)));
 			    PageBreaker.Apply(fMainSectionOrd, aOutput);
-			    IGraphic picProperties = SingletonHolder53.Apply(aOutput, fMainSectionOrdDiagram, BitmapCaptionProvider.Invoke(this), "", ConstantTable.GetDouble(77192));
+			    SingletonHolder53.Apply(aOutput, fMainSectionOrdDiagram, BitmapCaptionProvider.Invoke(this), "", ConstantTable.GetDouble(77192));
 		    }
 		    else if (aOutputSection == EOutputSection.MaterialData)
 		    {
@@ -458,9 +458,9 @@ namespace App.Joints
 		    else if (aOutputSection == EOutputSection.Results)
 		    {
 			    DefaultOutput.Invoke(this, aOutput, aOutputSection);
-			    IHeading aHead1 = HeadingWriter.Apply(aOutput, LanguageText.Invoke(CLng.EDest.Output, StringTable.GetString(57943)));
-			    IText aTxt1 = SingletonHolder079.Apply(InstanceHolder0702.Apply(aOutput, TextFactory.Invoke(StringTable.GetString(56705), ResistanceFormatter.Apply(AxialForces, BareAnchor.Apply(InputBuilder.Apply(SingletonHolder1322.Invoke(this)), ConstantTable.GetInt(77212))), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77216)), StringTable.GetString(7554), "")), ConstantTable.GetInt(77220) != 0);
-			    IText aTxt2 = SingletonHolder079.Apply(InstanceHolder0702.Apply(aOutput, TextFactory.Invoke(StringTable.GetString(56738), ResistanceFormatter.Apply(ShearForces, BareAnchor.Apply(InputBuilder.Apply(SingletonHolder1322.Invoke(this)), ConstantTable.GetInt(77224))), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77228)), StringTable.GetString(7554), "")), ConstantTable.GetInt(77232) != 0);
+			    HeadingWriter.Apply(aOutput, LanguageText.Invoke(CLng.EDest.Output, StringTable.GetString(57943)));
+			    SingletonHolder079.Apply(InstanceHolder0702.Apply(aOutput, TextFactory.Invoke(StringTable.GetString(56705), ResistanceFormatter.Apply(AxialForces, BareAnchor.Apply(InputBuilder.Apply(SingletonHolder1322.Invoke(this)), ConstantTable.GetInt(77212))), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77216)), StringTable.GetString(7554), "")), ConstantTable.GetInt(77220) != 0);
+			    SingletonHolder079.Apply(InstanceHolder0702.Apply(aOutput, TextFactory.Invoke(StringTable.GetString(56738), ResistanceFormatter.Apply(ShearForces, BareAnchor.Apply(InputBuilder.Apply(SingletonHolder1322.Invoke(this)), ConstantTable.GetInt(77224))), VoidFlag.Invoke((EUnit)ConstantTable.GetInt(77228)), StringTable.GetString(7554), "")), ConstantTable.GetInt(77232) != 0);
 			    DefaultOutput.Invoke(this, aOutput, EOutputSection.Drawing);
 		    }
 	    }
