@@ -242,7 +242,7 @@ namespace COP.Calculation
             TopFlangeComp.SetData_SafetyFactors(gamma_M0);
             TopFlangeComp.Prepare();
             BottomFlangeComp = new CBeamFlangeAndWebInCompression_Cpnt("", "", fLog);
-            BottomFlangeComp.SetPlateToFrame_Connection((FrameJT.PlateToFrame_Connection)Connection, (int)ELocation1.EndX);
+            BottomFlangeComp.SetPlateToFrame_Connection(Connection, (int)ELocation1.EndX);
             BottomFlangeComp.SetData_Beam_RHS(Beam_Section as CRHS_Section);
             BottomFlangeComp.SetData_SafetyFactors(gamma_M0);
             BottomFlangeComp.Prepare();
