@@ -144,8 +144,9 @@ namespace RALDATIA.Library.Database
         {
             get
             {
-                // Thickness is not a direct term here; only Height, Width and the other two
-                // derived values are, so the result depends on whatever those return.
+                // Thickness is not a direct term here; only Height, Width and the outer radius are.
+                // The outer radius enters twice, once taken off and once added back, as in
+                // RHSSection.ShearArea.
                 return IndexTable.GetDouble(2036 ) * ( SingletonHolder136.Invoke ( this ) + InstanceHolder14.Invoke ( this ) - IndexTable.GetDouble(2044) * SingletonHolder050.Invoke ( this ) + IndexTable.GetDouble(2052) * SingletonHolder050.Invoke ( this ) );
             }
         }
