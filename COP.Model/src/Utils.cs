@@ -9,24 +9,24 @@ namespace COP.Model
         {
             if (string.IsNullOrEmpty(oldName))
                 throw new ArgumentNullException("oldName", "oldName can not be null or empty");
-            string text = oldName;
-            int num;
-            // Strips any trailing bracketed counter from oldName and returns its number in num, so
-            // "Beam (2)" becomes "Beam" with num 2.
-            Tools.SeperateFunctionalString(ref oldName, out num);
-            int num2 = 0;
-            while (names.Contains(text))
+            string candidate = oldName;
+            int oldCounter;
+            // Strips any trailing bracketed counter from oldName and returns its number in
+            // oldCounter, so "Beam (2)" becomes "Beam" with oldCounter 2.
+            Tools.SeperateFunctionalString(ref oldName, out oldCounter);
+            int counter = 0;
+            while (names.Contains(candidate))
             {
-                num2++;
+                counter++;
                 // Skips the counter the name already carried: "Beam (2)" taken with "Beam (1)"
                 // taken yields "Beam (3)".
-                if (num2 == num)
+                if (counter == oldCounter)
                 {
-                    num2++;
+                    counter++;
                 }
-                text = string.Format("{0} ({1})", oldName.Trim(), num2);
+                candidate = string.Format("{0} ({1})", oldName.Trim(), counter);
             }
-            return text;
+            return candidate;
         }
     }
 }
