@@ -249,30 +249,30 @@ namespace RALDATIA.Library.Database
             // The inclination is passed through the unit handler before the trigonometry below, so
             // sin and cos here and in Get_a receive the value returned by Get_Alpha, never the raw
             // property.
-            double CU_1 = this.Get_Alpha();
-            // CU_2 is the flange width left after taking off the web thickness and the horizontal
-            // reach of both radii. With an inclination of zero, cos gives 1, so CU_2 is simply b -
+            double alpha = this.Get_Alpha();
+            // delta is the flange width left after taking off the web thickness and the horizontal
+            // reach of both radii. With an inclination of zero, cos gives 1, so delta is simply b -
             // t_w, for example 100 - 6 = 94.
-            double CU_2 = this.FlangeWidth - this.WebThickness - (this.Root2Radius + this.Root1Radius) * (1.0 - Math.Cos(CU_1));
+            double delta = this.FlangeWidth - this.WebThickness - (this.Root2Radius + this.Root1Radius) * (1.0 - Math.Cos(alpha));
             // The result starts at the height, adds the vertical reach of both radii and adds the
-            // taper rise over CU_2. With zero inclination the sin term and the taper term vanish,
+            // taper rise over delta. With zero inclination the sin term and the taper term vanish,
             // so h = 200 gives 200. The double result is narrowed to float, so it loses precision.
-            return (float)(this.WebHeight + (this.Root2Radius + this.Root1Radius) * Math.Sin(CU_1) + CU_2 * this.Inclination);
+            return (float)(this.WebHeight + (this.Root2Radius + this.Root1Radius) * Math.Sin(alpha) + delta * this.Inclination);
         }
 
         /// <summary>
-        /// Get the distance between the point of intersection of CU_1 and the lower flange.
+        /// Get the distance a: the flange thickness less the web fillet's vertical part and the taper rise.
         /// </summary>
         public float Get_a()
         {
             // Get_a uses the same converted angle as Get_y_r1, so both methods change together if
             // Get_Alpha changes.
-            double CU_1 = this.Get_Alpha();
+            double alpha = this.Get_Alpha();
             // The flange thickness is reduced by the vertical part of the web fillet and by the
             // taper rise over half the flange width less the fillet. With zero inclination this
             // returns t_f unchanged, for example 10.
-            return (float)(this.FlangeThickness - this.Root1Radius * Math.Sin(CU_1) - this.Inclination *
-                (this.FlangeWidth / 2.0 - this.Root1Radius + this.Root1Radius * Math.Cos(CU_1)));
+            return (float)(this.FlangeThickness - this.Root1Radius * Math.Sin(alpha) - this.Inclination *
+                (this.FlangeWidth / 2.0 - this.Root1Radius + this.Root1Radius * Math.Cos(alpha)));
         }
 
         /// <summary>
