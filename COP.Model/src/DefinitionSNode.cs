@@ -54,15 +54,15 @@ namespace COP.Model
       this.ReferenceSystem = new EnumContainer<EReferenceSystem>(EReferenceSystem.Local);
 
       this.AlignX = new EnumContainer<EAlign>(EAlign.Center);
-      // Offsets start at zero and are bounded to -1.0..+1.0, the same values as
-      // MemberEccentricity_Offset_Min and MemberEccentricity_Offset_Max.
-      this.OffsetX = new DoubleContainer(0.0, -1.0, +1.0, "");
+      // Offsets start at zero and are bounded to MemberEccentricity_Offset_Min and
+      // MemberEccentricity_Offset_Max (-1.0..+1.0).
+      this.OffsetX = new DoubleContainer(0.0, MemberEccentricity_Offset_Min, MemberEccentricity_Offset_Max, "");
 
       this.AlignY = new EnumContainer<EAlign>(EAlign.Center);
-      this.OffsetY = new DoubleContainer(0.0, -1.0, +1.0, "");
+      this.OffsetY = new DoubleContainer(0.0, MemberEccentricity_Offset_Min, MemberEccentricity_Offset_Max, "");
 
       this.AlignZ = new EnumContainer<EAlign>(alignZ);
-      this.OffsetZ = new DoubleContainer(0.0, -1.0, +1.0, "");
+      this.OffsetZ = new DoubleContainer(0.0, MemberEccentricity_Offset_Min, MemberEccentricity_Offset_Max, "");
       this.OffsetDirZ = new EnumContainer<EOffsetDirection>(EOffsetDirection.Down);
     }
 
@@ -77,12 +77,12 @@ namespace COP.Model
       }
       // Min and max are set again on every load, so each offset gets the range -1.0 to +1.0
       // whatever range was stored with it.
-      this.OffsetX.MinValue = -1.0;
-      this.OffsetX.MaxValue = +1.0;
-      this.OffsetY.MinValue = -1.0;
-      this.OffsetY.MaxValue = +1.0;
-      this.OffsetZ.MinValue = -1.0;
-      this.OffsetZ.MaxValue = +1.0;
+      this.OffsetX.MinValue = MemberEccentricity_Offset_Min;
+      this.OffsetX.MaxValue = MemberEccentricity_Offset_Max;
+      this.OffsetY.MinValue = MemberEccentricity_Offset_Min;
+      this.OffsetY.MaxValue = MemberEccentricity_Offset_Max;
+      this.OffsetZ.MinValue = MemberEccentricity_Offset_Min;
+      this.OffsetZ.MaxValue = MemberEccentricity_Offset_Max;
     }
 
     /// <summary>
