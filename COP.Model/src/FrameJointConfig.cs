@@ -350,8 +350,7 @@ namespace COP.Model
         {
             // The next ID is one above the highest existing ID, not the first gap. IDs 1 and 3
             // give 4, and an empty list gives 1.
-            int id = this.IHStiffenerGroups.Any() ? this.IHStiffenerGroups.Max(x => x.ID.Value) + 1 : 1;
-            return id;
+            return this.IHStiffenerGroups.Any() ? this.IHStiffenerGroups.Max(x => x.ID.Value) + 1 : 1;
         }
         #endregion
         #endregion

@@ -184,8 +184,7 @@ namespace RALDATIA.Library.DataObj.Commands {
                     return false;
                 }
             }
-            bool vRes = vMainDataObj.ReplaceSub(fType, fName, vNum, vObjFlags) != null;
-            return vRes;
+            return vMainDataObj.ReplaceSub(fType, fName, vNum, vObjFlags) != null;
         }
     }
 }

@@ -155,8 +155,7 @@ namespace RALDATIA.Library.DataObj.Commands
           { fRefSaver = new CRefSaver();
             // Undo and a type change (CChangeTypeCmdGrp) rebuild the child from this text.
             if (vDelSub != null) fDelSubXml = vDelSub.WriteToString();
-            bool s = Sentinel49.Invoke(vParent, vDelSub, fRefSaver); //cutted object is handled in saver
-            return s;
+            return Sentinel49.Invoke(vParent, vDelSub, fRefSaver); //cutted object is handled in saver
           } else 
           {
             return false;
@@ -316,8 +315,8 @@ namespace RALDATIA.Library.DataObj.Commands
         {
             CDataObj vDestinationParent = SingletonHolder102.Invoke(fRootDataObj, fDestinationParentFullName);
             CDataObj vClonedObj = SingletonHolder102.Invoke(fRootDataObj, fClonedObjFullName);
-            // The removal result is held in s but not used for the return value.
-            bool s = Sentinel49.Invoke(vDestinationParent, vClonedObj, RefSaverHolder.Saver);
+            // The removal result is not used for the return value.
+            Sentinel49.Invoke(vDestinationParent, vClonedObj, RefSaverHolder.Saver);
             return Constants.GetInt32(4520) != 0;
         }
     }//endof class CCloneToCmd
