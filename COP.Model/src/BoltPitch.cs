@@ -32,7 +32,7 @@ namespace COP.Model
         public override string ToString()
         {
             // The explicit double conversion reads the container's value for formatting.
-            return string.Format(StringResources.ReadString(768), StringResources.ReadString(789), (object)(double)this.Pitch); 
+            return string.Format(StringResources.ReadString(768), StringResources.ReadString(789), (double)this.Pitch); 
         }
     }
 }
