@@ -71,13 +71,13 @@ namespace COP.Model
 			// brace is 90 degrees on from the first, so the pair is perpendicular and forms one X.
 			dict.Add(BRACE_TOPLEFT_1, beamOrBraceUnitVector.RotateAbout(Vector3D.AxisY, MathHelper.ToRad(X_THETA_ANGLE_FOR_BRACE), false));
 			dict.Add(BRACE_TOPLEFT_2, beamOrBraceUnitVector.RotateAbout(Vector3D.AxisY, MathHelper.ToRad(X_THETA_ANGLE_FOR_BRACE + 90), false));
-			Vector3D temp = Vector3D.AxisY;
+			Vector3D bottomBraceUnitVector = Vector3D.AxisY;
 
 			// The two bottom-left braces start from OY and are rotated about OX, which keeps them
 			// in the YZ plane, square to the first pair. They are rotated by 1 and 91 degrees, so
 			// this pair is also 90 degrees apart.
-			dict.Add(BRACE_BOTTOMLEFT_1, temp.RotateAbout(Vector3D.AxisX, MathHelper.ToRad(1.0), false));
-			dict.Add(BRACE_BOTTOMLEFT_2, temp.RotateAbout(Vector3D.AxisX, MathHelper.ToRad(91), false));
+			dict.Add(BRACE_BOTTOMLEFT_1, bottomBraceUnitVector.RotateAbout(Vector3D.AxisX, MathHelper.ToRad(1.0), false));
+			dict.Add(BRACE_BOTTOMLEFT_2, bottomBraceUnitVector.RotateAbout(Vector3D.AxisX, MathHelper.ToRad(91), false));
 			// The result always holds exactly four unit vectors. The Z_Positive argument is not
 			// read, so every caller gets the same directions.
 			return dict;

@@ -241,17 +241,17 @@ namespace COP.Model
             // later copy.
             lastFiles = lastFiles.Distinct(StringComparer.OrdinalIgnoreCase).ToList();
 
-            int i = BinaryResources.ReadInt32(8336);
-            List<string> aux = new List<string>();
+            int maxCount = BinaryResources.ReadInt32(8336);
+            List<string> keptFiles = new List<string>();
             // The loop stops at the smaller of the cap and the list length, so a short or empty
             // list is copied as is without indexing past its end.
-            for (int c = BinaryResources.ReadInt32(8340); c < Math.Min(i, lastFiles.Count()); c += BinaryResources.ReadInt32(8344))
+            for (int c = BinaryResources.ReadInt32(8340); c < Math.Min(maxCount, lastFiles.Count()); c += BinaryResources.ReadInt32(8344))
             {
-                aux.Add(lastFiles[c]);
+                keptFiles.Add(lastFiles[c]);
             }
             // A new list is assigned rather than the old one edited, so the container's setter
             // sees the change.
-            this.LastFiles.Value = aux;
+            this.LastFiles.Value = keptFiles;
 
             // CurrentUserPath is updated only when the list is long enough to hold the indexed
             // entry. Otherwise it keeps its previous value.

@@ -65,13 +65,13 @@ namespace RALDATIA.Library.Curve {
             }
             set {
                 fPoints.Clear();
-                int x = 0;
+                int i = 0;
                 // Every incoming point is given this curve as its Curve before it is added. A null
                 // array throws here.
-                while (x < value.Count()) {
-                    value[x].Curve = this;
-                    fPoints.Add(value[x]);
-                    x += 1;
+                while (i < value.Count()) {
+                    value[i].Curve = this;
+                    fPoints.Add(value[i]);
+                    i += 1;
                 }
                 Sort();
             }

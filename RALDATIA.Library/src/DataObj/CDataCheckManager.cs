@@ -143,13 +143,13 @@ namespace RALDATIA.Library.DataObj {
             IList<CDataObj> lDataObjList;
 
             for (int Idx = 0; Idx < this.mObjListForChecking.Count; Idx++) {
-                var x = this.mObjListForChecking[Idx];
+                var lRoot = this.mObjListForChecking[Idx];
                 // Removing the entry and stepping Idx back means the loop always reads slot 0
                 // until the list is empty. Roots queued while those checks run are also drained
                 // here.
                 this.mObjListForChecking.RemoveAt(Idx);
                 Idx--;
-                x.DataCheckManager.Check(aFullCheck);
+                lRoot.DataCheckManager.Check(aFullCheck);
             }
 
             // The tree is taken only after the queued external roots are checked, so their results

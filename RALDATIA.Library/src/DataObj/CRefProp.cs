@@ -160,9 +160,9 @@ namespace RALDATIA.Library.DataObj {
         public override bool SwapValue(CDataProp aDataProp) {
             if (Common.CCommon.ReferenceEqual(this, aDataProp)) return true;
 
-            string s = Common.CCommon.DynamicCast<CRefProp<T>>(aDataProp).FullName;
+            string otherFullName = Common.CCommon.DynamicCast<CRefProp<T>>(aDataProp).FullName;
             Common.CCommon.DynamicCast<CRefProp<T>>(aDataProp).FullName = this.fFullName;
-            this.fFullName = s;
+            this.fFullName = otherFullName;
             this.fValue = default(T);
             return false;
         }
