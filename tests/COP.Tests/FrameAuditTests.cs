@@ -28,6 +28,24 @@ namespace COP.Tests
             Assert.Contains("get_h_z__EP1", ex.StackTrace);
         }
 
+        // Two unequal gages are the end plate's p2 and p3: the bolt and hole diameters are taken from
+        // the new pattern all the same (they kept an earlier pattern's, or zero).
+        [Fact]
+        public void EndPlate_BoltPatternWithTwoUnequalGages_SetsItsBoltData()
+        {
+            CCalc_EP ep = Bare<CCalc_EP>();
+            var bolts = (ECModel.CBoltPattern)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ECModel.CBoltPattern));
+            typeof(ECModel.CBoltPattern).GetProperty("Pitches1").SetValue(bolts, new[] { 0.09 });
+            typeof(ECModel.CBoltPattern).GetProperty("Pitches2").SetValue(bolts, new[] { 0.06, 0.12 });
+            typeof(ECModel.CBoltPattern).GetProperty("BoltDiameter").SetValue(bolts, 0.02);
+            typeof(ECModel.CBoltPattern).GetProperty("HoleDiameter").SetValue(bolts, 0.022);
+            ep.SetData_BoltPattern(bolts, 0.05);
+            Assert.Equal(0.06, ep.p2);
+            Assert.Equal(0.12, ep.p3);
+            Assert.Equal(0.02, ep.d);
+            Assert.Equal(0.022, ep.d_0);
+        }
+
         // The row depths step down by each pitch in turn, one row a pitch: with three pitches the
         // loop read a depth it had not worked out yet and threw.
         [Fact]

@@ -42,7 +42,7 @@ namespace COP.Calculation
         // Same spacing minimum as the upper group. The false flag marks a group other than the
         // upper one.
         CheckBoltRowSpacing(LowerBoltHelpers, d_0, Math.Max(RALDATIA.Eurocode.EN1993_1_8.e_1_min(d_0, null), RALDATIA.Eurocode.EN1993_1_8.p_1_min(d_0, null)), Msgs, "", false, connName);
-        if (UpperBoltHelpers.Last() is HelperElement_Bolts)
+        if (LowerBoltHelpers.Last() is HelperElement_Bolts)
         {
           if (Joint.Geom.n_Rows_Outside == 0)
             Msgs.AddMsg(new CMsg(EMsgType.Warning, EDataMsgOrigin.Check, null, ""));

@@ -63,14 +63,6 @@ namespace COP.Calculation
                 p2 = BoltPattern.Pitches2[0];
                 p3 = BoltPattern.Pitches2[1];
                 BoltCount = CBoltRow.EBoltRowColCount.Four;
-
-                // With two unequal gages the method stops here, so the bolt and hole diameters,
-                // areas, stiffness, moment arm, web height and washer count keep the values from
-                // any earlier call.
-                if(BoltPattern.Pitches2[0] != BoltPattern.Pitches2[1])
-                {
-                    return;
-                }
             }
 
             d = BoltPattern.BoltDiameter;
