@@ -404,7 +404,7 @@ namespace COP.Model {
 		/// <summary>
 		/// Gets the caption of this instance.
 		/// </summary>
-		public string Caption => String.Format("{0}x{1}M{2}", ID.Value, BoltName.Value);
+		public string Caption => String.Format("{0}x{1}", ID.Value, BoltName.Value);
 
 		#endregion
 

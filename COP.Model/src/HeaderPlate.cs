@@ -53,12 +53,13 @@ namespace COP.Model
         #region Methods
 
         /// <summary>
-        /// Only the limits are reapplied; a missing ThroatThickness in saved data is not rebuilt
-        /// here.
+        /// Data saved without ThroatThickness gets the default one; the limits are then reapplied.
         /// </summary>
         [OnDeserialized()]
         private void OnDeserialized(StreamingContext context)
         {
+            if (this.ThroatThickness == null)
+                this.ThroatThickness = new DoubleContainer(Default_ThroatThickness, Plate_ThroatThickness_Min, Plate_ThroatThickness_Max, "mm");
             this.ThroatThickness.MinValue = Plate_ThroatThickness_Min;
             this.ThroatThickness.MaxValue = Plate_ThroatThickness_Max;
         }

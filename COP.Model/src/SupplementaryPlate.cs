@@ -48,9 +48,11 @@ namespace COP.Model
         public SupplementaryPlate(int id = 0, string name = "", string steelGrade = "", EWeldType weldType = EWeldType.Butt)
             : base(id, name, Default_Height, Default_Width, Default_Thickness, steelGrade)
         {
+            IsActive = new BoolContainer(false);
             Configuration = new EnumContainer<ESupplPlateConfiguration>(ESupplPlateConfiguration.Both);
             WeldType = new EnumContainer<EWeldType>(weldType);
             Dimensions = new DoubleContainer(Default_ThroatThickness);
+            PlatesToBeSelected2 = new StringListContainer();
             AlignZ.SetValue(Default_AlignZ);
             OffsetBaseZ.SetValue(Default_OffsetBaseZ);
             OffsetDirZ.SetValue(Default_OffsetDirZ);
@@ -64,6 +66,16 @@ namespace COP.Model
             if (WeldType == null)
             {
                 WeldType = new EnumContainer<EWeldType>(EWeldType.Butt);
+            }
+            // Data saved without these, or with them null, loads an inactive plate with no plates
+            // to select.
+            if (IsActive == null)
+            {
+                IsActive = new BoolContainer(false);
+            }
+            if (PlatesToBeSelected2 == null)
+            {
+                PlatesToBeSelected2 = new StringListContainer();
             }
             // Saved width and thickness are always replaced by the defaults on load.
             UserWidth.SetValue(Default_Width);

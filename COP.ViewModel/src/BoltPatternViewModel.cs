@@ -238,7 +238,7 @@ namespace COP.ViewModel
                         case EBoltPatternType.AngleBrace:
                             {
                                 // An AngleBrace always rebuilds its vertical pitches from the
-                                // gauges. 2 bolts give [P2Inner], 3 give [P2Outer, P2Inner, P2Outer],
+                                // gauges. 2 bolts give [P2Inner], 4 give [P2Outer, P2Inner, P2Outer],
                                 // and any other count leaves the pitch list empty.
                                 Current.Do<IList<BoltPitchViewModel>>(BoltPitches_Vert.ClearCommand,
                                     null,
@@ -257,7 +257,7 @@ namespace COP.ViewModel
                                         new BoltPitchViewModel(Parent, bp),
                                         ResourceKeys.GetKeyById(33429));
                                 }
-                                else if (Model.NCols.Value == 3)
+                                else if (Model.NCols.Value == 4)
                                 {
                                     bp = new BoltPitch(Model.P2Outer.Value);
                                     Current.Do(Model.PitchesY.AddCommand,

@@ -617,13 +617,13 @@ namespace COP.ViewModel
                 // Refers to the same list, not a copy. Counts read from it reflect anything
                 // WriteNewMessagesIntoOutputFolder changes in it.
                 List<Message> tempMessageList = NewCalcMessageList;
-                // Throws if the current connection has no instance, for example after the user
-                // answered No and analysis was off. The outer catch then turns this into a
-                // ProgramException.
-                CCalc_JointCfg currentCEMJoint = (CCalc_JointCfg)CurrentProject.JointInstanceDictionary[ActiveProject];
-
-                WriteNewMessagesIntoOutputFolder(this,
-                ref currentCEMJoint, ActiveProject, NewCalcMessageList);
+                // The current connection has no instance when analysis was off or aborted; its
+                // calculation's messages are then skipped.
+                if (CurrentProject.JointInstanceDictionary.TryGetValue(ActiveProject, out CCalc_JointCfg currentCEMJoint))
+                {
+                    WriteNewMessagesIntoOutputFolder(this,
+                    ref currentCEMJoint, ActiveProject, NewCalcMessageList);
+                }
 
 
                 // The query is deferred, so it is evaluated on each Any() call below against the

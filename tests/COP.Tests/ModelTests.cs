@@ -135,6 +135,37 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void OlderPlatesWithoutLaterMembersLoad()
+        {
+            // A plate's base callback reads its limits from the hidden table, so each plate is made
+            // as the serializer leaves it (no constructor, the member missing) and its own callback
+            // is then called as the serializer calls it.
+            const System.Reflection.BindingFlags declared = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
+            void Loaded(object plate) => plate.GetType().GetMethod("OnDeserialized", declared).Invoke(plate, new object[] { new System.Runtime.Serialization.StreamingContext() });
+
+            var header = (HeaderPlate)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(HeaderPlate));
+            Loaded(header);
+            Assert.Equal((HeaderPlate.Default_ThroatThickness, COP.Model.Plate.Plate_ThroatThickness_Max), (header.ThroatThickness.Value, header.ThroatThickness.MaxValue));
+
+            var supplementary = (SupplementaryPlate)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(SupplementaryPlate));
+            typeof(COP.Model.Plate).GetProperty("UserWidth").SetValue(supplementary, new DoubleContainer(0.2, 0, 1));
+            typeof(COP.Model.Plate).GetProperty("Thickness").SetValue(supplementary, new DoubleContainer(0.02, 0, 1));
+            Loaded(supplementary);
+            Assert.False(supplementary.IsActive.Value);
+            Assert.Empty(supplementary.PlatesToBeSelected2.Value);
+        }
+
+        [Fact]
+        public void BoltPatternCaptionNamesItsIdAndBolt()
+        {
+            // The constructor stops at the hidden default limits of its pitches.
+            var pattern = (BoltPattern)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(BoltPattern));
+            typeof(BoltPattern).GetProperty("ID").SetValue(pattern, new IntContainer(3));
+            typeof(BoltPattern).GetProperty("BoltName").SetValue(pattern, new StringContainer("M20"));
+            Assert.Equal("3xM20", pattern.Caption);
+        }
+
+        [Fact]
         public void ConnectionsOfAProjectAreSavedAndLoadedBackEqual()
         {
             // The project's connection list is saved through its base type, so the known types of
