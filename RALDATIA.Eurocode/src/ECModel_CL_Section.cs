@@ -63,9 +63,9 @@ namespace RALDATIA.Eurocode
       /// </returns>
       public static double Get_alpha(double I_yy, double I_zz, double I_yz)
       {
-        // Returns degrees, but Get_I_11 and Get_I_22 pass alpha straight to Math.Cos and Math.Sin,
-        // which take radians, so callers must convert before passing it on.
-        return (180 / Math.PI) * Math.Atan(2 * I_yz / (I_zz - I_yy));
+        // Returns degrees, as Get_I_11 and Get_I_22 take them: the arctangent gives 2 alpha
+        // (tan 2 alpha = 2 I_yz / (I_zz - I_yy)), so it is halved.
+        return 0.5 * (180 / Math.PI) * Math.Atan(2 * I_yz / (I_zz - I_yy));
       }
 
       /// <summary>
@@ -80,8 +80,8 @@ namespace RALDATIA.Eurocode
       /// </returns>
       public static double Get_I_11(double I_yy, double I_zz, double I_yz, double alpha)
       {
-        // Mohr's circle transform: with alpha in radians and I_yz = 0 this reduces to I_yy.
-        return 0.5 * (I_yy + I_zz) + 0.5 * (I_yy - I_zz) * Math.Cos(2 * alpha) - I_yz * Math.Sin(2 * alpha);
+        // Mohr's circle transform: with alpha = 0 and I_yz = 0 this reduces to I_yy.
+        return 0.5 * (I_yy + I_zz) + 0.5 * (I_yy - I_zz) * Math.Cos(2 * alpha * Math.PI / 180) - I_yz * Math.Sin(2 * alpha * Math.PI / 180);
       }
 
       /// <summary>
@@ -98,7 +98,7 @@ namespace RALDATIA.Eurocode
       {
         // Mirror of Get_I_11 with the signs of the angle terms flipped, so I_11 + I_22 always
         // equals I_yy + I_zz.
-        return 0.5 * (I_yy + I_zz) - 0.5 * (I_yy - I_zz) * Math.Cos(2 * alpha) + I_yz * Math.Sin(2 * alpha);
+        return 0.5 * (I_yy + I_zz) - 0.5 * (I_yy - I_zz) * Math.Cos(2 * alpha * Math.PI / 180) + I_yz * Math.Sin(2 * alpha * Math.PI / 180);
       }
 
       /// <summary>

@@ -92,8 +92,8 @@ namespace RALDATIA.Eurocode
 			if(InterpolateCachedFactor(m, m_2, e) < 0)
 				return e;
 
-			// The first step is e/20 below e; each later step is a tenth of the previous one, with
-			// its sign chosen by the sign of the factor.
+			// The first step is e/20 below e; the step keeps its size while the factor keeps its
+			// sign, and turns back at a tenth of its size each time the sign changes.
 			double last = -e / 20;
 			alpha = e;
 
@@ -104,15 +104,15 @@ namespace RALDATIA.Eurocode
 				double alpha_calc = InterpolateCachedFactor(m, m_2, alpha);
 
 				if(alpha_calc < 0)
-					last = Math.Abs(last / 10); //+
+					last = Math.Abs(last < 0 ? last / 10 : last); //+
 				else
-					last = -Math.Abs(last / 10); //-
+					last = -Math.Abs(last > 0 ? last / 10 : last); //-
 
-				// The loop ends only on a slightly negative factor within 0.0001 of zero; a result
-				// landing exactly on zero or just above it keeps the search going.
+				// The loop ends only on a negative factor, within 0.0001 of zero or once the step
+				// has shrunk below e * 1e-12; a result on zero or just above it keeps the search going.
 				if(alpha_calc < 0)
 				{
-					if(Math.Abs(0 - alpha_calc) < 0.0001)
+					if(Math.Abs(0 - alpha_calc) < 0.0001 || Math.Abs(last) < e * 1e-12)
 						break;
 				}
 			} while(true);

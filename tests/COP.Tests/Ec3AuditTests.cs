@@ -21,6 +21,18 @@ namespace COP.Tests
                 ECModel.CL_Section.Get_I_yz(100, 60, 8, 8, 4, 15, 33), 6);
         }
 
+        // An angle's principal axes: Get_alpha gives the angle in degrees (tan 2 alpha =
+        // 2 I_yz / (I_zz - I_yy)), and Get_I_11 and Get_I_22 take it so. I_yy = 3, I_zz = 1,
+        // I_yz = 1 give alpha = -22.5 and principal moments 2 +- sqrt(2).
+        [Fact]
+        public void AnglePrincipalMoments_TakeTheAngleInDegreesFromGet_alpha()
+        {
+            double alpha = ECModel.CL_Section.Get_alpha(3, 1, 1);
+            Assert.Equal(-22.5, alpha, 9);
+            Assert.Equal(2 + Math.Sqrt(2), ECModel.CL_Section.Get_I_11(3, 1, 1, alpha), 9);
+            Assert.Equal(2 - Math.Sqrt(2), ECModel.CL_Section.Get_I_22(3, 1, 1, alpha), 9);
+        }
+
         // An RHS in bending about y (N = 0, M_y > 0): its webs (c1, from h) take Table 5.2's bending
         // limits 72/83/124 eps, its compression flange (c2, from b) the compression limits 33/38/42
         // eps. 200x200x4 (c/t = 46, eps = 1) has a class 4 flange; 200x150x4 (c2 = 33.5) a class 2 one.
