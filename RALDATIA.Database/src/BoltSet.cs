@@ -265,13 +265,13 @@ namespace RALDATIA.Database
         }
 
         /// <summary>
-        /// The section moment is converted by MENToMNm and multiplied by gamma_M0. The same pattern
-        /// applies to all four resistances.
+        /// The section modulus times the lower of the flange and web yield strengths is converted
+        /// by MENToMNm and divided by gamma_M0. The same pattern applies to all four resistances.
         /// </summary>
-        public double M_el_y_Rd => Section.ElasticSectionModulusY.MENToMNm() * Steel.gamma_M0;
-        public double M_el_z_Rd => Section.ElasticSectionModulusZ.MENToMNm() * Steel.gamma_M0;
-        public double M_pl_y_Rd => Section.PlasticSectionModulusY.MENToMNm() * Steel.gamma_M0;
-        public double M_pl_z_Rd => Section.PlasticSectionModulusZ.MENToMNm() * Steel.gamma_M0;
+        public double M_el_y_Rd => ( Section.ElasticSectionModulusY * Math.Min( fy_f, fy_w ) ).MENToMNm() / Steel.gamma_M0;
+        public double M_el_z_Rd => ( Section.ElasticSectionModulusZ * Math.Min( fy_f, fy_w ) ).MENToMNm() / Steel.gamma_M0;
+        public double M_pl_y_Rd => ( Section.PlasticSectionModulusY * Math.Min( fy_f, fy_w ) ).MENToMNm() / Steel.gamma_M0;
+        public double M_pl_z_Rd => ( Section.PlasticSectionModulusZ * Math.Min( fy_f, fy_w ) ).MENToMNm() / Steel.gamma_M0;
 
         #endregion Properties
     }

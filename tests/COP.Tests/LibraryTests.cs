@@ -145,6 +145,13 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void DoublePropertyAtItsInitialValueIsEditable()
+        {
+            CDoubleProp lDouble = new CDoubleProp("d", null, 1, 0, 2, "", "", null);
+            Assert.False(lDouble.ReadOnly);
+        }
+
+        [Fact]
         public void CurveInterpolatesBetweenPointsAddedInAnyOrder()
         {
             CCurve lCurve = new CCurve();

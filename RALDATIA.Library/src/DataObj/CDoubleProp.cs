@@ -191,9 +191,7 @@ namespace RALDATIA.Library.DataObj
         {
             get
             {
-                // Also reports read-only whenever the current value still equals the initial
-                // value.
-                if (base.ReadOnly == true || Value == mInitValue)
+                if (base.ReadOnly == true)
                     return true;
                 else
                     return false;
@@ -283,8 +281,7 @@ namespace RALDATIA.Library.DataObj
 
         public override bool IsEqual(CDataProp aDataProp)
         {
-            // Equals on boxed doubles treats NaN as equal to NaN, unlike the == comparison used in
-            // ReadOnly.
+            // Equals on boxed doubles treats NaN as equal to NaN.
             return Equals((aDataProp as CDoubleProp).Value, Value);
         }
 

@@ -30,9 +30,9 @@ namespace RALDATIA.Library.DataObj
                 IPrjRefProp P = aDataObj.GetSubProp(I) as IPrjRefProp;
                 if (P != null)
                 {
-                    // Prefix match, so renaming "A" also rewrites "AB". Example: old "A.B", new
-                    // "A.C", ref "A.B.x" becomes "A.C.x".
-                    if (P.FullName.StartsWith(aOldFullName))
+                    // Matches the object itself and its sub-objects, so renaming "A" leaves "AB" as it
+                    // is. Example: old "A/B", new "A/C", ref "A/B/x" becomes "A/C/x".
+                    if (P.FullName == aOldFullName || P.FullName.StartsWith(aOldFullName + CDataObj.NameSplitKey))
                     {
                         // Saved before the change so Restore can write back the old value.
                         fSaveRefs.Add(new CSaveRef(P));

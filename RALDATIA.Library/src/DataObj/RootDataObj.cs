@@ -195,11 +195,11 @@ namespace RALDATIA.Library.DataObj {
 						vIndex++) {
 				string vExtDoObj = vExtRefProps[vIndex].
 							FullName;
-				// Only a reference equal to the old full name is rewritten; the tail after the old
-				// name length is kept. Example: old "A", new "B", reference "A" becomes "B" plus
-				// the empty tail.
+				// A reference to the old object or to one of its sub-objects is rewritten; the tail
+				// after the old name length is kept. Example: old "A", new "B", reference "A/x"
+				// becomes "B/x".
 				if (vExtRefProps[vIndex].FullName.
-					Equals(e.fOldFullName)) {
+					Equals(e.fOldFullName) || vExtDoObj.StartsWith(e.fOldFullName + CDataObj.NameSplitKey)) {
 					vExtRefProps[vIndex].FullName = 
 								e.fNewFullName +
 							vExtDoObj.Substring(

@@ -216,9 +216,7 @@ namespace RALDATIA.Library.DataObj.Commands
 
 
         /// <summary>
-        /// The first part lists the captioned top-level entries, oldest first, the same ones
-        /// GetUndoCount counts. After that, the caption of every entry on the stack is appended in
-        /// stack order.
+        /// Lists the captioned top-level entries, oldest first, the same ones GetUndoCount counts.
         /// </summary>
         public string[] GetUndoCapts()
         {
@@ -245,11 +243,6 @@ namespace RALDATIA.Library.DataObj.Commands
             // The scan ran from the top down, so the list is reversed to put the oldest entry
             // first.
             lResult.Reverse();
-
-            for ( int i = GlobalConsts.cZero; i < this.FUndoCmds.Count; i++ )
-            {
-                lResult.Add( this.FUndoCmds[ i ].Caption );
-            }
 
             return lResult.ToArray();
         }
@@ -278,11 +271,6 @@ namespace RALDATIA.Library.DataObj.Commands
             }
 
             lResult.Reverse();
-
-            for ( int i = GlobalConsts.cZero; i < this.FRedoCmds.Count; i++ )
-            {
-                lResult.Add( this.FRedoCmds[ i ].Caption );
-            }
 
             return lResult.ToArray();
         }
