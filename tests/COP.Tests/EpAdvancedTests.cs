@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using COP.Calculation;
 using RALDATIA.Library.Messages;
@@ -47,6 +48,24 @@ namespace COP.Tests
             Assert.Contains("get_StiffenerHelperElements", Stop(() => typeof(CCalc_EP_Advanced).GetProperty("StiffenerHelperElements", Any).GetValue(ep)).StackTrace);
             Assert.Equal(RALDATIA.Eurocode.ECModel.EStiffPosition.UpperBeamFlange, st.Position);
             Assert.Equal(5.0, st.Leverarm, 9);
+        }
+
+        [Fact]
+        public void ColumnStiffener_FullSizeGivesAFullHelper_OtherShapesAPartialOne()
+        {
+            // The helper list takes each stiffener's type from its shape before it reads the column
+            // section (none given here): a full-size stiffener is Full, a short one Partial.
+            CCalc_EP_Advanced ep = Bare<CCalc_EP_Advanced>();
+            foreach (var f in new[] { "h_b", "t_fo_b", "t_fu_b" })
+                typeof(CCalc_FrameJoint).GetField(f, Any).SetValue(ep, f == "h_b" ? 400.0 : 10.0);
+            foreach (var type in new[] { RALDATIA.Eurocode.ECModel.EStiffType.HorizontalFullSize, RALDATIA.Eurocode.ECModel.EStiffType.HorizontalShortLeft })
+                ep.ColumnStiffeners.Add(new RALDATIA.Eurocode.ECModel.ColumnStiffener(0, type,
+                    RALDATIA.Eurocode.ECModel.EStiffAlign.Center, 100, 80, 12, 0, 355, 5, 5, 0.9, 490, Math.PI / 2, -190));
+            typeof(CCalc_EP_Advanced).GetField("StiffenerHelperCache", Any).SetValue(ep, null);
+            Stop(() => typeof(CCalc_EP_Advanced).GetProperty("StiffenerHelperElements", Any).GetValue(ep));
+            var helpers = (List<RALDATIA.Eurocode.ECModel.CBoltRow.HelperElement>)typeof(CCalc_EP_Advanced).GetField("StiffenerHelperCache", Any).GetValue(ep);
+            Assert.Equal(new[] { RALDATIA.Eurocode.ECModel.StiffenerType.Full, RALDATIA.Eurocode.ECModel.StiffenerType.Partial },
+                helpers.OfType<RALDATIA.Eurocode.ECModel.CBoltRow.HelperElement_Stiffener>().Select(h => h.Type).ToArray());
         }
 
         [Fact]

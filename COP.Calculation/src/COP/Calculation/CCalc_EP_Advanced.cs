@@ -144,9 +144,8 @@ namespace COP.Calculation
                             stiffener.Position = EStiffPosition.LowerHaunchFlange;
 
                         stiffener.isReverseTEMP = IsReverse;
-                        // The mapping runs Full shape to Partial type and any other shape to Full
-                        // type; keep this in step with whatever reads the helper's type.
-                        StiffenerType stiffenerType = stiffener.Type == EStiffType.HorizontalFullSize ? StiffenerType.Partial : StiffenerType.Full;
+                        // A full-size stiffener is a Full helper, any other shape a Partial one.
+                        StiffenerType stiffenerType = stiffener.Type == EStiffType.HorizontalFullSize ? StiffenerType.Full : StiffenerType.Partial;
                         // Half the gap between OuterEdge and InnerEdge is passed as the
                         // stiffener's half-extent.
                         StiffenerHelperCache.Add(new CBoltRow.HelperElement_Stiffener(stiffener.ParentBoltRow, stiffenerType, stiffener.b, stiffener.l,
