@@ -19,7 +19,7 @@ namespace COP.Tests
         }
 
         [Fact]
-        public void IHProfileStrengthsFollowTheFlangeAndWebThicknessBands()
+        public void IHProfileStrengthsFollowTheFlangeAndWebThicknessBands_AndGiveItsMomentResistances()
         {
             // Thicknesses in mm, strengths in MPa (the profile gives Pa): a 50 mm flange is in the 40-80 mm band.
             var section = Read<IHSection>(("Name", "HL1100"), ("DisplayName", "HL1100"), ("DbSource", "Standard"), ("Series", "HL"), ("Size", "1100"),
@@ -30,18 +30,8 @@ namespace COP.Tests
 
             Assert.Equal((335e6, 470e6), (profile.fy_f, profile.fu_f));
             Assert.Equal((355e6, 490e6), (profile.fy_w, profile.fu_w));
-        }
 
-        [Fact]
-        public void IHProfileMomentResistancesAreModulusTimesYieldStrengthOverGammaM0()
-        {
-            // M_Rd = W f_y / gamma_M0 in MNm, with f_y of the thicker flange (50 mm: 335 MPa, the web 355 MPa).
-            var section = Read<IHSection>(("Name", "HL1100"), ("DisplayName", "HL1100"), ("DbSource", "Standard"), ("Series", "HL"), ("Size", "1100"),
-                ("h", "1100"), ("b", "400"), ("t_f", "50"), ("t_w", "30"), ("r", "20"), ("a", "0"));
-            var steel = Read<SteelGrade>(("Name", "S355J2"), ("DisplayName", "S355&#x5;J2"), ("DbSource", "Standard"), ("Standard", "EN 1993"),
-                ("fu_40", "490"), ("fu_80", "470"), ("fy_40", "355"), ("fy_80", "335"));
-            var profile = new IHProfile(section, steel);
-
+            // M_Rd = W f_y / gamma_M0 in MNm, with f_y of the thicker flange (335 MPa; the web has 355 MPa).
             Assert.Equal(section.PlasticSectionModulusY * 335, profile.M_pl_y_Rd, 9);
             Assert.Equal(section.ElasticSectionModulusZ * 335, profile.M_el_z_Rd, 9);
         }
