@@ -29,9 +29,10 @@ namespace COP.Tests
         }
 
         // Two unequal gages are the end plate's p2 and p3: the bolt and hole diameters are taken from
-        // the new pattern all the same (they kept an earlier pattern's, or zero).
+        // the new pattern all the same (they kept an earlier pattern's, or zero). One gage is p3 alone
+        // and two bolts a row (it gave the four of two gages).
         [Fact]
-        public void EndPlate_BoltPatternWithTwoUnequalGages_SetsItsBoltData()
+        public void EndPlate_BoltPatternWithOneOrTwoGages_SetsItsBoltData()
         {
             CCalc_EP ep = Bare<CCalc_EP>();
             var bolts = (ECModel.CBoltPattern)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ECModel.CBoltPattern));
@@ -44,6 +45,10 @@ namespace COP.Tests
             Assert.Equal(0.12, ep.p3);
             Assert.Equal(0.02, ep.d);
             Assert.Equal(0.022, ep.d_0);
+            typeof(ECModel.CBoltPattern).GetProperty("Pitches2").SetValue(bolts, new[] { 0.12 });
+            ep.SetData_BoltPattern(bolts, 0.05);
+            Assert.Equal(0.12, ep.p3);
+            Assert.Equal(ECModel.CBoltRow.EBoltRowColCount.One, typeof(CCalc_EPJoint).GetField("BoltCount", Any).GetValue(ep));
         }
 
         // The row depths step down by each pitch in turn, one row a pitch: with three pitches the

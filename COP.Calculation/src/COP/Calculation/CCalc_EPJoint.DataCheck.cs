@@ -205,7 +205,7 @@ namespace COP.Calculation
                 }
                 else
                 {
-                    if (L.u(t_f__LowerHaunch__1) < L.d(Consts.fux2) * a_f_UpperHaunch__1)
+                    if (L.u(t_f__LowerHaunch__1) < L.d(Consts.fux2) * a_f_LowerHaunch__1)
                     {
                         Msgs.AddMsg(new CMsg(connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15577))); // Input value for throat thinkness is too low.
                     }
@@ -337,7 +337,7 @@ namespace COP.Calculation
 
                 if (Is_LowerGusset__2 || Is_LowerHaunch__2)
                 {
-                    if (t_w__LowerHaunch__2 / gammaM0 + a_w_UpperHaunch__2 * Math.Tan(MathHelper.ToRad(45)) + L.a(L.dCenter(SuppMember_Section)) / Consts.gamma2 + Consts.gamma1 > L.d(L.LExposedWidth(SuppMember_Section)) / Consts.gamma_tl1)
+                    if (t_w__LowerHaunch__2 / gammaM0 + a_w_LowerHaunch__2 * Math.Tan(MathHelper.ToRad(45)) + L.a(L.dCenter(SuppMember_Section)) / Consts.gamma2 + Consts.gamma1 > L.d(L.LExposedWidth(SuppMember_Section)) / Consts.gamma_tl1)
                     {
                         Msgs.AddMsg(new CMsg(connCaption, EMsgType.Fail, EDataMsgOrigin.Calc, null, LanguageHelper.Translate(15561), LanguageHelper.Translate(2077))); // Thickness of plates is too high.
                     }

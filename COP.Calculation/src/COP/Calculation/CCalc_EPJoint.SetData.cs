@@ -56,7 +56,7 @@ namespace COP.Calculation
             {
                 p2 = 0;
                 p3 = BoltPattern.Pitches2[0];
-                BoltCount = CBoltRow.EBoltRowColCount.Four;
+                BoltCount = CBoltRow.EBoltRowColCount.One;
             }
             else if(BoltPattern.Pitches2.Length == 2)
             {
