@@ -90,8 +90,7 @@ namespace COP.Model
         }//end constr.
 
         /// <summary>
-        /// Copies only the values passed to the main constructor; WebWeldSize, weld types and
-        /// IsCutEdgeParallel fall back to constructor defaults.
+        /// Passes the main constructor's values on, then copies the values it does not take.
         /// </summary>
         public IHStiffener(IHStiffener aonther)
             : this(
@@ -106,7 +105,16 @@ namespace COP.Model
             aonther.CutLength,
             aonther.FlangeWeldSize,
             aonther.UserHeight)
-        { }// end copy constr
+        {
+            this.IsCutEdgeParallel.SetValueForce(aonther.IsCutEdgeParallel.Value);
+            this.WeldType_f.SetValueForce(aonther.WeldType_f.Value);
+            this.WeldType_w.SetValueForce(aonther.WeldType_w.Value);
+            this.WebWeldSize.SetValueForce(aonther.WebWeldSize.Value);
+            this.SteelGrade.SetValueForce(aonther.SteelGrade.Value);
+            this.IsAutoHeight.SetValueForce(aonther.IsAutoHeight.Value);
+            this.OffsetBaseZ.SetValueForce(aonther.OffsetBaseZ.Value);
+            this.OffsetDirZ.SetValueForce(aonther.OffsetDirZ.Value);
+        }// end copy constr
 
         /// <summary>
         /// Runs after loading, when constructors were skipped; Format and Unit are reapplied here,

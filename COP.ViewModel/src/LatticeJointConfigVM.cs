@@ -67,9 +67,9 @@ namespace COP.ViewModel
                         // Starts with an empty link list, so a single chord plate has no partner.
                         Member.ModelObject_Original_Links(om, Member.StringList(new StringListContainer(StringListHolder.Value)));
                         Member.ModelObject_Original_Owner(om, Joint.Plate_I_SP(this));
-                        // For X joints the empty links are replaced, linking this plate to its
-                        // mirrored partner created below.
-                        if (this is LatticeX_JointConfigVM)
+                        // For X and XX joints the empty links are replaced, linking this plate to
+                        // its mirrored partner created below.
+                        if (this is LatticeX_JointConfigVM || this is LatticeXX_JointConfigVM)
                         {
                             var links = new StringListContainer(StringListHolder.Value);
                             Member.StringList_Add(links, ResourceKeys.GetKeyById(51759));
