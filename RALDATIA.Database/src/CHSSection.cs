@@ -115,9 +115,8 @@ namespace RALDATIA.Database
         {
             get
             {
-                // The shear area is taken as proportional to the outer diameter alone, with the
-                // factor read from the resources, and the wall thickness plays no part.
-                return NumericResource.ReadDouble(1124) * DepthContainer.Value;
+                // EN 1993-1-1, 6.2.6 (3): 2 A / pi for a tube of uniform thickness.
+                return 2 * Area / Math.PI;
             }
         }
 

@@ -55,22 +55,22 @@ namespace RALDATIA.Database
 
 		public double RadiusOuter
 		{
-			// The radius depends on both thickness and finishing type. Hot finished bands are t <=
-			// 10, then t <= 25, then above. Any other finishing type throws, and so does every
-			// property built on the radii.
+			// The radius depends on both thickness and finishing type. Cold formed bands (EN 10219-2)
+			// are t <= 6, then t <= 10, then above; hot finished (EN 10210-2) is 1.5 t. Any other
+			// finishing type throws, and so does every property built on the radii.
 			get
 			{
-				if (this.FinishingType == EFinishingType.HotFinished)
+				if (this.FinishingType == EFinishingType.ColdFormed)
 				{
-					if (ThicknessContainer.Value <= 10)
+					if (ThicknessContainer.Value <= 6)
 						return 2.0 * ThicknessContainer.Value;
-					else if (ThicknessContainer.Value <= 25)
-						return 1.5 * ThicknessContainer.Value;
+					else if (ThicknessContainer.Value <= 10)
+						return 2.5 * ThicknessContainer.Value;
 					else
-						return 1.0 * ThicknessContainer.Value;
+						return 3.0 * ThicknessContainer.Value;
 				}
-				else if (this.FinishingType == EFinishingType.ColdFormed)
-					return 2.0 * ThicknessContainer.Value;
+				else if (this.FinishingType == EFinishingType.HotFinished)
+					return 1.5 * ThicknessContainer.Value;
 				else
 					throw new ArgumentException("Selected finishing type is not valid.");
 			}
@@ -80,17 +80,17 @@ namespace RALDATIA.Database
 		{
 			get
 			{
-				if (this.FinishingType == EFinishingType.HotFinished)
+				if (this.FinishingType == EFinishingType.ColdFormed)
 				{
-					if (ThicknessContainer.Value <= 10)
+					if (ThicknessContainer.Value <= 6)
+						return 1.0 * ThicknessContainer.Value;
+					else if (ThicknessContainer.Value <= 10)
 						return 1.5 * ThicknessContainer.Value;
-					else if (ThicknessContainer.Value <= 25)
-						return 2.0 * ThicknessContainer.Value;
 					else
-						return 2.5 * ThicknessContainer.Value;
+						return 2.0 * ThicknessContainer.Value;
 				}
-				else if (this.FinishingType == EFinishingType.ColdFormed)
-					return 3.0 * ThicknessContainer.Value;
+				else if (this.FinishingType == EFinishingType.HotFinished)
+					return 1.0 * ThicknessContainer.Value;
 				else
 					throw new ArgumentException("Selected finishing type is not valid.");
 			}
@@ -100,13 +100,14 @@ namespace RALDATIA.Database
 		{
 			// The straight wall area, minus the four outer corner spandrels, plus the four inner
 			// ones, since each corner spandrel is (1 - pi/4) r^2. Example, hot finished 200 x 100
-			// x 5: ro = 10 and ri = 7.5, so 2900 - 0.8584 * (100 - 56.25) = 2862.4.
+			// x 5: ro = 7.5 and ri = 5, so 2900 - 0.8584 * (56.25 - 25) = 2873.2.
 			get { return 2.0 * ThicknessContainer.Value * (WidthContainer.Value + HeightContainer.Value - 2.0 * ThicknessContainer.Value) - (4.0 - System.Math.PI) * (RadiusOuter * RadiusOuter - RadiusInner * RadiusInner); }
 		}
 
 		public double ShearArea
 		{
-			get { return 2.0 * (HeightContainer.Value + WidthContainer.Value - 2.0 * RadiusOuter + System.Math.PI * RadiusOuter); }
+			// EN 1993-1-1, 6.2.6 (3): A h / (b + h) for a load parallel to the height.
+			get { return Area * HeightContainer.Value / (HeightContainer.Value + WidthContainer.Value); }
 		}
 
 		public override double MomentOfInertiaY

@@ -187,10 +187,11 @@ namespace RALDATIA.Library.Database
 		}
 
 		/// <summary>
-		/// This also divides by SectionHeight, not by a width-based extreme-fibre distance.
+		/// Elastic modulus about z: the extreme fibre is the flange tip, FlangeWidth - e_y from the
+		/// centroid.
 		/// </summary>
 		public override double ElasticModulusZ
-		{ get { return IndexTable.c3104266abb744d75f7cc0677a909f23d(2468) * SharedHolder22.cdd73245577fa7442e81be98d597f420d(this) / SectionHeight; }
+		{ get { return IndexTable.c3104266abb744d75f7cc0677a909f23d(2468) * SharedHolder22.cdd73245577fa7442e81be98d597f420d(this) / (FlangeWidth - e_y); }
 		}
 
 		/// <summary>

@@ -99,6 +99,18 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void RhsSectionCornersFollowItsFinishing()
+        {
+            // Cold formed (EN 10219-2) 100x50x5: r_o = 2t, r_i = t, A = 13.4 cm²; from t > 10 r_o = 3t, r_i = 2t.
+            RHSSection Make(EFinishingType finishing, double t) => new RHSSection("RHS", "RHS", "RHS", "100x50", finishing, 100, 50, t, "", EDatabaseSource.Standard);
+            Assert.Equal(1335.6, Make(EFinishingType.ColdFormed, 5).Area, 1);
+            Assert.Equal((36.0, 24.0), (Make(EFinishingType.ColdFormed, 12).RadiusOuter, Make(EFinishingType.ColdFormed, 12).RadiusInner));
+            // The shear area for a load along the height is A h / (b + h).
+            var hot = Make(EFinishingType.HotFinished, 5);
+            Assert.Equal(hot.Area * 2 / 3, hot.ShearArea, 9);
+        }
+
+        [Fact]
         public void PlateStrengthFollowsThicknessBands()
         {
             var steel = Steel("S235", "JR");

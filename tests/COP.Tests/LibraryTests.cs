@@ -162,6 +162,15 @@ namespace COP.Tests
             Assert.Equal(2.5, lCurve.GetValue(0.25), 9);
             Assert.Equal(20, lCurve.GetValue(1.5), 9);
             Assert.Equal(1, lCurve.GetValue(3));
+
+            // A copy owns its own points: editing it leaves the source as it was, and a point moved
+            // in the source is sorted into its place again.
+            CCurve lCopy = new CCurve();
+            lCurve.CopyTo(lCopy);
+            lCopy[1].Y = 20;
+            Assert.Equal(10, lCurve[1].Y);
+            lCurve[2].X = 0.5;
+            Assert.Equal(20, lCurve.GetValue(0.75), 9);
         }
 
         [Fact]

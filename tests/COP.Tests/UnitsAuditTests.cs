@@ -65,7 +65,7 @@ namespace COP.Tests
                 File.WriteAllLines(file, new[] { "CULTURE\"", "RHS\tRHS100x50x5\tRHS 100x50x5\tRHS\t100x50x5\t100\t50\t5\tS355" });
                 db.ImportDatabase(file, messages, new UndoRedoStack());
                 var rhs = Assert.IsType<RHSSection>(Assert.Single(db.Sections.Value));
-                Assert.Equal(13.6, rhs.Area / 100, 1); // cm², as catalogued
+                Assert.Equal(13.7, rhs.Area / 100, 1); // cm², as catalogued
 
                 IHSection hea = DatabaseTests.Section("HEA200", 190, 200, 10, 6.5, 18);
                 SteelGrade steel = DatabaseTests.Steel("S355", "J2");

@@ -27,6 +27,7 @@ namespace RALDATIA.Library.Curve {
         /// </summary>
         /// <param name="points">points to use</param>
         public CCurve(List<CPoint> points) {
+            Points = points.ToArray();
         }
 
         /// <summary>
@@ -143,6 +144,7 @@ namespace RALDATIA.Library.Curve {
         /// <param name="aPoint">point to add</param>
         /// <returns>index of points - sorted</returns>
         public int Add(CPoint aPoint) {
+            aPoint.Curve = this;
             fPoints.Add(aPoint);
             Sort();
             // The index is looked up after sorting, so it is the point's sorted position. Under
@@ -168,6 +170,7 @@ namespace RALDATIA.Library.Curve {
         /// <param name="aPoint">point to insert</param>
         /// <returns>index of point - sorted</returns>
         public int Insert(int aIndex,CPoint aPoint) {
+            aPoint.Curve = this;
             fPoints.Insert(aIndex,aPoint);
             Sort();
             // While sorting is suspended, aIndex is kept as given. Otherwise the point moves to
@@ -212,9 +215,8 @@ namespace RALDATIA.Library.Curve {
         /// <param name="aCurve">curve to copy to</param>
         public void CopyTo(CCurve aCurve) {
             aCurve.CurveType = CurveType;
-            // Points returns a new array, but the CPoint objects are shared, and the setter
-            // reassigns their Curve to aCurve.
-            aCurve.Points = Points;
+            // Each point is copied, so aCurve owns its own points and this curve keeps its own.
+            aCurve.Points = Points.Select(p => new CPoint(p.X, p.Y)).ToArray();
         }
 
         /// <summary>

@@ -1154,10 +1154,12 @@ namespace RALDATIA.Library.DataObj
                 lSrcObjList = lDestObjList;
                 lDestObjList = lTmpList;
                 // The two lists are swapped and the old source list is reused as the empty target.
-                // Objects already found can show up again in later passes, so the result may hold
-                // duplicates.
+                // Objects already found are dropped from the next pass, so references that refer
+                // back end the search and the result holds each object once.
                 lDestObjList.Clear();
                 lRoot.GetReferringObjs_(lSrcObjList, lDestObjList, false);
+                foreach (CDataObj lFound in result)
+                    lDestObjList.Remove(lFound);
             }
             return result;
         }

@@ -34,14 +34,15 @@ namespace RALDATIA.Library.Messages {
     }
     protected bool fIsRelevantMsgTypeSet;
     protected EMsgType fRelevantMsgType;
+    protected bool fIsFollowingRefs;
     public EMsgType RelevantMsgType {
       get {
         if (fIsRelevantMsgTypeSet)
           return fRelevantMsgType;
-        // Starts from MESSAGE, not NONE, so the result is never NONE, even with no messages,
-        // properties or references. The getter never sets the cache flag, so it works the value
-        // out again on every call.
-        fRelevantMsgType = EMsgType.Hint;
+        // Starts from NONE, so an object without messages, property messages or referenced
+        // messages gives NONE. The getter never sets the cache flag, so it works the value out
+        // again on every call.
+        fRelevantMsgType = EMsgType.None;
         // Dann diese eigenen.
         if (fMsgIds != null)
           for (int i = 0; i < fMsgs.Count; i++) {
@@ -62,9 +63,10 @@ namespace RALDATIA.Library.Messages {
           }
         }
         // Zum Schluss die RefProps
-        {
-          // Only entries that are IRefProp with a non-null target are counted. Referenced objects
-          // that point back here would recurse through this getter.
+        if (!fIsFollowingRefs) {
+          // Only entries that are IRefProp with a non-null target are counted. A referenced object
+          // that points back here is not followed again while its references are being folded in.
+          fIsFollowingRefs = true;
           int count = fDataObj.nSubProp;
           for (int i = 0; i < count; i++) {
             IRefProp vRef = fDataObj.GetSubProp(i) as IRefProp;
@@ -74,10 +76,11 @@ namespace RALDATIA.Library.Messages {
                 fRelevantMsgType = CombineMsgType(
                   fRelevantMsgType, 
                   vDataObj.DataMsgs.RelevantMsgType);
-                if (fRelevantMsgType == EMsgType.Error) return fRelevantMsgType;
+                if (fRelevantMsgType == EMsgType.Error) break;
               }
             }
           }
+          fIsFollowingRefs = false;
         }
         return fRelevantMsgType;
       }
@@ -287,8 +290,8 @@ namespace RALDATIA.Library.Messages {
           // A referenced object that passes the checks is no longer treated as a dummy.
           if (aRefProp.ValueAsDataObj.IsDummy)
             aRefProp.ValueAsDataObj.IsDummy = false;
-          // Because RelevantMsgType never yields NONE, this branch is reached for every present,
-          // allowed target. That target then always gets a TIP message here.
+          // A target with messages of its own, on its properties or on its references is
+          // reported here with a warning.
           if (aRefProp.ValueAsDataObj.DataMsgs.RelevantMsgType != EMsgType.None) {
             string vMsg = string.Format("{0} {1}", 
               aRefProp.ValueAsDataObj.GetType().Name, aRefProp.ValueAsDataObj.GetFullName());
