@@ -246,7 +246,7 @@ namespace RALDATIA.Eurocode
                 // Edge-notch cases treat the remaining web as a plain rectangle of thickness t_w.
                 // Their z_s, Iyy and first moments are not recomputed.
                 if (aNotches.IsTopFlangeEdgeNotch) return t_w * Math.Pow(Height - aNotches.d10 - aNotches.d11, NumericConstants.GetDouble(13824)) / NumericConstants.GetDouble(13832);
-                else if (aNotches.IsBothFlangesEdgeNotches) return t_w * Math.Pow(Height - aNotches.d10 - aNotches.d12 - aNotches.d11 - aNotches.d12, NumericConstants.GetDouble(13840)) / NumericConstants.GetDouble(13848);
+                else if (aNotches.IsBothFlangesEdgeNotches) return t_w * Math.Pow(Height - aNotches.d10 - aNotches.d12 - aNotches.d11, NumericConstants.GetDouble(13840)) / NumericConstants.GetDouble(13848);
                 // The net height removes both notch depths. The rest of the method works on a tee
                 // made of one flange, two fillets and the web down to h_net.
                 double h_net = Height - aNotches.d2 - aNotches.d_cr;

@@ -162,16 +162,15 @@ namespace RALDATIA.Eurocode
 
             double erg;
 
-            if(ergLambdaP <= 0.673)
+            if(ergLambdaP <= 0.72)
             {
                 erg = 1.0;
             }
             else
             {
-                // Above the slenderness limit this is (λp − 0.2)/λp², with 0.055*(3 + 0.0)
-                // evaluating to 0.165. Example: λp = 1.0 gives (1.0 − 0.165)/1.0 = 0.835; at λp =
-                // 0.673 the limit branch gives exactly 1.0.
-                erg = (ergLambdaP - 0.055*(3 + 0.0))/(ergLambdaP*ergLambdaP);
+                // Above the slenderness limit this is (λp − 0.2)/λp² (6.2.6.2 (1)). Example: λp =
+                // 1.0 gives (1.0 − 0.2)/1.0 = 0.8; at λp = 0.72 the limit branch gives about 1.0.
+                erg = (ergLambdaP - 0.2)/(ergLambdaP*ergLambdaP);
             }
 
             if(aCalcRess != null)
@@ -234,8 +233,8 @@ namespace RALDATIA.Eurocode
             var gammaM0Buckling = EN1993_1_1.Gamma_M0(aCalcRess);
 
             // The smaller of the yield value and the reduced value, each divided by its partial
-            // factor. Both factors come from gammaM0 here, and Rho never exceeds 1 in this file,
-            // so the second term decides the result.
+            // factor. Both factors come from gammaM0 here, and Rho exceeds 1 only just above
+            // λp = 0.72, so the second term decides the result elsewhere.
             double erg =
                 Math.Min(Omega*k_wc*b_eff_c_wc*t_wc*f_y_wc/gammaM0, Omega*k_wc*Rho*b_eff_c_wc*t_wc*f_y_wc/gammaM0Buckling);
 

@@ -153,8 +153,8 @@ namespace RALDATIA.Eurocode
                         }
                     }
 
-                    // Above 60 % overlap, the brace's own width b_i replaces b_eff.
-                    if (Abs(lambda_ov) > 0.6)
+                    // From 60 % overlap, the brace's own width b_i replaces b_eff.
+                    if (Abs(lambda_ov) >= 0.6)
                     {
                         return f_yi * t_i * (b_i + b_e_ov + 10.0 * h_i - 4.0 * t_i) / gamma_M5;
                     }
@@ -205,7 +205,7 @@ namespace RALDATIA.Eurocode
                     // returned and side-wall failure applies instead.
                     if (Abs(beta) <= 0.85)
                     {
-                        return k_n * f_y0 * t_0 * t_0 / (1.85 - beta) / Sin(PI / 180.0 * Theta) * (5.2 * eta / Sin(PI / 180.0 * Theta) + 4.7 * Sqrt(8.1 - beta));
+                        return k_n * f_y0 * t_0 * t_0 / (1.85 - beta) / Sin(PI / 180.0 * Theta) * (5.2 * eta / Sin(PI / 180.0 * Theta) + 4.7 * Sqrt(8.1 - beta)) / gamma_M5;
                     }
 
                     return 0.0;

@@ -26,6 +26,8 @@ namespace COP.Tests
             // f_y0 = 355 N/mm², t_0 = 10 mm, brace at 90°, eta = 1, gamma_M5 = 1 (SI units).
             double N_CFF = EN1993_1_8.Chapter7.Table_7_11.N_CFF(k_n, 0.75, 355e6, 0.01, 90.0, 1.0, 1.0);
             Assert.Equal(463232.79267, N_CFF, 4);
+            // The partial factor divides the resistance like the other modes of the table.
+            Assert.Equal(463232.79267 / 1.25, EN1993_1_8.Chapter7.Table_7_11.N_CFF(k_n, 0.75, 355e6, 0.01, 90.0, 1.0, 1.25), 4);
             // Above beta = 0.85 chord face failure no longer applies.
             Assert.Equal(0.0, EN1993_1_8.Chapter7.Table_7_11.N_CFF(k_n, 0.9, 355e6, 0.01, 90.0, 1.0, 1.0));
         }

@@ -87,6 +87,14 @@ namespace COP.Tests
         }
 
         [Fact]
+        public void Table7_10_OverlapOf60Percent_TakesTheBraceWidthBand()
+        {
+            // Brace failure of an overlap joint: lambda_ov = 0.6 is in the band from 60 %, not left out (0).
+            Assert.Equal(355e6 * 0.005 * (0.1 + 0.04 + 10 * 0.1 - 4 * 0.005),
+                Table_7_10.N_KNo_BF(355e6, 0.005, 0.1, 0.1, 0.05, 0.04, 0.6, 1.0), 3);
+        }
+
+        [Fact]
         public void Table7_14_ChordFaceUpToBeta085_SideWallOverH1Plus5t0()
         {
             // EN 1993-1-8 Table 7.14: chord face failure for beta <= 0.85 only (beta = 1 divided by

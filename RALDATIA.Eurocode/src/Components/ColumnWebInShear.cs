@@ -225,6 +225,7 @@ namespace RALDATIA.Eurocode.Components
             // For fillet-welded plates the usable plate width is reduced by a multiple of the plate thickness;
             // other styles use the full straight web depth.
             b_s = plateStyle == EN1993_1_8.EWebPlateStyle.FilletWelds ? d_wc - NumericConstants.GetDouble(10872) * t_wp : d_wc;
+            A_add = 0.0;
 
             if (isLeft || isRight)
             {
@@ -279,8 +280,7 @@ namespace RALDATIA.Eurocode.Components
                     {
                         // The added shear area is taken as web thickness times b_s, not plate
                         // thickness, so a thicker plate adds no more area than one equal to the
-                        // web; A_add is never reset, so a value from an earlier run stays when the
-                        // checks fail.
+                        // web; it stays zero when the checks fail.
                         A_add = t_wc * b_s;
                     }
                 }

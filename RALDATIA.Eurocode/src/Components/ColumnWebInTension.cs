@@ -146,9 +146,10 @@ namespace RALDATIA.Eurocode.Components
 
         public override void DoCalculate(List<Helper.Message> messages, RALDATIA.Library.Messages.CMessages globalCMessages, bool isFirst = false, bool isReverse = false)
         {
-            // E_0 is reset from t_f on every call, so the plate factors applied below never
-            // compound across repeated calculations.
+            // E_0 is reset from t_f, and the plate depth and area to zero, on every call, so the
+            // plate factors applied below never compound or remain across repeated calculations.
             E_0 = t_f;
+            d_s = A_sc = 0.0;
 
             // The plate checks are nested. The weld check runs only once the plate thickness check
             // passes, so Check_B can remain null.
@@ -217,8 +218,7 @@ namespace RALDATIA.Eurocode.Components
 
                     }
 
-                    // A_sc is set only when the thickness check passes. On failure it keeps its
-                    // earlier value, which is 0.0 on a fresh instance.
+                    // A_sc is set only when the thickness check passes. On failure it stays 0.0.
                     A_sc = d_s * t_f;
                 }
             }

@@ -147,15 +147,14 @@ namespace Singletons {
         }
 
         /// <summary>
-        /// In the default branch, the value returned is read from a different constant than the one
-        /// recorded in the report.
+        /// As with CalcLowerBound, the flag chooses both the value and the clause that is recorded.
         /// </summary>
         internal static double CalcDeflectionLimit(bool isAlternative, global::RALDATIA.Eurocode.CCalcRess calcRess) {
             double result;
             if (!isAlternative) {
                 result = global::Singletons.NumericConstants.GetDouble(2264);
                 ServiceHolder43.CreateResult(calcRess, global::Singletons.Marker18.Create(global::Singletons.StringTable.GetChar(3816), global::Singletons.StringTable.GetChar(3845), result, global::Singletons.ServiceHolder100.Create((global::RALDATIA.Library.Units.EUnit)global::Singletons.NumericConstants.GetInt(2272)), global::Singletons.StringTable.GetChar(2024), global::Singletons.StringTable.GetChar(3533), global::Singletons.StringTable.GetChar(2996)));
-                return global::Singletons.NumericConstants.GetDouble(2276);
+                return result;
             }
             result = global::Singletons.NumericConstants.GetDouble(2284);
             ServiceHolder43.CreateResult(calcRess, global::Singletons.Marker18.Create(global::Singletons.StringTable.GetChar(3816), global::Singletons.StringTable.GetChar(3845), result, global::Singletons.ServiceHolder100.Create((global::RALDATIA.Library.Units.EUnit)global::Singletons.NumericConstants.GetInt(2292)), global::Singletons.StringTable.GetChar(2136), global::Singletons.StringTable.GetChar(3533), global::Singletons.StringTable.GetChar(2996)));
