@@ -363,6 +363,9 @@ namespace ReportOutput
 				{
 					lastColumn = EmbeddedResourceData.ReadInt32(1644);
 				}
+				// A part always takes the column at firstColumn, even one wider than the page on its
+				// own, so the next part starts further on.
+				lastColumn = Math.Max(lastColumn, firstColumn);
 				// Each part has the header columns plus the columns from firstColumn to
 				// lastColumn. For example, with 2 header columns and data columns 5 to 8, the part
 				// has 6 columns before the configured adjustment is applied.
@@ -375,8 +378,11 @@ namespace ReportOutput
 					{
 						// Only the first element of each source cell is copied. It is copied as a
 						// TextElement, so any other content in a cell is not carried into the
-						// parts.
-						item.cells[k][j].AddValueElement(this[k, j][EmbeddedResourceData.ReadInt32(1660)] as TextElement);
+						// parts; an empty cell stays empty, as in the data columns below.
+						if (this[k, j].Count > EmbeddedResourceData.ReadInt32(1676))
+						{
+							item.cells[k][j].AddValueElement(this[k, j][EmbeddedResourceData.ReadInt32(1660)] as TextElement);
+						}
 					}
 					j += EmbeddedResourceData.ReadInt32(1668);
 				}

@@ -93,6 +93,7 @@ public class ImageElement : ContentElement, TextElement.TextPart, RALDATIA.Docum
     this.imageName = name;
     this.Text = text;
     this.imageSize = size;
+    this.Format = (ValueKind)EmbeddedResourceData.ReadInt32(868);
     this.DistanceAfter = EmbeddedResourceData.ReadInt32(884);
     this.DistanceBefore = EmbeddedResourceData.ReadInt32(888);
     this.image = sourceImage;
@@ -104,6 +105,7 @@ public class ImageElement : ContentElement, TextElement.TextPart, RALDATIA.Docum
     this.imagePath = string.Empty;
     this.imageSize = EmbeddedResourceData.ReadInt32(892);
     this.scale = EmbeddedResourceData.ReadDouble(896);
+    this.Format = (ValueKind)EmbeddedResourceData.ReadInt32(868);
     this.imageName = name;
     this.imagePath = path;
     this.Text = text;
@@ -191,9 +193,6 @@ public class ImageElement : ContentElement, TextElement.TextPart, RALDATIA.Docum
     // conversion.
     ImageHeightSetter.Invoke(reportImage, InstanceHolder094.Call((int)(this.Height * this.scale)));
     InstanceHolder46.Invoke(ImageMarginsGetter.Invoke(reportImage), (int)EnumConverter.Call(EmbeddedResourceData.ReadDouble(860)));
-    // Format is overwritten here on every render, so any value set in the constructor or by
-    // ImageBlock does not reach the alignment switches below.
-    this.Format = (ValueKind)EmbeddedResourceData.ReadInt32(868);
     // A caption is added only when Text is not empty; the image itself is always added.
     if (!StringEmptyCheck.Call(this.Text))
     {

@@ -48,6 +48,13 @@ namespace COP.Tests
             AssertVec(1, 0, 0, local.Pos);
             AssertVec(0, -1, 0, local.NormalizedDirX);
             AssertVec(1, 0, 0, local.OrthogonalY);
+
+            // an approximate Y 45 degrees off the X axis still gives unit local axes
+            var slanted = new CLocation(new CVector3D(), new CVector3D(1, 1, 0), CVector3D.aYVec());
+            AssertVec(0, 0, 1, slanted.OrthogonalZ);
+            slanted.TranslateLocal(new CVector3D(0, 2, 0));
+            AssertVec(-Math.Sqrt(2), Math.Sqrt(2), 0, slanted.Pos);
+            AssertVec(0, 0, 1, CLocation.Get_N_z_NoRotX(new CVector3D(1e-7, 0, 1)));
         }
 
         [Fact]

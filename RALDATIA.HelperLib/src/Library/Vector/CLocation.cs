@@ -69,7 +69,7 @@ namespace RALDATIA.Library.Vector
         {
             // This is read before OrthogonalY can be computed. Its direction is perpendicular to X
             // and to the approximate Y.
-            get { return n_z ?? (n_z = NormalizedDirX.Cross(approx_dir_Y.Normalised())); }
+            get { return n_z ?? (n_z = NormalizedDirX.Cross(approx_dir_Y.Normalised()).Normalised()); }
         }
         /// <summary>
         /// Rotates the defined Location around any arbitrary normalised axis with a normalised point
@@ -263,7 +263,7 @@ namespace RALDATIA.Library.Vector
             var Z_Axis = CVector3D.aZVec();
             CVector3D result;
             // This is the same fallback as Get_N_y_NoRotX, against the Z axis.
-            if (Math.Abs(aDirX.Normalised().Dot(Z_Axis)) < Math.Sin(THGlobalVariables.BP_PI / 2))
+            if (Math.Abs(aDirX.Normalised().Dot(Z_Axis)) < Math.Sin(THGlobalVariables.BP_PI / 4))
                 result = aDirX.Normalised().Cross(Z_Axis).Normalised();
             else
                 result = CVector3D.aZVec();
