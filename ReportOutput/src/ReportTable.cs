@@ -249,8 +249,8 @@ namespace ReportOutput
 		}
 
 		/// <summary>
-		/// One new cell is appended to each existing row. A row beyond the given values gets an
-		/// empty cell.
+		/// One new cell is appended to each existing row, and one wrap type and row-break flag to
+		/// the column lists. A row beyond the given values gets an empty cell.
 		/// </summary>
 		public void AddColumn(params object[] values)
 		{
@@ -262,15 +262,15 @@ namespace ReportOutput
 				{
 					if (i < values.Length)
 					{
-						TextElement element = cell.AddPositionedValue(values[i].ToString(), EmbeddedResourceData.ReadInt32(1560), EmbeddedResourceData.ReadInt32(1564), EmbeddedResourceData.ReadInt32(1568));
+						TextElement element = cell.AddPositionedValue((values[i] != null) ? values[i].ToString() : EmbeddedStringTable.ReadPrefixedString(874), EmbeddedResourceData.ReadInt32(1560), EmbeddedResourceData.ReadInt32(1564), EmbeddedResourceData.ReadInt32(1568));
 						element.Decoration = this.Decoration;
 						element.Format = (ValueKind)EmbeddedResourceData.ReadInt32(1572);
 					}
 				}
-				this.wrapTypes.Add((RALDATIA.DocumentOutputLib.WrapType)EmbeddedResourceData.ReadInt32(1576));
-				this.rowBreakFlags.Add(EmbeddedResourceData.ReadInt32(1580) != 0);
 				this.cells[i].Add(cell);
 			}
+			this.wrapTypes.Add((RALDATIA.DocumentOutputLib.WrapType)EmbeddedResourceData.ReadInt32(1576));
+			this.rowBreakFlags.Add(EmbeddedResourceData.ReadInt32(1580) != 0);
 		}
 
 		/// <summary>

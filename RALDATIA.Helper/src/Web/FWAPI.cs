@@ -80,7 +80,7 @@ namespace RALDATIA.Helper.Web
             Key = "";
         }
 
-        public static string[] CurrentVersion(string format = "%1$s.%2$s.%3$s", string releaseType = "final")
+        public static string[] CurrentVersion(string format = "%1$s.%2$s.%3$s", string releaseType = "x")
         {
             // An empty release type stands for "x".
             if (releaseType.Equals(string.Empty))
@@ -92,8 +92,8 @@ namespace RALDATIA.Helper.Web
 
             string releaseVersion;
 
-            // Only x, r, alpha and beta are accepted after lower-casing, so the default "final"
-            // throws unless another type is passed.
+            // Only x, r, alpha and beta are accepted after lower-casing; the default is "x", the type
+            // that an empty one stands for too.
             if (releaseType == "x" || releaseType == "r" || releaseType == "alpha" || releaseType == "beta")
             {
                 // The version query goes through FetchContent directly and is neither encrypted
