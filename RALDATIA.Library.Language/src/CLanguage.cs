@@ -82,9 +82,10 @@ namespace RALDATIA.Library.Language
             aKey = aKey.Replace("\t", "\\t");
             aValue = aValue.Replace("\t", "\\t");
 
-            // Newlines in the key are turned into a backslash; the value keeps its newlines, which
-            // would break the line-based file format on reading back.
-            aKey = aKey.Replace('\n', '\\');
+            // Line breaks in key or value are escaped as "\r" and "\n", so each pair stays on one
+            // line of the file; PairToStrs reverses this escape.
+            aKey = aKey.Replace("\r", "\\r").Replace("\n", "\\n");
+            aValue = aValue.Replace("\r", "\\r").Replace("\n", "\\n");
             return aKey + "\t" + aValue;
         }
 
@@ -95,8 +96,8 @@ namespace RALDATIA.Library.Language
             string[] result = aPair.Split(new char[] {'\t'}, 2);
             result[0] = result[0].TrimEnd(new char[] { ' ' });
             result[1] = result[1].TrimStart(new char[] { ' ' });
-            result[0] = result[0].Replace("\\t", "\t");
-            result[1] = result[1].Replace("\\t", "\t");
+            result[0] = result[0].Replace("\\t", "\t").Replace("\\r", "\r").Replace("\\n", "\n");
+            result[1] = result[1].Replace("\\t", "\t").Replace("\\r", "\r").Replace("\\n", "\n");
             return result;
         }
 

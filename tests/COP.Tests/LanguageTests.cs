@@ -107,6 +107,7 @@ namespace COP.Tests
         {
             CLanguage lLng = Load();
             lLng.AddTransStr("\tCSHEET\tGRP\tWidth", "Breite");
+            lLng.AddTransStr("\tCSHEET\tGRP\tTwo\r\nLines", "Zwei\r\nZeilen");
             lLng.SaveToFile(mDir, "xx");
             CLanguage lBack = Load("xx");
             Assert.Equal(lLng.Translations, lBack.Translations);

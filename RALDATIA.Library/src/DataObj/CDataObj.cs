@@ -158,9 +158,9 @@ namespace RALDATIA.Library.DataObj
             get
             {
                 EDataObjFlags lFlags = EDataObjFlags.None;
-                // This uses the ReadOnly property, so a disabled object reports the ReadOnly flag,
-                // and writing these flags back makes that flag permanent.
-                if (ReadOnly == true)
+                // Only the object's own ReadOnly flag: a disabled object is not made read-only by
+                // handing its flags on.
+                if (FReadOnly == true)
                     lFlags |= EDataObjFlags.ReadOnly;
                 if (FIsLinkObject == true)
                     lFlags |= EDataObjFlags.FixObject;
@@ -614,6 +614,7 @@ namespace RALDATIA.Library.DataObj
             // name.
             try // normale Datei
             {
+                new XmlDocument().LoadXml(File.ReadAllText(aFileName)); // parses now, so a malformed file takes the fallback
                 lReader = XmlReader.Create(new StringReader(File.ReadAllText(aFileName)), lXmlSettings);
             }
             catch
@@ -839,7 +840,7 @@ namespace RALDATIA.Library.DataObj
                     aWriter.WriteAttributeString("Index", Index.ToString());
                 }
 
-                if (ReadOnly)
+                if (FReadOnly)
                 {
                     aWriter.WriteAttributeString("ReadOnly", "True");
                 }
@@ -1239,10 +1240,10 @@ namespace RALDATIA.Library.DataObj
         /// <returns>der relative Name.</returns>
         public string GetRelativePath(CDataObj aDataObj)
         {
-            // Both replacements are plain substring replacements and may also strike matching text
-            // in the middle of the path. For "Root/F/X" relative to "Root" the first step gives
-            // "Root/F" and the second gives "F".
-            return GetFullName().Replace(NameSplitKey + Name, "").Replace(aDataObj.GetFullName() + NameSplitKey, "");
+            // The parent's path with the reference path taken out; that is a plain substring
+            // replacement and may also strike matching text in the middle of the path. For
+            // "Root/F/X" relative to "Root" the parent's path "Root/F" gives "F".
+            return ((FParent != null) ? FParent.GetFullName() : FName).Replace(aDataObj.GetFullName() + NameSplitKey, "");
         }
 
         /// <summary>
