@@ -303,14 +303,14 @@ namespace RALDATIA.Eurocode
       /// <summary>
       /// Gets the Height of a rotated (a) square hollow section
       /// </summary>
-      /// <param name="aRotY">Rotation angle in degrees</param>
+      /// <param name="aRotY">Rotation angle in radians</param>
       /// <returns>
       /// Height of the profile [mm]
       /// </returns>
       public override double GetHeight(double aRotY)
       {
-        // Math.Cos takes radians although the parameter is documented in degrees; at 90 degrees
-        // (pi/2 radians) the cosine is close to zero and the height becomes very large.
+        // Radians, as Math.Cos and the L, T and CHS sections' GetHeight take them; near pi/2 the
+        // cosine is close to zero and the height becomes very large.
         return this.Height / Math.Cos(aRotY);
       }
 

@@ -507,8 +507,8 @@ namespace RALDATIA.Eurocode
         /// <param name="L_b">Dehnlänge der Schraube [mm]</param>
         public static double k_10(double A_s, double L_b)
         {
-            // Example: A_s = 245 mm² and L_b = 49 mm give 10 mm.
-            return 2*A_s/L_b;
+            // Table 6.11: 1.6 A_s / L_b. Example: A_s = 245 mm² and L_b = 49 mm give 8 mm.
+            return 1.6*A_s/L_b;
         }
     }
 }

@@ -33,6 +33,15 @@ namespace COP.Tests
             Assert.Equal(2 - Math.Sqrt(2), ECModel.CL_Section.Get_I_22(3, 1, 1, alpha), 9);
         }
 
+        // An angle's I_zz counts its root and toe roundings with the pi r^4 / 16 term that Get_I_yz
+        // uses: L 50x50x5 (r_1 = 7, r_2 = 3.5, e_y = 14.04 mm) then comes within 0.3 % of its
+        // outline's exact 109643 mm^4 (tabulated 11.0 cm^4).
+        [Fact]
+        public void AngleI_zz_CountsTheRoundingsWithPi()
+        {
+            Assert.InRange(ECModel.CL_Section.Get_I_zz(50, 50, 5, 7, 3.5, 14.036) / 109643, 0.997, 1.003);
+        }
+
         // An RHS in bending about y (N = 0, M_y > 0): its webs (c1, from h) take Table 5.2's bending
         // limits 72/83/124 eps, its compression flange (c2, from b) the compression limits 33/38/42
         // eps. 200x200x4 (c/t = 46, eps = 1) has a class 4 flange; 200x150x4 (c2 = 33.5) a class 2 one.

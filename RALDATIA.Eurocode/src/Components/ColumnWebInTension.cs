@@ -175,10 +175,10 @@ namespace RALDATIA.Eurocode.Components
 
                         if (Check_B.Passed)
                         {
-                            // For doubled plates, the effective thickness doubles only when plates
-                            // sit on both sides. A single plate on one side leaves it equal to
-                            // t_f, for example 12 mm stays 12 and two plates give 24.
-                            E_0 *= (hasLeftWebPlate && hasRightWebPlate) ? 2.0 : 1.0;
+                            // With butt welds the effective thickness is 1.5 t_f for a plate on
+                            // one side and 2.0 t_f for plates on both sides (6.2.6.3 (8)), for
+                            // example 12 mm gives 18 and 24.
+                            E_0 *= (hasLeftWebPlate && hasRightWebPlate) ? 2.0 : 1.5;
                             d_s = z_p;
                         }
                     }
@@ -194,22 +194,22 @@ namespace RALDATIA.Eurocode.Components
 
                         if (Check_B.Passed)
                         {
-                            // Only the S235 and S355 families raise the thickness, by 1.5 and 1.8.
-                            // Any other grade keeps E_0 unchanged even though the weld check
-                            // passed.
+                            // Only the S235 and S355 families raise the thickness, by 1.4 for one or
+                            // two plates (6.2.6.3 (8)). Any other grade keeps E_0 unchanged even
+                            // though the weld check passed.
                             if (colIH_Section.Steelgrade == EN1993_1_1.ESteelgradeFromEC3.S235 ||
                                 colIH_Section.Steelgrade == EN1993_1_1.ESteelgradeFromEC3.S235W ||
                                 colIH_Section.Steelgrade == EN1993_1_1.ESteelgradeFromEC3.S235H
                                 )
                             {
-                                E_0 *= 1.5;
+                                E_0 *= 1.4;
                             }
                             else if (colIH_Section.Steelgrade == EN1993_1_1.ESteelgradeFromEC3.S355 ||
                                      colIH_Section.Steelgrade == EN1993_1_1.ESteelgradeFromEC3.S355W ||
                                      colIH_Section.Steelgrade == EN1993_1_1.ESteelgradeFromEC3.S355H
                                 )
                             {
-                                E_0 *= 1.8;
+                                E_0 *= 1.4;
                             }
                             // For direct plates, d_s is z_p reduced by one plate thickness on each
                             // side, for example z_p = 200 and t_wp = 10 give 180.
@@ -276,7 +276,7 @@ namespace RALDATIA.Eurocode.Components
                     CoP2Messages.AddMsg(new CMsg(EMsgType.Error, EDataMsgOrigin.Calc, null, "Msg_J7_Col_Web_In_Tension_StiffenerGrade"));
                 }
 
-                Check_D = new CCheckRes(CoPStep.Step_J7_Col_Web_In_Tension_6, "", "t_{st} + 2.0 w  ≤ \\frac{h_b-2.0 r_c}{14}", t_s + 2.0 >= t_sc, CoPStep.Step_J7_Col_Web_In_Tension_15, CoPStep.Step_J7_Col_Web_In_Tension_7, CoPStep.OutputTargetDest);
+                Check_D = new CCheckRes(CoPStep.Step_J7_Col_Web_In_Tension_6, "", "t_{st} + 2.0 w  ≤ \\frac{h_b-2.0 r_c}{14}", t_s + 2.0 * w >= t_sc, CoPStep.Step_J7_Col_Web_In_Tension_15, CoPStep.Step_J7_Col_Web_In_Tension_7, CoPStep.OutputTargetDest);
                 // The data-change request goes into the caller's list only on the first pass when
                 // not reversed, so the same request is not raised several times.
                 if (Check_D.Passed == false && (isFirst && !isReverse))
