@@ -81,9 +81,9 @@ namespace RALDATIA.Eurocode
                     }
                     else
                     {
-                        // The reduction grows with n and is capped at 1. For example, n = 0.5 and
-                        // beta = 0.75 give 1 - 0.3*0.5/0.75 = 0.8.
-                        return Min(1 - 0.3 * n / beta, 1);
+                        // The reduction grows with n and is capped at 1. For example, n = 0.9 and
+                        // beta = 0.6 give 1.3 - 0.4*0.9/0.6 = 0.7.
+                        return Min(1.3 - 0.4 * n / beta, 1);
                     }
                 }
 
@@ -120,9 +120,8 @@ namespace RALDATIA.Eurocode
                     }
                     else
                     {
-                        // There is no cap here, so n = 0.5 gives 0.65, and n below about 0.23
-                        // gives a value above 1.
-                        return 1.3 * (1 - n);
+                        // Capped at 1: n = 0.5 gives 0.65, and n below about 0.23 gives 1.
+                        return Min(1.3 * (1 - n), 1);
                     }
                 }
             }
@@ -174,10 +173,9 @@ namespace RALDATIA.Eurocode
                 ///</summary>
                 public static double lambdaBar(double h_0, double t_0, double f_y0, double Theta)
                 {
-                    // Theta is in degrees and is converted to radians for Sin. 210000 and 235
-                    // enter as the elastic modulus and the reference yield strength in the same
-                    // stress unit as f_y0.
-                    return 3.46 * (h_0 / t_0 - 11) * Sqrt(235.0 / Sin(PI / 180.0 * Theta)) / PI / Sqrt(210000.0 / f_y0);
+                    // Theta is in degrees and is converted to radians for Sin. 210000 enters as
+                    // the elastic modulus in the same stress unit as f_y0.
+                    return 3.46 * (h_0 / t_0 - 2) * Sqrt(1.0 / Sin(PI / 180.0 * Theta)) / PI / Sqrt(210000.0 / f_y0);
                 }
 
                 ///<summary>
@@ -302,9 +300,9 @@ namespace RALDATIA.Eurocode
                 ///</summary>
                 public static double N_BF(double f_y1, double t_1, double h_1, double b_eff, double beta, double gamma_M5)
                 {
-                    // Brace failure here is evaluated only for beta of 1 or more. Otherwise 0 is
+                    // Brace failure here is evaluated only for beta of 0.85 or more. Otherwise 0 is
                     // returned.
-                    if (Abs(beta) >= 1)
+                    if (Abs(beta) >= 0.85)
                     {
                         return f_y1 * t_1 * (2.0 * h_1 - 4.0 * t_1 + 10.0 * b_eff) / gamma_M5;
                     }
@@ -316,9 +314,9 @@ namespace RALDATIA.Eurocode
                 ///</summary>
                 public static double N_PSF(double f_y0, double t_0, double Theta_1, double h_1, double b_ep, double beta, double gamma, double gamma_M5)
                 {
-                    // Punching shear is evaluated only for 0.85 <= beta <= 1 - 10/gamma. Outside
+                    // Punching shear is evaluated only for 0.85 <= beta <= 1 - 1/gamma. Outside
                     // that range it contributes 0.
-                    if (!(0.85 <= Abs(beta) && Abs(beta) <= 1.0 - 10.0 / gamma))
+                    if (!(0.85 <= Abs(beta) && Abs(beta) <= 1.0 - 1.0 / gamma))
                     {
                         return 0.0;
                     }
@@ -395,8 +393,8 @@ namespace RALDATIA.Eurocode
                 public static double N_PSF(double f_y0, double t_0, double Theta_i, double h_i, double b_i, double b_ep, double beta, double gamma, double gamma_M5)
                 {
                     // The punching shear check applies only when beta does not exceed |1 -
-                    // 10/gamma|. Otherwise 0 is returned.
-                    if (!(Abs(beta) <= Abs(1.0 - 10.0 / gamma)))
+                    // 1/gamma|. Otherwise 0 is returned.
+                    if (!(Abs(beta) <= Abs(1.0 - 1.0 / gamma)))
                     {
                         return 0.0;
                     }

@@ -19,9 +19,13 @@ namespace COP.Tests
         [Fact]
         public void RhsJointChordFaceFailureUsesChordStressFactor()
         {
-            double k_n = EN1993_1_8.Chapter7.Tables_7_10_to_7_14.k_n(0.5, 0.75);
+            // k_n = 1.3 - 0.4 n/beta <= 1 for compression (n > 0), k_m = 1.3 (1 - n) <= 1 likewise.
+            double k_n = EN1993_1_8.Chapter7.Tables_7_10_to_7_14.k_n(0.75, 0.6);
             Assert.Equal(0.8, k_n, 12);
+            Assert.Equal(1.0, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.k_n(0.1, 0.75));
             Assert.Equal(1.0, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.k_n(-0.2, 0.75));
+            Assert.Equal(1.0, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.k_m(0.1));
+            Assert.Equal(0.65, EN1993_1_8.Chapter7.Tables_7_10_to_7_14.k_m(0.5), 12);
 
             // f_y0 = 355 N/mm², t_0 = 10 mm, brace at 90°, eta = 1, gamma_M5 = 1 (SI units).
             double N_CFF = EN1993_1_8.Chapter7.Table_7_11.N_CFF(k_n, 0.75, 355e6, 0.01, 90.0, 1.0, 1.0);

@@ -51,6 +51,8 @@ namespace COP.Tests
             Assert.Equal(beta, kn.beta, 12);
             Assert.Equal(Table_7_12.N_CFF(k_n, 355e6, 0.01, 10, Math.PI / 4 * 180.0 / Math.PI, 0.1, 0.09, 0.12, 0.1, 0.2, 1.0), kn.N_CFF1[0], 3);
             Assert.Equal(Table_7_12.N_BF(355e6, 0.005, 0.1, 0.09, Tables_7_10_to_7_14.b_eff(355e6, 0.005, 0.09, 0.2, 0.01, 355e6), 1.0), kn.N_BF2[0], 3);
+            // Punching shear applies for beta <= 1 - 1/gamma = 0.9 (gamma = 10).
+            Assert.True(kn.N_PSF1[0] > 0);
         }
 
         [Fact]
@@ -84,6 +86,18 @@ namespace COP.Tests
             double x30 = Table_7_11.N_CWF(0, 300e6, 355e6, 0, 0.01, 0.2, 1e-4, 30, 0.1, 0.9, 0.5, true, 1.0, out double csf30);
             Assert.Equal(Table_7_12.N_CSF_i(355e6, 1e-4, 30, 1.0), x30, 6);
             Assert.Equal(x30, csf30);
+        }
+
+        [Fact]
+        public void Table7_11_SideWallSlenderness_BraceFailureAndPunchingShearRanges()
+        {
+            // lambda = 3.46 (h_0/t_0 - 2) sqrt(1/sin Theta_1) / (pi sqrt(E/f_y0)), f_y0 in N/mm2.
+            Assert.Equal(3.46 * 18 / Math.PI / Math.Sqrt(210000.0 / 355), Table_7_11.lambdaBar(0.2, 0.01, 355, 90), 12);
+            // gamma = 10, beta = 0.88: brace failure (beta >= 0.85) and punching shear
+            // (0.85 <= beta <= 1 - 1/gamma = 0.9) apply; above 0.9 punching shear does not.
+            Assert.True(Table_7_11.N_BF(355e6, 0.005, 0.1, 0.05, 0.88, 1.0) > 0);
+            Assert.True(Table_7_11.N_PSF(355e6, 0.01, 90, 0.18, 0.09, 0.88, 10, 1.0) > 0);
+            Assert.Equal(0.0, Table_7_11.N_PSF(355e6, 0.01, 90, 0.18, 0.09, 0.95, 10, 1.0));
         }
 
         [Fact]
